@@ -1,0 +1,13 @@
+namespace PerfectIt.Helpers
+{
+    /// <summary>
+    /// Helper methods for dealing with StyleLists (Checks)
+    /// </summary>
+    public static class StyleListHelper
+    {
+        /// <summary>
+        /// Indicates the name of the user style that is used by the Add-In to store configuration
+        /// </summary>
+        public static string MyStyleName => "Check Consistency 6.0";
+    }
+}

@@ -1,0 +1,54 @@
+using TorvoTor.PerfectIt.Core.DataTypes;
+using TorvoTor.PerfectIt.DataTypes.Checks;
+using TorvoTor.PerfectIt.Interop.Word;
+using TorvoTor.PerfectIt.Styles.Legacy.DataTypes;
+using Newtonsoft.Json;
+
+namespace PerfectIt.Models
+{
+	/// <summary>
+	/// Results of one check, kept between runs and mirrored to the legacy TestData format.
+	/// </summary>
+	public class CheckDataModel
+	{
+		#region Results Grid Variables
+
+		public string docTextForRegex { get; set; }
+		public bool logOfFix { get; set; }
+		public string[,] arrReverseListBoxCurrentText { get; set; }
+		public string[,] arrMainListBoxCurrentText { get; set; }
+		/// <summary>
+		/// Word ranges are excluded from JSON because they point into the live document and cannot
+		/// be restored from text.
+		/// </summary>
+		[JsonIgnore]
+		public Range[,] arrMainMatches { get; set; }
+		[JsonIgnore]
+		public Range[,] arrReverseRanges { get; set; }
+		public int[,] arrExtraCountResults { get; set; }
+		[JsonIgnore]
+		public Range[,] arrExtraMainMatches { get; set; }
+		[JsonIgnore]
+		public Range[,] arrExtraReverseRanges { get; set; }
+		public int[,] arrResultsCount { get; set; }
+		public string[,] arrResultsString { get; set; }
+		/// <summary>
+		/// Not carried by the TestData conversions, so it is lost on a round trip through the
+		/// legacy format.
+		/// </summary>
+		public int[,] arrCountResultsClassic { get; set; }
+		public string ErrorLog { get; set; }
+		public string RegexPattern { get; set; }
+		public bool HitError { get; set; }
+		public string[,] arrCommentText { get; set; }
+		public string[,] arrMainFixWords { get; set; }
+		public int[,] arrCountResultsForTable { get; set; }
+		public string[,] arrStringResultsForTable { get; set; }
+		#endregion
+		public StyleResults StyleResults { get; set; }
+		public AppTestType AppType { get; set; }
+		public CheckType TestType { get; set; }
+		public CheckRunType CheckRunType { get; set; }
+		public FixData FixData { get; set; }
+	}
+}

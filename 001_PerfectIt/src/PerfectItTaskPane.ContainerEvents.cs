@@ -1,0 +1,44 @@
+using TorvoTor.Logging.NLog.Tracer.Adapters;
+using TorvoTor.PerfectIt.Core.Checks.Configuration;
+using TorvoTor.PerfectIt.DataTypes;
+using TorvoTor.PerfectIt.Gather.DataTypes;
+using TorvoTor.PerfectIt.Interop.Word;
+using TorvoTor.PerfectIt.Styles;
+using TorvoTor.Spelling.CultureSupport;
+using TorvoTor.Utilities;
+using LanguageExt;
+using PerfectIt.Models;
+using PerfectIt.UI.Winforms.Models;
+using PerfectIt.VSTO.Properties;
+using System;
+using System.Reactive;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+using TracerAttributes;
+
+namespace PerfectIt
+{
+	public partial class PerfectItTaskPane
+	{
+		/// <summary>
+		/// Async void is required by the Click event signature; DispatchAndCatchWithContinue awaits
+		/// the work, so faults are handled there and not raised on the UI thread.
+		/// </summary>
+		private async void buttonMultiStart_Click(object sender, EventArgs e)
+		{
+			await DispatchAndCatchWithContinue(async () => StartMultiCheck(), () =>
+			{
+			});
+		}
+
+		private async void reviewTextToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			// Set the Word application before the inspection runs, so the inspection works on the
+			// current Word instance.
+			SetWordApp();
+			await DispatchAndCatchWithContinue(async () => await InspectExtendedAsync(0), () =>
+			{
+			});
+		}
+	}
+}

@@ -1,0 +1,156 @@
+using System;
+using System.Runtime.Serialization;
+using static LanguageExt.Prelude;
+
+namespace PerfectIt.PowerPoint.DataTypes;
+
+/// <summary>
+/// Print-preview case of the closed set of view kinds; it has no fields, so any two instances are
+/// equal and compare as 0.
+/// </summary>
+[Serializable]
+public sealed class ViewPrintPreview : _PresentationViewTypeBase, IEquatable<ViewPrintPreview>, IComparable<ViewPrintPreview>, IComparable
+{
+    /// <summary>
+    /// Ordering against other view kinds uses this tag, so it must stay distinct from the tags of
+    /// the sibling cases.
+    /// </summary>
+    public override int Tag => 10;
+	
+    public override RETURN Match<RETURN>(Func<ViewSlide, RETURN> ViewSlide, Func<ViewSlideMaster, RETURN> ViewSlideMaster, Func<ViewNotesPage, RETURN> ViewNotesPage, Func<ViewHandoutMaster, RETURN> ViewHandoutMaster, Func<ViewNotesMaster, RETURN> ViewNotesMaster, Func<ViewOutline, RETURN> ViewOutline, Func<ViewSlideSorter, RETURN> ViewSlideSorter, Func<ViewTitleMaster, RETURN> ViewTitleMaster, Func<ViewNormal, RETURN> ViewNormal, Func<ViewPrintPreview, RETURN> ViewPrintPreview, Func<ViewThumbnails, RETURN> ViewThumbnails, Func<ViewMasterThumbnails, RETURN> ViewMasterThumbnails)
+    {
+        // Only the print-preview handler is invoked; the other eleven are ignored.
+        var Result = ViewPrintPreview(this);
+        
+        return Result;
+    }
+    
+	public ViewPrintPreview() : base()
+	{
+	}
+
+	public static ViewPrintPreview New() => 
+		new ViewPrintPreview();
+	
+	/// <summary>
+    /// Deconstructor
+    /// </summary>
+    public void Deconstruct()
+    {
+    }
+    /// <summary>
+    /// Serialization restores nothing because the type carries no state.
+    /// </summary>
+    private ViewPrintPreview(SerializationInfo info, StreamingContext context)
+    { }
+    public void GetObjectData(SerializationInfo info, StreamingContext context)
+    {
+    }
+	
+    public static bool operator == (ViewPrintPreview x, ViewPrintPreview y)
+    {
+        var Result = ReferenceEquals(x, y) || (x?.Equals(y) ?? false);
+        
+        return Result;
+    }
+    
+    public static bool operator != (ViewPrintPreview x, ViewPrintPreview y)
+    {
+        var Result = ! (x == y);
+        
+        return Result;
+    }
+    
+    public static bool operator > (ViewPrintPreview x, ViewPrintPreview y)
+    {
+        // A null left side is never greater; a non-null left side is greater than null since
+        // CompareTo returns 1.
+        var Result = !ReferenceEquals(x, y) && x is not null && x.CompareTo(y) > 0;
+        
+        return Result;
+    }
+        
+    public static bool operator < (ViewPrintPreview x, ViewPrintPreview y)
+    {
+        // Null sorts before any instance; two nulls are neither less nor greater.
+        var Result = !ReferenceEquals(x, y) && ((x is null && y is not null) || x.CompareTo(y) < 0);
+        
+        return Result;
+    }
+    
+    public static bool operator >= (ViewPrintPreview x, ViewPrintPreview y)
+    {
+        var Result = ReferenceEquals(x, y) || (x is not null && !(x.CompareTo(y) < 0));
+        
+        return Result;
+    }
+    
+    public static bool operator <= (ViewPrintPreview x, ViewPrintPreview y)
+    {
+        var Result = ReferenceEquals(x, y) || ((x is null && y is not null) || !(x.CompareTo(y) > 0));
+        
+        return Result;
+    }
+	
+    public bool Equals(ViewPrintPreview other)
+    {
+        // With no fields, any non-null instance equals this one.
+        var Result = !isnull(other);
+        
+        return Result;
+    }
+    public override bool Equals(object obj)
+    {
+        var Result = obj is ViewPrintPreview other && Equals(other);
+        
+        return Result;
+    }
+    public override bool Equals(PresentationViewType obj)
+    {
+        var Result = obj is ViewPrintPreview other && Equals(other);
+        
+        return Result;
+    }
+
+    public override int CompareTo(object obj)
+    {
+        // An object of any other type sorts after this one, with 1 returned.
+        var Result = obj is ViewPrintPreview other ? CompareTo(other) : 1;
+        
+        return Result;
+    }
+    public override int CompareTo(PresentationViewType obj)
+    {
+        // Against a different view kind the tags decide, so print preview (10) sorts after a kind
+        // tagged 9; null yields 1.
+        var Result = obj is ViewPrintPreview other ? CompareTo(other) : (obj is not null ? Tag.CompareTo(obj.Tag) : 1);
+        
+        return Result;
+    }
+    public int CompareTo(ViewPrintPreview other)
+    {
+        int Result = isnull(other) ? 1 : 0;
+
+        return Result;
+    }
+    public override int GetHashCode()
+    {
+        // A constant hash matches equality, where all instances are equal.
+        var Result = 0;
+		
+        return Result;
+    }
+    public override string ToString()
+    {
+        var Result = nameof(ViewPrintPreview);
+        
+        return Result;
+    }
+
+    public ViewPrintPreview With()
+    {
+        var Result = new ViewPrintPreview();
+        
+        return Result;
+    }
+}

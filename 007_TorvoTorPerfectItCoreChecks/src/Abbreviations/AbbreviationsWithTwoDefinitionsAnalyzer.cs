@@ -1,0 +1,11 @@
+namespace TorvoTor.PerfectIt.Core.Checks.Abbreviations
+{
+    using PerfectIt.Core.Safety;
+
+    /// <summary>
+    /// Carries no members of its own; all analysis comes from the legacy base.
+    /// </summary>
+    public class AbbreviationsWithTwoDefinitionsAnalyzer : LegacyCheckAnalyzer
+    {
+    }
+}

@@ -1,0 +1,21 @@
+using TorvoTor.Logging.NLog.Tracer.Adapters;
+using TorvoTor.PerfectIt.Core.Checks.RegularExpressions;
+using TorvoTor.PerfectIt.DataTypes;
+using TorvoTor.PerfectIt.DataTypes.CoreAPI;
+using TorvoTor.PerfectIt.Styles.Legacy.DataTypes.Style;
+using TorvoTor.Utilities;
+using TorvoTor.Utilities.Regex;
+
+namespace TorvoTor.PerfectIt.Core.Checks
+{
+    /// <summary>
+    /// Check for inconsistent accented spellings; only its logger is declared here.
+    /// </summary>
+    public class AccentsAnalyzer : LegacyCheckAnalyzer
+    {
+        /// <summary>
+        /// One logger shared by all instances of this check.
+        /// </summary>
+        static readonly LoggerAdapter logger = LogManagerAdapter.GetLogger(typeof(AccentsAnalyzer));
+    }
+}

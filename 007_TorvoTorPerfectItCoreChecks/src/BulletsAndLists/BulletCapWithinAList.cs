@@ -1,0 +1,23 @@
+using TorvoTor.PerfectIt.DataTypes.Checks;
+using TorvoTor.PerfectIt.DataTypes.Common;
+using TorvoTor.PerfectIt.DataTypes.Paragraphs;
+using TorvoTor.PerfectIt.DataTypes.ProcessedDocument;
+using TorvoTor.PerfectIt.Styles.Legacy.DataTypes;
+using TorvoTor.Licensing.DataTypes;
+using TorvoTor.Logging.NLog.Tracer.Attributes;
+
+namespace TorvoTor.PerfectIt.Core.Checks.BulletsAndLists
+{
+    /// <summary>
+    /// Adds nothing to the base caps check; exists as a distinct check type for lists.
+    /// </summary>
+    [TraceGuid]
+    public class BulletCapWithinAList : Caps
+    {
+    }
+
+    [TraceGuid]
+    public class BulletCapWithinAListAnalyzer : LegacyCheckAnalyzer
+    {
+    }
+}

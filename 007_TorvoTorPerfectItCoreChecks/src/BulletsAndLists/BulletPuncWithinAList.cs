@@ -1,0 +1,46 @@
+using TorvoTor.PerfectIt.DataTypes.Checks;
+using TorvoTor.PerfectIt.DataTypes.Common;
+using TorvoTor.PerfectIt.DataTypes.ProcessedDocument;
+using TorvoTor.PerfectIt.DataTypes.Paragraphs;
+using TorvoTor.PerfectIt.Styles.Legacy.DataTypes;
+using TorvoTor.Licensing.DataTypes;
+using TorvoTor.Logging.NLog.Tracer.Attributes;
+
+namespace TorvoTor.PerfectIt.Core.Checks.BulletsAndLists
+{
+    public class BulletPuncWithinAList : Punc
+    {
+        [TraceGuid]
+        public override int[] TransformParagraphsToTestSpecific(int[] paragraphTypes)
+        {
+            // Writes into a new array so the caller's paragraph types are left unchanged.
+            int[] localParaTypes = new int[paragraphTypes.Length];
+            for (int x = 0; x <= paragraphTypes.GetUpperBound(0); x++)
+            {
+                switch (paragraphTypes[x])
+                {
+                    // Types 34 and 41 are treated as numbered-list paragraphs for this punctuation
+                    // check.
+                    case 34:
+                    case 41:
+                        localParaTypes[x] = (int)ParagraphType.NumberedList;
+                        continue;
+                    // Types 31 and 35 are treated as list items.
+                    case 31:
+                    case 35:
+                        localParaTypes[x] = (int)ParagraphType.Item;
+                        continue;
+                }
+                // Any other type is copied through unchanged; the mapped cases skip this via
+                // continue.
+                localParaTypes[x] = paragraphTypes[x];
+            }
+            return localParaTypes;
+        }
+    }
+
+    [TraceGuid]
+    public class BulletPuncWithinAListAnalyzer : LegacyCheckAnalyzer
+    {
+    }
+}

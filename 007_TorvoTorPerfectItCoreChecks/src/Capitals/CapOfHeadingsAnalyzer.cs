@@ -1,0 +1,12 @@
+using TorvoTor.Logging.NLog.Tracer.Adapters;
+
+namespace TorvoTor.PerfectIt.Core.Checks.Capitals
+{
+    /// <summary>
+    /// Analyzer for CapOfHeadings; it adds nothing to LegacyCheckAnalyzer except its own logger.
+    /// </summary>
+    public class CapOfHeadingsAnalyzer : LegacyCheckAnalyzer
+    {
+        private static LoggerAdapter logger = LogManagerAdapter.GetLogger(typeof (CapOfHeadingsAnalyzer));
+    }
+}

@@ -1,0 +1,301 @@
+using TorvoTor.PerfectIt.BusinessLogic.ResultsData;
+using TorvoTor.PerfectIt.Core.DataTypes;
+using TorvoTor.PerfectIt.Core.DataTypes.Wrappers;
+using TorvoTor.PerfectIt.Core.Helpers;
+using TorvoTor.PerfectIt.DataTypes.Checks;
+using TorvoTor.Spelling;
+using TorvoTor.Utilities;
+using System;
+using System.Linq;
+
+// ReSharper disable once CheckNamespace
+namespace TorvoTor.PerfectIt.Core.Checks.Capitals
+{
+    public class CapitalsBase : PerfectItTest
+    {
+        public string strThingsInCaps;
+        public string[,] arrCapsWithinCappedPhrases;
+
+        public CapitalsBase(CheckType checkType):base(checkType)
+        {
+        }
+
+        internal static bool IgnorePhraseInCaps(LanguageExt.Seq<string> dontMatchCapitals, LanguageExt.Seq<string> acronymsToExcludeUCase, string phraseInCaps)
+        {
+            // Both lists are compared with the upper-cased phrase, so their entries must be upper
+            // case. Only exact whole-phrase matches exclude a phrase.
+            var ucasedToCheck = phraseInCaps.ToUpper();
+
+            return dontMatchCapitals.Contains(ucasedToCheck) ||
+                   acronymsToExcludeUCase.Contains(ucasedToCheck) ||
+                   (phraseInCaps.AllRomanNumerals(false));
+        }
+
+        /// <summary>
+        /// This function will move everything in the sorted parallel arrays so that everything with the
+        /// string in arrStringResults[x,0] which contains the capitalised phrase in arrStringResults[intyaz, 0]
+        /// is moved up to intyaz. So in normal use it's moving, say, CIA to the top of the list
+        /// Also arrSortedWithinStrings contains everything sorted by word - so this also has to move
+        /// the sorted array entries about. For multiple versions of e.g. CIA to work, the sorted
+        /// array must also be updated as we go, so we pass this array back.
+        /// </summary>
+        public static (string[,] strResults, int[,] cntResults, string[,] sorted) SortCapsWithinCaps(
+            string[,] arrStringResults,
+            int[,] arrCountResults,
+            string[,] arrSortedWithinStrings,
+            int intNonBlanks, 
+            int lngTopOfArray)
+        {
+            // build a single array of caps to sort
+            string[] shortCaps = new string[intNonBlanks + 1];
+            for (int intCounter = 0; intCounter <= intNonBlanks; intCounter++)
+            {
+                // shortCaps is an upper-cased copy kept in step with the row moves, so containment
+                // tests below ignore case. All three arrays need at least intNonBlanks + 1 rows.
+                shortCaps[intCounter] =
+                    arrStringResults.ElementAtOrDefault(intCounter, 0)?.ToUpper();
+            }
+
+            for (int intYaz = 0; intYaz <= intNonBlanks; intYaz++)
+            {
+                string strCappedPhrase = shortCaps.ElementAtOrDefault(intYaz);
+                if (string.IsNullOrEmpty(strCappedPhrase) == false)
+                {
+                    // exclude the one that's at the top we're comparing against
+
+                    if (intYaz != lngTopOfArray)
+                    {
+                        // we need to move any OTHER nested things to just below
+                        // the capitalised phrase, so let's loop through everything from the capitalised
+                        // phrase to the end, and if it contains our phrase, we'll move it then.
+                        for (int intJ = intYaz + 1; intJ <= intNonBlanks; intJ++)
+                        {
+                            string caseToTest = shortCaps.ElementAtOrDefault(intJ);
+                            if (string.IsNullOrEmpty(caseToTest) == false)
+                            {
+                                // strCappedPhrase keeps the phrase read before any moves, so every
+                                // later row containing it is pulled up, even after
+                                // shortCaps[intYaz] has been replaced.
+                                if (caseToTest.IndexOf(strCappedPhrase) > -1)
+                                {
+                                    string savedCaseFrom = caseToTest;
+                                    // Row intJ is copied before the shift because the shift
+                                    // overwrites it.
+                                    string[] arrTempCaseMove = arrStringResults.Slice(intJ).ToArray();
+                                    int[] arrTempCountMove = arrCountResults.Slice(intJ).ToArray();
+                                    string[] arrTempSortedMove = arrSortedWithinStrings.Slice(intJ).ToArray();
+
+                                    // Rows intYaz..intJ-1 move down one place, starting from the
+                                    // bottom so each row is copied before it is overwritten. For
+                                    // example, with intYaz = 2 and intJ = 5, row 4 goes to 5, then
+                                    // 3 to 4, then 2 to 3, and the saved row 5 then lands at 2.
+                                    for (int intCounter = 0; intCounter < (intJ - intYaz); intCounter++)
+                                    {
+                                        // shift it all down one place towards the other end of the array...
+                                        int intShiftFrom = intJ - intCounter - 1;
+
+                                        arrStringResults = arrStringResults.UpdateRow(intShiftFrom + 1, arrStringResults.Slice(intShiftFrom).ToArray());
+                                        arrCountResults = arrCountResults.UpdateRow(intShiftFrom + 1, arrCountResults.Slice(intShiftFrom).ToArray());
+                                        arrSortedWithinStrings = arrSortedWithinStrings.UpdateRow(intShiftFrom + 1, arrSortedWithinStrings.Slice(intShiftFrom).ToArray());
+                                        // shortCaps must shift with the rows, or later containment
+                                        // tests would read the wrong phrase.
+                                        shortCaps[intShiftFrom + 1] =
+                                            shortCaps.ElementAtOrDefault(intShiftFrom);
+                                    }
+
+                                    arrStringResults = arrStringResults.UpdateRow(intYaz, arrTempCaseMove);
+                                    arrCountResults = arrCountResults.UpdateRow(intYaz, arrTempCountMove);
+                                    arrSortedWithinStrings = arrSortedWithinStrings.UpdateRow(intYaz, arrTempSortedMove);
+                                    shortCaps[intYaz] = savedCaseFrom;
+                                }
+                            }
+                        }
+                    }
+                }
+            }
+
+            return (arrStringResults, arrCountResults, arrSortedWithinStrings);
+        }
+
+        /// <summary>
+        /// Rebuild the sorted array so that each result row gets the associated words of the
+        /// first sorted entry that matches it.
+        /// This is going to be slow as it's an O(n^2) algorithm so I only want to call it
+        /// once I have the final displayable results
+        /// </summary>
+        private static string[,] RebuildSortedArray(int count, string[,] results, string[] sortedCaps, string[,] sortedWithin)
+        {
+            // Columns 1 to 20 hold associated words; column 0 is left null.
+            var arrNewSortedWithinStrings = new string[count + 1, 21];
+
+            for (int intCounter = 0; intCounter <= count; intCounter++)
+            {
+                string strSearchTerm;
+
+                if (string.IsNullOrEmpty(results.ElementAtOrDefault(intCounter, 0)) == false)
+                {
+                    strSearchTerm = results.ElementAtOrDefault(intCounter, 0).ToUpper();
+
+                    for (int intSorted = 0; intSorted <= count; intSorted++)
+                    {
+                        var strSearchResults = sortedCaps.ElementAtOrDefault(intSorted);
+
+                        // sortedCaps must hold upper-case text because the search term is
+                        // upper-cased. Only the first matching sorted entry is copied.
+                        if (strSearchResults == strSearchTerm)
+                        {
+                            // if a non blank entry in the sorted array IS the same as a non-blank entry in the 
+                            // results array (at intCounter) then we'll copy from the sorted words to the 
+                            // array we're building to send back
+
+                            for (int intX = 1; intX <= 20; intX++)
+                            {
+                                // Words are copied until the first blank one, so the word lists
+                                // must be contiguous from column 1.
+                                if (string.IsNullOrEmpty(sortedWithin.ElementAtOrDefault(intSorted, intX)))
+                                    break;
+
+                                arrNewSortedWithinStrings[intCounter, intX] = sortedWithin[intSorted, intX];
+                            }
+
+                            break;
+                        }
+                    }
+                }
+            }
+
+            return arrNewSortedWithinStrings;
+        }
+
+        public bool BlnTestNoFullStop(string strToCheck, int iPointWhereStart)
+        {
+            bool blnTestNoFullStop = true;
+
+            for (int i = 1; i <= 4; i++)
+            {
+                if ((iPointWhereStart - i >= 0))
+                {
+                    // At most the four characters before iPointWhereStart are examined; a letter,
+                    // including a foreign one, ends the scan and the result stays true, meaning no
+                    // sentence end sits before this point.
+                    char chrChar = strToCheck.ToUpper()[iPointWhereStart - i];
+                    if (chrChar.IsLowercase() || chrChar.IsUppercase() || chrChar.IsForeignLetter())
+                    {
+                        break;
+                    }
+
+                    // control characters
+                    if ((int)chrChar < 0x20)
+                    {
+                        return false;
+                    }
+
+                    // The character has been upper-cased, so these cases compare against
+                    // punctuation and space only. A space keeps scanning, a comma ends it as true,
+                    // and sentence-ending marks or an ellipsis end it as false.
+                    switch ((int)chrChar)
+                    {
+                        case (0x20): // Spaces - keep looking - these are OK
+                            break;
+                        case (0x2C):    // Commas pass - they're OK
+                            return true;
+                        case (0x21):    // !
+                        case (0x2E):    // .
+                        case (0x3A):    // :
+                        case (0x3F):    // ?
+                            return false;
+                        case (0x29):    // e.g. (a), etc)
+                            // A closing bracket is read as a list marker such as "(a)", "1)" or
+                            // "(iv)", after which a capital is expected, so most paths here return
+                            // false.
+                            if (iPointWhereStart > 3)
+                            {
+                                chrChar = strToCheck.ToUpper()[iPointWhereStart - i - 1];
+                                // A digit before the bracket, as in "3) Next", counts as a list
+                                // marker.
+                                if (chrChar.IsNumeric())
+                                {
+                                    return false;
+                                }
+                                if (chrChar.IsLowercase() || chrChar.IsUppercase())
+                                {
+                                    if (iPointWhereStart - i - 2 < 0)
+                                    {
+                                        break;
+                                    }
+                                    var strOneWord = strToCheck.Substring(iPointWhereStart - i - 2, 1).ToUpper();
+                                    if (chrChar.IsLowercase() || chrChar.IsUppercase())
+                                    {
+                                        strOneWord = strOneWord + Convert.ToString(chrChar);
+                                        // Two letters before the bracket that form a Roman
+                                        // numeral, e.g. "(iv)" giving "IV", count as a list marker
+                                        // and return false. A word ending such as "etc)" gives a
+                                        // non-numeral pair and returns true.
+                                        return !(strOneWord.AllRomanNumerals(false));
+                                    }
+                                    return false;
+                                }
+                                break;
+                            }
+
+                            return false;
+                        case (0x2026):
+                            return false;
+                    }
+                }
+
+            }
+            // Reached when all four preceding characters are spaces or the start of the string is
+            // hit, so capitals at the very start pass as true.
+            return blnTestNoFullStop;
+        }
+
+        /// <summary>
+        /// This is an instance of the abstract method that should be implemented to construct
+        /// the 'Change to' string for the text found.
+        /// </summary>
+        public override string GetFixString(ISpellingService spellingService, LocationTypes locationType, IDraftData draftData, Issue textResult, string oldWord,
+            int locationIndex)
+        {
+            // No change necessary, because there's no change we can auto-apply to this issue
+            if (!locationType.IsMain)
+                return textResult.MainTextFound;
+
+            // In the main location the suggested change is the text found with its capitalisation
+            // reversed. Elsewhere the found text is returned unchanged, so nothing is altered.
+            return textResult.ReverseTextFound;
+        }
+
+
+        /// <summary>
+        /// This is an instance of the abstract method that should be implemented to construct
+        /// the option button for the result text found.
+        /// </summary>
+        public override string GetOptionButtonString(LocationTypes locationType, IDraftData draftData, Issue textResult, string oldWord, string fixWord)
+        {
+            // The option button shows the replacement text itself.
+            return fixWord;
+        }
+
+        /// <summary>
+        /// This is an instance of the abstract method that should be implemented to construct
+        /// the instruction object for the option presented when the text is found.
+        /// </summary>
+        public override string GetOptionInstructionString(LocationTypes locationType, int locationIndex, IDraftData draftData,
+            Issue textResult, string oldWord, string fixWord)
+        {
+            // No instructions, so leave instructions empty
+            return string.Empty;
+        }
+
+        /// <summary>
+        /// Produce a summary of the check result for detailed logging
+        /// </summary>
+        /// <param name="textResult">The result to summarise</param>
+        /// <returns>Returns the summary string</returns>
+        public override string GetResultSummaryString(Issue textResult)
+        {
+            throw new NotImplementedException();
+        }
+    }
+}

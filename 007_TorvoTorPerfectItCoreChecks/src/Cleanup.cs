@@ -1,0 +1,16 @@
+using TorvoTor.PerfectIt.Core.DataTypes;
+
+namespace TorvoTor.PerfectIt.Core.Checks
+{
+    public class Cleanup : UnimplimentedTest
+    {
+        /// <summary>
+        /// Every issue is reported as acceptable, with " is Okay" added after the text found.
+        /// </summary>
+        public override string GetResultSummaryString(Issue textResult)
+        {
+            var returnString = textResult.MainTextFound + " is Okay";
+            return returnString;
+        }
+    }
+}

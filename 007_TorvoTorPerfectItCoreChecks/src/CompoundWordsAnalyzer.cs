@@ -1,0 +1,24 @@
+using PerfectIt.CheckGeneration;
+using TorvoTor.PerfectIt.Core.Gather.Analysis;
+using TorvoTor.Logging.NLog.Tracer.Adapters;
+using TorvoTor.PerfectIt.DataTypes.Checks;
+using TorvoTor.PerfectIt.DataTypes.Gather;
+using TorvoTor.PerfectIt.DataTypes.Results;
+using LanguageExt;
+
+namespace TorvoTor.PerfectIt.Core.Checks
+{
+    /// <summary>
+    /// Analyzer for compound word consistency; only its logger is declared here, and behaviour
+    /// comes from LegacyCheckAnalyzer.
+    /// </summary>
+    public class CompoundWordsAnalyzer : LegacyCheckAnalyzer
+    {
+        #region Logging
+
+        private static LoggerAdapter logger =
+            LogManagerAdapter.GetLogger(typeof(CompoundWordsAnalyzer));
+
+        #endregion Logging
+    }
+}

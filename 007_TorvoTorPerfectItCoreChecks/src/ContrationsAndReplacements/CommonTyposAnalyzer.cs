@@ -1,0 +1,22 @@
+namespace TorvoTor.PerfectIt.Core.Checks.ContrationsAndReplacements
+{
+    using DataTypes;
+    using TorvoTor.Logging.NLog.Tracer.Adapters;
+    using PerfectIt.Core.Processing.Analysis;
+    using PerfectIt.Core.Processing.Settings;
+    using Processing.Session;
+
+    /// <summary>
+    /// Legacy analyser for the common typos check. Its behaviour comes entirely from
+    /// LegacyCheckAnalyzer; this class only adds its own logger.
+    /// </summary>
+    public class CommonTyposAnalyzer : LegacyCheckAnalyzer
+    {
+        #region Private Logging Support
+
+        private static readonly LoggerAdapter Log =
+            LogManagerAdapter.GetLogger(typeof(CommonTyposAnalyzer));
+
+        #endregion Private Logging Support
+    }
+}

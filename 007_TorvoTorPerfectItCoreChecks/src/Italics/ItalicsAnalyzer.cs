@@ -1,0 +1,16 @@
+using TorvoTor.PerfectIt.Core.Checks.Analysis;
+using TorvoTor.PerfectIt.Core.DataTypes;
+using TorvoTor.PerfectIt.Core.DataTypes.Configuration;
+using TorvoTor.PerfectIt.Core.DataTypes.Wrappers;
+using TorvoTor.PerfectIt.Styles.Legacy.DataTypes.Checks.Wrappers;
+
+namespace TorvoTor.PerfectIt.Core.Checks.Italics
+{
+    /// <summary>
+    /// Adds nothing to LegacyCheckAnalyzer; the italics check uses the legacy analysis as it
+    /// stands.
+    /// </summary>
+    public class ItalicsAnalyzer : LegacyCheckAnalyzer
+    {
+    }
+}

@@ -1,0 +1,174 @@
+using TorvoTor.PerfectIt.Core.DataTypes;
+using TorvoTor.PerfectIt.Core.DataTypes.Wrappers;
+using TorvoTor.PerfectIt.Core.Checks.Legacy.PerfectItTests;
+using TorvoTor.PerfectIt.DataTypes.Checks;
+using TorvoTor.PerfectIt.DataTypes.Issues;
+using TorvoTor.PerfectIt.DataTypes.Styles;
+using TorvoTor.PerfectIt.Properties;
+using TorvoTor.Spelling;
+using TorvoTor.Tracing;
+using TorvoTor.Utilities;
+using TorvoTor.Utilities.Regex;
+using LanguageExt;
+using System;
+using System.Linq;
+using System.Text.RegularExpressions;
+using DataTypesLocation =  TorvoTor.PerfectIt.DataTypes.Issues.Location;
+using static TorvoTor.Tracing.TracerAdapter.Tracer;
+
+namespace TorvoTor.PerfectIt.Core.Checks
+{
+    /// <summary>
+    /// Proposes a preferred term for a near-miss one. The replacement comes from the issue's main
+    /// or reverse text, depending on which side was found.
+    /// </summary>
+    public class LevenshteinDistance : PerfectItTest
+    {
+        public LevenshteinDistance(CheckType checkType) : base(checkType) 
+        {
+            using (EnterExit())
+            {
+            }
+        }
+
+        public string preventDuplicates;
+        public ILookup<int, string> lookup;
+
+        /// <summary>
+        /// Only straight double quotes in the trailing run of punctuation are removed. For example,
+        /// 'said."' becomes 'said.' while the rest of the run stays as it is.
+        /// </summary>
+        public string RemoveEndQuote(string strInput)
+        {
+            using(EnterExit($"{nameof(strInput)}", strInput))
+            {
+                return Regex.Replace(strInput, @"([,.?!""”]*)$", m => m.Value.Replace("\"", String.Empty));
+            }
+        }
+
+        public override string GetFixString(ISpellingService spellingService, LocationTypes locationType, IDraftData draftData, TorvoTor.PerfectIt.Core.DataTypes.Issue textResult, string oldWord, int locationIndex)
+        {
+            using (EnterExit($"{nameof(spellingService)}", spellingService,
+                $"{nameof(locationType)}", locationType,
+                $"{nameof(draftData)}", draftData,
+                $"{nameof(textResult)}", textResult,
+                $"{nameof(oldWord)}", oldWord,
+                $"{nameof(locationIndex)}", locationIndex))
+            {
+                string newWord = string.Empty;
+
+                // A hit in the main location is replaced by the reverse text, and any other hit by
+                // the main text. The fix always points to the opposite form.
+                if (locationType.IsMain)
+                {
+                    newWord = textResult.ReverseTextFound;
+                }
+                else
+                {
+                    newWord = textResult.MainTextFound;
+                }
+
+                // Case-insensitive entries take the capitalisation of the word being replaced.
+                // Case-sensitive entries keep the stored form exactly.
+                if (!textResult.CaseSensitive)
+                {
+                    newWord = MatchCapitalization(oldWord, newWord);
+                }
+                return newWord;
+            }
+
+        }
+
+        public override string GetOptionButtonString(LocationTypes locationType, IDraftData draftData, TorvoTor.PerfectIt.Core.DataTypes.Issue textResult, string oldWord, string fixWord)
+        {
+            using(EnterExit($"{nameof(locationType)}", locationType,
+                $"{nameof(draftData)}", draftData,
+                $"{nameof(textResult)}", textResult,
+                $"{nameof(oldWord)}", oldWord,
+                $"{nameof(fixWord)}", fixWord))
+            {
+                return fixWord;
+            }
+        }
+
+        public override string GetOptionInstructionString(LocationTypes locationType, int locationIndex, IDraftData draftData, TorvoTor.PerfectIt.Core.DataTypes.Issue textResult, string oldWord, string fixWord)
+        {
+            using(EnterExit($"{nameof(locationType)}", locationType,
+                $"{nameof(locationIndex)}", locationIndex,
+                $"{nameof(draftData)}", draftData,
+                $"{nameof(textResult)}", textResult,
+                $"{nameof(oldWord)}", oldWord,
+                $"{nameof(fixWord)}", fixWord))
+            {
+                return string.Empty;
+            }
+        }
+
+        public override string GetResultSummaryString(TorvoTor.PerfectIt.Core.DataTypes.Issue textResult)
+        {
+            using(EnterExit($"{nameof(textResult)}", textResult))
+            {
+                // This guard also keeps the last-character check below from running on an empty
+                // string.
+                if (string.IsNullOrEmpty(textResult.MainTextFound))
+                    return string.Empty;
+
+                string strReplace = textResult.MainTextFound;
+
+                // Only one trailing space is dropped, so "term " becomes "term".
+                if (strReplace.Substring(strReplace.Length - 1, 1) == " ")
+                {
+                    strReplace = strReplace.Substring(0, strReplace.Length - 1);
+                }
+
+                string options = "Option";
+                // A space means the text holds more than one term, so the label becomes plural.
+                // The '|' separators are shown as '/' to the user.
+                if (strReplace.IndexOf(" ") > -1)
+                {
+                    options += "s";
+                    strReplace = strReplace.Replace('|', '/');
+                }
+
+                return $"1 completely unknown word found: \"{strReplace}\" - {options} menu | instead use \"{textResult.ReverseTextFound}\".";
+
+            }
+        }
+
+        public override TorvoTor.PerfectIt.Core.DataTypes.Issue WrapOldResult(TorvoTor.PerfectIt.Core.DataTypes.Issue newResult, TestData oldResult, int oldArrayIndex)
+        {
+
+            using (EnterExit($"{nameof(newResult)}", newResult,
+                $"{nameof(oldResult)}", oldResult,
+                $"{nameof(oldArrayIndex)}", oldArrayIndex))
+            {
+                // Slot 2 of the legacy counts marks a bespoke entry, and any positive value sets
+                // it. An index that is out of range reads as the default.
+                newResult.Bespoke = oldResult.arrResultsCount.ElementAtOrDefault(oldArrayIndex, 2) > 0;
+
+                // The base call runs between the two flag reads. CaseSensitive is set after it, so
+                // the legacy slot 3 value is the one that ends up on the issue.
+                base.WrapOldResult(newResult, oldResult, oldArrayIndex);
+
+                // Only the exact value 1 in slot 3 means case-sensitive.
+                newResult.CaseSensitive = oldResult.arrResultsCount.ElementAtOrDefault(oldArrayIndex, 3) == 1;
+                return newResult;
+
+            }
+        }
+
+        public override Validation<TorvoTor.DataTypes.Failure, StyleChoice> Validate(StyleChoice choice)
+        {
+            using (EnterExit($"{nameof(choice)}", choice))
+            {
+                // An active entry must have a replacement and no search term. An ignored entry
+                // must have the reverse. The first failure short-circuits the Bind.
+                if (!choice.Ignore)
+                {
+                    return CommonValidators.ShouldHaveReplaceTerm(choice).Bind(CommonValidators.ShouldNotHaveSearchTerm);
+                }
+                return CommonValidators.ShouldNotHaveReplaceTerm(choice).Bind(CommonValidators.ShouldHaveSearchTerm);
+            }
+        }
+    }
+}

@@ -1,0 +1,14 @@
+using TorvoTor.PerfectIt.Core.Checks.Legacy.PerfectItTests;
+using TorvoTor.Tracing;
+using static TorvoTor.Tracing.TracerAdapter.Tracer;
+using TorvoTor.PerfectIt.DataTypes.Checks;
+
+namespace TorvoTor.PerfectIt.Core.Checks.LongSentences
+{
+    /// <summary>
+    /// Reuses the shared long-sentence behaviour to flag long quotations.
+    /// </summary>
+    public class LongQuotes : LongSentencesBase
+    {
+    }
+}

@@ -1,0 +1,21 @@
+namespace TorvoTor.PerfectIt.Core.Checks
+{
+    using DataTypes;
+    using DataTypes.Configuration;
+    using TorvoTor.Logging;
+    using TorvoTor.Spelling;
+    using TorvoTor.Utilities;
+    using Legacy.PerfectItTests;
+    using LanguageExt;
+    using Tracer = TorvoTor.Logging.NLog.Tracer.Adapters;
+
+
+    /// <summary>
+    /// Analyzer for spelling variations; all behaviour comes from LegacyCheckAnalyzer, and this
+    /// type only adds its own logger.
+    /// </summary>
+    public class SpellingVariationsAnalyzer : LegacyCheckAnalyzer
+    {
+        private static readonly Tracer.LoggerAdapter logger = Tracer.LogManagerAdapter.GetLogger(typeof(SpellingVariationsAnalyzer));
+    }
+}

@@ -1,0 +1,23 @@
+namespace TorvoTor.PerfectIt.Core.Checks.Tables
+{
+	using TorvoTor.Logging;
+	using TorvoTor.PerfectIt.Core.Checks.Triggers;
+	using TorvoTor.PerfectIt.Core.DataTypes;
+	using TorvoTor.PerfectIt.Core.DataTypes.PunctFix;
+	using TorvoTor.PerfectIt.Core.DataTypes.Wrappers;
+	using TorvoTor.PerfectIt.Core.Gather.Checks;
+	using TorvoTor.PerfectIt.Styles.Legacy.DataTypes;
+	using TorvoTor.Utilities.LegacySingletons;
+
+	/// <summary>
+	/// Analyzer for the TablePunctuation check.
+	/// </summary>
+	public class TablePunctuationAnalyzer : LegacyCheckAnalyzer
+	{
+		/// <summary>
+		/// The logger is static, so all instances of this analyzer share one logger named after the
+		/// type.
+		/// </summary>
+		private static readonly ILoggingService Log = LogManager.GetLogger(typeof(TablePunctuationAnalyzer));
+	}
+}

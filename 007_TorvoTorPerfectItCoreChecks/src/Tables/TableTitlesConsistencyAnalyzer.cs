@@ -1,0 +1,23 @@
+namespace TorvoTor.PerfectIt.Core.Checks.Tables
+{
+	using TorvoTor.Logging;
+	using TorvoTor.PerfectIt.Core.Checks.Triggers;
+	using TorvoTor.PerfectIt.Core.DataTypes;
+	using TorvoTor.PerfectIt.Core.DataTypes.PunctFix;
+	using TorvoTor.PerfectIt.Core.DataTypes.Wrappers;
+	using TorvoTor.PerfectIt.Core.Gather.Checks;
+	using TorvoTor.PerfectIt.Styles.Legacy.DataTypes;
+	using TorvoTor.Utilities.LegacySingletons;
+
+	/// <summary>
+	/// Analyzer for the TableTitles Consistency check.
+	/// </summary>
+	public class TableTitlesConsistencyAnalyzer : LegacyCheckAnalyzer
+	{
+		/// <summary>
+		/// The logger is static, so every instance of this analyzer writes through one logger named
+		/// after the type.
+		/// </summary>
+		private static readonly ILoggingService Log = LogManager.GetLogger(typeof(TableTitlesConsistencyAnalyzer));
+	}
+}

@@ -1,0 +1,172 @@
+namespace TorvoTor.PerfectIt.Interop.Word
+{
+    /// <summary>
+    /// Same forwarding pattern, for a handler that takes a protected-view window and a Cancel flag.
+    /// </summary>
+    public class ApplicationEvents4_ProtectedViewWindowBeforeEditEventHandler
+    {
+		internal object value;
+		public ApplicationEvents4_ProtectedViewWindowBeforeEditEventHandler(object value) {
+			this.value = value;
+		}
+		[System.Obsolete("Unstable API - this may be removed when the API layer is sufficiently complete")]
+		public object VSTOObject { get { return this.value; } }
+		#region Delegate Invoke Method
+		public void Invoke(
+			[global::System.Runtime.InteropServices.In()][global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Struct)] global::TorvoTor.PerfectIt.Interop.Word.ProtectedViewWindow PvWindow,
+			[global::System.Runtime.InteropServices.In()][global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Struct)] bool Cancel) {
+			object[] args = new object[2];
+			// PvWindow must not be null, because its inner object is read before the call.
+			args[0] = PvWindow.value;
+			// Cancel is boxed by value and never read back, so setting it inside the handler has
+			// no effect on the caller.
+			args[1] = Cancel;
+			try {
+				this.value.GetType().InvokeMember(
+					"Invoke",
+					System.Reflection.BindingFlags.InvokeMethod,
+					null,
+					this.value,
+					args);
+			}
+			catch (System.Reflection.TargetInvocationException ex) {
+				// Rethrows the handler's own exception in place of the reflection wrapper, with
+				// its stack trace reset.
+				throw ex.InnerException;
+			}
+		}
+		#endregion
+		#region ISerializable Member
+		public void GetObjectData(
+			[global::System.Runtime.InteropServices.In()][global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Struct)] global::System.Runtime.Serialization.SerializationInfo info,
+			[global::System.Runtime.InteropServices.In()][global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Struct)] global::System.Runtime.Serialization.StreamingContext context) {
+			object[] args = new object[2];
+			args[0] = info;
+			args[1] = context;
+			try {
+				this.value.GetType().InvokeMember(
+					"GetObjectData",
+					System.Reflection.BindingFlags.InvokeMethod,
+					null,
+					this.value,
+					args);
+			}
+			catch (System.Reflection.TargetInvocationException ex) {
+				throw ex.InnerException;
+			}
+		}
+		#endregion
+		#region Delegate Methods
+		/// <summary>
+		/// The forwarded result is cast to a single Delegate, so any other type throws
+		/// InvalidCastException.
+		/// </summary>
+		public System.Delegate GetInvocationList() {
+			try {
+				object retVal = this.value.GetType().InvokeMember(
+					"GetInvocationList",
+					System.Reflection.BindingFlags.InvokeMethod,
+					null,
+					this.value,
+					null);
+				if ((!(retVal == null))) {
+					return ((System.Delegate)(retVal));
+				}
+				else {
+					return null;
+				}
+			}
+			catch (System.Reflection.TargetInvocationException ex) {
+				throw ex.InnerException;
+			}
+		}
+		/// <summary>
+		/// The argument object is forwarded as one element.
+		/// </summary>
+		public object DynamicInvoke([global::System.Runtime.InteropServices.In()][global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Struct)] object args) {
+			object[] paramArray = new object[1];
+			paramArray[0] = args;
+			try {
+				object retVal = this.value.GetType().InvokeMember(
+					"DynamicInvoke",
+					System.Reflection.BindingFlags.InvokeMethod,
+					null,
+					this.value,
+					paramArray);
+				if ((!(retVal == null))) {
+					return retVal;
+				}
+				else {
+					return null;
+				}
+			}
+			catch (System.Reflection.TargetInvocationException ex) {
+				throw ex.InnerException;
+			}
+		}
+		public object Clone() {
+			try {
+				object retVal = this.value.GetType().InvokeMember(
+					"Clone",
+					System.Reflection.BindingFlags.InvokeMethod,
+					null,
+					this.value,
+					null);
+				if ((!(retVal == null))) {
+					return retVal;
+				}
+				else {
+					return null;
+				}
+			}
+			catch (System.Reflection.TargetInvocationException ex) {
+				throw ex.InnerException;
+			}
+		}
+		#endregion
+		#region Delegate Properties
+		public System.Reflection.MethodInfo Method {
+			get {
+				try {
+					object retVal = this.value.GetType().InvokeMember(
+						"Method",
+						System.Reflection.BindingFlags.GetProperty,
+						null,
+						this.value,
+						null);
+					if ((!(retVal == null))) {
+						return ((System.Reflection.MethodInfo)(retVal));
+					}
+					else {
+						return null;
+					}
+				}
+				catch (System.Reflection.TargetInvocationException ex) {
+					throw ex.InnerException;
+				}
+			}
+		}
+		public object Target {
+			get {
+				try {
+					object retVal = this.value.GetType().InvokeMember(
+						"Target",
+						System.Reflection.BindingFlags.GetProperty,
+						null,
+						this.value,
+						null);
+					if ((!(retVal == null))) {
+						return retVal;
+					}
+					else {
+						return null;
+					}
+				}
+				catch (System.Reflection.TargetInvocationException ex) {
+					throw ex.InnerException;
+				}
+			}
+		}
+		#endregion
+    }
+}

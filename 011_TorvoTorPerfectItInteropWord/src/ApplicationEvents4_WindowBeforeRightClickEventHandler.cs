@@ -1,0 +1,180 @@
+namespace TorvoTor.PerfectIt.Interop.Word
+{
+	/// <summary>
+	/// Represents a delegate method that handles Word Application events
+	/// <see cref="M:Microsoft.Office.Interop.Word.ApplicationEvents4_Event.WindowBeforeRightClick" />
+	/// for the specified window.
+	/// </summary>
+	public class ApplicationEvents4_WindowBeforeRightClickEventHandler
+	{
+		/// <summary>
+		/// All calls reach this object through reflection on its runtime type; a null value makes
+		/// every member throw NullReferenceException from GetType.
+		/// </summary>
+		internal object value;
+
+		/// <summary>
+		/// Initializes a new instance of the
+		/// <see cref="ApplicationEvents4_WindowBeforeRightClickEventHandler" />
+		/// class.
+		/// </summary>
+		/// <param name="value">
+		/// The delegate object that handles the event.
+		/// </param>
+		public ApplicationEvents4_WindowBeforeRightClickEventHandler ( object value )
+		{
+			// Kept without checks; a mismatched object fails only when a member is first called.
+			this.value = value;
+		}
+
+		/// <summary>Gets the wrapped delegate object.</summary>
+		/// <returns>The wrapped delegate object.</returns>
+		[global::System.Obsolete("Unstable API - this may be removed when the API layer is sufficiently complete")] public object VSTOObject => value;
+		/// <summary>Invokes the wrapped delegate.</summary>
+		/// <param name="Sel">
+		/// The selection in the window.
+		/// </param>
+		/// <param name="Cancel">
+		/// The cancel flag passed to the delegate.
+		/// </param>
+		public void Invoke([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] Selection Sel, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] bool Cancel)
+		{
+			// Order must match the handler's parameters: the selection's inner object first, then
+			// Cancel. A null Sel throws here, before the handler is called.
+			object[] args = new object[2]
+			{
+				Sel.value,
+				Cancel
+			};
+			try
+			{
+				// InvokeMember binds by name and by these arguments, so adding or reordering
+				// parameters means changing args too.
+				value.GetType ( ).InvokeMember ( "Invoke", System.Reflection.BindingFlags.InvokeMethod, null, value, args );
+			}
+			catch ( global::System.Reflection.TargetInvocationException ex )
+			{
+				// Rethrows what the handler threw instead of the reflection wrapper, so callers
+				// can catch the handler's own exception type. A missing member surfaces as
+				// MissingMethodException, which is not caught here.
+				throw ex.InnerException;
+			}
+		}
+
+		/// <summary>Calls <c>GetObjectData</c> on the wrapped delegate.</summary>
+		/// <param name="info">The serialization data.</param>
+		/// <param name="context">The streaming context.</param>
+		public void GetObjectData([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] global::System.Runtime.Serialization.SerializationInfo info, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] global::System.Runtime.Serialization.StreamingContext context)
+		{
+			object[] args = new object[2]
+			{
+				info,
+				context
+			};
+			try
+			{
+				value.GetType ( ).InvokeMember ( "GetObjectData", System.Reflection.BindingFlags.InvokeMethod, null, value, args );
+			}
+			catch ( global::System.Reflection.TargetInvocationException ex )
+			{
+				throw ex.InnerException;
+			}
+		}
+
+		/// <summary>Gets the invocation list of the wrapped delegate.</summary>
+		/// <returns>
+		/// The invocation list of the wrapped delegate, or <see langword="null" />.
+		/// </returns>
+		public global::System.Delegate GetInvocationList ( )
+		{
+			try
+			{
+				object callResult = value.GetType ( ).InvokeMember ( "GetInvocationList", System.Reflection.BindingFlags.InvokeMethod, null, value, null );
+				// Null stays null; any other result is cast to Delegate.
+				return callResult != null ? ( global::System.Delegate ) callResult : null;
+			}
+			catch ( global::System.Reflection.TargetInvocationException ex )
+			{
+				throw ex.InnerException;
+			}
+		}
+
+		/// <summary>Dynamically invokes the wrapped delegate.</summary>
+		/// <param name="args">The parameters to pass to the delegate.</param>
+		/// <returns>The object that the delegate method returns.</returns>
+		public object DynamicInvoke ( [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] object args )
+		{
+			// The whole args object becomes the single argument passed to DynamicInvoke.
+			object[] args1 = new object[1]
+			{
+				args
+			};
+			try
+			{
+				object callResult = value.GetType ( ).InvokeMember ( "DynamicInvoke", System.Reflection.BindingFlags.InvokeMethod, null, value, args1 );
+				return callResult != null ? callResult : null;
+			}
+			catch ( global::System.Reflection.TargetInvocationException ex )
+			{
+				throw ex.InnerException;
+			}
+		}
+
+		/// <summary>Gets a copy of the wrapped delegate.</summary>
+		/// <returns>The copy, or <see langword="null" />.</returns>
+		public object Clone ( )
+		{
+			try
+			{
+				object callResult = value.GetType ( ).InvokeMember ( "Clone", System.Reflection.BindingFlags.InvokeMethod, null, value, null );
+				return callResult != null ? callResult : null;
+			}
+			catch ( global::System.Reflection.TargetInvocationException ex )
+			{
+				throw ex.InnerException;
+			}
+		}
+
+		/// <summary>Gets the method represented by the wrapped delegate.</summary>
+		/// <returns>The method represented by the wrapped delegate.</returns>
+		public global::System.Reflection.MethodInfo Method
+		{
+			get
+			{
+				try
+				{
+					object callResult = value.GetType ( ).InvokeMember ( "Method", System.Reflection.BindingFlags.GetProperty, null, value, null );
+					// Method is a property, so it is read with GetProperty rather than
+					// InvokeMethod.
+					return callResult != null ? ( global::System.Reflection.MethodInfo ) callResult : null;
+				}
+				catch ( global::System.Reflection.TargetInvocationException ex )
+				{
+					throw ex.InnerException;
+				}
+			}
+		}
+
+		/// <summary>Gets the class instance on which the wrapped delegate invokes the instance method.</summary>
+		/// <returns>
+		/// An object on which the wrapped delegate invokes the instance method, or null if the
+		/// delegate represents a static method.
+		/// </returns>
+		public object Target
+		{
+			get
+			{
+				try
+				{
+					object callResult = value.GetType ( ).InvokeMember ( "Target", System.Reflection.BindingFlags.GetProperty, null, value, null );
+					// Null here means the delegate points to a static method.
+					return callResult != null ? callResult : null;
+				}
+				catch ( global::System.Reflection.TargetInvocationException ex )
+				{
+					throw ex.InnerException;
+				}
+			}
+		}
+	}
+}

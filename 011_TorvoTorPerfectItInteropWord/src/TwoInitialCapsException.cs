@@ -1,0 +1,163 @@
+using System;
+using System.Reflection;
+
+namespace TorvoTor.PerfectIt.Interop.Word
+{
+    /// <summary>
+    /// Wraps one two-initial-caps exception by late binding and passes errors from the word
+    /// processor through unwrapped.
+    /// </summary>
+    public class TwoInitialCapsException
+    {
+        /// <summary>
+        /// The value must be a non-null automation object. It is not checked, and a null fails on
+        /// the first member used.
+        /// </summary>
+        public TwoInitialCapsException(object value)
+        {
+            this.value = value;
+        }
+
+        internal object value;
+
+        /// <summary>
+        /// Unstable API - this may be removed when the API layer is sufficiently complete
+        /// </summary>
+        [Obsolete("Unstable API - this may be removed when the API layer is sufficiently complete")]
+        public object VSTOObject
+        {
+            get { return value; }
+        }
+
+        #region TwoInitialCapsException
+        /// <summary>
+        /// Deletes a two-initial-caps exception.
+        /// </summary>
+        public void Delete()
+        {
+            try
+            {
+                // The reference is kept after Delete, so any member used afterwards still goes to
+                // the removed exception.
+                value.GetType().InvokeMember("Delete", BindingFlags.InvokeMethod, null, value, null);
+            }
+            catch(TargetInvocationException ex)
+            {
+                throw ex.InnerException;
+            }
+        }
+        #endregion
+
+        #region _Application
+        /// <summary>
+        /// Returns an Application object that represents the application.
+        /// </summary>
+        public Application Application
+        {
+            get
+            {
+                try
+                {
+                    var val = this.value.GetType().InvokeMember("Application", BindingFlags.GetProperty, null, this.value, null);
+                    if (val != null)
+                    { return new Application(val); }
+                    return null;
+                }
+                catch(TargetInvocationException ex)
+                {
+                    throw ex.InnerException;
+                }
+            }
+        }
+        #endregion
+
+        #region _Application
+        /// <summary>
+        /// Returns a 32-bit integer that indicates the application in which the object was created.
+        /// </summary>
+        public Int32 Creator
+        {
+            get
+            {
+                try
+                {
+                    return (Int32)this.value.GetType().InvokeMember("Creator", BindingFlags.GetProperty, null, this.value, null);
+                }
+                catch(TargetInvocationException ex)
+                {
+                    throw ex.InnerException;
+                }
+            }
+        }
+        #endregion
+
+        #region _Application
+        /// <summary>
+        /// Returns a Variant whose value indicates the container of the specified object.
+        /// </summary>
+        public object Parent
+        {
+            get
+            {
+                try
+                {
+                    var val = this.value.GetType().InvokeMember("Parent", BindingFlags.GetProperty, null, this.value, null);
+                    if (val != null)
+                    { return val; }
+                    return null;
+                }
+                catch(TargetInvocationException ex)
+                {
+                    throw ex.InnerException;
+                }
+            }
+        }
+        #endregion
+
+        #region TwoInitialCapsException
+        /// <summary>
+        /// Returns the index number of the two-initial-caps exception. Read-only.
+        /// </summary>
+        public Int32 Index
+        {
+            get
+            {
+                try
+                {
+                    // Unboxing needs a boxed Int32. A null result throws NullReferenceException
+                    // rather than returning zero.
+                    return (Int32)value.GetType().InvokeMember("Index", BindingFlags.GetProperty, null, value, null);
+                }
+                catch(TargetInvocationException ex)
+                {
+                    throw ex.InnerException;
+                }
+            }
+        }
+        #endregion
+
+        #region TwoInitialCapsException
+        /// <summary>
+        /// Returns the text of the two-initial-caps exception.
+        /// </summary>
+        public String Name
+        {
+            get
+            {
+                try
+                {
+                    // Read-only here, with no setter. A null name comes back as null.
+                    var val = value.GetType().InvokeMember("Name", BindingFlags.GetProperty, null, value, null);
+                    if (val != null)
+                    { return (String)val; }
+                    return default(String);
+                }
+                catch(TargetInvocationException ex)
+                {
+                    throw ex.InnerException;
+                }
+            }
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,78 @@
+using System;
+
+namespace TorvoTor.PerfectIt.Interop.Word
+{
+    /// <summary>
+    /// Stands for a processor option list by its number. Any int converts in, not only the listed
+    /// ones, and instances compare by that number alone, never by reference.
+    /// </summary>
+    public class WdFarEastLineBreakLevel : IEquatable<WdFarEastLineBreakLevel>
+    {
+        private readonly int value = 0;
+        /// <summary>
+        /// These are plain ints rather than instances, and they become instances only through the
+        /// implicit conversion.
+        /// </summary>
+        public static readonly int wdFarEastLineBreakLevelNormal = 0;
+        public static readonly int wdFarEastLineBreakLevelStrict = 1;
+        public static readonly int wdFarEastLineBreakLevelCustom = 2;
+
+        public static implicit operator int (WdFarEastLineBreakLevel v)
+        {
+            return v.value;
+        }
+
+        public static implicit operator WdFarEastLineBreakLevel(int v)
+        {
+            return new WdFarEastLineBreakLevel(v);
+        }
+
+        /// <summary>
+        /// Two nulls are equal. A null against a real instance gives false either way round, since
+        /// Equals rejects null.
+        /// </summary>
+        public static bool operator ==(WdFarEastLineBreakLevel x, WdFarEastLineBreakLevel y)
+        {
+            if (ReferenceEquals(x, y))
+                return true;
+            if (ReferenceEquals(x, null))
+                return false;
+            return x.Equals(y);
+        }
+
+        public static bool operator !=(WdFarEastLineBreakLevel x, WdFarEastLineBreakLevel y)
+        {
+            return !(x == y);
+        }
+
+        public virtual bool Equals(WdFarEastLineBreakLevel other)
+        {
+            if (!ReferenceEquals(other, null))
+                return this.value.Equals(other.value);
+            else
+                return false;
+        }
+
+        public override bool Equals(object obj)
+        {
+            if (!ReferenceEquals(obj, null))
+            {
+                var c = obj as WdFarEastLineBreakLevel;
+                if (!ReferenceEquals(c, null))
+                    return this.Equals(c);
+            }
+            return false;
+        }
+
+        public override int GetHashCode()
+        {
+            // The number itself is the hash, so equal values hash alike; for example, two
+            // instances made from 2 both hash to 2.
+            return value;
+        }
+
+        private WdFarEastLineBreakLevel(int v) { value = v; }
+    }
+
+
+}

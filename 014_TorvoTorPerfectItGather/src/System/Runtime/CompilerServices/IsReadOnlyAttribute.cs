@@ -1,0 +1,9 @@
+namespace System.Runtime.CompilerServices
+{
+    /// <summary>
+    /// Local definition the compiler uses to mark read-only members.
+    /// </summary>
+    internal sealed class IsReadOnlyAttribute : Attribute
+    {
+    }
+}

@@ -1,0 +1,44 @@
+namespace TorvoTor.PerfectIt.Interop.PowerPoint {
+      /// <summary>
+      /// Gives typed AnimationPoint wrappers over a non-generic enumerator. MoveNext and Reset pass
+      /// straight through to it.
+      /// </summary>
+      public class AnimationPointEnumerator : System.Collections.Generic.IEnumerator<AnimationPoint> {
+            private System.Collections.IEnumerator enumerator;
+            
+            public AnimationPointEnumerator(System.Collections.IEnumerator enumerator) {
+                  this.enumerator = enumerator;
+            }
+
+            /// <summary>
+            /// The wrapped enumerator is not disposed here.
+            /// </summary>
+            public void Dispose() {}
+
+            public bool MoveNext() {
+                  return this.enumerator.MoveNext();
+            }
+
+            public void Reset()
+            {
+                  this.enumerator.Reset();
+            }
+            
+            /// <summary>
+            /// A new wrapper is made on every read, so do not rely on reference identity between
+            /// reads. A null item is returned as null.
+            /// </summary>
+            public AnimationPoint Current {
+                  get {
+                        object current = this.enumerator.Current;
+                        return ((current == null) ? null : new AnimationPoint(current));
+                  }
+            }
+
+            object System.Collections.IEnumerator.Current {
+                  get {
+                        return this.Current;
+                  }
+            }
+      }
+}

@@ -1,0 +1,44 @@
+namespace TorvoTor.PerfectIt.Interop.PowerPoint {
+      /// <summary>
+      /// Gives typed ProtectedViewWindow wrappers over a non-generic enumerator. MoveNext and Reset
+      /// pass straight through to it.
+      /// </summary>
+      public class ProtectedViewWindowEnumerator : System.Collections.Generic.IEnumerator<ProtectedViewWindow> {
+            private System.Collections.IEnumerator enumerator;
+            
+            public ProtectedViewWindowEnumerator(System.Collections.IEnumerator enumerator) {
+                  this.enumerator = enumerator;
+            }
+
+            /// <summary>
+            /// The wrapped enumerator is not disposed here.
+            /// </summary>
+            public void Dispose() {}
+
+            public bool MoveNext() {
+                  return this.enumerator.MoveNext();
+            }
+
+            public void Reset()
+            {
+                  this.enumerator.Reset();
+            }
+            
+            /// <summary>
+            /// A new wrapper is made on every read, so do not rely on reference identity between
+            /// reads. A null item is returned as null.
+            /// </summary>
+            public ProtectedViewWindow Current {
+                  get {
+                        object current = this.enumerator.Current;
+                        return ((current == null) ? null : new ProtectedViewWindow(current));
+                  }
+            }
+
+            object System.Collections.IEnumerator.Current {
+                  get {
+                        return this.Current;
+                  }
+            }
+      }
+}

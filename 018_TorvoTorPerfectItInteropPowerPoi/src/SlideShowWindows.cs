@@ -1,0 +1,210 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Runtime.InteropServices;
+using System.Diagnostics.CodeAnalysis;
+
+namespace TorvoTor.PerfectIt.Interop.PowerPoint
+{
+    /// <summary>
+    /// Represents the Office.SlideShowWindows type, which is a VBA type defined by Microsoft PowerPoint.
+    /// </summary>
+    public class SlideShowWindows : IEnumerable<SlideShowWindow>
+    {
+        // member value is of type Microsoft.Office.Interop.PowerPoint.SlideShowWindows
+        internal object value;
+
+        #region IEnumerable Members
+
+        /// <summary>
+        /// Supports the .NET Framework infrastructure and is not intended to be used directly from your code.
+        /// </summary>
+        /// <returns>An enumerator of .NET type System.Collections.Generic.IEnumerator&lt;SlideShowWindow&gt;.</returns>
+        public IEnumerator<SlideShowWindow> GetEnumerator()
+        {
+            // As with the other collections, failures from this call are not unwrapped and arrive
+            // as TargetInvocationException.
+            return new SlideShowWindowEnumerator((IEnumerator)value.GetType().InvokeMember("GetEnumerator",
+                System.Reflection.BindingFlags.InvokeMethod, null, value, null));
+        }
+
+        /// <summary>
+        /// Supports the .NET Framework infrastructure and is not intended to be used directly from your code.
+        /// </summary>
+        /// <returns>An enumerator of .NET type System.Collections.IEnumerator.</returns>
+        IEnumerator IEnumerable.GetEnumerator()
+        {
+            return GetEnumerator();
+        }
+        #endregion
+
+        /// <summary>
+        /// Supports the TorvoTor.PerfectIt.Interop.PowerPoint infrastructure and is not intended to be used directly from your code.
+        /// </summary>
+        /// <param name="value">Object to represent the collection.</param>
+        public SlideShowWindows(object value)
+        {
+            // Holds the host object without validating it; a null value fails at the first member
+            // call.
+            this.value = value;
+        }
+
+        /// <summary>
+        /// Gets the underlying COM Interop object by which the PowerPoint Object Model is represented. Use this object where TorvoTor.PerfectIt.Interop.PowerPoint does not expose types or members that are part of the object model.
+        /// </summary>
+        /// <value>.NET type System.Object.</value>
+        [Obsolete("Unstable API - this may be removed when the API layer is sufficiently complete")]
+        public object VSTOObject
+        {
+            get
+            {
+                return value;
+            }
+        }
+
+        /// <summary>
+        /// Represents the Office.SlideShowWindows type method _Index. 
+        /// <para>Corresponds to Microsoft.Office.Interop.PowerPoint.SlideShowWindows._Index.</para>
+        /// <para>Returns the item with the specified ID. Read-only SlideShowWindow object.</para>
+        /// </summary>
+        /// <param name="index">
+        /// Required .NET parameter of type int. Corresponds to the VBA <em>long</em> type formal parameter of the 
+        /// same name defined on the Office.SlideShowWindows type, which is a VBA type defined by Microsoft PowerPoint.
+        /// <para>VBA declaration:</para>
+        /// <para><em>Public Property Get _Index
+        ///     ByVal Index As Long
+        /// ) As SlideShow Window</em></para>
+        /// </param>
+        /// <returns>Corresponds to the VBA <em>SlideShow Window</em> type return value defined on the same method.</returns>
+        public object _Index([In, MarshalAs(UnmanagedType.Struct)] int Index)
+        {
+            object[] paramArray = new object[]
+            {
+                Index
+            };
+
+            try
+            {
+                // Returns the raw host object; only the indexer wraps the item in SlideShowWindow.
+                object result = value.GetType().InvokeMember("_Index",
+                    System.Reflection.BindingFlags.InvokeMethod, null, value, paramArray);
+
+                if (null != result)
+                {
+                    return result;
+                }
+                return null;
+            } 
+            catch (System.Reflection.TargetInvocationException e)
+            {
+                // Unwraps reflection's wrapper so callers catch the host's exception type
+                // directly.
+                throw e.InnerException;
+            }
+        }
+
+        /// <summary>
+        /// Represents the Office.SlideShowWindows type property Count. 
+        /// <para>Corresponds to Microsoft.Office.Interop.PowerPoint.SlideShowWindows.Count.</para>
+        /// <para>Gets the number of items in the collection. Read-only Long.</para>
+        /// </summary>
+        public int Count
+        {
+            get
+            {
+                try
+                {
+                    // Unboxing cast; the host must return a boxed int or InvalidCastException is
+                    // thrown.
+                    return (int)value.GetType().InvokeMember("Count",
+                        System.Reflection.BindingFlags.GetProperty, null, value, null);
+                } 
+                catch (System.Reflection.TargetInvocationException e)
+                {
+                    throw e.InnerException;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Represents the Office.SlideShowWindows type property Application. 
+        /// <para>Corresponds to Microsoft.Office.Interop.PowerPoint.SlideShowWindows.Application.</para>
+        /// <para>Returns the Application object for the specified object. Read-only.</para>
+        /// </summary>
+        public Application Application
+        {
+            get
+            {
+                try
+                {
+                    var result = value.GetType().InvokeMember("Application",
+                        System.Reflection.BindingFlags.GetProperty, null, value, null);
+
+                    if (null != result)
+                    {
+                        // Every access builds a new Application wrapper, so two reads are never
+                        // the same wrapper instance.
+                        return new Application(result);
+                    }
+                    return null;
+                } 
+                catch (System.Reflection.TargetInvocationException e)
+                {
+                    throw e.InnerException;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Represents the Office.SlideShowWindows type property Parent. 
+        /// <para>Corresponds to Microsoft.Office.Interop.PowerPoint.SlideShowWindows.Parent.</para>
+        /// <para>Gets the parent of the object. Read-only Object.</para>
+        /// </summary>
+        public object Parent
+        {
+            get
+            {
+                try
+                {
+                    object result = value.GetType().InvokeMember("Parent",
+                        System.Reflection.BindingFlags.GetProperty, null, value, null);
+
+                    if (null != result)
+                    {
+                        return result;
+                    }
+                    return null;
+                } 
+                catch (System.Reflection.TargetInvocationException e)
+                {
+                    throw e.InnerException;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Forms an enumeration item of .NET type TorvoTor.PerfectIt.Interop.PowerPoint.SlideShowWindow from its corresponding Office.SlideShowWindows item.
+        /// <para>Corresponds to Microsoft.Office.Interop.PowerPoint.SlideShowWindows.Item, indexed by integer.</para>
+        /// <para>Returns an item in the collection by the item's index.</para>
+        /// </summary>
+        /// <param name="i">.NET type int</param>
+        public SlideShowWindow this[int i]
+        {
+            get
+            {
+                try
+                {
+                    // The index is not range-checked here; the host decides validity and its
+                    // exception is rethrown below. A null result is still wrapped rather than
+                    // returned as null.
+                    return new SlideShowWindow(value.GetType().InvokeMember("Item",
+                        System.Reflection.BindingFlags.InvokeMethod, null, value, new object[] { i }));
+                } 
+                catch (System.Reflection.TargetInvocationException e)
+                {
+                    throw e.InnerException;
+                }
+            }
+        }
+    }
+}

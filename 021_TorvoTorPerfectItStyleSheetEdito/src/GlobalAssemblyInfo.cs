@@ -1,0 +1,3 @@
+using System.Reflection;
+
+[assembly: AssemblyVersion("13.8.11.0")]

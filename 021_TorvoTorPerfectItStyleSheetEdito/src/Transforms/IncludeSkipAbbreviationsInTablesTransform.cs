@@ -1,0 +1,75 @@
+using TorvoTor.DataTypes;
+using TorvoTor.Logging.NLog.Tracer.Adapters;
+using TorvoTor.PerfectIt.Core.Checks.Configuration;
+using TorvoTor.PerfectIt.DataTypes.Checks;
+using TorvoTor.PerfectIt.DataTypes.Styles;
+using LanguageExt;
+using static LanguageExt.Prelude;
+
+namespace TorvoTor.PerfectIt.StyleSheetEditor.Transforms
+{
+    /// <summary>
+    /// Upgrade step for a saved style sheet: adds a default option to the
+    /// abbreviations-without-definitions check unless the sheet already sets one under the same
+    /// key.
+    /// </summary>
+    public static class IncludeSkipAbbreviationsInTablesTransform
+    {
+        /// <summary>
+        /// Resolved once when the class loads. If no entry has this value, FirstOrDefault yields
+        /// the default pair and this key is that default.
+        /// </summary>
+        private static readonly CheckOptionTypeKey EnableCheckOptionKey = CheckOptionTypes.AbbrevWithoutDefinitionsStyleOptions
+            .FirstOrDefault(m => m.Value == "EnableAbbrevsWithoutDefinitionsCheck")
+            .Key;
+
+        private static LoggerAdapter logger = LogManagerAdapter.GetLogger(typeof(IncludeSkipAbbreviationsInTablesTransform));
+
+        public static Either<Failure, StyleDefinition> Transform(StyleDefinition style)
+        {
+            logger.TraceEnter(nameof(Transform), null, new[] { nameof(style) }, new object[] { style });
+            var enterTicks = System.Diagnostics.Stopwatch.GetTimestamp();
+            Either<Failure, StyleDefinition> result;
+            try
+            {
+                var checkType = CheckTypes.AbbrevWithoutDefinitions.Id;
+
+                // A missing rule set is treated as empty below, so a sheet without this check
+                // still gets the option added.
+                var existingStyleRules = style.Rules.Find(checkType);
+                //Do not overwrite existing style rule if the style has relevant check options.
+                if (existingStyleRules.IfNone(StyleRules.Empty).Options.HasKey())
+                {
+                    // Returned unchanged, so running this step twice on the same sheet adds
+                    // nothing the second time.
+                    result = style;
+                }
+                else
+                {
+                    // Only the first preference in the table is used as the option value; an empty
+                    // table makes First throw, which the catch traces and rethrows.
+                    var tableCheckSkipAbbrevsTag = CheckPreferenceTypes.AbbrevWithoutDefinitionsInTablesStylePreferences.First().Value.Key;
+                    result = style.AddOrUpdateOption(checkType,
+                            StyleOption.Empty.With(key: EnableCheckOptionKey,
+                                                   value: tableCheckSkipAbbrevsTag,
+                                                   id: StyleUniqueId.New()));
+                }
+            }
+            catch (System.Exception e)
+            {
+                // Traces the exception with the elapsed ticks before rethrowing, so failed calls
+                // still get an exit record.
+                logger.TraceLeave(nameof(Transform), null, enterTicks, System.Diagnostics.Stopwatch.GetTimestamp(), new[] { nameof(e) }, new object[] { e });
+                throw;
+            }
+            logger.TraceLeave(nameof(Transform), null, enterTicks, System.Diagnostics.Stopwatch.GetTimestamp(), new string[] { null }, new object[] { result });
+            return result;
+        }
+
+        /// <summary>
+        /// Matches on key only: any value already stored under this key counts as set.
+        /// </summary>
+        private static bool HasKey(this Lst<StyleOption> m)
+            => m.Any(s => s.Key == EnableCheckOptionKey);
+    }
+}

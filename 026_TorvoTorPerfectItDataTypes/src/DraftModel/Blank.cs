@@ -1,0 +1,212 @@
+using System;
+using System.Runtime.Serialization;
+using TorvoTor.DataTypes.Utilities;
+using LanguageExt;
+using LanguageExt.UnsafeValueAccess;
+using static LanguageExt.Prelude;
+
+namespace TorvoTor.PerfectIt.DataTypes.DraftModel
+{
+    /// <summary>
+    /// A case with no fields: every Blank is equal to every other, so identity comes only from the
+    /// type and its Tag.
+    /// </summary>
+    [Serializable]
+    public sealed class Blank : _TextBlockTypeBase, IEquatable<Blank>, IComparable<Blank>, IComparable
+    {
+        public Blank()
+        {
+        }
+
+
+        /// <summary>
+        /// Serialization constructor
+        /// </summary>
+        private Blank(SerializationInfo info, StreamingContext context)
+        {
+        }
+
+
+        /// <summary>
+        /// Tag orders this case against other TextBlockType cases in CompareTo; at 1 it sorts
+        /// before the other cases shown here.
+        /// </summary>
+        public override int Tag => 1;
+
+
+        /// <summary>
+        /// Calls only the Blank handler; every other handler is ignored but all must still be
+        /// supplied.
+        /// </summary>
+        public override RETURN Match<RETURN>(Func<Blank, RETURN> Blank,
+            Func<NormalParagraph, RETURN> NormalParagraph, Func<SplitParagraph, RETURN> SplitParagraph,
+            Func<Bullet, RETURN> Bullet, Func<NumberedList, RETURN> NumberedList,
+            Func<FigureHeader, RETURN> FigureHeader, Func<TableOfContents, RETURN> TableOfContents,
+            Func<ConfirmedParagraph, RETURN> ConfirmedParagraph, Func<Reference, RETURN> Reference,
+            Func<TableOfAcronymsHeader, RETURN> TableOfAcronymsHeader,
+            Func<TableOfContentsHeader, RETURN> TableOfContentsHeader, Func<EquationOrAddress, RETURN> EquationOrAddress,
+            Func<Figure, RETURN> Figure, Func<ParaInNumberedList, RETURN> ParaInNumberedList,
+            Func<ParaInBullets, RETURN> ParaInBullets, Func<AlignerInserted, RETURN> AlignerInserted,
+            Func<Unknown, RETURN> Unknown, Func<Header, RETURN> Header, Func<Table, RETURN> Table,
+            Func<AbstractParagraph, RETURN> AbstractParagraph, Func<Other, RETURN> Other)
+            => Blank(this);
+
+
+        /// <summary>
+        /// Construct a Blank object
+        /// </summary>
+        public static Blank New() => new Blank();
+
+
+        /// <summary>
+        /// In C#, deconstruction means extracting multiple values from a tuple
+        /// Deconstructing allows code such as the following:
+        ///
+        ///     var (field1, field2, field3) = myMyTypeObject
+        ///
+        /// Where a C#7 tuple is created from the values of this object.  This makes is useful for
+        /// pattern-matching etc.
+        /// </summary>
+        public void Deconstruct()
+        {
+        }
+
+
+        /// <summary>
+        /// Writes nothing because there are no fields; the serialization constructor likewise reads
+        /// nothing.
+        /// </summary>
+        public void GetObjectData(SerializationInfo info, StreamingContext context)
+        {
+        }
+
+        #region Standard overrides
+
+        /// <summary>
+        /// Equality operator
+        /// </summary>
+        public static bool operator ==(Blank x, Blank y) =>
+            object.ReferenceEquals(x, y) ||
+            (!object.ReferenceEquals(x, null) && x.Equals(y));
+
+
+        /// <summary>
+        /// Inequality operator
+        /// </summary>
+        public static bool operator !=(Blank x, Blank y) => !(x == y);
+
+
+        /// <summary>
+        /// Greater than operator
+        /// </summary>
+        public static bool operator >(Blank x, Blank y) =>
+            !object.ReferenceEquals(x, y) &&
+            !object.ReferenceEquals(x, null) &&
+            (x.CompareTo(y) > 0);
+
+
+        /// <summary>
+        /// Less than operator
+        /// </summary>
+        public static bool operator <(Blank x, Blank y) =>
+            !object.ReferenceEquals(x, y) &&
+            ((object.ReferenceEquals(x, null) && !object.ReferenceEquals(y, null)) ||
+             (x.CompareTo(y) < 0));
+
+
+        /// <summary>
+        /// Greater than or equal to operator
+        /// </summary>
+        public static bool operator >=(Blank x, Blank y) =>
+            object.ReferenceEquals(x, y) ||
+            (!object.ReferenceEquals(x, null) && !(x.CompareTo(y) < 0));
+
+
+        /// <summary>
+        /// Less than or equal to operator
+        /// </summary>
+        public static bool operator <=(Blank x, Blank y) =>
+            object.ReferenceEquals(x, y) ||
+            ((object.ReferenceEquals(x, null) && !object.ReferenceEquals(y, null)) ||
+             !(x.CompareTo(y) > 0));
+
+
+        /// <summary>
+        /// Equality
+        /// </summary>
+        public bool Equals(Blank other)
+        {
+            // With no fields, any non-null Blank is equal to this one.
+            if (isnull(other)) return false;
+
+            // Equal by type alone, which matches GetHashCode returning the same value for every
+            // instance.
+            return true;
+        }
+
+
+        /// <summary>
+        /// Equality
+        /// </summary>
+        public override bool Equals(object obj) => obj is Blank && Equals((Blank) obj);
+
+
+        /// <summary>
+        /// Equality
+        /// </summary>
+        public override bool Equals(TextBlockType obj) => obj is Blank && Equals((Blank) obj);
+
+
+        /// <summary>
+        /// Comparison
+        /// </summary>
+        public override int CompareTo(object obj) => obj is Blank
+            ? CompareTo((Blank) obj)
+            : 1;
+
+
+        /// <summary>
+        /// Comparison
+        /// </summary>
+        public override int CompareTo(TextBlockType obj) => obj is Blank
+            ? CompareTo((Blank) obj)
+            : obj is not null
+                ? Tag.CompareTo(obj.Tag)
+                : 1;
+
+
+        /// <summary>
+        /// Comparison
+        /// </summary>
+        public int CompareTo(Blank other)
+        {
+            // A null sorts before any instance, so this one compares greater.
+            if (isnull(other)) return 1;
+            
+            // All instances compare equal, consistent with Equals.
+            return 0;
+        }
+
+
+        /// <summary>
+        /// Hash code
+        /// </summary>
+        public override int GetHashCode() => 0;
+
+
+        /// <summary>
+        /// Turns the type into a string
+        /// </summary>
+        public override string ToString() => "Blank";
+        #endregion
+
+
+        #region Lensing/cloning
+
+        /// <summary>
+        /// Return an updated copy of this object
+        /// </summary>
+        public Blank With() => New();
+        #endregion
+    }
+}

@@ -1,0 +1,27 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using TorvoTor.PerfectIt.DataTypes.Helpers;
+using Newtonsoft.Json.Linq;
+
+namespace TorvoTor.PerfectIt.DataTypes.Json
+{
+    public static class JsonConverterHelpers
+    {
+        public static object InvokeUnionConstructor(this JObject obj, Type unionConType, string unionTypeName)
+        {
+            var methodInfo = unionConType.GetMethods().Where(a => a.Name == unionTypeName)
+                .OrderByDescending(a => a.GetParameters()?.Length ?? 0)
+                .First();
+            var methodParams = obj.GetMethodParameters(methodInfo);
+            return methodInfo.Invoke(null, methodParams.ToArray());
+        }
+
+        public static System.Collections.Generic.IEnumerable<object> GetMethodParameters(this JObject obj, MethodInfo methodInfo) =>
+            methodInfo
+                .GetParameters()
+                .Select(a => (a, a.Name.FirstCharToUpper()))
+                .Select(a => (a, obj?[a.Item2]))
+                .Select(a => a.Item2?.ToObject(a.Item1.Item1.ParameterType));
+    }
+}

@@ -1,0 +1,14 @@
+namespace TorvoTor.PerfectIt.Core.DataTypes
+{
+    public enum EditorMode
+    {
+        styleFindReplace,
+        styleExcludeWords,
+        styleListsNumbersCompounds,
+        stylePrefixes,
+        styleItalics,
+        styleSuperscripts,
+        styleWildcards,
+        styleFineTuning
+    }
+}

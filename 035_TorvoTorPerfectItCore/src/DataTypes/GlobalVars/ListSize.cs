@@ -1,0 +1,13 @@
+namespace TorvoTor.PerfectIt.Core.DataTypes.GlobalVars
+{
+	/// <summary>
+	/// Zero means the size has not been worked out yet.
+	/// </summary>
+	public enum ListSize
+	{
+		Unknown = 0,
+		VeryShort = 1,
+		Short = 2,
+		Long = 3
+	}
+}

@@ -1,0 +1,19 @@
+namespace TorvoTor.PerfectIt.Core.DataTypes
+{
+    /// <summary>
+    /// Groups a run as consistency checks, abbreviation checks or neither.
+    /// </summary>
+    public enum AppTestType
+    {
+        Nothing,
+        Consistency,
+        Abbreviations
+    }
+
+    public enum RevisionsMode
+    {
+        Never,
+        Sometimes,
+        Always
+    }
+}

@@ -1,0 +1,25 @@
+using System;
+using Newtonsoft.Json;
+
+namespace TorvoTor.PerfectIt.Core.Helpers.Json
+{
+    public class JsonStringConverter<T> : JsonConverter
+    {
+        public override void WriteJson(JsonWriter writer, object value, JsonSerializer serializer)
+        {
+            writer.WriteValue((string)typeof(T).GetField("Value").GetValue(value));
+        }
+
+        public override object ReadJson(JsonReader reader, Type objectType, object existingValue, JsonSerializer serializer)
+        {
+            var value = Convert.ToString(reader.Value);
+            return (T)Activator.CreateInstance(typeof(T), value);
+        }
+
+        public override bool CanConvert(Type objectType)
+        {
+            var valueProperty = objectType.GetProperty("Value");
+            return valueProperty != null && valueProperty.PropertyType == typeof(string);
+        }
+    }
+}

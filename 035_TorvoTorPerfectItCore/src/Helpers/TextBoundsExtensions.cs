@@ -1,0 +1,21 @@
+using LanguageExt;
+using LanguageExt.ClassInstances;
+using LanguageExt.ClassInstances.Pred;
+using LanguageExt.Common;
+using TorvoTor.PerfectIt.DataTypes.Sections;
+
+namespace TorvoTor.PerfectIt.Core.Helpers
+{
+   
+    public static class TextBoundsExtensions
+    {
+        public static Option<int> Length(this TextBounds textBounds)
+        {
+            // A missing Start counts as 0. The cast exposes the non-negative int inside the
+            // position.
+            int start = textBounds.Start.Map(a => ((NumType<TextPosition, TInt, int, GreaterOrEq<TInt, int, Const.I0>>) a).Value).IfNone(0);
+            // A missing End gives None. With Start 5 and End 12 the length is 7.
+            return textBounds.End.Map(a => ((NumType<TextPosition, TInt, int, GreaterOrEq<TInt, int, Const.I0>>) a).Value - start);
+        }
+    }
+}

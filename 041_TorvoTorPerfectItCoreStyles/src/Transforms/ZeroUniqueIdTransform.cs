@@ -1,0 +1,281 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using TorvoTor.DataTypes;
+using TorvoTor.PerfectIt.DataTypes.Checks;
+using TorvoTor.PerfectIt.DataTypes.Styles;
+using TorvoTor.PerfectIt.Core.Styles.DataTypes.Extensions;
+using TorvoTor.Logging.NLog.Adapters;
+using LanguageExt;
+using LanguageExt.SomeHelp;
+using static LanguageExt.Prelude;
+namespace TorvoTor.PerfectIt.Core.Styles.Transforms
+{
+    /// <summary>
+    /// This transform is important to avoid data bugs such as those that were discovered in v5.2, where a missing option had its UID set to zero in one style,
+    /// and that zero UID was inherited to child styles. But each style only had one missing option, and because unique IDs must be unique within a style,
+    /// it ended up causing a split personality of one missing option in one style and three missing options in the child styles that inherited the zero UID 
+    /// from the original style
+    /// </summary>
+    public static class ZeroUniqueIdTransform
+    {
+        /// <summary>
+        /// The single zero UID that every UniqueId is compared against; an entry whose ID equals it
+        /// is given a fresh one.
+        /// </summary>
+        private static readonly StyleUniqueId UID_ZERO;
+        private static LoggerAdapter logger;
+        static ZeroUniqueIdTransform()
+        {
+            logger = LogManagerAdapter.GetLogger(typeof(ZeroUniqueIdTransform));
+
+            UID_ZERO = StyleUniqueId.New(0);
+        }
+        public static LanguageExt.Either<Failure, StyleDefinition> Transform(StyleDefinition style)
+        {
+            logger.TraceEnter("ZeroUniqueIdTransform.Transform", null, new[] { "style" }, new object[] { style });
+            var sw = Stopwatch.GetTimestamp();
+
+            LanguageExt.Either<Failure, StyleDefinition> result;
+            try
+            {
+                // Global settings, then custom checks, then rules are processed, each step
+                // starting from the style returned by the previous one so that UIDs handed out
+                // earlier are seen by GetNextUID later. Only the steps wrapped by Bind can
+                // short-circuit on Failure; the shown steps always return a style.
+                result =
+                    ProcessGlobalSettings(style)
+                    .Bind(ProcessCustomChecks)
+                    .Bind(ProcessRules)
+                    ;
+            }
+            catch (Exception ex)
+            {
+                // The exit trace is written on the exception path as well, so every TraceEnter has
+                // a matching TraceLeave before the exception is rethrown unchanged.
+                logger.TraceLeave("ZeroUniqueIdTransform.Transform", null, sw, Stopwatch.GetTimestamp(), new[] { "ex" }, new object[] { ex });
+                throw;
+            }
+
+            logger.TraceLeave("ZeroUniqueIdTransform.Transform", null, sw, Stopwatch.GetTimestamp(), new string[] { null }, new object[] { result });
+            return result;
+        }
+
+        /// <summary>
+        /// Folding passes the updated style forward, so each zero-UID setting found takes the next
+        /// free UID from the style as it stands after earlier replacements.
+        /// </summary>
+        private static LanguageExt.Either<Failure, StyleDefinition> ProcessGlobalSettings(StyleDefinition a) => a.GlobalSettings
+            .Fold(a, (input, globalSetting) => globalSetting.UniqueId == UID_ZERO ? generateNewID(globalSetting, input) : input);
+        private static LanguageExt.Either<Failure, StyleDefinition> ProcessCustomChecks(StyleDefinition a) => a.CustomChecks
+            .Fold(a, (input, customCheck) => customCheck.UniqueId == UID_ZERO ? generateNewID(customCheck, input) : input);
+        /// <summary>
+        /// Each rule category is rebuilt in turn for every check; the style returned by one
+        /// updateRule call feeds the next, so a UID taken for a choice is already counted when
+        /// options for the same check are numbered.
+        /// </summary>
+        private static LanguageExt.Either<Failure, StyleDefinition> ProcessRules(StyleDefinition a) => ((IEnumerable<(CheckId, StyleRules)>)a.Rules)
+            .Fold(a, (input, checkRules) =>
+            {
+                // A check's rules are split into choices, options, custom options and fine
+                // tunings, each kept in its own list.
+                var (checkId, rules) = checkRules;
+                input = updateRule(input, checkId, rules.Choices, (s, id, r) => s.RemoveChoice(id, (StyleChoice)r), (s, id, r) => s.AddChoice(id, (StyleChoice)r), (p0, p1) => ((StyleChoice)p0).WithUniqueId(p1));
+                input = updateRule(input, checkId, rules.Options, (s, id, r) => s.RemoveOption(id, (StyleOption)r), (s, id, r) => s.AddOption(id, (StyleOption)r), (p0, p1) => ((StyleOption)p0).WithUniqueId(p1));
+                input = updateRule(input, checkId, rules.CustomOptions, (s, id, r) => s.RemoveCustomOption(id, (StyleCustomOption)r), (s, id, r) => s.AddCustomOption(id, (StyleCustomOption)r), (p0, p1) => ((StyleCustomOption)p0).WithUniqueId(p1));
+                input = updateRule(input, checkId, rules.FineTunings, (s, id, r) => s.RemoveFineTuning(id, (StyleFineTuning)r), (s, id, r) => s.AddFineTuning(id, (StyleFineTuning)r), (p0, p1) => ((StyleFineTuning)p0).WithUniqueId(p1));
+                return input;
+            });
+        /// <summary>
+        /// The original list is folded, but each fold step works on the latest style, so every
+        /// replaced rule draws its UID from GetNextUID on a style that already holds the earlier
+        /// replacements. Three zero-UID rules in one list therefore receive three distinct IDs, not
+        /// one shared value.
+        /// </summary>
+        private static StyleDefinition updateRule<T>(StyleDefinition style, CheckId checkId, Lst<T> rules, RuleUpdater updateOld, RuleUpdater updateNew, RuleRebuilder rebuilder) =>
+            rules.Fold(style, (s, rule) =>
+            {
+                if (isZeroUid(rule))
+                {
+                    // The new UID is taken before the old rule is removed, so the zero-UID entry
+                    // still counts when the next ID is computed.
+                    var uid = StyleUniqueId.New(s.GetNextUID());
+                    // The zero-UID entry is removed before its rebuilt copy is added, so the check
+                    // keeps exactly one entry for this rule and not both the zero and the
+                    // renumbered version.
+                    s = updateOld(s, checkId, rule);
+                    // The rebuilder only swaps the UID; the other fields of the rule are carried
+                    // into the copy.
+                    var copy = rebuilder(rule, uid);
+                    s = updateNew(s, checkId, copy);
+                }
+                return s;
+            });
+
+        /// <summary>
+        /// Check if a style rule has UID == 0
+        /// This is messy. It'd be easier we had a non-generic interface for property/uid/rebuilder.
+        /// </summary>
+        private static bool isZeroUid(object rule)
+        {
+            switch (rule)
+            {
+                case StyleChoice styleChoice:
+                    return styleChoice.UniqueId == UID_ZERO;
+                case StyleOption styleOption:
+                    return styleOption.UniqueId == UID_ZERO;
+                case StyleCustomOption styleCustomOption:
+                    return styleCustomOption.UniqueId == UID_ZERO;
+                case StyleFineTuning styleFineTuning:
+                    return styleFineTuning.UniqueId == UID_ZERO;
+            }
+
+            // Unmatched types, including null, fall through to false and are never renumbered.
+            return false;
+        }
+
+        /// <summary>
+        /// The UID is read from the style passed in before the update, and it replaces the setting
+        /// stored under the same Rule key.
+        /// </summary>
+        private static StyleDefinition generateNewID(StyleGlobalSetting setting, StyleDefinition style) => style.UpdateGlobalSetting(setting.Rule, _ => setting.WithUniqueId(StyleUniqueId.New(style.GetNextUID())));
+        /// <summary>
+        /// Same pattern as for global settings, keyed by the custom check's Rule.
+        /// </summary>
+        private static StyleDefinition generateNewID(StyleCustomCheck custom, StyleDefinition style) => style.UpdateCustomCheck(custom.Rule, _ => custom.WithUniqueId(StyleUniqueId.New(style.GetNextUID())));
+
+        /// <summary>
+        /// Builds a copy of a rule carrying the given UID; the rule is passed as object and cast
+        /// inside the lambda.
+        /// </summary>
+        private delegate object RuleRebuilder(object rule, StyleUniqueId uid);
+        /// <summary>
+        /// Removes a rule from, or adds it to, the given check in a style and returns the resulting
+        /// style.
+        /// </summary>
+        private delegate StyleDefinition RuleUpdater(StyleDefinition style, CheckId checkId, object rule);
+    }
+}
+namespace TorvoTor.PerfectIt.Core.DataTypes.Styles
+{
+    /// <summary>
+    /// The numeric values may be persisted, so existing members should keep their numbers; 0 is
+    /// reserved for Unknown.
+    /// </summary>
+    public enum StyleRuleType :int
+    {
+        Unknown = 0,
+        StyleChoice = 1,
+        StyleOption = 2,
+        StyleCustomOption = 3,
+        StyleFineTuning = 4,
+        StyleGlobalSetting = 5,
+        StyleCustomCheck = 6
+    }
+}
+
+namespace TorvoTor.PerfectIt.Core.Styles
+{
+    /// <summary>
+    /// Import/Export styles
+    /// </summary>
+    public interface IStyleImportExportService
+    {
+        /// <summary>
+        /// Import a style
+        /// </summary>
+        LanguageExt.Either<TorvoTor.DataTypes.Failure, TorvoTor.PerfectIt.DataTypes.Styles.StyleDefinition> ImportStyle(string filename);
+        /// <summary>
+        /// Export a style
+        /// </summary>
+        LanguageExt.Either<TorvoTor.DataTypes.Failure, LanguageExt.Unit> ExportStyle(TorvoTor.PerfectIt.DataTypes.Styles.StyleDefinition style, string filename);
+    }
+
+    /// <summary>
+    /// Style Repository
+    /// </summary>
+    public interface IStyleRepository
+    {
+        /// <summary>
+        /// Get all styles
+        /// </summary>
+        LanguageExt.Either<TorvoTor.DataTypes.Failure, TorvoTor.PerfectIt.DataTypes.Styles.StyleCache> GetStyles(TorvoTor.PerfectIt.DataTypes.Styles.StyleCache defaultCache);
+
+        /// <summary>
+        /// Save the given event to the in memory cache
+        /// </summary>
+        /// <param name="evt">The style event to apply to the cache</param>
+        /// <param name="cache">Repository cache</param>
+        /// <returns>Either a Failure or the updated cache if successful</returns>
+        LanguageExt.Either<TorvoTor.DataTypes.Failure, TorvoTor.PerfectIt.DataTypes.Styles.StyleCache> SaveStyles(TorvoTor.PerfectIt.DataTypes.Styles.Events.StyleEvent evt, TorvoTor.PerfectIt.DataTypes.Styles.StyleCache cache);
+
+        /// <summary>
+        /// Save the given events to the in memory cache
+        /// </summary>
+        LanguageExt.Either<TorvoTor.DataTypes.Failure, TorvoTor.PerfectIt.DataTypes.Styles.StyleCache> SaveStyles(LanguageExt.Seq<TorvoTor.PerfectIt.DataTypes.Styles.Events.StyleEvent> evts, TorvoTor.PerfectIt.DataTypes.Styles.StyleCache cache);
+
+        /// <summary>
+        /// Rebuild the style cache based on changes to selections data
+        /// </summary>
+        LanguageExt.Either<TorvoTor.DataTypes.Failure, TorvoTor.PerfectIt.DataTypes.Styles.StyleCache> RebuildCache(TorvoTor.PerfectIt.DataTypes.Styles.StyleCache defaultCache);
+    }
+
+    /// <summary>
+    /// Serializer, for loading / saving a style to disk
+    /// </summary>
+    public interface IStyleSerializer
+    {
+        LanguageExt.Either<TorvoTor.DataTypes.Failure, TorvoTor.PerfectIt.DataTypes.Styles.StyleDefinition> ReadStyle(string filepath);
+        LanguageExt.Either<TorvoTor.DataTypes.Failure, LanguageExt.Unit> WriteStyle(TorvoTor.PerfectIt.DataTypes.Styles.StyleDefinition style, string filepath);
+    }
+
+    /// <summary>
+    /// Style Service - gives access to styles
+    /// It does not provide access to style data types, but provides methods that knows how to deal with all data types
+    /// </summary>
+    public interface IStyleService
+    {
+        /// <summary>
+        /// Retained for callers of the cloud variant only.
+        /// </summary>
+        [Obsolete("Cloud only. Use method in StyleDefinitionLegacyExtensions")]
+        TorvoTor.PerfectIt.Core.Styles.DataTypes.Bespoke GetBespoke(TorvoTor.PerfectIt.DataTypes.Styles.StyleId styleId, TorvoTor.PerfectIt.DataTypes.Checks.CheckType testType);
+
+        [Obsolete]
+        System.Collections.Generic.List<TorvoTor.PerfectIt.Styles.Legacy.DataTypes.StyleInfo> GetAvailableStyleInfo(bool showHiddenStyles = false);
+
+        LanguageExt.Lst<TorvoTor.PerfectIt.DataTypes.Styles.StyleId> GetAvailableStyles(bool showHiddenStyles = false);
+
+        LanguageExt.Lst<TorvoTor.PerfectIt.DataTypes.Styles.StyleId> GetBuiltInStyles(bool showHiddenStyles = false);
+
+        LanguageExt.Option<TorvoTor.PerfectIt.DataTypes.Styles.StyleDefinition> GetStyle(TorvoTor.PerfectIt.DataTypes.Styles.StyleId styleId);
+
+        LanguageExt.Option<TorvoTor.PerfectIt.DataTypes.Styles.StyleDefinition> GetStyle(TorvoTor.PerfectIt.DataTypes.Styles.StyleChecksum checksum);
+
+        [Obsolete("Use method in StyleDefinitionLegacyExtensions")]
+        LanguageExt.Option<TorvoTor.PerfectIt.Styles.Legacy.DataTypes.StyleResults> GetStyleResultsForCheck(TorvoTor.PerfectIt.DataTypes.Styles.StyleId styleId, TorvoTor.PerfectIt.DataTypes.Checks.CheckType checkType);
+
+        [Obsolete("Use method in StyleDefinitionExtensions")]
+        LanguageExt.Option<TorvoTor.PerfectIt.DataTypes.Styles.StyleRules> GetStyleRulesForCheck(TorvoTor.PerfectIt.DataTypes.Styles.StyleId styleId, TorvoTor.PerfectIt.DataTypes.Checks.CheckType checkType);
+
+        LanguageExt.Either<TorvoTor.DataTypes.Failure, TorvoTor.PerfectIt.Core.DataTypes.Checks.CheckResultsInclusion> GetCheckResultsInclusion(TorvoTor.PerfectIt.DataTypes.Styles.StyleId styleId, TorvoTor.PerfectIt.DataTypes.Checks.CheckType checkType);
+        
+        LanguageExt.Either<TorvoTor.DataTypes.Failure, TorvoTor.PerfectIt.DataTypes.Styles.StyleDefinition> ProcessCommand(TorvoTor.PerfectIt.DataTypes.Styles.Commands.StyleCommand cmd);
+
+        /// <summary>
+        /// Rebuild the StyleService so that any changes to selections data are implemented
+        /// </summary>
+        LanguageExt.Either<TorvoTor.DataTypes.Failure, LanguageExt.Lst<TorvoTor.PerfectIt.DataTypes.Styles.StyleId>> RebuildCache();
+
+        /// <summary>
+        /// Lookup relies on the checksum; the style id is optional.
+        /// </summary>
+        LanguageExt.Option<TorvoTor.PerfectIt.DataTypes.Styles.StyleDefinition> GetParentStyle(TorvoTor.PerfectIt.DataTypes.Styles.StyleChecksum parentStyleChecksum, LanguageExt.Option<TorvoTor.PerfectIt.DataTypes.Styles.StyleId> parentStyleId);
+
+        /// <summary>
+        /// Add a style from disk
+        /// </summary>
+        LanguageExt.Either<TorvoTor.DataTypes.Failure, TorvoTor.PerfectIt.Core.Styles.IStyleService> AddStyle(TorvoTor.PerfectIt.DataTypes.Styles.StyleDefinition style);
+    }
+
+}
