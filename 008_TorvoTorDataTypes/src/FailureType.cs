@@ -6,6 +6,26 @@ namespace TorvoTor.DataTypes
     public enum FailureType
     {
         Error = 0,
-        Validation = 1
+        Validation = 1,
+        Business,
+        EmptyTextbox,
+        Fatal,
+        InvalidArgument,
+        LockedStyle,
+        Logical,
+        NotFound,
+        ParameterInvalid,
+        Serious,
+        ServiceMsgBox,
+        Silent,
+        StyleLocked,
+        StyleUpgradeRequired,
+        UnexpectedBehavior,
+        UnhandledError,
+        Unspecified,
+        User,
+        UserError,
+        ValidationFailure,
+        Warning
     }
 }

@@ -1,0 +1,18 @@
+#!/usr/bin/env bash
+# Restores and builds the whole solution; with "test", also runs the tests under Mono and Xvfb.
+set -euo pipefail
+cd "$(dirname "$0")"
+dotnet build PerfectIt.slnx -c Debug -clp:ErrorsOnly -nologo -v:q
+if [ "${1:-}" = "test" ]; then
+  runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
+  export MONO_IOMAP=all
+  rc=0
+  xvfb-run -a mono "$runner" tests/PerfectIt.Tests/bin/Debug/PerfectIt.Tests.dll -noshadow -noappdomain \
+    -xml tests/PerfectIt.Tests/bin/results.xml || rc=$?
+  python3 - <<'PY'
+import xml.etree.ElementTree as ET
+a = ET.parse('tests/PerfectIt.Tests/bin/results.xml').getroot().find('assembly')
+print(f"{a.get('passed')} passed, {a.get('failed')} failed, {a.get('skipped')} skipped")
+PY
+  exit $rc
+fi
