@@ -8,19 +8,8 @@ using LanguageExt;
 
 namespace TorvoTor.PerfectIt.Core.Detectors
 {
-    public static class AbstractDetector
+    public static partial class AbstractDetector
     {
-        public static Draft DetectAbstractHeadersAndParagraphs(Draft draft)
-        {
-            // Two passes. The first flags headers whose own text names an abstract. The second
-            // walks the flagged draft to extend or end those sections, so it must run after the
-            // first.
-            draft = ConstrainedSlice<TextBlockMarker>.FilterAndProcessDraft(draft, DetectAbstractHeadersAndParagraphs);
-            draft = MakeHeadersBeforeStructuredAbstractNonCountable(draft);
-
-            return draft;
-        }
-
         static ConstrainedSlice<TextBlockMarker> DetectAbstractHeadersAndParagraphs(ConstrainedSlice<TextBlockMarker> textBlockMarkerWithSurroundingTextBlockMarkers)
         {
             // Only blocks with a header level are tested. Every other block is returned unchanged,
@@ -246,32 +235,6 @@ namespace TorvoTor.PerfectIt.Core.Detectors
             }
 
             return isAbstract;
-        }
-
-        /// <summary>
-        /// Matching is a case-sensitive substring test, so callers pass upper-cased text.
-        /// </summary>
-        public static bool HeaderContentIndicatesNewSection(string header, bool isAfterAbstractContent, bool structuredAbstract)
-        {
-            var newSectionWords = new List<string>
-            {
-                "NEW_SECTION_1",
-                "NEW_SECTION_2",
-                "NEW_SECTION_3",
-                "NEW_SECTION_4",
-                "NEW_SECTION_5",
-                "NEW_SECTION_6",
-                "NEW_SECTION_7"
-            };
-
-            // Inside a structured abstract, before its content has got going, this word does not
-            // mark a new section.
-            if (!structuredAbstract || isAfterAbstractContent)
-            {
-                newSectionWords.Add("SECTION_END_WORD");
-            }
-
-            return newSectionWords.Any(header.Contains);
         }
 
         static bool IsStillInAbstract(string headerText, bool isAfterAbstractContent)
