@@ -6,7 +6,6 @@ using TorvoTor.PerfectIt.Core.Services;
 using TorvoTor.Utilities.Regex;
 using System;
 using System.Text.RegularExpressions;
-using TorvoTor.PerfectIt.Core.DataTypes.Enums;
 using static TorvoTor.PerfectIt.Core.PerfectItConstants;
 
 namespace TorvoTor.PerfectIt.Core.Gather
@@ -112,7 +111,7 @@ namespace TorvoTor.PerfectIt.Core.Gather
 			{
 				// A paragraph empty before or after cleanup gets no first word and is marked Save
 				// instead.
-				data.arrExpectedPara[aParaNumber] = (int)ParagraphTypes.ExpectedType.Save;
+				data.arrExpectedPara[aParaNumber] = (int)ParagraphTypes.ExpectedType.BlankPara;
 			}
 
 			return data;
@@ -137,8 +136,8 @@ namespace TorvoTor.PerfectIt.Core.Gather
 				// are skipped only from the third paragraph on.
 				if (aParaNumber > 1)
 				{
-					if (data.arrExpectedPara[aParaNumber] == (int)ParagraphTypes.ExpectedType.SentenceCaseHeader &&
-						data.arrExpectedPara[aParaNumber - 1] == (int)ParagraphTypes.ExpectedType.SentenceCaseHeader)
+					if (data.arrExpectedPara[aParaNumber] == ParagraphTypes.intExpectedPerfectItDetectedHeadingBase &&
+						data.arrExpectedPara[aParaNumber - 1] == ParagraphTypes.intExpectedPerfectItDetectedHeadingBase)
 					{
 						blnOkToPerformTable = false;
 					}
@@ -208,7 +207,7 @@ namespace TorvoTor.PerfectIt.Core.Gather
 			// replaces the first while the second stays.
 			for (var i = 0; i <= arrExpectedPara.GetUpperBound(0); i++)
 			{
-				if (arrExpectedPara[i] == (int)ParagraphTypes.ExpectedType.RefHeader)
+				if (arrExpectedPara[i] == (int)ParagraphTypes.ExpectedType.ReferencesHeader)
 				{
 					if (lngRefsSectionHeader == 0)
 					{
@@ -236,7 +235,7 @@ namespace TorvoTor.PerfectIt.Core.Gather
 						break;
 					}
 
-					if (arrExpectedPara[i] == (int)ParagraphTypes.ExpectedType.UnknownRefHeader)
+					if (arrExpectedPara[i] == (int)ParagraphTypes.ExpectedType.TOCHeader)
 					{
 						lngStoreRefsTitle = i;
 						// Unknown reference headers count only past paragraph 60, and only when
@@ -248,7 +247,7 @@ namespace TorvoTor.PerfectIt.Core.Gather
 							{
 								if (j < arrExpectedPara.GetUpperBound(0))
 								{
-									if (arrExpectedPara[j] != (int)ParagraphTypes.ExpectedType.UnknownRefHeader && !ParagraphTypes.IsBlank(arrExpectedPara[j]) && arrExpectedPara[j] != (int)ParagraphTypes.ExpectedType.Reference && arrExpectedPara[j] != (int)ParagraphTypes.ExpectedType.ListBullet && arrExpectedPara[j] != (int)ParagraphTypes.ExpectedType.BodyText && (j >= arrSignsOfReference.GetUpperBound(0) || arrSignsOfReference[j] <= 0))
+									if (arrExpectedPara[j] != (int)ParagraphTypes.ExpectedType.TOCHeader && !ParagraphTypes.IsBlank(arrExpectedPara[j]) && arrExpectedPara[j] != (int)ParagraphTypes.ExpectedType.Reference && arrExpectedPara[j] != (int)ParagraphTypes.ExpectedType.Bullet && arrExpectedPara[j] != (int)ParagraphTypes.ExpectedType.Paragraph && (j >= arrSignsOfReference.GetUpperBound(0) || arrSignsOfReference[j] <= 0))
 									{
 										break;
 									}
@@ -321,8 +320,8 @@ namespace TorvoTor.PerfectIt.Core.Gather
 									continue;
 								}
 
-								if (arrExpectedPara[i] == (int) ParagraphTypes.ExpectedType.RefHeader ||
-								    arrExpectedPara[i] == (int) ParagraphTypes.ExpectedType.UnknownRefHeader ||
+								if (arrExpectedPara[i] == (int) ParagraphTypes.ExpectedType.ReferencesHeader ||
+								    arrExpectedPara[i] == (int) ParagraphTypes.ExpectedType.TOCHeader ||
 								    i <= arrSignsOfReference.GetUpperBound(0) && arrSignsOfReference[i] > 0)
 								{
 									arrParasToRemoveForRefs[i] = true;
@@ -331,7 +330,7 @@ namespace TorvoTor.PerfectIt.Core.Gather
 								{
 									arrParasToRemoveForRefs[i] = true;
 								}
-								else if (arrExpectedPara[i] != (int) ParagraphTypes.ExpectedType.BodyText)
+								else if (arrExpectedPara[i] != (int) ParagraphTypes.ExpectedType.Paragraph)
 								{
 									lngCountOtherTypes += 1;
 								}

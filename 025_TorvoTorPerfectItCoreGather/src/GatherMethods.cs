@@ -3380,7 +3380,7 @@ namespace TorvoTor.PerfectIt.Core.Gather
 			try
 			{
 				var blnAbove = false;
-				var strListOfTitles = DataTypes.GlobalVars.TableWords.fnTableTitles;
+				var strListOfTitles = Core.DataTypes.GlobalVars.TableWords.fnTableTitles;
 				var strUserTitle = "," + strListOfTitles.ToUpper() + ",";
 				// Each insert (table, figure or box) not yet titled looks up to two paragraphs
 				// above and below its first paragraph for a styled caption. Types 1 and 3 do not
@@ -3555,7 +3555,7 @@ namespace TorvoTor.PerfectIt.Core.Gather
 					{
 						lngInserSecondCheckStart = arrTopAndBottomOfInserts[L, 1];
 						int lngHold = arrPreviousNonBlanks[lngInserSecondCheckStart, 1];
-						if (("," + DataTypes.GlobalVars.TableWords.fnTableTitles + ",").IndexOf("," + arrStringFromRangeFirstWord[lngHold] + ",") > -1)
+						if (("," + Core.DataTypes.GlobalVars.TableWords.fnTableTitles + ",").IndexOf("," + arrStringFromRangeFirstWord[lngHold] + ",") > -1)
 						{
 							blnSecondCondition = true;
 							blnInPlaceCondition = true;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
-using TorvoTor.GlobalVars;
+using TorvoTor.PerfectIt.Core.DataTypes.GlobalVars;
 using TorvoTor.Utilities;
 using Config = TorvoTor.PerfectIt.Core.DataTypes.Configuration;
 using LanguageExt;

@@ -11,6 +11,7 @@ using TorvoTor.Utilities;
 using LanguageExt;
 using static LanguageExt.Prelude;
 using static TorvoTor.PerfectIt.Core.DataTypes.GlobalVars.WildcardOptions;
+using GlobalVars = TorvoTor.PerfectIt.Core.DataTypes.GlobalVars;
 
 namespace TorvoTor.PerfectIt.Core.Services
 {
