@@ -8,8 +8,8 @@ using PerfectIt.Configuration;
 
 public static class AsposeDocument
 {
-  private static TorvoTor.Logging.NLog.Adapters.LoggerAdapter logger
-    = TorvoTor.Logging.NLog.Adapters.LogManagerAdapter.GetLogger(typeof(AsposeDocument));
+  private static TorvoTor.Logging.NLog.Tracer.Adapters.LoggerAdapter logger
+    = TorvoTor.Logging.NLog.Tracer.Adapters.LogManagerAdapter.GetLogger(typeof(AsposeDocument));
 
   /// <summary>
   /// Extension method on Word.Document, to convert the documents WordOpenXML to a MemoryStream

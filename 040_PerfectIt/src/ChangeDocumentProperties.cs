@@ -1,7 +1,7 @@
 using System;
 using System.Text;
 using TorvoTor.Controls.Helpers;
-using TorvoTor.Logging.NLog.Adapters;
+using TorvoTor.Logging.NLog.Tracer.Adapters;
 
 namespace PerfectIt
 {

@@ -4,7 +4,7 @@ using System.Text;
 using System.Windows.Forms;
 using TorvoTor.Controls.Helpers;
 using TorvoTor.Logging;
-using TorvoTor.Logging.NLog.Adapters;
+using TorvoTor.Logging.NLog.Tracer.Adapters;
 using TorvoTor.PerfectIt.Core;
 using TorvoTor.PerfectIt.Core.Checks;
 using TorvoTor.PerfectIt.Core.Styles;

@@ -8,7 +8,7 @@ namespace PerfectIt
     using TorvoTor.Controls.Utilities;
     using TorvoTor.DataTypes;
     using TorvoTor.Logging;
-    using TorvoTor.Logging.NLog.Adapters;
+    using TorvoTor.Logging.NLog.Tracer.Adapters;
     using TorvoTor.PerfectIt.Core;
     using TorvoTor.PerfectIt.Core.Checks;
     using TorvoTor.PerfectIt.Core.Checks.Configuration;

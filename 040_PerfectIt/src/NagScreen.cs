@@ -5,7 +5,7 @@ using TorvoTor.Licensing.Core.Extensions;
 using TorvoTor.Licensing.Core.Models;
 using TorvoTor.Licensing.DataTypes;
 using TorvoTor.Logging;
-using TorvoTor.Logging.NLog.Adapters;
+using TorvoTor.Logging.NLog.Tracer.Adapters;
 using PerfectIt.DataTypes;
 using PerfectIt.Licensing;
 using SysMath = System.Math;

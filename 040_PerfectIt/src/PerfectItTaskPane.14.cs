@@ -9,7 +9,7 @@ using TorvoTor.Controls.WinForms.Wrappers;
 using TorvoTor.DataTypes;
 using TorvoTor.DataTypes.Extensions;
 using TorvoTor.DataTypes.Support;
-using TorvoTor.Logging.NLog.Adapters;
+using TorvoTor.Logging.NLog.Tracer.Adapters;
 using TorvoTor.PerfectIt.Core;
 using TorvoTor.PerfectIt.Core.Checks;
 using TorvoTor.PerfectIt.Core.Checks.Configuration;

@@ -11,7 +11,7 @@ using TorvoTor.PerfectIt.Styles.Legacy.DataTypes;
 using TorvoTor.PerfectIt.Core.Helpers;
 using Microsoft.Office.Interop.Word;
 using TorvoTor.Logging;
-using TorvoTor.Logging.NLog.Adapters;
+using TorvoTor.Logging.NLog.Tracer.Adapters;
 using PerfectIt.Preferences;
 using TorvoTor.PerfectIt.Core.Styles;
 

@@ -3,7 +3,7 @@ using System.Diagnostics;
 using System.Windows.Forms;
 using AddinExpress.MSO;
 using TorvoTor.Controls.Helpers;
-using TorvoTor.Logging.NLog.Adapters;
+using TorvoTor.Logging.NLog.Tracer.Adapters;
 using TorvoTor.Licensing.Core;
 using TorvoTor.Licensing.DataTypes;
 using TorvoTor.PerfectIt.Core;

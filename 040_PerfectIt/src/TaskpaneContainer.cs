@@ -6,7 +6,7 @@ using AddinExpress.Extensions;
 using AddinExpress.MSO;
 using TorvoTor.Controls;
 using TorvoTor.Controls.Utilities;
-using TorvoTor.Logging.NLog.Adapters;
+using TorvoTor.Logging.NLog.Tracer.Adapters;
 
 namespace PerfectIt
 {

@@ -1,5 +1,5 @@
 using TorvoTor.Logging;
-using TorvoTor.Logging.NLog.Adapters;
+using TorvoTor.Logging.NLog.Tracer.Adapters;
 using static LanguageExt.Prelude;
 using NLog;
 using TorvoTor.PerfectIt.Core.Gather.DataTypes;

@@ -101,7 +101,7 @@ namespace PerfectIt
             );
         }
 
-        private static TorvoTor.Logging.NLog.Adapters.LoggerAdapter traceLogger = TorvoTor.Logging.NLog.Adapters.LogManagerAdapter.GetLogger ( typeof ( WildcardFR ) );
+        private static TorvoTor.Logging.NLog.Tracer.Adapters.LoggerAdapter traceLogger = TorvoTor.Logging.NLog.Tracer.Adapters.LogManagerAdapter.GetLogger ( typeof ( WildcardFR ) );
 
         #region "variables"
         [System.Diagnostics.DebuggerBrowsable ( System.Diagnostics.DebuggerBrowsableState.Never )]

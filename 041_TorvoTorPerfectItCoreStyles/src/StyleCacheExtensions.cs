@@ -4,7 +4,7 @@ using LanguageExt.ClassInstances;
 using System;
 using System.Linq;
 using System.Collections.Generic;
-using TorvoTor.Logging.NLog.Adapters;
+using TorvoTor.Logging.NLog.Tracer.Adapters;
 using TorvoTor.DataTypes;
 using TorvoTor.PerfectIt.DataTypes;
 using TorvoTor.PerfectIt.DataTypes.Styles;

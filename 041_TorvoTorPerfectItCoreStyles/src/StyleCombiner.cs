@@ -1,6 +1,6 @@
 using System;
 using System.Diagnostics;
-using TorvoTor.Logging.NLog.Adapters;
+using TorvoTor.Logging.NLog.Tracer.Adapters;
 using TorvoTor.PerfectIt.Core.Styles.Combiners;
 using TorvoTor.PerfectIt.Core.Styles.Transforms;
 using TorvoTor.PerfectIt.DataTypes.Styles;

@@ -7,7 +7,7 @@ using TorvoTor.PerfectIt.DataTypes.Styles;
 using TorvoTor.PerfectIt.DataTypes.Styles.Commands;
 using TorvoTor.PerfectIt.DataTypes.Styles.Events;
 using TorvoTor.DataTypes;
-using TorvoTor.Logging.NLog.Adapters;
+using TorvoTor.Logging.NLog.Tracer.Adapters;
 using static LanguageExt.Prelude;
 
 using static TorvoTor.PerfectIt.DataTypes.Styles.Events.StyleEventCon;
@@ -16,7 +16,7 @@ namespace TorvoTor.PerfectIt.Core.Styles
 {
     public static class StyleCommandBuilder
     {
-        private static readonly Logging.NLog.Adapters.LoggerAdapter Logger = LogManagerAdapter.GetLogger(typeof(StyleCommandBuilder));
+        private static readonly Logging.NLog.Tracer.Adapters.LoggerAdapter Logger = LogManagerAdapter.GetLogger(typeof(StyleCommandBuilder));
 
         /// <summary>
         /// This is the single entry point. It turns a command into its event, applies that event to

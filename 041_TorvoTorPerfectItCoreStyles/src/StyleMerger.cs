@@ -7,7 +7,7 @@ using TorvoTor.DataTypes;
 using System.Collections.Generic;
 using System.Linq;
 
-using TorvoTor.Logging.NLog.Adapters;
+using TorvoTor.Logging.NLog.Tracer.Adapters;
 using static LanguageExt.Prelude;
 
 namespace TorvoTor.PerfectIt.Core.Styles

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using TorvoTor.DataTypes;
 using TorvoTor.Logging;
-using TorvoTor.Logging.NLog.Adapters;
+using TorvoTor.Logging.NLog.Tracer.Adapters;
 using TorvoTor.PerfectIt.Core.DataTypes.Checks;
 using TorvoTor.PerfectIt.Core.Styles.DataTypes;
 using TorvoTor.PerfectIt.Core.Styles.Helpers;

@@ -5,7 +5,7 @@ namespace TorvoTor.PerfectIt.Core.Styles
     using DataTypes.Legacy.Extensions;
     using global::TorvoTor.DataTypes;
     using global::TorvoTor.Logging;
-    using global::TorvoTor.Logging.NLog.Adapters;
+    using global::TorvoTor.Logging.NLog.Tracer.Adapters;
     using LanguageExt;
     using static LanguageExt.Prelude;
     using Failure = global::TorvoTor.DataTypes.Failure;

@@ -11,7 +11,7 @@ using TorvoTor.PerfectIt.Core.DataTypes.Reports;
 using TorvoTor.PerfectIt.Core.DataTypes.Tasks;
 using TorvoTor.PerfectIt.Core.Checks;
 using TorvoTor.Logging;
-using TorvoTor.Logging.NLog.Adapters;
+using TorvoTor.Logging.NLog.Tracer.Adapters;
 
 namespace PerfectIt.Configuration
 {

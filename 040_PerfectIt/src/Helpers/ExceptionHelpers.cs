@@ -10,7 +10,7 @@ using System.Windows.Threading;
 using TorvoTor.Controls.Helpers;
 using TorvoTor.DataTypes;
 using TorvoTor.Logging;
-using TorvoTor.Logging.NLog.Adapters;
+using TorvoTor.Logging.NLog.Tracer.Adapters;
 using TorvoTor.PerfectIt.Core;
 using TorvoTor.PerfectIt.DataTypes.Checks;
 using TorvoTor.PerfectIt.DataTypes.Styles;

@@ -14,15 +14,15 @@ using TorvoTor.PerfectIt.DataTypes.Helpers;
 using TorvoTor.PerfectIt.DataTypes.Sections;
 using TorvoTor.PerfectIt.DataTypes.Styles;
 using LanguageExt;
-using static TorvoTor.Logging.NLog.Adapters.LogManagerAdapter;
+using static TorvoTor.Logging.NLog.Tracer.Adapters.LogManagerAdapter;
 using static TorvoTor.PerfectIt.Core.Helpers.SectionsDataExtensions;
 using static TorvoTor.PerfectIt.Core.Helpers.StringExtensions;
 
 namespace PerfectIt.Helpers {
 
     public static class SectionsDataExtensions {
-        static readonly TorvoTor.Logging.NLog.Adapters.LoggerAdapter logger =
-            TorvoTor.Logging.NLog.Adapters.LogManagerAdapter.GetLogger(typeof(SectionsDataExtensions));
+        static readonly TorvoTor.Logging.NLog.Tracer.Adapters.LoggerAdapter logger =
+            TorvoTor.Logging.NLog.Tracer.Adapters.LogManagerAdapter.GetLogger(typeof(SectionsDataExtensions));
 
 
         /// <summary>

@@ -4,7 +4,7 @@ using TorvoTor.PerfectIt.DataTypes.Checks;
 using PerfectIt.Properties;
 using TorvoTor.PerfectIt.Core.Helpers;
 using System.Diagnostics;
-using TorvoTor.Logging.NLog.Adapters;
+using TorvoTor.Logging.NLog.Tracer.Adapters;
 
 namespace PerfectIt.Helpers
 {

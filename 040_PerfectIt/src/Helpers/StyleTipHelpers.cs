@@ -4,7 +4,7 @@ using System.Linq;
 using TorvoTor.PerfectIt.Core.DataTypes.Configuration;
 using TorvoTor.PerfectIt.Core.Helpers;
 using TorvoTor.PerfectIt.DataTypes.Checks;
-using TorvoTor.Logging.NLog.Adapters;
+using TorvoTor.Logging.NLog.Tracer.Adapters;
 using PerfectIt.Properties;
 
 namespace PerfectIt.Helpers

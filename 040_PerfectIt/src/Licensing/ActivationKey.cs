@@ -2,7 +2,7 @@ using Newtonsoft.Json;
 using TorvoTor.Licensing.DataTypes;
 using System;
 using System.Diagnostics.CodeAnalysis;
-using TorvoTor.Logging.NLog.Adapters;
+using TorvoTor.Logging.NLog.Tracer.Adapters;
 using System.Diagnostics;
 
 namespace PerfectIt.Licensing

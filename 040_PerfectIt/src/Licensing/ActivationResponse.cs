@@ -1,7 +1,7 @@
 using Newtonsoft.Json;
 using TorvoTor.Licensing.DataTypes;
 using System.Diagnostics.CodeAnalysis;
-using TorvoTor.Logging.NLog.Adapters;
+using TorvoTor.Logging.NLog.Tracer.Adapters;
 
 namespace PerfectIt.Licensing
 {

@@ -1,6 +1,6 @@
 using System;
 using System.Diagnostics;
-using TorvoTor.Logging.NLog.Adapters;
+using TorvoTor.Logging.NLog.Tracer.Adapters;
 using Newtonsoft.Json;
 
 namespace PerfectIt.Licensing

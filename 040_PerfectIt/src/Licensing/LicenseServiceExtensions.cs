@@ -1,6 +1,6 @@
 using TorvoTor.Licensing.Core;
 using TorvoTor.Licensing.DataTypes;
-using TorvoTor.Logging.NLog.Adapters;
+using TorvoTor.Logging.NLog.Tracer.Adapters;
 using System;
 using System.Diagnostics;
 

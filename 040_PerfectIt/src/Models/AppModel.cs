@@ -1,4 +1,4 @@
-using TorvoTor.Logging.NLog.Adapters;
+using TorvoTor.Logging.NLog.Tracer.Adapters;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;

@@ -65,7 +65,7 @@ namespace PerfectIt.Models
             Logger.TraceLeave(ResourceStrings.GetString(384350883), (Tuple<string, string>[])null, start, System.Diagnostics.Stopwatch.GetTimestamp(), (string[])null, (object[])null);
         }
 
-        private static TorvoTor.Logging.NLog.Adapters.LoggerAdapter Logger = TorvoTor.Logging.NLog.Adapters.LogManagerAdapter.GetLogger(typeof(PerfectIt.Models.CommonCheckDataModel));
+        private static TorvoTor.Logging.NLog.Tracer.Adapters.LoggerAdapter Logger = TorvoTor.Logging.NLog.Tracer.Adapters.LogManagerAdapter.GetLogger(typeof(PerfectIt.Models.CommonCheckDataModel));
 
         /// <summary>
         /// Arrays are reference types, so this getter and setter hand out and keep the caller's own

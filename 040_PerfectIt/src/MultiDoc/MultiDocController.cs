@@ -1,4 +1,4 @@
-using TorvoTor.Logging.NLog.Adapters;
+using TorvoTor.Logging.NLog.Tracer.Adapters;
 using Newtonsoft.Json;
 using PerfectIt.Helpers;
 using PerfectIt.Models;
@@ -49,7 +49,7 @@ namespace PerfectIt.MultiDoc
             Logger.TraceLeave(ResourceStrings.GetString(384354094), null, start, System.Diagnostics.Stopwatch.GetTimestamp(), (string[])null, (object[])null);
         }
 
-        private static TorvoTor.Logging.NLog.Adapters.LoggerAdapter Logger = TorvoTor.Logging.NLog.Adapters.LogManagerAdapter.GetLogger(typeof(MultiDocController));
+        private static TorvoTor.Logging.NLog.Tracer.Adapters.LoggerAdapter Logger = TorvoTor.Logging.NLog.Tracer.Adapters.LogManagerAdapter.GetLogger(typeof(MultiDocController));
 
         /// <summary>
         /// The JSON file takes precedence. The older folder-list file is read only when the JSON

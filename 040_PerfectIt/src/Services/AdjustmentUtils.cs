@@ -1,4 +1,4 @@
-using TorvoTor.Logging.NLog.Adapters;
+using TorvoTor.Logging.NLog.Tracer.Adapters;
 using TorvoTor.PerfectIt.Core.Services;
 
 namespace PerfectIt.Services

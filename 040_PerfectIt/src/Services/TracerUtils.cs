@@ -1,4 +1,4 @@
-using TorvoTor.Logging.NLog.Adapters;
+using TorvoTor.Logging.NLog.Tracer.Adapters;
 using NLog;
 using NLog.Config;
 using NLog.Targets;

@@ -1,6 +1,6 @@
 using TorvoTor.DataTypes;
 using TorvoTor.DataTypes.Helpers;
-using TorvoTor.Logging.NLog.Adapters;
+using TorvoTor.Logging.NLog.Tracer.Adapters;
 using TorvoTor.Logging.NLog.Helpers;
 using TorvoTor.PerfectIt.Core.Styles;
 using TorvoTor.PerfectIt.Core.Styles.Transforms;

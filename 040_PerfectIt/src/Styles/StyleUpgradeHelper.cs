@@ -7,7 +7,7 @@ using TorvoTor.Controls.Forms;
 using TorvoTor.Controls.WinForms;
 using TorvoTor.DataTypes;
 using TorvoTor.Logging;
-using TorvoTor.Logging.NLog.Adapters;
+using TorvoTor.Logging.NLog.Tracer.Adapters;
 using TorvoTor.PerfectIt.Core;
 using TorvoTor.PerfectIt.Core.Checks;
 using TorvoTor.PerfectIt.Core.Gather;

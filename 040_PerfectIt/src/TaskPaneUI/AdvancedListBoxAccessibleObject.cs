@@ -10,7 +10,7 @@ namespace PerfectIt.TaskPaneUI
 	/// </summary>
 	public class AdvancedListBoxAccessibleObject : Control.ControlAccessibleObject
 	{
-		private static readonly TorvoTor.Logging.NLog.Adapters.LoggerAdapter logger = TorvoTor.Logging.NLog.Adapters.LogManagerAdapter.GetLogger(typeof(AdvancedListBoxAccessibleObject));
+		private static readonly TorvoTor.Logging.NLog.Tracer.Adapters.LoggerAdapter logger = TorvoTor.Logging.NLog.Tracer.Adapters.LogManagerAdapter.GetLogger(typeof(AdvancedListBoxAccessibleObject));
 
 		private AdvancedListBox box;
 

@@ -11,7 +11,7 @@ namespace PerfectIt.TaskPaneUI
 {
 	public class CurrentCheckInfoPane : UserControl
 	{
-		private static readonly TorvoTor.Logging.NLog.Adapters.LoggerAdapter logger = TorvoTor.Logging.NLog.Adapters.LogManagerAdapter.GetLogger(typeof(CurrentCheckInfoPane));
+		private static readonly TorvoTor.Logging.NLog.Tracer.Adapters.LoggerAdapter logger = TorvoTor.Logging.NLog.Tracer.Adapters.LogManagerAdapter.GetLogger(typeof(CurrentCheckInfoPane));
 
 		private int backupHeight;
 		private int visibleHeight;

@@ -10,7 +10,7 @@ namespace PerfectIt.TaskPaneUI
 	/// </summary>
 	public class ErrorItemAccessibleObject : AccessibleObject
 	{
-		private static readonly TorvoTor.Logging.NLog.Adapters.LoggerAdapter logger = TorvoTor.Logging.NLog.Adapters.LogManagerAdapter.GetLogger(typeof(ErrorItemAccessibleObject));
+		private static readonly TorvoTor.Logging.NLog.Tracer.Adapters.LoggerAdapter logger = TorvoTor.Logging.NLog.Tracer.Adapters.LogManagerAdapter.GetLogger(typeof(ErrorItemAccessibleObject));
 
 		private ErrorItem errorItem;
 

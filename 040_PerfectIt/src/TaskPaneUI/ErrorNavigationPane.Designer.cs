@@ -10,7 +10,7 @@ namespace PerfectIt.TaskPaneUI
 {
 	public class ErrorNavigationPane : UserControl
 	{
-		private static readonly TorvoTor.Logging.NLog.Adapters.LoggerAdapter logger = TorvoTor.Logging.NLog.Adapters.LogManagerAdapter.GetLogger(typeof(ErrorNavigationPane));
+		private static readonly TorvoTor.Logging.NLog.Tracer.Adapters.LoggerAdapter logger = TorvoTor.Logging.NLog.Tracer.Adapters.LogManagerAdapter.GetLogger(typeof(ErrorNavigationPane));
 
 		private System.ComponentModel.IContainer components;
 

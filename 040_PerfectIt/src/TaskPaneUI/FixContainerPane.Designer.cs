@@ -8,7 +8,7 @@ namespace PerfectIt.TaskPaneUI
 {
 	public class FixContainerPane : UserControl
 	{
-		private static readonly TorvoTor.Logging.NLog.Adapters.LoggerAdapter logger = TorvoTor.Logging.NLog.Adapters.LogManagerAdapter.GetLogger(typeof(FixContainerPane));
+		private static readonly TorvoTor.Logging.NLog.Tracer.Adapters.LoggerAdapter logger = TorvoTor.Logging.NLog.Tracer.Adapters.LogManagerAdapter.GetLogger(typeof(FixContainerPane));
 
 		internal bool isUpdating;
 		private System.ComponentModel.IContainer components;

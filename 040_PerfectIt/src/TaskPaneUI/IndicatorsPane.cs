@@ -4,7 +4,7 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
 using TorvoTor.Controls.Utilities;
-using TorvoTor.Logging.NLog.Adapters;
+using TorvoTor.Logging.NLog.Tracer.Adapters;
 using Label = TorvoTor.Controls.Label;
 
 namespace PerfectIt.TaskPaneUI;

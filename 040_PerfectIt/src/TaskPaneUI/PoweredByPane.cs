@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
-using TorvoTor.Logging.NLog.Adapters;
+using TorvoTor.Logging.NLog.Tracer.Adapters;
 using TorvoTor.PerfectIt.Core;
 using TorvoTor.PerfectIt.Core.Helpers;
 using TorvoTor.PerfectIt.DataTypes.Styles;

@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using TorvoTor.Controls;
 using TorvoTor.Controls.Utilities;
-using TorvoTor.Logging.NLog.Adapters;
+using TorvoTor.Logging.NLog.Tracer.Adapters;
 using TorvoTor.PerfectIt.Core;
 using TorvoTor.PerfectIt.Core.Helpers;
 using TorvoTor.PerfectIt.DataTypes.Styles;

@@ -5,7 +5,7 @@ using System.Diagnostics;
 using System.Windows.Forms;
 using TorvoTor.Controls.Utilities;
 using TorvoTor.Diagnostics;
-using TorvoTor.Logging.NLog.Adapters;
+using TorvoTor.Logging.NLog.Tracer.Adapters;
 
 namespace PerfectIt.TaskPaneUI
 {

@@ -4,7 +4,7 @@ using System.Threading;
 using System.Windows.Forms;
 using TorvoTor.Controls;
 using TorvoTor.Controls.Utilities;
-using TorvoTor.Logging.NLog.Adapters;
+using TorvoTor.Logging.NLog.Tracer.Adapters;
 
 namespace PerfectIt.TaskPaneUI
 {

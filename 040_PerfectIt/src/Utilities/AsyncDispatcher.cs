@@ -1,7 +1,7 @@
 using TorvoTor.Controls.Utilities;
 using NLog;
 using TorvoTor.Logging;
-using TorvoTor.Logging.NLog.Adapters;
+using TorvoTor.Logging.NLog.Tracer.Adapters;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;

@@ -6,7 +6,7 @@ using TorvoTor.PerfectIt.DataTypes.Styles;
 using TorvoTor.PerfectIt.DataTypes.Styles.Events;
 using System;
 using System.Collections.Generic;
-using TorvoTor.Logging.NLog.Adapters;
+using TorvoTor.Logging.NLog.Tracer.Adapters;
 using LanguageExt;
 using static TorvoTor.PerfectIt.Core.Styles.Helpers.StyleEventBuilder;
 using static LanguageExt.Prelude;

@@ -1,4 +1,4 @@
-using TorvoTor.Logging.NLog.Adapters;
+using TorvoTor.Logging.NLog.Tracer.Adapters;
 
 namespace TorvoTor.PerfectIt.Core.Styles.Repositories
 {

@@ -5,7 +5,7 @@ using TorvoTor.DataTypes;
 using TorvoTor.PerfectIt.DataTypes.Checks;
 using TorvoTor.PerfectIt.DataTypes.Styles;
 using TorvoTor.PerfectIt.Core.Styles.DataTypes.Extensions;
-using TorvoTor.Logging.NLog.Adapters;
+using TorvoTor.Logging.NLog.Tracer.Adapters;
 using LanguageExt;
 using LanguageExt.SomeHelp;
 using static LanguageExt.Prelude;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
 
-using TorvoTor.Logging.NLog.Adapters;
+using TorvoTor.Logging.NLog.Tracer.Adapters;
 using TorvoTor.PerfectIt.Core.DataTypes;
 using TorvoTor.PerfectIt.DataTypes.Checks;
 using TorvoTor.PerfectIt.Styles.Legacy.DataTypes;

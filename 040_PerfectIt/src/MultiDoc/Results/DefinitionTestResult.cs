@@ -1,7 +1,7 @@
 using System;
 using System.Diagnostics;
 
-using TorvoTor.Logging.NLog.Adapters;
+using TorvoTor.Logging.NLog.Tracer.Adapters;
 using TorvoTor.PerfectIt.Core.DataTypes;
 
 namespace PerfectIt.MultiDoc.Results

@@ -1,8 +1,7 @@
-using TorvoTor.Logging.NLog.Adapters;
 using System;
 using System.Runtime.CompilerServices;
 
-namespace TorvoTor.Logging.NLog.Adapters
+namespace TorvoTor.Logging.NLog.Tracer.Adapters
 {
     public static class LogManagerAdapter
     {
@@ -13,5 +12,9 @@ namespace TorvoTor.Logging.NLog.Adapters
             var adapter = new LoggerAdapter(type);
             return adapter;
         }
+
+        public static LoggerAdapter GetLogger<T>() => GetLogger(typeof(T));
+
+        public static object CreateTraceInfo(params object[] values) => string.Join(", ", values);
     }
 }
