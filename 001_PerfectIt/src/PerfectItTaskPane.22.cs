@@ -10,7 +10,7 @@ using ConstantsAndRoutines;
 using TorvoTor;
 using TorvoTor.Controls;
 using TorvoTor.DataTypes;
-using TorvoTor.Logging.NLog.Tracer.TracerAttributes;
+using TracerAttributes;
 using TorvoTor.PerfectIt.Interop.Word;
 using TorvoTor.PerfectIt.Settings.Core;
 using TorvoTor.PerfectIt.Settings.Interop.Word;

@@ -5,7 +5,6 @@ using TorvoTor.PerfectIt.Core.DataTypes;
 using TorvoTor.PerfectIt.Core.DataTypes.Wrappers;
 using TorvoTor.Logging.NLog.Tracer;
 using TorvoTor.Logging.NLog.Tracer.Adapters;
-using TorvoTor.Logging.NLog.Tracer.Aspect;
 
 namespace PerfectIt.MultiDoc;
 

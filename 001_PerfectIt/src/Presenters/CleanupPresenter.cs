@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using TorvoTor.DataTypes;
 using TorvoTor.Logging.NLog.Tracer;
 using TorvoTor.Logging.NLog.Tracer.Adapters;
-using TorvoTor.Logging.NLog.Tracer.Aspect;
 using TorvoTor.PerfectIt.Core.Checks.Configuration;
 using TorvoTor.PerfectIt.DataTypes.Checks;
 using TorvoTor.PerfectIt.DataTypes.Styles;

@@ -4,7 +4,6 @@ using System.Windows;
 using System.Windows.Forms;
 using TorvoTor.Logging.NLog.Tracer;
 using TorvoTor.Logging.NLog.Tracer.Adapters;
-using TorvoTor.Logging.NLog.Tracer.Extensions;
 using LanguageExt;
 using TorvoTor.Controls.Helpers;
 

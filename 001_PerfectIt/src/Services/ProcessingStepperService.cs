@@ -8,7 +8,6 @@ using TorvoTor.PerfectIt.Core;
 using TorvoTor.PerfectIt.DataTypes.Checks;
 using TorvoTor.PerfectIt.DataTypes.Styles;
 using TorvoTor.Logging.NLog.Tracer.Adapters;
-using TorvoTor.Logging.NLog.Tracer.Extensions;
 using LanguageExt;
 using static LanguageExt.Prelude;
 using PerfectIt.Shared.Extensions;

@@ -7,7 +7,6 @@ namespace PerfectIt.Services
     using System.Text.RegularExpressions;
     using TorvoTor.Logging.NLog.Tracer;
     using TorvoTor.Logging.NLog.Tracer.Adapters;
-    using TorvoTor.Logging.NLog.Tracer.Extensions;
     using TorvoTor.PerfectIt.Core.Helpers;
     using TorvoTor.PerfectIt.DataTypes.Sections;
     using TorvoTor.PerfectIt.DataTypes.Styles;

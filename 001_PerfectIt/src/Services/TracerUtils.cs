@@ -1,7 +1,6 @@
 using System.IO;
 using TorvoTor.Logging.NLog.Tracer;
 using TorvoTor.Logging.NLog.Tracer.Adapters;
-using TorvoTor.Logging.NLog.Tracer.Extensions;
 using NLog;
 using NLog.Config;
 using NLog.Targets;

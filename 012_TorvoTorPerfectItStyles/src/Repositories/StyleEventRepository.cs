@@ -4,7 +4,7 @@ using LanguageExt;
 using static LanguageExt.Prelude;
 using TorvoTor.DataTypes;
 using TorvoTor.Licensing.DataTypes;
-using TorvoTor.Logging.NLog.Tracer.TracerAttributes;
+using TracerAttributes;
 using TorvoTor.Logging.NLog.Tracer.Adapters;
 using System;
 

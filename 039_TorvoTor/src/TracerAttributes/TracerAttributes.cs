@@ -38,3 +38,12 @@ namespace TracerAttributes
         AllowMultiple = true, Inherited = true)]
     public class NoTrace : Attribute { }
 }
+
+namespace TracerAttributes
+{
+    /// <summary>
+    /// Marks a member whose return value is kept out of tracing.
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Method | AttributeTargets.Property, AllowMultiple = false, Inherited = true)]
+    public class NoReturnTrace : Attribute { }
+}

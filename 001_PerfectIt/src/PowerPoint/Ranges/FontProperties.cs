@@ -1,4 +1,3 @@
-using TorvoTor.Logging.NLog.Tracer.Extensions;
 using TorvoTor.PerfectIt.Interop.PowerPoint;
 
 namespace PerfectIt.PowerPoint.Ranges

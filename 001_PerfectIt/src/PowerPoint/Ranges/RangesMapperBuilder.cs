@@ -1,5 +1,4 @@
 using TorvoTor.Logging.NLog.Tracer.Adapters;
-using TorvoTor.Logging.NLog.Tracer.Extensions;
 using TorvoTor.PerfectIt.Core.DataTypes;
 using TorvoTor.PerfectIt.DataTypes.Checks;
 using TorvoTor.PerfectIt.Interop.PowerPoint;

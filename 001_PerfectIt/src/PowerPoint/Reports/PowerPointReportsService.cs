@@ -1,6 +1,5 @@
 using TorvoTor.Licensing.Core;
 using TorvoTor.Logging.NLog.Tracer.Adapters;
-using TorvoTor.Logging.NLog.Tracer.Extensions;
 using TorvoTor.PerfectIt.Core.Checks;
 using TorvoTor.PerfectIt.Core.Checks.ChecksService;
 using TorvoTor.PerfectIt.Core.Checks.Configuration;

@@ -10,7 +10,6 @@ using IO = System.IO;
 using static LanguageExt.Prelude;
 using static TorvoTor.Utilities.ExceptionHelpers;
 using TorvoTor.Logging.NLog.Tracer.Adapters;
-using TorvoTor.Logging.NLog.Tracer.Extensions;
 using StyleItem = TorvoTor.PerfectIt.Styles.Legacy.DataTypes.StyleItem;
 
 namespace TorvoTor.PerfectIt.Styles.Serialization.Xml.TorroTra

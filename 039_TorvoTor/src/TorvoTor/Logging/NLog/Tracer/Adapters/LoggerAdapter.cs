@@ -212,6 +212,8 @@ namespace TorvoTor.Logging.NLog.Tracer.Adapters
 
         public IDisposable Trace(params object[] arguments) => Scope(CallerName(), List(arguments));
 
+        public IDisposable Tracer(params object[] arguments) => Scope(CallerName(), List(arguments));
+
         public IDisposable TraceEnterThenException(params object[] arguments) => Scope(CallerName(), List(arguments));
 
         public IDisposable TraceMethodIn(object arguments = null) => Scope(CallerName(), Show(arguments));

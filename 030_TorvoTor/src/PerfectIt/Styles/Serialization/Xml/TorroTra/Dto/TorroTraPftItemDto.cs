@@ -1,7 +1,6 @@
 using System.Xml.Serialization;
 using TorvoTor.PerfectIt.Styles.Legacy.DataTypes;
 using TorvoTor.Logging.NLog.Tracer.Adapters;
-using TorvoTor.Logging.NLog.Tracer.Extensions;
 
 namespace TorvoTor.PerfectIt.Styles.Serialization.Xml.TorroTra.Dto
 {
