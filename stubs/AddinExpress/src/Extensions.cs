@@ -1,0 +1,49 @@
+// Stand-in for Add-in Express's AddinExpress.Extensions.ADXForm (the Form the task panes derive from),
+// AddinExpress.ToolbarControls.ADXWordControlAdapter, and the namespaces AddinExpress.WD.Util/.UI/.Events that the add-in
+// imports without using anything in them.
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace AddinExpress.Extensions
+{
+    public class ADXForm : Form
+    {
+    }
+}
+
+namespace AddinExpress.ToolbarControls
+{
+    /// <summary>Hosted Word's command-bar controls; nothing here calls it.</summary>
+    public class ADXWordControlAdapter : Component
+    {
+        public ADXWordControlAdapter()
+        {
+        }
+
+        public ADXWordControlAdapter(IContainer container)
+        {
+            container.Add(this);
+        }
+    }
+}
+
+namespace AddinExpress.WD.Util
+{
+    internal static class NamespaceMarker
+    {
+    }
+}
+
+namespace AddinExpress.WD.UI
+{
+    internal static class NamespaceMarker
+    {
+    }
+}
+
+namespace AddinExpress.WD.Events
+{
+    internal static class NamespaceMarker
+    {
+    }
+}
