@@ -20,7 +20,9 @@ namespace PowerPointHost
         {
             if (value == null || value is System.Reflection.Missing) return missing;
             if (value is bool b) return Of(b);
-            return Convert.ToInt32(value);
+            if (value is IConvertible) return Convert.ToInt32(value);
+            var op = value.GetType().GetMethod("op_Implicit", new[] { value.GetType() });
+            return op != null && op.ReturnType == typeof(int) ? (int)op.Invoke(null, new[] { value }) : Convert.ToInt32(value);
         }
     }
 

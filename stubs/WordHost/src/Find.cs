@@ -2,6 +2,8 @@
 // to (Word's wildcard syntax is translated to a .NET regular expression) and, on a hit, redefines
 // that range to the found text.
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
 
@@ -79,9 +81,12 @@ namespace WordHost
 
         public object Style { get; set; }
 
+        /// <summary>The formatting to look for (Font settings and Highlight), used when Format is on.</summary>
+        internal readonly Dictionary<string, object> criteria = new Dictionary<string, object>();
+
         public Font Font
         {
-            get => new Font(null);
+            get => new Font(criteria);
             set { }
         }
 
@@ -97,9 +102,9 @@ namespace WordHost
 
         public void ClearFormatting()
         {
-            Format = false;
             Highlight = 9999999;
             Style = null;
+            criteria.Clear();
         }
 
         public void SetAllFuzzyOptions() { }
@@ -132,29 +137,63 @@ namespace WordHost
             Found = false;
             if (replace == 2)
                 return Found = ReplaceAll(regex, from, to);
-            var m = Search(regex, story, from, to);
-            if (m == null && this.Wrap == 1)
-                m = this.Forward ? Search(regex, story, 0, story.Length) : Search(regex, story, 0, story.Length);
-            if (m == null) return false;
-            if (this.Format && Highlight != 9999999 && range.doc.Story.GetFormat(m.Index, m.Index + m.Length, "HighlightColorIndex") is int h
-                && (h != 0) != (Highlight != 0))
-                return false;
+            var hit = Search(regex, story, from, to);
+            if (hit == null && this.Wrap == 1)
+                hit = Search(regex, story, 0, story.Length);
+            if (hit == null) return false;
+            var m = hit.Value;
             range.SetRange(m.Index, m.Index + m.Length);
             if (replace == 1)
-                range.Text = m.Result(ReplacementPattern(Replacement.Text, this.MatchWildcards));
+                range.Text = m.Text != null ? m.Match.Result(ReplacementPattern(Replacement.Text, this.MatchWildcards)) : Replacement.Text;
             return Found = true;
         }
 
-        private Match Search(Regex regex, string story, int from, int to)
+        private struct Hit
         {
-            Match found = null;
+            public int Index, Length;
+            public Match Match;
+            public string Text;
+        }
+
+        /// <summary>The first (or, searching backward, last) hit in [from, to): a text match whose characters carry the
+        /// wanted formatting, or, with no text, the first run of characters that carries it.</summary>
+        private Hit? Search(Regex regex, string story, int from, int to)
+        {
+            var story2 = range.doc.Story;
+            bool formatted = Format && (criteria.Count > 0 || Highlight != 9999999);
+            Hit? found = null;
+            if (Text.Length == 0)
+            {
+                if (!formatted) return null;
+                for (int i = from; i < to; i++)
+                {
+                    if (!Matches(story2, i)) continue;
+                    int j = i;
+                    while (j < to && Matches(story2, j)) j++;
+                    var run = new Hit { Index = i, Length = j - i };
+                    if (Forward) return run;
+                    found = run;
+                    i = j;
+                }
+                return found;
+            }
             for (var m = regex.Match(story, from); m.Success && m.Index + m.Length <= to; m = NextMatch(regex, story, m))
             {
                 if (m.Length == 0) continue;
-                if (Forward) return m;
-                found = m;
+                if (formatted && !Enumerable.Range(m.Index, m.Length).All(i => Matches(story2, i))) continue;
+                var hit = new Hit { Index = m.Index, Length = m.Length, Match = m, Text = m.Value };
+                if (Forward) return hit;
+                found = hit;
             }
             return found;
+        }
+
+        private bool Matches(Story story, int i)
+        {
+            if (Highlight != 9999999 && (Convert.ToInt32(story.GetFormat(i, i + 1, "HighlightColorIndex")) != 0) != (Highlight != 0)) return false;
+            foreach (var c in criteria)
+                if (!Equals(Convert.ToString(story.GetFormat(i, i + 1, c.Key)), Convert.ToString(c.Value))) return false;
+            return true;
         }
 
         private static Match NextMatch(Regex regex, string story, Match m)
@@ -332,9 +371,11 @@ namespace WordHost
 
         public int Creator => 1297307460;
 
+        private readonly Dictionary<string, object> criteria = new Dictionary<string, object>();
+
         public Font Font
         {
-            get => new Font(null);
+            get => new Font(criteria);
             set { }
         }
 
@@ -348,6 +389,7 @@ namespace WordHost
         {
             Highlight = 9999999;
             Style = null;
+            criteria.Clear();
         }
     }
 }

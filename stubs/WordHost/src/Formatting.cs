@@ -1,6 +1,7 @@
 // Stand-in for Microsoft Word's Font, ParagraphFormat, Style, Borders and Shading objects. A Font
 // reads and writes the per-character formatting of its range; a mixed value reads as wdUndefined.
 using System;
+using System.Collections.Generic;
 
 namespace WordHost
 {
@@ -8,24 +9,34 @@ namespace WordHost
     {
         private const int Undefined = 9999999;
         private readonly Range range;
+        private readonly Dictionary<string, object> criteria;
 
         internal Font(Range range)
         {
             this.range = range;
         }
 
-        private int GetInt(string key) => range == null ? 0 : range.Format(key);
+        /// <summary>The font of a Find or Replacement: what is set is kept as formatting to look for.</summary>
+        internal Font(Dictionary<string, object> criteria)
+        {
+            this.criteria = criteria;
+        }
+
+        private object Value(string key)
+        {
+            if (criteria != null) return criteria.TryGetValue(key, out var v) ? v : null;
+            return range == null ? 0 : range.doc.Story.GetFormat(range.start, range.end, key);
+        }
+
+        private int GetInt(string key) => Value(key) is object v ? Convert.ToInt32(v) : Undefined;
 
         private void Set(string key, object value)
         {
-            if (range != null) range.doc.Story.SetFormat(range.start, range.end, key, value);
+            if (criteria != null) criteria[key] = value;
+            else if (range != null) range.doc.Story.SetFormat(range.start, range.end, key, value);
         }
 
-        private float GetFloat(string key)
-        {
-            object v = range?.doc.Story.GetFormat(range.start, range.end, key);
-            return range == null ? 0f : v == null ? Undefined : Convert.ToSingle(v);
-        }
+        private float GetFloat(string key) => Value(key) is object v ? Convert.ToSingle(v) : Undefined;
 
         public int Creator => 1297307460;
 
@@ -57,7 +68,7 @@ namespace WordHost
 
         public string Name
         {
-            get => range == null ? "" : range.doc.Story.GetFormat(range.start, range.end, "Name") as string ?? "";
+            get => Value("Name") as string ?? "";
             set => Set("Name", value);
         }
 
@@ -108,7 +119,7 @@ namespace WordHost
         /// <summary>wdStyleTypeParagraph = 1.</summary>
         public int Type => 1;
 
-        public Font Font => new Font(null);
+        public Font Font => new Font((Range)null);
 
         public ParagraphFormat ParagraphFormat => new ParagraphFormat();
 

@@ -17,6 +17,15 @@ namespace WordHost
         {
             if (value == null || value is System.Reflection.Missing) return missing;
             if (value is bool b) return b ? -1 : 0;
+            return ToInt(value);
+        }
+
+        /// <summary>Numbers and enums convert directly; the wrappers' enum classes (WdFindWrap, WdReplace, ...) through their implicit int operator.</summary>
+        internal static int ToInt(object value)
+        {
+            if (value is IConvertible) return Convert.ToInt32(value);
+            var op = value.GetType().GetMethod("op_Implicit", new[] { value.GetType() });
+            if (op != null && op.ReturnType == typeof(int)) return (int)op.Invoke(null, new[] { value });
             return Convert.ToInt32(value);
         }
 
@@ -24,7 +33,7 @@ namespace WordHost
         {
             if (value == null || value is System.Reflection.Missing) return missing;
             if (value is bool b) return b;
-            return Convert.ToInt32(value) != 0;
+            return ToInt(value) != 0;
         }
     }
 
