@@ -38,6 +38,9 @@ namespace TorvoTor.Licensing.DataTypes
         Product6 = 32,
         Product7 = 64,
         Product8 = 128,
+        // Word needs no product bit (Word is always activated); PowerPoint is its own bit.
+        PerfectIt = None,
+        PerfectItForPowerPoint = PowerPoint,
     }
 
     /// <summary>
@@ -55,5 +58,7 @@ namespace TorvoTor.Licensing.DataTypes
         Style6 = 32,
         Style7 = 64,
         Style8 = 128,
+        ChicagoManualOfStyle = CMOS,
+        MicrosoftOfficeWord = Microsoft,
     }
 }
