@@ -5,6 +5,8 @@ using TorvoTor.PerfectIt.Core.DataTypes.Wrappers;
 
 namespace TorvoTor.PerfectIt.Core.Gather
 {
+	using Tracing = TorvoTor.Logging.NLog.Tracer.Attributes.Tracing;
+
 	public static class GatherDataExtensions
 	{
 		[Trace(Tracing.Entry.Inputs | Tracing.Entry.CallerMethod | Tracing.Exit.None | Tracing.Exit.InDebugBuild)]
