@@ -166,14 +166,15 @@ namespace AddinExpress.MSO
         public void RaiseAddinBeginShutdown() => Guarded(() => AddinBeginShutdown?.Invoke(this, EventArgs.Empty));
 
         /// <summary>
-        /// A key press in the host: OnKeyDown first; when it is not handled and HandleShortcuts is on, an enabled
-        /// keyboard shortcut of the module whose ShortcutText matches and that supports the host gets its Action.
+        /// A key press in the host, seen only when HandleShortcuts is on: OnKeyDown first; when it is not handled, an
+        /// enabled keyboard shortcut of the module whose ShortcutText matches and that supports the host gets its Action.
         /// Returns whether the key was handled.
         /// </summary>
         public bool RaiseKeyDown(ADXKeyDownEventArgs e, string shortcutText, ADXOfficeHostApp host)
         {
+            if (!HandleShortcuts) return false;
             Guarded(() => OnKeyDown?.Invoke(this, e));
-            if (e.Handled || !HandleShortcuts || shortcutText == null) return e.Handled;
+            if (e.Handled || shortcutText == null) return e.Handled;
             var shortcut = (GetContainer()?.Components.OfType<ADXKeyboardShortcut>() ?? Enumerable.Empty<ADXKeyboardShortcut>())
                 .FirstOrDefault(s => s.Enabled && (s.SupportedApps & host) != 0
                                      && string.Equals(s.ShortcutText, shortcutText, StringComparison.OrdinalIgnoreCase));

@@ -12,7 +12,7 @@ using Splat;
 
 namespace ReactiveUI
 {
-    /// <summary>A WPF UserControl that is the view of a TViewModel; ViewModel is also its DataContext.</summary>
+    /// <summary>A WPF UserControl that is the view of a TViewModel (bound through OneWayBind/BindCommand).</summary>
     public class ReactiveUserControl<TViewModel> : UserControl, IViewFor<TViewModel>
         where TViewModel : class
     {
