@@ -2289,11 +2289,10 @@ namespace TorvoTor.PerfectIt.Interop.Word
         }
 
         /// <summary>
-        /// The type named System here is a wrapper type. Inside this namespace, the bare name
-        /// System resolves to it and not to the System namespace, which is why the method
-        /// signatures above write global::System.Array.
+        /// Word's System object. Its wrapper type is named SystemInfo, so that inside this namespace
+        /// the bare name System still resolves to the System namespace.
         /// </summary>
-        public System System
+        public SystemInfo System
         {
             get
             {
@@ -2307,7 +2306,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
                   null);
 
                     if (returnItem != null)
-                        return new System(returnItem);
+                        return new SystemInfo(returnItem);
                     else
                         return null;
                 }

@@ -1040,12 +1040,12 @@ namespace TorvoTor.PerfectIt.Interop.Word
             }
         }
         
-        public System System
+        public SystemInfo System
         {
             get {
                 try {
                     object result = this.value.GetType().InvokeMember("System", BindingFlags.GetProperty, null, this.value, null);
-                    return result != null ? new System(result) : null;
+                    return result != null ? new SystemInfo(result) : null;
                 }
                 catch (TargetInvocationException e) {
                     throw e.InnerException;

@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;
-using TorvoTor.PerfectIt.Interop.Word.Enum;
+// using TorvoTor.PerfectIt.Interop.Word.Enum; (no such namespace in this tree, and nothing here uses it)
 
 namespace TorvoTor.PerfectIt.Interop.Word
 {

@@ -2,7 +2,7 @@
 #pragma warning disable
 using System;
 using System.Runtime.InteropServices;
-using CS = TorvoTor.PerfectIt.Interop.Core;
+// using CS = TorvoTor.PerfectIt.Interop.Core; (no such namespace in this tree, and nothing here uses it)
 
 
 

@@ -1217,7 +1217,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
         /// Word system object.
         /// </summary>
         /// <returns></returns>
-        public System System
+        public SystemInfo System
         {
             get
             {
@@ -1233,7 +1233,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
                     {
                         // This builds the word processor's own System wrapper, not anything from
                         // the .NET System namespace.
-                        return new System(returnItem);
+                        return new SystemInfo(returnItem);
                     }
                     else
                     {

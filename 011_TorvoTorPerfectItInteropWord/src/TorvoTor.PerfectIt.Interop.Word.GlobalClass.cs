@@ -939,7 +939,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
             }
         }
 
-        public System System
+        public SystemInfo System
         {
             get
             {
@@ -948,7 +948,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
                     object returnItem = value.GetType().InvokeMember("System", BindingFlags.GetProperty, null, value, null);
                     if ((returnItem != null))
                     {
-                        return new System(returnItem);
+                        return new SystemInfo(returnItem);
                     }
                     else
                     {

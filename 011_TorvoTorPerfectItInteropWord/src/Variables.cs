@@ -3,7 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;
 using System.Runtime.InteropServices;
-using TorvoTor.PerfectIt.Interop.Word.Enum;
+// using TorvoTor.PerfectIt.Interop.Word.Enum; (no such namespace in this tree, and nothing here uses it)
 
 namespace TorvoTor.PerfectIt.Interop.Word
 {

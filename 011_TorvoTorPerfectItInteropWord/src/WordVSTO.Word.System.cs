@@ -9,7 +9,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 	/// name at call time, so a member the running host lacks fails only when it is used, not when
 	/// this assembly loads.
 	/// </summary>
-	public class System 
+	public class SystemInfo
 	{
 		/// <summary>
 		/// The wrapped automation object. Never null-checked; a null here makes every member throw
@@ -22,7 +22,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		/// Stores the object as given with no check of its type, so the wrong object only shows up
 		/// as a missing-member error on first use.
 		/// </summary>
-		public System(object value) {this.value=value;}
+		public SystemInfo(object value) {this.value=value;}
 		public void MSInfo()
 		{
 			// InvokeMember wraps any error raised by the host in TargetInvocationException.

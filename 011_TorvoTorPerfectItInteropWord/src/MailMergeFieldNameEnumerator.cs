@@ -1,0 +1,51 @@
+using System.Collections;
+using System.Collections.Generic;
+
+namespace TorvoTor.PerfectIt.Interop.Word
+{
+    /// <summary>
+    /// Wraps a late-bound enumerator from the processor's collection and hands out typed
+    /// MailMergeFieldName wrappers. The position moves only through the wrapped enumerator.
+    /// </summary>
+    public class MailMergeFieldNameEnumerator : IEnumerator<MailMergeFieldName>
+    {
+        private IEnumerator enumerator;
+
+        public MailMergeFieldNameEnumerator(IEnumerator enumerator)
+        {
+            this.enumerator = enumerator;
+        }
+
+        public void Dispose()
+        {
+
+        }
+
+        public bool MoveNext()
+        {
+            return enumerator.MoveNext();
+        }
+
+        public void Reset()
+        {
+            enumerator.Reset();
+        }
+
+        public MailMergeFieldName Current
+        {
+            get
+            {
+                var current = enumerator.Current;
+                return current == null ? null : new MailMergeFieldName(current);
+            }
+        }
+
+        object IEnumerator.Current
+        {
+            get
+            {
+                return this.Current;
+            }
+        }
+    }
+}

@@ -1,0 +1,51 @@
+using System.Collections;
+using System.Collections.Generic;
+
+namespace TorvoTor.PerfectIt.Interop.Word
+{
+    /// <summary>
+    /// Wraps a late-bound enumerator from the processor's collection and hands out typed
+    /// Shape wrappers. The position moves only through the wrapped enumerator.
+    /// </summary>
+    public class ShapeEnumerator : IEnumerator<Shape>
+    {
+        private IEnumerator enumerator;
+
+        public ShapeEnumerator(IEnumerator enumerator)
+        {
+            this.enumerator = enumerator;
+        }
+
+        public void Dispose()
+        {
+
+        }
+
+        public bool MoveNext()
+        {
+            return enumerator.MoveNext();
+        }
+
+        public void Reset()
+        {
+            enumerator.Reset();
+        }
+
+        public Shape Current
+        {
+            get
+            {
+                var current = enumerator.Current;
+                return current == null ? null : new Shape(current);
+            }
+        }
+
+        object IEnumerator.Current
+        {
+            get
+            {
+                return this.Current;
+            }
+        }
+    }
+}
