@@ -1,0 +1,122 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using Xunit;
+using WordWrappers = TorvoTor.PerfectIt.Interop.Word;
+using PptWrappers = TorvoTor.PerfectIt.Interop.PowerPoint;
+
+namespace PerfectIt.Tests.Interop
+{
+    // Plain host objects with the host's member names; the wrappers reach them only by name.
+    public class HostRange
+    {
+        public string Text { get; set; }
+        public HostRange NextStoryRange => null;
+    }
+
+    public class HostCharacters
+    {
+        public HostRange Item(int index) => new HostRange { Text = "abc".Substring(index - 1, 1) };
+    }
+
+    public class HostParagraph
+    {
+        public HostRange Range { get; set; }
+    }
+
+    public class HostCollection : IEnumerable
+    {
+        public List<object> Items = new List<object>();
+        public IEnumerator GetEnumerator() => Items.GetEnumerator();
+    }
+
+    public class HostFind
+    {
+        public object[] Args;
+        // Omitted arguments arrive as Missing, which reflection replaces by the parameter's default.
+        public bool Execute(object a = null, object b = null, object c = null, object d = null, object e = null,
+            object f = null, object g = null, object h = null, object i = null, object j = null, object k = null,
+            object l = null, object m = null, object n = null, object o = null)
+        {
+            Args = new[] { a, b, c, d, e, f, g, h, i, j, k, l, m, n, o };
+            return true;
+        }
+    }
+
+    public class FailingRange
+    {
+        public string Text => throw new InvalidOperationException("host error");
+    }
+
+    public class HostSlide
+    {
+        public HostCollection Shapes { get; } = new HostCollection();
+    }
+
+    public class HostShape
+    {
+        public string Name { get; set; }
+    }
+
+    public class WrapperForwardingTests
+    {
+        [Fact]
+        public void RangeText_IsReadAndSetOnTheHostByName()
+        {
+            var host = new HostRange { Text = "before" };
+            var range = new WordWrappers.Range(host);
+            Assert.Equal("before", range.Text);
+            range.Text = "after";
+            Assert.Equal("after", host.Text);
+        }
+
+        [Fact]
+        public void CharactersIndexer_ForwardsToItem()
+        {
+            Assert.Equal("b", new WordWrappers.Characters(new HostCharacters())[2].Text);
+        }
+
+        [Fact]
+        public void ParagraphsForeach_WrapsEachHostItem()
+        {
+            var host = new HostCollection();
+            host.Items.Add(new HostParagraph { Range = new HostRange { Text = "one\r" } });
+            host.Items.Add(new HostParagraph { Range = new HostRange { Text = "two\r" } });
+            var texts = new List<string>();
+            foreach (WordWrappers.Paragraph paragraph in new WordWrappers.Paragraphs(host))
+                texts.Add(paragraph.Range.Text);
+            Assert.Equal(new[] { "one\r", "two\r" }, texts);
+        }
+
+        [Fact]
+        public void SlideShapesForeach_WrapsEachHostShape()
+        {
+            var slide = new HostSlide();
+            slide.Shapes.Items.Add(new HostShape { Name = "Title 1" });
+            Assert.Equal(new[] { "Title 1" }, new PptWrappers.Slide(slide).Shapes.Select(s => s.Name));
+        }
+
+        [Fact]
+        public void HostError_ReachesTheCallerUnwrapped()
+        {
+            Assert.Throws<InvalidOperationException>(() => new WordWrappers.Range(new FailingRange()).Text);
+        }
+
+        [Fact]
+        public void NullHostResult_GivesNullWrapper()
+        {
+            Assert.Null(new WordWrappers.Range(new HostRange()).NextStoryRange);
+        }
+
+        [Fact]
+        public void FindExecute_SendsArgumentsByPositionWithFindTextFirst()
+        {
+            var host = new HostFind();
+            Assert.True(new WordWrappers.Find(host).Execute(findText: "^13{2,}", MatchWildcards: true));
+            Assert.Equal("^13{2,}", host.Args[0]);
+            Assert.Equal(true, host.Args[3]);
+            Assert.Null(host.Args[1]);
+        }
+    }
+}
