@@ -13,7 +13,7 @@ namespace PowerPointHost
             this.presentation = presentation;
             View = new View(presentation);
             Selection = new Selection(this);
-            panes = new List<Pane> { new Pane(this, 12), new Pane(this, 1), new Pane(this, 11) };
+            panes = new List<Pane> { new Pane(this, 11), new Pane(this, 1), new Pane(this, 3) };
         }
 
         public Application Application => presentation.Application;
@@ -73,7 +73,7 @@ namespace PowerPointHost
 
         public object Parent => window;
 
-        /// <summary>ppViewSlide = 1, ppViewOutline = 12 (the thumbnails), ppViewNotesPage = 11.</summary>
+        /// <summary>ppViewThumbnails = 11, ppViewSlide = 1, ppViewNotesPage = 3: the panes of the normal view.</summary>
         public int ViewType { get; }
 
         public object Active => Tri.Of(window.ActivePane == this);

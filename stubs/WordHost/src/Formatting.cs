@@ -103,6 +103,18 @@ namespace WordHost
         public Shading Shading => new Shading();
     }
 
+    /// <summary>Plain text paragraphs carry no list numbering (wdListNoNumbering = 0).</summary>
+    public class ListFormat
+    {
+        public int ListType => 0;
+
+        public string ListString => "";
+
+        public int ListLevelNumber { get; set; } = 1;
+
+        public int ListValue => 0;
+    }
+
     public class Style
     {
         internal Style(string name)

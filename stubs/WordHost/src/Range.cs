@@ -101,6 +101,8 @@ namespace WordHost
             set { }
         }
 
+        public ListFormat ListFormat => new ListFormat();
+
         public Characters Characters => new Characters(Units(WordHost.Units.Character));
 
         public Words Words => new Words(Units(WordHost.Units.Word));
@@ -295,8 +297,6 @@ namespace WordHost
                 default: return t.Split(new[] { ' ', '\r', '\t', '\v' }, StringSplitOptions.RemoveEmptyEntries).Length;
             }
         }
-
-        public object Information(object Type) => 0;
 
         public override string ToString() => Text;
 
