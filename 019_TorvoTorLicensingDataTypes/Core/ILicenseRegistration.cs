@@ -25,6 +25,11 @@ namespace TorvoTor.Licensing.Core
 
         Option<TrialExpiryData> ReadStoredTrial();
 
+        /// <summary>
+        /// The Word trial for older callers; false, with an empty TrialData, when none is stored.
+        /// </summary>
+        bool ReadStoredTrial(out TrialData trialData);
+
         void InstallLicense(LicenseData license);
 
         void InstallTrial(int days);

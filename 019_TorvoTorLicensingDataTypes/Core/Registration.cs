@@ -65,6 +65,13 @@ namespace TorvoTor.Licensing.Core
         public Option<TrialExpiryData> ReadStoredTrial() =>
             Guarded(nameof(ReadStoredTrial), () => _registryRepository.ReadTrial(), Option<TrialExpiryData>.None);
 
+        public bool ReadStoredTrial(out TrialData trialData)
+        {
+            var trial = ReadStoredTrial();
+            trialData = new TrialData { Expiry = trial.Map(t => t.WordTrialExpiry).IfNone(DateTime.MinValue) };
+            return trial.IsSome;
+        }
+
         public void InstallLicense(LicenseData license) =>
             Guarded(nameof(InstallLicense), () =>
             {

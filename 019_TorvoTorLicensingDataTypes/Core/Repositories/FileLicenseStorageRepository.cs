@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using LanguageExt;
 using Newtonsoft.Json;
+using TorvoTor.Licensing.Core;
 using TorvoTor.Licensing.DataTypes;
 using TorvoTor.Logging;
 using static LanguageExt.Prelude;

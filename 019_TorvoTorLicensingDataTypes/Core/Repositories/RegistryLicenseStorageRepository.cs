@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using LanguageExt;
 using Microsoft.Win32;
+using TorvoTor.Licensing.Core;
 using TorvoTor.Licensing.DataTypes;
 using TorvoTor.Logging;
 using static LanguageExt.Prelude;

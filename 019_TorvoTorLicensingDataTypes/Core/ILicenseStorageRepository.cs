@@ -1,7 +1,7 @@
 using LanguageExt;
 using TorvoTor.Licensing.DataTypes;
 
-namespace TorvoTor.Licensing.Core.Repositories
+namespace TorvoTor.Licensing.Core
 {
     /// <summary>
     /// A place the licence and the trial dates are kept. Reading an empty store gives null or None.
