@@ -9,7 +9,7 @@ namespace TorvoTor.Controls {
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "16.0.0.0")]
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
-    internal class Resources {
+    internal partial class Resources {
         
         private static global::System.Resources.ResourceManager resourceMan;
         
@@ -26,7 +26,7 @@ namespace TorvoTor.Controls {
         internal static global::System.Resources.ResourceManager ResourceManager {
             get {
                 if (object.ReferenceEquals(resourceMan, null)) {
-                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("TorvoTor.Controls.Resources", typeof(Resources).Assembly);
+                    global::System.Resources.ResourceManager temp = new global::TorvoTor.Controls.Utilities.PlaceholderResourceManager("TorvoTor.Controls.Resources", typeof(Resources).Assembly, "AppIcon");
                     resourceMan = temp;
                 }
                 return resourceMan;

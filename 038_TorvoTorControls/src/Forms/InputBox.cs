@@ -152,6 +152,6 @@ namespace TorvoTor.Controls.Forms
         private ExTextBox txtInput;
         private Button btnOK;
         private Button btnCancel;
-        private Label lblStart;
+        private System.Windows.Forms.Label lblStart;
     }
 }
