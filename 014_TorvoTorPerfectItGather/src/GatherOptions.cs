@@ -165,10 +165,10 @@ namespace TorvoTor.PerfectIt.Gather
                 // with each step multiplied by the FNV prime. Equal values always give equal
                 // hashes, and reordering these lines changes every hash.
                 int hash = (int)2166136261;
-                hash = (HashableDefault<bool>.Inst.GetHashCode(UseHiddenText) ^ hash) * 16777619;
-                hash = (HashableDefault<bool>.Inst.GetHashCode(SkipPreCheck) ^ hash) * 16777619;
-                hash = (HashableDefault<bool>.Inst.GetHashCode(IgnoreReferences) ^ hash) * 16777619;
-                hash = (HashableDefault<bool>.Inst.GetHashCode(IgnoreFootnotes) ^ hash) * 16777619;
+                hash = (default(HashableDefault<bool>).GetHashCode(UseHiddenText) ^ hash) * 16777619;
+                hash = (default(HashableDefault<bool>).GetHashCode(SkipPreCheck) ^ hash) * 16777619;
+                hash = (default(HashableDefault<bool>).GetHashCode(IgnoreReferences) ^ hash) * 16777619;
+                hash = (default(HashableDefault<bool>).GetHashCode(IgnoreFootnotes) ^ hash) * 16777619;
                 return hash;
             }
         }

@@ -2,8 +2,6 @@ using System;
 using Aspose.Words;
 using Aspose.Words.Notes;
 using TorvoTor.PerfectIt.Core.CodeGen.Attributes;
-using TorvoTor.PerfectIt.Core.Components.Extensions.TextPartExtensions;
-using TorvoTor.PerfectIt.Gather.Components.Text.Extensions;
 using TorvoTor.PerfectIt.Gather.Extensions;
 
 namespace TorvoTor.PerfectIt.Gather.Components

@@ -43,7 +43,7 @@ namespace TorvoTor.PerfectIt.Gather.Components.Font
         /// <returns>
         /// True if font is single style.
         /// </returns>
-        public (FontInformation font, bool singleFont) CheckSingleStyleForParagraph(int wordsInParagraph,
+        public (FontInformation font, bool singleStyleForParagraph) CheckSingleStyleForParagraph(int wordsInParagraph,
                                                                                     bool inTable,
                                                                                     FontInformation firstWordFont,
                                                                                     FontInformation lastWordFont)

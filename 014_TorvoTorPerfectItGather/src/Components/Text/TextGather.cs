@@ -4,12 +4,9 @@ using Aspose.Words;
 using Aspose.Words.Fields;
 using Aspose.Words.Notes;
 using TorvoTor.PerfectIt.Core.CodeGen.Attributes;
-using TorvoTor.PerfectIt.Core.DataTypes.Checking;
 using TorvoTor.PerfectIt.Core.DataTypes.Configuration;
-using TorvoTor.PerfectIt.Core.DataTypes.PerfectItException;
 using TorvoTor.PerfectIt.Core.Helpers;
 using TorvoTor.PerfectIt.Core.Services;
-using TorvoTor.PerfectIt.Gather.Components.Text.Extensions;
 using TorvoTor.PerfectIt.Gather.Extensions;
 using TorvoTor.Utilities;
 using LanguageExt;
@@ -133,7 +130,7 @@ namespace TorvoTor.PerfectIt.Gather.Components.Text
 
                     if (runContinue && nodeRun is Run run)
                     {
-                        Font runFont = run.Font;
+                        Aspose.Words.Font runFont = run.Font;
 
                         (bool breakOut, int newPunctuationResidx) = GetPunctuationCode(abbreviatedWords.Split(';').ToSeq(), runText, runFont.Superscript, i <= 0, punctuationResidx);
 
