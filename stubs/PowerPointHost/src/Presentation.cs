@@ -48,7 +48,7 @@ namespace PowerPointHost
         }
     }
 
-    public class Application
+    public class Application : Microsoft.Office.Interop.PowerPoint.Application
     {
         private Presentation active;
 
@@ -95,6 +95,12 @@ namespace PowerPointHost
 
         public Collection Windows => new Collection(Presentations.items.Select(p => p.window).ToList());
 
+        Microsoft.Office.Interop.PowerPoint.Presentations Microsoft.Office.Interop.PowerPoint._Application.Presentations => Presentations;
+
+        Microsoft.Office.Interop.PowerPoint.Presentation Microsoft.Office.Interop.PowerPoint._Application.ActivePresentation => ActivePresentation;
+
+        Microsoft.Office.Interop.PowerPoint.DocumentWindow Microsoft.Office.Interop.PowerPoint._Application.ActiveWindow => ActiveWindow;
+
         public void Activate() { }
 
         public void Quit()
@@ -113,7 +119,7 @@ namespace PowerPointHost
         }
     }
 
-    public class Presentations
+    public class Presentations : Microsoft.Office.Interop.PowerPoint.Presentations
     {
         private readonly Application app;
         internal readonly List<Presentation> items = new List<Presentation>();
@@ -160,7 +166,7 @@ namespace PowerPointHost
         }
     }
 
-    public class Presentation
+    public class Presentation : Microsoft.Office.Interop.PowerPoint.Presentation
     {
         private static int untitled;
         private readonly Application app;
@@ -242,7 +248,7 @@ namespace PowerPointHost
         public Slide FindBySlideID(int SlideID) => presentation.slides.FirstOrDefault(s => s.SlideID == SlideID);
     }
 
-    public class Slide
+    public class Slide : Microsoft.Office.Interop.PowerPoint.Slide
     {
         private static int nextId = 256;
         private readonly Presentation presentation;
@@ -368,8 +374,7 @@ namespace PowerPointHost
         public void Select(object Replace = null)
         {
             slide.Select();
-            var window = (DocumentWindow)slide.Application.ActiveWindow;
-            window.Selection.Set(2, null, this);
+            slide.Application.ActiveWindow.Selection.Set(2, null, this);
         }
     }
 

@@ -11,7 +11,7 @@ using System.Text.RegularExpressions;
 
 namespace PowerPointHost
 {
-    public class TextFrame
+    public class TextFrame : Microsoft.Office.Interop.PowerPoint.TextFrame
     {
         private readonly Shape shape;
         private readonly StringBuilder text = new StringBuilder();
@@ -210,7 +210,7 @@ namespace PowerPointHost
         public void Select()
         {
             frame.Shape.Select();
-            ((DocumentWindow)frame.Application.ActiveWindow).Selection.Set(3, this, frame.Shape);
+            frame.Application.ActiveWindow.Selection.Set(3, this, frame.Shape);
         }
 
         public TextRange Find(string FindWhat, int After = 0, object MatchCase = null, object WholeWords = null)

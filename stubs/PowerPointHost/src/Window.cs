@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace PowerPointHost
 {
-    public class DocumentWindow
+    public class DocumentWindow : Microsoft.Office.Interop.PowerPoint.DocumentWindow
     {
         private readonly Presentation presentation;
         private readonly List<Pane> panes;
@@ -30,6 +30,8 @@ namespace PowerPointHost
         public int ViewType { get; set; } = 9;
 
         public Pane ActivePane => panes[1];
+
+        Microsoft.Office.Interop.PowerPoint.Pane Microsoft.Office.Interop.PowerPoint.DocumentWindow.ActivePane => ActivePane;
 
         public Collection Panes => new Collection(panes);
 
@@ -59,7 +61,7 @@ namespace PowerPointHost
         public void ScrollIntoView(float Left, float Top, float Width, float Height, object Start = null) { }
     }
 
-    public class Pane
+    public class Pane : Microsoft.Office.Interop.PowerPoint.Pane
     {
         private readonly DocumentWindow window;
 
@@ -75,6 +77,8 @@ namespace PowerPointHost
 
         /// <summary>ppViewThumbnails = 11, ppViewSlide = 1, ppViewNotesPage = 3: the panes of the normal view.</summary>
         public int ViewType { get; }
+
+        Microsoft.Office.Interop.PowerPoint.PpViewType Microsoft.Office.Interop.PowerPoint.Pane.ViewType => (Microsoft.Office.Interop.PowerPoint.PpViewType)ViewType;
 
         public object Active => Tri.Of(window.ActivePane == this);
 
@@ -105,7 +109,7 @@ namespace PowerPointHost
         public void GotoSlide(int Index) => slideIndex = Index;
     }
 
-    public class Selection
+    public class Selection : Microsoft.Office.Interop.PowerPoint.Selection
     {
         private readonly DocumentWindow window;
         private TextRange text;
@@ -127,7 +131,13 @@ namespace PowerPointHost
 
         public TextRange TextRange2 => TextRange;
 
-        public Collection ShapeRange => new Collection(shape == null ? new List<Shape>() : new List<Shape> { shape });
+        public ShapeRange ShapeRange => new ShapeRange(shape == null ? new List<Shape>() : new List<Shape> { shape });
+
+        Microsoft.Office.Interop.PowerPoint.Application Microsoft.Office.Interop.PowerPoint.Selection.Application => Application;
+
+        Microsoft.Office.Interop.PowerPoint.PpSelectionType Microsoft.Office.Interop.PowerPoint.Selection.Type => (Microsoft.Office.Interop.PowerPoint.PpSelectionType)Type;
+
+        Microsoft.Office.Interop.PowerPoint.ShapeRange Microsoft.Office.Interop.PowerPoint.Selection.ShapeRange => ShapeRange;
 
         public Collection SlideRange => new Collection(new List<object> { window.View.Slide });
 
@@ -141,5 +151,13 @@ namespace PowerPointHost
             text = range;
             shape = selected;
         }
+    }
+}
+
+namespace PowerPointHost
+{
+    public class ShapeRange : Collection, Microsoft.Office.Interop.PowerPoint.ShapeRange
+    {
+        internal ShapeRange(List<Shape> shapes) : base(shapes) { }
     }
 }

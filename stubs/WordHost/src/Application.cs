@@ -7,7 +7,7 @@ using System.Linq;
 
 namespace WordHost
 {
-    public class Application
+    public class Application : Microsoft.Office.Interop.Word.Application
     {
         private Document active;
         private Selection selection;
@@ -71,7 +71,11 @@ namespace WordHost
 
         public Window ActiveWindow => ActiveDocument.ActiveWindow;
 
-        public Collection Windows => new Collection(Documents.items.Select(d => d.ActiveWindow).ToList());
+        public Windows Windows => new Windows(Documents.items.Select(d => d.ActiveWindow).ToList());
+
+        Microsoft.Office.Interop.Word.Windows Microsoft.Office.Interop.Word._Application.Windows => Windows;
+
+        Microsoft.Office.Interop.Word.Document Microsoft.Office.Interop.Word._Application.ActiveDocument => ActiveDocument;
 
         public Selection Selection => selection ?? throw new InvalidOperationException("This command is not available because no document is open.");
 
@@ -98,6 +102,11 @@ namespace WordHost
             selection = null;
             if (Documents.items.Count > 0) Activate(Documents.items[Documents.items.Count - 1]);
         }
+    }
+
+    public class Windows : Collection, Microsoft.Office.Interop.Word.Windows
+    {
+        internal Windows(List<Window> items) : base(items) { }
     }
 
     public class Window

@@ -74,7 +74,7 @@ namespace WordHost
         }
     }
 
-    public class Document
+    public class Document : Microsoft.Office.Interop.Word.Document
     {
         private static int untitled;
         internal readonly Story Story;
@@ -182,7 +182,12 @@ namespace WordHost
 
         public Window ActiveWindow => window ?? (window = new Window(app, this));
 
-        public Collection Windows => new Collection(new List<Window> { ActiveWindow });
+        public Windows Windows => new Windows(new List<Window> { ActiveWindow });
+
+        public DocumentProperties BuiltInDocumentProperties { get; } = new DocumentProperties("Title", "Subject", "Author", "Keywords", "Comments",
+            "Template", "Last Author", "Revision Number", "Application Name", "Category", "Manager", "Company");
+
+        public DocumentProperties CustomDocumentProperties { get; } = new DocumentProperties();
 
         public int ComputeStatistics(object Statistic, object IncludeFootnotesAndEndnotes = null) => Content.ComputeStatistics(Statistic);
 
@@ -222,5 +227,40 @@ namespace WordHost
             if (Units.Arg(SaveChanges, 0) == -1) Save();
             app.Closed(this);
         }
+    }
+}
+
+namespace WordHost
+{
+    /// <summary>Stand-in for Office's DocumentProperties: named values, read and cleared by the metadata jobs.</summary>
+    public class DocumentProperties : Microsoft.Office.Core.DocumentProperties
+    {
+        private readonly List<DocumentProperty> items;
+
+        internal DocumentProperties(params string[] names)
+        {
+            items = names.Select(n => new DocumentProperty(n)).ToList();
+        }
+
+        public int Count => items.Count;
+
+        public Microsoft.Office.Core.DocumentProperty this[object Index] =>
+            Index is string name ? items.FirstOrDefault(p => string.Equals(p.Name, name, StringComparison.OrdinalIgnoreCase))
+                ?? throw new ArgumentException("Invalid property name.")
+            : items[Units.Arg(Index, 1) - 1];
+
+        public IEnumerator GetEnumerator() => items.GetEnumerator();
+    }
+
+    public class DocumentProperty : Microsoft.Office.Core.DocumentProperty
+    {
+        internal DocumentProperty(string name)
+        {
+            Name = name;
+        }
+
+        public string Name { get; }
+
+        public object Value { get; set; }
     }
 }

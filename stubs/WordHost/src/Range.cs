@@ -6,7 +6,7 @@ using System.Linq;
 
 namespace WordHost
 {
-    public class Range
+    public class Range : Microsoft.Office.Interop.Word.Range
     {
         internal int start, end;
         internal bool Editing;
