@@ -158,7 +158,8 @@ namespace WordHost
 
         public Bookmark Add(string Name, object Range = null)
         {
-            var at = Range as Range ?? doc.Application.Selection;
+            // With no range, a range's own Bookmarks adds at that range, the document's at the selection.
+            var at = Range as Range ?? within ?? doc.Application.Selection;
             doc.bookmarks.RemoveAll(b => string.Equals(b.Name, Name, StringComparison.OrdinalIgnoreCase));
             var bookmark = new Bookmark(doc, Name, new Range(doc, at.start, at.end));
             doc.bookmarks.Add(bookmark);
