@@ -43,9 +43,48 @@ namespace WordHost
         }
     }
 
+    /// <summary>Spans of a story that become live ranges only when read.</summary>
+    internal class Spans : IList, IEnumerable<Range>
+    {
+        private readonly Document doc;
+        private readonly List<(int Start, int End)> spans;
+
+        internal Spans(Document doc, List<(int, int)> spans)
+        {
+            this.doc = doc;
+            this.spans = spans;
+        }
+
+        public Range this[int index] => new Range(doc, spans[index].Start, spans[index].End);
+
+        object IList.this[int index] { get => this[index]; set => throw new NotSupportedException(); }
+
+        public int Count => spans.Count;
+
+        public IEnumerator<Range> GetEnumerator()
+        {
+            for (int i = 0; i < spans.Count; i++) yield return this[i];
+        }
+
+        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
+
+        public bool IsReadOnly => true;
+        public bool IsFixedSize => true;
+        public object SyncRoot => this;
+        public bool IsSynchronized => false;
+        public int Add(object value) => throw new NotSupportedException();
+        public void Clear() => throw new NotSupportedException();
+        public bool Contains(object value) => false;
+        public int IndexOf(object value) => -1;
+        public void Insert(int index, object value) => throw new NotSupportedException();
+        public void Remove(object value) => throw new NotSupportedException();
+        public void RemoveAt(int index) => throw new NotSupportedException();
+        public void CopyTo(Array array, int index) { foreach (var r in this) array.SetValue(r, index++); }
+    }
+
     public class Characters : Collection
     {
-        internal Characters(List<Range> items) : base(items) { }
+        internal Characters(IList items) : base(items) { }
 
         public Range First => Count > 0 ? (Range)items[0] : null;
 
@@ -54,12 +93,12 @@ namespace WordHost
 
     public class Words : Characters
     {
-        internal Words(List<Range> items) : base(items) { }
+        internal Words(IList items) : base(items) { }
     }
 
     public class Sentences : Characters
     {
-        internal Sentences(List<Range> items) : base(items) { }
+        internal Sentences(IList items) : base(items) { }
     }
 
     public class Paragraphs : Collection

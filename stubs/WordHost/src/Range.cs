@@ -338,6 +338,13 @@ namespace WordHost
         /// <summary>Moves pos by count unit boundaries (forward when count is positive); returns the number of units moved.</summary>
         private int Step(int unit, ref int pos, int count)
         {
+            if (unit == WordHost.Units.Character)
+            {
+                int to = Math.Max(0, Math.Min(S.Length, pos + count));
+                int n = Math.Abs(to - pos);
+                pos = to;
+                return n;
+            }
             var b = S.Boundaries(unit);
             int moved = 0, p = pos;
             for (; moved < Math.Abs(count); moved++)
@@ -364,20 +371,26 @@ namespace WordHost
             return count > 0 ? moved : -moved;
         }
 
-        /// <summary>The units of the given kind that this range touches (the one it sits in when collapsed).</summary>
-        private List<Range> Units(int unit)
+        /// <summary>The units of the given kind that this range touches (the one it sits in when collapsed);
+        /// each becomes a live range only when it is read.</summary>
+        private Spans Units(int unit)
         {
+            var spans = new List<(int, int)>();
+            if (unit == WordHost.Units.Character)
+            {
+                for (int i = start; i < (start == end ? Math.Min(start + 1, S.Length) : end); i++) spans.Add((i, i + 1));
+                return new Spans(doc, spans);
+            }
             var b = S.Boundaries(unit);
-            var list = new List<Range>();
             for (int i = 0; i + 1 < b.Count; i++)
             {
                 int s = b[i], e = b[i + 1];
                 bool touches = start == end ? (s <= start && start < e) : (s < end && e > start);
                 if (!touches) continue;
                 if (start != end && unit <= WordHost.Units.Word) { s = Math.Max(s, start); e = Math.Min(e, end); }
-                list.Add(new Range(doc, s, e));
+                spans.Add((s, e));
             }
-            return list;
+            return new Spans(doc, spans);
         }
     }
 }
