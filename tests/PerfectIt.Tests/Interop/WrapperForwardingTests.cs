@@ -59,6 +59,11 @@ namespace PerfectIt.Tests.Interop
         public string Name { get; set; }
     }
 
+    public class HostParagraphFormat
+    {
+        public int Alignment { get; set; } = 2;
+    }
+
     public class WrapperForwardingTests
     {
         [Fact]
@@ -95,6 +100,16 @@ namespace PerfectIt.Tests.Interop
             var slide = new HostSlide();
             slide.Shapes.Items.Add(new HostShape { Name = "Title 1" });
             Assert.Equal(new[] { "Title 1" }, new PptWrappers.Slide(slide).Shapes.Select(s => s.Name));
+        }
+
+        [Fact]
+        public void ParagraphAlignment_HostIntegerReadAndWrittenAsTheLayersEnum()
+        {
+            var host = new HostParagraphFormat();
+            var format = new PptWrappers.ParagraphFormat(host);
+            Assert.Equal(2, (int)format.Alignment);
+            format.Alignment = (PptWrappers.PpParagraphAlignment)3;
+            Assert.Equal(3, host.Alignment);
         }
 
         [Fact]
