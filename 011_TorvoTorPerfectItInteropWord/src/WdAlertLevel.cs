@@ -3,8 +3,8 @@ using System;
 namespace TorvoTor.PerfectIt.Interop.Word
 {
     /// <summary>
-    /// Stands for which alerts and messages the processor shows while a macro runs, by its number. Any int converts in, not only the listed
-    /// ones, and instances compare by that number alone.
+    /// Stands for which alerts and messages the processor shows while a macro runs, by its number. Any
+    /// int converts in, and instances compare by that number alone.
     /// </summary>
     public class WdAlertLevel : IEquatable<WdAlertLevel>
     {

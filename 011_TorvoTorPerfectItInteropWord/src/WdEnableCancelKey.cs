@@ -3,8 +3,8 @@ using System;
 namespace TorvoTor.PerfectIt.Interop.Word
 {
     /// <summary>
-    /// Stands for whether CTRL+BREAK can interrupt a macro, by its number. Any int converts in, not only the listed
-    /// ones, and instances compare by that number alone.
+    /// Stands for whether CTRL+BREAK can interrupt a macro, by its number. Any int converts in, and
+    /// instances compare by that number alone.
     /// </summary>
     public class WdEnableCancelKey : IEquatable<WdEnableCancelKey>
     {

@@ -3,8 +3,8 @@ using System;
 namespace TorvoTor.PerfectIt.Interop.Word
 {
     /// <summary>
-    /// Stands for the kind of item a range or selection goes to, by its number. Any int converts in, not only the listed
-    /// ones, and instances compare by that number alone.
+    /// Stands for the kind of item a range or selection goes to, by its number. Any int converts in,
+    /// and instances compare by that number alone.
     /// </summary>
     public class WdGoToItem : IEquatable<WdGoToItem>
     {

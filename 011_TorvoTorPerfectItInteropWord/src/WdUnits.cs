@@ -3,8 +3,8 @@ using System;
 namespace TorvoTor.PerfectIt.Interop.Word
 {
     /// <summary>
-    /// Stands for a unit that a range or selection moves, expands or extends by, by its number. Any int converts in, not only the listed
-    /// ones, and instances compare by that number alone.
+    /// Stands for a unit that a range or selection moves, expands or extends by, by its number. Any int
+    /// converts in, not only the listed ones, and instances compare by that number alone.
     /// </summary>
     public class WdUnits : IEquatable<WdUnits>
     {
