@@ -90,6 +90,7 @@ namespace WordHost
 
         internal void Activate(Document doc)
         {
+            if (active == doc && selection != null) return;
             active = doc;
             selection = new Selection(doc);
         }

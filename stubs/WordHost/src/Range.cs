@@ -139,6 +139,7 @@ namespace WordHost
 
         public void Select()
         {
+            doc.Application.Activate(doc);
             doc.Application.Selection.SetRange(start, end);
         }
 
