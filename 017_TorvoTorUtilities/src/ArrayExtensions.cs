@@ -112,7 +112,7 @@ namespace TorvoTor.Utilities
         public static Map<int, Seq<T>> Convert2DArrayColumnsToSeqs<T>(
             this T[,] array)
         {
-            var map = Map<int, Seq<T>>();
+            var map = LanguageExt.Prelude.Map<int, Seq<T>>();
 
             if (array is null)
             {

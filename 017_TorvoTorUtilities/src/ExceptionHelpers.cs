@@ -14,12 +14,12 @@ namespace TorvoTor.Utilities
         /// </summary>
         public static Either<Failure, T> ToFailureEither<T>(this Try<T> tryT, string message) =>
             ToFailureEither(tryT)
-                .BindLeft(failure => Failure.New($"{message} {failure.Message}"));
+                .BindLeft<Failure>(failure => Failure.New($"{message} {failure.Message}"));
 
         public static Either<Failure, T> ToFailureEither<T>(
             this Try<Either<Failure, T>> tryT, string message) =>
             ToFailureEither(tryT)
-                .BindLeft(failure => Failure.New($"{message} {failure.Message}"));
+                .BindLeft<Failure>(failure => Failure.New($"{message} {failure.Message}"));
 
         /// <summary>
         /// A Left returned by the process passes through unchanged. Only a thrown exception is

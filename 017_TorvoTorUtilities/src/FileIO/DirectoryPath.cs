@@ -44,7 +44,7 @@ namespace TorvoTor.Utilities.FileIO
         /// a relative input like "out" is resolved against the working directory.
         /// </summary>
         private static Either<Failure, DirectoryPath> Create(UnsafePath value)
-            => ToFailureEither(Try(() => Directory.CreateDirectory(value.ToString()).Apply(info => new DirectoryPath(info.FullName))));
+            => ExceptionHelpers.ToFailureEither(Try(() => Directory.CreateDirectory(value.ToString()).Apply(info => new DirectoryPath(info.FullName))));
 
         /// <summary>
         /// Create a new DirectoryPath for an existing directory, or create a directory at that location

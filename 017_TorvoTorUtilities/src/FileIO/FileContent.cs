@@ -27,7 +27,7 @@ namespace TorvoTor.Utilities.FileIO
         /// <param name="value">The bytes of the file</param>
         /// <returns>A new FileContent instance or a Failure</returns>
         public static Either<Failure, FileContent> NewEither(Seq<byte> value) =>
-            ToFailureEither(Try(() => new FileContent(value)));
+            ExceptionHelpers.ToFailureEither(Try(() => new FileContent(value)));
 
         /// <summary>
         /// Generates an empty FileContent object

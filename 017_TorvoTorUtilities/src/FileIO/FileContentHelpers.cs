@@ -18,7 +18,7 @@ namespace TorvoTor.Utilities.FileIO
         /// <param name="value">The stream to convert</param>
         /// <returns>A FileContent object that represents the content contained by the Stream</returns>
         public static Either<Failure, FileContent> ToFileContent(this Stream value) =>
-            ToFailureEither(
+            ExceptionHelpers.ToFailureEither(
                 Try(() =>
                     from stream in ConvertToArray(value)
                     from content in stream.ToFileContent()
@@ -31,7 +31,7 @@ namespace TorvoTor.Utilities.FileIO
         /// <param name="value">The FilePath instance to convert</param>
         /// <returns>A FileContent object that represents the disk content located by the FilePath or a Failure</returns>
         public static Either<Failure, FileContent> ToFileContent(this FilePath value) =>
-            ToFailureEither(
+            ExceptionHelpers.ToFailureEither(
                 Try(() =>
                     value.Load().Bind(file =>
                     {
@@ -52,7 +52,7 @@ namespace TorvoTor.Utilities.FileIO
         /// <param name="value">The Byte-Array to convert</param>
         /// <returns>A FileContent object that represents the Byte-Array or a Failure</returns>
         public static Either<Failure, FileContent> ToFileContent(this byte[] value) =>
-            ToFailureEither(Try(() => FileContent.NewEither(value.ToSeq())));
+            ExceptionHelpers.ToFailureEither(Try(() => FileContent.NewEither(value.ToSeq())));
 
         /// <summary>
         /// Convert a Stream object to a Byte-Array
@@ -60,7 +60,7 @@ namespace TorvoTor.Utilities.FileIO
         /// <param name="stream">The Stream instance to perform the action on</param>
         /// <returns>A Byte-Array if the function was successful, or a Failure type if not</returns>
         public static Either<Failure, byte[]> ConvertToArray(Stream stream) =>
-            ToFailureEither(Try(() =>
+            ExceptionHelpers.ToFailureEither(Try(() =>
             {
                 // Copying into a MemoryStream works for streams of unknown length; the stream is
                 // read from its current position, not rewound.

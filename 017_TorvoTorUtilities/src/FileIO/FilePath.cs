@@ -48,7 +48,7 @@ namespace TorvoTor.Utilities.FileIO
         /// kept open.
         /// </summary>
         private static Either<Failure, FilePath> Create(UnsafePath value) =>
-            ToFailureEither(Try(() =>
+            ExceptionHelpers.ToFailureEither(Try(() =>
             {
                 using (var file = System.IO.File.Create(value.ToString()))
                 {

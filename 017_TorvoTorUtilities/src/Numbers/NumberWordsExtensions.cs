@@ -75,14 +75,14 @@ namespace TorvoTor.Utilities.Numbers
             (int units, string rest) = NumberMaps.NumberBaseMap.FoldBack((units: retVal, rest: value),
                 (@do, b) =>
                 {
-                    int index = @do.rest.IndexOf(b.word);
+                    int index = @do.rest.IndexOf(b.Value);
                     if (index < 0) return (@do.units, @do.rest);
 
                     string subRest = @do.rest.Substring(0, index).Trim().Trim(NamedChars.Hyphen);
                     // The words in front of the base are parsed recursively, so "fifty-five
                     // million" gives 55 * 1000000.
-                    var number = b.baseN * subRest.ToInt();
-                    var nextRest = @do.rest.Substring(index + b.word.Length).Trim().Trim(NamedChars.Hyphen);
+                    var number = b.Key * subRest.ToInt();
+                    var nextRest = @do.rest.Substring(index + b.Value.Length).Trim().Trim(NamedChars.Hyphen);
 
                     // A base word that is not found leaves the running total and the remaining
                     // text unchanged.
@@ -146,10 +146,10 @@ namespace TorvoTor.Utilities.Numbers
                 {
                     // Bases larger than the remaining n are skipped, so for 1005 only the thousand
                     // group is written before "five".
-                    if (a.n / b.baseN <= 0) return (sb: a.sb, n: a.n);
-                    return (sb: a.sb.Append(ZInt(new StringBuilder(), a.n / b.baseN))
+                    if (a.n / b.Key <= 0) return (sb: a.sb, n: a.n);
+                    return (sb: a.sb.Append(ZInt(new StringBuilder(), a.n / b.Key))
                             .Append(NamedChars.Hyphen)
-                            .Append(b.word), n: a.n % b.baseN);
+                            .Append(b.Value), n: a.n % b.Key);
                 });
 
             if (n > 0)

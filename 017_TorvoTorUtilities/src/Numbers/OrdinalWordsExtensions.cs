@@ -43,8 +43,8 @@ namespace TorvoTor.Utilities.Numbers
             // word.
             string subtxt = txt.Substring(index + 1);
             subtxt = NumberMaps.OrdinalMap
-                .Find(x => x.ordinal == subtxt)
-                .Map(WhenSome => WhenSome.word)
+                .Find(x => x.Value == subtxt)
+                .Map(WhenSome => WhenSome.Key)
                 .IfNone(subtxt);
 
             return NumberWords.New(txt.Substring(0, index + 1) + subtxt);

@@ -12,7 +12,7 @@ namespace TorvoTor.PerfectIt.DataTypes.Serialization.Encryption
     {
         public static byte[] Encrypt(string salt, string key, T data) =>
             data
-            ?.Apply(JsonConvert.SerializeObject)
+            ?.Apply(x => JsonConvert.SerializeObject(x))
             .Apply(Encode)
             .Apply(x => AesHelper.Encrypt(x, key, salt));
 
