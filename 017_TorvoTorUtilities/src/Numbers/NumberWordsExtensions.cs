@@ -69,7 +69,7 @@ namespace TorvoTor.Utilities.Numbers
             if (value.StartsWith("negative"))
             {
                 sign = -1;
-                value = value.Substring(5).Trim().Trim(NamedChars.Hyphen);
+                value = value.Substring("negative".Length).Trim().Trim(NamedChars.Hyphen);
             }
             
             (int units, string rest) = NumberMaps.NumberBaseMap.FoldBack((units: retVal, rest: value),
@@ -95,7 +95,7 @@ namespace TorvoTor.Utilities.Numbers
             if (value.StartsWith("and"))
                 value = value.Substring(4);
 
-            int ifIndex = value.IndexOf("if");
+            int ifIndex = value.IndexOf(NamedChars.Hyphen);
             if (ifIndex > -1)
             {
                 string ifRest = value.Substring(0, ifIndex).Trim().Trim('-');

@@ -1,0 +1,41 @@
+using System;
+using System.Text.RegularExpressions;
+using TorvoTor.PerfectIt.DataTypes.Serialization.Encryption;
+using TorvoTor.Utilities;
+using TorvoTor.Utilities.Regex;
+using Xunit;
+
+namespace PerfectIt.Tests.BaseParts
+{
+    public class UtilitiesTests
+    {
+        [Fact]
+        public void EncryptionRoundTrip()
+        {
+            var bytes = EncryptionHelper<string>.Encrypt("salt", "key", "style sheet");
+            Assert.Equal("style sheet", EncryptionHelper<string>.Decrypt("salt", "key", bytes));
+            Assert.Null(EncryptionHelper<string>.Decrypt("salt", "key", new byte[0]));
+        }
+
+        [Fact]
+        public void OptimizedRegexMatchesTheSameWords()
+        {
+            var pattern = new[] { "cat", "car", "dog", "" }.OptimizeRegex();
+            Assert.EndsWith("|", pattern);
+            var regex = new Regex("^(?:" + pattern.TrimEnd('|') + ")$", RegexOptions.IgnoreCase);
+            foreach (var word in new[] { "cat", "car", "dog" })
+                Assert.Matches(regex, word);
+            Assert.DoesNotMatch(regex, "cow");
+        }
+
+        [Fact]
+        public void TryRunProcessTellsTheHandlerAndReturnsLeft()
+        {
+            Exception seen = null;
+            var result = ExceptionHelpers.TryRunProcess<int>(ex => seen = ex, new Func<int>(() => throw new InvalidOperationException("boom")));
+
+            Assert.True(result.IsLeft);
+            Assert.Equal("boom", seen?.Message);
+        }
+    }
+}
