@@ -29,7 +29,7 @@ namespace TorvoTor.Utilities
         }
 
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
-        public static bool ContainsAny(this string text, char[] containsValue)
+        public static bool ContainsAny(this string text, params char[] containsValue)
         {
             return text.IndexOfAny(containsValue) >= 0;
         }
