@@ -60,5 +60,12 @@ namespace TorvoTor.Licensing.DataTypes
         Style8 = 128,
         ChicagoManualOfStyle = CMOS,
         MicrosoftOfficeWord = Microsoft,
+        // No style bit: PerfectIt's own styles and an unset lock lock nothing. The branding
+        // locks take the next free bits.
+        PerfectIt = None,
+        NotSet = None,
+        PoweredByImage = Style3,
+        StyleProperties = Style4,
+        Partnership = Style5,
     }
 }
