@@ -47,3 +47,22 @@ namespace TracerAttributes
     [AttributeUsage(AttributeTargets.Method | AttributeTargets.Property, AllowMultiple = false, Inherited = true)]
     public class NoReturnTrace : Attribute { }
 }
+
+namespace TracerAttributes
+{
+    /// <summary>
+    /// Marks a type or member for tracing, like TraceOn.
+    /// </summary>
+    [AttributeUsage(
+        validOn:
+            AttributeTargets.Class |
+            AttributeTargets.Struct |
+            AttributeTargets.Constructor |
+            AttributeTargets.Method |
+            AttributeTargets.Property,
+        AllowMultiple = true, Inherited = true)]
+    public class TraceAttribute : Attribute
+    {
+        public TraceTarget Target { get; set; }
+    }
+}

@@ -227,7 +227,7 @@ namespace TorvoTor.Logging.NLog.Tracer.Adapters
 
         public IDisposable TraceMethod(object parameters) => Scope(CallerName(), Show(parameters));
 
-        public IDisposable TraceFunction(object arguments) => Scope(CallerName(), Show(arguments));
+        public IDisposable TraceFunction(object arguments = null) => Scope(CallerName(), Show(arguments));
 
         public IDisposable TraceCM(Func<object> arguments) => Scope(CallerName(), Show(arguments?.Invoke()));
 
