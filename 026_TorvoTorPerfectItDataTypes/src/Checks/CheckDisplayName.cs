@@ -4,6 +4,7 @@ using TorvoTor.PerfectIt.DataTypes.Helpers;
 using LanguageExt;
 using LanguageExt.ClassInstances;
 using LanguageExt.ClassInstances.Pred;
+using Const = LanguageExt.ClassInstances.Const;
 using Newtonsoft.Json;
 
 namespace TorvoTor.PerfectIt.DataTypes.Checks

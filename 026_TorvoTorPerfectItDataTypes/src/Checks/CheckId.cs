@@ -17,7 +17,7 @@ namespace TorvoTor.PerfectIt.DataTypes.Checks
     /// but there are seldom time when you need to reference the <see cref="CheckId"/> outside
     /// of core business logic. Try to encapsulate <see cref="CheckId"/>
     /// </summary>
-    [JsonConverter(typeof(JsonCheckIdConverter))]
+    [JsonConverter(typeof(CheckIdJsonConverter))]
     public class CheckId : NewType<CheckId, string>
     {
         public CheckId(int value) : base(value.ToString())

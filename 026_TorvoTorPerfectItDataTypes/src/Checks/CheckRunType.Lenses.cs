@@ -1,4 +1,5 @@
 using LanguageExt;
+using System.Diagnostics.Contracts;
 using static LanguageExt.Prelude;
 
 namespace TorvoTor.PerfectIt.DataTypes.Checks

@@ -2,6 +2,7 @@ using TorvoTor.PerfectIt.DataTypes.Helpers;
 using LanguageExt;
 using LanguageExt.ClassInstances;
 using System;
+using System.Diagnostics.Contracts;
 using System.Linq;
 using System.Text;
 using System.Runtime.Serialization;
@@ -164,12 +165,10 @@ namespace TorvoTor.PerfectIt.DataTypes.Checks
 
 		static class CheckRunTypeLens
 		{
-			[Pure]
 			public static readonly Lens<CheckRunType, int> id = Lens<CheckRunType, int>.New(
 				Get: a => a.Id,
 				Set: a => g => g.With(Id: a)
 			);
-			[Pure]
 			public static readonly Lens<CheckRunType, string> name = Lens<CheckRunType, string>.New(
 				Get: a => a.Name,
 				Set: a => g => g.With(Name: a)

@@ -6,7 +6,6 @@ using static LanguageExt.Prelude;
 using System.Runtime.Serialization;
 using LanguageExt.TypeClasses;
 using LanguageExt.ClassInstances;
-using LanguageExt.ClassInstances.Pri;
 
 
 namespace TorvoTor.PerfectIt.DataTypes.Documents

@@ -136,7 +136,7 @@ namespace TorvoTor.PerfectIt.DataTypes.Documents
         private static class O
         {
             public static readonly Lens<Header, HeaderType> type =
-                Lens.New((Header a) => a.Type, (HeaderType a) => (Header x) => x.With(Type: a));
+                Lens<Header, HeaderType>.New((Header a) => a.Type, (HeaderType a) => (Header x) => x.With(Type: a));
         }
 
         public static Lens<Header, HeaderType> type => O.type;

@@ -137,7 +137,7 @@ namespace TorvoTor.PerfectIt.DataTypes.Documents
             /// Lens setter builds a new instance through With, so the original is never changed.
             /// </summary>
             public static readonly Lens<NormalHeader, HeaderLevel> level =
-                Lens.New((NormalHeader a) => a.Level, (HeaderLevel a) => (NormalHeader x) => x.With(Level: a));
+                Lens<NormalHeader, HeaderLevel>.New((NormalHeader a) => a.Level, (HeaderLevel a) => (NormalHeader x) => x.With(Level: a));
         }
 
         public static Lens<NormalHeader, HeaderLevel> level => O.level;

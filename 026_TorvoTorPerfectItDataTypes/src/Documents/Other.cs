@@ -137,7 +137,7 @@ namespace TorvoTor.PerfectIt.DataTypes.Documents
             /// replaced.
             /// </summary>
             public static readonly Lens<Other, LegacyExpectedType> legacyType =
-                Lens.New((Other a) => a.LegacyType, (LegacyExpectedType a) => (Other x) => x.With(LegacyType: a));
+                Lens<Other, LegacyExpectedType>.New((Other a) => a.LegacyType, (LegacyExpectedType a) => (Other x) => x.With(LegacyType: a));
         }
 
         public static Lens<Other, LegacyExpectedType> legacyType => O.legacyType;

@@ -152,7 +152,7 @@ namespace TorvoTor.PerfectIt.DataTypes.Documents
                     Style__);
             }
 
-        static Lens<TitleInTable, TextStyle> __style__lens = null;
+        static Lens<TitleInTable, TextStyle>? __style__lens = null;
         public static Lens<TitleInTable, TextStyle> style
         {
             get
@@ -165,7 +165,7 @@ namespace TorvoTor.PerfectIt.DataTypes.Documents
                     // left unchanged.
                     __style__lens = Lens<TitleInTable, TextStyle>.New(_x => _x.Style, a => _x => _x.With(Style: a));
                 }
-                return __style__lens;
+                return __style__lens.Value;
             }
         }
    }

@@ -1,6 +1,8 @@
 using Newtonsoft.Json;
 using LanguageExt;
 using LanguageExt.ClassInstances;
+using Pred = LanguageExt.ClassInstances.Pred;
+using Const = LanguageExt.ClassInstances.Const;
 using static LanguageExt.Prelude;
 using TorvoTor.DataTypes.Json;
 using TorvoTor.PerfectIt.DataTypes.Helpers;

@@ -117,7 +117,7 @@ namespace TorvoTor.PerfectIt.DataTypes.DraftModel
 		/// runs.
 		/// </summary>
 		private static Seq<(Option<TMarker> key, ConstrainedSlice<TMarker> slice)> GroupSlices(IEnumerable<TextChunk> a) => ListExtensions.Fold(
-			a, (Seq<(Option<TMarker> key, ConstrainedSlice<TMarker> slice)>.Empty, Seq<TextChunk>.Empty),
+			a, (LanguageExt.Seq<(Option<TMarker> key, ConstrainedSlice<TMarker> slice)>.Empty, LanguageExt.Seq<TextChunk>.Empty),
 			AddChunk).Apply(b => AddIfNotEmpty(b.Item1, b.Item2));
 
 		/// <summary>
@@ -127,7 +127,7 @@ namespace TorvoTor.PerfectIt.DataTypes.DraftModel
 		private static (Seq<(Option<TMarker> key, ConstrainedSlice<TMarker> slice)>, Seq<TextChunk>) AddChunk((Seq<(Option<TMarker> key, ConstrainedSlice<TMarker> slice)>, Seq<TextChunk>) a, TextChunk b) =>
 			b.Metadata.Get<TMarker>().Match(
 				_ => AddMarkedChunk(a, b),
-				() => (AddIfNotEmpty(a.Item1, a.Item2).Apply(c => c.Add((Option<TMarker>.None, new ConstrainedSlice<TMarker>(List(b))))), Seq<TextChunk>.Empty));
+				() => (AddIfNotEmpty(a.Item1, a.Item2).Apply(c => c.Add((Option<TMarker>.None, new ConstrainedSlice<TMarker>(List(b))))), LanguageExt.Seq<TextChunk>.Empty));
 
 		/// <summary>
 		/// A chunk whose marker differs from the pending run closes that run and starts a new one

@@ -16,38 +16,38 @@ namespace TorvoTor.PerfectIt.DataTypes.Helpers
     /// The enum is hashed through its int value, so renumbering TextStyle members changes stored
     /// checksums.
     /// </summary>
-    public static int GetChecksumHash(TextStyle textStyle)
+    public static int GetChecksumHash(this TextStyle textStyle)
     {
       return ChecksumHashHelper.Calculate(
         (ChecksumHashHelper.HashCalculator<int>.Hash, Convert.ToInt32(textStyle)));
     }
 
-    public static int GetChecksumHash(StyleCommand command)
+    public static int GetChecksumHash(this StyleCommand command)
     {
       return DiscriminatedUnionExtensions.CalculateUnionChecksumHash(command);
     }
 
-    public static int GetChecksumHash(StyleEvent @event)
+    public static int GetChecksumHash(this StyleEvent @event)
     {
       return DiscriminatedUnionExtensions.CalculateUnionChecksumHash(@event);
     }
 
-    public static int GetChecksumHash(TextBlockType type)
+    public static int GetChecksumHash(this TextBlockType type)
     {
       return DiscriminatedUnionExtensions.CalculateUnionChecksumHash(type);
     }
 
-    public static int GetChecksumHash(TableCellType type)
+    public static int GetChecksumHash(this TableCellType type)
     {
       return DiscriminatedUnionExtensions.CalculateUnionChecksumHash(type);
     }
 
-    public static int GetChecksumHash(HeaderType type)
+    public static int GetChecksumHash(this HeaderType type)
     {
       return DiscriminatedUnionExtensions.CalculateUnionChecksumHash(type);
     }
 
-    public static int GetChecksumHash(HeaderLevel type)
+    public static int GetChecksumHash(this HeaderLevel type)
     {
       return DiscriminatedUnionExtensions.CalculateUnionChecksumHash(type);
     }

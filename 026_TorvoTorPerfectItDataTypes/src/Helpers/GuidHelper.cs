@@ -59,7 +59,7 @@ namespace TorvoTor.PerfectIt.DataTypes.Helpers
         /// </summary>
         public static Guid Parse(int value)
         {
-            return Apply(BitConverter.GetBytes(value),
+            return BitConverter.GetBytes(value).Apply(
                 bytes => new Guid(0, 0, 0, 0, 0, 0, 0, bytes[3], bytes[2], bytes[1], bytes[0]));
         }
 
@@ -72,7 +72,7 @@ namespace TorvoTor.PerfectIt.DataTypes.Helpers
                 return Option<int>.None;
 
             // Reversing returns the last four bytes to little-endian order, undoing Parse(int).
-            return (Option<int>) BitConverter.ToInt32(bytes.Reverse().Take(4).ToArray(), 0);
+            return (Option<int>) BitConverter.ToInt32(bytes.AsEnumerable().Reverse().Take(4).ToArray(), 0);
         }
 
         private static bool IsLegacyValue(byte[] bytes)

@@ -14,9 +14,9 @@ namespace TorvoTor.PerfectIt.DataTypes.Helpers
         /// </summary>
         public static (Map<K, V> left, Map<K, V> both, Map<K, V> right) GetChangesMap<K, V>(this Map<K, V> a, Map<K, V> b)
         {
-            var left = Map<K, V>.Empty;
-            var both = Map<K, V>.Empty;
-            var right = Map<K, V>.Empty;
+            var left = LanguageExt.Map<K, V>.Empty;
+            var both = LanguageExt.Map<K, V>.Empty;
+            var right = LanguageExt.Map<K, V>.Empty;
             
             foreach (var kvp in a)
             {

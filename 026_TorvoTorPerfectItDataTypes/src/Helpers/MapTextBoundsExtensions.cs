@@ -99,16 +99,16 @@ namespace TorvoTor.PerfectIt.DataTypes.Helpers
         {
             return map.AddOrUpdate(
                 key,
-                a => a.With(start: Some(start)),
-                TextBounds.Empty.With(start: Some(start)));
+                a => a.With(Start: Some(start)),
+                TextBounds.Empty.With(Start: Some(start)));
         }
 
         public static Map<T, TextBounds> AddOrUpdateEndRange<T>(this Map<T, TextBounds> map, T key, TextPosition end)
         {
             return map.AddOrUpdate(
                 key,
-                a => a.With(end: Some(end)),
-                TextBounds.Empty.With(end: Some(end)));
+                a => a.With(End: Some(end)),
+                TextBounds.Empty.With(End: Some(end)));
         }
     }
 }

@@ -9,13 +9,19 @@ namespace TorvoTor.PerfectIt.DataTypes.Helpers
         /// <summary>
         /// ToUpper uses the current culture.
         /// </summary>
-        public static string FirstCharToUpper(string input) =>
+        public static string FirstCharToUpper(this string input) =>
             input switch
             {
                 null => null,
                 "" => string.Empty,
                 _ => input.First().ToString().ToUpper() + input.Substring(1)
             };
+
+        /// <summary>
+        /// The first character in lower case, the rest unchanged: CreatedStyle gives createdStyle.
+        /// </summary>
+        public static string ToLowerCamelCaseString(this string input) =>
+            string.IsNullOrEmpty(input) ? input : char.ToLowerInvariant(input[0]) + input.Substring(1);
 
         /// <summary>
         /// Returns the lowest ordinal match of any term, or -1 if none, and a null value counts as

@@ -45,7 +45,7 @@ namespace TorvoTor.PerfectIt.DataTypes.Json
 
         public override object ReadJson(JsonReader reader, Type objectType, object existingValue, JsonSerializer serializer)
         {
-            Map<TKey, TextBounds> rebuild = Map<TKey, TextBounds>.Empty;
+            LanguageExt.Map<TKey, TextBounds> rebuild = LanguageExt.Map<TKey, TextBounds>.Empty;
             var array = JToken.Load(reader);
             // Keys come from row order, not from stored data, so the written row order fixes which
             // key each row gets.

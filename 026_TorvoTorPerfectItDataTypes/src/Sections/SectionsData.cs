@@ -1,4 +1,5 @@
 using System;
+using TorvoTor.PerfectIt.DataTypes.Helpers;
 using System.Collections.Generic;
 using TorvoTor.PerfectIt.DataTypes.Json;
 using TorvoTor.PerfectIt.DataTypes.SourceGenerators.Utilities;
@@ -723,5 +724,29 @@ namespace TorvoTor.PerfectIt.DataTypes.Sections
             a => g => g.With(ParasToRemoveForRefs: a)
         );
 
+
+        /// <summary>
+        /// This checksum is computed separately from GetHashCode, so the two can differ for the
+        /// same value. The tuple order fixes the result, so reordering or inserting entries changes
+        /// every stored checksum. value is dereferenced directly, so a null argument throws
+        /// NullReferenceException.
+        /// </summary>
+        public static int GetChecksumHash(SectionsData value)
+        {
+            return ChecksumHashHelper.Calculate(
+                (ChecksumHashHelper.HashCalculator<TextPosition>.Hash, value.StartPoint),
+                (ChecksumHashHelper.HashCalculator<TextPosition>.Hash, value.EndPoint),
+                (ChecksumHashHelper.HashCalculator<LanguageExt.Map<QuoteKey, TextBounds>>.Hash, value.QuoteRanges),
+                (ChecksumHashHelper.HashCalculator<LanguageExt.Map<BookmarkKey, TextBounds>>.Hash, value.BookmarkRanges),
+                (ChecksumHashHelper.HashCalculator<LanguageExt.Map<ParagraphKey, TextBounds>>.Hash, value.ParagraphRanges),
+                (ChecksumHashHelper.HashCalculator<LanguageExt.Map<HeaderKey, TextBounds>>.Hash, value.HeaderRanges),
+                (ChecksumHashHelper.HashCalculator<LanguageExt.Map<AbstractKey, TextBounds>>.Hash, value.AbstractRanges),
+                (ChecksumHashHelper.HashCalculator<LanguageExt.Map<TableKey, TextBounds>>.Hash, value.TableRanges),
+                (ChecksumHashHelper.HashCalculator<LanguageExt.Map<FigureTitleKey, TextBounds>>.Hash, value.FigureTitleRanges),
+                (ChecksumHashHelper.HashCalculator<LanguageExt.Map<ReferenceKey, TextBounds>>.Hash, value.ReferenceRanges),
+                (ChecksumHashHelper.HashCalculator<LanguageExt.Map<FieldKey, TextBounds>>.Hash, value.FieldsNotToCheck),
+                (ChecksumHashHelper.HashCalculator<LanguageExt.Map<SectionKey, TextBounds>>.Hash, value.SectionsNotToCheck),
+                (ChecksumHashHelper.HashCalculator<LanguageExt.Map<ParagraphKey, bool>>.Hash, value.ParasToRemoveForRefs));
+        }
 }
 }

@@ -16,7 +16,7 @@ namespace TorvoTor.PerfectIt.DataTypes.Styles
     ///         Type safe wrapper on a string.
     ///     </para>
     /// </summary>
-    [ JsonConverter( typeof( DetailedExplanationConverter ) ) ]
+    [ JsonConverter( typeof( DetailedExplanationJsonConverter ) ) ]
     public class DetailedExplanation : NewType<DetailedExplanation, string>
     {
         /// <summary>

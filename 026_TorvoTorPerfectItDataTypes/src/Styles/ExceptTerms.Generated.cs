@@ -15,7 +15,7 @@ namespace TorvoTor.PerfectIt.DataTypes.Styles
     /// </summary>
     [Serializable()]
     [TorvoTor.PerfectIt.DataTypes.SourceGenerators.Utilities.ChecksumHash]
-    public sealed class
+    public sealed partial class
         ExceptTerms : IEquatable<ExceptTerms>, IComparable<ExceptTerms>, IComparable
     {
         /// <summary>

@@ -1,4 +1,5 @@
 using LanguageExt;
+using TorvoTor.PerfectIt.DataTypes.Helpers;
 using Utilities = TorvoTor.PerfectIt.DataTypes.Helpers.ChecksumHashHelper;
 
 namespace TorvoTor.PerfectIt.DataTypes.Styles
@@ -26,7 +27,7 @@ namespace TorvoTor.PerfectIt.DataTypes.Styles
         {
             // The checksum is computed from the wrapped bytes alone, so two images holding equal
             // byte sequences yield the same value.
-            return Utilities.Calculate((Utilities.HashCalculator<Seq<byte>>.Hash, value.Value));
+            return ChecksumHashHelper.Calculate((ChecksumHashHelper.HashCalculator<Seq<byte>>.Hash, value.Value));
         }
     }
 }

@@ -4,6 +4,7 @@ using System.Diagnostics.CodeAnalysis;
 using System.Runtime.Serialization;
 using System.Text;
 using LanguageExt;
+using LanguageExt.ClassInstances;
 using static LanguageExt.Prelude;
 using LanguageExt.Common;
 using static LanguageExt.TypeClass;
@@ -37,7 +38,7 @@ public sealed class StyleCache : IEquatable<StyleCache>, IComparable<StyleCache>
             /// <summary>
             /// One shared instance. Its fields are readonly, so no caller can reassign them.
             /// </summary>
-            public static readonly StyleCache Empty = StyleCache.New(Map<StyleId, StyleDefinition>.Empty, Seq<StyleEvent>.Empty);
+            public static readonly StyleCache Empty = StyleCache.New(LanguageExt.Map<StyleId, StyleDefinition>.Empty, LanguageExt.Seq<StyleEvent>.Empty);
 
             public static StyleCache New(Map<StyleId, StyleDefinition> Styles, Seq<StyleEvent> EventLog)
             {

@@ -4,7 +4,6 @@ using TorvoTor.PerfectIt.DataTypes.SourceGenerators.Utilities;
 using TorvoTor.Utilities.Extensions;
 using LanguageExt;
 using Newtonsoft.Json;
-using Range = TorvoTor.PerfectIt.DataTypes.Ranges.Range;
 // ReSharper disable ReplaceAutoPropertyWithComputedProperty
 #pragma warning disable 659
 

@@ -48,7 +48,7 @@ namespace TorvoTor.PerfectIt.DataTypes.Styles
         /// (A,x), (A,y), (B,z).
         /// </summary>
         public static IEnumerable<(StyleChoiceGroup, StyleChoice)> Flatten(this Map<StyleChoiceGroup, Lst<StyleChoice>> wrapped) =>
-            ((IEnumerable<(StyleChoiceGroup, Lst<StyleChoice>)>)wrapped).Fold(Seq<(StyleChoiceGroup, StyleChoice)>.Empty, (a, b) => b.Flatten().Apply(a.Concat));
+            ((IEnumerable<(StyleChoiceGroup, Lst<StyleChoice>)>)wrapped).Fold(LanguageExt.Seq<(StyleChoiceGroup, StyleChoice)>.Empty, (a, b) => b.Flatten().Apply(a.Concat));
 
         public static IEnumerable<(StyleChoiceGroup, StyleChoice)> Flatten(this (StyleChoiceGroup, Lst<StyleChoice>) value) =>
             value.Item2.Map(a => (value.Item1, a));

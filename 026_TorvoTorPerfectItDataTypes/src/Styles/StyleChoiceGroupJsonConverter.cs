@@ -26,7 +26,7 @@ namespace TorvoTor.PerfectIt.DataTypes.Styles
         {
             // The map starts empty and is rebuilt immutably; each AddOrUpdate returns a new map
             // that replaces the local.
-            Map<StyleChoiceGroup, Lst<StyleChoice>> styleChoices = Map<StyleChoiceGroup, Lst<StyleChoice>>.Empty;
+            LanguageExt.Map<StyleChoiceGroup, Lst<StyleChoice>> styleChoices = LanguageExt.Map<StyleChoiceGroup, Lst<StyleChoice>>.Empty;
             JToken data = JToken.Load(reader);
             // Choices read before any group object, and every choice in the flat layout, are filed
             // under the empty group.
@@ -163,7 +163,7 @@ namespace TorvoTor.PerfectIt.DataTypes.Styles
         /// equality and not on a reference check.
         /// </summary>
         private static bool IsEmpty(Map<StyleChoiceGroup, Lst<StyleChoice>> styleGroup) =>
-            styleGroup == Map<StyleChoiceGroup, Lst<StyleChoice>>.Empty;
+            styleGroup == LanguageExt.Map<StyleChoiceGroup, Lst<StyleChoice>>.Empty;
 
         /// <summary>
         /// Any exception while reading the token as a group counts as "not grouped". So does a

@@ -130,9 +130,9 @@ namespace TorvoTor.PerfectIt.DataTypes.Styles
         /// </summary>
         public static StyleDefinition SortByUniqueId(this StyleDefinition style) =>
             style.With(
-                globalSettings: style.GlobalSettings.SortByUniqueId(),
-                customChecks: style.CustomChecks.SortByUniqueId(),
-                rules: style.Rules.SortByUniqueId());
+                GlobalSettings: style.GlobalSettings.SortByUniqueId(),
+                CustomChecks: style.CustomChecks.SortByUniqueId(),
+                Rules: style.Rules.SortByUniqueId());
 
         // To ensure output is reliable we must order the result lists
 
@@ -144,10 +144,10 @@ namespace TorvoTor.PerfectIt.DataTypes.Styles
         /// </summary>
         public static StyleRules SortByUniqueId(this StyleRules rules) =>
             rules.With(
-                choices: rules.Choices.SortByUniqueId(),
-                options: rules.Options.SortByUniqueId(),
-                customOptions: rules.CustomOptions.SortByUniqueId(),
-                fineTuning: rules.FineTuning.SortByUniqueId());
+                Choices: rules.Choices.SortByUniqueId(),
+                Options: rules.Options.SortByUniqueId(),
+                CustomOptions: rules.CustomOptions.SortByUniqueId(),
+                FineTuning: rules.FineTuning.SortByUniqueId());
 
         /// <summary>
         /// Map keys are already kept in key order, so only the list inside each group needs

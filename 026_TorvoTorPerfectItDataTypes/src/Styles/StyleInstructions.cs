@@ -164,7 +164,7 @@ namespace TorvoTor.PerfectIt.DataTypes.Styles
             // unchanged for the next marker to try.
             if (a == null || exceptTermIndicatorText == null || a.DoesNotStartWith(exceptTermIndicatorText))
             {
-                return (Seq<ExceptTerm>.Empty, a);
+                return (LanguageExt.Seq<ExceptTerm>.Empty, a);
             }
 
             // The clause runs from after its marker up to the next marker, which stays in the
@@ -176,7 +176,7 @@ namespace TorvoTor.PerfectIt.DataTypes.Styles
 
             instructions = instructions.Trim();
 
-            if (instructions == StyleInstructions.Empty) return (Seq<ExceptTerm>.Empty, workingInstructions);
+            if (instructions == StyleInstructions.Empty) return (LanguageExt.Seq<ExceptTerm>.Empty, workingInstructions);
           
             // Terms are read as quoted strings: splitting on '"' and dropping empty and lone ","
             // pieces turns "a", "b" into a and b. Unquoted text between the quotes is kept as a

@@ -1,4 +1,5 @@
 using System;
+using TorvoTor.PerfectIt.DataTypes.Helpers;
 using System.Data;
 using System.Runtime.Serialization;
 using TorvoTor.Optics;
@@ -156,6 +157,16 @@ namespace TorvoTor.PerfectIt.DataTypes.Styles
                     var v = a;
                     return s => s.With(Data: v);
                 });
+
+		/// <summary>
+		/// Checksum hash
+		/// </summary>
+		public static int GetChecksumHash(StylePatch value) =>
+			ChecksumHashHelper.Calculate(new (Func<object, int, int>, object)[]
+			{
+				(ChecksumHashHelper.HashCalculator<StylePatchChecksum>.Hash, value.FromChecksum),
+				(ChecksumHashHelper.HashCalculator<L.Lst<StyleCommand>>.Hash, value.Data)
+			});
     }
 
     [Newtonsoft.Json.JsonConverter(typeof(JsonStringConverter<StylePatchChecksum>))]
@@ -209,5 +220,8 @@ namespace TorvoTor.PerfectIt.DataTypes.Styles
         public static StylePatchChecksum New(IEnumerable<StyleChecksum> checksums) => new StylePatchChecksum(checksums);
 
         public static StylePatchChecksum New(string value) => new StylePatchChecksum(value);
+
+        public static int GetChecksumHash(StylePatchChecksum value) =>
+            ChecksumHashHelper.Calculate((ChecksumHashHelper.HashCalculator<string>.Hash, value.Value));
     }
 }

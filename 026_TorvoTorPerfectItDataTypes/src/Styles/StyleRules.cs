@@ -1,4 +1,5 @@
 using System;
+using TorvoTor.PerfectIt.DataTypes.Helpers;
 using System.Text;
 using LanguageExt;
 using LanguageExt.ClassInstances;
@@ -24,7 +25,7 @@ namespace TorvoTor.PerfectIt.DataTypes.Styles
         /// <remarks> Also note that user choices can be empty for Style Defaults that do not require a choice. </remarks>
         /// <remarks> Custom JsonConverter is used here as the key is a complex object which is not yet supported by Newtonsoft. </remarks>
         /// <seealso cref="StyleDefault.GetChoices"/>
-        [JsonConverter (typeof (StyleRulesChoiceMapConverter))]
+        [JsonConverter (typeof (StyleChoiceGroupJsonConverter))]
         public readonly Map<StyleChoiceGroup, Lst<StyleChoice>> Choices;
 
         /// <summary>
@@ -82,7 +83,7 @@ namespace TorvoTor.PerfectIt.DataTypes.Styles
         /// Empty value with no choices, options, custom options or fine tuning.
         /// </summary>
         public static readonly StyleRules Empty = new StyleRules(
-                Map<StyleChoiceGroup, Lst<StyleChoice>>.Empty,
+                LanguageExt.Map<StyleChoiceGroup, Lst<StyleChoice>>.Empty,
                 Lst<StyleOption>.Empty,
                 Lst<StyleCustomOption>.Empty,
                 Lst<StyleFineTuning>.Empty);
@@ -331,5 +332,20 @@ namespace TorvoTor.PerfectIt.DataTypes.Styles
             .New(
                 a => a.FineTuning,
                 b => a => a.With(FineTuning: b));
+
+		/// <summary>
+		/// Reads the fields of value directly, so value must not be null. The fields are passed in
+		/// the same order as in Equals.
+		/// </summary>
+		public static int GetChecksumHash(StyleRules value)
+		{
+			return ChecksumHashHelper.Calculate(new (Func<object, int, int>, object)[]
+			{
+			 (ChecksumHashHelper.HashCalculator<Map<StyleChoiceGroup, Lst<StyleChoice>>>.Hash, value.Choices),
+			 (ChecksumHashHelper.HashCalculator<Lst<StyleOption>>.Hash, value.Options),
+			 (ChecksumHashHelper.HashCalculator<Lst<StyleCustomOption>>.Hash, value.CustomOptions),
+			 (ChecksumHashHelper.HashCalculator<Lst<StyleFineTuning>>.Hash, value.FineTuning)
+			});
+		}
     }
 }

@@ -4,6 +4,8 @@ using TorvoTor.PerfectIt.DataTypes.Helpers;
 using Newtonsoft.Json;
 using LanguageExt;
 using LanguageExt.ClassInstances;
+using Pred = LanguageExt.ClassInstances.Pred;
+using Const = LanguageExt.ClassInstances.Const;
 
 namespace TorvoTor.PerfectIt.DataTypes.Tasks
 {

@@ -1,6 +1,8 @@
 using System;
 using LanguageExt;
 using LanguageExt.ClassInstances;
+using Pred = LanguageExt.ClassInstances.Pred;
+using Const = LanguageExt.ClassInstances.Const;
 using LanguageExt.TypeClasses;
 using Newtonsoft.Json;
 using TorvoTor.DataTypes.Json;

@@ -6,6 +6,7 @@ namespace TorvoTor.PerfectIt.DataTypes.DraftModel.Tables
     using LanguageExt;
     using LanguageExt.ClassInstances;
     using static LanguageExt.Prelude;
+    using static LanguageExt.TypeClass;
 
     /// <summary>
     /// Cell kind for a title cell, the only kind with data. Titles compare and hash by Style, and

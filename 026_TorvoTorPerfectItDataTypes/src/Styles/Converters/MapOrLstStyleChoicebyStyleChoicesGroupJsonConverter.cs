@@ -26,7 +26,7 @@ namespace TorvoTor.PerfectIt.DataTypes.Styles.Converters
 			JsonSerializer serializer
 		)
 		{
-			Map<StyleChoiceGroup, Lst<StyleChoice>> outputMap = Map<StyleChoiceGroup, Lst<StyleChoice>>.Empty;
+			LanguageExt.Map<StyleChoiceGroup, Lst<StyleChoice>> outputMap = LanguageExt.Map<StyleChoiceGroup, Lst<StyleChoice>>.Empty;
 			JToken token = JToken.Load(reader);
 			// In the flat shape, every choice is stored under StyleChoiceGroup.Empty.
 			StyleChoiceGroup lastGroup = StyleChoiceGroup.Empty;
@@ -132,7 +132,7 @@ namespace TorvoTor.PerfectIt.DataTypes.Styles.Converters
 			Map<StyleChoiceGroup, Lst<StyleChoice>> styleChoices
 		)
 		{
-			return styleChoices == Map<StyleChoiceGroup, Lst<StyleChoice>>.Empty;
+			return styleChoices == LanguageExt.Map<StyleChoiceGroup, Lst<StyleChoice>>.Empty;
 		}
 
 		private static bool IsGroupInArray(

@@ -1,7 +1,7 @@
 namespace TorvoTor.PerfectIt.DataTypes.Styles.Events
 {
     using LanguageExt;
-    using static Prelude;
+    using static LanguageExt.Prelude;
 
     internal static class StyleEventFactory
     {

@@ -140,22 +140,22 @@ namespace TorvoTor.PerfectIt.DataTypes.Styles.Events {
 			// the first difference.
 			if (isnull(other)) return false;
 
-			var compareEventId = EqDefault<Guid>.Default;
+			var compareEventId = default(EqDefault<Guid>);
 
 
 			if (!compareEventId.Equals(EventId, other.EventId)) return false;
 
-			var compareStyleId = EqDefault<StyleId>.Default;
+			var compareStyleId = default(EqDefault<StyleId>);
 
 
 			if (!compareStyleId.Equals(StyleId, other.StyleId)) return false;
 
-			var compareGlobalSetting = EqDefault<StyleGlobalSetting>.Default;
+			var compareGlobalSetting = default(EqDefault<StyleGlobalSetting>);
 
 
 			if (!compareGlobalSetting.Equals(GlobalSetting, other.GlobalSetting)) return false;
 
-			var compareTimeStamp = EqDefault<DateTime>.Default;
+			var compareTimeStamp = default(EqDefault<DateTime>);
 
 
 			if (!compareTimeStamp.Equals(TimeStamp, other.TimeStamp)) return false;
@@ -219,7 +219,7 @@ namespace TorvoTor.PerfectIt.DataTypes.Styles.Events {
 			if (isnull(other)) return 1;
 
 			var compareresult = 0;
-			var compareEventId = OrdDefault<Guid>.Default;
+			var compareEventId = default(OrdDefault<Guid>);
 
 
 			// EventId is compared first, so events of this kind sort by EventId and not by
@@ -227,19 +227,19 @@ namespace TorvoTor.PerfectIt.DataTypes.Styles.Events {
 			compareresult = compareEventId.Compare(EventId, other.EventId);
 			if (compareresult != 0) return compareresult;
 
-			var compareStyleId = OrdDefault<StyleId>.Default;
+			var compareStyleId = default(OrdDefault<StyleId>);
 
 
 			compareresult = compareStyleId.Compare(StyleId, other.StyleId);
 			if (compareresult != 0) return compareresult;
 
-			var compareGlobalSetting = OrdDefault<StyleGlobalSetting>.Default;
+			var compareGlobalSetting = default(OrdDefault<StyleGlobalSetting>);
 
 
 			compareresult = compareGlobalSetting.Compare(GlobalSetting, other.GlobalSetting);
 			if (compareresult != 0) return compareresult;
 
-			var compareTimeStamp = OrdDefault<DateTime>.Default;
+			var compareTimeStamp = default(OrdDefault<DateTime>);
 
 
 			compareresult = compareTimeStamp.Compare(TimeStamp, other.TimeStamp);
@@ -258,7 +258,7 @@ namespace TorvoTor.PerfectIt.DataTypes.Styles.Events {
 				// This is the FNV-1a 32-bit offset basis. Inside unchecked the cast wraps it to
 				// -2128831035 as an int.
 				var hashcode = (int)2166136261;
-				var combineEventId = HashableDefault<Guid>.Default;
+				var combineEventId = default(HashableDefault<Guid>);
 
 				// Each step XORs in a whole field hash, not single bytes, then multiplies by the
 				// FNV prime, letting overflow wrap. The hash uses the same four fields as Equals,
@@ -266,15 +266,15 @@ namespace TorvoTor.PerfectIt.DataTypes.Styles.Events {
 				// value.
 				hashcode = (combineEventId.GetHashCode(EventId) ^ hashcode) * 16777619;
 
-				var combineStyleId = HashableDefault<StyleId>.Default;
+				var combineStyleId = default(HashableDefault<StyleId>);
 
 				hashcode = (combineStyleId.GetHashCode(StyleId) ^ hashcode) * 16777619;
 
-				var combineGlobalSetting = HashableDefault<StyleGlobalSetting>.Default;
+				var combineGlobalSetting = default(HashableDefault<StyleGlobalSetting>);
 
 				hashcode = (combineGlobalSetting.GetHashCode(GlobalSetting) ^ hashcode) * 16777619;
 
-				var combineTimeStamp = HashableDefault<DateTime>.Default;
+				var combineTimeStamp = default(HashableDefault<DateTime>);
 
 				hashcode = (combineTimeStamp.GetHashCode(TimeStamp) ^ hashcode) * 16777619;
 
