@@ -16,7 +16,7 @@ namespace TorvoTor.PerfectIt.DataTypes.Helpers
 		public static bool IsBuiltInType(this Type type)
 		{
 			// Throws when Namespace is null, which it can be for types in the global namespace.
-			return type.Namespace.Contains("TorvoTor");
+			return !type.Namespace.Contains("TorvoTor");
 		}
 
 		public static bool IsValueTuple(this Type tuple)
