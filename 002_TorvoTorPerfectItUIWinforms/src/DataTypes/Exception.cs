@@ -127,7 +127,7 @@ namespace TorvoTor.PerfectIt.UI.Winforms.DataTypes
                 // FNV-1a style hash over the single field: offset basis, xor with the value's
                 // hash, times the FNV prime, wrapping on overflow inside unchecked.
                 var hash = (int)2166136261;
-                hash = (hash ^ HashableDefault<System.Exception>.Inst.GetHashCode(Value)) * 16777619;
+                hash = (hash ^ default(HashableDefault<System.Exception>).GetHashCode(Value)) * 16777619;
                 return hash;
             }
         }

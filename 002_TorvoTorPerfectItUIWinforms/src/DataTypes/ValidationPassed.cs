@@ -61,7 +61,7 @@ namespace TorvoTor.PerfectIt.UI.Winforms.DataTypes
 
             // Uses the LanguageExt default equality for A, so structural types compare by content
             // rather than by reference.
-            var eqA = EqDefault<A>.Default;
+            var eqA = EqDefault<A>.Inst;
             if (!eqA.Equals(Value, other.Value)) return false;
 
             return true;
@@ -83,7 +83,7 @@ namespace TorvoTor.PerfectIt.UI.Winforms.DataTypes
 
             int cmp = 0;
             // Ordering uses LanguageExt's default Ord for A.
-            var ordA = OrdDefault<A>.Default;
+            var ordA = OrdDefault<A>.Inst;
             cmp = ordA.Compare(Value, other.Value);
             if (cmp!=0) return cmp;
             return 0;
@@ -96,7 +96,7 @@ namespace TorvoTor.PerfectIt.UI.Winforms.DataTypes
                 // FNV-1a style mix: offset basis -2128831035 and prime 16777619, run in unchecked
                 // context so overflow wraps rather than throwing.
                 int hash = -2128831035;
-                var hashableA = HashableDefault<A>.Default;
+                var hashableA = default(HashableDefault<A>);
                 hash = (hashableA.GetHashCode(Value) ^ hash) * 16777619;
                 return hash;
             }

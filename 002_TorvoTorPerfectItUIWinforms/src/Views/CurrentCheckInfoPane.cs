@@ -1,7 +1,6 @@
 using TorvoTor.Controls;
 using TorvoTor.Controls.Utilities;
 using TorvoTor.DataTypes;
-using TorvoTor.DataTypes.Algebraic;
 using TorvoTor.PerfectIt.UI.Winforms.Enums;
 using TorvoTor.PerfectIt.UI.Winforms.ViewModels;
 using LanguageExt;

@@ -5,7 +5,6 @@ using TorvoTor.PerfectIt.UI.Winforms.ViewModels;
 using System.Drawing;
 using System.Windows.Forms;
 using TorvoTor.PerfectIt.UI.Winforms.Helpers;
-using TorvoTor.DataTypes.Algebraic;
 using LanguageExt;
 using TorvoTor.DataTypes;
 using TorvoTor.PerfectIt.UI.Winforms.Enums;

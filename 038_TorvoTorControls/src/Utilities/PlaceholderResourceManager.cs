@@ -22,6 +22,11 @@ namespace TorvoTor.Controls.Utilities
 			this.iconNames = new HashSet<string>(iconNames);
 		}
 
+		public override object GetObject(string name)
+		{
+			return GetObject(name, null);
+		}
+
 		public override object GetObject(string name, CultureInfo culture)
 		{
 			object value = null;

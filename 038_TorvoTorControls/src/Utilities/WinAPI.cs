@@ -133,11 +133,11 @@ namespace TorvoTor.Controls.Utilities
 		[DllImport("gdi32.dll", EntryPoint = "GetDeviceCaps")]
 		private static extern int GetDeviceCaps(IntPtr hdc, int index);
 
-		[DllImport("user32.dll")]
-		public static extern bool GetIconInfo(IntPtr hIcon, out ICONINFO iconInfo);
+		[DllImport("user32.dll", EntryPoint = "GetIconInfo")]
+		private static extern bool GetIconInfoNative(IntPtr hIcon, out ICONINFO iconInfo);
 
-		[DllImport("user32.dll")]
-		public static extern IntPtr CreateIconIndirect(ref ICONINFO icon);
+		[DllImport("user32.dll", EntryPoint = "CreateIconIndirect")]
+		private static extern IntPtr CreateIconIndirectNative(ref ICONINFO icon);
 
 		[DllImport("user32.dll")]
 		public static extern IntPtr GetDesktopWindow();
@@ -218,6 +218,26 @@ namespace TorvoTor.Controls.Utilities
 				rect = new RECT { Left = bounds.Left, Top = bounds.Top, Right = bounds.Right, Bottom = bounds.Bottom };
 				return false;
 			}
+		}
+
+		public static bool GetIconInfo(IntPtr hIcon, out ICONINFO iconInfo)
+		{
+			try { return GetIconInfoNative(hIcon, out iconInfo); }
+			catch (Exception e) when (e is EntryPointNotFoundException || e is DllNotFoundException)
+			{
+				iconInfo = new ICONINFO();
+				return false;
+			}
+		}
+
+		/// <summary>
+		/// Where the call is missing (Mono) the result is the zero handle, which Mono's Cursor
+		/// takes as the default cursor.
+		/// </summary>
+		public static IntPtr CreateIconIndirect(ref ICONINFO icon)
+		{
+			try { return CreateIconIndirectNative(ref icon); }
+			catch (Exception e) when (e is EntryPointNotFoundException || e is DllNotFoundException) { return IntPtr.Zero; }
 		}
 
 		public static IntPtr GetFocus()
