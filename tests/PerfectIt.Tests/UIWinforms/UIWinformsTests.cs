@@ -1,0 +1,46 @@
+using LanguageExt;
+using TorvoTor.PerfectIt.UI.Winforms.DataTypes;
+using TorvoTor.PerfectIt.UI.Winforms.ViewModels;
+using TorvoTor.PerfectIt.UI.Winforms.Views;
+using Xunit;
+using static LanguageExt.Prelude;
+
+namespace PerfectIt.Tests.UIWinforms
+{
+    public class UIWinformsTests
+    {
+        [Fact]
+        public void CurrentCheckPaneShowsTheIssueAndItsHeightModesRestore()
+        {
+            using (var pane = new CurrentCheckInfoPane())
+            {
+                var issue = IssueInfoViewModel.New("Hyphenation", "Two spellings found", Some("tip"), None, false);
+                pane.PopulateControls(issue);
+                Assert.Equal("Hyphenation", pane.labelCurrentCheck.Text);
+                Assert.Equal("Two spellings found", pane.DescriptionOfCheck.Text);
+                Assert.False(pane.buttonSeeMore.Visible);
+
+                int height = pane.Height;
+                pane.LowHeight = true;
+                pane.LowHeight = true;
+                Assert.Equal(height - pane.GetAdvancedHeightOffset(), pane.Height);
+                pane.Minimize = true;
+                Assert.Equal(pane.MinimumSize.Height, pane.Height);
+                pane.Minimize = false;
+                Assert.Equal(height, pane.Height);
+            }
+        }
+
+        [Fact]
+        public void RegistrationResultsOrderByCaseThenValueAndSelectOnlyTheValue()
+        {
+            var passed = RegistrationResult.ValidationPassed(3);
+            Assert.True(RegistrationResult.Success<int>() < passed);
+            Assert.True(passed < RegistrationResult.ValidationPassed(4));
+            Assert.Equal(RegistrationResult.ValidationPassed("3"), passed.Select(v => v.ToString()));
+            Assert.Equal(RegistrationResult.Failure<string>(), RegistrationResult.Failure<int>().Select(v => v.ToString()));
+            var error = new System.InvalidOperationException();
+            Assert.Equal(RegistrationResult.Exception<int>(error), RegistrationResult.Exception<int>(error));
+        }
+    }
+}
