@@ -5,8 +5,6 @@ using TorvoTor.PerfectIt.Core.DataTypes.Wrappers;
 
 namespace TorvoTor.PerfectIt.Core.Gather
 {
-	using Tracing = TorvoTor.Logging.NLog.Tracer.Attributes.Tracing;
-
 	public static class GatherDataExtensions
 	{
 		[Trace(Tracing.Entry.Inputs | Tracing.Entry.CallerMethod | Tracing.Exit.None | Tracing.Exit.InDebugBuild)]

@@ -10,8 +10,6 @@ using static TorvoTor.PerfectIt.Core.PerfectItConstants;
 
 namespace TorvoTor.PerfectIt.Core.Gather
 {
-	using Tracing = TorvoTor.Logging.NLog.Tracer.Attributes.Tracing;
-
 	public static class GatherFromString
 	{
 		[Trace(Tracing.All)]
