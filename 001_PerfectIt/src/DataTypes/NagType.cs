@@ -12,6 +12,8 @@ namespace PerfectIt.DataTypes
         SubscriptionExpired,
         GracePeriodExpiring,
         GracePeriodExpired,
-        PowerPointLocked
+        PowerPointLocked,
+        Trial = ActiveTrial,
+        TrialExpired = ExpiredTrial
     }
 }

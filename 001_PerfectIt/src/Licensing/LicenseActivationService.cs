@@ -28,8 +28,8 @@ namespace PerfectIt.Licensing
             _log.TraceEnter(".ctor", null, new[] { nameof(logger) }, new object[] { logger });
             var start = System.Diagnostics.Stopwatch.GetTimestamp();
 
-            _authEndpoint = "https://api.vendor.example";
-            _apiEndpoint = "https://api.vendor.example";
+            _authEndpoint = System.Configuration.ConfigurationManager.AppSettings["LicenseServerAddress"] ?? "https://api.vendor.example";
+            _apiEndpoint = System.Configuration.ConfigurationManager.AppSettings["LicenseServerAddress"] ?? "https://api.vendor.example";
             
             try
             {
