@@ -1,3 +1,5 @@
+using TorvoTor.PerfectIt.Core.Resources;
+
 namespace TorvoTor.PerfectIt.Core
 {
     /// <summary>
