@@ -163,8 +163,8 @@ namespace TorvoTor.Controls.Utilities
 		[DllImport("kernel32.dll")]
 		public static extern uint GetCurrentThreadId();
 
-		[DllImport("kernel32.dll", CharSet = CharSet.Auto)]
-		public static extern IntPtr GetModuleHandle(string moduleName);
+		[DllImport("kernel32.dll", CharSet = CharSet.Auto, EntryPoint = "GetModuleHandle")]
+		private static extern IntPtr GetModuleHandleNative(string moduleName);
 
 		[DllImport("kernel32.dll", CharSet = CharSet.Ansi)]
 		public static extern IntPtr GetProcAddress(IntPtr hModule, string procName);
@@ -237,6 +237,15 @@ namespace TorvoTor.Controls.Utilities
 		public static IntPtr CreateIconIndirect(ref ICONINFO icon)
 		{
 			try { return CreateIconIndirectNative(ref icon); }
+			catch (Exception e) when (e is EntryPointNotFoundException || e is DllNotFoundException) { return IntPtr.Zero; }
+		}
+
+		/// <summary>
+		/// The zero handle where kernel32 is missing (Mono), as for a module that is not loaded.
+		/// </summary>
+		public static IntPtr GetModuleHandle(string moduleName)
+		{
+			try { return GetModuleHandleNative(moduleName); }
 			catch (Exception e) when (e is EntryPointNotFoundException || e is DllNotFoundException) { return IntPtr.Zero; }
 		}
 
