@@ -1,5 +1,6 @@
 using LanguageExt;
 using TorvoTor.PerfectIt.UI.Winforms.DataTypes;
+using TorvoTor.PerfectIt.UI.Winforms.Helpers;
 using TorvoTor.PerfectIt.UI.Winforms.ViewModels;
 using TorvoTor.PerfectIt.UI.Winforms.Views;
 using Xunit;
@@ -41,6 +42,16 @@ namespace PerfectIt.Tests.UIWinforms
             Assert.Equal(RegistrationResult.Failure<string>(), RegistrationResult.Failure<int>().Select(v => v.ToString()));
             var error = new System.InvalidOperationException();
             Assert.Equal(RegistrationResult.Exception<int>(error), RegistrationResult.Exception<int>(error));
+        }
+
+        [Fact]
+        public void ExplanationCssFallsBackToTheCommonStyleAndPicksTheSegmentOfTheTitlesVariety()
+        {
+            Assert.Equal(CommonStyles.CommonStyle + "\n", DetailedExplanationHtmlGenerator.GetCssStyle(" ", "Chicago"));
+            Assert.Equal(CommonStyles.CommonStyle + "\n", DetailedExplanationHtmlGenerator.GetCssStyle(".x { }", "Chicago"));
+            const string css = ".a, .united states p { color: red } .b, .british p {";
+            Assert.Equal(" .british p \n", DetailedExplanationHtmlGenerator.GetCssStyle(css, "British English"));
+            Assert.Contains("<h4 id=\"styleSource\" class=\"authority\"><b>", DetailedExplanationHtmlGenerator.GenerateHtml("c", "British", css, MsoWinLanguageHelper.OutlookHostApp));
         }
     }
 }
