@@ -131,7 +131,7 @@ namespace TorvoTor.PerfectIt.Core.Checks
                 }
             }
             string exclude;
-            exclude = IgnoreLists.ErReWordsToIgnore;
+            exclude = IgnoreLists.ErReWordsToIgnore.ToLegacyList(Constants.Delimiter[0]);
             // Style exclusions are upper-cased so they can be compared with upper-cased words. Any
             // delimiter followed by a caret is folded into a plain delimiter, so both spellings of
             // an entry act the same.
@@ -1023,10 +1023,10 @@ namespace TorvoTor.PerfectIt.Core.Checks
                                 // Words on the built-in ignore list, on the exclude list, or
                                 // ending with the ignored four-letter ending are never flagged by
                                 // the style.
-                                if (IgnoreLists.IsIzWordsToIgnore.IndexOf(Constants.Delimiter + testWord) > -1)
+                                if (IgnoreLists.IsIzWordsToIgnore.ToLegacyList(Constants.Delimiter[0]).IndexOf(Constants.Delimiter + testWord) > -1)
                                 {
                                     letGo = false;
-                                } else if ((IgnoreLists.IsIzWordsToIgnore.IndexOf(testWord + Constants.Delimiter) > -1))
+                                } else if ((IgnoreLists.IsIzWordsToIgnore.ToLegacyList(Constants.Delimiter[0]).IndexOf(testWord + Constants.Delimiter) > -1))
                                 {
                                     letGo = false;
                                 }

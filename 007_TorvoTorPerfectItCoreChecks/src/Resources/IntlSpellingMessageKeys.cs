@@ -1,0 +1,105 @@
+namespace TorvoTor.PerfectIt.DataTypes.Intl.Spelling
+{
+    /// <summary>
+    /// Keys of the messages of the international spelling check, read through MessageText.GetMessageText.
+    /// </summary>
+    public static class IntlSpelling
+    {
+        public const string GetInitialList_Bespoke_Description = "IntlSpelling.GetInitialList_Bespoke_Description";
+        public const string GetInitialList_Case11_Ignore = "IntlSpelling.GetInitialList_Case11_Ignore";
+        public const string GetInitialList_Case11_Skip = "IntlSpelling.GetInitialList_Case11_Skip";
+        public const string GetInitialList_Case11_Suffix = "IntlSpelling.GetInitialList_Case11_Suffix";
+        public const string GetInitialList_Case12_Prefix = "IntlSpelling.GetInitialList_Case12_Prefix";
+        public const string GetInitialList_Case12_Start = "IntlSpelling.GetInitialList_Case12_Start";
+        public const string GetInitialList_Case12_Value_Prefix = "IntlSpelling.GetInitialList_Case12_Value_Prefix";
+        public const string GetInitialList_Case12_Word = "IntlSpelling.GetInitialList_Case12_Word";
+        public const string GetInitialList_Case13_Word = "IntlSpelling.GetInitialList_Case13_Word";
+        public const string GetInitialList_Case8_From = "IntlSpelling.GetInitialList_Case8_From";
+        public const string GetInitialList_Case8_To = "IntlSpelling.GetInitialList_Case8_To";
+        public const string GetInitialList_Case9_Suffix = "IntlSpelling.GetInitialList_Case9_Suffix";
+        public const string GetInitialList_Check10_1 = "IntlSpelling.GetInitialList_Check10_1";
+        public const string GetInitialList_Check10_2 = "IntlSpelling.GetInitialList_Check10_2";
+        public const string GetInitialList_Check1_1 = "IntlSpelling.GetInitialList_Check1_1";
+        public const string GetInitialList_Check1_2 = "IntlSpelling.GetInitialList_Check1_2";
+        public const string GetInitialList_Check2_1 = "IntlSpelling.GetInitialList_Check2_1";
+        public const string GetInitialList_Check2_2 = "IntlSpelling.GetInitialList_Check2_2";
+        public const string GetInitialList_Check3_1 = "IntlSpelling.GetInitialList_Check3_1";
+        public const string GetInitialList_Check3_2 = "IntlSpelling.GetInitialList_Check3_2";
+        public const string GetInitialList_Check4_1 = "IntlSpelling.GetInitialList_Check4_1";
+        public const string GetInitialList_Check4_2 = "IntlSpelling.GetInitialList_Check4_2";
+        public const string GetInitialList_Check5_1 = "IntlSpelling.GetInitialList_Check5_1";
+        public const string GetInitialList_Check5_2 = "IntlSpelling.GetInitialList_Check5_2";
+        public const string GetInitialList_Check6_1 = "IntlSpelling.GetInitialList_Check6_1";
+        public const string GetInitialList_Check6_2 = "IntlSpelling.GetInitialList_Check6_2";
+        public const string GetInitialList_Check7_1 = "IntlSpelling.GetInitialList_Check7_1";
+        public const string GetInitialList_Check7_2 = "IntlSpelling.GetInitialList_Check7_2";
+        public const string GetInitialList_Check8 = "IntlSpelling.GetInitialList_Check8";
+        public const string GetInitialList_Check9 = "IntlSpelling.GetInitialList_Check9";
+        public const string GetInitialList_Closing = "IntlSpelling.GetInitialList_Closing";
+        public const string GetInitialList_Description1 = "IntlSpelling.GetInitialList_Description1";
+        public const string GetInitialList_Description10 = "IntlSpelling.GetInitialList_Description10";
+        public const string GetInitialList_Description11 = "IntlSpelling.GetInitialList_Description11";
+        public const string GetInitialList_Description2 = "IntlSpelling.GetInitialList_Description2";
+        public const string GetInitialList_Description3 = "IntlSpelling.GetInitialList_Description3";
+        public const string GetInitialList_Description4 = "IntlSpelling.GetInitialList_Description4";
+        public const string GetInitialList_Description5 = "IntlSpelling.GetInitialList_Description5";
+        public const string GetInitialList_Description6 = "IntlSpelling.GetInitialList_Description6";
+        public const string GetInitialList_Description7 = "IntlSpelling.GetInitialList_Description7";
+        public const string GetInitialList_Description8 = "IntlSpelling.GetInitialList_Description8";
+        public const string GetInitialList_Description9 = "IntlSpelling.GetInitialList_Description9";
+        public const string GetInitialList_Exclusions_Closing = "IntlSpelling.GetInitialList_Exclusions_Closing";
+        public const string GetInitialList_First_Letter_1 = "IntlSpelling.GetInitialList_First_Letter_1";
+        public const string GetInitialList_First_Letter_2 = "IntlSpelling.GetInitialList_First_Letter_2";
+        public const string GetInitialList_FullRegex_Part1_x_dash = "IntlSpelling.GetInitialList_FullRegex_Part1_x_dash";
+        public const string GetInitialList_FullRegex_Start = "IntlSpelling.GetInitialList_FullRegex_Start";
+        public const string GetInitialList_Ignore_Ending = "IntlSpelling.GetInitialList_Ignore_Ending";
+        public const string GetInitialList_InitRegex_Part1 = "IntlSpelling.GetInitialList_InitRegex_Part1";
+        public const string GetInitialList_InitRegex_Part1_pattern_closing_ogo = "IntlSpelling.GetInitialList_InitRegex_Part1_pattern_closing_ogo";
+        public const string GetInitialList_InitRegex_Part2 = "IntlSpelling.GetInitialList_InitRegex_Part2";
+        public const string GetInitialList_Initial_Cap = "IntlSpelling.GetInitialList_Initial_Cap";
+        public const string GetInitialList_Last_Char_1 = "IntlSpelling.GetInitialList_Last_Char_1";
+        public const string GetInitialList_Last_Char_5 = "IntlSpelling.GetInitialList_Last_Char_5";
+        public const string GetInitialList_Last_block_2_Closing = "IntlSpelling.GetInitialList_Last_block_2_Closing";
+        public const string GetInitialList_Last_block_2_Start = "IntlSpelling.GetInitialList_Last_block_2_Start";
+        public const string GetInitialList_Last_block_before_return_1_dash = "IntlSpelling.GetInitialList_Last_block_before_return_1_dash";
+        public const string GetInitialList_Pair_1 = "IntlSpelling.GetInitialList_Pair_1";
+        public const string GetInitialList_Pair_2 = "IntlSpelling.GetInitialList_Pair_2";
+        public const string GetInitialList_Spelling_Excluded = "IntlSpelling.GetInitialList_Spelling_Excluded";
+        public const string GetResultSummaryString_ReverseLocationsCount_pattern1 = "IntlSpelling.GetResultSummaryString_ReverseLocationsCount_pattern1";
+        public const string GetResultSummaryString_ReverseLocationsCount_pattern2 = "IntlSpelling.GetResultSummaryString_ReverseLocationsCount_pattern2";
+        public const string GetResultSummaryString_ReverseLocationsCount_pattern3 = "IntlSpelling.GetResultSummaryString_ReverseLocationsCount_pattern3";
+        public const string GetResultSummaryString_ReverseLocationsCount_pattern4 = "IntlSpelling.GetResultSummaryString_ReverseLocationsCount_pattern4";
+        public const string GetResultSummaryString_ReverseLocationsCount_pattern7 = "IntlSpelling.GetResultSummaryString_ReverseLocationsCount_pattern7";
+        public const string GetResultSummaryString_else_ReverseLocationsCount_pattern1 = "IntlSpelling.GetResultSummaryString_else_ReverseLocationsCount_pattern1";
+        public const string GetResultSummaryString_else_mainS = "IntlSpelling.GetResultSummaryString_else_mainS";
+        public const string GetResultSummaryString_mainS = "IntlSpelling.GetResultSummaryString_mainS";
+        public const string qj_returnAny_instructionstring10 = "IntlSpelling.qj_returnAny_instructionstring10";
+        public const string qj_returnOne_instructionstring1 = "IntlSpelling.qj_returnOne_instructionstring1";
+        public const string qj_returnOne_instructionstring11 = "IntlSpelling.qj_returnOne_instructionstring11";
+        public const string qj_returnOne_instructionstring12_if_empty_string = "IntlSpelling.qj_returnOne_instructionstring12_if_empty_string";
+        public const string qj_returnOne_instructionstring12_otherwise = "IntlSpelling.qj_returnOne_instructionstring12_otherwise";
+        public const string qj_returnOne_instructionstring13_if_matching_string1 = "IntlSpelling.qj_returnOne_instructionstring13_if_matching_string1";
+        public const string qj_returnOne_instructionstring13_if_matching_string2 = "IntlSpelling.qj_returnOne_instructionstring13_if_matching_string2";
+        public const string qj_returnOne_instructionstring13_if_matching_string3 = "IntlSpelling.qj_returnOne_instructionstring13_if_matching_string3";
+        public const string qj_returnOne_instructionstring13_otherwise = "IntlSpelling.qj_returnOne_instructionstring13_otherwise";
+        public const string qj_returnOne_instructionstring5_or_6 = "IntlSpelling.qj_returnOne_instructionstring5_or_6";
+        public const string qj_returnOne_instructionstring7 = "IntlSpelling.qj_returnOne_instructionstring7";
+        public const string qj_returnOne_instructionstring8_if_equal_empty_string = "IntlSpelling.qj_returnOne_instructionstring8_if_equal_empty_string";
+        public const string qj_returnOne_instructionstring8_otherwise = "IntlSpelling.qj_returnOne_instructionstring8_otherwise";
+        public const string qj_returnOne_instructionstring9 = "IntlSpelling.qj_returnOne_instructionstring9";
+        public const string qj_returnOnenull_instructionstring12_if_matching_string1 = "IntlSpelling.qj_returnOnenull_instructionstring12_if_matching_string1";
+        public const string qj_returnOnenull_instructionstring12_if_matching_string2 = "IntlSpelling.qj_returnOnenull_instructionstring12_if_matching_string2";
+        public const string qj_returnOnenull_instructionstring12_if_matching_string3 = "IntlSpelling.qj_returnOnenull_instructionstring12_if_matching_string3";
+        public const string qj_returnOnenull_instructionstring12_if_matching_string4 = "IntlSpelling.qj_returnOnenull_instructionstring12_if_matching_string4";
+        public const string qj_returnTwo_instructionstring11 = "IntlSpelling.qj_returnTwo_instructionstring11";
+        public const string qj_returnTwo_instructionstring7 = "IntlSpelling.qj_returnTwo_instructionstring7";
+        public const string qj_returnZero_instructionstring1 = "IntlSpelling.qj_returnZero_instructionstring1";
+        public const string qj_returnZero_instructionstring11 = "IntlSpelling.qj_returnZero_instructionstring11";
+        public const string qj_returnZero_instructionstring12 = "IntlSpelling.qj_returnZero_instructionstring12";
+        public const string qj_returnZero_instructionstring13 = "IntlSpelling.qj_returnZero_instructionstring13";
+        public const string qj_returnZero_instructionstring14 = "IntlSpelling.qj_returnZero_instructionstring14";
+        public const string qj_returnZero_instructionstring5_or_6 = "IntlSpelling.qj_returnZero_instructionstring5_or_6";
+        public const string qj_returnZero_instructionstring8 = "IntlSpelling.qj_returnZero_instructionstring8";
+        public const string qj_returnZero_instructionstring9 = "IntlSpelling.qj_returnZero_instructionstring9";
+    }
+}
