@@ -1,7 +1,7 @@
 namespace TorvoTor.PerfectIt.Core.Checks
 {
     using DataTypes.Abbreviations;
-    using DataTypes.Wrappers;
+    using TorvoTor.PerfectIt.Core.DataTypes.Wrappers;
     using global::TorvoTor.PerfectIt.Core.Utilities;
     using global::LanguageExt;
     using Helpers;

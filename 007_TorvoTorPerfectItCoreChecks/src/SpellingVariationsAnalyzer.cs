@@ -1,7 +1,7 @@
 namespace TorvoTor.PerfectIt.Core.Checks
 {
-    using DataTypes;
-    using DataTypes.Configuration;
+    using TorvoTor.PerfectIt.Core.DataTypes;
+    using TorvoTor.PerfectIt.Core.DataTypes.Configuration;
     using TorvoTor.Logging;
     using TorvoTor.Spelling;
     using TorvoTor.Utilities;

@@ -4,8 +4,8 @@ namespace TorvoTor.PerfectIt.Core.Checks
     using System.Linq;
     using System.Text.RegularExpressions;
     using Legacy.PerfectItTests.ChecksHelpers.Objects;
-    using DataTypes;
-    using DataTypes.Wrappers;
+    using TorvoTor.PerfectIt.Core.DataTypes;
+    using TorvoTor.PerfectIt.Core.DataTypes.Wrappers;
     using TorvoTor.Logging;
     using TorvoTor.Spelling;
     using TorvoTor.Utilities;
@@ -13,7 +13,7 @@ namespace TorvoTor.PerfectIt.Core.Checks
     using TorvoTor.PerfectIt.Core.Checks.Legacy.PerfectItTests.ChecksHelpers;
     using TorvoTor.PerfectIt.Core.Checks.Legacy.PerfectItTests.StylePoints;
     using TorvoTor.PerfectIt.Core.Helpers;
-    using DataTypes.Configuration;
+    using TorvoTor.PerfectIt.Core.DataTypes.Configuration;
     using LanguageExt;
 
 

@@ -12,8 +12,8 @@ namespace TorvoTor.PerfectIt.Core.Checks
     using Capitals;
     using Configuration;
     using ContractionsAndReplacements;
-    using DataTypes;
-    using DataTypes.Checks;
+    using TorvoTor.PerfectIt.Core.DataTypes;
+    using TorvoTor.PerfectIt.Core.DataTypes.Checks;
     using Hyphenation;
     using Italics;
     using Services;

@@ -5,7 +5,7 @@ namespace TorvoTor.PerfectIt.Core.Checks
     using System.Linq;
     using System.Text.RegularExpressions;
     using Configuration;
-    using DataTypes;
+    using TorvoTor.PerfectIt.Core.DataTypes;
     using Logging.NLog.Tracer.Adapters;
     using PerfectIt.Styles.Legacy.DataTypes;
     using PerfectIt.DataTypes.Checks;

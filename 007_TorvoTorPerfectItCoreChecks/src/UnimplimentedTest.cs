@@ -20,25 +20,25 @@ namespace TorvoTor.PerfectIt.Core.Checks
         /// </summary>
         public override int MinSpellingVariations => 0;
 
-        public override string GetFixString(ISpellingService spellingService, LocationTypes locationType, IDraftData draftData, DataTypes.Issue textResult,
+        public override string GetFixString(ISpellingService spellingService, LocationTypes locationType, IDraftData draftData, Core.DataTypes.Issue textResult,
             string oldWord, int locationIndex)
         {
             // The fix is empty, so nothing is proposed as a replacement.
             return string.Empty;
         }
 
-        public override string GetOptionButtonString(LocationTypes locationType, IDraftData draftData, DataTypes.Issue textResult, string oldWord, string fixWord)
+        public override string GetOptionButtonString(LocationTypes locationType, IDraftData draftData, Core.DataTypes.Issue textResult, string oldWord, string fixWord)
         {
             return string.Empty;
         }
 
-        public override string GetOptionInstructionString(LocationTypes locationType, Int32 locationIndex, IDraftData draftData, DataTypes.Issue textResult, string oldWord,
+        public override string GetOptionInstructionString(LocationTypes locationType, Int32 locationIndex, IDraftData draftData, Core.DataTypes.Issue textResult, string oldWord,
             string fixWord)
         {
             return string.Empty;
         }
 
-        public override string GetResultSummaryString(DataTypes.Issue textResult)
+        public override string GetResultSummaryString(Core.DataTypes.Issue textResult)
         {
             return string.Empty;
         }

@@ -7,7 +7,7 @@ namespace TorvoTor.PerfectIt.Core.Checks.Abbreviations
 	using System;
 	using System.Linq;
 
-	using DataTypes;
+	using TorvoTor.PerfectIt.Core.DataTypes;
 	using TorvoTor.Logging.NLog.Tracer.Adapters;
 
 	/// <summary>

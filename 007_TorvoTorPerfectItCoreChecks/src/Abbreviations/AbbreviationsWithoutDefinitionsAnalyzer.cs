@@ -1,6 +1,5 @@
 namespace TorvoTor.PerfectIt.Core.Checks.Abbreviations
 {
-    using PerfectIt.Core.Safety;
 
     /// <summary>
     /// Carries no members of its own; all analysis comes from the legacy base.

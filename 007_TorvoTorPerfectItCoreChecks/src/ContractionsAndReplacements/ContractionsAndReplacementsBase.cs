@@ -13,7 +13,7 @@ using TorvoTor.Logging.NLog.Tracer.Adapters;
 
 namespace TorvoTor.PerfectIt.Core.Checks.ContractionsAndReplacements
 {
-    using ApplyOption = System.Func<string, DataTypes.Issue, int, DataTypes.Issue>;
+    using ApplyOption = System.Func<string, Core.DataTypes.Issue, int, Core.DataTypes.Issue>;
     using static LanguageExt.Prelude;
     using static TorvoTor.PerfectIt.Core.Checks.Legacy.PerfectItTests.CommonValidators;
     using static TorvoTor.Utilities.StringExtenders;
@@ -90,7 +90,7 @@ namespace TorvoTor.PerfectIt.Core.Checks.ContractionsAndReplacements
             ISpellingService spellingService,
             LocationTypes locationType,
             IDraftData draftData,
-            DataTypes.Issue textResult,
+            Core.DataTypes.Issue textResult,
             string oldWord,
             int locationIndex)
         {
@@ -120,7 +120,7 @@ namespace TorvoTor.PerfectIt.Core.Checks.ContractionsAndReplacements
 
         // UI text
         // From PiButtonBase:
-        public override string GetOptionButtonString(LocationTypes locationType, IDraftData draftData, DataTypes.Issue textResult, string oldWord, string fixWord)
+        public override string GetOptionButtonString(LocationTypes locationType, IDraftData draftData, Core.DataTypes.Issue textResult, string oldWord, string fixWord)
         {
             Log.TraceEnter(locationType, draftData, textResult, oldWord, fixWord);
             try
@@ -140,7 +140,7 @@ namespace TorvoTor.PerfectIt.Core.Checks.ContractionsAndReplacements
             LocationTypes locationType,
             int locationIndex,
             IDraftData draftData,
-            DataTypes.Issue textResult,
+            Core.DataTypes.Issue textResult,
             string oldWord,
             string fixWord)
         {
@@ -158,7 +158,7 @@ namespace TorvoTor.PerfectIt.Core.Checks.ContractionsAndReplacements
         }
 
         // From PiTestUI
-        public override string GetResultSummaryString(DataTypes.Issue textResult)
+        public override string GetResultSummaryString(Core.DataTypes.Issue textResult)
         {
             Log.TraceEnter(textResult);
             try
@@ -185,7 +185,7 @@ namespace TorvoTor.PerfectIt.Core.Checks.ContractionsAndReplacements
         /// Copies a legacy result into the new Issue, then adds the flags this check needs. The
         /// legacy columns used are string column 3 and count columns 2 and 3.
         /// </summary>
-        public override DataTypes.Issue WrapOldResult(DataTypes.Issue newResult, DataTypes.TestData oldResult, int oldArrayIndex)
+        public override Core.DataTypes.Issue WrapOldResult(Core.DataTypes.Issue newResult, Core.DataTypes.TestData oldResult, int oldArrayIndex)
         {
             Log.TraceEnter(newResult, oldResult, oldArrayIndex);
             try
@@ -233,7 +233,7 @@ namespace TorvoTor.PerfectIt.Core.Checks.ContractionsAndReplacements
             ISpellingService spellingService,
             LocationTypes locationType,
             IDraftData draftData,
-            DataTypes.Issue textResult,
+            Core.DataTypes.Issue textResult,
             string oldWord,
             int locationIndex)
         {
@@ -253,7 +253,7 @@ namespace TorvoTor.PerfectIt.Core.Checks.ContractionsAndReplacements
 
         // UI text
         // From PiButtonBase:
-        public override string GetOptionButtonString(LocationTypes locationType, IDraftData draftData, DataTypes.Issue textResult, string oldWord, string fixWord)
+        public override string GetOptionButtonString(LocationTypes locationType, IDraftData draftData, Core.DataTypes.Issue textResult, string oldWord, string fixWord)
         {
             Log.TraceEnter(locationType, draftData, textResult, oldWord, fixWord);
             try
@@ -271,7 +271,7 @@ namespace TorvoTor.PerfectIt.Core.Checks.ContractionsAndReplacements
             LocationTypes locationType,
             int locationIndex,
             IDraftData draftData,
-            DataTypes.Issue textResult,
+            Core.DataTypes.Issue textResult,
             string oldWord,
             string fixWord)
         {
@@ -289,7 +289,7 @@ namespace TorvoTor.PerfectIt.Core.Checks.ContractionsAndReplacements
         }
 
         // From PiTestUI
-        public override string GetResultSummaryString(DataTypes.Issue textResult)
+        public override string GetResultSummaryString(Core.DataTypes.Issue textResult)
         {
             Log.TraceEnter(textResult);
             try
@@ -312,7 +312,7 @@ namespace TorvoTor.PerfectIt.Core.Checks.ContractionsAndReplacements
             }
         }
 
-        public override DataTypes.Issue WrapOldResult(DataTypes.Issue newResult, DataTypes.TestData oldResult, int oldArrayIndex)
+        public override Core.DataTypes.Issue WrapOldResult(Core.DataTypes.Issue newResult, Core.DataTypes.TestData oldResult, int oldArrayIndex)
         {
             Log.TraceEnter(newResult, oldResult, oldArrayIndex);
             try

@@ -1,11 +1,7 @@
 namespace TorvoTor.PerfectIt.Core.Checks.ContrationsAndReplacements
 {
-    using Annotations;
-    using DataTypes;
+    using TorvoTor.PerfectIt.Core.DataTypes;
     using TorvoTor.Logging.NLog.Tracer.Adapters;
-    using PerfectIt.Core.Processing.Analysis;
-    using PerfectIt.Core.Processing.Settings;
-    using Processing.Session;
 
     /// <summary>
     /// Legacy analyser for the preferred spelling check. Its behaviour comes entirely from

@@ -14,12 +14,12 @@ namespace TorvoTor.PerfectIt.Core.Checks.Italics
         /// The suggested fix is the word unchanged, since only its formatting differs between
         /// forms.
         /// </summary>
-        public override string GetFixString(ISpellingService spellingService, LocationTypes locationType, IDraftData draftData, DataTypes.Issue textResult, string oldWord, int locationIndex)
+        public override string GetFixString(ISpellingService spellingService, LocationTypes locationType, IDraftData draftData, Core.DataTypes.Issue textResult, string oldWord, int locationIndex)
         {
             return oldWord;
         }
 
-        public override string GetOptionButtonString(LocationTypes locationType, IDraftData draftData, DataTypes.Issue textResult, string oldWord, string fixWord)
+        public override string GetOptionButtonString(LocationTypes locationType, IDraftData draftData, Core.DataTypes.Issue textResult, string oldWord, string fixWord)
         {
             // FixCode holds an ItalicsPreferenceTypes value; any value outside the listed cases
             // yields an empty button label.
@@ -54,12 +54,12 @@ namespace TorvoTor.PerfectIt.Core.Checks.Italics
             }
         }
 
-        public override string GetOptionInstructionString(LocationTypes locationType, int locationIndex, IDraftData draftData, DataTypes.Issue textResult, string oldWord, string fixWord)
+        public override string GetOptionInstructionString(LocationTypes locationType, int locationIndex, IDraftData draftData, Core.DataTypes.Issue textResult, string oldWord, string fixWord)
         {
             return string.Empty;
         }
 
-        public override string GetResultSummaryString(DataTypes.Issue textResult)
+        public override string GetResultSummaryString(Core.DataTypes.Issue textResult)
         {
             // Uses the plural wording once MainLocationsCount exceeds one, e.g. 3 gives "other
             // times" and 1 gives "other time".
@@ -68,7 +68,7 @@ namespace TorvoTor.PerfectIt.Core.Checks.Italics
             return $"{Constants.APPEARS_AS_ITALIC}{textResult.MainTextFound}{Constants.LEFT_SINGLE_QUOTE}{textResult.MainLocationsCount.ToString()}{otherText}{Constants.TOTAL}";
         }
 
-        public override DataTypes.Issue WrapOldResult(DataTypes.Issue newResult, DataTypes.TestData oldResult, int oldArrayIndex)
+        public override Core.DataTypes.Issue WrapOldResult(Core.DataTypes.Issue newResult, Core.DataTypes.TestData oldResult, int oldArrayIndex)
         {
             // The base wrapping runs first so the option text set below overrides whatever it
             // assigned.

@@ -10,7 +10,7 @@ namespace TorvoTor.PerfectIt.Core.Checks.Wildcards
         ///     Wildcards won't work going from one token to multiple letters so we need to deal with it
         /// </summary>
         public override IEnumerable<Legacy.TestResultCompilation> GetSpellingFixedResults(ISpellingService spellingService, LocationTypes locationType, IDraftData draftData,
-            DataTypes.Issue textResult, bool justCheckIfFixable)
+            Core.DataTypes.Issue textResult, bool justCheckIfFixable)
         {
             // nothing there to fix
             if (string.IsNullOrEmpty(textResult.MainTextFound))

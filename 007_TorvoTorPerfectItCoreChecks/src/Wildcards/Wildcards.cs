@@ -10,7 +10,7 @@ namespace TorvoTor.PerfectIt.Core.Checks.Wildcards
 {
     public class Wildcards : WildcardsBase
     {
-        public override string GetFixString(ISpellingService spellingService, LocationTypes locationType, IDraftData draftData, DataTypes.Issue textResult, string oldWord,
+        public override string GetFixString(ISpellingService spellingService, LocationTypes locationType, IDraftData draftData, Core.DataTypes.Issue textResult, string oldWord,
             int locationIndex)
         {
             // ReverseTextFound is the replacement template and MainTextFound is the search pattern
@@ -202,12 +202,12 @@ namespace TorvoTor.PerfectIt.Core.Checks.Wildcards
 
         }
 
-        public override string GetOptionButtonString(LocationTypes locationType, IDraftData draftData, DataTypes.Issue textResult, string oldWord, string fixWord)
+        public override string GetOptionButtonString(LocationTypes locationType, IDraftData draftData, Core.DataTypes.Issue textResult, string oldWord, string fixWord)
         {
             return fixWord;
         }
 
-        public override string GetOptionInstructionString(LocationTypes locationType, Int32 locationIndex, IDraftData draftData, DataTypes.Issue textResult, string oldWord,
+        public override string GetOptionInstructionString(LocationTypes locationType, Int32 locationIndex, IDraftData draftData, Core.DataTypes.Issue textResult, string oldWord,
             string fixWord)
         {
             string strReplaceMsg;
@@ -237,7 +237,7 @@ namespace TorvoTor.PerfectIt.Core.Checks.Wildcards
             return strReplaceMsg;
         }
 
-        public override DataTypes.Issue WrapOldResult(DataTypes.Issue newResult, DataTypes.TestData oldResult, int oldArrayIndex)
+        public override Core.DataTypes.Issue WrapOldResult(Core.DataTypes.Issue newResult, Core.DataTypes.TestData oldResult, int oldArrayIndex)
         {
             base.WrapOldResult(newResult, oldResult, oldArrayIndex);
 

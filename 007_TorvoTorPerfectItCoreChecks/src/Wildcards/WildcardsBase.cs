@@ -1,8 +1,8 @@
 namespace TorvoTor.PerfectIt.Core.Checks.Wildcards
 {
-    using DataTypes;
-    using DataTypes.Checks;
-    using DataTypes.Wrappers;
+    using TorvoTor.PerfectIt.Core.DataTypes;
+    using TorvoTor.PerfectIt.Core.DataTypes.Checks;
+    using TorvoTor.PerfectIt.Core.DataTypes.Wrappers;
     using TorvoTor.Utilities;
     using PerfectIt.DataTypes.Checks;
     using System;

@@ -10,7 +10,7 @@ using static TorvoTor.PerfectIt.Core.DataTypes.GatherDataConverters;
 using static TorvoTor.PerfectIt.DataTypes.DraftModel.TextBlockTypeCon;
 using static TorvoTor.PerfectIt.DataTypes.Styles.ActionTypes.ActionTypeCon;
 using static TorvoTor.PerfectIt.DataTypes.Styles.MethodTypes.MethodTypeCon;
-using static Pack.FormattingChecks.Resources.Messages;
+using static TorvoTor.PerfectIt.Pack.FormattingChecks.Resources.Messages;
 using static LanguageExt.Prelude;
 
 namespace TorvoTor.PerfectIt.Pack.FormattingChecks.Checks
@@ -138,8 +138,8 @@ namespace TorvoTor.PerfectIt.Pack.FormattingChecks.Checks
         /// </summary>
         public override string GetFixString(
             Spelling.ISpellingService spellingService,
-            Wrappers.LocationTypes locationType,
-            Wrappers.IDraftData draftData,
+            Core.DataTypes.Wrappers.LocationTypes locationType,
+            Core.DataTypes.Wrappers.IDraftData draftData,
             Issue issue,
             string oldWord,
             int locationIndex)
@@ -148,17 +148,17 @@ namespace TorvoTor.PerfectIt.Pack.FormattingChecks.Checks
         }
 
         public override string GetOptionButtonString(
-            Wrappers.LocationTypes locationType,
-            Wrappers.IDraftData draftData,
+            Core.DataTypes.Wrappers.LocationTypes locationType,
+            Core.DataTypes.Wrappers.IDraftData draftData,
             Issue issue,
             string oldWord,
             string fixWord) =>
             fixWord;
 
         public override string GetOptionInstructionString(
-            Wrappers.LocationTypes locationType,
+            Core.DataTypes.Wrappers.LocationTypes locationType,
             int locationIndex,
-            Wrappers.IDraftData draftData,
+            Core.DataTypes.Wrappers.IDraftData draftData,
             Issue issue,
             string oldWord,
             string fixWord)

@@ -9,7 +9,7 @@ using static TorvoTor.PerfectIt.Core.DataTypes.GatherDataConverters;
 using static TorvoTor.PerfectIt.Core.Helpers.TextBlockHelpers;
 using static TorvoTor.PerfectIt.DataTypes.Styles.ActionTypes.ActionTypeCon;
 using static TorvoTor.PerfectIt.DataTypes.Styles.MethodTypes.MethodTypeCon;
-using static Pack.FormattingChecks.Resources.Messages;
+using static TorvoTor.PerfectIt.Pack.FormattingChecks.Resources.Messages;
 using static LanguageExt.Prelude;
 
 namespace TorvoTor.PerfectIt.Pack.FormattingChecks.Checks
@@ -130,16 +130,16 @@ namespace TorvoTor.PerfectIt.Pack.FormattingChecks.Checks
         #region Public Overrides
 
         public override string GetOptionButtonString(
-            Wrappers.LocationTypes locationType,
-            Wrappers.IDraftData draftData,
+            Core.DataTypes.Wrappers.LocationTypes locationType,
+            Core.DataTypes.Wrappers.IDraftData draftData,
             Issue issue,
             string oldWord,
             string fixWord) => fixWord;
 
         public override string GetOptionInstructionString(
-            Wrappers.LocationTypes locationType,
+            Core.DataTypes.Wrappers.LocationTypes locationType,
             int locationIndex,
-            Wrappers.IDraftData draftData,
+            Core.DataTypes.Wrappers.IDraftData draftData,
             Issue issue,
             string oldWord,
             string fixWord)
