@@ -45,7 +45,7 @@ namespace TorvoTor.PerfectIt.Core.Checks
             {
                 var booResult = false;
                 // Check types not listed fall through and return false.
-                switch (checkType.Id)
+                switch ((int)checkType.Id)
                 {
                     case CheckTypeId.SincluseFrench:
                     case CheckTypeId.SincluseNorwegian:

@@ -13,7 +13,7 @@ namespace TorvoTor.PerfectIt.Core.Checks
     using Configuration;
     using ContractionsAndReplacements;
     using TorvoTor.PerfectIt.Core.DataTypes;
-    using TorvoTor.PerfectIt.Core.DataTypes.Checks;
+    using DataTypes.Checks;
     using Hyphenation;
     using Italics;
     using Services;

@@ -1,7 +1,7 @@
 namespace TorvoTor.PerfectIt.Core.Checks.Wildcards
 {
     using TorvoTor.PerfectIt.Core.DataTypes;
-    using TorvoTor.PerfectIt.Core.DataTypes.Checks;
+    using DataTypes.Checks;
     using TorvoTor.PerfectIt.Core.DataTypes.Wrappers;
     using TorvoTor.Utilities;
     using PerfectIt.DataTypes.Checks;
