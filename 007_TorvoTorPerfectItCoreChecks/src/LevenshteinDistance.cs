@@ -6,7 +6,6 @@ using TorvoTor.PerfectIt.DataTypes.Issues;
 using TorvoTor.PerfectIt.DataTypes.Styles;
 using TorvoTor.PerfectIt.Properties;
 using TorvoTor.Spelling;
-using TorvoTor.Tracing;
 using TorvoTor.Utilities;
 using TorvoTor.Utilities.Regex;
 using LanguageExt;
@@ -14,7 +13,6 @@ using System;
 using System.Linq;
 using System.Text.RegularExpressions;
 using DataTypesLocation =  TorvoTor.PerfectIt.DataTypes.Issues.Location;
-using static TorvoTor.Tracing.TracerAdapter.Tracer;
 
 namespace TorvoTor.PerfectIt.Core.Checks
 {

@@ -1,6 +1,6 @@
 using TorvoTor.Spelling;
 using LanguageExt;
-using PerfectIt.Core.Checks.BulletsAndLists;
+using TorvoTor.PerfectIt.Core.Checks.BulletsAndLists;
 using System;
 using PerfectIt.Core.Gather.Writers.Specifications;
 using TorvoTor.PerfectIt.Core.Checks.Configuration;
@@ -14,7 +14,7 @@ using Range = TorvoTor.Utilities.Range;
 using TorvoTor.Logging.NLog.Tracer.Adapters;
 using PerfectIt.Core.Analyzers.BulletsAndLists;
 using PerfectIt.Core.Gather.Writers.Utilities;
-using PerfectIt.DataTypes;
+using TorvoTor.PerfectIt.DataTypes;
 
 namespace TorvoTor.PerfectIt.Core.Checks.BulletsAndLists
 {

@@ -9,7 +9,7 @@ using Newtonsoft.Json.Linq;
 using TorvoTor.PerfectIt.Core.Checks.Configuration;
 using System.CodeDom.Compiler;
 
-using PerfectIt.DataTypes;
+using TorvoTor.PerfectIt.DataTypes;
 
 namespace TorvoTor.PerfectIt.Core.Checks.BulletsAndLists
 {

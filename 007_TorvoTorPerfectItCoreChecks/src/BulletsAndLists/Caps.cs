@@ -17,7 +17,7 @@ using PerfectIt.Core.Analyzers.BulletsAndLists;
 using PerfectIt.Core.Gather.Readers;
 using PerfectIt.Core.Gather.Writers.Specifications;
 using Range = TorvoTor.Utilities.Range;
-using PerfectIt.DataTypes;
+using TorvoTor.PerfectIt.DataTypes;
 
 namespace TorvoTor.PerfectIt.Core.Checks.BulletsAndLists
 {

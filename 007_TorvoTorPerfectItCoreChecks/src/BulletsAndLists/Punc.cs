@@ -18,7 +18,7 @@ using System.Text.RegularExpressions;
 using TorvoTor.PerfectIt.Core.DataTypes.GlobalVars;
 using TorvoTor.SpellCheck.Utilities;
 using Range = TorvoTor.Utilities.Range;
-using PerfectIt.DataTypes;
+using TorvoTor.PerfectIt.DataTypes;
 
 namespace TorvoTor.PerfectIt.Core.Checks.BulletsAndLists
 {

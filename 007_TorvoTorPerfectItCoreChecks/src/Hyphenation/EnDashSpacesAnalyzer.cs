@@ -5,7 +5,7 @@ using System.Collections.Immutable;
 using LanguageExt;
 using TorvoTor.PerfectIt.DataTypes;
 using TorvoTor.PerfectIt.DataTypes.Checks;
-using TorvoTor.PerfectIt.Core.Checks.Constants;
+using static TorvoTor.PerfectIt.Core.Checks.Constants;
 using Tag = TorvoTor.PerfectIt.Core.Checks.Constants.Enumerations.Tag;
 
 namespace TorvoTor.PerfectIt.Core.Checks.Hyphenation

@@ -12,7 +12,7 @@ using TorvoTor.PerfectIt.Core.DataTypes.Checks;
 using TorvoTor.PerfectIt.Core.DataTypes.Wrappers;
 using TorvoTor.PerfectIt.Core.Helpers;
 using TorvoTor.PerfectIt.Core.Services;
-using TorvoTor.PerfectIt.Core.Checks.Resources;
+using static TorvoTor.PerfectIt.Core.Checks.Resources;
 using TorvoTor.PerfectIt.Core.Checks.Configuration;
 using TorvoTor.PerfectIt.Core.Checks.Hyphenation;
 

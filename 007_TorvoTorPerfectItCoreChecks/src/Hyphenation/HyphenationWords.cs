@@ -13,7 +13,7 @@ using TorvoTor.PerfectIt.Core.DataTypes;
 using TorvoTor.PerfectIt.Core.DataTypes.Checks;
 using TorvoTor.PerfectIt.Core.DataTypes.Wrappers;
 using TorvoTor.PerfectIt.Core.Helpers;
-using TorvoTor.PerfectIt.Core.Checks.Resources;
+using static TorvoTor.PerfectIt.Core.Checks.Resources;
 using TorvoTor.PerfectIt.Core.Checks.Configuration;
 
 namespace TorvoTor.PerfectIt.Core.Checks.Hyphenation

@@ -1,6 +1,4 @@
 using TorvoTor.PerfectIt.Core.Checks.Legacy.PerfectItTests;
-using TorvoTor.Tracing;
-using static TorvoTor.Tracing.TracerAdapter.Tracer;
 using TorvoTor.PerfectIt.DataTypes.Checks;
 
 namespace TorvoTor.PerfectIt.Core.Checks.LongSentences

@@ -1,7 +1,5 @@
 using TorvoTor.PerfectIt.DataTypes.Checks;
 using TorvoTor.PerfectIt.DataTypes.Issues;
-using TorvoTor.Tracing;
-using static TorvoTor.Tracing.TracerAdapter.Tracer;
 
 namespace TorvoTor.PerfectIt.Core.Checks.LongSentences
 {

@@ -2,8 +2,6 @@ using TorvoTor.PerfectIt.Core.DataTypes;
 using TorvoTor.PerfectIt.Core.DataTypes.Wrappers;
 using TorvoTor.PerfectIt.DataTypes.Checks;
 using TorvoTor.Spelling;
-using TorvoTor.Tracing;
-using static TorvoTor.Tracing.TracerAdapter.Tracer;
 using System.Text;
 
 namespace TorvoTor.PerfectIt.Core.Checks.LongSentences
