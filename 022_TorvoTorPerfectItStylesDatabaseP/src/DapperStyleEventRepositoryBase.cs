@@ -20,6 +20,32 @@ namespace TorvoTor.PerfectIt.Styles.Database.PerfectIt5
 {
 	public abstract class DapperStyleEventRepositoryBase : StyleEventRepository
 	{
+        /// <summary>
+        /// Hands the queries below, bound to the connection, to the base repository.
+        /// </summary>
+        protected DapperStyleEventRepositoryBase(IDbConnection db, bool useTransactions)
+            : base(() => GetEvents(db),
+                   () => GetAllStyles(db),
+                   showHidden => GetStyleLocks(db, showHidden),
+                   events => PersistEvents(db, events, useTransactions),
+                   styles => SaveStyles(db, styles, useTransactions),
+                   () => DeleteAllStyles(db))
+        {
+        }
+
+        private static Either<Failure, Unit> DeleteAllStyles(IDbConnection db)
+        {
+            try
+            {
+                db.Execute(@"DELETE FROM Cache");
+                return Unit.Default;
+            }
+            catch (Exception ex)
+            {
+                return Failure.New(ex);
+            }
+        }
+
 		private static Either<Failure, Seq<StyleEvent>> GetEvents(IDbConnection db)
 		{
 		    try

@@ -61,9 +61,9 @@ namespace TorvoTor.PerfectIt.Styles.Database.PerfectIt5
 
         static string FormSqliteConnection(string filepath)
         {
-            // Example: "C:\\x\\Style.db" gives "Data Source=C:\\x\\Style.db;Cache=Style.db". The
-            // path is concatenated as is, so a ';' in it would split the string.
-            return "Data Source=" + filepath + ";Cache=" + s_dbFile;
+            // Example: "C:\\x\\Style.db" gives "Data Source=C:\\x\\Style.db". The path is
+            // concatenated as is, so a ';' in it would split the string.
+            return "Data Source=" + filepath;
         }
 
         /// <summary>
@@ -84,7 +84,7 @@ namespace TorvoTor.PerfectIt.Styles.Database.PerfectIt5
             )");
 
             connection.Execute(
-@"          create table Styles
+@"          create table Cache
             (
                 StyleId nvarchar(64) not null,
                 Checksum nvarchar(64) not null,
@@ -111,7 +111,7 @@ namespace TorvoTor.PerfectIt.Styles.Database.PerfectIt5
            // The unique index rejects two styles with the same checksum, which the checksum-based
            // deletes rely on.
            connection.Execute(
-@"create unique index style_checksum on Styles(Checksum);
+@"create unique index style_checksum on Cache(Checksum);
 
               create index dictionaryterminator_word on DictionaryTerminator(Word);
 

@@ -10,8 +10,7 @@ namespace TorvoTor.PerfectIt.DataTypes.Dto.PerfectIt5.Checks {
     /// Values are normalised so that equal ids compare as equal strings. For example, " 042"
     /// becomes "42", and GUIDs take the lower-case hyphenated form.
     /// </summary>
-    [JsonConverter(typeof(CheckIdConverter))]
-    public class CheckIdDto {
+    public partial class CheckIdDto {
 
         private String value;
 

@@ -5,11 +5,8 @@ namespace TorvoTor.PerfectIt.DataTypes.Dto.PerfectIt5.Styles;
 /// <summary>
 /// The JSON form comes from StyleIdDtoConverter, so property names here do not set the saved shape.
 /// </summary>
-[JsonConverter(typeof(StyleIdDtoConverter))]
-public class StyleIdDto
+public partial class StyleIdDto
 {
-    public string Name { get; set; }
-    public decimal Edition { get; set; }
 
     /// <summary>
     /// An edition of zero or less gives the bare name; otherwise up to three decimals, invariant

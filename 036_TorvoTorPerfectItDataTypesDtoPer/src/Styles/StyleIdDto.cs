@@ -9,7 +9,7 @@ namespace TorvoTor.PerfectIt.DataTypes.Dto.PerfectIt5.Styles
     /// </summary>
     [UsedImplicitly(ImplicitUseTargetFlags.WithMembers)]
     [JsonConverter(typeof(StyleIdDtoConverter))]
-    public sealed class StyleIdDto
+    public sealed partial class StyleIdDto
     {
         [JsonProperty(PropertyName = "Name", NullValueHandling = NullValueHandling.Ignore)]
         public string? Name { get; set; }
