@@ -36,7 +36,7 @@ using PerfectIt.Shared.Helpers.Styles;
 using PerfectIt.Shared.Hosts;
 using PerfectIt.Shared.ExceptionHandling;
 using PerfectIt.Shared.Preferences;
-using PerfectIt.Shared.RibbonFunctions;
+using static PerfectIt.Shared.RibbonFunctions;
 using PerfectIt.Shared.Services;
 using PerfectIt.Utilities;
 using PerfectIt.Word.Configuration;
@@ -748,12 +748,12 @@ namespace PerfectIt
 
         private Unit GettingStartedClick()
         {
-            return PerfectIt.Shared.RibbonFunctions.RibbonFunctions.GettingStarted();
+            return PerfectIt.Shared.RibbonFunctions.GettingStarted();
         }
 
         private Unit GettingStartedPowerPointClick()
         {
-            return PerfectIt.Shared.RibbonFunctions.RibbonFunctions.GettingStartedPowerPoint();
+            return PerfectIt.Shared.RibbonFunctions.GettingStartedPowerPoint();
         }
         private void ribbonUsingPerfectIt_OnClick(object sender, IRibbonControl control, bool pressed)
         {
@@ -762,7 +762,7 @@ namespace PerfectIt
 
         private void UsingPerfectItClick()
         {
-            PerfectIt.Shared.RibbonFunctions.RibbonFunctions.UsingPerfectIt();
+            PerfectIt.Shared.RibbonFunctions.UsingPerfectIt();
         }
 
         private void ribbonAbout_OnClick(object sender, IRibbonControl control, bool pressed)
@@ -777,7 +777,7 @@ namespace PerfectIt
 
         private void AboutScreenClick()
         {
-            PerfectIt.Shared.RibbonFunctions.RibbonFunctions.AboutPerfectIt(this.HostAppLicensingServices.LicenseRegistrationService,
+            PerfectIt.Shared.RibbonFunctions.AboutPerfectIt(this.HostAppLicensingServices.LicenseRegistrationService,
                 this.HostApp);
         }
         private void RegisterScreenClick()
@@ -791,7 +791,7 @@ namespace PerfectIt
             var selectedStyleId  = GetSelectedStyleId(this.ribbonActiveStyle);
             var bus = this.HostAppSingletonServices.MessageBus;     
             var licenseModel =
-                PerfectIt.Shared.RibbonFunctions.RibbonFunctions.ActivatePerfectIt(this.HostApp, logger, styleService, licenseRegistration, licensemodel, selectedStyleId, bus);               
+                PerfectIt.Shared.RibbonFunctions.ActivatePerfectIt(this.HostApp, logger, styleService, licenseRegistration, licensemodel, selectedStyleId, bus);               
             // On success the log is flushed and PerfectIt is reloaded. On failure an error form
             // shows the failure message.
             licenseModel.Match(   
@@ -973,6 +973,28 @@ namespace PerfectIt
         #endregion
 
         #region Private Methods
+
+        /// <summary>
+        /// Starts PerfectIt in the current host; the host extensions do the work.
+        /// </summary>
+        private Unit StartPerfectIt()
+        {
+            return this.HostApp.StartPerfectIt(this, this.WriteLoadingLog, this.CheckHostVersion,
+                action => this.CursorWait(action), this.GetRunOnce, this.SetRunOnce,
+                this.SetRibbonActiveStyleEnabled, this.SetRibbonEditStyleEnabled, this.SetRibbonStyleOptionsEnabled,
+                this.StartPerfectIt);
+        }
+
+        /// <summary>
+        /// Runs a ribbon command on the open task pane, or starts PerfectIt first; the host
+        /// extensions do the work.
+        /// </summary>
+        private Unit RunDependsOnPerfectIt(object sender, TypeOfRibbonFunction ribbonCommand, StyleListItem selectedStyle = null)
+        {
+            return this.HostApp.RunDependsOnPerfectIt(action => this.CursorWait(action), this.GetRunOnce, this.SetRunOnce,
+                this.SetRibbonEditStyleEnabled, this.SetRibbonStyleOptionsEnabled, this.StartPerfectIt,
+                sender, ribbonCommand, selectedStyle);
+        }
 
         private bool GetRunOnce()
         {

@@ -117,9 +117,9 @@ namespace PerfectIt
             }
             finally
             {
-                if (documentProperty != null)
+                if (documentProperty != null && Marshal.IsComObject(documentProperty))
                     Marshal.ReleaseComObject(documentProperty);
-                if (documentProperties != null)
+                if (documentProperties != null && Marshal.IsComObject(documentProperties))
                     Marshal.ReleaseComObject(documentProperties);
             }
         }
@@ -150,7 +150,7 @@ namespace PerfectIt
                 }
             }
             // Only the collection is released; each enumerated item is left to the runtime.
-            if (documentProperties != null)
+            if (documentProperties != null && Marshal.IsComObject(documentProperties))
                 Marshal.ReleaseComObject(documentProperties);
             return text;
         }

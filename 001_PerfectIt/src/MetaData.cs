@@ -56,7 +56,7 @@ namespace PerfectIt
                 }
                 // This releases the collection's runtime-callable wrapper. The individual property
                 // objects from the loop are not released here.
-                if (p != null)
+                if (p != null && Marshal.IsComObject(p))
                     Marshal.ReleaseComObject(p);
             }
             catch (Exception ex_100)

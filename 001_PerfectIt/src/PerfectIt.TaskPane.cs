@@ -258,6 +258,8 @@ namespace PerfectIt
 			ThreadSafeHelpers.SetMenuItemEnabled(this, topMenuPanel.neverFindMenuItem, false);
 		}
 
+        // Repeat of NextButton_Click: the fuller copy in PerfectItTaskPane.4.cs is built; this one stays out.
+#if PIT_REPEAT
         /// <summary> Allows user to select menu selection in When what if and
         /// calculate runs next section automatically
         /// </summary>
@@ -272,6 +274,7 @@ namespace PerfectIt
 			// option.
 			FixContainer.PreferredRadioButton.Checked = true;
 		}
+#endif
 
 
 		private async void PreferredRadioButton_CheckedChanged(object sender, EventArgs e)
@@ -385,6 +388,8 @@ namespace PerfectIt
 
 
 
+		// Repeat of RepeatCheckToolStripMenuItemClick: the fuller copy in PerfectItTaskPane.6.cs is built; this one stays out.
+#if PIT_REPEAT
 		private async void RepeatCheckToolStripMenuItemClick(object sender, EventArgs e)
 		{
 			await DispatchAndCatchWithContinue(() =>
@@ -392,5 +397,6 @@ namespace PerfectIt
 				return RepeatCheckToolStripMenuItemWork();
 			});
 		}
+#endif
 	}
 }

@@ -305,6 +305,8 @@ namespace PerfectIt
 			ChooseChecks(sender);
 		}
 
+		// Repeat of FillListOfStyles: the fuller copy in PerfectItTaskPane.16.cs is built; this one stays out.
+#if PIT_REPEAT
 		public void FillListOfStyles(bool restoreFromTextfile = false)
 		{
 			var (availableStyleIds, unavailableStyleIds) = StyleService.GetAvailableAndUnavailableStyleIds(LicenseModel.CurrentLicense.GetStyleLocks());
@@ -337,5 +339,6 @@ namespace PerfectIt
 
 			PerfectItRibbon?.UpdateStyleDropDown(stylesListItems, styleListItem);
 		}
+#endif
 	}
 }

@@ -274,7 +274,7 @@ namespace PerfectIt
                 Shared.Helpers.AdxTaskPaneHelper.CommonProcessADXBeforeTaskPaneShow (SingletonServices.LocalFolder, () => word?.Windows.Count ?? 0,
                         () => word?.ActiveDocument,
                         () => DocName(),
-                        d => Marshal.ReleaseComObject (d as Microsoft.Office.Interop.Word._Document),
+                        d => { if (Marshal.IsComObject (d)) Marshal.ReleaseComObject (d as Microsoft.Office.Interop.Word._Document); },
                         this);
             }
             catch (Exception)

@@ -185,6 +185,8 @@ namespace PerfectIt
                                 }), dispatcher, process);
         }
 
+        // Repeat of DispatchAndCatchWithContinue: the fuller copy in PerfectItTaskPane.xaml.cs is built; this one stays out.
+#if PIT_REPEAT
         private async Task<Either<TorvoTor.DataTypes.Failure, Unit>> DispatchAndCatchWithContinue(Func<Task> process, Action continueAction)
         {
             return await PerfectIt.Shared.ExceptionHandling.ExceptionHelpers.TryDispatcherInvokeAsync((ex) =>
@@ -193,7 +195,10 @@ namespace PerfectIt
                                     continueAction();
                                 }), dispatcher, process);
         }
+#endif
 
+        // Repeat of DispatchAndCatchWithContinue: the fuller copy in PerfectItTaskPane.xaml.cs is built; this one stays out.
+#if PIT_REPEAT
         private async Task<Either<TorvoTor.DataTypes.Failure, T>> DispatchAndCatchWithContinue<T>(Func<Task<T>> process, Action continueAction)
         {
             return await PerfectIt.Shared.ExceptionHandling.ExceptionHelpers.TryDispatcherInvokeAsync((ex) =>
@@ -202,6 +207,7 @@ namespace PerfectIt
                                     continueAction();
                                 }), dispatcher, process);
         }
+#endif
 
         /// <summary>
         /// Unlike the WithContinue overloads, the continuation here is empty, so after an error the
@@ -215,13 +221,19 @@ namespace PerfectIt
             PerfectIt.Shared.ExceptionHandling.ExceptionHelpers.TryDispatcherInvoke(
                 (ex) => ShowErrorFormAndContinue(ex, this, false, () => { }), dispatcher, process);
 
+        // Repeat of DispatchAndCatch: the fuller copy in PerfectItTaskPane.20.cs is built; this one stays out.
+#if PIT_REPEAT
         private async Task<Either<TorvoTor.DataTypes.Failure, Unit>> DispatchAndCatch(Func<Task> process) =>
             await PerfectIt.Shared.ExceptionHandling.ExceptionHelpers.TryDispatcherInvokeAsync(
                 (ex) => ShowErrorFormAndContinue(ex, this, false, () => { }), dispatcher, process);
+#endif
 
+        // Repeat of DispatchAndCatch: the fuller copy in PerfectItTaskPane.20.cs is built; this one stays out.
+#if PIT_REPEAT
         private async Task<Either<TorvoTor.DataTypes.Failure, T>> DispatchAndCatch<T>(Func<Task<T>> process) =>
             await PerfectIt.Shared.ExceptionHandling.ExceptionHelpers.TryDispatcherInvokeAsync(
                 (ex) => ShowErrorFormAndContinue(ex, this, false, () => { }), dispatcher, process);
+#endif
 
         async private Task MoveToSelectedFoundtem()
         {

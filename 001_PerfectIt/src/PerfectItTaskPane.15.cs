@@ -254,6 +254,8 @@ namespace PerfectIt
 				});
 		}
 
+		// Repeat of startButton: the fuller copy in PerfectItTaskPane.6.cs is built; this one stays out.
+#if PIT_REPEAT
 		/// <summary>
 		/// Queues the checks to run.
 		/// </summary>
@@ -261,6 +263,7 @@ namespace PerfectIt
 			// The check run is queued as a job rather than run directly.
 			await DispatchAndCatch(AddJob("Selection Changed", selectionChanged));
 		}
+#endif
 
 		/// <summary>
 		/// Handles the document window becoming active.

@@ -53,6 +53,8 @@ public partial class PerfectItTaskPane : IDocNamedTaskPane
         });
     }
 
+    // Repeat of BigStartButtonClick: the fuller copy in PerfectItTaskPane.Component.cs is built; this one stays out.
+#if PIT_REPEAT
     private async Task BigStartButtonClick()
     {
         await this.DispatchAndCatch(async () =>
@@ -81,6 +83,7 @@ public partial class PerfectItTaskPane : IDocNamedTaskPane
             this.SetupForCheckConfirmation(display.ChangeHighlightsDisplayed[0].Failure.Check);
         });
     }
+#endif
 
     private async Task<LanguageExt.Unit> ContinueToNextCheck()
     {
@@ -126,6 +129,8 @@ public partial class PerfectItTaskPane : IDocNamedTaskPane
         return result;
     }
 
+    // Repeat of DispatchAndCatchWithContinue: the fuller copy in PerfectItTaskPane.14.cs is built; this one stays out.
+#if PIT_REPEAT
     /// <summary>
     /// This has the same dispatch and catch as DispatchAndCatch, and afterwards always refreshes
     /// the radio text.
@@ -135,10 +140,14 @@ public partial class PerfectItTaskPane : IDocNamedTaskPane
         var result = await this.DispatchAndCatchWithContinue(process, async () => await this.UpdateRadioText());
         return result;
     }
+#endif
 
+    // Repeat of DispatchAndCatchWithContinue: the fuller copy in PerfectItTaskPane.14.cs is built; this one stays out.
+#if PIT_REPEAT
     public async Task<Either<TorvoTor.DataTypes.Failure, T>> DispatchAndCatchWithContinue<T>(Func<Task<T>> process)
     {
         var result = await this.DispatchAndCatchWithContinue(process, async () => await this.UpdateRadioText());
         return result;
     }
+#endif
 }

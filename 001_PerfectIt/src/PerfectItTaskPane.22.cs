@@ -52,6 +52,8 @@ namespace PerfectIt
             await DispatchAndCatchWithContinue(async () => await FixAll(), () => { });
         }
 
+        // Repeat of JumpToNextCheckToolStripMenuItemClick: the fuller copy in PerfectItTaskPane.6.cs is built; this one stays out.
+#if PIT_REPEAT
         /// <summary>
         /// Also called directly from the J shortcut in KeyDownMessage, so it must not depend on
         /// sender or event args.
@@ -60,7 +62,10 @@ namespace PerfectIt
         {
             await DispatchAndCatchWithContinue(async () => { await JumpToNextCheck(); }, () => { });
         }
+#endif
 
+        // Repeat of KeyDownMessage: the fuller copy in PerfectItTaskPane.7.cs is built; this one stays out.
+#if PIT_REPEAT
         /// <inheritdoc />
         /// <summary>
         /// Execute the keyboard shortcut
@@ -326,5 +331,6 @@ else if (listbox == TaskListContainer.AdditionalTasksListbox)
 
             return handled;
         }
+#endif
     }
 }

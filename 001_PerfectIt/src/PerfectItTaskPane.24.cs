@@ -36,6 +36,8 @@ namespace PerfectIt
 
     public partial class PerfectItTaskPane : ADXWordTaskPane, IDocNamedTaskPane
     {
+        // Repeat of ReverseMatchListbox_SelectedIndexChanged: the fuller copy in PerfectItTaskPane.6.cs is built; this one stays out.
+#if PIT_REPEAT
         /// <summary>
         /// The empty continuation means a failure while showing reverse matches has no follow-up
         /// step.
@@ -44,7 +46,10 @@ namespace PerfectIt
         {
             await this.DispatchAndCatchWithContinue(async () => await ShowReverseMatches(), () => { });
         }
+#endif
 
+        // Repeat of RunAllTests: the fuller copy in PerfectItTaskPane.3.cs is built; this one stays out.
+#if PIT_REPEAT
         [Trace]
         private async Task RunAllTests()
         {
@@ -166,6 +171,7 @@ namespace PerfectIt
                 dispatcher.Invoke(() => PerfectItReportWindow.Show(new PerfectItReportWindow.Args(string.Empty, report.ToString())));
             }
         }
+#endif
 
         [Trace]
         private async Task<Either<Failure, Unit>> RunTest(string testName)
@@ -211,6 +217,8 @@ namespace PerfectIt
             await RunTest(sender.ToString());
         }
 
+        // Repeat of ShowMainMatches: the fuller copy in PerfectItTaskPane.6.cs is built; this one stays out.
+#if PIT_REPEAT
         [Trace]
         private async Task ShowMainMatches()
         {
@@ -227,7 +235,10 @@ namespace PerfectIt
                 await MainListBoxClicked();
             }
         }
+#endif
 
+        // Repeat of ShowReverseMatches: the fuller copy in PerfectItTaskPane.6.cs is built; this one stays out.
+#if PIT_REPEAT
         [Trace]
         private async Task ShowReverseMatches()
         {
@@ -241,5 +252,6 @@ namespace PerfectIt
             // has been selected.
             await ReverseListBoxClicked();
         }
+#endif
     }
 }

@@ -362,11 +362,14 @@ namespace PerfectIt
 			}
 		}
 
+		// Repeat of reviewTextToolStripMenuItem_Click: the fuller copy in PerfectItTaskPane.ContainerEvents.cs is built; this one stays out.
+#if PIT_REPEAT
 		[TracerAttributes.TraceOn]
 		public async void reviewTextToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			await RunAllTests();
 		}
+#endif
 
 		[TracerAttributes.TraceOn]
 		public async System.Threading.Tasks.Task RunAllTests()

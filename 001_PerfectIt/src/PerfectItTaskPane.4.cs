@@ -274,6 +274,8 @@ namespace PerfectIt
             }
         }
 
+        // Repeat of DisplayResults: the fuller copy in PerfectItTaskPane.21.cs is built; this one stays out.
+#if PIT_REPEAT
         private async Task DisplayResults()
         {
             // DisplayPrevious sets the pointer to -1 before calling this handler, so it is raised
@@ -482,6 +484,7 @@ namespace PerfectIt
                 }
             }
         }
+#endif
 
         #region Methods
 
@@ -532,6 +535,8 @@ namespace PerfectIt
         }
 
 
+        // Repeat of BackButton_Click: the fuller copy in PerfectItTaskPane.20.cs is built; this one stays out.
+#if PIT_REPEAT
         /// <summary>
         /// async void handler: exceptions are caught and logged here because nothing can await this
         /// method.
@@ -547,6 +552,7 @@ namespace PerfectIt
                 Logger.LogCritical("Previous_Click", ex.Message + ex.StackTrace);
             }
         }
+#endif
 
         /// <summary>
         /// Steps back to the previous displayable result. When none is left, it goes back to the
@@ -722,6 +728,8 @@ namespace PerfectIt
 
         #endregion
         #region Methods
+        // Repeat of UpdateRadioText: the fuller copy in PerfectItTaskPane.UI.cs is built; this one stays out.
+#if PIT_REPEAT
         /// <summary>
         /// Builds the "N of M" heading and the error line for the inconsistency checks.
         /// </summary>
@@ -793,6 +801,7 @@ namespace PerfectIt
 
             TaskListContainer.ext_ucMainError.Ext_ucError.Text = this.gstrErrorNum + " : '" + TaskListContainer.ext_ucMainMatch.Text + strFunctionString + "'.";
         }
+#endif
 
 
         /// <summary>

@@ -157,12 +157,15 @@ namespace PerfectIt
 			if (!fixRunning) CheckBookmarkTextExists(listbox, arrResultsString, arrAllMatchRanges, structMyListBoxProperties);
 		}
 		
+		// Repeat of MainMatchListbox_SelectedIndexChanged: the fuller copy in PerfectItTaskPane.4.2.cs is built; this one stays out.
+#if PIT_REPEAT
 		private async void MainMatchListbox_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			await DispatchAndCatchAsync(MainListBoxClicked, () =>
 			{
 			});
 		}
+#endif
 
 		private async void ReverseMatchListbox_SelectedIndexChanged(object sender, EventArgs e)
 		{
@@ -211,6 +214,8 @@ namespace PerfectIt
 			});
 		}
 
+		// Repeat of RadioButtonClicked: the fuller copy in PerfectIt.TaskPane.cs is built; this one stays out.
+#if PIT_REPEAT
 		private async Task RadioButtonClicked()
 		{
 			// Radio changes that happen while the pane is not showing a check, such as during
@@ -228,6 +233,7 @@ namespace PerfectIt
 
 			await ReExecuteCurrentCheck();
 		}
+#endif
 
 		private Option<string> DisplayReverseExtraMatchesCheckBoxIfAnyExtraMatches(Option<string> styleTip)
 		{
@@ -336,15 +342,21 @@ namespace PerfectIt
 				arrAllMatchRanges, structMyListBoxProperties);
 		}
 
+		// Repeat of PreferredRadioButton_CheckedChanged: the fuller copy in PerfectIt.TaskPane.cs is built; this one stays out.
+#if PIT_REPEAT
 		private async void PreferredRadioButton_CheckedChanged(object sender, EventArgs e)
 		{
 			await RadioButtonClicked();
 		}
+#endif
 
+		// Repeat of AlternativeRadioButton_CheckedChanged: the fuller copy in PerfectItTaskPane.18.cs is built; this one stays out.
+#if PIT_REPEAT
 		private async void AlternativeRadioButton_CheckedChanged(object sender, EventArgs e)
 		{
 			await RadioButtonClicked();
 		}
+#endif
 
 		private async void JumpToNextCheckToolStripMenuItemClick(object sender, EventArgs e)
 		{
@@ -374,6 +386,8 @@ namespace PerfectIt
 			await ReExecuteCurrentCheck();
 		}
 
+		// Repeat of StartMenuItemClick: the fuller copy in PerfectItTaskPane.25.cs is built; this one stays out.
+#if PIT_REPEAT
 		private async void StartMenuItemClick(object sender, EventArgs e)
 		{
 			if (DisableKeyboardShortcutOutsideTaskPane())
@@ -382,6 +396,7 @@ namespace PerfectIt
 			WordApp.Application.ActiveDocument.Bookmarks[AppConstants.BOOKMARK_NAME].Delete();
 			await startButton();
 		}
+#endif
 		
 		private void SetWordApp()
 		{

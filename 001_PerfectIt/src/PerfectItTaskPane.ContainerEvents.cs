@@ -31,7 +31,7 @@ namespace PerfectIt
 			});
 		}
 
-		private async void reviewTextToolStripMenuItem_Click(object sender, EventArgs e)
+		public async void reviewTextToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			// Set the Word application before the inspection runs, so the inspection works on the
 			// current Word instance.

@@ -112,13 +112,13 @@ namespace PerfectIt.Shared.Hosts {
         public static HostApp ReleaseActiveDocument(this HostApp hostApp) =>
             hostApp.Match<HostApp>(
                 wordApp => {
-                    if (wordApp.HasActiveDocument()) {
+                    if (wordApp.HasActiveDocument() && Marshal.IsComObject(wordApp.Application.ActiveDocument.VSTOObject)) {
                         Marshal.ReleaseComObject(wordApp.Application.ActiveDocument.VSTOObject);
                     }
                     return wordApp;
                 },
                 ppApp => {
-                    if (ppApp.HasActiveDocument()) {
+                    if (ppApp.HasActiveDocument() && Marshal.IsComObject(ppApp.Application.ActivePresentation.VSTOObject)) {
                         Marshal.ReleaseComObject(ppApp.Application.ActivePresentation.VSTOObject);
                     }
                     return ppApp;

@@ -16,7 +16,7 @@ using PerfectIt.MultiDoc;
 using PerfectIt.Shared;
 using PerfectIt.Shared.Hosts;
 using PerfectIt.Shared.Preferences;
-using PerfectIt.Shared.RibbonFunctions;
+using static PerfectIt.Shared.RibbonFunctions;
 using PerfectIt.Shared.Styles;
 using PerfectIt.Shared.ExceptionHandling;
 using PerfectIt.Statistics;
