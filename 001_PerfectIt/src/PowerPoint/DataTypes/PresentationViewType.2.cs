@@ -7,14 +7,8 @@ namespace PerfectIt.PowerPoint.DataTypes
 	/// of type tests, so adding a case means extending every Match signature and every property
 	/// below.
 	/// </summary>
-	public abstract class PresentationViewType
+	public abstract partial class PresentationViewType
 	{
-		/// <summary>
-		/// Distinct per case and used to order values of different cases, so two cases must never
-		/// share a tag.
-		/// </summary>
-		public abstract int Tag { get; }
-
 		/// <summary>
 		/// True only for the title master case; the same pattern below picks out the slide and
 		/// slide master cases.
@@ -63,31 +57,6 @@ namespace PerfectIt.PowerPoint.DataTypes
 			ViewThumbnails: _ => false,
 			ViewMasterThumbnails: _ => false
 		);
-
-		/// <summary>
-		/// Exhaustive dispatch: each case calls exactly the delegate matching its own type, so
-		/// every argument must be supplied and non-null for the case that will run.
-		/// </summary>
-		public abstract RETURN Match<RETURN>(Func<ViewSlide, RETURN> ViewSlide,
-			Func<ViewSlideMaster, RETURN> ViewSlideMaster,
-			Func<ViewNotesPage, RETURN> ViewNotesPage,
-			Func<ViewHandoutMaster, RETURN> ViewHandoutMaster,
-			Func<ViewNotesMaster, RETURN> ViewNotesMaster,
-			Func<ViewOutline, RETURN> ViewOutline,
-			Func<ViewSlideSorter, RETURN> ViewSlideSorter,
-			Func<ViewTitleMaster, RETURN> ViewTitleMaster,
-			Func<ViewNormal, RETURN> ViewNormal,
-			Func<ViewPrintPreview, RETURN> ViewPrintPreview,
-			Func<ViewThumbnails, RETURN> ViewThumbnails,
-			Func<ViewMasterThumbnails, RETURN> ViewMasterThumbnails);
-
-		public abstract bool Equals(PresentationViewType obj);
-		public abstract int CompareTo(PresentationViewType obj);
-		/// <summary>
-		/// Routes object equality to the typed abstract Equals, so a non-view or null argument is
-		/// simply unequal.
-		/// </summary>
-		public override bool Equals(object obj) => obj is PresentationViewType v && Equals(v);
 
 		#region Match methods
 		/// <summary>

@@ -284,7 +284,7 @@ namespace PerfectIt.PowerPoint.DataTypes
     /// base type for a <see cref="PresentationViewType"/> - provides default exception throwing implementations
     /// </summary>
     [Serializable]
-    public abstract class _PresentationViewTypeBase : PresentationViewType
+    public abstract partial class _PresentationViewTypeBase : PresentationViewType
     {
         /// <inheritdoc />
         public override PresentationViewType ViewSlide()

@@ -5,7 +5,7 @@ using static LanguageExt.Prelude;
 namespace PerfectIt.PowerPoint.DataTypes
 {
   [Serializable]
-  public abstract class PresentationViewType : IEquatable<PresentationViewType>, IComparable<PresentationViewType>, IComparable
+  public abstract partial class PresentationViewType : IEquatable<PresentationViewType>, IComparable<PresentationViewType>, IComparable
   {
     public abstract PresentationViewType ViewSlide();
 
