@@ -30,6 +30,7 @@ using Microsoft.Office.Interop.PowerPoint;
 using PerfectIt.Helpers;
 using PerfectIt.MultiDoc;
 using PerfectIt.PowerPoint.Configuration;
+using PerfectIt.PowerPoint.Models;
 using PerfectIt.PowerPoint.DataTypes;
 using PerfectIt.PowerPoint.Enums;
 using PerfectIt.PowerPoint.Extensions;
@@ -48,6 +49,7 @@ using PerfectIt.Shared.MVVM;
 using PerfectIt.Shared.Preferences;
 using PerfectIt.Shared.Services;
 using ReactiveUI;
+using Splat;
 
 namespace PerfectIt
 {
@@ -65,7 +67,7 @@ namespace PerfectIt
         private Dispatcher dispatcher;
         private ILoggerService logger;
         private readonly Lazy<AppModel> appModel = new Lazy<AppModel>(() => new AppModel());
-        private PowerPointApp PowerPointApp;
+        private PowerPointApp PowerPointApp = PowerPointApp.Empty;
         private System.Windows.Forms.Integration.ElementHost wpfElementHost;
         private System.ComponentModel.IContainer components;
 
@@ -109,6 +111,11 @@ namespace PerfectIt
                 // are built on the next access, so MakeScreen after a reset shows a fresh view.
                 if (((wpfElementHost.Child == null)))
                 {
+                    // The view model resolves its services through Splat, so they are registered
+                    // before each new MainViewModel.
+                    Locator.CurrentMutable
+                        .InitializePerfectItServices(MessageBus, PerfectItRibbon, AppModel.IsMultiPresentationTest)
+                        .InitializeErrorHandling(AppModel);
                     wpfElementHost.Child = new MainView { ViewModel = new MainViewModel(PerfectItRibbon.HostApp.GetAppName(), AppModel) };
                 }
 
@@ -130,13 +137,13 @@ namespace PerfectIt
         private void ActivatePerfectItClick()
         {
             RibbonFunctions.ActivatePerfectIt(
-                    PowerPointApp: PowerPointApp,
-                    Logger: Logger,
-                    StyleService: StyleService,
-                    LicenseService: LicenseRegistrationService,
-                    LicenseModel: LicenseModel,
-                    CurrentStyle: UserPreferences.CurrentStyle,
-                    MessageBus: Prelude.Some(MessageBus))
+                    host: PowerPointApp,
+                    logger: Logger,
+                    styleService: StyleService,
+                    licenseRegistration: LicenseRegistrationService,
+                    licenseModel: LicenseModel,
+                    currentStyle: UserPreferences.CurrentStyle,
+                    messageBus: Prelude.Some(MessageBus))
                 .Match(success =>
                 {
                     LogHelper.WriteLog(Logger);
@@ -359,37 +366,37 @@ namespace PerfectIt
         public void ShowErrorFormAndContinue(string logText, bool showContinue)
         {
             AdxTaskPaneErrorFormHelper.ShowErrorFormAndContinue(
-                logger: Logger,
-                officeApp: PowerPointApp,
-                enableApp: () => EnableTaskpane(),
-                resetScreen: () => Unit.Default,
-                closeCurrentScreen: () => CloseTaskpane(),
-                presentationName: AppModel.PresentationTesting?.Name,
+                loggerService: Logger,
+                hostApp: PowerPointApp,
+                enableTaskpane: () => EnableTaskpane(),
+                continueAfterException: () => Unit.Default,
+                closeTaskpane: () => CloseTaskpane(),
+                documentTesting: AppModel.PresentationTesting?.Name,
                 currentStyle: UserPreferences.CurrentStyle,
                 currentCheck: AppModel.CurrentCheck,
-                usingSelectionSearch: AppModel.UsingSelectionSearch,
+                selectionSearch: AppModel.UsingSelectionSearch,
                 logText: logText,
                 showContinue: showContinue,
-                multiDocCollection: null
+                multiDoc: null
             );
         }
 
         public void ShowErrorFormAndContinue(Exception exception, object sender, bool showContinue)
         {
             AdxTaskPaneErrorFormHelper.ShowErrorFormAndContinue(
-                logger: Logger,
-                officeApp: PowerPointApp,
-                enableApp: () => EnableTaskpane(),
-                resetScreen: () => Unit.Default,
-                closeCurrentScreen: () => CloseTaskpane(),
-                presentationName: AppModel.PresentationTesting?.Name,
+                loggerService: Logger,
+                hostApp: PowerPointApp,
+                enableTaskpane: () => EnableTaskpane(),
+                continueAfterException: () => Unit.Default,
+                closeTaskpane: () => CloseTaskpane(),
+                documentTesting: AppModel.PresentationTesting?.Name,
                 currentStyle: UserPreferences.CurrentStyle,
                 currentCheck: AppModel.CurrentCheck ?? CheckType.Empty,
-                usingSelectionSearch: AppModel.UsingSelectionSearch,
+                selectionSearch: AppModel.UsingSelectionSearch,
                 exception: exception,
                 sender: sender,
                 showContinue: showContinue,
-                multiDocCollection: null
+                multiDoc: null
             );
         }
 
@@ -484,17 +491,17 @@ namespace PerfectIt
             var intPtr = WinAPI.GetActiveWindow(PowerPointApp.OfficeWindowClassName);
 
             RibbonFunctions.ChooseChecks(
-                taskPaneName: PerfectItRibbon?.HostApp.GetAppName(),
+                applicationName: PerfectItRibbon?.HostApp.GetAppName(),
                 styleService: StyleService,
                 featuresService: FeaturesService,
-                getSelectedChecks: () =>
+                loadSelectedChecks: () =>
                 {
                     // Preferences are re-read before the current checks are returned, so the
                     // dialog starts from the stored values.
                     UserPreferences.Read();
                     return UserPreferences.SelectedChecksForPP;
                 },
-                setSelectedChecks: (selectedChecks) =>
+                saveSelectedChecks: (selectedChecks) =>
                 {
                     UserPreferences.SelectedChecksForPP = selectedChecks;
                     // The new selection is written straight away, so it persists when the dialog
@@ -503,7 +510,7 @@ namespace PerfectIt
                     return Unit.Default;
                 },
                 currentStyle: UserPreferences.CurrentStyle,
-                intPtr: intPtr);
+                activeWindow: intPtr);
         }
 
         private void Application_WindowSelectionChange(Microsoft.Office.Interop.PowerPoint.Selection Sel)
@@ -537,15 +544,15 @@ namespace PerfectIt
 
             var result = ExceptionHelpers.ShowErrorForm(
                 logger: Logger,
-                mulitDocCollection: null,
-                app: PowerPointApp,
-                presentationName: PowerPointApp.GetActiveDocumentName(),
+                multiDocWriter: null,
+                hostApp: PowerPointApp,
+                documentName: PowerPointApp.GetActiveDocumentName(),
                 currentStyle: UserPreferences.CurrentStyle,
                 currentCheck: CheckType.Empty,
-                usingSelectionSearch: null,
+                selectionSearch: null,
                 exception: ex,
                 sender: sender,
-                showMultiDocCheckbox: false
+                showContinue: false
             );
 
             return result;
@@ -595,6 +602,15 @@ namespace PerfectIt
             {
 
             }
+        }
+
+        private void SetPowerPointApp()
+        {
+            // As the Word pane's SetWordApp: the host object is wrapped, and the pane
+            // manager parts are kept.
+            var application = new TorvoTor.PerfectIt.Interop.PowerPoint.Application(PowerPointAppObj);
+
+            PowerPointApp = PowerPointApp.With(application, null, null);
         }
 
         private void SetupReactiveSubscriptions()
@@ -655,6 +671,12 @@ namespace PerfectIt
         private void PerfectItPowerPointTaskPane_ADXCloseButtonClick(object sender, ADXCloseButtonClickEventArgs e)
         {
             CloseTaskpane();
+        }
+
+        public PerfectItPowerPointTaskPane()
+        {
+            InitializeComponent();
+            SetupReactiveSubscriptions();
         }
 
         static PerfectItPowerPointTaskPane()

@@ -4,6 +4,7 @@ namespace PerfectIt.PowerPoint.ExceptionHandling {
     using System.Reactive.Concurrency;
     using TorvoTor.Logging.NLog.Tracer.Adapters;
     using PerfectIt.PowerPoint.Configuration;
+    using PerfectIt.PowerPoint.Models;
     using PerfectIt.PowerPoint.Extensions;
     using PerfectIt.Shared.Events;
     using PerfectIt.Shared.ExceptionHandling;

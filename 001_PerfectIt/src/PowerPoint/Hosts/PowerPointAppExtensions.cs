@@ -5,7 +5,6 @@ using TorvoTor.Logging.NLog;
 using TorvoTor.PerfectIt.DataTypes.Checks;
 using PerfectIt.MultiDoc;
 using PerfectIt.PowerPoint.Configuration;
-using PerfectIt.PowerPoint.Hosts.Views;
 using PerfectIt.Shared.ExceptionHandling;
 using PerfectIt.Shared.Hosts;
 using PerfectIt.Shared.RibbonFunctions;

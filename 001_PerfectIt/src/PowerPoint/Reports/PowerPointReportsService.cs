@@ -29,7 +29,6 @@ using PerfectIt.PowerPoint.Helpers.Vsto;
 using PerfectIt.PowerPoint.Models;
 using PerfectIt.PowerPoint.Services;
 using PerfectIt.PowerPoint.Vsto;
-using PerfectIt.PowerPoint.Vsto.Counts;
 using PerfectIt.PowerPoint.Vsto.DataTypes;
 using PerfectIt.Properties;
 using System.Collections.Immutable;

@@ -29,7 +29,7 @@ using TorvoTor.PerfectIt.Styles.Legacy.DataTypes;
 using TorvoTor.Spelling;
 using TorvoTor.Utilities;
 using LanguageExt.UnsafeValueAccess;
-using PerfectIt.Models;
+using PerfectIt.PowerPoint.Models;
 using PerfectIt.PowerPoint.Configuration;
 using PerfectIt.PowerPoint.Helpers;
 using PerfectIt.PowerPoint.Transforms;

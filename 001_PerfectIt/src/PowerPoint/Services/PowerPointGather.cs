@@ -6,10 +6,8 @@ using System.Linq;
 using DataTypes;
 using static Helpers.Vsto.VstoHelpers;
 using static Helpers.TextGatherHelpers;
-using Abstractions.Gather;
 using static Classifiers.Classifiers;
 using Classifiers;
-using CheckAdjusters;
 using Helpers;
 using TorvoTor.DataTypes;
 using TorvoTor.IO;
@@ -43,14 +41,14 @@ public static class PowerPointGather {
     /// <summary>
     /// Classifiers run over the draft in this listed order.
     /// </summary>
-    private static readonly Seq<Classifiers.Classifiers.Classifier> classifiers = Seq(Classifiers.TextClassifiers.TextClassifier,
-                                                                                      Classifiers.TableCellClassifiers.TableCellClassifier,
-                                                                                      Classifiers.BulletClassifiers.BulletClassifier,
-                                                                                      Classifiers.NumberedListClassifiers.NumberedListClassifier,
-                                                                                      Classifiers.BulletInTableClassifiers.BulletInTableClassifier,
-                                                                                      Classifiers.NumberInTableClassifiers.NumberInTableClassifier,
-                                                                                      Classifiers.PunctuationCodeClassifiers.PunctuationCodeClassifier,
-                                                                                      Classifiers.IndentLevelClassifiers.IndentLevelClassifier,
+    private static readonly Seq<Classifier> classifiers = Seq(TextClassifiers.TextClassifier,
+                                                                                      TableCellClassifiers.TableCellClassifier,
+                                                                                      BulletClassifiers.BulletClassifier,
+                                                                                      NumberedListClassifiers.NumberedListClassifier,
+                                                                                      BulletInTableClassifiers.BulletInTableClassifier,
+                                                                                      NumberInTableClassifiers.NumberInTableClassifier,
+                                                                                      PunctuationCodeClassifiers.PunctuationCodeClassifier,
+                                                                                      IndentLevelClassifiers.IndentLevelClassifier,
                                                                                       RowNumberClassifiers.RowNumberClassifier);
 
     /// <summary>

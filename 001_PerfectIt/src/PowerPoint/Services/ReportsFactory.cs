@@ -2,6 +2,7 @@ using TorvoTor.PerfectIt.Core.DataTypes.Reports;
 using TorvoTor.PerfectIt.DataTypes.Reports;
 using TorvoTor.PerfectIt.DataTypes.Styles;
 using PerfectIt.PowerPoint.Configuration;
+using PerfectIt.PowerPoint.Models;
 using PerfectIt.PowerPoint.Helpers.Vsto;
 using PerfectIt.PowerPoint.Reports;
 using PerfectIt.Properties;

@@ -41,6 +41,7 @@ using PerfectIt.Services.DataTypes;
 using PerfectIt.ViewModels.Models;
 using ReactiveUI;
 using System.Reactive;
+using Unit = System.Reactive.Unit;
 using ReactiveUI.Fody.Helpers;
 using PerfectIt.PowerPoint.Helpers;
 using PerfectIt.Shared.Events;

@@ -3,7 +3,6 @@ using System.Reactive.Disposables;
 using TorvoTor.Logging.NLog.Tracer;
 using TorvoTor.Logging.NLog.Tracer.Adapters;
 using TorvoTor.PerfectIt.Core.DataTypes;
-using PerfectIt.PowerPointInterop;
 using ReactiveUI;
 
 namespace PerfectIt.PowerPoint.ViewModels;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.ObjectModel;
 using System.Reactive;
+using Unit = System.Reactive.Unit;
 using System.Reactive.Disposables;
 using System.Reactive.Linq;
 using Ardalis.GuardClauses;
@@ -13,7 +14,6 @@ using TorvoTor.PerfectIt.DataTypes.Tasks;
 using LanguageExt;
 using PerfectIt.PowerPoint.Extensions;
 using PerfectIt.PowerPoint.ViewModels.UserControls;
-using PerfectIt.PowerPointInterop;
 using PerfectIt.ViewModels.Models;
 using ReactiveUI;
 using ReactiveUI.Fody.Helpers;

@@ -14,7 +14,6 @@ using TorvoTor.PerfectIt.Core;
 using TorvoTor.PerfectIt.DataTypes.Checks;
 using PerfectIt.PowerPoint.Extensions;
 using PerfectIt.PowerPoint.ViewModels.UserControls;
-using PerfectIt.PowerPointInterop;
 using PerfectIt.Services;
 using ReactiveUI;
 using ReactiveUI.Fody.Helpers;

@@ -21,7 +21,7 @@ using PerfectIt.PowerPoint.Extensions;
 using PerfectIt.PowerPoint.Helpers.Vsto;
 using PerfectIt.PowerPoint.Hosts;
 using PerfectIt.PowerPoint.Models;
-using PerfectIt.PowerPoint.Services.GatherCheckRunnerPowerPointService;
+using static PerfectIt.PowerPoint.Services.GatherCheckRunnerPowerPointService;
 using PerfectIt.Properties;
 using PerfectIt.Services;
 using PerfectIt.Services.Enums;
@@ -151,7 +151,7 @@ namespace PerfectIt.PowerPoint.ViewModels
 
 										   )
 										   .Subscribe(
-													  _ => ProcessingService.StartChecks(AppModel, isFirstRun: true),
+													  _ => ProcessingService.StartChecks(AppModel, wasEmpty: true),
 													  HandleErrorStep);
 
 			//From Property Changed
@@ -215,7 +215,7 @@ namespace PerfectIt.PowerPoint.ViewModels
 
 								 )
 								 .Subscribe(
-											_ => ProcessingService.Repeat(AppModel, isFirstRun: true),
+											_ => ProcessingService.Repeat(AppModel, wasEmpty: true),
 											HandleErrorStep);
 
 			// Request Next Check

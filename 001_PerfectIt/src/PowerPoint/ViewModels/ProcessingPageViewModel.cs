@@ -16,7 +16,7 @@ using PerfectIt.PowerPoint.Extensions;
 using PerfectIt.PowerPoint.Helpers.Vsto;
 using PerfectIt.PowerPoint.Models;
 using PerfectIt.PowerPoint.Services;
-using PerfectIt.PowerPoint.Services.GatherCheckRunnerPowerPointService;
+using static PerfectIt.PowerPoint.Services.GatherCheckRunnerPowerPointService;
 using PerfectIt.Shared.Helpers.Licensing;
 using PerfectIt.Shared.Preferences;
 using ReactiveUI;
@@ -36,6 +36,8 @@ using PerfectIt.Shared.ExceptionHandling;
 using static LanguageExt.Prelude;
 using ShapeRange = TorvoTor.PerfectIt.Interop.PowerPoint.ShapeRange;
 using TextRange = TorvoTor.PerfectIt.Interop.PowerPoint.TextRange;
+using Selection = Microsoft.Office.Interop.PowerPoint.Selection;
+using PpSelectionType = Microsoft.Office.Interop.PowerPoint.PpSelectionType;
 
 namespace PerfectIt.PowerPoint.ViewModels
 {

@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.Reactive;
+using Unit = System.Reactive.Unit;
 using System.Reactive.Linq;
 
 using TorvoTor.DataTypes;
@@ -13,6 +14,7 @@ using TorvoTor.PerfectIt.DataTypes.Reports;
 using LanguageExt;
 
 using PerfectIt.PowerPoint.Configuration;
+using PerfectIt.PowerPoint.Models;
 using PerfectIt.PowerPoint.Extensions;
 using PerfectIt.PowerPoint.Reports;
 using PerfectIt.PowerPoint.Services;

@@ -1,5 +1,4 @@
 using static LanguageExt.Prelude;
-using PerfectIt.PowerPoint.Interop.Interfaces;
 using PerfectIt.PowerPoint.Models;
 using TorvoTor.PerfectIt.Core.DataTypes;
 using TorvoTor.Utilities;

@@ -9,6 +9,7 @@ using System.Reactive.Linq;
 using Ardalis.GuardClauses;
 using DynamicData;
 using PerfectIt.PowerPoint.Configuration;
+using PerfectIt.PowerPoint.Models;
 using PerfectIt.PowerPoint.Enums;
 using PerfectIt.PowerPoint.Extensions;
 using PerfectIt.Shared.Events;

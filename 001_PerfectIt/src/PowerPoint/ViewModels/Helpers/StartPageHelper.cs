@@ -1,8 +1,5 @@
 using Ardalis.GuardClauses;
 using PerfectIt.PowerPoint.DataTypes;
-using PerfectIt.PowerPoint.Models.Interfaces;
-using PerfectIt.PowerPoint.Models.DataTypes;
-using PerfectIt.PowerPoint.ViewModels.Comparers;
 using System.Reactive.Disposables;
 using System.Reactive.Linq;
 using TorvoTor.Licensing.Core.DataTypes;
@@ -15,7 +12,6 @@ using System.Reactive;
 using System.Reactive.Subjects;
 using TorvoTor.PerfectIt.Gather.DataTypes;
 using TorvoTor.PerfectIt.Gather.Interfaces;
-using PerfectIt.PowerPoint.Interop.Interfaces;
 using PerfectIt.PowerPoint.Models;
 using TorvoTor.Logging.NLog.Tracer.Adapters;
 

@@ -5,7 +5,7 @@ using PerfectIt.PowerPoint.Extensions;
 using PerfectIt.PowerPoint.Interactions;
 using PerfectIt.PowerPoint.Models;
 using PerfectIt.PowerPoint.Services;
-using PerfectIt.PowerPoint.Services.LocationService;
+using static PerfectIt.PowerPoint.Services.LocationService;
 using PerfectIt.PowerPoint.ViewModels.Helpers;
 using PerfectIt.PowerPoint.Vsto.DataTypes;
 using PerfectIt.Properties;

@@ -10,7 +10,7 @@ using static LanguageExt.Prelude;
 using static TorvoTor.PerfectIt.Core.Helpers.StringExtensions;
 using static PerfectIt.PowerPoint.Helpers.LocationInSentenceRangeHelpers;
 using static PerfectIt.PowerPoint.Configuration.SingletonServices;
-using static TorvoTor.PerfectIt.Core.DataTypes.GlobalVars;
+using TorvoTor.PerfectIt.Core.DataTypes.GlobalVars;
 
 namespace PerfectIt.PowerPoint.Ranges.RangesMappers.Helpers
 {
