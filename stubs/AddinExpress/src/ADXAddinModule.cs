@@ -102,7 +102,14 @@ namespace AddinExpress.MSO
         public ADXAddinModule()
         {
             CurrentInstance = this;
+            HostApplication = DefaultHostApplication;
         }
+
+        /// <summary>
+        /// The Application object Office hands to the modules it loads; a host program sets it before creating the
+        /// module, so the module's constructor already sees its host.
+        /// </summary>
+        public static object DefaultHostApplication { get; set; }
 
         /// <summary>The module Office has loaded (the last one created).</summary>
         public static ADXAddinModule CurrentInstance { get; private set; }
