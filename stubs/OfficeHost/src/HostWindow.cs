@@ -92,7 +92,7 @@ namespace OfficeHost
                 {
                     if ((group.Ribbons & session.Ribbon) == 0) continue;
                     var box = new GroupBox { Text = group.Caption, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink };
-                    var row = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoSize = true, WrapContents = false };
+                    var row = new FlowLayoutPanel { Location = new Point(6, 18), AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, WrapContents = false };
                     box.Controls.Add(row);
                     foreach (var control in group.Controls.Where(c => (c.Ribbons & session.Ribbon) != 0))
                     {
