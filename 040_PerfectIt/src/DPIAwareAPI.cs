@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 
-namespace PerfectIt
+namespace TorvoTor.Controls.Utilities
 {
     /// <summary>
     /// Per Monitor DPI Aware API support
