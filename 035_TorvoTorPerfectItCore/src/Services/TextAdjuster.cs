@@ -693,7 +693,7 @@ namespace TorvoTor.PerfectIt.Core.Services
         // Each delimiter is therefore searched only forward.
         var previousIndex = delimiters.Select(a => value.IndexOf(a, StringComparison.Ordinal)).ToArray();
 
-        var output = Seq<string>.Empty;
+        var output = LanguageExt.Seq<string>.Empty;
         var currentIndex = 0;
         while (true)
         {
@@ -951,7 +951,7 @@ namespace TorvoTor.PerfectIt.Core.Services
 
         /////////////////////////////////CENTRAL WORD IS NOW RECORDED///////////////////////////
         string[] strSplitOne = InputSentenceText.Split();
-        string[] strSplitTwo = CentralWord?.Split() ?? Array.Empty<string>();
+        string[] strSplitTwo = CentralWord?.Split() ?? System.Array.Empty<string>();
         // When a one-word central word is not preceded by a space in the sentence, the sentence
         // word that ends with it is searched for instead, and the last such word wins. For
         // example, "mail" in "Send e-mail now" becomes "e-mail" in strSplitTwo, while CentralWord
@@ -1444,7 +1444,7 @@ namespace TorvoTor.PerfectIt.Core.Services
         // The count starts at 1 plus the number of whitespace-split pieces, so "a b" starts at 3.
         // The loop runs only when that is below 5, that is for up to three pieces.
         var lWordCnt = 1;
-        var strCheck = value.Split(Array.Empty<char>());
+        var strCheck = value.Split(System.Array.Empty<char>());
         lWordCnt = lWordCnt + strCheck.Length;
         if (lWordCnt < 5)
         {

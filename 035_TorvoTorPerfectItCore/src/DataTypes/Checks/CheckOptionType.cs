@@ -1,6 +1,7 @@
 using System;
 using System.Runtime.Serialization;
 using LanguageExt;
+using TorvoTor.PerfectIt.DataTypes.Checks;
 
 namespace TorvoTor.PerfectIt.Core.DataTypes.Checks
 {

@@ -153,7 +153,7 @@ namespace TorvoTor.PerfectIt.Core.DataTypes.GlobalVars
     /// that begin with "(...):" act as section headers inside a list. Anything that splits these
     /// strings must use the matching separator.
     /// </summary>
-    public static class SmartCase
+    public static partial class SmartCase
     {
         // This enumerates the smart case phrases that should be made lower (doesn't need any fixing)
         public static readonly string smartLowerList =
