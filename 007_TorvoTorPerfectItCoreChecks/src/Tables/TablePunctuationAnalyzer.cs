@@ -1,6 +1,7 @@
 namespace TorvoTor.PerfectIt.Core.Checks.Tables
 {
 	using TorvoTor.Logging;
+	using TorvoTor.Logging.NLog.Tracer.Adapters;
 	using TorvoTor.PerfectIt.Core.Checks.Triggers;
 	using TorvoTor.PerfectIt.Core.DataTypes;
 	using TorvoTor.PerfectIt.Core.DataTypes.PunctFix;
@@ -18,6 +19,6 @@ namespace TorvoTor.PerfectIt.Core.Checks.Tables
 		/// The logger is static, so all instances of this analyzer share one logger named after the
 		/// type.
 		/// </summary>
-		private static readonly ILoggingService Log = LogManager.GetLogger(typeof(TablePunctuationAnalyzer));
+		private static readonly LoggerAdapter Log = LogManagerAdapter.GetLogger(typeof(TablePunctuationAnalyzer));
 	}
 }

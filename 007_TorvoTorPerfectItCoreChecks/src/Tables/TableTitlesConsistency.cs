@@ -3,6 +3,7 @@ namespace TorvoTor.PerfectIt.Core.Checks.Tables
 	using System;
 	using System.Linq;
 	using TorvoTor.Logging;
+	using TorvoTor.Logging.NLog.Tracer.Adapters;
 	using TorvoTor.PerfectIt.Core.DataTypes;
 	using TorvoTor.PerfectIt.Core.DataTypes.GlobalVars;
 	using TorvoTor.PerfectIt.Core.DataTypes.Wrappers;
@@ -17,7 +18,7 @@ namespace TorvoTor.PerfectIt.Core.Checks.Tables
 		/// The logger is static and named after this type, so trace output from every instance is
 		/// grouped under TableTitlesConsistency.
 		/// </summary>
-		private static readonly ILoggingService Log = LogManager.GetLogger(typeof(TableTitlesConsistency));
+		private static readonly LoggerAdapter Log = LogManagerAdapter.GetLogger(typeof(TableTitlesConsistency));
 
 		/// <summary>
 		/// Provide the string for the button in the Details panel which allows users to try to fix the issue.

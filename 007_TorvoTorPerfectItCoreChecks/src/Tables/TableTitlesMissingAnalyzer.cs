@@ -1,6 +1,7 @@
 namespace TorvoTor.PerfectIt.Core.Checks.Tables
 {
 	using TorvoTor.Logging;
+	using TorvoTor.Logging.NLog.Tracer.Adapters;
 	using TorvoTor.PerfectIt.Core.Checks.Triggers;
 	using TorvoTor.PerfectIt.Core.DataTypes;
 	using TorvoTor.PerfectIt.Core.DataTypes.PunctFix;
@@ -19,6 +20,6 @@ namespace TorvoTor.PerfectIt.Core.Checks.Tables
 		/// The logger is static, so every instance of this analyzer shares one logger named after
 		/// the type.
 		/// </summary>
-		private static readonly ILoggingService Log = LogManager.GetLogger(typeof(TableTitlesMissingAnalyzer));
+		private static readonly LoggerAdapter Log = LogManagerAdapter.GetLogger(typeof(TableTitlesMissingAnalyzer));
 	}
 }
