@@ -13,6 +13,11 @@ namespace TorvoTor.PerfectIt.Core.Checks
     /// </summary>
     public class AccentsAnalyzer : LegacyCheckAnalyzer
     {
+        public AccentsAnalyzer(global::TorvoTor.Logging.ILoggerService logger, global::TorvoTor.Spelling.ISpellingService spellingService, global::TorvoTor.PerfectIt.Core.IFeaturesService featuresService, global::TorvoTor.PerfectIt.Core.Services.ISectionsService sectionsService, global::TorvoTor.PerfectIt.Core.Services.IFixService fixService)
+            : base(global::TorvoTor.PerfectIt.Core.Checks.Configuration.CheckTypes.Accents, logger, spellingService, featuresService, sectionsService, fixService)
+        {
+        }
+
         /// <summary>
         /// One logger shared by all instances of this check.
         /// </summary>

@@ -15,6 +15,11 @@ namespace TorvoTor.PerfectIt.Core.Checks.Abbreviations
     /// </remarks>
 	public class AbbreviationsDefinedTwiceAnalyzer : LegacyCheckAnalyzer
 	{
+		public AbbreviationsDefinedTwiceAnalyzer(global::TorvoTor.Logging.ILoggerService logger, global::TorvoTor.Spelling.ISpellingService spellingService, global::TorvoTor.PerfectIt.Core.IFeaturesService featuresService, global::TorvoTor.PerfectIt.Core.Services.ISectionsService sectionsService, global::TorvoTor.PerfectIt.Core.Services.IFixService fixService)
+		    : base(global::TorvoTor.PerfectIt.Core.Checks.Configuration.CheckTypes.AbbrevDefinedTwice, logger, spellingService, featuresService, sectionsService, fixService)
+		{
+		}
+
 		#region Fields
 		/// <summary>
 		/// Represents the <see cref="LoggerAdapter" /> instance for the <see cref="AbbreviationsDefinedTwiceAnalyzer" /> class.

@@ -19,5 +19,9 @@ namespace TorvoTor.PerfectIt.Core.Checks.BulletsAndLists
     [TraceGuid]
     public class BulletCapWithinAListAnalyzer : LegacyCheckAnalyzer
     {
+        public BulletCapWithinAListAnalyzer(global::TorvoTor.Logging.ILoggerService logger, global::TorvoTor.Spelling.ISpellingService spellingService, global::TorvoTor.PerfectIt.Core.IFeaturesService featuresService, global::TorvoTor.PerfectIt.Core.Services.ISectionsService sectionsService, global::TorvoTor.PerfectIt.Core.Services.IFixService fixService)
+            : base(global::TorvoTor.PerfectIt.Core.Checks.Configuration.CheckTypes.BulletCapWithinAList, logger, spellingService, featuresService, sectionsService, fixService)
+        {
+        }
     }
 }

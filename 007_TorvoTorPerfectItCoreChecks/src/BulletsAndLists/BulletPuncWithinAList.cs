@@ -42,5 +42,9 @@ namespace TorvoTor.PerfectIt.Core.Checks.BulletsAndLists
     [TraceGuid]
     public class BulletPuncWithinAListAnalyzer : LegacyCheckAnalyzer
     {
+        public BulletPuncWithinAListAnalyzer(global::TorvoTor.Logging.ILoggerService logger, global::TorvoTor.Spelling.ISpellingService spellingService, global::TorvoTor.PerfectIt.Core.IFeaturesService featuresService, global::TorvoTor.PerfectIt.Core.Services.ISectionsService sectionsService, global::TorvoTor.PerfectIt.Core.Services.IFixService fixService)
+            : base(global::TorvoTor.PerfectIt.Core.Checks.Configuration.CheckTypes.BulletPuncWithinAList, logger, spellingService, featuresService, sectionsService, fixService)
+        {
+        }
     }
 }

@@ -18,6 +18,11 @@ namespace TorvoTor.PerfectIt.Core.Checks.BulletsAndLists
     /// </summary>
     public class CapWithinANoListAnalyzer : LegacyCheckAnalyzer
     {
+        public CapWithinANoListAnalyzer(global::TorvoTor.Logging.ILoggerService logger, global::TorvoTor.Spelling.ISpellingService spellingService, global::TorvoTor.PerfectIt.Core.IFeaturesService featuresService, global::TorvoTor.PerfectIt.Core.Services.ISectionsService sectionsService, global::TorvoTor.PerfectIt.Core.Services.IFixService fixService)
+            : base(global::TorvoTor.PerfectIt.Core.Checks.Configuration.CheckTypes.CapWithinANoList, logger, spellingService, featuresService, sectionsService, fixService)
+        {
+        }
+
         private static LoggerAdapter _log = LogManagerAdapter.GetLogger(typeof(CapWithinANoListAnalyzer));
     }
 }

@@ -9,6 +9,11 @@ namespace TorvoTor.PerfectIt.Core.Checks.ContrationsAndReplacements
     /// </summary>
     public class ContractionsAnalyzer : LegacyCheckAnalyzer
     {
+        public ContractionsAnalyzer(global::TorvoTor.Logging.ILoggerService logger, global::TorvoTor.Spelling.ISpellingService spellingService, global::TorvoTor.PerfectIt.Core.IFeaturesService featuresService, global::TorvoTor.PerfectIt.Core.Services.ISectionsService sectionsService, global::TorvoTor.PerfectIt.Core.Services.IFixService fixService)
+            : base(global::TorvoTor.PerfectIt.Core.Checks.Configuration.CheckTypes.Contractions, logger, spellingService, featuresService, sectionsService, fixService)
+        {
+        }
+
         #region Private Logging Support
 
         private static readonly LoggerAdapter Log =

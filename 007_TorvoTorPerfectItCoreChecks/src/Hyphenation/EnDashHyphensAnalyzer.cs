@@ -15,6 +15,11 @@ namespace TorvoTor.PerfectIt.Core.Checks.Hyphenation
     /// </summary>
     public class EnDashHyphensAnalyzer : LegacyCheckAnalyzer
     {
+        public EnDashHyphensAnalyzer(global::TorvoTor.Logging.ILoggerService logger, global::TorvoTor.Spelling.ISpellingService spellingService, global::TorvoTor.PerfectIt.Core.IFeaturesService featuresService, global::TorvoTor.PerfectIt.Core.Services.ISectionsService sectionsService, global::TorvoTor.PerfectIt.Core.Services.IFixService fixService)
+            : base(global::TorvoTor.PerfectIt.Core.Checks.Configuration.CheckTypes.EnDashHyphens, logger, spellingService, featuresService, sectionsService, fixService)
+        {
+        }
+
         private static readonly TorvoTor.Logging.NLog.Tracer.Adapters.LoggerAdapter Log = Tracer.GetLogger(typeof(EnDashHyphensAnalyzer));
     }
 }

@@ -8,5 +8,9 @@ namespace TorvoTor.PerfectIt.Core.Checks.LongSentences
     /// </summary>
     public class LongQuotesAnalyzer : LegacyCheckAnalyzer
     {
+        public LongQuotesAnalyzer(global::TorvoTor.Logging.ILoggerService logger, global::TorvoTor.Spelling.ISpellingService spellingService, global::TorvoTor.PerfectIt.Core.IFeaturesService featuresService, global::TorvoTor.PerfectIt.Core.Services.ISectionsService sectionsService, global::TorvoTor.PerfectIt.Core.Services.IFixService fixService)
+            : base(global::TorvoTor.PerfectIt.Core.Checks.Configuration.CheckTypes.LongQuotes, logger, spellingService, featuresService, sectionsService, fixService)
+        {
+        }
     }
 }

@@ -10,6 +10,11 @@ namespace TorvoTor.PerfectIt.Core.Checks.Tables
     /// </summary>
     public class TableOrderAnalyzer : LegacyCheckAnalyzer
     {
+        public TableOrderAnalyzer(global::TorvoTor.Logging.ILoggerService logger, global::TorvoTor.Spelling.ISpellingService spellingService, global::TorvoTor.PerfectIt.Core.IFeaturesService featuresService, global::TorvoTor.PerfectIt.Core.Services.ISectionsService sectionsService, global::TorvoTor.PerfectIt.Core.Services.IFixService fixService)
+            : base(global::TorvoTor.PerfectIt.Core.Checks.Configuration.CheckTypes.TableBoxFigureOrder, logger, spellingService, featuresService, sectionsService, fixService)
+        {
+        }
+
         private static LoggerAdapter Log = LogManagerAdapter.GetLogger(typeof(TableOrderAnalyzer));
     }
 }

@@ -15,6 +15,11 @@ namespace TorvoTor.PerfectIt.Core.Checks.Tables
 	/// </summary>
 	public class TableTitlesConsistencyAnalyzer : LegacyCheckAnalyzer
 	{
+		public TableTitlesConsistencyAnalyzer(global::TorvoTor.Logging.ILoggerService logger, global::TorvoTor.Spelling.ISpellingService spellingService, global::TorvoTor.PerfectIt.Core.IFeaturesService featuresService, global::TorvoTor.PerfectIt.Core.Services.ISectionsService sectionsService, global::TorvoTor.PerfectIt.Core.Services.IFixService fixService)
+		    : base(global::TorvoTor.PerfectIt.Core.Checks.Configuration.CheckTypes.TableTitlesConsistency, logger, spellingService, featuresService, sectionsService, fixService)
+		{
+		}
+
 		/// <summary>
 		/// The logger is static, so every instance of this analyzer writes through one logger named
 		/// after the type.
