@@ -1,7 +1,7 @@
-namespace PerfectIt {
+namespace PerfectIt.Properties {
     
     
-    internal sealed class Settings {
+    internal sealed partial class Settings {
         public Settings() {
         }
         private void SettingChangingEventHandler(object sender, global::System.Configuration.SettingChangingEventArgs e) {
