@@ -1,0 +1,61 @@
+using System;
+using System.IO;
+using PerfectIt.Word.Helpers.Ranges;
+using Xunit;
+using Wd = TorvoTor.PerfectIt.Interop.Word;
+
+namespace PerfectIt.Tests.Word
+{
+    public class WordSideTests
+    {
+        private static T WithDocument<T>(string[] lines, Func<Wd.Document, T> run)
+        {
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".txt");
+            File.WriteAllLines(path, lines);
+            try
+            {
+                return run(new Wd.Application(new WordHost.Application()).Documents.Open(path));
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
+
+        private static object Comments(Wd.Document doc) =>
+            ((Microsoft.Office.Core.DocumentProperties)doc.BuiltInDocumentProperties)["Comments"].Value;
+
+        // The programs that changed a document are noted in its Comments property, each code once,
+        // joined by '-'; the property objects of the stand-in are no COM objects and are not released.
+        [Fact]
+        public void AddCommentNotesEachProgramOnceInTheCommentsProperty()
+        {
+            var comments = WithDocument(new[] { "Text." }, doc =>
+            {
+                var autoFix = new ChangeDocumentProperties(doc, ChangeDocumentProperties.SelectProgram.AutoFix);
+                autoFix.AddComment();
+                autoFix.AddComment();
+                new ChangeDocumentProperties(doc, ChangeDocumentProperties.SelectProgram.Cleanup).AddComment();
+                return Comments(doc);
+            });
+            Assert.Equal("AF-CU", comments);
+        }
+
+        // A find set up on a range moves the range to the hit; no hit leaves false.
+        [Fact]
+        public void TryRangeFindMovesTheRangeToTheHitOrReportsNone()
+        {
+            var found = WithDocument(new[] { "A well known fact.", "A well-known fact." }, doc =>
+            {
+                var rng = doc.Content;
+                rng.Find.ClearFormatting();
+                rng.Find.Text = "well-known";
+                var hit = rng.TryRangeFind();
+                var miss = doc.Content;
+                miss.Find.Text = "wellknown";
+                return (hit, rng.Start, miss.TryRangeFind());
+            });
+            Assert.Equal((true, 21, false), found);
+        }
+    }
+}
