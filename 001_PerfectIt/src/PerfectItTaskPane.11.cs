@@ -132,7 +132,7 @@ namespace PerfectIt
 
 		private void ActivatePerfectItClick()
 		{
-			var res = RibbonFunctions.ActivatePerfectIt(WordApp, Logger, StyleService, LicenseRegistration, LicenseModel, Model.CurrentStyle);
+			var res = RibbonFunctions.ActivatePerfectIt(WordApp, Logger, StyleService, LicenseRegistration, LicenseModel, Model.CurrentStyle, Option<ReactiveUI.IMessageBus>.None);
 			res.Match(
 				success =>
 				{

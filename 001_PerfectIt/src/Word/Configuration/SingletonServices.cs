@@ -108,7 +108,7 @@ namespace PerfectIt.Word.Configuration
         private static readonly Lazy<LicenseDataModel> licenseModel = new Lazy<LicenseDataModel>(() => new LicenseDataModel());
 
         private static readonly Lazy<IStyleReaderWriterService> styleService = new Lazy<IStyleReaderWriterService>(() =>
-            new StyleService(StyleRepository));
+            new StyleService(StyleRepository, StyleCache.Empty));
 
         private static readonly Lazy<IStyleRepository> styleRepository = new Lazy<IStyleRepository>(() =>
         {

@@ -22,7 +22,7 @@ namespace PerfectIt.Shared.Helpers.Styles {
             // The backup folder is captured here so the shared upgrade pipeline sees a
             // one-argument transform per style.
             Either<Failure, StyleDefinition> BackupCommand(StyleDefinition s) => BackupStyle(s, backupPath);
-            var legacyStyleService = new StyleService(new StyleEventSqlLiteRepository(dbPath));
+            var legacyStyleService = new StyleService(new StyleEventSqlLiteRepository(dbPath), StyleCache.Empty);
 
             return UpgradeImpl(styleService, legacyStyleService, BackupCommand);
         }
