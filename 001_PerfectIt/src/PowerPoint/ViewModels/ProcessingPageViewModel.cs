@@ -180,7 +180,7 @@ namespace PerfectIt.PowerPoint.ViewModels
                     VstoHelpers.GetTextRange((Sel?.ShapeRange).Apply(r => new ShapeRange(r)))
                         .Map(VstoHelpers.GetParagraphs)
                         .Map(paras => paras.Map(PowerPointGather.BuildChunk))
-                        .Match(currentTextChunks => HasSubTextBlockChanged(DraftModel.TextChunks, currentTextChunks), () => false);
+                        .Match(currentTextChunks => HasSubTextBlockChanged(AppModel.Draft.TextChunks, currentTextChunks), () => false);
 
                 // One result drives both steps: it allows the next gather and triggers a cache
                 // rebuild.

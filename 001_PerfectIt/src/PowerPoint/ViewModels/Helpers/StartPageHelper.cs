@@ -2,16 +2,13 @@ using Ardalis.GuardClauses;
 using PerfectIt.PowerPoint.DataTypes;
 using System.Reactive.Disposables;
 using System.Reactive.Linq;
-using TorvoTor.Licensing.Core.DataTypes;
 using TorvoTor.Optics;
 using static LanguageExt.Prelude;
-using static LanguageExt.UnsafeValueAccess.Prelude;
 using LanguageExt;
 using LanguageExt.UnsafeValueAccess;
 using System.Reactive;
 using System.Reactive.Subjects;
 using TorvoTor.PerfectIt.Gather.DataTypes;
-using TorvoTor.PerfectIt.Gather.Interfaces;
 using PerfectIt.PowerPoint.Models;
 using TorvoTor.Logging.NLog.Tracer.Adapters;
 
