@@ -12,7 +12,7 @@ namespace TorvoTor.PerfectIt.Core.Checks
     using Capitals;
     using Configuration;
     using ContractionsAndReplacements;
-    using DataTypes;
+    using TorvoTor.PerfectIt.Core.DataTypes;
     using DataTypes.Checks;
     using Hyphenation;
     using Italics;
