@@ -1,6 +1,7 @@
 using System;
 using PerfectIt.PowerPoint.DataTypes;
 using PerfectIt.PowerPoint.Extensions;
+using PerfectIt.PowerPoint.ViewModels.Helpers;
 using Splat;
 using Xunit;
 using PpViewType = Microsoft.Office.Interop.PowerPoint.PpViewType;
@@ -9,13 +10,15 @@ namespace PerfectIt.Tests.PowerPoint
 {
     public class PowerPointPaneTests
     {
-        // The pane reports PowerPoint's view to the start page as a PresentationViewType.
+        // The pane reports PowerPoint's view to the start page, which is in master mode for master views.
         [Fact]
         public void ViewTypes_ConvertFromPowerPointAndBackFromTheirTag()
         {
             var master = PpViewType.ppViewSlideMaster.ConvertToDataType();
             Assert.True(master.IsSlideMaster);
             Assert.False(master.IsSlide);
+            Assert.True(master.IsSlideMasterViewType());
+            Assert.False(PpViewType.ppViewNormal.ConvertToDataType().IsSlideMasterViewType());
             Assert.Equal(PresentationViewTypeCon.ViewSlideMaster(), master);
             Assert.NotEqual(PresentationViewTypeCon.ViewSlide(), master);
             Assert.True(PresentationViewTypeCon.ViewSlide() < master);
