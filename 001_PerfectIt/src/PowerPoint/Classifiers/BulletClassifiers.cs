@@ -4,11 +4,8 @@ using TorvoTor.PerfectIt.DataTypes.DraftModel.Bullets;
 using TorvoTor.Logging;
 using LanguageExt;
 using static LanguageExt.Prelude;
-using TorvoTor.PerfectIt.Core.Extensions;
 using TorvoTor.PerfectIt.Styles.Database;
 using TorvoTor.PerfectIt.Core.Application;
-using TorvoTor.PerfectIt.DataTypes.StylesCore.Configuration;
-using TorvoTor.PerfectIt.DataTypes.Configuration;
 
 namespace PerfectIt.PowerPoint.Classifiers
 {

@@ -1,21 +1,16 @@
 using TorvoTor.PerfectIt.Core.DataTypes.Gather;
 using TorvoTor.PerfectIt.DataTypes.DraftModel;
 using TorvoTor.PerfectIt.DataTypes.DraftModel.Tables;
-using TorvoTor.PerfectIt.Core.Extensions;
 using LanguageExt;
-using TorvoTor.PerfectIt.DataTypes.Configuration.Checks;
-using TorvoTor.PerfectIt.DataTypes.Configuration;
 using TorvoTor.PerfectIt.Styles.Database;
 using TorvoTor.PerfectIt.Core.Application;
 using TorvoTor.PerfectIt.DataTypes.Styles;
-using TorvoTor.PerfectIt.DataTypes.StylesCore.Configuration;
 using static LanguageExt.Prelude;
 using LanguageExt.Common;
 
 using TorvoTor.Logging;
 using System.Text.RegularExpressions;
 using TorvoTor.Spelling;
-using TorvoTor.PerfectIt.Core.Checks.Engine;
 
 namespace PerfectIt.PowerPoint.Classifiers
 {

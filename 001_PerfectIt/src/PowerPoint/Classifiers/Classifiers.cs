@@ -1,5 +1,4 @@
 using TorvoTor.PerfectIt.DataTypes.DraftModel;
-using TorvoTor.PerfectIt.DataTypes.StylesCore.Configuration;
 using LanguageExt;
 using static LanguageExt.Prelude;
 

@@ -4,7 +4,6 @@ using TorvoTor.PerfectIt.Core.Checks.Configuration;
 using TorvoTor.PerfectIt.Core.Checks;
 using TorvoTor.PerfectIt.Core.Helpers;
 using TorvoTor.PerfectIt.DataTypes.Checks;
-using TorvoTor.PerfectIt.DataTypes.Utility;
 using LanguageExt;
 using PerfectIt.PowerPoint.Vsto.DataTypes;
 using static LanguageExt.Prelude;

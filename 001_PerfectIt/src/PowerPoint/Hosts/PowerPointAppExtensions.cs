@@ -6,8 +6,8 @@ using TorvoTor.PerfectIt.DataTypes.Checks;
 using PerfectIt.MultiDoc;
 using PerfectIt.PowerPoint.Configuration;
 using PerfectIt.Shared.ExceptionHandling;
+using static PerfectIt.Shared.RibbonFunctions;
 using PerfectIt.Shared.Hosts;
-using PerfectIt.Shared.RibbonFunctions;
 
 namespace PerfectIt.PowerPoint.Hosts
 {

@@ -1,4 +1,3 @@
-using TorvoTor.PerfectIt.Core.Checks.Legacy.Checks;
 using TorvoTor.PerfectIt.Core.DataTypes;
 using TorvoTor.PerfectIt.DataTypes.Checks;
 using PerfectIt.PowerPoint.Models;

@@ -9,7 +9,6 @@ using TorvoTor.PerfectIt.Core.Helpers;
 using TorvoTor.PerfectIt.DataTypes.Checks;
 using TorvoTor.Utilities;
 using LanguageExt;
-using LanguageExt.Rx;
 using PerfectIt.PowerPoint.Configuration;
 using PerfectIt.PowerPoint.Ranges.RangesMappers.Helpers;
 using PerfectIt.PowerPoint.Vsto.DataTypes;
