@@ -22,11 +22,10 @@ namespace OfficeHost
         /// <summary>The add-in's module, found by name in the add-in's assembly as Add-in Express finds it.</summary>
         public const string AddinModuleTypeName = "PerfectIt.AddinModule, PerfectIt";
 
-        private HostSession(bool powerPoint, object application, ADXAddinModule module)
+        private HostSession(bool powerPoint, object application)
         {
             PowerPoint = powerPoint;
             Application = application;
-            Module = module;
         }
 
         public bool PowerPoint { get; }
@@ -34,39 +33,53 @@ namespace OfficeHost
         /// <summary>The host's Application: a WordHost.Application or a PowerPointHost.Application.</summary>
         public object Application { get; }
 
-        public ADXAddinModule Module { get; }
+        /// <summary>The add-in's module, once loaded.</summary>
+        public ADXAddinModule Module { get; private set; }
 
         /// <summary>The ribbon this host shows: Word's document ribbon or PowerPoint's presentation ribbon.</summary>
         public ADXRibbons Ribbon => PowerPoint ? ADXRibbons.msrPowerPointPresentation : ADXRibbons.msrWordDocument;
 
         /// <summary>The module's style loading, started in AddinInitialize (null when that did not run).</summary>
-        public Task LoadingStyles => Module.GetType().GetProperty("LoadingStyles")?.GetValue(Module) as Task;
+        public Task LoadingStyles => Module?.GetType().GetProperty("LoadingStyles")?.GetValue(Module) as Task;
 
         /// <summary>Opens the document (a text file) and loads the add-in into the host, as Office does at start-up.</summary>
         public static HostSession Start(string path, bool powerPoint)
         {
-            object application;
+            var session = Open(path, powerPoint);
+            session.LoadAddin();
+            return session;
+        }
+
+        /// <summary>Opens the document (a text file) in the Word or PowerPoint stand-in.</summary>
+        public static HostSession Open(string path, bool powerPoint)
+        {
             if (powerPoint)
             {
                 var app = new PowerPointHost.Application();
                 app.Presentations.Open(Path.GetFullPath(path));
-                application = app;
+                return new HostSession(true, app);
             }
             else
             {
                 var app = new WordHost.Application();
                 app.Documents.Open(Path.GetFullPath(path));
-                application = app;
+                return new HostSession(false, app);
             }
+        }
 
+        /// <summary>
+        /// Creates the add-in's module with this host's Application already handed over, then raises the start-up
+        /// events in the host's order: ribbon before-create, AddinInitialize, AddinStartupComplete.
+        /// </summary>
+        public void LoadAddin()
+        {
             var moduleType = Type.GetType(AddinModuleTypeName)
                              ?? throw new TypeLoadException("PerfectIt.AddinModule is not in this build of PerfectIt.dll");
-            ADXAddinModule.DefaultHostApplication = application;
-            var module = (ADXAddinModule)Activator.CreateInstance(moduleType);
-            module.RaiseRibbonBeforeCreate(powerPoint ? "Microsoft.PowerPoint.Presentation" : "Microsoft.Word.Document");
-            module.RaiseAddinInitialize();
-            module.RaiseAddinStartupComplete();
-            return new HostSession(powerPoint, application, module);
+            ADXAddinModule.DefaultHostApplication = Application;
+            Module = (ADXAddinModule)Activator.CreateInstance(moduleType);
+            Module.RaiseRibbonBeforeCreate(PowerPoint ? "Microsoft.PowerPoint.Presentation" : "Microsoft.Word.Document");
+            Module.RaiseAddinInitialize();
+            Module.RaiseAddinStartupComplete();
         }
 
         /// <summary>Runs what is queued on this thread's dispatcher (the one the module took in OnRibbonBeforeCreate).</summary>
@@ -94,7 +107,7 @@ namespace OfficeHost
 
         /// <summary>The module's own ribbon tabs shown in this host.</summary>
         public IEnumerable<ADXRibbonTab> Tabs =>
-            Module.GetContainer().Components.OfType<ADXRibbonTab>().Where(t => t.Visible && (t.Ribbons & Ribbon) != 0);
+            (Module?.GetContainer().Components.OfType<ADXRibbonTab>() ?? Enumerable.Empty<ADXRibbonTab>()).Where(t => t.Visible && (t.Ribbons & Ribbon) != 0);
 
         /// <summary>A ribbon control of this host's ribbon, by its caption.</summary>
         public ADXRibbonCustomControl FindControl(string caption) =>
@@ -106,6 +119,7 @@ namespace OfficeHost
         {
             get
             {
+                if (Module == null) return null;
                 var components = Module.GetContainer().Components;
                 return PowerPoint
                     ? components.OfType<ADXPowerPointTaskPanesCollectionItem>().Select(i => (Form)i.TaskPaneInstance).FirstOrDefault(p => p != null)
@@ -144,6 +158,6 @@ namespace OfficeHost
         }
 
         /// <summary>What Office does when it closes: the module's shut-down event.</summary>
-        public void Shutdown() => Module.RaiseAddinBeginShutdown();
+        public void Shutdown() => Module?.RaiseAddinBeginShutdown();
     }
 }

@@ -50,21 +50,30 @@ namespace OfficeHost
             Refresh();
             try
             {
-                session = HostSession.Start(path, powerPoint);
-                if (!session.WaitForLoading(TimeSpan.FromMinutes(5)))
-                    status.Text = "PerfectIt is still loading its styles.";
-                else
-                    status.Text = "Ready.";
+                session = HostSession.Open(path, powerPoint);
+                ShowDocument();
+            }
+            catch (Exception ex)
+            {
+                Report("The document could not be opened", ex);
+                return;
+            }
+
+            if (powerPoint && Type.GetType("System.Windows.Controls.UserControl, PresentationFramework") == null)
+                paneNote.Text = "PerfectIt's PowerPoint task pane is WPF, which Mono cannot run: it can't be shown here.";
+            try
+            {
+                session.LoadAddin();
+                status.Text = session.WaitForLoading(TimeSpan.FromMinutes(5)) ? "Ready." : "PerfectIt is still loading its styles.";
             }
             catch (Exception ex)
             {
                 Report("PerfectIt could not be loaded", ex);
+                paneNote.Text = "PerfectIt is not loaded.";
                 return;
             }
 
             BuildRibbon();
-            if (powerPoint && Type.GetType("System.Windows.Controls.UserControl, PresentationFramework") == null)
-                paneNote.Text = "PerfectIt's PowerPoint task pane is WPF, which Mono cannot run: it can't be shown here.";
             Synchronise();
             timer.Start();
         }
@@ -214,6 +223,7 @@ namespace OfficeHost
                 shownText = documentText;
                 shownSelection = null;
                 text.Text = documentText.Replace("\r", "\r\n");
+                text.Select(0, 0);
             }
 
             var selection = session.Selection;
