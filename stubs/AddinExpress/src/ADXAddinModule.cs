@@ -190,8 +190,11 @@ namespace AddinExpress.MSO
             return true;
         }
 
-        /// <summary>An exception thrown in the add-in's handlers goes to OnError, as Office's bridge does; without a handler it is thrown on.</summary>
-        internal void Guarded(Action action)
+        /// <summary>
+        /// An exception thrown in the add-in's handlers (start-up events, key presses, and ribbon clicks a host program
+        /// passes in) goes to OnError, as Office's bridge does; without a handler it is thrown on.
+        /// </summary>
+        public void Guarded(Action action)
         {
             try
             {

@@ -165,13 +165,13 @@ namespace OfficeHost
             return panel;
         }
 
-        /// <summary>A ribbon click: the add-in's handler runs; what it throws is reported, not fatal.</summary>
+        /// <summary>A ribbon click: the add-in's handler runs; what it throws goes to the module's OnError, as in Office.</summary>
         private void Run(string what, Action action)
         {
             status.Text = what + "...";
             try
             {
-                action();
+                session.Module.Guarded(action);
                 status.Text = what + ": done.";
             }
             catch (Exception ex)
