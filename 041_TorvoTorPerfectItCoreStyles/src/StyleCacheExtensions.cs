@@ -9,11 +9,12 @@ using TorvoTor.DataTypes;
 using TorvoTor.PerfectIt.DataTypes;
 using TorvoTor.PerfectIt.DataTypes.Styles;
 using TorvoTor.PerfectIt.DataTypes.Styles.Events;
-using TorvoTor.PerfectIt.DataTypes.Styles.Builders;
 using TorvoTor.PerfectIt.Core.Styles.Helpers;
 using TorvoTor.PerfectIt.Core.Styles.DataTypes;
-using TorvoTor.PerfectIt.Core.Styles.Builders;
 using static LanguageExt.Prelude;
+using StyleChecksum = TorvoTor.PerfectIt.DataTypes.Styles.StyleChecksum;
+using StyleDefinition = TorvoTor.PerfectIt.DataTypes.Styles.StyleDefinition;
+using StyleId = TorvoTor.PerfectIt.DataTypes.Styles.StyleId;
 
 namespace TorvoTor.PerfectIt.Core.Styles
 {

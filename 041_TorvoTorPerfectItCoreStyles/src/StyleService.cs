@@ -16,6 +16,10 @@ using TorvoTor.PerfectIt.Styles.Legacy.DataTypes;
 using LanguageExt;
 
 using static LanguageExt.Prelude;
+using StyleChecksum = TorvoTor.PerfectIt.DataTypes.Styles.StyleChecksum;
+using StyleDefinition = TorvoTor.PerfectIt.DataTypes.Styles.StyleDefinition;
+using StyleId = TorvoTor.PerfectIt.DataTypes.Styles.StyleId;
+using StyleRules = TorvoTor.PerfectIt.DataTypes.Styles.StyleRules;
 
 namespace TorvoTor.PerfectIt.Core.Styles
 {

@@ -16,7 +16,7 @@ namespace TorvoTor.PerfectIt.Core.Styles
     public static class StyleUpgrader
     {
         /// <summary>The logger for this class..</summary>
-        static ILogger logger = LogManagerAdapter.GetLogger(typeof(StyleUpgrader));
+        static LoggerAdapter logger = LogManagerAdapter.GetLogger(typeof(StyleUpgrader));
 
         /// <summary>Upgrades the given styles, applying all the legacy and other transformations, and returning the new style.</summary>
         ///

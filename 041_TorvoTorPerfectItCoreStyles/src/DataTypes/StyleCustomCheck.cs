@@ -2,6 +2,7 @@ using System;
 using System.Runtime.Serialization;
 using LanguageExt;
 using TorvoTor.PerfectIt.Core.DataTypes.Checks;
+using TorvoTor.PerfectIt.DataTypes.Checks;
 using Newtonsoft.Json;
 using JsonIgnoreAttribute = Newtonsoft.Json.JsonIgnoreAttribute;
 

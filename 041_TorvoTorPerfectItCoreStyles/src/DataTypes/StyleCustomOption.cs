@@ -1,6 +1,7 @@
 using System.Runtime.Serialization;
 using LanguageExt;
 using TorvoTor.PerfectIt.Core.DataTypes.Checks;
+using TorvoTor.PerfectIt.DataTypes.Checks;
 using Newtonsoft.Json;
 using TorvoTor.PerfectIt.Core.Helpers.Json;
 using JsonIgnoreAttribute = Newtonsoft.Json.JsonIgnoreAttribute;

@@ -1,5 +1,6 @@
 using System.Runtime.Serialization;
 using TorvoTor.PerfectIt.Core.DataTypes.Checks;
+using TorvoTor.PerfectIt.DataTypes.Checks;
 using LanguageExt;
 using Newtonsoft.Json;
 using static LanguageExt.List;

@@ -1,13 +1,8 @@
 using System;
 using AutoMapper;
 using TorvoTor.PerfectIt.Core.DataTypes.Styles;
-using TorvoTor.PerfectIt.Core.Styles.Dto.Cloud3;
 using TorvoTor.PerfectIt.Core.Styles.Dto.Csv;
-using TorvoTor.PerfectIt.Core.Styles.Dto.TorroTra;
-using TorvoTor.PerfectIt.Core.Styles.Dto.PerfectIt4;
-using TorvoTor.PerfectIt.Core.Styles.Dto.Universal;
 using TorvoTor.PerfectIt.Styles.Legacy.DataTypes;
-using TorvoTor.PerfectIt.Core.Checks.Validation;
 using TorvoTor.PerfectIt.DataTypes.Checks;
 using TorvoTor.PerfectIt.DataTypes.Styles;
 using Style = TorvoTor.PerfectIt.Styles.Legacy.DataTypes.Style;

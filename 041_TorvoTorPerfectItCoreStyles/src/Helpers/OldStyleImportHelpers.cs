@@ -5,6 +5,8 @@ using TorvoTor.PerfectIt.DataTypes.Styles;
 using TorvoTor.PerfectIt.DataTypes.Styles.Commands;
 using LanguageExt;
 using LanguageExt.TypeClasses;
+using StyleDefinition = TorvoTor.PerfectIt.DataTypes.Styles.StyleDefinition;
+using StyleId = TorvoTor.PerfectIt.DataTypes.Styles.StyleId;
 
 namespace TorvoTor.PerfectIt.Core.Styles.Helpers
 {

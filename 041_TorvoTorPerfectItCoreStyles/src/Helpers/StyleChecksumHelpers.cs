@@ -1,15 +1,15 @@
 using TorvoTor.PerfectIt.Core.Styles.DataTypes;
 using TorvoTor.PerfectIt.Core.Styles.Legacy;
-using TorvoTor.PerfectIt.DataTypes.Languages;
-using TorvoTor.PerfectIt.DataTypes.Settings;
 using TorvoTor.PerfectIt.DataTypes.Styles;
 using TorvoTor.PerfectIt.DataTypes.Styles.Events;
 using System;
 using System.Collections.Generic;
 using TorvoTor.Logging.NLog.Tracer.Adapters;
 using LanguageExt;
-using static TorvoTor.PerfectIt.Core.Styles.Helpers.StyleEventBuilder;
+using static TorvoTor.PerfectIt.Core.Styles.StyleEventBuilder;
 using static LanguageExt.Prelude;
+using StyleChecksum = TorvoTor.PerfectIt.DataTypes.Styles.StyleChecksum;
+using StyleId = TorvoTor.PerfectIt.DataTypes.Styles.StyleId;
 
 namespace TorvoTor.PerfectIt.Core.Styles.Helpers {
 	/// <summary>

@@ -43,7 +43,7 @@ namespace TorvoTor.PerfectIt.Core.Styles.Helpers
         }
 
         public static Either<Failure, StyleChoice> CheckConflictingSearchReplaceTerms(
-            Checks.CheckId checkId, StyleChoice choice,
+            TorvoTor.PerfectIt.DataTypes.Checks.CheckId checkId, StyleChoice choice,
             StyleDefinition styleDefinition)
         {
             // A check the definition has no rules for cannot conflict, so the choice passes

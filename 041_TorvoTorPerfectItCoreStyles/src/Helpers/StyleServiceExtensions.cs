@@ -5,6 +5,10 @@ using TorvoTor.PerfectIt.DataTypes.Styles;
 using LanguageExt;
 using static LanguageExt.Prelude;
 using static TorvoTor.PerfectIt.Core.Checks.Configuration.CheckTypes;
+using StyleChecksum = TorvoTor.PerfectIt.DataTypes.Styles.StyleChecksum;
+using StyleDefinition = TorvoTor.PerfectIt.DataTypes.Styles.StyleDefinition;
+using StyleId = TorvoTor.PerfectIt.DataTypes.Styles.StyleId;
+using StyleRules = TorvoTor.PerfectIt.DataTypes.Styles.StyleRules;
 
 namespace TorvoTor.PerfectIt.Core.Styles.Helpers
 {

@@ -1,7 +1,7 @@
 using TorvoTor.DataTypes;
 using TorvoTor.PerfectIt.DataTypes.Styles;
 using LanguageExt;
-using static LanguageExt.ListExtensions;
+using static ListExtensions;
 
 namespace TorvoTor.PerfectIt.Core.Styles.Transforms
 {

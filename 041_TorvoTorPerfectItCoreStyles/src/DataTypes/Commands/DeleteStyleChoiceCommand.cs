@@ -1,4 +1,5 @@
 using TorvoTor.PerfectIt.Core.DataTypes.Checks;
+using TorvoTor.PerfectIt.DataTypes.Checks;
 using JetBrains.Annotations;
 using LanguageExt;
 
