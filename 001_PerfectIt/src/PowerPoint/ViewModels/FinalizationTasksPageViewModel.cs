@@ -24,7 +24,7 @@ namespace PerfectIt.PowerPoint.ViewModels;
 /// <summary>
 /// A viewmodel which represents the finalization tasks.
 /// </summary>
-public class FinalizationTasksPageViewModel : ReactiveObject, IRoutableViewModel
+public class FinalizationTasksPageViewModel : ReactiveObject, IRoutableViewModel, IActivatableViewModel
 {
     private static readonly LoggerAdapter Logger = LogManagerAdapter.GetLogger(typeof (FinalizationTasksPageViewModel));
 

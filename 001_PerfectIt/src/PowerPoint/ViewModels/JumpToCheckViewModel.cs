@@ -25,7 +25,7 @@ namespace PerfectIt.PowerPoint.ViewModels;
 /// A viewmodel which we use to manage a workspace which represents the idea of allowing the user to restart if
 /// desired.
 /// </summary>
-public class JumpToCheckViewModel : ReactiveObject, IRoutableViewModel
+public class JumpToCheckViewModel : ReactiveObject, IRoutableViewModel, IActivatableViewModel
 {
     private static readonly LoggerAdapter Logger = LogManagerAdapter.GetLogger(typeof (JumpToCheckViewModel));
 
