@@ -24,6 +24,7 @@ namespace OfficeHost
         private HostSession session;
         private string shownText;
         private Tuple<int, int> shownSelection;
+        private bool synchronising;
 
         public HostWindow(string path, bool powerPoint)
         {
@@ -191,17 +192,29 @@ namespace OfficeHost
         /// <summary>Brings the window up to date with the host and the module: ribbon state, text, selection, task pane.</summary>
         private void Synchronise()
         {
-            HostSession.PumpDispatcher();
-            foreach (var refresh in refreshers) refresh();
+            // A dialog the add-in shows from here runs its own message loop, in which the timer ticks again.
+            if (synchronising) return;
+            synchronising = true;
             try
             {
+                HostSession.PumpDispatcher();
+                foreach (var refresh in refreshers) refresh();
                 ShowDocument();
+                ShowPane();
             }
             catch (Exception ex)
             {
                 Console.Error.WriteLine(ex);
             }
+            finally
+            {
+                synchronising = false;
+            }
+        }
 
+        /// <summary>The task pane the module's manager created, docked beside the text.</summary>
+        private void ShowPane()
+        {
             var pane = session.TaskPane;
             if (pane != null && pane.Parent != paneHost && !pane.IsDisposed)
             {
