@@ -6,6 +6,8 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using System.Windows.Interop;
 using TorvoTor.Controls;
+using CheckBox = TorvoTor.Controls.CheckBox;
+using Label = TorvoTor.Controls.Label;
 using TorvoTor.Controls.DPIHelpers;
 using TorvoTor.Controls.Forms;
 using TorvoTor.Controls.Helpers;

@@ -7,6 +7,8 @@ using System.Linq.Expressions;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using TorvoTor.Controls;
+using CheckBox = TorvoTor.Controls.CheckBox;
+using Label = TorvoTor.Controls.Label;
 using TorvoTor.Controls.WinForms;
 using TorvoTor.DataTypes;
 using TorvoTor.Logging;

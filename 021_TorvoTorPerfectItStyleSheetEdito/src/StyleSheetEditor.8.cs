@@ -4,6 +4,8 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
 	using System.Drawing;
 	using System.Windows.Forms;
 	using TorvoTor.Controls;
+	using CheckBox = TorvoTor.Controls.CheckBox;
+	using Label = TorvoTor.Controls.Label;
 	using TorvoTor.Controls.Helpers;
 	using TorvoTor.DataTypes;
 	using TorvoTor.PerfectIt.Core.Checks.Configuration;

@@ -4,6 +4,8 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using TorvoTor.Controls;
+using CheckBox = TorvoTor.Controls.CheckBox;
+using Label = TorvoTor.Controls.Label;
 using TorvoTor.Licensing.DataTypes;
 using TorvoTor.Logging.NLog.Tracer.Adapters;
 using TorvoTor.PerfectIt.DataTypes.Styles;
