@@ -2,6 +2,7 @@ using LanguageExt;
 using LanguageExt.ClassInstances;
 using TorvoTor.PerfectIt.Core.Helpers;
 using TorvoTor.PerfectIt.Core.Helpers.Json;
+using TorvoTor.PerfectIt.DataTypes.Helpers;
 using Newtonsoft.Json;
 
 namespace TorvoTor.PerfectIt.Core.Styles.DataTypes
