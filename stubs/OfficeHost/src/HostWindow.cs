@@ -24,6 +24,7 @@ namespace OfficeHost
         private HostSession session;
         private string shownText;
         private Tuple<int, int> shownSelection;
+        private bool synchronising;
 
         public HostWindow(string path, bool powerPoint)
         {
@@ -50,21 +51,30 @@ namespace OfficeHost
             Refresh();
             try
             {
-                session = HostSession.Start(path, powerPoint);
-                if (!session.WaitForLoading(TimeSpan.FromMinutes(5)))
-                    status.Text = "PerfectIt is still loading its styles.";
-                else
-                    status.Text = "Ready.";
+                session = HostSession.Open(path, powerPoint);
+                ShowDocument();
+            }
+            catch (Exception ex)
+            {
+                Report("The document could not be opened", ex);
+                return;
+            }
+
+            if (powerPoint && Type.GetType("System.Windows.Controls.UserControl, PresentationFramework") == null)
+                paneNote.Text = "PerfectIt's PowerPoint task pane is WPF, which Mono cannot run: it can't be shown here.";
+            try
+            {
+                session.LoadAddin();
+                status.Text = session.WaitForLoading(TimeSpan.FromMinutes(5)) ? "Ready." : "PerfectIt is still loading its styles.";
             }
             catch (Exception ex)
             {
                 Report("PerfectIt could not be loaded", ex);
+                paneNote.Text = "PerfectIt is not loaded.";
                 return;
             }
 
             BuildRibbon();
-            if (powerPoint && Type.GetType("System.Windows.Controls.UserControl, PresentationFramework") == null)
-                paneNote.Text = "PerfectIt's PowerPoint task pane is WPF, which Mono cannot run: it can't be shown here.";
             Synchronise();
             timer.Start();
         }
@@ -156,13 +166,13 @@ namespace OfficeHost
             return panel;
         }
 
-        /// <summary>A ribbon click: the add-in's handler runs; what it throws is reported, not fatal.</summary>
+        /// <summary>A ribbon click: the add-in's handler runs; what it throws goes to the module's OnError, as in Office.</summary>
         private void Run(string what, Action action)
         {
             status.Text = what + "...";
             try
             {
-                action();
+                session.Module.Guarded(action);
                 status.Text = what + ": done.";
             }
             catch (Exception ex)
@@ -182,17 +192,29 @@ namespace OfficeHost
         /// <summary>Brings the window up to date with the host and the module: ribbon state, text, selection, task pane.</summary>
         private void Synchronise()
         {
-            HostSession.PumpDispatcher();
-            foreach (var refresh in refreshers) refresh();
+            // A dialog the add-in shows from here runs its own message loop, in which the timer ticks again.
+            if (synchronising) return;
+            synchronising = true;
             try
             {
+                HostSession.PumpDispatcher();
+                foreach (var refresh in refreshers) refresh();
                 ShowDocument();
+                ShowPane();
             }
             catch (Exception ex)
             {
                 Console.Error.WriteLine(ex);
             }
+            finally
+            {
+                synchronising = false;
+            }
+        }
 
+        /// <summary>The task pane the module's manager created, docked beside the text.</summary>
+        private void ShowPane()
+        {
             var pane = session.TaskPane;
             if (pane != null && pane.Parent != paneHost && !pane.IsDisposed)
             {
@@ -214,6 +236,7 @@ namespace OfficeHost
                 shownText = documentText;
                 shownSelection = null;
                 text.Text = documentText.Replace("\r", "\r\n");
+                text.Select(0, 0);
             }
 
             var selection = session.Selection;
