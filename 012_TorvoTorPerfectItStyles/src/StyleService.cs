@@ -47,7 +47,7 @@ namespace TorvoTor.PerfectIt.Styles
             // filterOldStyles is false.
             Either<Failure, Lst<StyleId>> styles =
                 from x in this.repository.GetStyleSummary(showHiddenStyles)
-                select ((IEnumerable<(StyleId, StyleLocks)>)x.Where(locks => StyleLocksExtensions.IsUnlockedByPerfectIt(locks, styleLock)))
+                select ((IEnumerable<(StyleId, StyleLocks)>)x.Where(locks => DataTypes.Extensions.StyleLocksExtensions.IsUnlockedByPerfectIt(locks, styleLock)))
                     .Select(pair => pair.Item1)
                     .Apply(GetOldStyleFilter(filterOldStyles))
                     .Freeze();
@@ -64,7 +64,7 @@ namespace TorvoTor.PerfectIt.Styles
         {
             Either<Failure, Lst<StyleId>> styles =
                 from x in this.repository.GetStyleSummary(showHiddenStyles)
-                select ((IEnumerable<(StyleId, StyleLocks)>)x.Where(locks => !StyleLocksExtensions.IsUnlockedByPerfectIt(locks, styleLock)))
+                select ((IEnumerable<(StyleId, StyleLocks)>)x.Where(locks => !DataTypes.Extensions.StyleLocksExtensions.IsUnlockedByPerfectIt(locks, styleLock)))
                     .Select(pair => pair.Item1)
                     .Apply(GetOldStyleFilter(filterOldStyles))
                     .Freeze();
@@ -99,7 +99,7 @@ namespace TorvoTor.PerfectIt.Styles
         /// <remarks>
         ///     This implementation will return None if there is a problem with the style repository.
         /// </remarks>
-        public Option<(StyleDefinition Style, StyleLocks Lock)> GetStyleAndLock(StyleId styleId)
+        public Option<(StyleDefinition style, StyleLocks @lock)> GetStyleAndLock(StyleId styleId)
         {
             // Hidden styles are left out, so a hidden style gives None here.
             var locks = from x in this.repository.GetStyleSummary(false) select x;

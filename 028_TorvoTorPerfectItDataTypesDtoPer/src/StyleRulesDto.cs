@@ -51,7 +51,7 @@ namespace TorvoTor.PerfectIt.DataTypes.Dto.PerfectIt4.Styles
       }
       else
       {
-        return Map<StyleChoiceGroup, Lst<StyleChoice>>.Empty;
+        return LanguageExt.Map<StyleChoiceGroup, Lst<StyleChoice>>.Empty;
       }
     }
 

@@ -5,6 +5,7 @@ namespace TorvoTor.PerfectIt.DataTypes.Dto.PerfectIt4.Styles
   using DataTypes.Helpers;
   using Newtonsoft.Json;
   using DataTypes.Styles;
+  using LanguageExt;
   using static LanguageExt.Prelude;
 
   [JsonConverter(typeof(StyleUniqueIdDtoJsonConverter))]

@@ -58,7 +58,7 @@ namespace TorvoTor.PerfectIt.Styles.Repositories
             // The defaultCache argument is not used. The result carries the stored styles with an
             // empty event list, so events pending in a caller's cache are not kept.
             return _readAllStyles().Match<Either<Failure, StyleCache>>(
-                styles => new StyleCache(styles, Seq<StyleEvent>.Empty),
+                styles => new StyleCache(styles, LanguageExt.Seq<StyleEvent>.Empty),
                 failure => failure, null);
         }
 

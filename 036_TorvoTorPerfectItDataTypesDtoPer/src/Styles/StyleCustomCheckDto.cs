@@ -58,7 +58,7 @@ namespace TorvoTor.PerfectIt.DataTypes.Dto.PerfectIt5.Styles {
         CheckId,
         CheckName.New(Name),
         CustomCheckDescription.New(Description),
-        ParentCheck == null ? Option<Checks.CheckId>.None : ParentCheck.ToDomain(),
+        ParentCheck == null ? Option<DataTypes.Checks.CheckId>.None : ParentCheck.ToDomain(),
         StyleAnnotations.New(Annotations),
         Hidden,
         StyleUniqueId.New(UniqueId)

@@ -2,10 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using TorvoTor.PerfectIt.DataTypes.Dto.PerfectIt5.Checks;
-using TorvoTor.PerfectIt.DataTypes.Dto.PerfectIt5.Utilities;
 using TorvoTor.PerfectIt.DataTypes.Json;
 using TorvoTor.PerfectIt.DataTypes.Styles;
-using TorvoTor.PerfectIt.DataTypes.Utilities;
 using LanguageExt;
 using Newtonsoft.Json;
 

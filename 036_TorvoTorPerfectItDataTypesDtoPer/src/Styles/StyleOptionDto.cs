@@ -31,7 +31,7 @@ public class StyleOptionDto
     {
         // A missing ExceptTerms in the JSON maps to ExceptTerms.Empty, which pairs with
         // ShouldSerializeExceptTerms omitting empty ones on save.
-        return DataTypes.Styles.StyleOption.New(Checks.CheckOptionTypeKey.New(Key), Checks.CheckPreferenceTypeKey.New(Value),
+        return DataTypes.Styles.StyleOption.New(DataTypes.Checks.CheckOptionTypeKey.New(Key), DataTypes.Checks.CheckPreferenceTypeKey.New(Value),
                 ExceptTerms?.ToDomain()?? DataTypes.Styles.ExceptTerms.Empty, DataTypes.Styles.StyleInstructions.New(Instructions), DataTypes.Styles.StyleAnnotations.New(Annotations),
                 Hidden, DataTypes.Styles.DetailedExplanation.NewFromEncoded(DetailedExplanation), DataTypes.Styles.StyleUniqueId.New(UniqueId));
     }

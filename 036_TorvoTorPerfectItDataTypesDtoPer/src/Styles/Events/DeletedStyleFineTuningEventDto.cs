@@ -17,7 +17,7 @@ namespace TorvoTor.PerfectIt.DataTypes.Dto.PerfectIt5.Styles.Events
         /// Initialises a new instance of the <see cref="DeletedStyleFineTuningEventDto"/> type.
         /// </summary>
         public DeletedStyleFineTuningEventDto()
-            : base(DataTypes.Styles.Events.StyleEventType.DeletedStyleFineTuningEvent)
+            : base(DataTypes.Styles.Events.StyleEventType.DeletedStyleFineTuning)
         {
         }
 

@@ -16,7 +16,7 @@ namespace TorvoTor.PerfectIt.DataTypes.Dto.PerfectIt5.Styles.Events
         /// Initialises a new instance of the <see cref="DeletedStyleGlobalSettingEventDto"/> type.
         /// </summary>
         public DeletedStyleGlobalSettingEventDto()
-            : base(DataTypes.Styles.Events.StyleEventType.DeletedStyleGlobalSettingEvent)
+            : base(DataTypes.Styles.Events.StyleEventType.DeletedStyleGlobalSetting)
         {
         }
 

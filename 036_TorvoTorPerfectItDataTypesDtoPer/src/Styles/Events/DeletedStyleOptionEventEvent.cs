@@ -17,7 +17,7 @@ namespace TorvoTor.PerfectIt.DataTypes.Dto.PerfectIt5.Styles.Events
         /// Initialises a new instance of the <see cref="DeletedStyleOptionEventDto"/> type.
         /// </summary>
         public DeletedStyleOptionEventDto()
-            : base(DataTypes.Styles.Events.StyleEventType.DeletedStyleOptionEvent)
+            : base(DataTypes.Styles.Events.StyleEventType.DeletedStyleOption)
         {
         }
 

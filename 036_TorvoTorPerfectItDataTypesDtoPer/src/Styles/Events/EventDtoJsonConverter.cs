@@ -55,69 +55,69 @@ namespace TorvoTor.PerfectIt.DataTypes.Dto.PerfectIt5.Styles.Events
             // StyleEventDto.FromStyleEvent.
             switch (type)
             {
-                case StyleEventType.CreatedStyleEvent:
+                case StyleEventType.CreatedStyle:
                     // The buffered object is turned back into text so the whole event is read
                     // again, from its start, as the concrete type.
                     return JsonConvert.DeserializeObject<CreatedStyleEventDto>(jObject.ToString(), SpecifiedClassConversionSettings);
 
-                case StyleEventType.UpdatedStyleEvent:
+                case StyleEventType.UpdatedStyle:
                     return JsonConvert.DeserializeObject<UpdatedStyleEventDto>(jObject.ToString(), SpecifiedClassConversionSettings);
 
-                case StyleEventType.DeletedStyleEvent:
+                case StyleEventType.DeletedStyle:
                     return JsonConvert.DeserializeObject<DeletedStyleEventDto>(jObject.ToString(), SpecifiedClassConversionSettings);
 
-                case StyleEventType.PublishedStyleEvent:
+                case StyleEventType.PublishedStyle:
                     return JsonConvert.DeserializeObject<PublishedStyleEventDto>(jObject.ToString(), SpecifiedClassConversionSettings);
 
-                case StyleEventType.CreatedStyleChoiceEvent:
+                case StyleEventType.CreatedStyleChoice:
                     return JsonConvert.DeserializeObject<CreatedStyleChoiceEventDto>(jObject.ToString(), SpecifiedClassConversionSettings);
 
-                case StyleEventType.UpdatedStyleChoiceEvent:
+                case StyleEventType.UpdatedStyleChoice:
                     return JsonConvert.DeserializeObject<UpdatedStyleChoiceEventDto>(jObject.ToString(), SpecifiedClassConversionSettings);
 
-                case StyleEventType.DeletedStyleChoiceEvent:
+                case StyleEventType.DeletedStyleChoice:
                     return JsonConvert.DeserializeObject<DeletedStyleChoiceEventDto>(jObject.ToString(), SpecifiedClassConversionSettings);
 
-                case StyleEventType.CreatedStyleOptionEvent:
+                case StyleEventType.CreatedStyleOption:
                     return JsonConvert.DeserializeObject<CreatedStyleOptionEventDto>(jObject.ToString(), SpecifiedClassConversionSettings);
 
-                case StyleEventType.UpdatedStyleOptionEvent:
+                case StyleEventType.UpdatedStyleOption:
                     return JsonConvert.DeserializeObject<UpdatedStyleOptionEventDto>(jObject.ToString(), SpecifiedClassConversionSettings);
 
-                case StyleEventType.DeletedStyleOptionEvent:
+                case StyleEventType.DeletedStyleOption:
                     return JsonConvert.DeserializeObject<DeletedStyleOptionEventDto>(jObject.ToString(), SpecifiedClassConversionSettings);
 
-                case StyleEventType.CreatedStyleCustomOptionEvent:
+                case StyleEventType.CreatedStyleCustomOption:
                     return JsonConvert.DeserializeObject<CreatedStyleCustomOptionEventDto>(jObject.ToString(), SpecifiedClassConversionSettings);
 
-                case StyleEventType.UpdatedStyleCustomOptionEvent:
+                case StyleEventType.UpdatedStyleCustomOption:
                     return JsonConvert.DeserializeObject<UpdatedStyleCustomOptionEventDto>(jObject.ToString(), SpecifiedClassConversionSettings);
 
-                case StyleEventType.DeletedStyleCustomOptionEvent:
+                case StyleEventType.DeletedStyleCustomOption:
                     return JsonConvert.DeserializeObject<DeletedStyleCustomOptionEventDto>(jObject.ToString(), SpecifiedClassConversionSettings);
 
-                case StyleEventType.CreatedStyleFineTuningEvent:
+                case StyleEventType.CreatedStyleFineTuning:
                     return JsonConvert.DeserializeObject<CreatedStyleFineTuningEventDto>(jObject.ToString(), SpecifiedClassConversionSettings);
 
-                case StyleEventType.UpdatedStyleFineTuningEvent:
+                case StyleEventType.UpdatedStyleFineTuning:
                     return JsonConvert.DeserializeObject<UpdatedStyleFineTuningEventDto>(jObject.ToString(), SpecifiedClassConversionSettings);
 
-                case StyleEventType.DeletedStyleFineTuningEvent:
+                case StyleEventType.DeletedStyleFineTuning:
                     return JsonConvert.DeserializeObject<DeletedStyleFineTuningEventDto>(jObject.ToString(), SpecifiedClassConversionSettings);
 
-                case StyleEventType.CreatedStyleGlobalSettingEvent:
+                case StyleEventType.CreatedStyleGlobalSetting:
                     return JsonConvert.DeserializeObject<CreatedStyleGlobalSettingEventDto>(jObject.ToString(), SpecifiedClassConversionSettings);
 
-                case StyleEventType.UpdatedStyleGlobalSettingEvent:
+                case StyleEventType.UpdatedStyleGlobalSetting:
                     return JsonConvert.DeserializeObject<UpdatedStyleGlobalSettingEventDto>(jObject.ToString(), SpecifiedClassConversionSettings);
 
-                case StyleEventType.DeletedStyleGlobalSettingEvent:
+                case StyleEventType.DeletedStyleGlobalSetting:
                     return JsonConvert.DeserializeObject<DeletedStyleGlobalSettingEventDto>(jObject.ToString(), SpecifiedClassConversionSettings);
-                case StyleEventType.CreatedStyleCustomCheckEvent:
+                case StyleEventType.CreatedStyleCustomCheck:
                     return JsonConvert.DeserializeObject<CreatedStyleCustomCheckEventDto>(jObject.ToString(), SpecifiedClassConversionSettings);
-                case StyleEventType.UpdatedStyleCustomCheckEvent:
+                case StyleEventType.UpdatedStyleCustomCheck:
                     return JsonConvert.DeserializeObject<UpdatedStyleCustomCheckEventDto>(jObject.ToString(), SpecifiedClassConversionSettings);
-                case StyleEventType.DeletedStyleCustomCheckEvent:
+                case StyleEventType.DeletedStyleCustomCheck:
                     return JsonConvert.DeserializeObject<DeletedStyleCustomCheckEventDto>(jObject.ToString(), SpecifiedClassConversionSettings);
                 // A type number with no case gives null instead of an exception, so callers must
                 // handle a null event.

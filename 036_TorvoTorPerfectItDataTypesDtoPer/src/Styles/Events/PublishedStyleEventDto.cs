@@ -15,7 +15,7 @@ namespace TorvoTor.PerfectIt.DataTypes.Dto.PerfectIt5.Styles.Events
         /// Initialises a new instance of the <see cref="PublishedStyleEventDto"/> type.
         /// </summary>
         public PublishedStyleEventDto()
-            : base(DataTypes.Styles.Events.StyleEventType.PublishedStyleEvent)
+            : base(DataTypes.Styles.Events.StyleEventType.PublishedStyle)
         {
         }
 

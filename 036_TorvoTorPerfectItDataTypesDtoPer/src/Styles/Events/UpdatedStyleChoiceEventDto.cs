@@ -19,7 +19,7 @@ namespace TorvoTor.PerfectIt.DataTypes.Dto.PerfectIt5.Styles.Events
         /// Initialises a new instance of the <see cref="UpdatedStyleChoiceEventDto"/> type.
         /// </summary>
         public UpdatedStyleChoiceEventDto()
-            : base(DataTypes.Styles.Events.StyleEventType.UpdatedStyleChoiceEvent)
+            : base(DataTypes.Styles.Events.StyleEventType.UpdatedStyleChoice)
         {
         }
 

@@ -17,7 +17,7 @@ namespace TorvoTor.PerfectIt.DataTypes.Dto.PerfectIt5.Styles.Events
         /// Initialises a new instance of the <see cref="UpdatedStyleCustomCheckEventDto"/> type.
         /// </summary>
         public UpdatedStyleCustomCheckEventDto()
-            : base(DataTypes.Styles.Events.StyleEventType.UpdatedStyleCustomCheckEvent)
+            : base(DataTypes.Styles.Events.StyleEventType.UpdatedStyleCustomCheck)
         {
         }
 

@@ -15,7 +15,7 @@ namespace TorvoTor.PerfectIt.DataTypes.Dto.PerfectIt5.Styles.Events
         /// Initialises a new instance of the <see cref="UpdatedStyleCustomOptionEventDto"/> type.
         /// </summary>
         public UpdatedStyleCustomOptionEventDto()
-            : base(DataTypes.Styles.Events.StyleEventType.UpdatedStyleCustomOptionEvent)
+            : base(DataTypes.Styles.Events.StyleEventType.UpdatedStyleCustomOption)
         {
         }
 

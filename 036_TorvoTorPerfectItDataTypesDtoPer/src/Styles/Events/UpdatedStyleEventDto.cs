@@ -11,7 +11,7 @@ namespace TorvoTor.PerfectIt.DataTypes.Dto.PerfectIt5.Styles.Events
     /// </summary>
     public class UpdatedStyleEventDto : StyleEventDto
     {
-        public UpdatedStyleEventDto() : base(StyleEventType.UpdatedStyleEvent)
+        public UpdatedStyleEventDto() : base(StyleEventType.UpdatedStyle)
         {
         }
 

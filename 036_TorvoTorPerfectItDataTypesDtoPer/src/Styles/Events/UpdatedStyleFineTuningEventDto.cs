@@ -9,7 +9,7 @@ namespace TorvoTor.PerfectIt.DataTypes.Dto.PerfectIt5.Styles.Events
     /// </summary>
     public class UpdatedStyleFineTuningEventDto : StyleEventDto
     {
-        public UpdatedStyleFineTuningEventDto() : base(StyleEventType.UpdatedStyleFineTuningEvent)
+        public UpdatedStyleFineTuningEventDto() : base(StyleEventType.UpdatedStyleFineTuning)
         {
         }
 

@@ -10,7 +10,7 @@ namespace TorvoTor.PerfectIt.DataTypes.Dto.PerfectIt5.Styles.Events
     /// </summary>
     public class UpdatedStyleGlobalSettingEventDto : StyleEventDto
     {
-        public UpdatedStyleGlobalSettingEventDto() : base(StyleEventType.UpdatedStyleGlobalSettingEvent)
+        public UpdatedStyleGlobalSettingEventDto() : base(StyleEventType.UpdatedStyleGlobalSetting)
         {
         }
 

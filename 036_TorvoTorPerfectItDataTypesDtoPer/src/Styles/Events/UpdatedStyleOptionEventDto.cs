@@ -9,7 +9,7 @@ namespace TorvoTor.PerfectIt.DataTypes.Dto.PerfectIt5.Styles.Events
     /// </summary>
     public class UpdatedStyleOptionEventDto : StyleEventDto
     {
-        public UpdatedStyleOptionEventDto() : base(StyleEventType.UpdatedStyleOptionEvent)
+        public UpdatedStyleOptionEventDto() : base(StyleEventType.UpdatedStyleOption)
         {
         }
 
