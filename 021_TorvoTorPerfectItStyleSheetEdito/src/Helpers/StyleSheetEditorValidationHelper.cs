@@ -17,6 +17,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Helpers
     using TorvoTor.PerfectIt.DataTypes.Styles.Descriptions;
     using TorvoTor.PerfectIt.StyleSheetEditor.DataTypes;
     using TorvoTor.PerfectIt.StyleSheetEditor.DataTypes.Legacy;
+    using TorvoTor.PerfectIt.Core.DataTypes;
 
     public static class StyleSheetEditorValidationHelper
     {
