@@ -62,7 +62,7 @@ namespace TorvoTor.PerfectIt.Core.Styles.Helpers
         {
             // Rejects the choice if it contradicts any existing choice for the check; an empty
             // choice list never rejects.
-            return styleRules.Choices.Any(x => CheckConflictingSearchReplaceTerms(x, choice));
+            return styleRules.Choices.Exists(group => group.Exists(x => CheckConflictingSearchReplaceTerms(x, choice)));
         }
     }
 }
