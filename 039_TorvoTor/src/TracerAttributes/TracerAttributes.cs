@@ -34,6 +34,7 @@ namespace TracerAttributes
             AttributeTargets.Struct |
             AttributeTargets.Constructor |
             AttributeTargets.Method |
+            AttributeTargets.Parameter |
             AttributeTargets.Property,
         AllowMultiple = true, Inherited = true)]
     public class NoTrace : Attribute { }
