@@ -1,14 +1,14 @@
-namespace TorvoTor.RalsaTo.Styles.Serialization.Xml.TorroTra.Dto
+namespace TorvoTor.PerfectIt.Styles.Serialization.Xml.TorroTra.Dto
 {
     using System.Collections.Generic;
     using System.Linq;
     using TorvoTor.Logging.NLog.Tracer.Adapters;
-    using TorvoTor.RalsaTo.DataTypes.Styles;
-    using TorvoTor.RalsaTo.Styles.Legacy.DataTypes;
+    using TorvoTor.PerfectIt.DataTypes.Styles;
+    using TorvoTor.PerfectIt.Styles.Legacy.DataTypes;
     using LanguageExt;
-    using Style = TorvoTor.RalsaTo.Styles.Legacy.DataTypes.Style;
+    using Style = TorvoTor.PerfectIt.Styles.Legacy.DataTypes.Style;
     using System.Diagnostics;
-    using TorvoTor.RalsaTo.Styles.DataTypes.Legacy.Extensions;
+    using TorvoTor.PerfectIt.Styles.DataTypes.Legacy.Extensions;
     using System;
 
     #region Namespace Imports
