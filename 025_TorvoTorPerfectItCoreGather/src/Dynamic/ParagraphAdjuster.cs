@@ -8,6 +8,7 @@ using TorvoTor.PerfectIt.Core.Gather.Converters;
 using TorvoTor.PerfectIt.Core.Helpers;
 using TorvoTor.PerfectIt.DataTypes.DraftModel;
 using TorvoTor.PerfectIt.DataTypes.Sections;
+using SectionsData = TorvoTor.PerfectIt.DataTypes.Sections.SectionsData;
 using LanguageExt;
 using static LanguageExt.Prelude;
 
