@@ -16,7 +16,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.DataTypes
         /// <summary>
         /// Static per-type logger, shared by all subclasses of this base.
         /// </summary>
-        private static LoggerAdapter Log = LogManagerAdapter.GetLogger(typeof(_CustomStyleReturnStateBase));
+        protected static LoggerAdapter Log = LogManagerAdapter.GetLogger(typeof(_CustomStyleReturnStateBase));
 
         #endregion
 
