@@ -43,6 +43,12 @@ namespace TorvoTor.PerfectIt.DataTypes.Checks
         public static readonly CheckId Empty = CheckId.New(0);
 
         /// <summary>
+        /// The future-tense check, whose except terms compare case-sensitively. Its number is
+        /// taken as 53, the one left free between the built-in tests 52 and 54.
+        /// </summary>
+        public static readonly CheckId FutureTense = CheckId.New(53);
+
+        /// <summary>
         /// Empty always gives 0 rather than a hash of "0". Other ids are seeded with the FNV offset
         /// basis, unlike the name checksums.
         /// </summary>
