@@ -321,7 +321,7 @@ namespace TorvoTor.PerfectIt.Core.Checks.Configuration
     /// </summary>
     private static readonly Lst<CheckOptionType> _stylePointsStyleOptions =
       new Lst<CheckOptionType>(
-        new StyleObject().StylePointNames()
+        new Legacy.PerfectItTests.ChecksHelpers.Objects.StyleObject().StylePointNames()
           .Map((i, s) =>
           {
             // This key is used for the option and also to look up its preferences, so both follow

@@ -1,11 +1,11 @@
 using TorvoTor.PerfectIt.DataTypes.Checks;
-using TorvoTor.PerfectIt.DataTypes.Configuration;
 using TorvoTor.Licensing.DataTypes;
 #region Using Directives
 using System;
 using System.Linq;
 using LanguageExt;
 using LanguageExt.ClassInstances;
+using Pred = LanguageExt.ClassInstances.Pred;
 using static LanguageExt.List;
 using static LanguageExt.Prelude;
 
