@@ -1391,6 +1391,7 @@ namespace PerfectIt
             // 
             // adxPowerPointAppEvents
             // 
+            this.adxPowerPointAppEvents.PresentationOpen += new AddinExpress.MSO.ADXHostActiveObject_EventHandler(this.AdxPowerPointAppEvents_PresentationOpen);
             this.adxPowerPointAppEvents.PresentationBeforeClose += new AddinExpress.MSO.ADXPowerPointPresentationBeforeClose_EventHandler(this.adxPowerPointAppEvents_PresentationBeforeClose);
             this.adxPowerPointAppEvents.ProtectedViewWindowOpen += new AddinExpress.MSO.ADXPowerPointProtectedViewWindowOpen_EventHandler(this.adxPowerPointAppEvents_ProtectedViewWindowOpen);
             // 
