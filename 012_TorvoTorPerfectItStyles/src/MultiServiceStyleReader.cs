@@ -151,7 +151,7 @@ namespace TorvoTor.PerfectIt.Styles
             }
         }
 
-        public Option<(StyleDefinition StyleDefinition, StyleLocks StyleLock)> GetStyleAndLock(StyleId styleId)
+        public Option<(StyleDefinition style, StyleLocks @lock)> GetStyleAndLock(StyleId styleId)
         {
             Logger.TraceEnter(new { styleId });
             using var __trace = Logger.TraceLeaveAction();
@@ -161,7 +161,7 @@ namespace TorvoTor.PerfectIt.Styles
                 // The style and its lock come together from one source, so a lock is never paired
                 // with another source's definition.
                 return _styleReaderServices.FoldUntil(
-                    Option<(StyleDefinition StyleDefinition, StyleLocks StyleLock)>.None,
+                    Option<(StyleDefinition style, StyleLocks @lock)>.None,
                     (x, y) => y.GetStyleAndLock(styleId), x => x.IsSome);
             }
             catch (Exception exception)

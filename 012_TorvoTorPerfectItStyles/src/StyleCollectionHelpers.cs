@@ -281,3 +281,8 @@ internal static class StyleCollectionHelpers
         public static CallSite<Func<CallSite, object, T0>> ConvertSite;
     }
 }
+
+/// <summary>
+/// Call-site delegate whose second argument is passed by ref (the map of IsReplaced).
+/// </summary>
+internal delegate TResult RefInputFunc<T0, T1, T2, TResult>(T0 arg0, ref T1 arg1, T2 arg2);

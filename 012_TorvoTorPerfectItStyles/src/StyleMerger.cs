@@ -296,7 +296,7 @@ namespace TorvoTor.PerfectIt.Styles
             // Combined 
             var value = y.GetStyleLockFromStringAsInt() | z.GetStyleLockFromStringAsInt();
             
-            var partner = z.With(value: StyleGlobalSettingValue.New(value.ToString()));
+            var partner = z.With(Value: StyleGlobalSettingValue.New(value.ToString()));
 
             // The same UniqueId means the child already holds this setting, so only an update
             // carrying the merged lock is emitted and no setting is returned to add.

@@ -48,7 +48,7 @@ namespace TorvoTor.PerfectIt.Styles.Combiners
                 {
                     // Global settings are merged first. The explanation text step below then
                     // rewrites the setting in that merged list.
-                    var newCombinedStyle = combinedStyle.With(globalSettings: combineGlobalSettings(rootStyle, additionalStyle));
+                    var newCombinedStyle = combinedStyle.With(GlobalSettings: combineGlobalSettings(rootStyle, additionalStyle));
 
                     // Combine different DetailedExplanationCSS if present in both styles
                     if (rootStyle.GlobalSettings.HasGlobalSetting(GlobalSettingsKeys.DetailedExplanationCSS) &&
@@ -125,7 +125,7 @@ namespace TorvoTor.PerfectIt.Styles.Combiners
                         current = current.RemoveGlobalSetting(setting);
 
                         var gs = setting.With(
-                            value: LanguageExt.NewType<StyleGlobalSettingValue, string, True<string>, OrdDefault<string>>.New(value));
+                            Value: LanguageExt.NewType<StyleGlobalSettingValue, string, True<string>, OrdDefault<string>>.New(value));
                         current = current.AddGlobalSetting(gs);
                     }
 
@@ -185,7 +185,7 @@ namespace TorvoTor.PerfectIt.Styles.Combiners
             // The lock flags of both partner-style settings are OR-ed, so a lock set on either
             // side stays set. The result keeps every other field of the additional style's
             // setting.
-            return y.With(value: LanguageExt.NewType<StyleGlobalSettingValue, string, True<string>, OrdDefault<string>>.New((getLockFor(x) | getLockFor(y)).ToString()));
+            return y.With(Value: LanguageExt.NewType<StyleGlobalSettingValue, string, True<string>, OrdDefault<string>>.New((getLockFor(x) | getLockFor(y)).ToString()));
         }
 
         private static StyleLocks getLockFor(StyleGlobalSetting x)

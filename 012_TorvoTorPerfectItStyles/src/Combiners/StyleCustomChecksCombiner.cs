@@ -23,7 +23,7 @@ namespace TorvoTor.PerfectIt.Styles.Combiners
 
 			return
 				combinedStyle
-					.With(customChecks: GetCustomChecksChangesList(rootStyle, additionalStyle));
+					.With(CustomChecks: GetCustomChecksChangesList(rootStyle, additionalStyle));
 		}
 
 		private static Lst<StyleCustomCheck> GetCustomChecksChangesList(

@@ -53,7 +53,7 @@ namespace TorvoTor.PerfectIt.Styles.Combiners
             // The combined settings hold only changed, root-only and incoming-only entries, plus
             // the partner setting added at the end.
             combinedStyle = combinedStyle
-                .With(globalSettings: FilterGlobalSettingChanges(rootStyle, additionalStyle));
+                .With(GlobalSettings: FilterGlobalSettingChanges(rootStyle, additionalStyle));
 
             // The CSS is merged only when both styles carry the setting. If only one has it, the
             // filtered settings above decide what stays.
@@ -115,7 +115,7 @@ namespace TorvoTor.PerfectIt.Styles.Combiners
                     if (x.Key.Value == 19)
                     {
                         c = c.RemoveGlobalSetting(x);
-                        var newDetailsExpCss = x.With(value: new StyleGlobalSettingValue(body));
+                        var newDetailsExpCss = x.With(Value: new StyleGlobalSettingValue(body));
                         c = c.AddGlobalSetting(newDetailsExpCss);
                     }
                     return c;
@@ -248,7 +248,7 @@ namespace TorvoTor.PerfectIt.Styles.Combiners
             // The incoming setting's other fields are kept and only its value is replaced with the
             // merged lock number.
             return incoming.With(
-                value: new StyleGlobalSettingValue(styleLock.ToString()));
+                Value: new StyleGlobalSettingValue(styleLock.ToString()));
         }
     }
 }

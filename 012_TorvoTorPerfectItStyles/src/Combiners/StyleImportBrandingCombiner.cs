@@ -44,7 +44,7 @@ namespace TorvoTor.PerfectIt.Styles.Combiners
                 // Update the combined as there is no point continuing with the logic if we satisfy
                 // this requirement.
                 combinedStyle = combinedStyle.With(
-                    brandingImage: additionalStyle.BrandingImage,
+                    BrandingImage: additionalStyle.BrandingImage,
                     poweredByImage: additionalStyle.PoweredByImage,
                     isProprietaryBranding: additionalStyle.IsProprietaryBranding);
                 // Returns early so the general branding merge cannot mix the root's images back

@@ -63,7 +63,7 @@ namespace TorvoTor.PerfectIt.Styles.Helpers
                 // that is not that instance would still be merged, adding no text.
                 if (b.Item2.ExceptTerms == ExceptTerms.Empty) return a;
                 return a.AddOrUpdateChoice(y, b.Item1, b.Item2.With(
-                    instructions: b.Item2.Instructions.MergeExceptTermsIntoInstructions(b.Item2.ExceptTerms)));
+                    Instructions: b.Item2.Instructions.MergeExceptTermsIntoInstructions(b.Item2.ExceptTerms)));
             });
             return result;
         }
@@ -75,7 +75,7 @@ namespace TorvoTor.PerfectIt.Styles.Helpers
             {
                 if (b.ExceptTerms == ExceptTerms.Empty) return a;
                 return a.AddOrUpdateOption(y, b.With(
-                    instructions: b.Instructions.MergeExceptTermsIntoInstructions(b.ExceptTerms)));
+                    Instructions: b.Instructions.MergeExceptTermsIntoInstructions(b.ExceptTerms)));
             });
             return result;
         }
@@ -87,7 +87,7 @@ namespace TorvoTor.PerfectIt.Styles.Helpers
             {
                 if (b.ExceptTerms == ExceptTerms.Empty) return a;
                 return a.AddOrUpdateCustomOption(y, b.With(
-                    instructions: b.Instructions.MergeExceptTermsIntoInstructions(b.ExceptTerms)));
+                    Instructions: b.Instructions.MergeExceptTermsIntoInstructions(b.ExceptTerms)));
             });
             return result;
         }

@@ -84,15 +84,15 @@ namespace TorvoTor.PerfectIt.Styles.Subtractor
             // checksum and parent id are also cleared.
             if (childStyle.Description == parentStyle.Description)
             {
-                childStyle = childStyle.With(id: (StyleId)null, checksum: null, parentId: null, description: StyleDescription.Empty);
+                childStyle = childStyle.With(Id: (StyleId)null, checksum: null, parentId: null, description: StyleDescription.Empty);
             }
             if (childStyle.BrandingImage == parentStyle.BrandingImage)
             {
-                childStyle = childStyle.With(id: (StyleId)null, checksum: null, parentId: null, description: (StyleDescription)null, brandingImage: BrandingImage.Empty);
+                childStyle = childStyle.With(Id: (StyleId)null, checksum: null, parentId: null, description: (StyleDescription)null, brandingImage: BrandingImage.Empty);
             }
             if (childStyle.PoweredByImage == parentStyle.PoweredByImage)
             {
-                childStyle = childStyle.With(id: (StyleId)null, checksum: null, parentId: null, description: (StyleDescription)null, brandingImage: (BrandingImage)null, poweredByImage: PoweredByImage.Empty);
+                childStyle = childStyle.With(Id: (StyleId)null, checksum: null, parentId: null, description: (StyleDescription)null, brandingImage: (BrandingImage)null, poweredByImage: PoweredByImage.Empty);
             }
 
             return childStyle;
@@ -147,7 +147,7 @@ namespace TorvoTor.PerfectIt.Styles.Subtractor
         {
             // add back any customChecks added to the childStyle, unless they match ones in the parent
             var customChecksToApplyToChildStyle = childStyle.CustomChecks.GetChangesMap(parentStyle.CustomChecks, getCustomCheckProperties).Item1;
-            childStyle = childStyle.With(customChecks: customChecksToApplyToChildStyle);
+            childStyle = childStyle.With(CustomChecks: customChecksToApplyToChildStyle);
             return childStyle;
         }
 
@@ -171,7 +171,7 @@ namespace TorvoTor.PerfectIt.Styles.Subtractor
                     .Match(
                         setting =>
                         {
-                            setting = setting.With(value: StyleGlobalSettingValue.New(newValue));
+                            setting = setting.With(Value: StyleGlobalSettingValue.New(newValue));
                             if (setting.Value.ToString().IsNotEmpty())
                             {
                                 return List(setting);
@@ -186,7 +186,7 @@ namespace TorvoTor.PerfectIt.Styles.Subtractor
                         () => globalSettingsChangesMap);
             }
 
-            childStyle = childStyle.With(globalSettings: globalSettingsChangesMap);
+            childStyle = childStyle.With(GlobalSettings: globalSettingsChangesMap);
             return childStyle;
         }
 

@@ -56,7 +56,7 @@ namespace TorvoTor.PerfectIt.Styles.Transforms
                     {
                         var newUniqueId = StyleUniqueId.New();
                         y = y.RemoveGlobalSetting(z);
-                        var gs = z.With(uniqueId: newUniqueId);
+                        var gs = z.With(UniqueId: newUniqueId);
                         y = y.AddGlobalSetting(gs);
                     }
 
@@ -75,7 +75,7 @@ namespace TorvoTor.PerfectIt.Styles.Transforms
                     {
                         var newUniqueId = StyleUniqueId.New();
                         y = y.RemoveCustomCheck(z);
-                        var cc = z.With(uniqueId: newUniqueId);
+                        var cc = z.With(UniqueId: newUniqueId);
                         y = y.AddCustomCheck(cc);
                     }
 
@@ -93,9 +93,9 @@ namespace TorvoTor.PerfectIt.Styles.Transforms
                 (y, z) =>
                 {
                     y = SetChoices(y, z.Item1, z.Item2.Choices);
-                    y = SetEntries(y, z.Item1, z.Item2.Options, (a, b, c) => a.RemoveOption(b, (StyleOption)c), (a, b, c) => a.AddOption(b, (StyleOption)c), (a, b) => ((StyleOption)a).With(uniqueId: b));
-                    y = SetEntries(y, z.Item1, z.Item2.CustomOptions, (a, b, c) => a.RemoveCustomOption(b, (StyleCustomOption)c), (a, b, c) => a.AddCustomOption(b, (StyleCustomOption)c), (a, b) => ((StyleCustomOption)a).With(uniqueId: b));
-                    y = SetEntries(y, z.Item1, z.Item2.FineTuning, (a, b, c) => a.RemoveFineTuning(b, (StyleFineTuning)c), (a, b, c) => a.AddFineTuning(b, (StyleFineTuning)c), (a, b) => ((StyleFineTuning)a).With(uniqueId: b));
+                    y = SetEntries(y, z.Item1, z.Item2.Options, (a, b, c) => a.RemoveOption(b, (StyleOption)c), (a, b, c) => a.AddOption(b, (StyleOption)c), (a, b) => ((StyleOption)a).With(UniqueId: b));
+                    y = SetEntries(y, z.Item1, z.Item2.CustomOptions, (a, b, c) => a.RemoveCustomOption(b, (StyleCustomOption)c), (a, b, c) => a.AddCustomOption(b, (StyleCustomOption)c), (a, b) => ((StyleCustomOption)a).With(UniqueId: b));
+                    y = SetEntries(y, z.Item1, z.Item2.FineTuning, (a, b, c) => a.RemoveFineTuning(b, (StyleFineTuning)c), (a, b, c) => a.AddFineTuning(b, (StyleFineTuning)c), (a, b) => ((StyleFineTuning)a).With(UniqueId: b));
                     return y;
                 });
         }
@@ -139,7 +139,7 @@ namespace TorvoTor.PerfectIt.Styles.Transforms
                     {
                         var uniqueId = StyleUniqueId.New();
                         a = a.RemoveChoice(y, b.Item1, c);
-                        var cc = c.With(uniqueId: uniqueId);
+                        var cc = c.With(UniqueId: uniqueId);
                         a = a.AddChoice(y, b.Item1, cc);
                     }
                 }

@@ -107,11 +107,11 @@ namespace TorvoTor.PerfectIt.Styles.DataTypes.Extensions
 			// The receiver is the style that changes. Branding image, powered-by image and the
 			// proprietary flag are all taken from the argument.
 			return styleToCombineWith.With(
-					brandingImage: style.BrandingImage)
+					BrandingImage: style.BrandingImage)
 				.With(
-					poweredByImage: style.PoweredByImage)
+					PoweredByImage: style.PoweredByImage)
 				.With(
-					isProprietaryBranding: (bool?) style.IsProprietaryBranding);
+					IsProprietaryBranding: (bool?) style.IsProprietaryBranding);
 		}
 
 		/// <summary>

@@ -10,7 +10,7 @@ namespace TorvoTor.PerfectIt.Styles.DataTypes.Extensions
     /// Adds one tenth to the edition, so 1.0 becomes 1.1; decimal arithmetic keeps it exact.
     /// </summary>
     public static StyleId IncrementEdition(this StyleId styleId)
-      => styleId.With(edition: styleId.Edition + 0.1m);
+      => styleId.With(Edition: styleId.Edition + 0.1m);
 
     /// <summary>
     /// True when the text form has a dot followed by digits anywhere, such as "Style 1.2".

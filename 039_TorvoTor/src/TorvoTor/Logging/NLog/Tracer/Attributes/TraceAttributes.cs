@@ -58,4 +58,8 @@ namespace TorvoTor.Logging.NLog.Tracer.Attributes
     /// <summary>Marks a type or member traced through the logging aspect.</summary>
     [AttributeUsage(AttributeTargets.Class | AttributeTargets.Struct | AttributeTargets.Method | AttributeTargets.Property, Inherited = true)]
     public class TraceLoggingAspectAttribute : Attribute { }
+
+    /// <summary>Marks a type whose every member is traced on entry and exit.</summary>
+    [AttributeUsage(AttributeTargets.Class | AttributeTargets.Struct, Inherited = true)]
+    public class ClassTracerAttribute : Attribute { }
 }
