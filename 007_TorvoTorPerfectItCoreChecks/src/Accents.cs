@@ -21,6 +21,8 @@ namespace TorvoTor.PerfectIt.Core.Checks
 {
     public partial class Accents: PerfectItTest
     {
+        public Accents() : base(Configuration.CheckTypes.Accents) { }
+
         private new static readonly LoggerAdapter il = LogManagerAdapter.GetLogger(typeof(Accents));
 
         /// <summary>

@@ -1,8 +1,5 @@
 using TorvoTor.Logging.NLog.Tracer.Adapters;
-using TorvoTor.PerfectIt.Core.Checks.RegularExpressions;
 using TorvoTor.PerfectIt.DataTypes;
-using TorvoTor.PerfectIt.DataTypes.CoreAPI;
-using TorvoTor.PerfectIt.Styles.Legacy.DataTypes.Style;
 using TorvoTor.Utilities;
 using TorvoTor.Utilities.Regex;
 

@@ -4,6 +4,8 @@ namespace TorvoTor.PerfectIt.Core.Checks
 {
     public class Cleanup : UnimplimentedTest
     {
+        public Cleanup() : base(Configuration.CheckTypes.Cleanup) { }
+
         /// <summary>
         /// Every issue is reported as acceptable, with " is Okay" added after the text found.
         /// </summary>

@@ -1,8 +1,6 @@
 namespace TorvoTor.PerfectIt.Core.Checks
 {
-    using DataTypes.Abbreviations;
     using TorvoTor.PerfectIt.Core.DataTypes.Wrappers;
-    using global::TorvoTor.PerfectIt.Core.Utilities;
     using global::LanguageExt;
     using Helpers;
     using TorvoTor.DataTypes;
@@ -24,6 +22,8 @@ namespace TorvoTor.PerfectIt.Core.Checks
     /// </summary>
     public class CommentCheck : PerfectItTest
     {
+        public CommentCheck() : base(Configuration.CheckTypes.EditorialComments) { }
+
         private static LoggerAdapter logger = LogManagerAdapter.GetLogger(typeof(CommentCheck));
 
         /// <summary>

@@ -16,6 +16,7 @@ namespace TorvoTor.PerfectIt.Core.Checks
     using TorvoTor.Utilities.Regex;
     using LanguageExt;
     using CaseConverters = TorvoTor.PerfectIt.Core.Helpers.CaseConverters;
+    using GlobalVars = TorvoTor.PerfectIt.Core.DataTypes.GlobalVars;
     using HelperStringExtensions = TorvoTor.PerfectIt.Core.Helpers.StringExtensions;
 
     #endregion
@@ -25,6 +26,8 @@ namespace TorvoTor.PerfectIt.Core.Checks
     /// </summary>
     public partial class CompoundWords : PerfectItTest
     {
+        public CompoundWords() : base(Configuration.CheckTypes.CompoundWords) { }
+
         #region Properties
 
         private static readonly LoggerAdapter Logger = LogManagerAdapter.GetLogger(typeof (CompoundWords));

@@ -1,9 +1,5 @@
-using PerfectIt.CheckGeneration;
-using TorvoTor.PerfectIt.Core.Gather.Analysis;
 using TorvoTor.Logging.NLog.Tracer.Adapters;
 using TorvoTor.PerfectIt.DataTypes.Checks;
-using TorvoTor.PerfectIt.DataTypes.Gather;
-using TorvoTor.PerfectIt.DataTypes.Results;
 using LanguageExt;
 
 namespace TorvoTor.PerfectIt.Core.Checks

@@ -18,6 +18,8 @@ namespace TorvoTor.PerfectIt.Core.Checks
 {
   public partial class Ellipses : PerfectItTest
   {
+      public Ellipses() : base(_typeElipsis) { }
+
     #region Private Fields
     private static readonly CheckType _typeElipsis;
     private static LoggerAdapter logr;
@@ -48,8 +50,8 @@ namespace TorvoTor.PerfectIt.Core.Checks
       string optionResPkg = string.Empty;
       string fixText = Resources.ElipsesCheckFixLabel;
       string shortDescription = string.Empty;
-      CheckOptionTypeDescription optionType = CheckOptionTypes.EllipsesStyleOptions;
-      CheckPreferenceTypeDescription preferenceType = CheckPreferenceTypes.CheckToIncludeTrinaryStylePreferences;
+      Lst<CheckOptionType> optionType = CheckOptionTypes.EllipsesStyleOptions;
+      Lst<CheckPreferenceType> preferenceType = CheckPreferenceTypes.CheckToIncludeTrinaryStylePreferences;
       bool hasAdvancedOptions = false;
       bool supportsBespokePreferences = true;
       bool expertTest = true;
@@ -139,7 +141,7 @@ namespace TorvoTor.PerfectIt.Core.Checks
         else
         {
           // An empty preference is treated the same as option group 0, the consistency check.
-          if (strPreference == Configuration.CheckOptionTypes.EllipsesStyleOptions.OptionGroups[0].Description || strPreference == string.Empty)
+          if (strPreference == Configuration.CheckOptionTypes.EllipsesStyleOptions[0].Preferences[0].Name || strPreference == string.Empty)
           {
             // first get consistency results
             var matches = EllipsesConsistency.GetConsistencyRegexMatches(InputText);
@@ -149,12 +151,12 @@ namespace TorvoTor.PerfectIt.Core.Checks
 
           // Option group 1 checks against non-breaking-space ellipses and group 2 against the '…'
           // symbol. Each branch replaces all three outputs.
-          if (strPreference == Configuration.CheckOptionTypes.EllipsesStyleOptions.OptionGroups[1].Description)
+          if (strPreference == Configuration.CheckOptionTypes.EllipsesStyleOptions[0].Preferences[1].Name)
           {
             (strCommand, arrString, arrInt) = EllipsesPreference.UpdatePreferenceResults(EllipsesPreference.GetRegexMatchesForNonBreakingSpacePreference(InputText), strTipToShow, strExplainLink, StyleData);
           }
 
-          if (strPreference == Configuration.CheckOptionTypes.EllipsesStyleOptions.OptionGroups[2].Description)
+          if (strPreference == Configuration.CheckOptionTypes.EllipsesStyleOptions[0].Preferences[2].Name)
           {
             (strCommand, arrString, arrInt) = EllipsesPreference.UpdatePreferenceResults(EllipsesPreference.GetRegexMatchesForEllipsisSymbolPreference(InputText), strTipToShow, strExplainLink, StyleData);
           }
@@ -240,6 +242,12 @@ namespace TorvoTor.PerfectIt.Core.Checks
       logr.TraceLeave(nameof(GetPhraseWithEllipsis), new Tuple<string, string>[] {}, startTicks, System.Diagnostics.Stopwatch.GetTimestamp(), new string[] { null }, new object[] { phrase });
       return phrase;
     }
+
+    /// <summary>
+    /// The ellipsis in a button text (dots or '…', with the spaces around them) is replaced by the chosen form.
+    /// </summary>
+    private static string ReplaceEllipsisInButtonText(string buttonText, string fixWord) =>
+      buttonText.IsNotBlank() ? System.Text.RegularExpressions.Regex.Replace(buttonText, @"[ \u00A0]*(?:(?:\.[ \u00A0]*){3}|…[ \u00A0]*)", fixWord ?? string.Empty) : buttonText;
 
     /// <summary>
     /// This method returns string which contains the correct string to replace in the button.

@@ -1,7 +1,4 @@
 using TorvoTor.Logging.NLog.Tracer.Adapters;
-using PerfectIt.Core.Checks.ControlFiles;
-using TorvoTor.PerfectIt.Core.Analysis;
-using TorvoTor.PerfectIt.Core.Analysis.Results;
 
 namespace TorvoTor.PerfectIt.Core.Checks
 {

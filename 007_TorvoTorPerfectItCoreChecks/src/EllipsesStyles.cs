@@ -13,6 +13,7 @@ namespace TorvoTor.PerfectIt.Core.Checks
         public static readonly string EllipsisNonBreakingSpaceBetweenSquareBracketsStyle2 = ".\u00A0.\u00A0.\u00A0";
         public static readonly string EllipsisNonBreakingSpaceBeforeClosingQuotationStyle = " .\u00A0.\u00A0.";
         public static readonly string EllipsisNonBreakingSpaceAfterOpeningQuotationStyle = ".\u00A0.\u00A0. ";
+        public static readonly string ThreeNonBreakingSpacesEllipsis = ".\u00A0.\u00A0.\u00A0";
         public static readonly string EllipsisSymbolInsideSquareBracketsStyle = " […] ";
         public static readonly string EllipsisSymbolInsideParenthesesStyle = " (…) ";
         public static readonly string EllipsisSymbolWithSurroundingSpacesStyle = " … ";

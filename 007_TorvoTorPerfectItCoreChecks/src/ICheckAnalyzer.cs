@@ -22,6 +22,6 @@ namespace TorvoTor.PerfectIt.Core.Checks
         /// <summary>
         /// Analyzes the draft data using the specified style for the check.
         /// </summary>
-        Either<Failure, (RunResults, IEnumerable<Issue>)> Analyze( CheckRunType runType, IDraftData draftData, StyleResults styleForCheck );
+        Either<Failure, (RunResults runResults, IEnumerable<Issue> issues)> Analyze( CheckRunType runType, IDraftData draftData, StyleResults styleForCheck );
     }
 }

@@ -2,22 +2,15 @@ using System;
 using System.Linq;
 using System.Text.RegularExpressions;
 using Intl = TorvoTor.PerfectIt.DataTypes.Intl;
-using TorvoTor.PerfectIt.Styles.Legacy.BespokeStrings;
 using TorvoTor.PerfectIt.DataTypes;
-using TorvoTor.PerfectIt.Core.Presets;
 using TorvoTor.PerfectIt.Core.AdjustArrays;
-using TorvoTor.PerfectIt.Core.Functions;
 using TorvoTor.PerfectIt.Core.Gather;
-using TorvoTor.PerfectIt.Core.Language;
-using TorvoTor.PerfectIt.Core.StringFunctions;
 using TorvoTor.PerfectIt.Core.Helpers;
 using TorvoTor.PerfectIt.Core.DataTypes;
 using TorvoTor.PerfectIt.Core.DataTypes.Wrappers;
-using TorvoTor.PerfectIt.Core.Interop;
 using TorvoTor.Spelling;
 using TorvoTor.Utilities;
 using TorvoTor.PerfectIt.DataTypes.Checks;
-using TorvoTor.PerfectIt.DataTypes.Language;
 
 namespace TorvoTor.PerfectIt.Core.Checks
 {
@@ -28,6 +21,8 @@ namespace TorvoTor.PerfectIt.Core.Checks
     /// </summary>
     public class IntlSpelling: PerfectItTest
     {
+        public IntlSpelling() : base(Configuration.CheckTypes.IntlSpelling) { }
+
         /// <summary>
         /// A single variant occurrence is enough for this check to report.
         /// </summary>

@@ -10,8 +10,6 @@ using TorvoTor.PerfectIt.Core.DataTypes.Wrappers;
 using TorvoTor.PerfectIt.Core.Gather;
 using TorvoTor.PerfectIt.Core.Helpers;
 using TorvoTor.PerfectIt.Core.Services;
-using TorvoTor.PerfectIt.Core.String;
-using TorvoTor.PerfectIt.Couplets;
 using TorvoTor.PerfectIt.DataTypes.Checks;
 using TorvoTor.PerfectIt.Styles.Legacy.DataTypes;
 using TorvoTor.Spelling;
@@ -54,7 +52,7 @@ namespace TorvoTor.PerfectIt.Core.Checks
         /// into draftData.Results so later checks can reuse it. The order checks run in therefore
         /// matters.
         /// </summary>
-        public Either<Failure, (TorvoTor.PerfectIt.Core.DataTypes.RunResults results, IEnumerable<Issue> issues)> Analyze(CheckRunType runType, IDraftData draftData, StyleResults styleForCheck)
+        public Either<Failure, (TorvoTor.PerfectIt.Core.DataTypes.RunResults runResults, IEnumerable<Issue> issues)> Analyze(CheckRunType runType, IDraftData draftData, StyleResults styleForCheck)
         {
             using var _ = s_logger.TraceRegion(new { runType, draftData, styleForCheck });
 

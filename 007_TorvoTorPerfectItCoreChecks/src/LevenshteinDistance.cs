@@ -2,7 +2,6 @@ using TorvoTor.PerfectIt.Core.DataTypes;
 using TorvoTor.PerfectIt.Core.DataTypes.Wrappers;
 using TorvoTor.PerfectIt.Core.Checks.Legacy.PerfectItTests;
 using TorvoTor.PerfectIt.DataTypes.Checks;
-using TorvoTor.PerfectIt.DataTypes.Issues;
 using TorvoTor.PerfectIt.DataTypes.Styles;
 using TorvoTor.PerfectIt.Properties;
 using TorvoTor.Spelling;
@@ -12,7 +11,6 @@ using LanguageExt;
 using System;
 using System.Linq;
 using System.Text.RegularExpressions;
-using DataTypesLocation =  TorvoTor.PerfectIt.DataTypes.Issues.Location;
 
 namespace TorvoTor.PerfectIt.Core.Checks
 {

@@ -28,6 +28,8 @@ namespace TorvoTor.PerfectIt.Core.Checks
     /// </summary>
     public class SpellingVariations : PerfectItTest
     {
+        public SpellingVariations() : base(Configuration.CheckTypes.IntlSpelling) { }
+
         #region Overrides of PerfectItTest
 
         /// <summary>

@@ -23,6 +23,8 @@ namespace TorvoTor.PerfectIt.Core.Checks
     /// </summary>
     public class StylePoints : PerfectItTest
     {
+        public StylePoints() : base(Configuration.CheckTypes.StylePoints) { }
+
         private static readonly Tracer.LoggerAdapter logger = Tracer.LogManagerAdapter.GetLogger(typeof(StylePoints));
 
         /// <summary>

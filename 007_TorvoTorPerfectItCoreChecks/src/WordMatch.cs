@@ -1,6 +1,6 @@
 namespace TorvoTor.PerfectIt.Core.Checks
 {
-    using DataTypes.Checks;
+    using TorvoTor.PerfectIt.Core.DataTypes.Checks;
     using Helpers;
     using TorvoTor.Utilities;
     using PerfectIt.DataTypes.Checks;

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
 using System.Text.RegularExpressions;
-using TorvoTor.Logging.Adapters;
 using TorvoTor.Logging.NLog.Tracer.Adapters;
 using TorvoTor.PerfectIt.Core.AdjustArrays;
 using TorvoTor.PerfectIt.Core.Helpers;

@@ -1,5 +1,4 @@
 using TorvoTor.Logging.NLog.Tracer.Adapters;
-using TorvoTor.PerfectIt.DataTypes.CoreAPI;
 using TorvoTor.Utilities.Regex;
 using LanguageExt;
 

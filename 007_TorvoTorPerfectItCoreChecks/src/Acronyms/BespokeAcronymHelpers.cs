@@ -6,7 +6,6 @@ using TorvoTor.PerfectIt.Styles.Legacy.DataTypes;
 using LanguageExt;
 using System.Collections.Generic;
 using System.Linq;
-using PerfectIt.Utilities.Format;
 using TorvoTor.Logging.NLog.Tracer.Attributes;
 using static LanguageExt.Prelude;
 

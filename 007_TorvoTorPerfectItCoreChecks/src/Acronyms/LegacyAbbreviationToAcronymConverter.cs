@@ -1,7 +1,6 @@
 using TorvoTor.PerfectIt.Core.Helpers;
 using LanguageExt;
 using static LanguageExt.Prelude;
-using PerfectIt.Utilities.Format;
 using TorvoTor.Utilities;
 using TorvoTor.Logging.NLog.Tracer.Attributes;
 

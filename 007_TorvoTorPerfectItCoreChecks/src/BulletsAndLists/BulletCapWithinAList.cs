@@ -1,7 +1,4 @@
 using TorvoTor.PerfectIt.DataTypes.Checks;
-using TorvoTor.PerfectIt.DataTypes.Common;
-using TorvoTor.PerfectIt.DataTypes.Paragraphs;
-using TorvoTor.PerfectIt.DataTypes.ProcessedDocument;
 using TorvoTor.PerfectIt.Styles.Legacy.DataTypes;
 using TorvoTor.Licensing.DataTypes;
 using TorvoTor.Logging.NLog.Tracer.Attributes;

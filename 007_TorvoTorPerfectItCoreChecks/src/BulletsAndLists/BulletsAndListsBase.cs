@@ -10,9 +10,9 @@ using TorvoTor.PerfectIt.Core.Helpers;
 using TorvoTor.PerfectIt.Core.Resources;
 using TorvoTor.PerfectIt.Core.Services;
 using TorvoTor.PerfectIt.DataTypes.Checks;
-using TorvoTor.PerfectIt.DataTypes.Constants;
 using TorvoTor.Spelling;
 using TorvoTor.Utilities;
+using GlobalVars = TorvoTor.PerfectIt.Core.DataTypes.GlobalVars;
 
 namespace TorvoTor.PerfectIt.Core.Checks.BulletsAndLists
 {

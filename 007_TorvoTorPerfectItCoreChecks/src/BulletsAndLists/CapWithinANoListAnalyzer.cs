@@ -2,8 +2,6 @@ using TorvoTor.PerfectIt.Core.Checks.BulletsAndLists;
 using TorvoTor.PerfectIt.Core.DataTypes;
 using TorvoTor.PerfectIt.Core.DataTypes.Wrappers;
 using TorvoTor.PerfectIt.DataTypes.Checks;
-using PerfectIt.Core.Analyzers.BulletsAndLists;
-using PerfectIt.Core.Gather.Writers.Specifications;
 using TorvoTor.Logging.NLog.Tracer.Adapters;
 using Newtonsoft.Json.Linq;
 using TorvoTor.PerfectIt.Core.Checks.Configuration;

@@ -1,22 +1,15 @@
 using System;
 using System.Linq;
 using TorvoTor.Logging.NLog.Tracer.Adapters;
-using TorvoTor.PerfectIt.Core.Checks.Configuration.Options.Bullets;
 using TorvoTor.PerfectIt.Core.DataTypes;
 using TorvoTor.PerfectIt.Core.DataTypes.GlobalVars;
 using TorvoTor.PerfectIt.Core.DataTypes.Wrappers;
-using TorvoTor.PerfectIt.Core.Gather.Readers;
 using TorvoTor.PerfectIt.Core.Helpers;
 using TorvoTor.PerfectIt.DataTypes.Checks;
-using TorvoTor.SpellCheck.Utilities;
 using TorvoTor.Spelling;
 using TorvoTor.Utilities;
 using LanguageExt;
 using Newtonsoft.Json.Linq;
-using PerfectIt.Core.Analyzers.BulletsAndLists;
-using PerfectIt.Core.Gather.Readers;
-using PerfectIt.Core.Gather.Writers.Specifications;
-using Range = TorvoTor.Utilities.Range;
 using TorvoTor.PerfectIt.DataTypes;
 
 namespace TorvoTor.PerfectIt.Core.Checks.BulletsAndLists

@@ -1,23 +1,16 @@
 using System;
 using TorvoTor.Logging.NLog.Tracer.Adapters;
-using TorvoTor.PerfectIt.Core.Checks.Configuration.Options.Bullets;
 using TorvoTor.PerfectIt.Core.DataTypes;
 using TorvoTor.PerfectIt.Core.DataTypes.Wrappers;
-using TorvoTor.PerfectIt.Core.Gather.Readers;
 using TorvoTor.PerfectIt.Core.Helpers;
 using TorvoTor.PerfectIt.DataTypes.Checks;
 using TorvoTor.Spelling;
 using TorvoTor.Utilities;
 using LanguageExt;
 using Newtonsoft.Json.Linq;
-using PerfectIt.Core.Analyzers.BulletsAndLists;
-using PerfectIt.Core.Gather.Readers;
-using PerfectIt.Core.Gather.Writers.Specifications;
 using System.Linq;
 using System.Text.RegularExpressions;
 using TorvoTor.PerfectIt.Core.DataTypes.GlobalVars;
-using TorvoTor.SpellCheck.Utilities;
-using Range = TorvoTor.Utilities.Range;
 using TorvoTor.PerfectIt.DataTypes;
 
 namespace TorvoTor.PerfectIt.Core.Checks.BulletsAndLists

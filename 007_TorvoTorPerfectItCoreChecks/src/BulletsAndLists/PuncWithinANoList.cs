@@ -8,6 +8,8 @@ namespace TorvoTor.PerfectIt.Core.Checks.BulletsAndLists
     /// </summary>
     public class PuncWithinANoList : Punc
     {
+        public PuncWithinANoList() : base(Configuration.CheckTypes.PuncWithinANoList) { }
+
         private static LoggerAdapter logger = LogManagerAdapter.GetLogger(typeof (PuncWithinANoList));
 
         /// <summary>

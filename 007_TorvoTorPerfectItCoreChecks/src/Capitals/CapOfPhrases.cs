@@ -16,6 +16,8 @@ namespace TorvoTor.PerfectIt.Core.Checks.Capitals
     /// </summary>
     public class CapOfPhrases : CapitalsBase
     {
+        public CapOfPhrases() : base(Configuration.CheckTypes.CapOfPhrases) { }
+
         private static LoggerAdapter logger = LogManagerAdapter.GetLogger(typeof (CapOfPhrases));
 
         public override string GetResultSummaryString(TorvoTor.PerfectIt.Core.DataTypes.Issue textResult)

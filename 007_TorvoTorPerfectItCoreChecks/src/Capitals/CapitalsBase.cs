@@ -1,4 +1,3 @@
-using TorvoTor.PerfectIt.BusinessLogic.ResultsData;
 using TorvoTor.PerfectIt.Core.DataTypes;
 using TorvoTor.PerfectIt.Core.DataTypes.Wrappers;
 using TorvoTor.PerfectIt.Core.Helpers;

@@ -12,6 +12,8 @@ namespace TorvoTor.PerfectIt.Core.Checks.ContractionsAndReplacements
 	/// </summary>
 	public class CommonTypos : ContractionsAndReplacementsBase
 	{
+		public CommonTypos() : base(Configuration.CheckTypes.CommonTypos) { }
+
 		#region Helpers
 
 		/// <summary>

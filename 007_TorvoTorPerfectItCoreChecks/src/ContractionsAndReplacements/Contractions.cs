@@ -11,6 +11,8 @@ namespace TorvoTor.PerfectIt.Core.Checks.ContractionsAndReplacements
 	/// </summary>
 	public class Contractions : ContractionsAndReplacementsBase
 	{
+		public Contractions() : base(Configuration.CheckTypes.Contractions) { }
+
 		#region Helpers
 
 		/// <summary>

@@ -16,13 +16,12 @@ namespace TorvoTor.PerfectIt.Core.Checks.ContractionsAndReplacements
     using ApplyOption = System.Func<string, Core.DataTypes.Issue, int, Core.DataTypes.Issue>;
     using static LanguageExt.Prelude;
     using static TorvoTor.PerfectIt.Core.Checks.Legacy.PerfectItTests.CommonValidators;
-    using static TorvoTor.Utilities.StringExtenders;
 
     /// <summary>
     /// Shared base for the find-and-replace style checks. It turns the style's FindReplace table
     /// into a lookup from each search term to its row.
     /// </summary>
-    public class ContractionsAndReplacementsBase : PerfectItTest
+    public abstract class ContractionsAndReplacementsBase : PerfectItTest
     {
         #region Private Logging Support
 
@@ -78,6 +77,8 @@ namespace TorvoTor.PerfectIt.Core.Checks.ContractionsAndReplacements
     /// </summary>
     public class PreferredSpelling : ContractionsAndReplacementsBase
     {
+        public PreferredSpelling() : base(Configuration.CheckTypes.PreferredSpelling) { }
+
         #region Private Logging Support
 
         private static LoggerAdapter Log = LogManagerAdapter.GetLogger(typeof(PreferredSpelling));
@@ -223,6 +224,8 @@ namespace TorvoTor.PerfectIt.Core.Checks.ContractionsAndReplacements
     /// </summary>
     public class WarningWords : ContractionsAndReplacementsBase
     {
+        public WarningWords() : base(Configuration.CheckTypes.WarningWords) { }
+
         #region Private Logging Support
 
         private static LoggerAdapter Log = LogManagerAdapter.GetLogger(typeof(WarningWords));

@@ -15,6 +15,12 @@ namespace TorvoTor.PerfectIt.Core.Checks.Helpers
         public static readonly Seq<string> CommonAbbreviationsEndingWithPeriod = Seq(
             "a.m.", "e.g.", "i.e.", "Digest.", "Rep.", "Sess.", "vs.", "etc.", "Dr.", "Mr.", "Miss.", "Ms.", "Mrs.", "Prof.", "Mt.", "Mme.", "Cctld.", "Gtld.");
 
+        /// <summary>
+        /// Optional ordinary or non-breaking space between the stops of an ellipsis, before a closing quotation mark.
+        /// </summary>
+        public const string QuoteNonBreakingSpacesRegexPattern = @"[ \u00A0]?";
+        public const string QuoteCloseNonBreakingSpacesRegexPattern = @"[ \u00A0]?";
+
         private static readonly LoggerAdapter Log = Tracer.GetLogger(typeof(EllipsesHelpers));
 
         /// <summary>
@@ -36,6 +42,11 @@ namespace TorvoTor.PerfectIt.Core.Checks.Helpers
             var output = europeanSeqWithoutLineBreaks.Concat(AddUnBreakingCharsToExposedPeriods(buildingSeq));
             return output;
         }
+
+        /// <summary>
+        /// True when the text holds a paragraph mark, a line feed, a manual line break or a page break.
+        /// </summary>
+        public static bool ContainsLineBreakCharacters(this string text) => text != null && text.IndexOfAny(new[] { '\r', '\n', '\v', '\f' }) >= 0;
 
         private static Seq<string> AddUnBreakingCharsToExposedPeriods(Seq<string> i)
         {

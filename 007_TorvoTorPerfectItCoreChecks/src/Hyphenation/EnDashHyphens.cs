@@ -5,9 +5,7 @@ using System.Collections.Immutable;
 using LanguageExt;
 using TorvoTor.PerfectIt.DataTypes;
 using TorvoTor.PerfectIt.DataTypes.Checks;
-using TorvoTor.PerfectIt.Core.Checks.Models;
 using TorvoTor.DataTypes;
-using TorvoTor.PerfectIt.DataTypes.Gather;
 using Tag = TorvoTor.PerfectIt.Core.Checks.Constants.Enumerations.Tag;
 
 namespace TorvoTor.PerfectIt.Core.Checks.Hyphenation
@@ -18,6 +16,8 @@ namespace TorvoTor.PerfectIt.Core.Checks.Hyphenation
     /// </summary>
     public class EnDashHyphens : HyphenationBase
     {
+        public EnDashHyphens() : base(Configuration.CheckTypes.EnDashHyphens) { }
+
         private static readonly TorvoTor.Logging.NLog.Tracer.Adapters.LoggerAdapter Log = Tracer.GetLogger(typeof(EnDashHyphens));
     }
 }

@@ -23,6 +23,8 @@ namespace TorvoTor.PerfectIt.Core.Checks.Hyphenation
     /// </summary>
     public class HyphenationSpaces : HyphenationBase
     {
+        public HyphenationSpaces() : base(Configuration.CheckTypes.HyphenationSpaces) { }
+
         new private static LoggerAdapter logger = LogManagerAdapter.GetLogger(typeof(HyphenationSpaces));
 
         #region "Overridden methods"

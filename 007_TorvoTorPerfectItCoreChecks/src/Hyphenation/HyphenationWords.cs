@@ -24,6 +24,8 @@ namespace TorvoTor.PerfectIt.Core.Checks.Hyphenation
     /// </summary>
     public class HyphenationWords : HyphenationBase
     {
+        public HyphenationWords() : base(Configuration.CheckTypes.HyphenationWords) { }
+
         new private static LoggerAdapter logger = LogManagerAdapter.GetLogger(typeof(HyphenationWords));
 
         #region "Overridden methods"

@@ -10,6 +10,8 @@ namespace TorvoTor.PerfectIt.Core.Checks.Italics
     /// </summary>
     public class Italics : ItalicsBase
     {
+        public Italics() : base(Configuration.CheckTypes.Italics) { }
+
         /// <summary>
         /// The suggested fix is the word unchanged, since only its formatting differs between
         /// forms.
@@ -25,7 +27,7 @@ namespace TorvoTor.PerfectIt.Core.Checks.Italics
             // yields an empty button label.
             switch ((ItalicsPreferenceTypes)textResult.FixCode)
             {
-                case ItalicsPreferenceTypes.Consistency:
+                case var preference when preference == (int)ItalicsPreferenceTypes.Consistency:
                     // Under Consistency and ItalicsFirstOnly, the main location offers "always
                     // italics" and every other location offers "never".
                     if (locationType.IsMain)
@@ -36,11 +38,11 @@ namespace TorvoTor.PerfectIt.Core.Checks.Italics
                     {
                         return Constants.I_WILL_NEVER_USE_ITALICS;
                     }
-                case ItalicsPreferenceTypes.NoItalics:
+                case var preference when preference == (int)ItalicsPreferenceTypes.NoItalics:
                     return Constants.I_WILL_NEVER_USE_ITALICS;
-                case ItalicsPreferenceTypes.AlwaysItalics:
+                case var preference when preference == (int)ItalicsPreferenceTypes.AlwaysItalics:
                     return Constants.I_WILL_ALWAYS_USE_ITALICS;
-                case ItalicsPreferenceTypes.ItalicsFirstOnly:
+                case var preference when preference == (int)ItalicsPreferenceTypes.ItalicsFirstOnly:
                     if (locationType.IsMain)
                     {
                         return Constants.I_WILL_ALWAYS_USE_ITALICS;

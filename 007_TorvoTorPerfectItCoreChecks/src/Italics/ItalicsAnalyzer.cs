@@ -1,8 +1,6 @@
-using TorvoTor.PerfectIt.Core.Checks.Analysis;
 using TorvoTor.PerfectIt.Core.DataTypes;
 using TorvoTor.PerfectIt.Core.DataTypes.Configuration;
 using TorvoTor.PerfectIt.Core.DataTypes.Wrappers;
-using TorvoTor.PerfectIt.Styles.Legacy.DataTypes.Checks.Wrappers;
 
 namespace TorvoTor.PerfectIt.Core.Checks.Italics
 {

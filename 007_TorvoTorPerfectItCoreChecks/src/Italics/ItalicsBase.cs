@@ -3,19 +3,15 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
 using TorvoTor.PerfectIt.Core.Checks.Configuration;
-using TorvoTor.PerfectIt.Core.Checks.Styles.GatherData;
 using TorvoTor.PerfectIt.Core.DataTypes;
 using TorvoTor.PerfectIt.Core.DataTypes.Configuration;
 using TorvoTor.PerfectIt.Core.Helpers;
 using TorvoTor.PerfectIt.Core.Services;
 using TorvoTor.PerfectIt.DataTypes.Checks;
 using TorvoTor.Utilities;
-using TorvoTor.PerfectIt.Core.Checks.Styles.GatherData.DataTypes;
 using TorvoTor.PerfectIt.Core.DataTypes.Wrappers;
 using LanguageExt;
-using PerfectIt.Core.Checks.Checks.Styles;
 using TorvoTor.PerfectIt.Core.DataTypes.Wrappers;
-using TorvoTor.PerfectIt.Core.Gather.Data;
 using TorvoTor.PerfectIt.Core.AdjustArrays;
 using TorvoTor.Utilities.Regex;
 using static LanguageExt.Prelude;
@@ -642,6 +638,12 @@ namespace TorvoTor.PerfectIt.Core.Checks.Italics
 
 				return strFinalList;
 		}
+
+		// Run directly only to gather its list; the texts shown for a fix come from Italics and Superscript.
+		public override string GetFixString(TorvoTor.Spelling.ISpellingService spellingService, LocationTypes locationType, IDraftData draftData, Issue textResult, string oldWord, int locationIndex) => string.Empty;
+		public override string GetOptionButtonString(LocationTypes locationType, IDraftData draftData, Issue textResult, string oldWord, string fixWord) => string.Empty;
+		public override string GetOptionInstructionString(LocationTypes locationType, int locationIndex, IDraftData draftData, Issue textResult, string oldWord, string fixWord) => string.Empty;
+		public override string GetResultSummaryString(Issue textResult) => string.Empty;
 
 		public override Issue WrapOldResult(Issue newResult, TestData oldResult, int oldArrayIndex)
 		{

@@ -15,6 +15,8 @@ namespace TorvoTor.PerfectIt.Core.Checks.Italics
 	/// </summary>
 	public class Superscript : ItalicsBase
     {
+        public Superscript() : base(Configuration.CheckTypes.Superscript) { }
+
         private static LoggerAdapter logger = LogManagerAdapter.GetLogger(typeof(Superscript));
         public override string GetFixString(ISpellingService spellingService, LocationTypes locationType, IDraftData draftData, Issue textResult, string oldWord, int locationIndex)
         {

@@ -8,5 +8,7 @@ namespace TorvoTor.PerfectIt.Core.Checks.LongSentences
     /// </summary>
     public class LongQuotes : LongSentencesBase
     {
+        public LongQuotes() : base(Configuration.CheckTypes.LongQuotes) { }
+
     }
 }

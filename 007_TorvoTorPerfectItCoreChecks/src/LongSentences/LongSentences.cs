@@ -8,5 +8,7 @@ namespace TorvoTor.PerfectIt.Core.Checks.LongSentences
     /// </summary>
     public class LongSentences : LongSentencesBase
     {
+        public LongSentences() : base(Configuration.CheckTypes.LongSentences) { }
+
     }
 }

@@ -1,5 +1,4 @@
 using TorvoTor.PerfectIt.DataTypes.Checks;
-using TorvoTor.PerfectIt.DataTypes.Issues;
 
 namespace TorvoTor.PerfectIt.Core.Checks.LongSentences
 {

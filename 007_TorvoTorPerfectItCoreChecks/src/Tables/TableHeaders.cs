@@ -1964,6 +1964,11 @@ namespace TorvoTor.PerfectIt.Core.Checks.Tables
             return string.Empty;
         }
 
+        // Run directly only to gather captions and references; TableTitlesConsistency and TableTitlesMissing give the texts shown.
+        public override string GetOptionButtonString(LocationTypes locationType, IDraftData draftData, Issue textResult, string oldWord, string fixWord) => string.Empty;
+        public override string GetOptionInstructionString(LocationTypes locationType, int locationIndex, IDraftData draftData, Issue textResult, string oldWord, string fixWord) => string.Empty;
+        public override string GetResultSummaryString(Issue textResult) => string.Empty;
+
         /// <summary>
         /// Gets the fix to the text.
         /// </summary>

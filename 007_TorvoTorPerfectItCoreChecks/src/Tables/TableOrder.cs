@@ -14,6 +14,8 @@ namespace TorvoTor.PerfectIt.Core.Checks.Tables
 
     public class TableOrder : PerfectItTest
     {
+        public TableOrder() : base(Configuration.CheckTypes.TableBoxFigureOrder) { }
+
         private static LoggerAdapter Log = LogManagerAdapter.GetLogger(typeof(TableOrder));
 
         public string GetInitialList(ref string[,] arrString, ref int[,] arrInt, int[] ArrExpected, string[] arrDocumentText, int[,] arrTableHeaders)

@@ -17,6 +17,8 @@ namespace TorvoTor.PerfectIt.Core.Checks.Tables
 	/// </summary>
 	public class TablePunctuation : PerfectItTest
 	{
+		public TablePunctuation() : base(Configuration.CheckTypes.TablePunc) { }
+
 		private static readonly LoggerAdapter _logger = LogManagerAdapter.GetLogger(typeof(TablePunctuation));
 
 		/// <summary>

@@ -2,13 +2,9 @@ namespace TorvoTor.PerfectIt.Core.Checks.Tables
 {
 	using TorvoTor.Logging;
 	using TorvoTor.Logging.NLog.Tracer.Adapters;
-	using TorvoTor.PerfectIt.Core.Checks.Triggers;
 	using TorvoTor.PerfectIt.Core.DataTypes;
-	using TorvoTor.PerfectIt.Core.DataTypes.PunctFix;
 	using TorvoTor.PerfectIt.Core.DataTypes.Wrappers;
-	using TorvoTor.PerfectIt.Core.Gather.Checks;
 	using TorvoTor.PerfectIt.Styles.Legacy.DataTypes;
-	using TorvoTor.Utilities.LegacySingletons;
 
 	/// <summary>
 	/// Analyzer for the TablePunctuation check.

@@ -14,6 +14,8 @@ namespace TorvoTor.PerfectIt.Core.Checks.Tables
 	[Serializable()]
     public class TableTitlesConsistency : TableHeaders
     {
+        public TableTitlesConsistency() : base(Configuration.CheckTypes.TableTitlesConsistency) { }
+
 		/// <summary>
 		/// The logger is static and named after this type, so trace output from every instance is
 		/// grouped under TableTitlesConsistency.

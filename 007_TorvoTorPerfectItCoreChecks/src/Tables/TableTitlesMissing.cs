@@ -14,6 +14,8 @@ namespace TorvoTor.PerfectIt.Core.Checks.Tables
 	[Serializable()]
     public class TableTitlesMissing : TableHeaders
     {
+        public TableTitlesMissing() : base(Configuration.CheckTypes.TableTitlesMissing) { }
+
 		/// <summary>
 		/// The logger is static and named after this type, so trace output from every instance is
 		/// grouped under TableTitlesMissing.

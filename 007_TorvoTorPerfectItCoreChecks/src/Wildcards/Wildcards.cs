@@ -10,6 +10,8 @@ namespace TorvoTor.PerfectIt.Core.Checks.Wildcards
 {
     public class Wildcards : WildcardsBase
     {
+        public Wildcards() : base(Configuration.CheckTypes.Wildcards) { }
+
         public override string GetFixString(ISpellingService spellingService, LocationTypes locationType, IDraftData draftData, Core.DataTypes.Issue textResult, string oldWord,
             int locationIndex)
         {

@@ -1,13 +1,13 @@
 namespace TorvoTor.PerfectIt.Core.Checks.Wildcards
 {
     using TorvoTor.PerfectIt.Core.DataTypes;
-    using DataTypes.Checks;
+    using TorvoTor.PerfectIt.Core.DataTypes.Checks;
     using TorvoTor.PerfectIt.Core.DataTypes.Wrappers;
     using TorvoTor.Utilities;
     using PerfectIt.DataTypes.Checks;
     using System;
 
-    public class WildcardsBase : PerfectItTest
+    public abstract class WildcardsBase : PerfectItTest
     {
         public WildcardsBase(CheckType checkType) : base(checkType)
         {

@@ -1,7 +1,7 @@
 namespace TorvoTor.PerfectIt.Core.Checks.Wrappers
 {
     using TorvoTor.PerfectIt.Core.DataTypes;
-    using DataTypes.Checks;
+    using TorvoTor.PerfectIt.Core.DataTypes.Checks;
     using TorvoTor.PerfectIt.Core.DataTypes.Wrappers;
     using Gather;
     using TorvoTor.Logging;

@@ -1,10 +1,11 @@
 namespace TorvoTor.PerfectIt.Core.Checks.Wrappers
 {
     using TorvoTor.PerfectIt.Core.DataTypes;
-    using DataTypes.Checks;
+    using TorvoTor.PerfectIt.Core.DataTypes.Checks;
     using TorvoTor.PerfectIt.Core.DataTypes.Wrappers;
     using Gather;
     using Helpers;
+    using TorvoTor.PerfectIt.Core.Helpers;
     using LanguageExt;
     using PerfectIt.DataTypes.Checks;
     using Services;

@@ -4,9 +4,7 @@ using System.Text;
 using TorvoTor.PerfectIt.Core.DataTypes.Configuration;
 using TorvoTor.PerfectIt.Core.DataTypes.GlobalVars;
 using TorvoTor.PerfectIt.Core.Helpers;
-using TorvoTor.PerfectIt.Core.Helpers.Logging;
 using TorvoTor.PerfectIt.Core.Resources;
-using TorvoTor.PerfectIt.DataTypes.Checks.Styles;
 using TorvoTor.Utilities;
 
 namespace TorvoTor.PerfectIt.Core.Checks.Legacy.PerfectItTests.ChecksHelpers

@@ -1,5 +1,4 @@
 using TorvoTor.Logging.NLog.Tracer.Adapters;
-using TorvoTor.PerfectIt.DataTypes.Styles.Interfaces;
 using System;
 using System.Text.RegularExpressions;
 using TorvoTor.PerfectIt.Core.DataTypes.Configuration;
