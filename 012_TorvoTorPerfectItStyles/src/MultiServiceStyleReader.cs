@@ -26,7 +26,7 @@ namespace TorvoTor.PerfectIt.Styles
 
             // The readonly field is set first, so it is never left unassigned when the null check
             // throws.
-            _styleReaderServices = Array.Empty<IStyleReaderService>();
+            _styleReaderServices = System.Array.Empty<IStyleReaderService>();
             try
             {
                 // A null array is rejected, but an empty one is allowed; then every list is empty

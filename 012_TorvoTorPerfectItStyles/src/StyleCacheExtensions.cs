@@ -160,7 +160,7 @@ namespace TorvoTor.PerfectIt.Styles
             var result = cache.Styles.ContainsKey(style.Id)
                             ? (Either<Failure, StyleCache>)Left(StyleAlreadyExists(evt, style.Id))
                             : cache
-                                .With(Styles: cache.Styles.Add(style.Id, style), eventLog: cache.EventLog.Add(evt));
+                                .With(Styles: cache.Styles.Add(style.Id, style), EventLog: cache.EventLog.Add(evt));
             return result;
         }
 
@@ -170,7 +170,7 @@ namespace TorvoTor.PerfectIt.Styles
             // Never fails, even when the id is absent. The event is logged either way, and no
             // StyleDoesNotExist failure is produced here.
             var result = (Either<Failure, StyleCache>)cache
-                                                        .With(Styles: cache.Styles.Remove(styleId), eventLog: cache.EventLog.Add(evt));
+                                                        .With(Styles: cache.Styles.Remove(styleId), EventLog: cache.EventLog.Add(evt));
             return result;
         }
 
@@ -181,7 +181,7 @@ namespace TorvoTor.PerfectIt.Styles
             // definition's own id, so a replace can move a style to a different id.
             var styles = cache.Styles.Remove(StyleEventHelpers.GetStyleId(evt));
             var result = (Either<Failure, StyleCache>)cache
-                                                        .With(Styles: styles.Add(style.Id, style), eventLog: cache.EventLog.Add(evt));
+                                                        .With(Styles: styles.Add(style.Id, style), EventLog: cache.EventLog.Add(evt));
             return result;
         }
 
@@ -194,7 +194,7 @@ namespace TorvoTor.PerfectIt.Styles
             var result = styleToRemove
                 .Match(
                     x => (Either<Failure, StyleCache>)cache
-                            .With(Styles: cache.Styles.SetItem(style.Id, style), eventLog: cache.EventLog.Add(evt)),
+                            .With(Styles: cache.Styles.SetItem(style.Id, style), EventLog: cache.EventLog.Add(evt)),
                     () => Left<Failure, StyleCache>(StyleDoesNotExist(evt, style.Id)));
             return result;
         }

@@ -62,8 +62,8 @@ namespace TorvoTor.PerfectIt.Styles
 				result = combiners
 					.Fold(Prelude.Right<Failure, StyleDefinition>(
 						StyleDefinition.Empty.With(
-							styleId: combineStyleId,
-							description: additionalStyle.Description
+							Id: combineStyleId,
+							Description: additionalStyle.Description
 						)
 					), (x, y) => x.Bind(z => y(root: rootStyle, additional: additionalStyle, combined: z)))
 					.Bind(ZeroUniqueIdTransform.Transform)

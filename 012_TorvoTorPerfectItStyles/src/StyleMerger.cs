@@ -101,7 +101,7 @@ namespace TorvoTor.PerfectIt.Styles
             // Every known check type is visited, so checks missing from both styles are skipped
             // while checks present on either side are compared.
             return CheckTypes.All.Fold(
-                (Map<CheckId, StyleRules>.Empty, (IEnumerable<StyleCommand>)Lst<StyleCommand>.Empty),
+                (LanguageExt.Map<CheckId, StyleRules>.Empty, (IEnumerable<StyleCommand>)Lst<StyleCommand>.Empty),
                 (xy, next) => xy.Find(x, next.Id, y.Find(next.Id), z.Find(next.Id)));
         }
 

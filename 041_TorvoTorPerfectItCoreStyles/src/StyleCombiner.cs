@@ -42,7 +42,7 @@ namespace TorvoTor.PerfectIt.Core.Styles
                 // transform runs if any combiner failed.
                 returnValue = foldResult
                     .Bind(ZeroUniqueIdTransform.Transform)
-                    .Bind(DuplicateUniqueIdTransform.Transform);
+                    .Bind(Transforms.DuplicateUniqueIdTransform.Transform);
             }
             catch (Exception e)
             {

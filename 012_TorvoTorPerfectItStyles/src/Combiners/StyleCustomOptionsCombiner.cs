@@ -10,7 +10,6 @@ using TorvoTor.PerfectIt.Styles.Comparers;
 using TorvoTor.PerfectIt.Styles.Helpers;
 using LanguageExt;
 using static LanguageExt.Prelude;
-using static TorvoTor.PerfectIt.Styles.Helpers.StyleCustomOptionsHelpers;
 
 namespace TorvoTor.PerfectIt.Styles.Combiners
 {
@@ -98,10 +97,10 @@ namespace TorvoTor.PerfectIt.Styles.Combiners
             CheckType checkType)
         {
             //do the check once in case of multiple checks added to the same rule
-            var rootOptions = y.ForCheck(checkType.Id).CustomOptions;
+            var rootOptions = PreferenceListExtensions.FindStyleRules(y, checkType.Id).CustomOptions;
             // Through the extension call in the public Combine, x is the style being built, y the
             // root style and a the additional style.
-            var addOptions = a.ForCheck(checkType.Id).CustomOptions;
+            var addOptions = PreferenceListExtensions.FindStyleRules(a, checkType.Id).CustomOptions;
 
             // if the custom options for this check type are the same, just add them to the output style definition
             if (rootOptions == addOptions)
@@ -133,12 +132,12 @@ namespace TorvoTor.PerfectIt.Styles.Combiners
             // yields an empty list whatever y holds. Each option is matched against y by key, and
             // its value is converted with FromKey for the check.
             return x.Fold(Lst<StyleCustomOption>.Empty, (rules, item) =>
-                CombineCore(rules, checkType, item, y,
+                PreferenceListExtensions.AddChosenCustomOption(rules, checkType, item, y,
                     // full stop
                     List("DoNot Monitor/Max Characters", "DoNot Monitor/Max Digits", "DoNot Monitor/Negation"),
                     // match styles
                     a => StyleRuleComparer.MatchStyleCustomOptionsKeys(a, item),
-                    ( ct, so) => ct.FromKey(so.Value)));
+                    ( ct, so) => CheckPreferenceTypeExtensions.FromKey(PreferenceListExtensions.GetPreferencesForCheckType(ct), so.Value)));
         }
         #endregion
     }

@@ -9,7 +9,6 @@ using TorvoTor.PerfectIt.DataTypes.Styles;
 using TorvoTor.PerfectIt.Styles.Comparers;
 using TorvoTor.PerfectIt.Styles.Helpers;
 using LanguageExt;
-using static TorvoTor.PerfectIt.Styles.Helpers.StyleFineTuningsHelpers;
 
 namespace TorvoTor.PerfectIt.Styles.Combiners
 {
@@ -99,10 +98,10 @@ namespace TorvoTor.PerfectIt.Styles.Combiners
             CheckType checkType)
         {
             //do the check once in case of multiple checks added to the same rule
-            var rootOptions = y.ForCheck(checkType.Id).FineTuning;
+            var rootOptions = PreferenceListExtensions.FindStyleRules(y, checkType.Id).FineTuning;
             // As called from the public Combine, x is the output style being built, y the root
             // style and a the additional style.
-            var addOptions = a.ForCheck(checkType.Id).FineTuning;
+            var addOptions = PreferenceListExtensions.FindStyleRules(a, checkType.Id).FineTuning;
 
             // if the fine tuning for this check type is the same, just add them to the output style definition
             if (rootOptions == addOptions)
@@ -133,7 +132,7 @@ namespace TorvoTor.PerfectIt.Styles.Combiners
             // Only the rules of x drive the fold, each matched against y by fine tuning key, so an
             // empty x gives an empty list.
             return x.Fold(List.empty<StyleFineTuning>(), (rules, item) =>
-                CombineCore(rules, item, y,
+                PreferenceListExtensions.AddChosenRuleIfFound(rules, item, y,
                     a => StyleRuleComparer.MatchStyleFineTuning(a, item)));
         }
         #endregion

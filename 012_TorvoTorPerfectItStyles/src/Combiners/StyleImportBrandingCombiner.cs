@@ -45,8 +45,8 @@ namespace TorvoTor.PerfectIt.Styles.Combiners
                 // this requirement.
                 combinedStyle = combinedStyle.With(
                     BrandingImage: additionalStyle.BrandingImage,
-                    poweredByImage: additionalStyle.PoweredByImage,
-                    isProprietaryBranding: additionalStyle.IsProprietaryBranding);
+                    PoweredByImage: additionalStyle.PoweredByImage,
+                    IsProprietaryBranding: additionalStyle.IsProprietaryBranding);
                 // Returns early so the general branding merge cannot mix the root's images back
                 // in.
                 return combinedStyle;

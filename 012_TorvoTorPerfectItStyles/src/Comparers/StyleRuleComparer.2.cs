@@ -61,10 +61,10 @@ namespace TorvoTor.PerfectIt.Styles.Comparers
 		/// Returns the additional items that have a match in root. GetMissing returns the ones that
 		/// do not. Order follows the additional list.
 		/// </summary>
-		public static Lst<T> GetChanges<T>(Lst<T> root, Lst<T> additional, Func<T, T, Boolean> matchFunc) =>
+		public static Lst<T> GetChanges<T>(this Lst<T> root, Lst<T> additional, Func<T, T, Boolean> matchFunc) =>
 			additional.Filter(x => root.Find(y => matchFunc(y, x)).IsSome);
 
-		public static Lst<T> GetMissing<T>(Lst<T> root, Lst<T> additional, Func<T, T, Boolean> matchFunc) =>
+		public static Lst<T> GetMissing<T>(this Lst<T> root, Lst<T> additional, Func<T, T, Boolean> matchFunc) =>
 			additional.Filter(x => root.Find(y => matchFunc(y, x)).IsNone);
 	}
 

@@ -4,7 +4,6 @@ using TorvoTor.PerfectIt.DataTypes.Styles.Events;
 using LanguageExt;
 using TorvoTor.PerfectIt.Styles.DataTypes;
 using static LanguageExt.Prelude;
-using TorvoTor.PerfectIt.Styles.Events;
 
 namespace TorvoTor.PerfectIt.Styles.Helpers
 {
@@ -119,7 +118,7 @@ namespace TorvoTor.PerfectIt.Styles.Helpers
                          new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570896658)), StyleEventBuilder.ProcessV2, StyleChecksum.New(ResourceStringDecoder.GetString(-570896757))),
                          new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570896712)), StyleEventBuilder.ProcessV2, StyleChecksum.New(ResourceStringDecoder.GetString(-570896814)))
                      )
-                     .Fold(Map<StyleId, StyleBuildData>.Empty, static (x, y) =>
+                     .Fold(LanguageExt.Map<StyleId, StyleBuildData>.Empty, static (x, y) =>
                      {
                          // There shouldn't be duplicate entries, because these checksums should always be correct...,
                          // but in the very unlikely event the built in styles have been badly edited or otherwise corrupted

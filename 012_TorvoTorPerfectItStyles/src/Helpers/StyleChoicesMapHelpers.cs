@@ -151,7 +151,7 @@ namespace TorvoTor.PerfectIt.Styles.Helpers
             }
         }
 
-        public static StyleChoicesMap GetMissing(StyleChoicesMap parent, StyleChoicesMap child)
+        public static StyleChoicesMap GetMissing(this StyleChoicesMap parent, StyleChoicesMap child)
         {
             using (logger.TraceMethodIn(new { parent, child }))
             {
@@ -159,7 +159,7 @@ namespace TorvoTor.PerfectIt.Styles.Helpers
             }
         }
 
-        public static StyleChoicesMap GetMissing(StyleChoicesMap parent, StyleChoicesMap child, Func<StyleChoice, StyleChoice, bool> matchFunction)
+        public static StyleChoicesMap GetMissing(this StyleChoicesMap parent, StyleChoicesMap child, Func<StyleChoice, StyleChoice, bool> matchFunction)
         {
             using (logger.TraceMethodIn(new { parent, child, matchFunction }))
             {
@@ -183,7 +183,7 @@ namespace TorvoTor.PerfectIt.Styles.Helpers
             }
         }
 
-        public static StyleChoicesMap GetChanges(StyleChoicesMap parent, StyleChoicesMap child)
+        public static StyleChoicesMap GetChanges(this StyleChoicesMap parent, StyleChoicesMap child)
         {
             using (logger.TraceMethodIn(new { parent, child }))
             {
@@ -191,7 +191,7 @@ namespace TorvoTor.PerfectIt.Styles.Helpers
             }
         }
 
-        public static StyleChoicesMap GetChanges(StyleChoicesMap parent, StyleChoicesMap child, Func<StyleChoice, StyleChoice, bool> matchFunction)
+        public static StyleChoicesMap GetChanges(this StyleChoicesMap parent, StyleChoicesMap child, Func<StyleChoice, StyleChoice, bool> matchFunction)
         {
             using (logger.TraceMethodIn(new { parent, child, matchFunction }))
             {
@@ -228,7 +228,7 @@ namespace TorvoTor.PerfectIt.Styles.Helpers
         }
 
         public static (StyleChoicesMap moves, StyleChoicesMap changes) FindStyleChoiceGroupMoves(
-            StyleChoicesMap parent,
+            this StyleChoicesMap parent,
             StyleChoicesMap additions)
         {
             using (logger.TraceMethodIn(new { parent, additions }))
@@ -238,7 +238,7 @@ namespace TorvoTor.PerfectIt.Styles.Helpers
         }
 
         public static (StyleChoicesMap moves, StyleChoicesMap changes) FindStyleChoiceGroupMoves(
-            StyleChoicesMap parent,
+            this StyleChoicesMap parent,
             StyleChoicesMap additions, Func<StyleChoice, StyleChoice, bool> matchFunction)
         {
             using (logger.TraceMethodIn(new { parent, additions, matchFunction }))

@@ -110,7 +110,7 @@ UpdatedStyleGlobalSettingEvent bbb => bbb.EventId, UpdatedStyleOptionEvent ccc =
                 Lst<StyleCombiner.Combiner> combiners, StyleDefinition child, StyleDefinition parent) =>
 
             StyleCombiner.Combine(combiners, parent, child, child.Id)
-                .Bind<StyleDefinition>(x => x.With(Id: null, parentStyleChecksum: new Option<StyleChecksum>?(child.ParentStyle), parentStyleId: new Option<StyleId>?(child.ParentStyleId), description: child.Description, isBuiltInStyle: new bool?(child.IsBuiltInStyle)));
+                .Bind<StyleDefinition>(x => x.With(Id: null, ParentStyle: new Option<StyleChecksum>?(child.ParentStyle), ParentStyleId: new Option<StyleId>?(child.ParentStyleId), Description: child.Description, IsBuiltInStyle: new bool?(child.IsBuiltInStyle)));
 
     }
 }

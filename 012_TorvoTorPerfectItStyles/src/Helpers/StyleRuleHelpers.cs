@@ -26,6 +26,22 @@ namespace TorvoTor.PerfectIt.Styles.Helpers
                         () => items));
         }
 
+        /// <summary>
+        /// The first rule is the one chosen; it takes the second rule's detailed explanation only
+        /// when it has none of its own and the second has one.
+        /// </summary>
+        public static StyleChoice GetChosenRuleAndDetailedExplanation(StyleChoice chosen, StyleChoice other) =>
+            Ternary(HasDetailedExplanation(chosen.DetailedExplanation), HasDetailedExplanation(other.DetailedExplanation), chosen, other, (x, y) => x.With(DetailedExplanation: y.DetailedExplanation));
+
+        public static StyleOption GetChosenRuleAndDetailedExplanation(StyleOption chosen, StyleOption other) =>
+            Ternary(HasDetailedExplanation(chosen.DetailedExplanation), HasDetailedExplanation(other.DetailedExplanation), chosen, other, (x, y) => x.With(DetailedExplanation: y.DetailedExplanation));
+
+        public static StyleCustomOption GetChosenRuleAndDetailedExplanation(StyleCustomOption chosen, StyleCustomOption other) =>
+            Ternary(HasDetailedExplanation(chosen.DetailedExplanation), HasDetailedExplanation(other.DetailedExplanation), chosen, other, (x, y) => x.With(DetailedExplanation: y.DetailedExplanation));
+
+        public static StyleFineTuning GetChosenRuleAndDetailedExplanation(StyleFineTuning chosen, StyleFineTuning other) =>
+            Ternary(HasDetailedExplanation(chosen.DetailedExplanation), HasDetailedExplanation(other.DetailedExplanation), chosen, other, (x, y) => x.With(DetailedExplanation: y.DetailedExplanation));
+
         private static bool HasDetailedExplanation(DetailedExplanation x)
         {
             // Both null and Empty count as having no explanation.

@@ -57,6 +57,24 @@ namespace TorvoTor.PerfectIt.Styles.Transforms
                                                          rules),
                                                      rules)));
 
+        private static StyleDefinition TransformGlobalSettings(StyleDefinition x) =>
+            x.GlobalSettings.GroupBy(a => a.UniqueId).GetDuplicates().Transform(x);
+
+        private static StyleDefinition TransformCustomChecks(StyleDefinition x) =>
+            x.CustomChecks.GroupBy(a => a.UniqueId).GetDuplicates().Transform(x);
+
+        private static StyleDefinition TransformChoices(StyleDefinition x, (CheckId, StyleRules) rules) =>
+            rules.Item2.Choices.SelectMany(g => g.Value.Map(c => (Key: g.Key, Value: c))).GroupBy(a => a.Value.UniqueId).GetDuplicates().Transform(rules.Item1, x);
+
+        private static StyleDefinition TransformOptions(StyleDefinition x, (CheckId, StyleRules) rules) =>
+            rules.Item2.Options.GroupBy(a => a.UniqueId).GetDuplicates().Transform(rules.Item1, x, (a, d) => a.NewUniqueId(), (d, c, a) => d.RemoveOption(c, a), (d, c, a) => d.AddOptions(c, a));
+
+        private static StyleDefinition TransformCustomOptions(StyleDefinition x, (CheckId, StyleRules) rules) =>
+            rules.Item2.CustomOptions.GroupBy(a => a.UniqueId).GetDuplicates().Transform(rules.Item1, x, (a, d) => a.NewUniqueId(), (d, c, a) => d.RemoveCustomOption(c, a), (d, c, a) => d.AddCustomOptions(c, a));
+
+        private static StyleDefinition TransformFineTunings(StyleDefinition x, (CheckId, StyleRules) rules) =>
+            rules.Item2.FineTuning.GroupBy(a => a.UniqueId).GetDuplicates().Transform(rules.Item1, x, (a, d) => a.NewUniqueId(), (d, c, a) => d.RemoveFineTuning(c, a), (d, c, a) => d.AddFineTunings(c, a));
+
         private static StyleDefinition Transform(this IEnumerable<StyleGlobalSetting> x, StyleDefinition y)
         {
             // Create a new UniqueId for any items for which the current UniqueId is duplicated
@@ -72,7 +90,7 @@ namespace TorvoTor.PerfectIt.Styles.Transforms
                               .Add(item)
                               .Remove(xx);
 
-                y = y.With(styleGlobalSettings: updated);
+                y = y.With(GlobalSettings: updated);
             }
 
             return y;
@@ -90,7 +108,7 @@ namespace TorvoTor.PerfectIt.Styles.Transforms
                               .Add(item)
                               .Remove(xx);
 
-                y = y.With(styleCustomChecks: updated);
+                y = y.With(CustomChecks: updated);
             }
 
             return y;
@@ -141,42 +159,42 @@ namespace TorvoTor.PerfectIt.Styles.Transforms
             // Each call draws a fresh id; only the id of the item is replaced.
             var z = StyleUniqueId.New();
             
-            return x.With(styleUniqueId: z);
+            return x.With(UniqueId: z);
         }
 
         private static StyleCustomCheck NewUniqueId(this StyleCustomCheck x)
         {
             var z = StyleUniqueId.New();
 
-            return x.With(styleUniqueId: z);
+            return x.With(UniqueId: z);
         }
 
         private static StyleChoice NewUniqueId(this StyleChoice x)
         {
             var z = StyleUniqueId.New();
 
-            return x.With(styleUniqueId: z);
+            return x.With(UniqueId: z);
         }
 
         private static StyleOption NewUniqueId(this StyleOption x)
         {
             var z = StyleUniqueId.New();
 
-            return x.With(styleUniqueId: z);
+            return x.With(UniqueId: z);
         }
 
         private static StyleCustomOption NewUniqueId(this StyleCustomOption x)
         {
             var z = StyleUniqueId.New();
 
-            return x.With(styleUniqueId: z);
+            return x.With(UniqueId: z);
         }
 
         private static StyleFineTuning NewUniqueId(this StyleFineTuning x)
         {
             var z = StyleUniqueId.New();
 
-            return x.With(styleUniqueId: z);
+            return x.With(UniqueId: z);
         }
 
         /// <summary>

@@ -80,10 +80,10 @@ namespace TorvoTor.PerfectIt.Core.Styles.Transforms
                 // A check's rules are split into choices, options, custom options and fine
                 // tunings, each kept in its own list.
                 var (checkId, rules) = checkRules;
-                input = updateRule(input, checkId, rules.Choices, (s, id, r) => s.RemoveChoice(id, (StyleChoice)r), (s, id, r) => s.AddChoice(id, (StyleChoice)r), (p0, p1) => ((StyleChoice)p0).WithUniqueId(p1));
-                input = updateRule(input, checkId, rules.Options, (s, id, r) => s.RemoveOption(id, (StyleOption)r), (s, id, r) => s.AddOption(id, (StyleOption)r), (p0, p1) => ((StyleOption)p0).WithUniqueId(p1));
-                input = updateRule(input, checkId, rules.CustomOptions, (s, id, r) => s.RemoveCustomOption(id, (StyleCustomOption)r), (s, id, r) => s.AddCustomOption(id, (StyleCustomOption)r), (p0, p1) => ((StyleCustomOption)p0).WithUniqueId(p1));
-                input = updateRule(input, checkId, rules.FineTunings, (s, id, r) => s.RemoveFineTuning(id, (StyleFineTuning)r), (s, id, r) => s.AddFineTuning(id, (StyleFineTuning)r), (p0, p1) => ((StyleFineTuning)p0).WithUniqueId(p1));
+                input = rules.Choices.Fold(input, (i, g) => updateRule(i, checkId, g.Value, (s, id, r) => s.RemoveChoice(id, g.Key, (StyleChoice)r), (s, id, r) => s.AddChoice(id, g.Key, (StyleChoice)r), (p0, p1) => ((StyleChoice)p0).With(UniqueId: p1)));
+                input = updateRule(input, checkId, rules.Options, (s, id, r) => s.RemoveOption(id, (StyleOption)r), (s, id, r) => s.AddOption(id, (StyleOption)r), (p0, p1) => ((StyleOption)p0).With(UniqueId: p1));
+                input = updateRule(input, checkId, rules.CustomOptions, (s, id, r) => s.RemoveCustomOption(id, (StyleCustomOption)r), (s, id, r) => s.AddCustomOption(id, (StyleCustomOption)r), (p0, p1) => ((StyleCustomOption)p0).With(UniqueId: p1));
+                input = updateRule(input, checkId, rules.FineTuning, (s, id, r) => s.RemoveFineTuning(id, (StyleFineTuning)r), (s, id, r) => s.AddFineTuning(id, (StyleFineTuning)r), (p0, p1) => ((StyleFineTuning)p0).With(UniqueId: p1));
                 return input;
             });
         /// <summary>
@@ -135,14 +135,13 @@ namespace TorvoTor.PerfectIt.Core.Styles.Transforms
         }
 
         /// <summary>
-        /// The UID is read from the style passed in before the update, and it replaces the setting
-        /// stored under the same Rule key.
+        /// The UID is read from the style passed in before the update, and it replaces the setting.
         /// </summary>
-        private static StyleDefinition generateNewID(StyleGlobalSetting setting, StyleDefinition style) => style.UpdateGlobalSetting(setting.Rule, _ => setting.WithUniqueId(StyleUniqueId.New(style.GetNextUID())));
+        private static StyleDefinition generateNewID(StyleGlobalSetting setting, StyleDefinition style) => style.RemoveGlobalSetting(setting).AddGlobalSetting(setting.With(UniqueId: StyleUniqueId.New(style.GetNextUID())));
         /// <summary>
-        /// Same pattern as for global settings, keyed by the custom check's Rule.
+        /// Same pattern as for global settings.
         /// </summary>
-        private static StyleDefinition generateNewID(StyleCustomCheck custom, StyleDefinition style) => style.UpdateCustomCheck(custom.Rule, _ => custom.WithUniqueId(StyleUniqueId.New(style.GetNextUID())));
+        private static StyleDefinition generateNewID(StyleCustomCheck custom, StyleDefinition style) => style.RemoveCustomCheck(custom).AddCustomCheck(custom.With(UniqueId: StyleUniqueId.New(style.GetNextUID())));
 
         /// <summary>
         /// Builds a copy of a rule carrying the given UID; the rule is passed as object and cast

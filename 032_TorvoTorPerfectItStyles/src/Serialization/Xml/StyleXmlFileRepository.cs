@@ -27,7 +27,7 @@ namespace TorvoTor.PerfectIt.Styles.Serialization.Xml
 			{
 				// A file that fails to deserialize or validate is left out rather than failing the
 				// scan. An exception anywhere, such as a missing folder, fails the whole scan.
-				return Directory.GetFiles(folderPath, e.aj(-1421443994)).Select(Path.GetFileName).Fold(Seq<StyleEvent>.Empty, (events, fileName) =>
+				return Directory.GetFiles(folderPath, e.aj(-1421443994)).Select(Path.GetFileName).Fold(LanguageExt.Seq<StyleEvent>.Empty, (events, fileName) =>
 				{
 					var result = par((IEnumerable<IStyleSerializer> styleSerializers, string path) => SerializationHelper.DeserializeStyle(styleSerializers, path), serializers)(StyleXmlFileRepository.CreateFullPath(folderPath, fileName));
 					result = result.Bind(SerializationHelper.ValidateStyleDefinition);

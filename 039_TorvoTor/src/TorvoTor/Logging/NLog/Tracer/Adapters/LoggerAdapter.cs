@@ -151,7 +151,7 @@ namespace TorvoTor.Logging.NLog.Tracer.Adapters
 
         public void TraceLeave() => WriteTrace("Returned from " + CallerName());
 
-        public void TraceLeave(string methodInfo, Tuple<string, string>[] configParameters, long startTicks, long endTicks, string[] paramNames, object[] paramValues) =>
+        public void TraceLeave(string methodInfo, Tuple<string, string>[] configParameters, long startTicks, long endTicks, string[] paramNames, params object[] paramValues) =>
             WriteTrace("Returned from " + methodInfo + Generics(configParameters) + " (" + Milliseconds(startTicks, endTicks).ToString("0.###") + " ms) " + Pairs(paramNames, paramValues));
 
         public void TraceLeave(Exception exception) =>
@@ -189,6 +189,13 @@ namespace TorvoTor.Logging.NLog.Tracer.Adapters
 
         public void TraceLeave(string[] argsNames, long startTicks, long endTicks, Exception exceptionThrown) =>
             Write(global::NLog.LogLevel.Trace, "Left " + CallerName() + " (" + Milliseconds(startTicks, endTicks).ToString("0.###") + " ms) with exception", exceptionThrown);
+
+        public void TraceLeave(Action<TraceArguments> values, long startTicks)
+        {
+            var text = string.Empty;
+            values?.Invoke(v => text = List(v));
+            WriteTrace("Returned from " + CallerName() + " (" + Milliseconds(startTicks, Stopwatch.GetTimestamp()).ToString("0.###") + " ms): " + text);
+        }
 
         public T TraceLeaveT<T>(T result) => TraceLeave(result);
 

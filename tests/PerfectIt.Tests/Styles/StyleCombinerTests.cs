@@ -1,0 +1,50 @@
+using System;
+using System.Linq;
+using LanguageExt;
+using TorvoTor.PerfectIt.DataTypes.Checks;
+using TorvoTor.PerfectIt.DataTypes.Styles;
+using TorvoTor.PerfectIt.Styles;
+using TorvoTor.PerfectIt.Styles.Combiners;
+using Xunit;
+using static LanguageExt.Prelude;
+
+namespace PerfectIt.Tests.Styles
+{
+    public class StyleCombinerTests
+    {
+        private static readonly Guid A = Guid.NewGuid(), B = Guid.NewGuid(), C = Guid.NewGuid();
+
+        private static StyleCustomCheck Check(Guid id, string name) =>
+            StyleCustomCheck.Empty.With(CheckId: id, Name: CheckName.New(name), UniqueId: StyleUniqueId.New());
+
+        private static StyleGlobalSetting Setting(int key, string value) =>
+            StyleGlobalSetting.Empty.With(Key: CheckOptionTypeKey.New(key), Value: new StyleGlobalSettingValue(value), UniqueId: StyleUniqueId.New());
+
+        private static StyleDefinition Style(string name, Lst<StyleCustomCheck> checks, Lst<StyleGlobalSetting> settings) =>
+            StyleDefinition.Empty.With(Id: StyleId.New(name, 1m), CustomChecks: checks, GlobalSettings: settings);
+
+        private static Either<TorvoTor.DataTypes.Failure, StyleDefinition> Combine(StyleDefinition root, StyleDefinition additional) =>
+            StyleCombiner.Combine(List<StyleCombiner.Combiner>(StyleCustomChecksCombiner.Combine, StyleGlobalSettingsCombiner.Combine),
+                root, additional, StyleId.New("Combined", 1m));
+
+        [Fact]
+        public void AdditionalStyleWinsWhereBothHaveARuleAndEachKeepsItsOwn()
+        {
+            var root = Style("Root", List(Check(A, "root A"), Check(B, "only root")), List(Setting(3, "root"), Setting(4, "only root")));
+            var additional = Style("House", List(Check(A, "house A"), Check(C, "only house")), List(Setting(3, "house"), Setting(5, "only house")));
+
+            var combined = Combine(root, additional).IfLeft(f => throw new Exception(f.ToString()));
+
+            Assert.Equal(StyleId.New("Combined", 1m), combined.Id);
+            Assert.Equal(new[] { "house A", "only house", "only root" }, combined.CustomChecks.Map(c => c.Name.Value).OrderBy(n => n));
+            Assert.Equal(new[] { "house", "only house", "only root" }, combined.GlobalSettings.Map(s => s.Value.Value).OrderBy(n => n));
+        }
+
+        [Fact]
+        public void AStyleIsNotCombinedWithItself()
+        {
+            var style = Style("Root", List(Check(A, "a")), Lst<StyleGlobalSetting>.Empty);
+            Assert.True(Combine(style, style).IsLeft);
+        }
+    }
+}
