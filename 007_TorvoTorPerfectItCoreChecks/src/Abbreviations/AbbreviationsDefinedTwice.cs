@@ -25,6 +25,7 @@ namespace TorvoTor.PerfectIt.Core.Checks.Abbreviations
 	/// </remarks>
 	public class AbbreviationsDefinedTwice : AbbreviationsBase
 	{
+	    public AbbreviationsDefinedTwice() : base(Configuration.CheckTypes.AbbrevDefinedTwice) { }
 		#region Fields
 
 		/// <summary>

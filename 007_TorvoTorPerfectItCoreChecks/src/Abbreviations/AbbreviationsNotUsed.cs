@@ -15,6 +15,7 @@ namespace TorvoTor.PerfectIt.Core.Checks.Abbreviations
     /// </summary>
     public class AbbreviationsNotUsed : AbbreviationsBase
     {
+        public AbbreviationsNotUsed() : base(Configuration.CheckTypes.AbbrevNotUsed) { }
         private static LoggerAdapter log = LogManagerAdapter.GetLogger(typeof(AbbreviationsNotUsed));
         
         public override string GetFixString(ISpellingService spellingService, LocationTypes locationType, IDraftData draftData, Issue textResult, string oldWord, int locationIndex)

@@ -16,6 +16,7 @@ namespace TorvoTor.PerfectIt.Core.Checks.Abbreviations
     /// </summary>
     public class AbbreviationsUsedBeforeDefinition : AbbreviationsBase
     {
+        public AbbreviationsUsedBeforeDefinition() : base(Configuration.CheckTypes.AbbrevUsedBeforeDefinition) { }
         private static LoggerAdapter log = LogManagerAdapter.GetLogger(typeof(AbbreviationsUsedBeforeDefinition));
 
         public override string GetFixString(ISpellingService spellingService, LocationTypes locationType, IDraftData draftData, Issue textResult, string oldWord, int locationIndex)

@@ -15,6 +15,7 @@ namespace TorvoTor.PerfectIt.Core.Checks.Abbreviations
     /// </summary>
     public class AbbreviationsUsedOnlyOnce : AbbreviationsBase
     {
+        public AbbreviationsUsedOnlyOnce() : base(Configuration.CheckTypes.AbbrevUsedOnlyOnce) { }
         private static LoggerAdapter log = LogManagerAdapter.GetLogger(typeof(AbbreviationsUsedOnlyOnce));
 
         public override string GetFixString(ISpellingService spellingService, LocationTypes locationType, IDraftData draftData, Issue textResult, string oldWord, int locationIndex)

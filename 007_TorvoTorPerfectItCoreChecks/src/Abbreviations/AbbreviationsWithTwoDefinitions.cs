@@ -13,6 +13,7 @@ namespace TorvoTor.PerfectIt.Core.Checks.Abbreviations
     /// </summary>
     public class AbbreviationsWithTwoDefinitions : AbbreviationsBase
     {
+        public AbbreviationsWithTwoDefinitions() : base(Configuration.CheckTypes.AbbrevWithTwoDefinitions) { }
         /// <summary>
         /// The main location offers the first definition and treats the second as the text being
         /// replaced; any other location swaps the two.

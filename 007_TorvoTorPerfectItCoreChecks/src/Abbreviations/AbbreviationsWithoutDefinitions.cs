@@ -13,6 +13,7 @@ namespace TorvoTor.PerfectIt.Core.Checks.Abbreviations
     /// </summary>
     public class AbbreviationsWithoutDefinitions : AbbreviationsBase
     {
+        public AbbreviationsWithoutDefinitions() : base(Configuration.CheckTypes.AbbrevWithoutDefinitions) { }
         public override string GetFixString(ISpellingService spellingService, LocationTypes locationType, IDraftData draftData, Issue textResult, string oldWord, int locationIndex)
         {
             return string.Empty;

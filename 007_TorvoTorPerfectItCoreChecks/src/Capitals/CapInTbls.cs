@@ -14,6 +14,7 @@ namespace TorvoTor.PerfectIt.Core.Checks.Capitals
     /// </summary>
     public class CapInTbls : HeaderCapsBase
     {
+        public CapInTbls() : base(Configuration.CheckTypes.CapInTbls) { }
         private static LoggerAdapter logger = LogManagerAdapter.GetLogger(typeof (CapInTbls));
 
         public override int[] TransformParagraphsToTestSpecific(int[] paragraphTypes)

@@ -15,6 +15,7 @@ namespace TorvoTor.PerfectIt.Core.Checks.Capitals
     /// </summary>
     public class CapOfHeadings : HeaderCapsBase
     {
+        public CapOfHeadings() : base(Configuration.CheckTypes.CapOfHeadings) { }
         private static LoggerAdapter logger = LogManagerAdapter.GetLogger(typeof (CapOfHeadings));
 
         public override TorvoTor.PerfectIt.Core.DataTypes.Issue WrapOldResult(TorvoTor.PerfectIt.Core.DataTypes.Issue newResult, TorvoTor.PerfectIt.Core.DataTypes.TestData oldResult, int oldArrayIndex)
