@@ -6,6 +6,7 @@ using System.Windows.Forms;
 
 using TorvoTor.Controls.Utilities;
 using TorvoTor.Controls.Helpers;
+using PerfectIt.CustomControls;
 
 namespace TorvoTor.Controls
 {

@@ -42,6 +42,11 @@ namespace TorvoTor.Controls.Utilities
 			return (int)Math.Round(source * (DPI / 96f));
 		}
 
+		public static int ScaleByDpi(int source)
+		{
+			return GetDPISize(source);
+		}
+
 		public static float GetDescent(Font font, float dpi)
 		{
 			var fontFamily = font.FontFamily;

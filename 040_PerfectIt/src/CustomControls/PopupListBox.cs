@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
+using TorvoTor.Controls.Utilities;
 
 namespace PerfectIt.CustomControls
 {
@@ -52,10 +53,7 @@ namespace PerfectIt.CustomControls
             set { m_visibleItemsCount = value; }
         }
 
-        internal PopupHostWindow PopupHostWindow()
-        {
-            return m_popupHostWindow;
-        }
+        public PopupHostWindow PopupWindow => m_popupHostWindow;
 
         internal int GetContainsMouseIndex()
         {
