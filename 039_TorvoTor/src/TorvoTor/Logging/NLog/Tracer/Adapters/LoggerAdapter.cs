@@ -192,6 +192,17 @@ namespace TorvoTor.Logging.NLog.Tracer.Adapters
 
         public T TraceLeaveT<T>(T result) => TraceLeave(result);
 
+        public void TraceLeaveCall() => WriteTrace("Returned from " + CallerName());
+
+        public T TraceLeaveCall<T>(T result)
+        {
+            WriteTrace("Returned from " + CallerName() + ": " + Show(result));
+            return result;
+        }
+
+        public void TraceLeave(params Tuple<string, object>[] values) =>
+            WriteTrace("Returned from " + CallerName() + ": " + string.Join(", ", values.Select(a => a.Item1 + "=" + Show(a.Item2))));
+
         public T TraceExitObj<T>(T result) => TraceLeave(result);
 
         public IDisposable TraceLeaveAction() => Scope(CallerName(), string.Empty);
@@ -257,6 +268,8 @@ namespace TorvoTor.Logging.NLog.Tracer.Adapters
         public IDisposable Enter() => Scope(CallerName(), string.Empty);
 
         public IDisposable Enter<T>(T arguments) => Scope(CallerName(), Show(arguments));
+
+        public IDisposable TraceEnterCall(params object[] arguments) => Scope(CallerName(), List(arguments));
 
         public IDisposable TraceEnter2(params Tuple<string, object>[] arguments) =>
             Scope(CallerName(), string.Join(", ", arguments.Select(a => a.Item1 + "=" + Show(a.Item2))));
