@@ -118,7 +118,7 @@ internal static class PreferenceListExtensions {
 	/// A check with no entry in the definition gets StyleRules.Empty, so callers need no
 	/// missing-case handling.
 	/// </summary>
-	public static StyleRules FindStyleRules(StyleDefinition definition, CheckId check)
+	public static StyleRules FindStyleRules(this StyleDefinition definition, CheckId check)
 	{
 		return definition.Rules.Find(check).IfNone(StyleRules.Empty);
 	}

@@ -55,6 +55,20 @@ namespace TorvoTor.PerfectIt.Styles
             return result;
         }
 
+        /// <summary>
+        /// Runs the processor on the event's style as the cache holds it. A deleted style leaves
+        /// the cache, a created one is added, and any other event's result replaces its style.
+        /// </summary>
+        [NoReturnTrace]
+        public static Either<Failure, StyleCache> Process([NoTrace] this StyleCache cache, StyleEvent styleEvent, StyleEventBuilder.StyleEventProcessor processor)
+        {
+            var styleId = StyleEventHelpers.GetStyleId(styleEvent);
+            var result = styleEvent is DeletedStyleEvent
+                ? cache.GetStyle(styleId).Match(x => cache.RemoveStyle(styleEvent, styleId), () => Left<Failure, StyleCache>(StyleDoesNotExist(styleEvent, styleId)))
+                : processor(styleEvent, cache.GetStyle(styleId)).Bind(x => styleEvent is CreatedStyleEvent ? cache.AddStyle(styleEvent, x) : cache.ReplaceStyle(styleEvent, x));
+            return result;
+        }
+
         [NoReturnTrace]
         public static Option<StyleDefinition> GetStyle([NoTrace] this StyleCache cache, StyleId id)
         {

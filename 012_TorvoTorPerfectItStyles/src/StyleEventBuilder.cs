@@ -40,7 +40,7 @@ namespace TorvoTor.PerfectIt.Styles
 				result = style.Match(x => Build(evt, x, (e, y) => e.CreatedToStyleDefinitionFromEmptyStyleV2(y)),
 					() => evt is CreatedStyleEvent created
 						? created.CreatedToStyleDefinitionFromEmptyStyle()
-						: Left<Failure, StyleDefinition>(Failure.New(string.Format(ResourceStringDecoder.GetString(-570888644), GetStyleId(evt)))));
+						: Left<Failure, StyleDefinition>(Failure.New(string.Format(ResourceStringDecoder.GetString(-570888644), evt.GetStyleId()))));
 			}
 			catch (Exception ex)
 			{
@@ -69,7 +69,7 @@ namespace TorvoTor.PerfectIt.Styles
 				result = style.Match(x => Build(evt, x, (e, y) => e.CreatedToStyleDefinition(y)),
 									() => evt is CreatedStyleEvent created
 										? created.CreatedToStyleDefinitionFromEmptyStyle()
-										: Left<Failure, StyleDefinition>(Failure.New(string.Format(ResourceStringDecoder.GetString(-570888644), GetStyleId(evt)))));
+										: Left<Failure, StyleDefinition>(Failure.New(string.Format(ResourceStringDecoder.GetString(-570888644), evt.GetStyleId()))));
 			}
 			catch (Exception ex)
 			{
@@ -138,7 +138,7 @@ namespace TorvoTor.PerfectIt.Styles
 		/// </summary>
 		static Either<Failure, StyleDefinition> CreatedToStyleDefinition(this CreatedStyleEvent x,
 			StyleDefinition y) =>
-			CreateStyleWithParent(Combiners, x.Style, y);
+			CreateStyleWithParent(StyleEventHelpers.Combiners, x.Style, y);
 
 		static Either<Failure, StyleDefinition> CreatedToStyleDefinitionFromEmptyStyleV2(
 			this CreatedStyleEvent x,

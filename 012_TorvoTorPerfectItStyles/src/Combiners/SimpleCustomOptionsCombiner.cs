@@ -80,7 +80,7 @@ public static partial class SimpleCustomOptionsCombiner
             combinedStyle.Add(checkType.Id, childCheckFields) :
             combinedStyle.Add(
                 checkType.Id,
-                rootCheckFields.Merge(childCheckFields, checkType,
+                CombinerHelpers.CombineRules(rootCheckFields, childCheckFields, checkType,
                     (x, y, z) => CombineCheckFields(x, y, z)));
     }
 
@@ -104,4 +104,17 @@ public static partial class SimpleCustomOptionsCombiner
                         preferredStyleCheckFields,
                         styleCheckField));
     }
+
+    /// <summary>
+    /// Keeps the option only when the other list has one with the same key, and then takes the
+    /// other list's option, with this option's detailed explanation if it has none.
+    /// </summary>
+    private static Lst<StyleCustomOption> PrefferedStyleCheckFields(
+        CheckType checkType,
+        Lst<StyleCustomOption> otherCheckFields,
+        Lst<StyleCustomOption> preferredStyleCheckFields,
+        StyleCustomOption styleCheckField) =>
+        otherCheckFields.Find(x => Comparers.StyleRuleComparer.MatchStyleCustomOptionsKeys(x, styleCheckField)).Match(
+            x => preferredStyleCheckFields.Add(StyleRuleHelpers.GetChosenRuleAndDetailedExplanation(x, styleCheckField)),
+            () => preferredStyleCheckFields);
 }

@@ -51,6 +51,9 @@ namespace TorvoTor.PerfectIt.Styles.DataTypes
     /// Default instance with empty id and checksum and no alternatives, using
     /// StyleEventBuilder.Process as its processor.
     /// </summary>
+    /// <summary>The primary checksum followed by the alternatives.</summary>
+    public Lst<StyleChecksum> Checksums => AlternativeChecksums.Insert(0, PrimaryChecksum);
+
     public static readonly StyleBuildData Empty = new StyleBuildData(StyleId.Empty, StyleEventBuilder.Process, StyleChecksum.Empty, 
                                                                      new StyleChecksum[] { } );
 	}

@@ -129,6 +129,11 @@ namespace TorvoTor.PerfectIt.Styles.Helpers
         }
 
         /// <summary>
+        /// True when the checksum is the entry's primary checksum or one of its alternatives.
+        /// </summary>
+        private static bool StyleIsMatch(StyleBuildData data, StyleChecksum id) => data.Checksums.Contains(id);
+
+        /// <summary>
         /// Given the checksum for a style with the current build, return a list 0 or more checksums, that represent an equivalent list for older (or newer) builds.
         /// </summary>
         public static Lst<StyleChecksum> GetEquivalentChecksums(StyleChecksum id)

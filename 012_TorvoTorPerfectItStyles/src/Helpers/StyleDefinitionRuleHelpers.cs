@@ -582,6 +582,12 @@ namespace TorvoTor.PerfectIt.Styles.Helpers
         }
 
         /// <summary>
+        /// True when the rules hold no choice, option, custom option or fine-tuning.
+        /// </summary>
+        private static bool IsEmpty(this StyleRules rules) =>
+            rules.Choices.IsEmpty && rules.Options.IsEmpty && rules.CustomOptions.IsEmpty && rules.FineTuning.IsEmpty;
+
+        /// <summary>
         /// Updates the <paramref name="styleDefinition"/>'s rules for the <paramref name="checkId"/> to the specified <paramref name="rules"/>,
         /// or removes the rules for the <paramref name="checkId"/> when <paramref name="rules"/> is empty.
         /// </summary>

@@ -1,6 +1,8 @@
 using System;
 using System.Linq;
 using LanguageExt;
+using TorvoTor.Licensing.DataTypes;
+using TorvoTor.PerfectIt.Core.Checks.Configuration;
 using TorvoTor.PerfectIt.DataTypes.Checks;
 using TorvoTor.PerfectIt.DataTypes.Styles;
 using TorvoTor.PerfectIt.Styles;
@@ -45,6 +47,19 @@ namespace PerfectIt.Tests.Styles
         {
             var style = Style("Root", List(Check(A, "a")), Lst<StyleGlobalSetting>.Empty);
             Assert.True(Combine(style, style).IsLeft);
+        }
+    
+        [Fact]
+        public void PartnerStyleLocksOfBothStylesAreKept()
+        {
+            var key = CheckOptionTypes.GlobalSettingsStyleOptions[GlobalSettingsKeys.PartnerStyle.Value].Key;
+            StyleDefinition Partner(string name, string locks) => Style(name, Lst<StyleCustomCheck>.Empty, List(Setting(key.Value, locks)));
+
+            var combined = StyleCombiner.Combine(List<StyleCombiner.Combiner>(SimpleGlobalSettingsCombiner.Combine),
+                Partner("Root", "CMOS"), Partner("House", "Microsoft"), StyleId.New("Combined", 1m)).IfLeft(f => throw new Exception(f.ToString()));
+
+            var locks = combined.GlobalSettings.Find(s => s.Key == key).Map(s => s.Value.Value).IfNone("");
+            Assert.Equal(StyleLocks.CMOS | StyleLocks.Microsoft, (StyleLocks)Enum.Parse(typeof(StyleLocks), locks));
         }
     }
 }
