@@ -141,7 +141,7 @@ namespace TorvoTor.PerfectIt.Core.Checks
         else
         {
           // An empty preference is treated the same as option group 0, the consistency check.
-          if (strPreference == Configuration.CheckOptionTypes.EllipsesStyleOptions[0].Preferences[0].Name || strPreference == string.Empty)
+          if (strPreference == Configuration.CheckOptionTypes.EllipsesStyleOptions[0].Preferences[0].Value.Value || strPreference == string.Empty)
           {
             // first get consistency results
             var matches = EllipsesConsistency.GetConsistencyRegexMatches(InputText);
@@ -151,12 +151,12 @@ namespace TorvoTor.PerfectIt.Core.Checks
 
           // Option group 1 checks against non-breaking-space ellipses and group 2 against the '…'
           // symbol. Each branch replaces all three outputs.
-          if (strPreference == Configuration.CheckOptionTypes.EllipsesStyleOptions[0].Preferences[1].Name)
+          if (strPreference == Configuration.CheckOptionTypes.EllipsesStyleOptions[0].Preferences[1].Value.Value)
           {
             (strCommand, arrString, arrInt) = EllipsesPreference.UpdatePreferenceResults(EllipsesPreference.GetRegexMatchesForNonBreakingSpacePreference(InputText), strTipToShow, strExplainLink, StyleData);
           }
 
-          if (strPreference == Configuration.CheckOptionTypes.EllipsesStyleOptions[0].Preferences[2].Name)
+          if (strPreference == Configuration.CheckOptionTypes.EllipsesStyleOptions[0].Preferences[2].Value.Value)
           {
             (strCommand, arrString, arrInt) = EllipsesPreference.UpdatePreferenceResults(EllipsesPreference.GetRegexMatchesForEllipsisSymbolPreference(InputText), strTipToShow, strExplainLink, StyleData);
           }

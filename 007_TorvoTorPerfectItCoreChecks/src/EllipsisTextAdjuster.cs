@@ -4,6 +4,7 @@ using System.Linq;
 using System.Text.RegularExpressions;
 
 using TorvoTor.Logging.NLog.Tracer.Adapters;
+using TorvoTor.PerfectIt.Core.Checks.Helpers;
 using TorvoTor.PerfectIt.Core.Helpers;
 using TorvoTor.Utilities;
 

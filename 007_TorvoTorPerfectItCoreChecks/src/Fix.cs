@@ -6,6 +6,7 @@ using TorvoTor.Logging;
 using TorvoTor.Logging.NLog.Tracer.Adapters;
 using TorvoTor.PerfectIt.Core.AdjustArrays;
 using TorvoTor.PerfectIt.Core.Checks.Helpers;
+using TorvoTor.PerfectIt.Core.Checks.Configuration;
 using TorvoTor.PerfectIt.Core.DataTypes;
 using TorvoTor.PerfectIt.Core.DataTypes.Configuration;
 using TorvoTor.PerfectIt.Core.DataTypes.Wrappers;
@@ -14,6 +15,7 @@ using TorvoTor.PerfectIt.DataTypes.Checks;
 using TorvoTor.Utilities;
 
 using static TorvoTor.PerfectIt.Core.Checks.Configuration.CheckTypes;
+using GlobalVars = TorvoTor.PerfectIt.Core.DataTypes.GlobalVars;
 
 namespace TorvoTor.PerfectIt.Core.Checks
 {
@@ -133,7 +135,7 @@ namespace TorvoTor.PerfectIt.Core.Checks
                 // Letter-by-letter copying needs equal lengths, since it indexes strNewWord by
                 // each position of strOldWord. For example, "HeLLo" against "hallo" gives "HaLLo".
                 if (strNewWord.Length == strOldWord.Length && 
-                    checkType != Accents &&
+                    checkType != CheckTypes.Accents &&
                     !blnLeaveCapitalisationAsIs)
                 {
                     string strText;
@@ -246,11 +248,11 @@ namespace TorvoTor.PerfectIt.Core.Checks
                     }
                 }
                 // Intl. Spelling, Common Typos, Preferred Spelling.
-                else if (checkType == IntlSpelling ||
+                else if (checkType == CheckTypes.IntlSpelling ||
                     checkType == CommonTypos ||
                     checkType == PreferredSpelling ||
                     checkType == Contractions ||
-                    checkType == Accents)
+                    checkType == CheckTypes.Accents)
                 {
                     // If the word being changed is all in lower case apply lower case to the fix.
                     if (strOldWord.ToLower() == strOldWord)
@@ -431,7 +433,7 @@ namespace TorvoTor.PerfectIt.Core.Checks
                             strOld = data.arrTextFromRanges[iMainText, iCapturedGroup];
 
                             // Test types which need to match words exactly (such as Wildcards) should not be trimmed.
-                            if (data.TestType != Wildcards && data.TestType != OxfordComma && data.TestType != Ellipses.CheckType)
+                            if (data.TestType != CheckTypes.Wildcards && data.TestType != OxfordComma && data.TestType != Ellipses.CheckType)
                             {
                                 strOld = strOld.Trim();
                             }
@@ -1829,7 +1831,7 @@ namespace TorvoTor.PerfectIt.Core.Checks
 
             // Wildcards and Oxford comma compare exact text including edge spaces, so their
             // original text is not trimmed. Every other check trims it before building the fix.
-            if (result.TestType != Wildcards && result.TestType != OxfordComma)
+            if (result.TestType != CheckTypes.Wildcards && result.TestType != OxfordComma)
             {
                 originalText = originalText.Trim();
             }
@@ -1960,12 +1962,12 @@ namespace TorvoTor.PerfectIt.Core.Checks
                 checkType != HyphenationWords &&
                 checkType != EnDashSpaces &&
                 checkType != EnDashHyphens &&
-                checkType != Wildcards &&
+                checkType != CheckTypes.Wildcards &&
                 checkType != PreferredSpelling &&
-                checkType != IntlSpelling &&
+                checkType != CheckTypes.IntlSpelling &&
                 checkType != CommonTypos &&
                 checkType != Contractions &&
-                checkType != CompoundWords &&
+                checkType != CheckTypes.CompoundWords &&
                 checkType != AbbrevInTwoForms &&
                 checkType != CapOfPhrases)
             {
@@ -2126,7 +2128,7 @@ namespace TorvoTor.PerfectIt.Core.Checks
                 }
             }
 
-            if (result.TestType != Wildcards && result.TestType != OxfordComma)
+            if (result.TestType != CheckTypes.Wildcards && result.TestType != OxfordComma)
             {
                 originalText = originalText.Trim();
             }

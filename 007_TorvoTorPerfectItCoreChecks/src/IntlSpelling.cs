@@ -10,6 +10,7 @@ using TorvoTor.PerfectIt.Core.DataTypes;
 using TorvoTor.PerfectIt.Core.DataTypes.Wrappers;
 using TorvoTor.Spelling;
 using TorvoTor.Utilities;
+using TorvoTor.Utilities.Regex;
 using TorvoTor.PerfectIt.DataTypes.Checks;
 
 namespace TorvoTor.PerfectIt.Core.Checks
@@ -299,7 +300,7 @@ namespace TorvoTor.PerfectIt.Core.Checks
             addAndOrHyphen = MessageText.GetMessageText(Intl.Spelling.IntlSpelling.GetInitialList_Last_block_before_return_1_dash);
             // The words are wrapped in the opening and closing text as one alternation group; the
             // trailing '|' is removed first so the group has no empty alternative.
-            addAndOrHyphen = addAndOrHyphen + ArrayAdjuster.OptimizeRegex(hyphenWords, 1, false, false).RemoveLastDelimiter('|') + MessageText.GetMessageText(Intl.Spelling.IntlSpelling.GetInitialList_Closing);
+            addAndOrHyphen = addAndOrHyphen + hyphenWords.OptimizeRegex(1, false, false).RemoveLastDelimiter('|') + MessageText.GetMessageText(Intl.Spelling.IntlSpelling.GetInitialList_Closing);
             splitWords = idious.Split(';');
             string[,] pascalSettings = new string[splitWords.Length, 2];
             for (int j = 0; j < splitWords.Length; j++)
@@ -317,7 +318,7 @@ namespace TorvoTor.PerfectIt.Core.Checks
                 pascalWords[j] = splitWords[j];
             }
             pascal = MessageText.GetMessageText(Intl.Spelling.IntlSpelling.GetInitialList_Last_block_before_return_1_dash);
-            pascal = pascal + ArrayAdjuster.OptimizeRegex(pascalWords, 1, false, false).RemoveLastDelimiter('|') + MessageText.GetMessageText(Intl.Spelling.IntlSpelling.GetInitialList_Closing);
+            pascal = pascal + pascalWords.OptimizeRegex(1, false, false).RemoveLastDelimiter('|') + MessageText.GetMessageText(Intl.Spelling.IntlSpelling.GetInitialList_Closing);
             string exclusions;
             exclusions = "";
             string wordString;
@@ -859,7 +860,7 @@ namespace TorvoTor.PerfectIt.Core.Checks
             }
             spell = ArrayAdjuster.SortItRevOneD(spell);
             initRegex = MessageText.GetMessageText(Intl.Spelling.IntlSpelling.GetInitialList_FullRegex_Start) + fullRegex;
-            initRegex = initRegex + ArrayAdjuster.OptimizeRegex(spell, 1, false, false)
+            initRegex = initRegex + spell.OptimizeRegex(1, false, false)
                 .RemoveLastDelimiter('|');
             initRegex = initRegex + MessageText.GetMessageText(Intl.Spelling.IntlSpelling.GetInitialList_Closing);
             string testWord = String.Empty;
@@ -1370,7 +1371,7 @@ namespace TorvoTor.PerfectIt.Core.Checks
                 stringSett = new string[amountOfResults, 8];
                 spell = ArrayAdjuster.SortItRevOneD(spell);
                 initRegex = MessageText.GetMessageText(Intl.Spelling.IntlSpelling.GetInitialList_Last_block_2_Start);
-                initRegex = initRegex + ArrayAdjuster.OptimizeRegex(spell, 1, false, false).RemoveLastDelimiter('|');
+                initRegex = initRegex + spell.OptimizeRegex(1, false, false).RemoveLastDelimiter('|');
                 // The fixed start text alone is 16 characters or fewer, so a longer pattern means
                 // there are alternatives to search.
                 if (initRegex.Length > 16)

@@ -49,6 +49,12 @@ namespace TorvoTor.PerfectIt.Core.Checks
             CheckType = checkType ?? CheckType.Empty;
         }
 
+        /// <summary>
+        /// Traces entry to the calling method with its argument names and values, and its leave when disposed.
+        /// </summary>
+        protected System.IDisposable EnterExit(params object[] namesAndValues) =>
+            TorvoTor.Logging.NLog.Tracer.Adapters.LogManagerAdapter.GetLogger(GetType()).TraceEnterAndLeave(new System.Diagnostics.StackFrame(1).GetMethod()?.Name, namesAndValues);
+
         private string m_Text;
         public string InputText
         {

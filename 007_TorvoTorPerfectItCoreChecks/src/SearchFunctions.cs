@@ -587,7 +587,7 @@ namespace TorvoTor.PerfectIt.Core.Checks
                     case int id15 when id15 == (int)CheckTypes.CapOfHeadings.Id:
                     case int id16 when id16 == (int)CheckTypes.CapOfPhrases.Id:
                     case int id17 when id17 == (int)CheckTypes.TableTitlesMissing.Id:
-                    case int id18 when id18 == (int)CheckTypes.PreferredSpellings.Id:
+                    case int id18 when id18 == (int)CheckTypes.PreferredSpelling.Id:
                         break;
                     default:
                         for (var i = 0; i <= arrStringResults.GetUpperBound(0); i++)
@@ -698,7 +698,7 @@ namespace TorvoTor.PerfectIt.Core.Checks
                     case int id8 when id8 == (int)CheckTypes.BulletCapWithinAList.Id:
                     case int id9 when id9 == (int)CheckTypes.NumCharacters.Id:
                     case int id10 when id10 == (int)CheckTypes.CapOfHeadings.Id:
-                    case int id11 when id11 == (int)CheckTypes.PreferredSpellings.Id:
+                    case int id11 when id11 == (int)CheckTypes.PreferredSpelling.Id:
                         if (!string.IsNullOrEmpty(regexPattern))
                         {
                             // The incoming pattern's last character is dropped before wrapping.
@@ -707,7 +707,7 @@ namespace TorvoTor.PerfectIt.Core.Checks
                                 (int)checkType.Id == (int)CheckTypes.CapWithinANoList.Id || (int)checkType.Id == (int)CheckTypes.BulletCapWithinAList.Id ||
                                 (int)checkType.Id == (int)CheckTypes.CapOfHeadings.Id)
                             { regexPattern = "^(" + regexPattern.Substring(0, regexPattern.Length - 1) + @")$"; }
-                            else if ((int)checkType.Id == (int)CheckTypes.PreferredSpellings.Id)
+                            else if ((int)checkType.Id == (int)CheckTypes.PreferredSpelling.Id)
                             { regexPattern = "" + regexPattern.Substring(0, regexPattern.Length - 1); }
                             else if ((int)checkType.Id == (int)CheckTypes.Accents.Id)
                             {

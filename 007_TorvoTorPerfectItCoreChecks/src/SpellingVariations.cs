@@ -190,7 +190,7 @@ namespace TorvoTor.PerfectIt.Core.Checks
                 arrNotRev[i] = arrSplit[i];
             }
 
-            strNotRev = RemoveLastDelimiter(OptimizeRegex(arrNotRev, 1), '|');
+            strNotRev = arrNotRev.OptimizeRegex(1).RemoveLastDelimiter('|');
 
             arrSplit = strCantBeRevReverse.Split(';');
             var arrCantBeRevPairs = new string[arrSplit.Length, 2];
@@ -211,7 +211,7 @@ namespace TorvoTor.PerfectIt.Core.Checks
                 arrCantBeRev[i] = arrSplit[i];
             }
 
-            strCantBeRev = RemoveLastDelimiter(OptimizeRegex(arrCantBeRev, 1), '|');
+            strCantBeRev = arrCantBeRev.OptimizeRegex(1).RemoveLastDelimiter('|');
 
             var strTempFileName = string.Empty;
             string[] arrSpelling;
@@ -596,7 +596,7 @@ namespace TorvoTor.PerfectIt.Core.Checks
                             {
                                 // Words that cannot safely go into a regex are dropped here before
                                 // they are recorded.
-                                boolIgnore = ContainsNoRegex(UC);
+                                boolIgnore = UC.ContainsNoRegex();
                                 if (!boolIgnore)
                                 {
                                     // ";" + UC is recorded so the same reverse form is not added
@@ -756,7 +756,7 @@ namespace TorvoTor.PerfectIt.Core.Checks
             // The match must not be preceded by a letter, an accented letter, a hyphen or '<',
             // unless it comes directly after '<'.
             strTempFileName = @"(?i)(?<![-äëïöüàèìòùáéíóúÁÉÍÓÚA-ZāēīōūÃÑÕÇñõç\<]|\<)(" + strUpper;
-            strTempFileName += RemoveLastDelimiter(OptimizeRegex(arrFound, 1), '|');
+            strTempFileName += arrFound.OptimizeRegex(1).RemoveLastDelimiter('|');
             strTempFileName += @")(?![äëïöüàèìòùáéíóúÁÉÍÓÚA-ZāēīōūÃÑÕÇñõç]|\>)";
 
             strMatch = string.Empty;
@@ -1261,7 +1261,7 @@ namespace TorvoTor.PerfectIt.Core.Checks
                 arrString = new string[arrFoundPos, 8];
 
                 arrFound = SortItRevOneD(arrFound);
-                strTempFileName = RemoveLastDelimiter(OptimizeRegex(arrFound, 1), '|');
+                strTempFileName = arrFound.OptimizeRegex(1).RemoveLastDelimiter('|');
 
                 if (strTempFileName.Length > 0)
                 {

@@ -13,12 +13,24 @@ using TorvoTor.PerfectIt.Core.Helpers;
 using TorvoTor.PerfectIt.DataTypes.Checks;
 using TorvoTor.PerfectIt.Styles.Legacy.DataTypes;
 using TorvoTor.Utilities;
+using GlobalVars = TorvoTor.PerfectIt.Core.DataTypes.GlobalVars;
 
 namespace TorvoTor.PerfectIt.Core.Checks.Abbreviations
 {
     public static partial class AbbreviationsHelpers
     {
         private static readonly LoggerAdapter Logger = LogManagerAdapter.GetLogger(typeof(AbbreviationsHelpers));
+
+        // Separator wrapped round each entry of the list strings, and the trailing stop and comma stripped from a first word.
+        private const string stToIgnore = "|";
+        private const string stCharacterStop = ".";
+        private const string stCharacterComma = ",";
+
+        /// <summary>
+        /// True when a character at one of the positions that fall inside the text is a capital letter.
+        /// </summary>
+        private static bool CheckLocationIsCapital(string text, Seq<int> positions) =>
+            positions.Exists(i => i >= 0 && i < text.Length && char.IsUpper(text[i]));
 
         /// <summary>
         /// Filters the candidate abbreviations in place and returns three things: the entries to
@@ -161,7 +173,7 @@ namespace TorvoTor.PerfectIt.Core.Checks.Abbreviations
                 // Only the bespoke-style abbreviations check applies this. An entry survives only
                 // if it occurs in the document as an all-capital word that is not preceded by "/"
                 // and not followed by "?", "!", "." or "/".
-                if (bespoke && checkId == CheckId.abbreviations && !string.IsNullOrEmpty(docTextForRegex))
+                if (bespoke && checkId == Configuration.CheckTypes.GenerateAbbrevTable.Id && !string.IsNullOrEmpty(docTextForRegex))
                 {
                     // One flag per row. If s1L has three characters or fewer, no flag is set, so
                     // the loop below nulls every non-empty row.
@@ -563,7 +575,7 @@ namespace TorvoTor.PerfectIt.Core.Checks.Abbreviations
                                             }
                                             if (bProceed)
                                             {
-                                                if (checkId == CheckId.abbreviations)  // use this value for later logic
+                                                if (checkId == Configuration.CheckTypes.GenerateAbbrevTable.Id)  // use this value for later logic
                                                 {
                                                     // Column 2 flags a row found in the abbreviation
                                                     // list. It is set only for the abbreviations check.
@@ -587,7 +599,7 @@ namespace TorvoTor.PerfectIt.Core.Checks.Abbreviations
                 // For the undefined check, every occurrence of each remaining 2–7 character,
                 // undefined, non-excluded abbreviation is counted in column 0 of the locations
                 // array.
-                if (checkId == CheckId.undefinedAbbreviations)
+                if (checkId == Configuration.CheckTypes.AbbrevWithoutDefinitions.Id)
                 {
                     for (var i1L = 0; i1L <= arrAcronymMatches.GetUpperBound(0); i1L++)
                     {
@@ -730,7 +742,7 @@ namespace TorvoTor.PerfectIt.Core.Checks.Abbreviations
                         }
                     }
                 }
-                else if (checkId == CheckId.abbreviations)
+                else if (checkId == Configuration.CheckTypes.GenerateAbbrevTable.Id)
                 {
                     // For the abbreviations check, every surviving row is reported. Column 1 flags
                     // a row that carries a definition or a placeholder.
@@ -751,7 +763,7 @@ namespace TorvoTor.PerfectIt.Core.Checks.Abbreviations
 
                 // The abbreviations check keeps the original row order, so the flags set by row
                 // index above stay aligned. Other checks sort both arrays together.
-                if (checkId != CheckId.abbreviations)
+                if (checkId != Configuration.CheckTypes.GenerateAbbrevTable.Id)
                 {
                     (undefinedAcronymsToTest, undefinedAcronymsLocations) = MultiArrayAdjuster.SortItTwoArrays(undefinedAcronymsToTest, undefinedAcronymsLocations);
                 }

@@ -1,4 +1,5 @@
 using System;
+using TorvoTor.PerfectIt.Core.Checks.Configuration;
 using TorvoTor.Logging.NLog.Tracer.Adapters;
 using TorvoTor.PerfectIt.Core.DataTypes;
 using TorvoTor.PerfectIt.Core.DataTypes.Wrappers;

@@ -173,7 +173,7 @@ namespace TorvoTor.PerfectIt.Core.Checks.Configuration
             {
                 // Switch arms are tried in order, so the Ellipses guard wins if its Id is ever
                 // equal to i_23 or i_36.
-                output = checkType.Id switch
+                output = (int)checkType.Id switch
                 {
                     var id when id == Ellipses.CheckType.Id => Environment.NewLine + Resources.TextCheckWildcardsMessageSubExpressions,
                     CheckId.i_23 => Resources.TextCheckQuotationMarksParent + Resources.TextCheckAmpCharForSlightlyLonger,

@@ -277,32 +277,32 @@ namespace TorvoTor.PerfectIt.Core.Checks.LongSentences
             var tuple = System.Diagnostics.Stopwatch.GetTimestamp();
             try
             {
-                GlobalVars.SpellingPrefs.QuotesToIgnore quote = GlobalVars.SpellingPrefs.QuotesToIgnore.ignoreNoQuotes;
+                GlobalVars.SpellingPrefs.QuotesToIgnore quote = GlobalVars.SpellingPrefs.QuotesToIgnore.None;
                 switch (strQuote)
                 {
                     case "\"":
-                        quote = GlobalVars.SpellingPrefs.QuotesToIgnore.ignoreRegularQuotes;
+                        quote = GlobalVars.SpellingPrefs.QuotesToIgnore.DoubleAscii;
                         break;
                     case "'":
-                        quote = GlobalVars.SpellingPrefs.QuotesToIgnore.ignoreTypewriterApostrophe;
+                        quote = GlobalVars.SpellingPrefs.QuotesToIgnore.SingleAscii;
                         break;
                     case "‘":
-                        quote = GlobalVars.SpellingPrefs.QuotesToIgnore.ignoreSingleSmartQuote;
+                        quote = GlobalVars.SpellingPrefs.QuotesToIgnore.SmartSingle;
                         break;
                     case "’":
-                        quote = GlobalVars.SpellingPrefs.QuotesToIgnore.ignoreSingleSmartQuote;
+                        quote = GlobalVars.SpellingPrefs.QuotesToIgnore.SmartSingle;
                         break;
                     case "“":
-                        quote = GlobalVars.SpellingPrefs.QuotesToIgnore.ignoreDoubleSmartQuote;
+                        quote = GlobalVars.SpellingPrefs.QuotesToIgnore.SmartDouble;
                         break;
                     case "”":
-                        quote = GlobalVars.SpellingPrefs.QuotesToIgnore.ignoreDoubleSmartQuote;
+                        quote = GlobalVars.SpellingPrefs.QuotesToIgnore.SmartDouble;
                         break;
                     case "«":
                     case "<<":
                     case "»":
                     case ">>":
-                        quote = GlobalVars.SpellingPrefs.QuotesToIgnore.ignoreGuillemets;
+                        quote = GlobalVars.SpellingPrefs.QuotesToIgnore.Guillemet;
                         break;
                     default:
                         break;

@@ -8,6 +8,7 @@ using TorvoTor.PerfectIt.DataTypes.Checks;
 using TorvoTor.Spelling;
 using System;
 using System.Text.RegularExpressions;
+using GlobalVars = TorvoTor.PerfectIt.Core.DataTypes.GlobalVars;
 
 namespace TorvoTor.PerfectIt.Core.Checks.Tables
 {
@@ -164,7 +165,7 @@ namespace TorvoTor.PerfectIt.Core.Checks.Tables
                 // TableHeadersFound reports titles that were found. Any other check id treats
                 // absent titles as well, with the table's first paragraph standing in for the
                 // missing title.
-                blnHeaders = FunctionChooser == CheckId.TableHeadersFound;
+                blnHeaders = (int)FunctionChooser == Configuration.CheckBuiltInId.TableTitlesConsistency;
                 strComment = ReturnPhraseWithSpaces(GlobalVars.TableWords.fnTableTitles.ToUpper());
                 // Paragraph arrays are indexed from 1 to lngMax, and index 0 is not used. lngMax
                 // is two less than the length of ArrExpected.
@@ -1863,7 +1864,7 @@ namespace TorvoTor.PerfectIt.Core.Checks.Tables
                                         }
                                     }
                                     arrTableHeaderPreferences[index, 0] = lngHeaderPosition;
-                                    if (FunctionChooser == CheckId.TableHeadersMissing && arrHeaderMissing[index])
+                                    if ((int)FunctionChooser == Configuration.CheckBuiltInId.TableTitlesMissing && arrHeaderMissing[index])
                                     {
                                         arrTableHeaderPreferences[index, 1] = 1;
                                     }
@@ -1901,7 +1902,7 @@ namespace TorvoTor.PerfectIt.Core.Checks.Tables
                         strFirstWord = string.Empty;
                         for (int index2 = 1; index2 <= lngMax; index2++)
                         {
-                            if (FunctionChooser == CheckId.TableHeadersMissing)
+                            if ((int)FunctionChooser == Configuration.CheckBuiltInId.TableTitlesMissing)
                             {
                                 if (arrTableHeaderPreferences[index2, 0] == index)
                                 {

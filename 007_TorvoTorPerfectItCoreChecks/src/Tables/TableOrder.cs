@@ -8,6 +8,7 @@ namespace TorvoTor.PerfectIt.Core.Checks.Tables
     using TorvoTor.PerfectIt.Core.Services;
     using TorvoTor.Spelling;
     using TorvoTor.Utilities;
+    using GlobalVars = TorvoTor.PerfectIt.Core.DataTypes.GlobalVars;
     using System;
     using System.Text;
     using System.Text.RegularExpressions;

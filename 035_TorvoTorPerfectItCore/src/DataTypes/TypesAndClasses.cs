@@ -7,7 +7,13 @@ namespace TorvoTor.PerfectIt.Core.DataTypes
     {
         Nothing,
         Consistency,
-        Abbreviations
+        Abbreviations,
+        Aspose,
+        ContentAndInfusion,
+        MicrosoftWord2019,
+        Check,
+        AlwaysPerfect,
+        Fix
     }
 
     public enum RevisionsMode

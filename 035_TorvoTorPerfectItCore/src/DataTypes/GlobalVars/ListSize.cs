@@ -8,6 +8,8 @@ namespace TorvoTor.PerfectIt.Core.DataTypes.GlobalVars
 		Unknown = 0,
 		VeryShort = 1,
 		Short = 2,
-		Long = 3
+		Long = 3,
+		Preceeds_Table_Bullet = 4,
+		Preceeds_and_Tabbed_Bullet = 5
 	}
 }

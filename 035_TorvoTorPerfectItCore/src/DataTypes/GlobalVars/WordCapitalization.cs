@@ -10,6 +10,8 @@ namespace TorvoTor.PerfectIt.Core.DataTypes.GlobalVars
 		Uppercase = 2,
 		Lowercase = 3,
 		Mixed = 4,
-		Unknown = 5
+		Unknown = 5,
+		// The names the list checks classify a first word by.
+		NotApplicable = Empty, NotAWord = Numeric, UpperCase = Uppercase, Multiple = Mixed, TitleCase = 6
 	}
 }

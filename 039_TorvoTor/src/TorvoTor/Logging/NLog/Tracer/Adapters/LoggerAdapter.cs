@@ -154,6 +154,9 @@ namespace TorvoTor.Logging.NLog.Tracer.Adapters
         public void TraceLeave(string methodInfo, Tuple<string, string>[] configParameters, long startTicks, long endTicks, string[] paramNames, object[] paramValues) =>
             WriteTrace("Returned from " + methodInfo + Generics(configParameters) + " (" + Milliseconds(startTicks, endTicks).ToString("0.###") + " ms) " + Pairs(paramNames, paramValues));
 
+        public void TraceLeave(string methodInfo, Tuple<string, string>[] configParameters, long startTicks, long endTicks, object message, object value) =>
+            WriteTrace("Returned from " + methodInfo + Generics(configParameters) + " (" + Milliseconds(startTicks, endTicks).ToString("0.###") + " ms) " + Show(message) + " " + Show(value));
+
         public void TraceLeave(Exception exception) =>
             Write(global::NLog.LogLevel.Trace, "Left " + CallerName() + " with exception", exception);
 
@@ -177,6 +180,9 @@ namespace TorvoTor.Logging.NLog.Tracer.Adapters
 
         public void TraceLeave(long startTicks, long endTicks, string message = null, Exception exception = null) =>
             Write(global::NLog.LogLevel.Trace, "Returned from " + CallerName() + " (" + Milliseconds(startTicks, endTicks).ToString("0.###") + " ms) " + message, exception);
+
+        public void TraceLeave(long startTicks, long endTicks, string message, object returnValue) =>
+            WriteTrace("Returned from " + CallerName() + " (" + Milliseconds(startTicks, endTicks).ToString("0.###") + " ms) " + message + " " + Show(returnValue));
 
         public void TraceLeave(string methodName, long functionEnterTime, object returnValue = null, Exception exception = null) =>
             Write(global::NLog.LogLevel.Trace, "Returned from " + methodName + " (" + Milliseconds(functionEnterTime, Stopwatch.GetTimestamp()).ToString("0.###") + " ms): " + Show(returnValue), exception);
