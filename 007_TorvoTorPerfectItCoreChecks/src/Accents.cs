@@ -42,7 +42,7 @@ namespace TorvoTor.PerfectIt.Core.Checks
                 //o If using bespoke styles, then additional processing required. If no matches, then don't process any further
                 var blnBespoke = StyleData.BespokeExists;
 
-                var combinedAccents = Map<string, Lst<AccentTerm>>.Empty;
+                var combinedAccents = LanguageExt.Map<string, Lst<AccentTerm>>.Empty;
                 var accentsToIgnore = IgnoreLists.AccentsToIgnore;
 
                 if (blnBespoke)
@@ -184,7 +184,7 @@ namespace TorvoTor.PerfectIt.Core.Checks
 
         private static Seq<(AccentTerm key1, AccentTerm key2, Lst<AccentTerm> variants)> GetListOfAccents(Map<string, Lst<AccentTerm>> i)
         {
-            return i.Fold(Seq<(AccentTerm key1, AccentTerm key2, Lst<AccentTerm> variants)>.Empty, (t, s) =>
+            return i.Fold(LanguageExt.Seq<(AccentTerm key1, AccentTerm key2, Lst<AccentTerm> variants)>.Empty, (t, s) =>
             {
                 return getTwoAccentedTerms(s).Match(x => t.Add(x), () => t);
             });
@@ -340,7 +340,7 @@ namespace TorvoTor.PerfectIt.Core.Checks
 
         private static Seq<string> GetCommonAccentsRegex(Map<string, Lst<AccentTerm>> i)
         {
-            return i.Fold(Seq<string>.Empty, (t, s) =>
+            return i.Fold(LanguageExt.Seq<string>.Empty, (t, s) =>
             {
                 // Only terms that contain accents feed the second regex, so plain spellings are
                 // never searched for directly.
@@ -378,6 +378,12 @@ namespace TorvoTor.PerfectIt.Core.Checks
             // just the matching term with its appended copy.
             return i.Fold(Lst<AccentTerm>.Empty, (z, x) => x.Term == s ? z.Add(AppendExact(x, t)) : z.Add(x));
         }
+
+        /// <summary>
+        /// The term with one more exact match found in the text.
+        /// </summary>
+        private static AccentTerm AppendExact(AccentTerm term, string exactMatch) =>
+            term.With(ExactTerms: term.ExactTerms.Add(exactMatch), Count: term.Count + 1);
 
         private static Lst<AccentTerm> CreateFoundOtherAccent(string s, string t, string u)
         {

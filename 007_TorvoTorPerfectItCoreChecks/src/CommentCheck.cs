@@ -603,7 +603,7 @@ namespace TorvoTor.PerfectIt.Core.Checks
         {
             // A style entry for this check needs a search term and must not have a replace term,
             // because findings are never replaced.
-            return choice.ShouldHaveSearchTerm().Bind(CommonValidators.ShouldNotHaveReplaceTerm);
+            return CommonValidators.ShouldHaveSearchTerm(choice).Bind(CommonValidators.ShouldNotHaveReplaceTerm);
         }
     }
 }

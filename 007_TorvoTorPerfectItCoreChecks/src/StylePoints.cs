@@ -37,7 +37,7 @@ namespace TorvoTor.PerfectIt.Core.Checks
 
             if (StyleData.BespokeExists == true)
             {
-                var s = new StyleObject();
+                var s = new Legacy.PerfectItTests.ChecksHelpers.Objects.StyleObject();
                 var fineTuningSettings = StylePointsFineTuner.SetUpFineTuning(s, StyleData.Settings);
 
                 var patterns = s.StyleTypePatterns(fineTuningSettings.SkipDecimalCommas, fineTuningSettings.MinCharacterLength, fineTuningSettings.MinThousandSeparator);
@@ -107,7 +107,7 @@ namespace TorvoTor.PerfectIt.Core.Checks
         /// Runs one matching pass, case-sensitive or case-insensitive, and returns the updated
         /// accumulators; nothing happens when the master pattern or the input text is empty.
         /// </summary>
-        private (string returnData, string[,] resultsString, int[,] resultsCount) GetBestList(string returnData, StyleObject s, StylePointsFineTuningSettings fineTuningSettings, string[,] patterns, string[] ignorePatterns, int[] selectedPreferences, string[] badPreferences, string[] lastMatch, int preferenceForBespokeDash, string[,] resultsString, int[,] resultsCount, bool checkingIgnoreCase)
+        private (string returnData, string[,] resultsString, int[,] resultsCount) GetBestList(string returnData, Legacy.PerfectItTests.ChecksHelpers.Objects.StyleObject s, StylePointsFineTuningSettings fineTuningSettings, string[,] patterns, string[] ignorePatterns, int[] selectedPreferences, string[] badPreferences, string[] lastMatch, int preferenceForBespokeDash, string[,] resultsString, int[,] resultsCount, bool checkingIgnoreCase)
         {
             var masterPattern = StylePointsRegexHelper.GetPatternToCheck(ignorePatterns, s.StyleIgnoreCase(), checkingIgnoreCase);
             if (masterPattern.IsNotEmpty() && InputText.IsNotEmpty()) {
@@ -136,7 +136,7 @@ namespace TorvoTor.PerfectIt.Core.Checks
         /// Assigns a match to the first style point whose case mode and ignore pattern fit it; the
         /// break stops a match from being counted under two style points.
         /// </summary>
-        private (string returnData, string[,] resultsString, int[,] resultsCount) Calculate(string returnData, StyleObject s, StylePointsFineTuningSettings fineTuningSettings, string[,] patterns, string[] ignorePatterns, int[] selectedPreferences, string[] badPreferences, string[] lastMatch, int preferenceForBespokeDash, string[,] resultsString, int[,] resultsCount, bool checkingIgnoreCase, string match)
+        private (string returnData, string[,] resultsString, int[,] resultsCount) Calculate(string returnData, Legacy.PerfectItTests.ChecksHelpers.Objects.StyleObject s, StylePointsFineTuningSettings fineTuningSettings, string[,] patterns, string[] ignorePatterns, int[] selectedPreferences, string[] badPreferences, string[] lastMatch, int preferenceForBespokeDash, string[,] resultsString, int[,] resultsCount, bool checkingIgnoreCase, string match)
         {
             for (var currentPatternIndex = 0; currentPatternIndex <= patterns.GetUpperBound(0); currentPatternIndex++)
             {
@@ -283,7 +283,7 @@ namespace TorvoTor.PerfectIt.Core.Checks
         {
             if (issue.MainLocationsCount > 0)
             {
-                var s = new StyleObject();
+                var s = new Legacy.PerfectItTests.ChecksHelpers.Objects.StyleObject();
 
                 var stylePointNames = s.StylePointNames();
                 if ((StyleTypes)issue.ClassificationOfType == StyleTypes.AbbreviationFormat

@@ -2,6 +2,7 @@ namespace TorvoTor.PerfectIt.Core.Checks
 {
     using TorvoTor.PerfectIt.Core.DataTypes.Checks;
     using Helpers;
+    using TorvoTor.PerfectIt.Core.Helpers;
     using TorvoTor.Utilities;
     using PerfectIt.DataTypes.Checks;
     using System;

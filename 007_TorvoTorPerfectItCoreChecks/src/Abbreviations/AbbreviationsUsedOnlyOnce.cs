@@ -5,6 +5,7 @@ using TorvoTor.PerfectIt.Core.DataTypes;
 using TorvoTor.PerfectIt.Core.DataTypes.Wrappers;
 using TorvoTor.PerfectIt.Core.Helpers;
 using TorvoTor.Spelling;
+using TorvoTor.Utilities;
 using System.Text.RegularExpressions;
 
 namespace TorvoTor.PerfectIt.Core.Checks.Abbreviations

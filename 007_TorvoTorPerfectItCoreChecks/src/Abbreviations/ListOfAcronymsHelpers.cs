@@ -33,10 +33,9 @@ namespace TorvoTor.PerfectIt.Core.Checks.Abbreviations
 
                 // Splitting a list that starts and ends with ";" gives empty first and last
                 // entries, so callers get blank items in the sorted array.
-                return listOfAllAcronyms
+                return ArrayAdjuster.SortItRevOneD(listOfAllAcronyms
                     .RemoveExcludedAcronyms(IgnoreLists.AbbreviationsToIgnore.GetExcludedAcronyms(excludedTerms, bespoke))
-                    .Split(';')
-                    .SortItRevOneD();
+                    .Split(';'));
             }
 
             try

@@ -65,7 +65,7 @@ namespace TorvoTor.PerfectIt.Core.Checks.Acronyms
         /// <param name="acronymMatches">List of acronyms to be written</param>
         /// <param name="numberOfAcronymsFound">count of acronyms found</param>
         /// <returns>ValueTuple containing two arrays - the first being a string array and the second being an int array</returns>
-        public static (string[,] StringResults, int[,] CountResults) WriteToArrays(Seq<AcronymMatch> acronymMatches, int numberOfAcronymsFound)
+        public static (string[,] StringResults, int[,] CountResults) WriteToArrays(this Seq<AcronymMatch> acronymMatches, int numberOfAcronymsFound)
         {
             // The grid is sized by numberOfAcronymsFound, so more matches than that would overrun
             // it; a negative size is also rejected, giving 0x0 grids.

@@ -13,6 +13,7 @@ using TorvoTor.PerfectIt.DataTypes.Checks;
 using TorvoTor.Spelling;
 using TorvoTor.Utilities;
 using GlobalVars = TorvoTor.PerfectIt.Core.DataTypes.GlobalVars;
+using StringExtensions = TorvoTor.PerfectIt.Core.Helpers.StringExtensions;
 
 namespace TorvoTor.PerfectIt.Core.Checks.BulletsAndLists
 {

@@ -80,9 +80,9 @@ namespace TorvoTor.PerfectIt.Core.Checks.Capitals
                                     string savedCaseFrom = caseToTest;
                                     // Row intJ is copied before the shift because the shift
                                     // overwrites it.
-                                    string[] arrTempCaseMove = arrStringResults.Slice(intJ).ToArray();
-                                    int[] arrTempCountMove = arrCountResults.Slice(intJ).ToArray();
-                                    string[] arrTempSortedMove = arrSortedWithinStrings.Slice(intJ).ToArray();
+                                    string[] arrTempCaseMove = TorvoTor.Utilities.ArrayExtensions.Slice(arrStringResults, intJ).ToArray();
+                                    int[] arrTempCountMove = TorvoTor.Utilities.ArrayExtensions.Slice(arrCountResults, intJ).ToArray();
+                                    string[] arrTempSortedMove = TorvoTor.Utilities.ArrayExtensions.Slice(arrSortedWithinStrings, intJ).ToArray();
 
                                     // Rows intYaz..intJ-1 move down one place, starting from the
                                     // bottom so each row is copied before it is overwritten. For
@@ -93,9 +93,9 @@ namespace TorvoTor.PerfectIt.Core.Checks.Capitals
                                         // shift it all down one place towards the other end of the array...
                                         int intShiftFrom = intJ - intCounter - 1;
 
-                                        arrStringResults = arrStringResults.UpdateRow(intShiftFrom + 1, arrStringResults.Slice(intShiftFrom).ToArray());
-                                        arrCountResults = arrCountResults.UpdateRow(intShiftFrom + 1, arrCountResults.Slice(intShiftFrom).ToArray());
-                                        arrSortedWithinStrings = arrSortedWithinStrings.UpdateRow(intShiftFrom + 1, arrSortedWithinStrings.Slice(intShiftFrom).ToArray());
+                                        arrStringResults = arrStringResults.UpdateRow(intShiftFrom + 1, TorvoTor.Utilities.ArrayExtensions.Slice(arrStringResults, intShiftFrom).ToArray());
+                                        arrCountResults = arrCountResults.UpdateRow(intShiftFrom + 1, TorvoTor.Utilities.ArrayExtensions.Slice(arrCountResults, intShiftFrom).ToArray());
+                                        arrSortedWithinStrings = arrSortedWithinStrings.UpdateRow(intShiftFrom + 1, TorvoTor.Utilities.ArrayExtensions.Slice(arrSortedWithinStrings, intShiftFrom).ToArray());
                                         // shortCaps must shift with the rows, or later containment
                                         // tests would read the wrong phrase.
                                         shortCaps[intShiftFrom + 1] =

@@ -55,7 +55,7 @@ namespace TorvoTor.PerfectIt.Core.Checks.Wrappers
                 // Locations in missing or empty paragraphs, or in paragraphs marked for removal
                 // for references, are discarded.
                 if (paragraph == null
-                    || paragraph.ParagraphType == ParagraphTypes.ExpectedType.Empty
+                    || paragraph.ParagraphType.IsBlank()
                     || (draft?.SectionsData?.ParasToRemoveForRefs != null && draft.SectionsData.ParasToRemoveForRefs[paragraph.Id]))
                 {
                     return None;

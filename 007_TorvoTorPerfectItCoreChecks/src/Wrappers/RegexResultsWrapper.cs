@@ -104,7 +104,7 @@ namespace TorvoTor.PerfectIt.Core.Checks.Wrappers
           paragraphInfo.Id + 1);
         // Tables and reference paragraphs are marked as references: they are still counted but get
         // no location.
-        if (paragraphInfo.ParagraphType == ParagraphTypes.ExpectedType.Table)
+        if (paragraphInfo.ParagraphType.IsTable())
         {
           isReference = true;
         }

@@ -9,6 +9,22 @@ namespace TorvoTor.PerfectIt.Core.Helpers
 {
     public static class RegexMatchExtensions
     {
+        /// <summary>
+        /// The matches of the pattern in the text, or as Left the exception a bad pattern or a timeout raised.
+        /// </summary>
+        public static Either<Exception, MatchCollection> SafeGetRegexMatches(this string text, string pattern)
+        {
+            try
+            {
+                var matches = Regex.Matches(text ?? string.Empty, pattern);
+                return matches.Count >= 0 ? matches : null;
+            }
+            catch (Exception e)
+            {
+                return e;
+            }
+        }
+
         public static Seq<Match> GetRegexMatches(this string draftText, bool conditionForAdvancedSearch, Regex regex)
         {
             var personAndIssues = new Seq<Match>();

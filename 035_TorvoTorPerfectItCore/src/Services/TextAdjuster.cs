@@ -522,7 +522,7 @@ namespace TorvoTor.PerfectIt.Core.Services
       }
     }
 
-    public static string CleanUpParaText(string value, bool serverChecking = false)
+    public static string CleanUpParaText(this string value, bool serverChecking = false)
     {
       logger.TraceEnter("value: {0} serverChecking: {1}", value, serverChecking);
       var logWatch = Stopwatch.GetTimestamp();
@@ -562,7 +562,7 @@ namespace TorvoTor.PerfectIt.Core.Services
       }
     }
 
-    public static Option<Sentence> ExpandToSentence(string documentText, int index, int length)
+    public static Option<Sentence> ExpandToSentence(this string documentText, int index, int length)
     {
       logger.TraceEnter("documentText: {0} index: {1} length: {2}", documentText, index, length);
       var logWatch = Stopwatch.GetTimestamp();

@@ -9,6 +9,7 @@ using TorvoTor.PerfectIt.Core.Helpers;
 using TorvoTor.PerfectIt.Styles.Legacy.DataTypes;
 using TorvoTor.Utilities;
 using LanguageExt;
+using static TorvoTor.Utilities.LoggingAspect;
 
 
 namespace TorvoTor.PerfectIt.Core.Checks.Legacy.PerfectItTests.Abbreviations

@@ -28,7 +28,7 @@ namespace TorvoTor.PerfectIt.Core.Checks.Legacy.PerfectItTests.ChecksHelpers
         /// Converts a settings array to a sequence that contains the name and index
         /// of each fine tuning setting that is not a style point.
         /// </summary>
-        private static Seq<(string Name, int Index)> GetFineTuningSettings(this StyleObject styleObject, string[,] settings)
+        private static Seq<(string Name, int Index)> GetFineTuningSettings(this Objects.StyleObject styleObject, string[,] settings)
         {
             // Starts from an empty sequence; each Add returns a new sequence, so the result must
             // be reassigned.
@@ -73,7 +73,7 @@ namespace TorvoTor.PerfectIt.Core.Checks.Legacy.PerfectItTests.ChecksHelpers
         /// <summary>
         /// Translates a string array into a StylePointsFineTuningSettings object.
         /// </summary>
-        public static StylePointsFineTuningSettings SetUpFineTuning(this StyleObject styleObject, string[,] settings)
+        public static StylePointsFineTuningSettings SetUpFineTuning(this Objects.StyleObject styleObject, string[,] settings)
         {
             var fineTuningSettings = new StylePointsFineTuningSettings
             {
