@@ -417,6 +417,14 @@ namespace TorvoTor.PerfectIt.Core.Checks
             return false;
         }
 
+        /// <summary>
+        /// A check may drop a location once its group is known; by default none is dropped (false keeps it).
+        /// </summary>
+        public virtual bool FilterLocationAfterGroup(TestData testResults, ref Issue issue, System.Text.RegularExpressions.Match oMatch, int itemResult, string objectText, string objectTextUCase, ParagraphInfo paragraph, string paragraphText, IStringCheckingService debugInfo, ref ServerRangeBuilder serverRange, ref LocationTypes searchType, ref bool serverCheck, ref string addValue)
+        {
+            return false;
+        }
+
         public virtual int[] TransformParagraphsToTestSpecific(int[] paragraphTypes)
         {
             // Returns a copy, so that overrides can change their result without changing the

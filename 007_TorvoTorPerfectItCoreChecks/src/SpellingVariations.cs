@@ -1470,7 +1470,7 @@ namespace TorvoTor.PerfectIt.Core.Checks
         /// A pair yields a clause only if its second word appears among the matched words.
         /// </summary>
         private Option<string> GetExtraClause(IEnumerable<string> matchedWords, string first, string second) =>
-            !matchedWords.Contains(second) ? None : ExtraClause(first, second);
+            !matchedWords.Contains(second) ? LanguageExt.Prelude.None : ExtraClause(first, second);
 
         /// <summary>
         /// Returns the second word only when the style FindReplace column 1 contains both words. If

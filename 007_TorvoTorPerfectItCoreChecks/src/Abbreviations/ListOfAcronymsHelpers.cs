@@ -67,7 +67,7 @@ namespace TorvoTor.PerfectIt.Core.Checks.Abbreviations
                 // A null findReplace makes the bound comparison false, so no entries are added.
                 for (var i = 0; i <= findReplace?.GetUpperBound(0); i++)
                 {
-                    var acronym = findReplace.ElementAtOrDefault(i);
+                    var acronym = findReplace.ElementAtOrDefault(i, 0);
                     // The duplicate check is case-sensitive and needs the list to start with ";";
                     // a list not beginning with one can gain a repeat of its first entry.
                     if (acronym.IsNotEmpty() && listOfAllAcronyms.DoesNotContain(@";" + acronym + @";"))

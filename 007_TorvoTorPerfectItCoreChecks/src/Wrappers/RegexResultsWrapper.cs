@@ -301,7 +301,8 @@ namespace TorvoTor.PerfectIt.Core.Checks.Wrappers
             location.Sentence.RangeEnd,
             35,
             "...",
-            location.OriginalText)
+            location.OriginalText,
+            location.Sentence.SentenceStart)
           : location.Sentence.GetPreviewText(
             35,
             isOpenBrackets);

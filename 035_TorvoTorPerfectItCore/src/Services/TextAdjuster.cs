@@ -739,7 +739,7 @@ namespace TorvoTor.PerfectIt.Core.Services
       }
     }
 
-    public static string GetPreviewText(Sentence sentence, int maxPreviewLength, bool highlightFirstWordOnly = false, bool noBold = false)
+    public static string GetPreviewText(this Sentence sentence, int maxPreviewLength, bool highlightFirstWordOnly = false, bool noBold = false)
     {
       logger.TraceEnter("sentence: {0} maxPreviewLength: {1} highlightFirstWordOnly: {2} noBold: {3}", sentence, maxPreviewLength, highlightFirstWordOnly, noBold);
       var logWatch = Stopwatch.GetTimestamp();
@@ -1305,7 +1305,7 @@ namespace TorvoTor.PerfectIt.Core.Services
       }
     }
 
-    public static string GetStrFirstWordFromSplit(string[] splits)
+    public static string GetStrFirstWordFromSplit(this string[] splits)
     {
       logger.TraceEnter("splits: {0}", splits);
       var logWatch = Stopwatch.GetTimestamp();

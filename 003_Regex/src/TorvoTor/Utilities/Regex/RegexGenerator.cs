@@ -9,6 +9,16 @@ namespace TorvoTor.Utilities.Regex
     public static class RegexGenerator
     {
         /// <summary>
+        /// Stands in a pattern for an apostrophe of either form, typewriter or typographic.
+        /// </summary>
+        public const string PlaceholderAccent = "['’]";
+
+        /// <summary>
+        /// The pattern wrapped in a non-capturing group, so alternatives in it stay together when it is joined to others.
+        /// </summary>
+        public static string EnclosePatternInNonCapturingGroup(this string pattern) => "(?:" + pattern + ")";
+
+        /// <summary>
         /// Optimise a sequence of regular expressions to improve runtime performance
         /// </summary>
         /// <param name="input">The regex to optimise</param>
