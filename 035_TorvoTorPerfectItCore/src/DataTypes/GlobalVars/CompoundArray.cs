@@ -116,6 +116,8 @@ namespace TorvoTor.PerfectIt.Core.DataTypes.GlobalVars
         /// The trailing space is part of the text being matched.
         /// </summary>
         public static readonly string strWordsForKey = "key : ";
+        // The index of a location after its text in a result summary, as the long-sentence summary writes it.
+        public static readonly string strPhraseUsedManyTimesShort = "\t\t# {0}";
 
         /// <summary>
         /// "[es]{2}" needs exactly two more letters from e and s. So "annexes" and "appendixes"

@@ -157,6 +157,12 @@ namespace TorvoTor.Logging.NLog.Tracer.Adapters
         public void TraceLeave(string methodInfo, Tuple<string, string>[] configParameters, long startTicks, long endTicks, object message, object value) =>
             WriteTrace("Returned from " + methodInfo + Generics(configParameters) + " (" + Milliseconds(startTicks, endTicks).ToString("0.###") + " ms) " + Show(message) + " " + Show(value));
 
+        public void TraceLeave(Exception exception, string[] argsNames, params object[] values) =>
+            Write(global::NLog.LogLevel.Trace, "Left " + CallerName() + " with exception " + Pairs(argsNames, values), exception);
+
+        public void TraceLeave(string message, params object[] values) =>
+            WriteTrace("Returned from " + CallerName() + " " + message + " " + List(values));
+
         public void TraceLeave(Exception exception) =>
             Write(global::NLog.LogLevel.Trace, "Left " + CallerName() + " with exception", exception);
 
