@@ -19,7 +19,7 @@ namespace TorvoTor.PerfectIt.Core.DataTypes
         [SuppressMessage("ReSharper", "SuggestBaseTypeForParameter")]
         public static Draft ToDraft(this GatherData gatherData)
         {
-            var chunks = Seq<TextChunk>.Empty;
+            var chunks = Seq<TextChunk>();
             var tableNumsAndHeadings = gatherData.arrTableNoAndHeading.ToJaggedArray();
 
             // With no type array the result is an empty draft, even if other arrays hold data.
@@ -140,40 +140,44 @@ namespace TorvoTor.PerfectIt.Core.DataTypes
             {
                 slices.Iter((_, x) =>
                 {
+                    // Everything but the text, type, abstract flag, indent and punctuation code is
+                    // read back from the paragraph metadata that ToDraft stores.
+                    var pm = x.ParagraphMetadata();
                     SetIfInRange(gatherData.arrParagraphStrings, _, x.Text());
-                    SetIfInRange(gatherData.arrExpectedParaTypes, _, x.TextBlockType().ExpectedType());
-                    SetIfInRange(gatherData.arrExpectedParaTypesTestSpecific, _, x.TextBlockType().ExpectedType());
-                    SetIfInRange(gatherData.arrIsAbstract, _, x.TextBlockType().IsAbstract());
-                    SetIfInRange(gatherData.arrLngParaStop, _, x.IndentLevel().Level);
-                    SetIfInRange(gatherData.arrPlaceInTable, _, x.TextBlockType().PlaceInTableOrNull());
-                    SetIfInRange(tableNumsAndHeadings, _, x.TextBlockType().TableNumberAndHeading());
-                    SetIfInRange(gatherData.arrBlnBoldBullet, _, x.BoldBulletMarker().Bold);
-                    SetIfInRange(gatherData.arrBlnColouredCell, _, x.TextBlockType().ColouredCell());
-                    SetIfInRange(gatherData.arrBlnNumbersInTable, _, x.TextBlockType().DataIsNumber());
-                    SetIfInRange(gatherData.arrBorderColour, _, x.ParagraphBorders().BorderColour);
-                    SetIfInRange(gatherData.arrBulletFormat, _, x.ListMetadata().BulletFormat);
-                    SetIfInRange(gatherData.arrColumnNumber, _, x.TextBlockType().TableColumn());
-                    SetIfInRange(gatherData.arrFigurePoints, _, x.GraphicsMarker().Points);
-                    SetIfInRange(gatherData.arrHeaderNumbers, _, x.TextBlockType().HeaderNumber);
-                    SetIfInRange(gatherData.arrIntSignsOfReference, _, x.ReferenceMetadata().SignOfReference);
-                    SetIfInRange(gatherData.arrLngInABorder, _, x.ParagraphBorders().BorderType);
-                    SetIfInRange(gatherData.arrLngParaTableCell, _, x.TextBlockType().TableCell());
-                    SetIfInRange(gatherData.arrLngRangeEnd, _, x.ParagraphBorders().RangeEnd);
-                    SetIfInRange(gatherData.arrLngTypeOfCharacter, _, x.TextBlockType().CharacterStyle());
-                    SetIfInRange(gatherData.arrSimpleHeadingCase, _, x.ParagraphHeadingMetadata().SimpleHeadingCase);
-                    SetIfInRange(gatherData.arrOutsideBorder, _, x.ParagraphBorders().IsOutside);
-                    SetIfInRange(gatherData.arrParaPunctuationCode, _, x.PunctuationCode().Code);
-                    SetIfInRange(gatherData.arrRowNumber, _, x.TextBlockType().TableRow());
-                    SetIfInRange(gatherData.arrStrFirstForBullets, _, x.ListMetadata().FirstCharacterOfList.IfNone(() => null));
-                    SetIfInRange(gatherData.arrStrFirstWordsSplit, _, x.ListMetadata().FirstWordOfList.IfNone(() => null));
-                    SetIfInRange(gatherData.arrStrUcaseFirstWordsSplit, _, x.ListMetadata().FirstWordOfListUcase.IfNone(() => null));
-                    SetIfInRange(gatherData.arrStringFontName, _, x.FontName().IfNone(() => null));
-                    SetIfInRange(gatherData.arrTrackGraphics, _, x.GraphicsMarker().TrackGraphics);
-                    SetIfInRange(gatherData.IsHeadingList, _, x.ListMetadata().Exists(ln => ln.IsHeadingList));
-                    SetIfInRange(gatherData.IsRefsList, _, x.ListMetadata().Exists(ln => ln.IsReferenceList));
-                    SetIfInRange(gatherData.IsHeadingNumberedList, _, x.ListMetadata().Exists(ln => ln.IsNumberedListAssociatedWithHeading));
-                    SetIfInRange(gatherData.WordCountInEachParaFromSplit, _, x.ListMetadata().WordCountInFirstWordOfList.IfNone(() => null));
-                    SetIfInRange(gatherData.arrIntRangeCountWords, _, x.ReferenceMetadata().LengthInWords);
+                    SetIfInRange(gatherData.arrExpectedParaTypes, _, ExpectedTypeFor(x.TextBlockType()));
+                    SetIfInRange(gatherData.arrExpectedParaTypesTestSpecific, _, ExpectedTypeFor(x.TextBlockType()));
+                    SetIfInRange(gatherData.arrIsAbstract, _, x.IsAbstract());
+                    SetIfInRange(gatherData.arrLngParaStop, _, x.IndentLevel().Value);
+                    SetIfInRange(gatherData.arrPlaceInTable, _, pm.PlaceInTable);
+                    SetIfInRange(tableNumsAndHeadings, _, pm.TableNumberAndHeading.ToArray());
+                    SetIfInRange(gatherData.arrBlnBoldBullet, _, pm.BoldBullet);
+                    SetIfInRange(gatherData.arrBlnColouredCell, _, pm.ColouredCell);
+                    SetIfInRange(gatherData.arrBlnNumbersInTable, _, pm.NumbersInTable);
+                    SetIfInRange(gatherData.arrBorderColour, _, pm.BorderColour);
+                    SetIfInRange(gatherData.arrBulletFormat, _, pm.BulletFormat);
+                    SetIfInRange(gatherData.arrColumnNumber, _, pm.ColumnNumber);
+                    SetIfInRange(gatherData.arrFigurePoints, _, pm.FigurePoints);
+                    SetIfInRange(gatherData.arrHeaderNumbers, _, pm.HeaderNumbers);
+                    SetIfInRange(gatherData.arrIntSignsOfReference, _, pm.SignsOfReference);
+                    SetIfInRange(gatherData.arrLngInABorder, _, pm.InABorder);
+                    SetIfInRange(gatherData.arrLngParaTableCell, _, pm.ParaTableCell);
+                    SetIfInRange(gatherData.arrLngRangeEnd, _, pm.RangeEnd);
+                    SetIfInRange(gatherData.arrLngTypeOfCharacter, _, pm.TypeOfCharacter);
+                    SetIfInRange(gatherData.arrSimpleHeadingCase, _, pm.SimpleHeadingCase);
+                    SetIfInRange(gatherData.arrOutsideBorder, _, pm.OutsideBorder);
+                    SetIfInRange(gatherData.arrParaPunctuationCode, _, x.PunctuationCode().Value);
+                    SetIfInRange(gatherData.arrRowNumber, _, pm.RowNumber);
+                    SetIfInRange(gatherData.arrStrFirstForBullets, _, pm.FirstForBullets);
+                    SetIfInRange(gatherData.arrStrFirstWordsSplit, _, pm.FirstWordFromSplit);
+                    SetIfInRange(gatherData.arrStrUcaseFirstWordsSplit, _, pm.UppercaseFirstWordFromSplit);
+                    SetIfInRange(gatherData.arrStringFontName, _, pm.FontName.IfNone(() => null));
+                    SetIfInRange(gatherData.arrTrackGraphics, _, pm.TrackGraphics);
+                    // Neither GatherData nor the paragraph metadata holds list kinds:
+                    // SetIfInRange(gatherData.IsHeadingList, _, x.ListMetadata().Exists(ln => ln.IsHeadingList));
+                    // SetIfInRange(gatherData.IsRefsList, _, x.ListMetadata().Exists(ln => ln.IsReferenceList));
+                    // SetIfInRange(gatherData.IsHeadingNumberedList, _, x.ListMetadata().Exists(ln => ln.IsNumberedListAssociatedWithHeading));
+                    SetIfInRange(gatherData.WordCountInEachParaFromSplit, _, pm.WordCountFromSplit);
+                    SetIfInRange(gatherData.arrIntRangeCountWords, _, pm.RangeCountWords);
                 });
 
                 gatherData.arrTableNoAndHeading = tableNumsAndHeadings.To2DArray();

@@ -17,7 +17,7 @@ namespace TorvoTor.PerfectIt.Core.Helpers
         /// </summary>
         public static Either<Failure, Document<DocumentMetadata, TParagraphMetadata>> InsertParagraph<TParagraphMetadata>(this Document<DocumentMetadata, TParagraphMetadata> document, int index, Paragraph<TParagraphMetadata> paragraph)
         {
-            return document.Metadata.ToEither(new Failure("Document metadata must have a value.")).SelectMany(a => InsertParagraphAt(a.NodeIsParagraph, index), (a, b) => document.With(document.Paragraphs.Insert(index, paragraph), a.With(nodeIsParagraph: b)));
+            return document.Metadata.ToEither(new Failure("Document metadata must have a value.")).SelectMany(a => InsertParagraphAt(a.NodeIsParagraph, index), (a, b) => document.With(document.Paragraphs.Insert(index, paragraph), a.With(NodeIsParagraph: b)));
         }
         /// <summary>
         /// Fails, leaving the document unchanged, when metadata is missing or the index names no
@@ -25,7 +25,7 @@ namespace TorvoTor.PerfectIt.Core.Helpers
         /// </summary>
         public static Either<Failure, Document<DocumentMetadata, TParagraphMetadata>> RemoveParagraphAt<TParagraphMetadata>(this Document<DocumentMetadata, TParagraphMetadata> document, int index)
         {
-            return document.Metadata.ToEither(new Failure("Document metadata must have a value.")).SelectMany(a => RemoveParagraphAt(a.NodeIsParagraph, index), (a, b) => document.With(document.Paragraphs.RemoveAt(index), a.With(nodeIsParagraph: b)));
+            return document.Metadata.ToEither(new Failure("Document metadata must have a value.")).SelectMany(a => RemoveParagraphAt(a.NodeIsParagraph, index), (a, b) => document.With(document.Paragraphs.RemoveAt(index), a.With(NodeIsParagraph: b)));
         }
         /// <summary>
         /// The index counts paragraphs, not nodes: with flags [false, true, false, true], index 1
@@ -36,7 +36,7 @@ namespace TorvoTor.PerfectIt.Core.Helpers
             var paragraphIndexes = nodeIsParagraph.SelectMany((n, i) => n ? List(i) : List<int>()).ToList();
             var mutable = nodeIsParagraph.ToList();
             if (index >= paragraphIndexes.Length())
-                return Failure.New(new IndexOutOfRangeException("Cannot remove a paragraph that doesn't exist."));
+                return new Failure(new IndexOutOfRangeException("Cannot remove a paragraph that doesn't exist."));
             mutable.RemoveAt(paragraphIndexes.ElementAt(index));
             return mutable.ToArray();
         }

@@ -23,21 +23,21 @@ namespace TorvoTor.PerfectIt.Core.Helpers
             // Fails with IncorrectDraftMetadataError when the draft has no DocumentMetadata, so no
             // flags are ever left out of step.
             return from md in draft.Metadata.Get<DocumentMetadata>().ToEither(new Failure(IncorrectDraftMetadataError))
-                   from nodeIsParagraph in md.NodeIsParagraph.InsertParagraphAt(index)
+                   from nodeIsParagraph in InsertParagraphAt(md.NodeIsParagraph, index)
                    select draft.ProcessAllSlices<TextBlockMarker>(ins =>
                    {
                        // The slice is inserted at the same index in every slice sequence, keyed by
                        // its own marker.
                        return ins.Freeze().Insert(index, (paragraph.Marker(), paragraph)).ToSeq();
-                   }).With(metadata: draft.Metadata.Put(md.With(nodeIsParagraph: nodeIsParagraph)));
+                   }).With(Metadata: draft.Metadata.Put(md.With(NodeIsParagraph: nodeIsParagraph)));
         }
 
         public static Either<Failure, Draft> RemoveParagraphAt(this Draft document, int index)
         {
             return from md in document.Metadata.Get<DocumentMetadata>().ToEither(new Failure(IncorrectDraftMetadataError))
-                   from nodeIsParagraph in md.NodeIsParagraph.RemoveParagraphAt(index)
-                   select document.With(textChunks: document.TextChunks.RemoveAt(index),
-                                        metadata: document.Metadata.Put(md.With(nodeIsParagraph: nodeIsParagraph)));
+                   from nodeIsParagraph in RemoveParagraphAt(md.NodeIsParagraph, index)
+                   select document.With(TextChunks: document.TextChunks.RemoveAt(index),
+                                        Metadata: document.Metadata.Put(md.With(NodeIsParagraph: nodeIsParagraph)));
         }
 
         /// <summary>
@@ -54,7 +54,7 @@ namespace TorvoTor.PerfectIt.Core.Helpers
             // here.
             if (index >= paraIndexes.Length())
             {
-                return Failure.New(new System.IndexOutOfRangeException("Insufficient text chunks for doc"));
+                return new Failure(new System.IndexOutOfRangeException("Insufficient text chunks for doc"));
             }
             result.RemoveAt(paraIndexes.ElementAt(index));
             return result.ToArray();

@@ -10,6 +10,41 @@ namespace TorvoTor.PerfectIt.Core.Helpers
         private const string HeaderNumberCharacters = "";
 
         /// <summary>
+        /// True when the first word is a header number, e.g. "2.1" in "2.1 Methods" or "IV." in
+        /// "IV. Results".
+        /// </summary>
+        public static bool StartsWithHeaderNumber(this string value)
+        {
+            var text = (value ?? string.Empty).Trim();
+            return IsHeaderNumberBeforeText(text, text.HeaderNumber());
+        }
+
+        /// <summary>
+        /// "1. ABSTRACT" gives "ABSTRACT". A string that is only a number, or has none, is
+        /// returned unchanged.
+        /// </summary>
+        public static string RemoveHeaderNumberingFromStartOfString(this string value)
+        {
+            var text = (value ?? string.Empty).Trim();
+            var number = text.HeaderNumber();
+            return number.Length < text.Length && StartsWithHeaderNumber(text) ? text.Substring(number.Length).TrimStart() : value;
+        }
+
+        /// <summary>
+        /// The header after value opens a new section when only it is numbered, or its number is
+        /// higher: after "1 Abstract", "2 Introduction" does and "1.1 Aims" does not.
+        /// </summary>
+        public static bool NextHeaderNumberIndicatesNewSection(this string value, string next)
+        {
+            var number = value.HeaderNumber();
+            var nextNumber = next.HeaderNumber();
+            return (next ?? string.Empty).OnlyFirstHasHeaderNumber(value) || nextNumber.IsHigherNumber(number)
+                || nextNumber.IsHigherRomanNumeral(number) || nextNumber.IsHigherLetterOrNumber(number);
+        }
+
+        private static string HeaderNumber(this string value) => (value ?? string.Empty).Trim().Split(' ')[0];
+
+        /// <summary>
         /// True only when value starts with a header number and other does not.
         /// </summary>
         private static bool OnlyFirstHasHeaderNumber(this string value, string other)

@@ -39,19 +39,15 @@ namespace TorvoTor.PerfectIt.Core.Helpers
             string? firstWord = text.GetFirstWord();
 
             var metadata = ParagraphMetadata.Empty.With(
-                null,
-                null,
-                wordCount,
-                wordCount,
-                firstWord,
-                null,
-                firstWord?.ToUpperInvariant(),
-                null);
+                RangeCountWords: wordCount,
+                WordCountFromSplit: wordCount,
+                FirstWordFromSplit: firstWord,
+                UppercaseFirstWordFromSplit: firstWord?.ToUpperInvariant());
 
             return Paragraph<ParagraphMetadata>.Empty.With(
-                text: ParagraphText.New(text),
-                type: ParagraphTypeCon.Unknown(),
-                metadata: metadata);
+                Text: ParagraphText.New(text),
+                Type: ParagraphTypeCon.Unknown(),
+                Metadata: metadata);
         }
     }
 }

@@ -5,6 +5,7 @@ using TorvoTor.PerfectIt.DataTypes.DraftModel.Tables;
 using TorvoTor.PerfectIt.DataTypes.Sections;
 using LanguageExt;
 using TorvoTor.PerfectIt.Core.DataTypes.Gather;
+using Bullet = TorvoTor.PerfectIt.DataTypes.DraftModel.Bullet;
 
 namespace TorvoTor.PerfectIt.Core.Helpers
 {

@@ -2,6 +2,7 @@ using LanguageExt;
 using LanguageExt.ClassInstances;
 using LanguageExt.ClassInstances.Pred;
 using LanguageExt.Common;
+using Const = LanguageExt.ClassInstances.Const;
 using TorvoTor.PerfectIt.DataTypes.Sections;
 
 namespace TorvoTor.PerfectIt.Core.Helpers
@@ -17,5 +18,13 @@ namespace TorvoTor.PerfectIt.Core.Helpers
             // A missing End gives None. With Start 5 and End 12 the length is 7.
             return textBounds.End.Map(a => ((NumType<TextPosition, TInt, int, GreaterOrEq<TInt, int, Const.I0>>) a).Value - start);
         }
+
+        /// <summary>
+        /// True when value lies wholly inside textBounds. A missing Start counts as 0 and a
+        /// missing End as open, so a value with no End fits only a textBounds with no End.
+        /// </summary>
+        public static bool Contains(this TextBounds textBounds, TextBounds value) =>
+            textBounds.Start.Map(a => a.Value).IfNone(0) <= value.Start.Map(a => a.Value).IfNone(0)
+            && textBounds.End.Match(end => value.End.Match(a => a.Value <= end.Value, false), true);
     }
 }

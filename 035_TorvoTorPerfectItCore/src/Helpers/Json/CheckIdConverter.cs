@@ -1,5 +1,6 @@
 using System;
 using TorvoTor.PerfectIt.Core.DataTypes.Checks;
+using TorvoTor.PerfectIt.DataTypes.Checks;
 using Newtonsoft.Json;
 
 namespace TorvoTor.PerfectIt.Core.Helpers.Json
