@@ -21,6 +21,66 @@ namespace TorvoTor.PerfectIt.Core.Gather
 		private static LoggerAdapter jx = LogManagerAdapter.GetLogger(typeof(GatherMethods));
 
 		/// <summary>
+		/// Values of a paragraph's list kind (condition 5, BulletsOrNumbering), numbered as Word
+		/// numbers its list types: none 0, bullet 2, simple numbering 3, outline numbering 4.
+		/// </summary>
+		public const int StartListNumberingGatherNoBullets = 0;
+		public const int StartListNumberingGatherListNumberBullet = 2;
+		public const int StartListNumberingGatherManual = 3;
+		public const int StartListNumberingGatherTnrType = 4;
+
+		/// <summary>
+		/// A list label's first character is a bullet when its code is below a space (e.g. 21),
+		/// is the Symbol-font bullet 61623, or lies between the bounds, which take in 8226 and
+		/// 9632 (the marks NumberingCheck counts as bullets).
+		/// </summary>
+		public const int MinimumExtendedAsciiValueForBulletCharacter = 32;
+		public const int PermanentMarkerCharacter = 61623;
+		public const int ExtASCIIMarkerCharLow1 = 8225;
+		public const int ExtASCIIMarkerCharHi1 = 9633;
+
+		/// <summary>
+		/// Expected paragraph types a gather stores.
+		/// </summary>
+		public enum SamStoreStyles
+		{
+			NumberList = 7
+		}
+
+		/// <summary>
+		/// Classifies the capitals of a paragraph with a TitleCase code: 8 a number, 4 all capitals,
+		/// 3 all lower case, 2 sentence case, 6 every word capitalised, 7 smart case (only short
+		/// words stay lower case), 1 otherwise. Words in exclusionList or strPhrasesWithCaps, and
+		/// capitalised words the spelling service does not know in lower case (names), do not count.
+		/// wordPosition gets the 1-based position of the first counted capitalised word after the
+		/// first word (0 if none); atStartString is set when testStartString and the text opens like
+		/// a reference entry ("Smith, J." or "[12]").
+		/// </summary>
+		public static int SimpleHeadingCaseInfo(Spelling.ISpellingService spellingService, int[] arrExpectedType, int paragraphNumber, string text,
+			ref int wordPosition, ref bool[] arrBooleanFormattedLikeParagraph, string strPhrasesWithCaps, ref bool atStartString,
+			string exclusionList, string firstWord, bool testStartString)
+		{
+			text = text ?? string.Empty;
+			atStartString = testStartString && Regex.IsMatch(text, @"^\s*(\[\d{1,4}\]|\p{Lu}[\p{Ll}'-]+, (\p{Lu}\.\s?)+)");
+			var words = text.Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries)
+				.Select(a => a.CleanStartStringOfAllPunc().CleanEndStringOfAllPunc())
+				.Where(a => a.Any(char.IsLetterOrDigit)).ToArray();
+			if (words.Length == 0) return Core.DataTypes.GlobalVars.TitleCase.bytUnknownCase;
+			if (words.All(a => a.All(c => !char.IsLetter(c)))) return Core.DataTypes.GlobalVars.TitleCase.bytIsNumber;
+			if (words.All(a => a.Where(char.IsLetter).All(char.IsUpper))) return Core.DataTypes.GlobalVars.TitleCase.bytUpperCase;
+			if (words.All(a => !a.Any(char.IsUpper))) return Core.DataTypes.GlobalVars.TitleCase.bytLowerCase;
+			bool Counts(string a) => (", " + exclusionList + ", " + strPhrasesWithCaps + ",").IndexOf(" " + a + ",", StringComparison.OrdinalIgnoreCase) < 0
+				&& (spellingService == null || spellingService.TestWord(a.ToLower()));
+			var rest = words.Skip(1).Where(a => char.IsLetter(a[0]) && Counts(a)).ToArray();
+			var capitalised = rest.Where(a => char.IsUpper(a[0])).ToArray();
+			wordPosition = capitalised.Length == 0 ? 0 : Array.IndexOf(words, capitalised[0]) + 1;
+			if (!char.IsUpper(words[0].First(char.IsLetterOrDigit))) return Core.DataTypes.GlobalVars.TitleCase.bytUnknownCase;
+			if (capitalised.Length == 0) return Core.DataTypes.GlobalVars.TitleCase.bytSentenceCase;
+			if (capitalised.Length == rest.Length) return Core.DataTypes.GlobalVars.TitleCase.bytAllWordsStartCaps;
+			return rest.Except(capitalised).All(a => a.Length <= 4) ? Core.DataTypes.GlobalVars.TitleCase.bytSmartCase : Core.DataTypes.GlobalVars.TitleCase.bytUnknownCase;
+		}
+
+		/// <summary>
 		/// Adds to graphics array.
 		/// </summary>
 		/// <param name="arrGraphicsRanges">The array graphics ranges.</param>

@@ -11,6 +11,7 @@ using TorvoTor.PerfectIt.Gather.Domain;
 using TorvoTor.Spelling;
 using TorvoTor.Utilities;
 using Aspose.Words.Fields;
+using GlobalVars = TorvoTor.PerfectIt.Core.DataTypes.GlobalVars;
 
 namespace TorvoTor.PerfectIt.Gather.Components
 {
@@ -42,7 +43,7 @@ namespace TorvoTor.PerfectIt.Gather.Components
                 // paragraphs.
                 for (int n = 0; n < nodes.Count(); n++)
                 {
-                    progressUpdater.TrackProgress();
+                    progressUpdater.TrackProgress(n, nodes.Count(), 0, 0);
                     try
                     {
                         // Non-paragraph nodes are skipped before the counter moves, which keeps
@@ -128,7 +129,7 @@ namespace TorvoTor.PerfectIt.Gather.Components
                                 // empty string throws here; the per-node catch then logs it and
                                 // moves on.
                                 var firstWord = gatherData.arrParagraphStrings[paraCountGatherTable].First();
-                                if (!firstWord.IsNumeric())
+                                if (!Core.CharExtensions.IsNumeric(firstWord))
                                 {
                                     blnCheckForSignsOfReferece = true;
                                 }
@@ -136,7 +137,7 @@ namespace TorvoTor.PerfectIt.Gather.Components
                             else if (arrExpectedType[paraCountGatherTable] == 6)
                             {
                                 var firstWord = gatherData.arrParagraphStrings[paraCountGatherTable].First();
-                                if (!firstWord.IsLowercase())
+                                if (!Core.CharExtensions.IsLowercase(firstWord))
                                 {
                                     blnCheckForSignsOfReferece = true;
                                 }

@@ -3,6 +3,7 @@ using System.Text.RegularExpressions;
 using TorvoTor.PerfectIt.Core.Gather;
 using TorvoTor.PerfectIt.Core.DataTypes;
 using TorvoTor.PerfectIt.Core.Helpers;
+using GlobalVars = TorvoTor.PerfectIt.Core.DataTypes.GlobalVars;
 
 namespace TorvoTor.PerfectIt.Gather.Components
 {
@@ -26,7 +27,7 @@ namespace TorvoTor.PerfectIt.Gather.Components
 
             // Paragraphs with repeats, blank types, numbered table entries, or a type 6 paragraph
             // following another type 6 are left unchanged.
-            if (paragraphs[aParaNumber].MultiplesInParagraph >= 2 || !currentParagraph.ExpectedType.IsNotBlank() ||
+            if ((int)paragraphs[aParaNumber].MultiplesInParagraph >= 2 || !ParagraphTypes.IsNotBlank(currentParagraph.ExpectedType) ||
                 paragraphs[aParaNumber].NumberInTable || (aParaNumber > 1 && currentParagraph.ExpectedType == 6 && previousParagraph.ExpectedType == 6))
             {
                 return paragraphs;
@@ -56,8 +57,8 @@ namespace TorvoTor.PerfectIt.Gather.Components
             strParaText = strParaText.ToUpper();
             
             Regex regHeadKeyWords = new Regex(@"((^(ABSTRACT)(\:|$|\;)?("
-                                              + GlobalVars.GlossaryHeadingNounString + @")?)|((^(ABBREVIATIONS)(\:|$|\;)(" 
-                                              + GlobalVars.GlossaryHeadingNounString + @")?)");
+                                              + GlobalVars.Phrases.GlossaryHeadingNounString + @")?)|((^(ABBREVIATIONS)(\:|$|\;)(" 
+                                              + GlobalVars.Phrases.GlossaryHeadingNounString + @")?)");
             var headKeyWords = regHeadKeyWords.Matches(strParaText);
 
             foreach (Match keyword in headKeyWords)

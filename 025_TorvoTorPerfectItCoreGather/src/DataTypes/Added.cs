@@ -50,6 +50,8 @@ namespace TorvoTor.PerfectIt.Core.Gather.DataTypes
 
             log.TraceLeave(StringTable.Lookup(1582774415), null, start, Stopwatch.GetTimestamp(), null, null);
         }
+        public void Deconstruct(out Seq<ParagraphKey> Indices) => Indices = this.Indices;
+
         /// <summary>
         /// Deserialization constructor, which the formatter calls through reflection. It reads back
         /// the value stored by GetObjectData under the same key, so the two lookups must stay in

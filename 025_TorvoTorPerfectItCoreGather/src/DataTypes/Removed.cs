@@ -28,6 +28,8 @@ namespace TorvoTor.PerfectIt.Core.Gather.DataTypes
             // keys in a different order are neither equal nor ordered as equal.
             this.Indices = Indices;
         }
+        public void Deconstruct(out Seq<PerfectIt.DataTypes.Sections.ParagraphKey> Indices) => Indices = this.Indices;
+
         /// <summary>
         /// Serialisation constructor
         /// </summary>

@@ -94,7 +94,7 @@ namespace TorvoTor.PerfectIt.Core.Gather.Dynamic
                         // The stored document text is rebuilt from the draft's own chunks so the
                         // metadata matches what the draft now holds.
                         DocumentMetadata documentMetadata = x.Metadata.Get<DocumentMetadata>().IfNone(DocumentMetadata.Empty);                            
-                        var draftWithUpdatedMetadata = x.Metadata.Put<DocumentMetadata>(documentMetadata.With(documentText: String.Join("",x.TextChunks.Select(x => x.Text))));
+                        var draftWithUpdatedMetadata = x.Metadata.Put<DocumentMetadata>(documentMetadata.With(DocumentText: String.Join("",x.TextChunks.Select(x => x.Text))));
                         x = Draft.metadata.Set(draftWithUpdatedMetadata, x);
 
                         var updatedGatherData = x.ToLegacyGatherData();
@@ -128,7 +128,7 @@ namespace TorvoTor.PerfectIt.Core.Gather.Dynamic
                             .Fold(sections, (sections, key) => sections.RemoveParagraphRange(key));
 
                         DocumentMetadata documentMetadata = x.Metadata.Get<DocumentMetadata>().IfNone(DocumentMetadata.Empty);
-                        var draftWithUpdatedMetadata = x.Metadata.Put<DocumentMetadata>(documentMetadata.With(documentText: String.Join("", x.TextChunks.Select(x => x.Text))));
+                        var draftWithUpdatedMetadata = x.Metadata.Put<DocumentMetadata>(documentMetadata.With(DocumentText: String.Join("", x.TextChunks.Select(x => x.Text))));
                         x = Draft.metadata.Set(draftWithUpdatedMetadata, x);
 
                         var updatedGatherData = x.ToLegacyGatherData();

@@ -103,6 +103,23 @@ namespace TorvoTor.PerfectIt.Core.DataTypes
         }
 
         /// <summary>
+        /// The reverse of ToDraft: the paragraph arrays come from the slices, the document values
+        /// from the draft's DocumentMetadata and VstoDocumentText.
+        /// </summary>
+        public static GatherData ToLegacyGatherData(this Draft draft)
+        {
+            var gatherData = draft.GetSlicesWithTrailingEmpty().SlicesToGatherData();
+            var documentMetadata = draft.DocumentMetadata();
+            gatherData.DelimitedTextOfRefs = documentMetadata.DelimitedTextOfRefs;
+            gatherData.DocumentText = documentMetadata.DocumentText;
+            gatherData.intNumberOfTablesInDoc = documentMetadata.TableCount;
+            gatherData.NodeIsParagraph = documentMetadata.NodeIsParagraph;
+            gatherData.FootnoteAndEndnoteText = documentMetadata.FootnoteAndEndnoteText.IfNoneUnsafe((string)null);
+            gatherData.VSTODocumentText = draft.Metadata.Get<VstoDocumentText>().Map(a => a.Value).IfNoneUnsafe((string)null);
+            return gatherData;
+        }
+
+        /// <summary>
         /// Writes only when the array exists and the index fits, which lets arrays of different
         /// lengths share one loop without throwing.
         /// </summary>

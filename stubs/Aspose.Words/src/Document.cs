@@ -505,6 +505,17 @@ namespace Aspose.Words.Markup
         }
 
         public override NodeType NodeType => NodeType.StructuredDocumentTag;
+
+        /// <summary>Removes the tag and puts its children in its place.</summary>
+        public void RemoveSelfOnly()
+        {
+            foreach (var child in this)
+            {
+                ParentNode?.InsertBefore(child, this);
+            }
+
+            Remove();
+        }
     }
 }
 

@@ -24,7 +24,7 @@ namespace TorvoTor.PerfectIt.Gather.Components.Text
         /// </summary>
         public string GatherFirstWord(string splitFirstWord)
         {
-            string firstWord = splitFirstWord.GetFirstWordLikeRange().ToUpper();
+            string firstWord = TextAdjuster.GetFirstWordLikeRange(splitFirstWord).ToUpper();
 
             if (!string.IsNullOrEmpty(splitFirstWord))
             {

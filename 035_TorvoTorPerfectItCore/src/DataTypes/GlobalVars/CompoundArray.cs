@@ -121,6 +121,12 @@ namespace TorvoTor.PerfectIt.Core.DataTypes.GlobalVars
         /// "[es]{2}" needs exactly two more letters from e and s. So "annexes" and "appendixes"
         /// match, but "annex" alone does not.
         /// </summary>
+        /// <summary>
+        /// Nouns that may follow an upper-cased "ABSTRACT" or "ABBREVIATIONS" heading word, as in
+        /// "ABBREVIATIONS AND ACRONYMS".
+        /// </summary>
+        public static readonly string GlossaryHeadingNounString = @"\s*(?:AND |& )?(?:ACRONYMS|SYMBOLS|TERMS|DEFINITIONS|GLOSSARY)";
+
         public static readonly string strAnnexWords = "(?:appendix|appendi|annex|attachment|supplement)[es]{2}";
         /// <summary>
         /// The lookbehind stops "mono", "short" and "cross" from matching inside a longer word. For
