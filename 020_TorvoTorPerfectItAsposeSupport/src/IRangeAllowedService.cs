@@ -1,3 +1,5 @@
+using TorvoTor.PerfectIt.Core.DataTypes.Wrappers;
+
 namespace TorvoTor.PerfectIt.AsposeSupport
 {
     public interface IRangeAllowedService
@@ -6,6 +8,6 @@ namespace TorvoTor.PerfectIt.AsposeSupport
         /// Decides whether a node range may be checked, given which of references, headers, tables
         /// of contents and quotes are to be checked.
         /// </summary>
-        bool IsRangeAllowed(DraftData data, NodeRange nodes, bool checkRefs, bool checkHeaders, bool checkTocs, bool checkQuotes);
+        bool IsRangeAllowed(IDraftData data, NodeRange nodes, bool checkRefs, bool checkHeaders, bool checkTocs, bool checkQuotes);
     }
 }

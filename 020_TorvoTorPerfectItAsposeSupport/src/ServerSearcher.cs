@@ -399,7 +399,7 @@ namespace TorvoTor.PerfectIt.AsposeSupport
                         {
                             IList<int> seenResultNumbers = new List<int>();
 
-                            strType1 = testArray[i].TestType.DisplayName;
+                            strType1 = testArray[i].TestType.DisplayName.Value;
                             int arrUpper = testArray[i].arrResultsString.GetUpperBound(0);
                             // For check 29 all results sit in row 0, which SlideResults builds as
                             // a single row.

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Text;
 using Aspose.Words;
 using TorvoTor.PerfectIt.Core.Helpers;
@@ -73,6 +74,38 @@ namespace TorvoTor.PerfectIt.AsposeSupport.Extensions
     }
 
     #region Private members
+
+    /// <summary>
+    /// The runs from moveStart characters after the start of the paragraph's text (footnotes and
+    /// comments left out, as in ExtractParaTextWithoutFootnotes) to moveEnd characters before its
+    /// end, counting the paragraph mark; a run a bound falls inside is split there.
+    /// </summary>
+    private static NodeRange ToNodeRange(Paragraph para, int moveStart, int moveEnd)
+    {
+      var end = para.ExtractParaTextWithoutFootnotes().Length + 1 - moveEnd;
+      var nodes = new System.Collections.Generic.List<Node>();
+      var position = 0;
+      foreach (Run run in para.GetChildNodes(NodeType.Run, true).ToArray())
+      {
+        if (run.GetAncestor(NodeType.Footnote) != null || run.GetAncestor(NodeType.Comment) != null)
+          continue;
+        var current = run;
+        if (position < moveStart && moveStart < position + current.Text.Length)
+        {
+          current = SplitRun(current, moveStart - position);
+          position = moveStart;
+        }
+        if (position < end && end < position + current.Text.Length)
+          SplitRun(current, end - position);
+        if (position >= moveStart && position < end)
+          nodes.Add(current);
+        position += current.Text.Length;
+      }
+      var answer = new NodeRange();
+      answer.nodesInAnswer = nodes;
+      answer.answerText = string.Concat(nodes.Cast<Run>().Select(a => a.Text));
+      return answer;
+    }
 
 
 

@@ -178,6 +178,9 @@ namespace TorvoTor.Logging.NLog.Tracer.Adapters
         public void TraceLeave(long startTicks, long endTicks, string message = null, Exception exception = null) =>
             Write(global::NLog.LogLevel.Trace, "Returned from " + CallerName() + " (" + Milliseconds(startTicks, endTicks).ToString("0.###") + " ms) " + message, exception);
 
+        public void TraceLeave<T>(long startTicks, long endTicks, Func<T> result) =>
+            WriteTrace("Returned from " + CallerName() + " (" + Milliseconds(startTicks, endTicks).ToString("0.###") + " ms): " + Show(result()));
+
         public void TraceLeave(string methodName, long functionEnterTime, object returnValue = null, Exception exception = null) =>
             Write(global::NLog.LogLevel.Trace, "Returned from " + methodName + " (" + Milliseconds(functionEnterTime, Stopwatch.GetTimestamp()).ToString("0.###") + " ms): " + Show(returnValue), exception);
 
