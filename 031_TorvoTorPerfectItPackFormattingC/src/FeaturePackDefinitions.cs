@@ -28,7 +28,7 @@ namespace TorvoTor.PerfectIt.Pack.FormattingChecks
 			FeaturePackName.New("Format It!"),
 			FeaturePackDescription.Empty,
 			AppDefinitions.PerfectItForWord,
-			Empty,
+			LanguageExt.Seq<FeaturePackId>.Empty,
 			New(StyleLocks.MicrosoftOfficeWord, ProductLocks.PerfectIt),
 			New(
 				List(

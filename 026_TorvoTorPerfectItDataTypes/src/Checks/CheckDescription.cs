@@ -59,6 +59,12 @@ namespace TorvoTor.PerfectIt.DataTypes.Checks
         public static CheckDescription New(string Singular, string Plural, string SingularBespoke, string PluralBespoke) =>
             new CheckDescription(Singular, Plural, SingularBespoke, PluralBespoke);
 
+        /// <summary>
+        /// One text for Windows and one for the Mac, each used for both singular and plural.
+        /// </summary>
+        public static CheckDescription New(string Description, string DescriptionMac) =>
+            new CheckDescription(Description, Description, DescriptionMac, DescriptionMac);
+
         public void Deconstruct(out string Singular, out string Plural, out string SingularBespoke, out string PluralBespoke)
         {
             Singular = this.Singular;

@@ -89,6 +89,17 @@ namespace TorvoTor.PerfectIt.DataTypes.Checks
         /// The constructor assigns arguments as given and validates nothing. Null strings or a
         /// default Lst are stored unchanged.
         /// </summary>
+        /// <summary>
+        /// The form the feature-pack checks use: texts by name, the instruction and option texts
+        /// in the selector and working-area fields, paragraph based. The pack's method and action
+        /// kinds are not held by this record.
+        /// </summary>
+        public CheckType(CheckId id, Option<CheckId> parentId, int order, string name, string displayName, string wordDescription, int styleIndex, CheckDescription description, CheckCategory category,
+            string Instruction, Styles.MethodTypes.MethodType Method, Styles.ActionTypes.ActionType Action, string OptionButton, string OptionInstruction, Lst<CheckOptionType> OptionTypes, Lst<CheckPreferenceType> ConfigurationPreferences)
+            : this(id, parentId, order, CheckName.New(name), CheckDisplayName.New(displayName), wordDescription, styleIndex, description, category, Instruction, OptionButton, string.Empty, OptionInstruction, string.Empty, string.Empty, string.Empty, OptionTypes, ConfigurationPreferences, true, false, false, true)
+        {
+        }
+
         public CheckType(CheckId id, Option<CheckId> parentId, int order, CheckName name, CheckDisplayName displayName, string wordDescription, int styleIndex, CheckDescription description, CheckCategory category, string selectorDescription, string workingAreaTitle, string workingAreaTitleBespoke, string workingAreaDescription, string workingAreaDescriptionBespoke, string noErrorsMessage, string styleTip, Lst<CheckOptionType> options, Lst<CheckPreferenceType> includeCheckPreferences, bool basedOnParagraph, bool generateStyleSettings, bool generateStyleFindReplace, bool trimSearchStrings)
         {
             Id = id;

@@ -99,7 +99,7 @@ namespace TorvoTor.PerfectIt.Pack.FormattingChecks.Checks
             {
                 UpdateProgress(1);
 
-                if (expectedParaTypes.ElementAtOrError(outerPara).ParagraphTypeFor().IsBullet())
+                if (ParagraphTypeFor(expectedParaTypes.ElementAtOrError(outerPara, nameof(expectedParaTypes))).IsBullet())
                 {
                     // Stores the paragraph's own index so later steps can map each found item back
                     // to its place in the document. Row 0 therefore holds 0 whether or not the
@@ -116,6 +116,13 @@ namespace TorvoTor.PerfectIt.Pack.FormattingChecks.Checks
 
             return String.Empty;
         }
+
+        /// <summary>
+        /// The fix text is the found text unchanged: the fix is to the formatting, not the words.
+        /// </summary>
+        public override string GetFixString(Spelling.ISpellingService spellingService, Core.DataTypes.Wrappers.LocationTypes locationType,
+            Core.DataTypes.Wrappers.IDraftData draftData, Issue issue, string oldWord, int locationIndex) =>
+            oldWord;
 
         /// <summary>
         /// Gets the string that will be shown for the fix option.

@@ -113,7 +113,7 @@ namespace TorvoTor.PerfectIt.Pack.FormattingChecks.Checks
 
                 // Any type that cannot be read falls back to Unknown, which keeps the loop from
                 // throwing on a missing entry.
-                if (IsHeader(type))
+                if (type.IsHeader())
                 {
                     arrLocationsIndex[i, 0] = i;
                     arrLocationStrings[i, 0] = arrDocumentText[i];

@@ -108,7 +108,7 @@ namespace TorvoTor.PerfectIt.Pack.FormattingChecks.Checks
 
                 // A missing or unreadable type becomes Unknown before this test, so it is never
                 // flagged through an out-of-range read.
-                if (IsPerfectItHeader(type))
+                if (type.IsPerfectItHeader())
                 {
                     arrLocationsIndex[i, 0] = i;
                     arrLocationStrings[i, 0] = arrDocumentText[i];
@@ -126,6 +126,13 @@ namespace TorvoTor.PerfectIt.Pack.FormattingChecks.Checks
         #endregion Public Methods
 
         #region Public Overrides
+
+        /// <summary>
+        /// The fix text is the found text unchanged: the fix is to the formatting, not the words.
+        /// </summary>
+        public override string GetFixString(Spelling.ISpellingService spellingService, Core.DataTypes.Wrappers.LocationTypes locationType,
+            Core.DataTypes.Wrappers.IDraftData draftData, Issue issue, string oldWord, int locationIndex) =>
+            oldWord;
 
         public override string GetOptionButtonString(
             Core.DataTypes.Wrappers.LocationTypes locationType,

@@ -100,7 +100,7 @@ namespace TorvoTor.PerfectIt.Pack.FormattingChecks.Checks
 
                 // Unlike the heading checks, the type is read with ElementAtOrError rather than
                 // falling back to Unknown.
-                var type = ParagraphTypeFor(expectedParaTypes.ElementAtOrError(i));
+                var type = ParagraphTypeFor(expectedParaTypes.ElementAtOrError(i, nameof(expectedParaTypes)));
                 // Neighbours past either end of the text become empty strings. For example, with 3
                 // texts, i = 2 gives Next "" and i = 0 gives Last "".
                 var Next = i < arrDocumentText.Length - 1 ? arrDocumentText[i + 1] : "";
@@ -109,7 +109,7 @@ namespace TorvoTor.PerfectIt.Pack.FormattingChecks.Checks
                 // read below is not guarded, so a flagged row there still indexes out of range.
                 var Current = i < arrDocumentText.Length ? arrDocumentText[i] : "";
 
-                if (IsNumberedList(type, Current, Next, Last))
+                if (type.IsNumberedList(Current, Next, Last))
                 {
                     arrLocationsIndex[i, 0] = i;
                     arrLocationStrings[i, 0] = arrDocumentText[i];
@@ -128,6 +128,13 @@ namespace TorvoTor.PerfectIt.Pack.FormattingChecks.Checks
         #endregion Public Methods
 
         #region Public Overrides
+
+        /// <summary>
+        /// The fix text is the found text unchanged: the fix is to the formatting, not the words.
+        /// </summary>
+        public override string GetFixString(Spelling.ISpellingService spellingService, Core.DataTypes.Wrappers.LocationTypes locationType,
+            Core.DataTypes.Wrappers.IDraftData draftData, Issue issue, string oldWord, int locationIndex) =>
+            oldWord;
 
         public override string GetOptionButtonString(
             Core.DataTypes.Wrappers.LocationTypes locationType,

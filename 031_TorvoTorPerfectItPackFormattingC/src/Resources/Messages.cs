@@ -23,5 +23,6 @@ namespace TorvoTor.PerfectIt.Pack.FormattingChecks.Resources
         internal static string ReplaceTextButtonInstructions => "Messages.ReplaceTextButtonInstructions";
         internal static string ReplaceTextButtonTitle => "Messages.ReplaceTextButtonTitle";
         internal static string TestDirectFormattingFontSearchInstructions => "Messages.TestDirectFormattingFontSearchInstructions";
+        internal static string ruId => "Messages.ruId";
     }
 }
