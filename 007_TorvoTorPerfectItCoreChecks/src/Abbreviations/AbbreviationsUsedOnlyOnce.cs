@@ -16,6 +16,7 @@ namespace TorvoTor.PerfectIt.Core.Checks.Abbreviations
     public class AbbreviationsUsedOnlyOnce : AbbreviationsBase
     {
         public AbbreviationsUsedOnlyOnce() : base(Configuration.CheckTypes.AbbrevUsedOnlyOnce) { }
+
         private static LoggerAdapter log = LogManagerAdapter.GetLogger(typeof(AbbreviationsUsedOnlyOnce));
 
         public override string GetFixString(ISpellingService spellingService, LocationTypes locationType, IDraftData draftData, Issue textResult, string oldWord, int locationIndex)

@@ -14,6 +14,7 @@ namespace TorvoTor.PerfectIt.Core.Checks.Abbreviations
     public class AbbreviationsWithoutDefinitions : AbbreviationsBase
     {
         public AbbreviationsWithoutDefinitions() : base(Configuration.CheckTypes.AbbrevWithoutDefinitions) { }
+
         public override string GetFixString(ISpellingService spellingService, LocationTypes locationType, IDraftData draftData, Issue textResult, string oldWord, int locationIndex)
         {
             return string.Empty;
