@@ -11,6 +11,7 @@ namespace TorvoTor.PerfectIt.Core.Checks.BulletsAndLists
     [TraceGuid]
     public class BulletCapWithinAList : Caps
     {
+        public BulletCapWithinAList() : base(Configuration.CheckTypes.BulletCapWithinAList) { }
     }
 
     [TraceGuid]

@@ -7,6 +7,8 @@ namespace TorvoTor.PerfectIt.Core.Checks.BulletsAndLists
 {
     public class BulletPuncWithinAList : Punc
     {
+        public BulletPuncWithinAList() : base(Configuration.CheckTypes.BulletPuncWithinAList) { }
+
         [TraceGuid]
         public override int[] TransformParagraphsToTestSpecific(int[] paragraphTypes)
         {
@@ -20,12 +22,12 @@ namespace TorvoTor.PerfectIt.Core.Checks.BulletsAndLists
                     // check.
                     case 34:
                     case 41:
-                        localParaTypes[x] = (int)ParagraphType.NumberedList;
+                        localParaTypes[x] = (int)Core.DataTypes.ParagraphTypes.ExpectedType.NumberedList;
                         continue;
                     // Types 31 and 35 are treated as list items.
                     case 31:
                     case 35:
-                        localParaTypes[x] = (int)ParagraphType.Item;
+                        localParaTypes[x] = (int)Core.DataTypes.ParagraphTypes.ExpectedType.Bullet;
                         continue;
                 }
                 // Any other type is copied through unchanged; the mapped cases skip this via
