@@ -91,7 +91,7 @@ namespace TorvoTor.Licensing.DataTypes
 		/// Reads stored names; input containing "Locks" is treated as a comma list and ORed
 		/// together, anything else as a single name.
 		/// </summary>
-		public static StyleLocks UpdateFromLegacyStyleLockName(string input)
+		public static StyleLocks UpdateFromLegacyStyleLockName(this string input)
 		{
 			if (input.IsNotBlank())
 			{

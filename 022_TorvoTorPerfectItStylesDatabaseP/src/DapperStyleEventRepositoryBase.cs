@@ -159,12 +159,12 @@ namespace TorvoTor.PerfectIt.Styles.Database.PerfectIt5
                 // Only styles whose checksum appears in updatedStyles are rewritten; unchanged
                 // styles keep their existing cache rows.
                 var data = allStyles.Values
-                            .Map(p => (p, p.ToDto()))
+                            .Map(p => (p, StyleDefinitionDto.FromDomain(p)))
                             .Where(en => checksumsToAdd.Contains(en.p.Checksum))
                             .Map(en => new CacheDto
                             {
-                                StyleId = en.Item2.Id.ToString(),
-                                Checksum = (int)en.Item2.Checksum,
+                                StyleId = en.p.Id.ToString(),
+                                Checksum = en.Item2.Checksum,
                                 PartnerStyle = en.p.GlobalSettings.GetPartnerStyleSettingValue().IfNone("None"),
                                 Hidden = en.p.GlobalSettings.GetHiddenStyle() == true,
                                 Data = Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(en.Item2))
@@ -289,7 +289,7 @@ namespace TorvoTor.PerfectIt.Styles.Database.PerfectIt5
                 // written.
                 var (removedStyles, _, updatedStyles) = GetChecksums(db)
                     .IfLeft(Lst<StyleChecksum>.Empty)
-                    .GetChangesMap(styles.Values.Map(en => en.Checksum).Freeze());
+                    .GetChangesMap(styles.Values.Map(en => en.Checksum).Freeze(), p => p);
 
                 // Deletes run before inserts so a style whose checksum changed loses its old row
                 // before the new one is written under the same StyleId.

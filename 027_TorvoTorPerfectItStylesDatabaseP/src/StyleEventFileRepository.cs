@@ -150,7 +150,7 @@ namespace TorvoTor.PerfectIt.Styles.Database.PerfectIt4
                 => ((IEnumerable<(StyleId, StyleDefinition)>)styles)
                     .Map(x => (x.Item1, StyleDefinitionDto.FromDomain(x.Item2)))
                     .ToMap()
-                    .Apply(JsonConvert.SerializeObject)
+                    .Apply(m => JsonConvert.SerializeObject(m))
                     .Apply(_password.Encrypt())
                     .Apply(Convert.ToBase64String);
 

@@ -40,6 +40,11 @@ public sealed class StyleCache : IEquatable<StyleCache>, IComparable<StyleCache>
             /// </summary>
             public static readonly StyleCache Empty = StyleCache.New(LanguageExt.Map<StyleId, StyleDefinition>.Empty, LanguageExt.Seq<StyleEvent>.Empty);
 
+            /// <summary>
+            /// The folder, beside the event file, that holds the cached styles file.
+            /// </summary>
+            public static readonly string CachedStylesLocation = System.IO.Path.DirectorySeparatorChar + "StylesCache";
+
             public static StyleCache New(Map<StyleId, StyleDefinition> Styles, Seq<StyleEvent> EventLog)
             {
                 return new StyleCache(Styles, EventLog);

@@ -151,7 +151,7 @@ namespace TorvoTor.PerfectIt.Styles.DataTypes.Extensions
     public static Option<StyleGlobalSetting> GetPartnerStyleSetting(this Lst<StyleGlobalSetting> globalSettings) =>
       globalSettings.Find(x => x.Key == CheckOptionTypes.GlobalSettingsStyleOptions[GlobalSettingsKeys.PartnerStyle.Value].Key);
     public static Option<string> GetStyleLockAsString(this StyleGlobalSetting gs) => ((int)gs.GetStyleLockFromString()).ToString();
-    public static StyleLocks GetStyleLockFromString(this StyleGlobalSetting setting) => StyleLocksExtensions.UpdateFromLegacyStyleLockName(setting.Value.Value);
+    public static StyleLocks GetStyleLockFromString(this StyleGlobalSetting setting) => setting.Value.Value.UpdateFromLegacyStyleLockName();
     public static int GetStyleLockFromStringAsInt(this StyleGlobalSetting setting) => (int)setting.Value.Value.UpdateFromLegacyStyleLockName();
   }
 }

@@ -1,0 +1,44 @@
+using System;
+using System.IO;
+using LanguageExt;
+using TorvoTor.DataTypes;
+using TorvoTor.PerfectIt.DataTypes.Styles;
+using TorvoTor.PerfectIt.DataTypes.Styles.Events;
+using TorvoTor.PerfectIt.Styles.Database.PerfectIt5;
+using Xunit;
+using static LanguageExt.Prelude;
+
+namespace PerfectIt.Tests.StylesDatabase
+{
+    // The SQLite style repository (022): styles and events saved, read back, replaced and removed.
+    public class StyleSqliteRepositoryTests
+    {
+        static StyleDefinition Style(string name, string text) =>
+            StyleDefinition.Empty.With(Id: StyleId.New(name, 1m), Description: StyleDescription.New(text));
+
+        static Either<Failure, StyleCache> Save(StyleEventSqlLiteRepository repo, params StyleDefinition[] styles) =>
+            repo.SaveStyles(CreatedStyleEvent.New(Guid.NewGuid(), styles[0].Id, styles[0], DateTime.Now),
+                StyleCache.New(toMap(styles.Map(s => (s.Id, s))), Seq<StyleEvent>()));
+
+        [Fact]
+        public void SavedStyleIsReadBackAndListed()
+        {
+            var repo = new StyleEventSqlLiteRepository(Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db"));
+            var style = Style("House", "Ours");
+            Assert.True(Save(repo, style).IsRight);
+            Assert.Equal("Ours", repo.GetStyles(StyleCache.Empty).Map(c => c.Styles[style.Id].Description.Value).IfLeft(""));
+            Assert.True(repo.GetStyleSummary(false).Map(m => m.ContainsKey(style.Id)).IfLeft(false));
+        }
+
+        [Fact]
+        public void SavingAgainReplacesChangedStylesAndDropsRemovedOnes()
+        {
+            var repo = new StyleEventSqlLiteRepository(Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db"));
+            Save(repo, Style("House", "Old"), Style("Other", "Gone"));
+            Save(repo, Style("House", "New"));
+            var styles = repo.GetStyles(StyleCache.Empty).Map(c => c.Styles).IfLeft(Map<StyleId, StyleDefinition>());
+            Assert.Equal(1, styles.Count);
+            Assert.Equal("New", styles[StyleId.New("House", 1m)].Description.Value);
+        }
+    }
+}
