@@ -1,9 +1,9 @@
 namespace TorvoTor.PerfectIt.Styles.Serialization.Csv.Extensions
 {
     using Core.Checks.Configuration;
-    using DataTypes.Checks;
-    using DataTypes.Helpers;
-    using DataTypes.Styles;
+    using TorvoTor.PerfectIt.DataTypes.Checks;
+    using TorvoTor.PerfectIt.DataTypes.Helpers;
+    using TorvoTor.PerfectIt.DataTypes.Styles;
     using Dto;
     using LanguageExt;
     using Logging.NLog.Tracer.Adapters;

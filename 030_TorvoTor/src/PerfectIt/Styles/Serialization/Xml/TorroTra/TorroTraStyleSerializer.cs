@@ -55,9 +55,9 @@ namespace TorvoTor.PerfectIt.Styles.Serialization.Xml.TorroTra
                         .Bind(Validate)
                         .Bind(ToTorroTraPftDto)
                         .Bind(ToPerfectItStyle)
-                        .Bind(s => legacyTransforms.RunLegacyTransforms(s))
+                        .Bind(s => StyleUpgrader.RunLegacyTransforms(legacyTransforms, s))
                         .Bind(StyleUpgrader.ConvertToStyleDefinition)
-                        .Bind(s => transforms.RunTransforms(s))
+                        .Bind(s => StyleUpgrader.RunTransforms(transforms, s))
                     ).ToFailureEither();
             }
         }

@@ -4,14 +4,15 @@ using LanguageExt;
 using TorvoTor.DataTypes;
 using TorvoTor.PerfectIt.DataTypes.Styles;
 using TorvoTor.PerfectIt.DataTypes.Styles.Events;
+using TorvoTor.PerfectIt.Styles.Database.PerfectIt4;
 using TorvoTor.PerfectIt.Styles.Database.PerfectIt5;
 using Xunit;
 using static LanguageExt.Prelude;
 
 namespace PerfectIt.Tests.StylesDatabase
 {
-    // The SQLite style repository (022): styles and events saved, read back, replaced and removed.
-    public class StyleSqliteRepositoryTests
+    // The style repositories: SQLite (022) saves, reads back, replaces and removes; the encrypted file store (027).
+    public class StyleRepositoryTests
     {
         static StyleDefinition Style(string name, string text) =>
             StyleDefinition.Empty.With(Id: StyleId.New(name, 1m), Description: StyleDescription.New(text));
@@ -39,6 +40,17 @@ namespace PerfectIt.Tests.StylesDatabase
             var styles = repo.GetStyles(StyleCache.Empty).Map(c => c.Styles).IfLeft(Map<StyleId, StyleDefinition>());
             Assert.Equal(1, styles.Count);
             Assert.Equal("New", styles[StyleId.New("House", 1m)].Description.Value);
+        }
+
+        [Fact]
+        public void FileRepositoryStylesAreReadBackByANewRepository()
+        {
+            var dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            Directory.CreateDirectory(dir + StyleCache.CachedStylesLocation);
+            var path = Path.Combine(dir, "styleset.xml");
+            var style = Style("House", "Ours");
+            new StyleEventFileRepository(path, 0, StyleCache.New(Map((style.Id, style)), Seq<StyleEvent>()));
+            Assert.Equal("Ours", new StyleEventFileRepository(path).GetStyles(StyleCache.Empty).Map(c => c.Styles[style.Id].Description.Value).IfLeft(f => f.Message));
         }
     }
 }
