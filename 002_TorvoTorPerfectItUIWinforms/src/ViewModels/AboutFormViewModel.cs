@@ -16,7 +16,7 @@ namespace TorvoTor.PerfectIt.UI.Winforms.ViewModels
         /// DateTime.MinValue, it has no unlocks and no message, and its callback does nothing. Its
         /// title is the text "TorvoTor" taken from the namespace name.
         /// </summary>
-        public static readonly AboutFormViewModel Empty = new AboutFormViewModel(AppName.New(string.Empty), Option<Image>.None, nameof(TorvoTor), string.Empty, string.Empty, string.Empty, DateTime.MinValue, Seq<string>.Empty, Option<string>.None, () => { });
+        public static readonly AboutFormViewModel Empty = new AboutFormViewModel(AppName.New(string.Empty), Option<Image>.None, nameof(TorvoTor), string.Empty, string.Empty, string.Empty, DateTime.MinValue, Seq<string>(), Option<string>.None, () => { });
 
         /// <summary>
         /// No argument is checked, and every value is stored as given. Null strings are then shown

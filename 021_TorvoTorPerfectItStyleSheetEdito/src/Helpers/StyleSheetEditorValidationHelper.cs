@@ -14,7 +14,6 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Helpers
     using System.Windows.Forms;
     using TorvoTor.PerfectIt.DataTypes;
     using TorvoTor.PerfectIt.DataTypes.Styles;
-    using TorvoTor.PerfectIt.DataTypes.Styles.Descriptions;
     using TorvoTor.PerfectIt.StyleSheetEditor.DataTypes;
     using TorvoTor.PerfectIt.StyleSheetEditor.DataTypes.Legacy;
     using TorvoTor.PerfectIt.Core.DataTypes;

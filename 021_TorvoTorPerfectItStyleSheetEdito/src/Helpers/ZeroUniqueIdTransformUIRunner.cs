@@ -2,7 +2,6 @@ using TorvoTor.Controls.Forms;
 using TorvoTor.DataTypes;
 using TorvoTor.PerfectIt.DataTypes.Application;
 using TorvoTor.PerfectIt.DataTypes.Styles;
-using TorvoTor.PerfectIt.DataTypes.Styles.Collections;
 using TorvoTor.PerfectIt.DataTypes.Styles.Commands;
 using TorvoTor.PerfectIt.Styles;
 using TorvoTor.PerfectIt.Styles.DataTypes;

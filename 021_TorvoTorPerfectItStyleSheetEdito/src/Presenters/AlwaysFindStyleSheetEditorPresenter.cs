@@ -12,7 +12,6 @@ using TorvoTor.PerfectIt.DataTypes.Styles;
 using TorvoTor.PerfectIt.DataTypes.Styles.Commands;
 using TorvoTor.PerfectIt.StyleSheetEditor.Helpers;
 using LanguageExt;
-using static TorvoTor.DataTypes.Prelude;
 using static LanguageExt.Prelude;
 
 namespace TorvoTor.PerfectIt.StyleSheetEditor.Presenters

@@ -1,6 +1,5 @@
 using System;
 using TorvoTor.DataTypes;
-using TorvoTor.DataTypes.Extensions;
 using TorvoTor.PerfectIt.Core.Checks.Configuration;
 using TorvoTor.PerfectIt.Core.Styles;
 using TorvoTor.PerfectIt.DataTypes.Checks;

@@ -6,7 +6,6 @@ using TorvoTor.PerfectIt.Core.Checks.Configuration;
 using TorvoTor.PerfectIt.DataTypes.Checks;
 using TorvoTor.PerfectIt.DataTypes.Styles;
 using TorvoTor.PerfectIt.DataTypes.Styles.Commands;
-using TorvoTor.PerfectIt.DataTypes.Styles.Extensions;
 using TorvoTor.PerfectIt.Styles;
 using TorvoTor.PerfectIt.Styles.DataTypes;
 using TorvoTor.PerfectIt.Styles.Helpers;

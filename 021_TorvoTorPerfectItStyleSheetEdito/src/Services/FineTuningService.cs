@@ -5,7 +5,6 @@ using TorvoTor.Logging.NLog.Tracer;
 using TorvoTor.Logging.NLog.Tracer.Adapters;
 using TorvoTor.PerfectIt.DataTypes.Styles;
 using TorvoTor.PerfectIt.DataTypes.Styles.Commands;
-using TorvoTor.PerfectIt.DataTypes.Styles.Extensions;
 using TorvoTor.PerfectIt.Core.Checks.Configuration;
 using TorvoTor.PerfectIt.Styles;
 using TorvoTor.PerfectIt.Styles.Helpers;

@@ -1,7 +1,6 @@
 namespace TorvoTor.PerfectIt.StyleSheetEditor.Services;
 
 using TorvoTor.PerfectIt.DataTypes.Styles;
-using TorvoTor.PerfectIt.DataTypes.Styles.Extensions;
 using TorvoTor.PerfectIt.Styles;
 using TorvoTor.PerfectIt.StyleSheetEditor.DataTypes;
 using TorvoTor.PerfectIt.StyleSheetEditor.Presenters;

@@ -9,6 +9,10 @@ namespace TorvoTor.PerfectIt.Core.DataTypes
         styleItalics,
         styleSuperscripts,
         styleWildcards,
-        styleFineTuning
+        styleFineTuning,
+        styleSettings,
+        styleChecksToInclude,
+        styleLocationsToSkip,
+        styleDetails
     }
 }
