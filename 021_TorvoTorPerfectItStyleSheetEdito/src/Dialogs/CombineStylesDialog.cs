@@ -74,9 +74,9 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Dialogs
             // Built-in styles are kept out of the additional list, so the built-in warning in
             // okButton_Click only fires when a built-in id comes from elsewhere.
             var additionalItems = rootStyles.Filter(style => !service.IsCurrentStyleBuiltInStyle(style)).Map(convertToCustomComboBoxItem).ToArray();
-            rootStylesCombo.Items.AddRange(rootItems);
+            rootStylesCombo.Items.AddRange(rootItems.ToArray());
             // Removing all built in styles since trying to overwrite over them doesn't make much sense.
-            additionalStylesCombo.Items.AddRange(additionalItems);
+            additionalStylesCombo.Items.AddRange(additionalItems.ToArray());
         }
 
         #endregion

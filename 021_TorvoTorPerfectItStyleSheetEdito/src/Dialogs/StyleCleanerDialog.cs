@@ -66,8 +66,8 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Dialogs
 			var secondaryItem = availableStyles.Map(m => new CustomComboBoxItem { Text = m.ToString(), Value = m.ToString() }).ToArray();
 
 
-			rootStyleComboBox.Items.AddRange(rootItem);
-			secondaryStyleComboBox.Items.AddRange(secondaryItem);
+			rootStyleComboBox.Items.AddRange(rootItem.ToArray());
+			secondaryStyleComboBox.Items.AddRange(secondaryItem.ToArray());
 		}
 
 		protected override void WndProc(ref Message m)

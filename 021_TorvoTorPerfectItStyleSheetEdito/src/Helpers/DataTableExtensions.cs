@@ -36,7 +36,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Helpers
         /// finds no row for that id.
         /// </summary>
         private static bool CheckType(CheckId checkId, DataRow dataRow) =>
-            Configuration.CheckTypes.GetById(checkId)
+            Core.Checks.Configuration.CheckTypes.GetById(checkId)
                 .Match(checkType => IsCheckType(checkType, dataRow), () => false);
 
         /// <summary>
@@ -55,7 +55,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Helpers
         public static Option<DataRow> FindRowByCheckId(this DataTable dataTable, CheckId checkId) =>
             Try(() => Some(dataTable.AsEnumerable()
                 .SingleOrDefault(m =>
-                    Configuration.CheckTypes.GetById(CheckId(m).ToString()).IfNone(DataTypes.Checks.CheckType.Empty)
+                    Core.Checks.Configuration.CheckTypes.GetById(CheckId(m).ToString()).IfNone(PerfectIt.DataTypes.Checks.CheckType.Empty)
                         .Id == checkId))).IfFail(None);
 
         /// <summary>

@@ -10,6 +10,7 @@ using System.Linq;
 using TorvoTor.Licensing.DataTypes;
 using TorvoTor.Logging.NLog.Tracer.Adapters;
 using static LanguageExt.Prelude;
+using StyleLocksExtensions = TorvoTor.Licensing.DataTypes.StyleLocksExtensions;
 
 namespace TorvoTor.PerfectIt.StyleSheetEditor.Helpers
 {

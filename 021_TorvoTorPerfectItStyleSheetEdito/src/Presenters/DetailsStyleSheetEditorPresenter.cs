@@ -11,6 +11,9 @@ using TorvoTor.PerfectIt.DataTypes.Styles.Commands;
 using TorvoTor.PerfectIt.StyleSheetEditor.Helpers;
 using TorvoTor.PerfectIt.StyleSheetEditor.Models;
 using static LanguageExt.Prelude;
+using StyleDefinition = TorvoTor.PerfectIt.DataTypes.Styles.StyleDefinition;
+using StyleDescription = TorvoTor.PerfectIt.DataTypes.Styles.StyleDescription;
+using StyleId = TorvoTor.PerfectIt.DataTypes.Styles.StyleId;
 
 namespace TorvoTor.PerfectIt.StyleSheetEditor.Presenters
 {

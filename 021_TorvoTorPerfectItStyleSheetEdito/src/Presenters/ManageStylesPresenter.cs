@@ -15,6 +15,9 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Presenters {
     using TorvoTor.PerfectIt.StyleSheetEditor.Properties;
     using LanguageExt;
     using static LanguageExt.Prelude;
+    using StyleDefinition = TorvoTor.PerfectIt.DataTypes.Styles.StyleDefinition;
+    using StyleGlobalSetting = TorvoTor.PerfectIt.DataTypes.Styles.StyleGlobalSetting;
+    using StyleId = TorvoTor.PerfectIt.DataTypes.Styles.StyleId;
 
     public class ManageStylesPresenter {
         private readonly IStyleService _styleService;

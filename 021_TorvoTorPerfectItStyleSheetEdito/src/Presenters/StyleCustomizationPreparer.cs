@@ -111,19 +111,19 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Presenters
             // bare default custom name.
             if (string.IsNullOrWhiteSpace(id.ToString()) || _defaultStyle.Name.Contains(id.Name))
             {
-                return StyleId.New(Resources.DefaultTorroTra60Name);
+                return StyleId.New(Properties.Resources.DefaultTorroTra60Name);
             }
             
             // A name that already holds the default custom name is kept, so the prefix is never
             // added twice.
-            if (id.Name.Contains(Resources.DefaultTorroTra60Name))
+            if (id.Name.Contains(Properties.Resources.DefaultTorroTra60Name))
             {
                 return id;
             }
             
             // Otherwise the default custom name and a space are put in front, for example "X"
             // becomes the default name, a space, then "X".
-            return StyleId.New(Resources.DefaultTorroTra60Name + " " + id.Name);
+            return StyleId.New(Properties.Resources.DefaultTorroTra60Name + " " + id.Name);
         }
         
         public class StyleCreatedEventArgs : EventArgs

@@ -69,7 +69,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Presenters
                 case EditorMode.styleChecksToInclude:
                     // Materialised once because the array is enumerated by two predicates and by
                     // the Except below.
-                    CheckType[] checkTypes = featureService.Features.Checks.ToArray();
+                    CheckType[] checkTypes = System.Linq.Enumerable.ToArray(featureService.Features.Checks);
                     // Rows whose test name and rule description both resolve to the same enabled
                     // check, reduced to one distinct CheckType per check. Unknown ids are dropped
                     // by Somes.

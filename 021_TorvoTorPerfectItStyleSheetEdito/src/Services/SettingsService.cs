@@ -14,7 +14,7 @@ using LanguageExt;
 using static TorvoTor.PerfectIt.Core.Checks.Configuration.CheckOptionTypes;
 using static LanguageExt.Prelude;
 using CheckType         = TorvoTor.PerfectIt.DataTypes.Checks.CheckType;
-using EllipsesCheckType = TorvoTor.PerfectIt.Core.Checks.Ellipses.CheckType;
+using EllipsesCheckType = TorvoTor.PerfectIt.Core.Checks.Ellipses;
 
 #nullable enable
 namespace TorvoTor.PerfectIt.StyleSheetEditor.Services;
@@ -93,7 +93,7 @@ public class SettingsService
             // The ellipses check can be missing from a style's rules, so its options are added
             // before the lookup below. If that transform fails, the style is left as it was and
             // the lookup reports the missing check.
-            if (!returnedStyle.Rules.Find(checkId).IsSome && checkId == EllipsesCheckType.Id)
+            if (!returnedStyle.Rules.Find(checkId).IsSome && checkId == EllipsesCheckType.CheckType.Id)
             {
                 returnedStyle = IncludeEllipsesOptionsTransform.Transform(returnedStyle)
                                                                .IfLeft(returnedStyle);

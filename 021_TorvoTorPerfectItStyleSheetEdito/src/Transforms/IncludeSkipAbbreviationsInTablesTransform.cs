@@ -50,9 +50,9 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Transforms
                     // table makes First throw, which the catch traces and rethrows.
                     var tableCheckSkipAbbrevsTag = CheckPreferenceTypes.AbbrevWithoutDefinitionsInTablesStylePreferences.First().Value.Key;
                     result = style.AddOrUpdateOption(checkType,
-                            StyleOption.Empty.With(key: EnableCheckOptionKey,
-                                                   value: tableCheckSkipAbbrevsTag,
-                                                   id: StyleUniqueId.New()));
+                            StyleOption.Empty.With(Key: EnableCheckOptionKey,
+                                                   Value: tableCheckSkipAbbrevsTag,
+                                                   UniqueId: StyleUniqueId.New()));
                 }
             }
             catch (System.Exception e)

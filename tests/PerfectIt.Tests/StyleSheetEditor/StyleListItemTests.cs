@@ -1,4 +1,3 @@
-using TorvoTor.Controls.Helpers;
 using TorvoTor.PerfectIt.DataTypes.Styles;
 using TorvoTor.PerfectIt.StyleSheetEditor.DataTypes;
 using Xunit;
