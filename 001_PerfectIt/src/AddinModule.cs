@@ -12,8 +12,6 @@ using TorvoTor.Logging;
 using TorvoTor.Logging.NLog;
 using TorvoTor.PerfectIt.StyleSheetEditor.DataTypes;
 using TorvoTor.PerfectIt.UI.Winforms;
-using TorvoTor.PerfectIt.UI.Winforms.App;
-using TorvoTor.Controls.Utilities.ThemeColours;
 using TorvoTor.Licensing.Core.Models;
 using TorvoTor.PerfectIt.Core;
 using TorvoTor.PerfectIt.DataTypes.Application;
@@ -21,7 +19,6 @@ using TorvoTor.PerfectIt.DataTypes.Checks;
 using TorvoTor.PerfectIt.DataTypes.Styles;
 using TorvoTor.PerfectIt.Interop.PowerPoint;
 using TorvoTor.PerfectIt.Interop.Word;
-using TorvoTor.PerfectIt.MultiDoc;
 using TorvoTor.PerfectIt.StyleSheetEditor;
 using TorvoTor.PerfectIt.Styles;
 using Ardalis.GuardClauses;
@@ -48,11 +45,9 @@ using TracerAttributes;
 using PerfectIt.Shared.Licensing;
 using System.Runtime.InteropServices;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 using System.Windows.Forms;
-using TorvoTor.Controls.App;
-using TorvoTor.PerfectIt.StyleSheetEditor.App;
 using LanguageExt.Common;
-using TorvoTor.PerfectIt.Core.Formatting;
 
 namespace PerfectIt
 {

@@ -13,8 +13,6 @@ using LanguageExt;
 using PerfectIt.PowerPoint.ExceptionHandling;
 using PerfectIt.PowerPoint.Models;
 using TorvoTor.Licensing.Core.Models;
-using static PerfectIt.PowerPoint.Services.GatherCheckRunnerPowerPointService;
-using static PerfectIt.PowerPoint.Services.LocationService;
 using PerfectIt.Shared.Preferences;
 using ReactiveUI;
 using Splat;

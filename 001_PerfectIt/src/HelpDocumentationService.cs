@@ -2,7 +2,6 @@ using TorvoTor.PerfectIt.DataTypes.Checks;
 using LanguageExt;
 using static LanguageExt.Prelude;
 using static PerfectIt.Properties.URLResource;
-using static PerfectIt.Core.Checks.CheckInfo;
 using static TorvoTor.PerfectIt.DataTypes.Checks.CheckType;
 
 using System;

@@ -1,4 +1,3 @@
-using TorvoTor.Licensing.Core.FulfilledRequest;
 using TorvoTor.Licensing.Core;
 using TorvoTor.Logging;
 using LanguageExt;

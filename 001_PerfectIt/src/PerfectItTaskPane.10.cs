@@ -7,25 +7,20 @@ namespace PerfectIt
     using System.Windows.Threading;
     using AddinExpress.WD;
     using DynamicData;
-    using Highlighting;
     using TorvoTor.Controls.Helpers;
     using TorvoTor.Logging.NLog.Tracer.Adapters;
     using TorvoTor.PerfectIt.DataTypes;
     using TorvoTor.PerfectIt.DataTypes.Application;
     using TorvoTor.PerfectIt.Interop.Word;
-    using TorvoTor.PerfectIt.Settings;
     using TorvoTor.PerfectIt.Styles;
     using Models;
     using PerfectIt.DataTypes;
     using PerfectIt.Reports;
-    using Reports.Model;
     using Shared.Hosts;
-    using Shared.SharedReportUI;
     using Word;
     using Word.Services;
     using Word.TaskPaneUI;
     using static TorvoTor.Logging.NLog.Tracer.Adapters.LoggerAdapter;
-    using static TorvoTor.PerfectIt.Styles.Helpers.StyleServiceExtensions;
     using static LanguageExt.CondExt;
 
     public partial class PerfectItTaskPane : ADXWordTaskPane, IDocNamedTaskPane

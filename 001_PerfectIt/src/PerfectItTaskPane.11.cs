@@ -7,7 +7,6 @@ using AddinExpress.WD;
 using TorvoTor.Controls.DPIHelpers;
 using TorvoTor.Controls.Helpers;
 using TorvoTor.Licensing.DataTypes;
-using TorvoTor.PerfectIt.Checks;
 using TorvoTor.PerfectIt.DataTypes.Checks;
 using TorvoTor.PerfectIt.Interop.Word;
 using TorvoTor.PerfectIt.StyleSheetEditor;

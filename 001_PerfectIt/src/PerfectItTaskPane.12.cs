@@ -2,29 +2,21 @@
 namespace PerfectIt
 {
     using TorvoTor.Controls.Helpers;
-    using TorvoTor.Helpers;
     using TorvoTor.Logging;
     using TorvoTor.Logging.NLog.Tracer.Adapters;
     using TorvoTor.PerfectIt.Core;
     using TorvoTor.PerfectIt.DataTypes.Application;
-    using TorvoTor.PerfectIt.DataTypes.Context;
-    using TorvoTor.PerfectIt.DataTypes.Gather;
-    using TorvoTor.PerfectIt.DataTypes.Results;
     using TorvoTor.PerfectIt.DataTypes.Styles;
-    using TorvoTor.PerfectIt.EULA.EULAModule;
-    using TorvoTor.PerfectIt.Licensing;
     using TorvoTor.PerfectIt.Styles;
     using TorvoTor.PerfectIt.StyleSheetEditor;
     using TorvoTor.PerfectIt.StyleSheetEditor.DataTypes;
     using TorvoTor.PerfectIt.StyleSheetEditor.DataTypes.Legacy;
     using TorvoTor.PerfectIt.StyleSheetEditor.Helpers;
-    using TorvoTor.PerfectIt.StyleSheetEditor.Providers.Localisation;
     using Microsoft.Office.Interop.Word;
     using Newtonsoft.Json;
     using PerfectIt.Models;
     using PerfectIt.Shared;
     using PerfectIt.Shared.Extensions;
-    using PerfectIt.Shared.Helpers.Aspose;
     using PerfectIt.Shared.Helpers.Styles;
     using PerfectIt.Shared.Preferences;
     using PerfectIt.Word;
@@ -38,28 +30,17 @@ namespace PerfectIt
     using System.Windows.Forms;
     using TorvoTor.PerfectIt.Interop.Word;
     using TracerAttributes;
-    using TorvoTor.PerfectIt.StyleSheetEditor.CheckDefinitionEditor;
-    using TorvoTor.PerfectIt.DataTypes.Gather.Serializer;
-    using PerfectIt.Core.Checks;
     using TorvoTor.Licensing.DataTypes;
-    using TorvoTor.PerfectIt.DataTypes.Styles.Legacy;
     using TorvoTor.PerfectIt.Styles.DataTypes;
     using LanguageExt;
     using System.Data.Common;
     using System.Runtime.InteropServices;
     using System.Windows;
-    using PerfectIt.Shared.Features;
-    using TorvoTor.Localisation;
-    using TorvoTor.Localisation.Core;
-    using TorvoTor.Localisation.Core.DataTypes;
     using TorvoTor.PerfectIt.DataTypes.Checks;
     using TorvoTor.PerfectIt.StyleSheetEditor.ViewModels;
     using System.Diagnostics;
     using System.Linq;
-    using TorvoTor.PerfectIt.StyleSheetEditor.Services.Checks;
     using TorvoTor.Controls.DPIHelpers;
-    using TorvoTor.PerfectIt.Styles.DataTypes.Database.PerfectIt4.Legacy;
-    using TorvoTor.PerfectIt.Styles.DataTypes.Database.PerfectIt4;
 
     using AddinExpress.WD;
 

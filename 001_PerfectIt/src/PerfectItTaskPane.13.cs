@@ -3,7 +3,6 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using AddinExpress.MSO;
 using AddinExpress.WD;
-using TorvoTor.Controls.Balloons;
 using TorvoTor.PerfectIt.DataTypes.Checks;
 using TorvoTor.PerfectIt.DataTypes.Styles;
 using TorvoTor.PerfectIt.Interop.Word;
@@ -13,11 +12,9 @@ using TorvoTor.PerfectIt.StyleSheetEditor.Presenters;
 using TorvoTor.PerfectIt.Styles.Helpers;
 using TorvoTor.PerfectIt.Core.Gather;
 using LanguageExt;
-using PerfectIt.Enums;
 using PerfectIt.Helpers;
 using PerfectIt.Shared.Helpers;
 using PerfectIt.Shared.Helpers.Licensing;
-using PerfectIt.Word.Enums;
 using PerfectIt.Word;
 
 namespace PerfectIt

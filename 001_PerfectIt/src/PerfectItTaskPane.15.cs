@@ -13,19 +13,14 @@ using TorvoTor.PerfectIt.Core.Checks;
 using TorvoTor.PerfectIt.Core.Checks.Configuration;
 using TorvoTor.PerfectIt.Core.DataTypes;
 using TorvoTor.PerfectIt.DataTypes.Checks;
-using TorvoTor.PerfectIt.DataTypes.Repeats;
-using TorvoTor.PerfectIt.DataTypes.Build;
-using TorvoTor.PerfectIt.DataTypes.Gather;
 using TorvoTor.PerfectIt.DataTypes.Sections;
 using TorvoTor.PerfectIt.Interop.Word;
-using TorvoTor.PerfectIt.MultiDoc;
 using TorvoTor.PerfectIt.StyleSheetEditor.ViewModels;
 using TorvoTor.PerfectIt.UI.Winforms.ViewModels;
 using TorvoTor.Spelling;
 using TorvoTor.Spelling.Hunspell;
 using TorvoTor.Utilities;
 using TorvoTor.Utilities.Extensions;
-using TorvoTor.Utilities.Input;
 using LanguageExt;
 using PerfectIt.Decorators;
 using PerfectIt.Helpers;
@@ -34,11 +29,9 @@ using PerfectIt.MultiDoc;
 using PerfectIt.Views.Screens;
 using PerfectIt.Models;
 using PerfectIt.Properties;
-using PerfectIt.Controls.TaskList;
 using PerfectIt.Shared.Hosts;
 using AddinExpress.MSO;
 using TorvoTor.PerfectIt.Core.Gather;
-using PerfectIt.Core.Common;
 
 namespace PerfectIt
 {

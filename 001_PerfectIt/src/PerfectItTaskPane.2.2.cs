@@ -1,8 +1,6 @@
 using TorvoTor.Logging;
 using TorvoTor.Logging.NLog.Tracer;
 using TorvoTor.PerfectIt.Core.Services;
-using TorvoTor.PerfectIt.Data;
-using TorvoTor.PerfectIt.Data.Repositories;
 using TorvoTor.PerfectIt.DataTypes.Checks;
 using TorvoTor.PerfectIt.Interop.Word;
 using Microsoft.Win32;

@@ -8,22 +8,12 @@ using AddinExpress.WD;
 using Ardalis.GuardClauses;
 using TorvoTor.DataTypes;
 using TorvoTor.PerfectIt.Core.Checks;
-using TorvoTor.PerfectIt.Core.Checks.Failures;
 using TorvoTor.PerfectIt.Core.Gather;
-using TorvoTor.PerfectIt.Core.Gather.Results;
-using TorvoTor.PerfectIt.Core.Reporting;
 using TorvoTor.PerfectIt.DataTypes;
 using TorvoTor.PerfectIt.Gather;
-using TorvoTor.PerfectIt.Interop.Word.Failures;
-using TorvoTor.PerfectIt.Shared.Diagnostics;
-using TorvoTor.PerfectIt.Shared.QueryCache;
 using TorvoTor.PerfectIt.Styles.Helpers;
 using LanguageExt;
 using PerfectIt.Shared.ExceptionHandling;
-using PerfectIt.UI.Winforms.Interfaces;
-using PerfectIt.UI.Winforms.Tasks.Check;
-using PerfectIt.UI.Winforms.Tasks.Configure;
-using PerfectIt.UI.Winforms.Tasks.Export;
 
 namespace PerfectIt;
 

@@ -2,8 +2,6 @@ using System;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using TorvoTor.PerfectIt.Core.Services;
-using TorvoTor.PerfectIt.Data;
-using TorvoTor.PerfectIt.Data.Repositories;
 using TorvoTor.PerfectIt.DataTypes.Checks;
 using TorvoTor.PerfectIt.Interop.Word;
 using Microsoft.Win32;

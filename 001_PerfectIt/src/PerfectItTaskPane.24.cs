@@ -30,7 +30,6 @@ namespace PerfectIt
     using TorvoTor.PerfectIt.Interop.Word;
     using PerfectIt.Word.Services;
     using static LanguageExt.Prelude;
-    using static TorvoTor.PerfectIt.Core.Checks.Configuration.CheckTypeExtensions;
     using LanguageExt;
     using TorvoTor.PerfectIt.Styles;
 

@@ -13,8 +13,6 @@ using System.Windows.Forms;
 using TorvoTor.Logging.NLog.Tracer;
 using Word = TorvoTor.PerfectIt.Interop.Word;
 using TorvoTor.PerfectIt.Interop.Word;
-using TorvoTor.PerfectIt.Data;
-using TorvoTor.PerfectIt.Data.Repositories;
 using TorvoTor.PerfectIt.DataTypes.Checks;
 using TorvoTor.PerfectIt.Core;
 using System.Threading.Tasks;

@@ -18,7 +18,6 @@ using Range = TorvoTor.PerfectIt.Interop.Word.Range;
 using System.Collections.Concurrent;
 using System.Windows.Threading;
 using TorvoTor.PerfectIt.DataTypes;
-using TorvoTor.PerfectIt.Data.Repositories;
 using TorvoTor.PerfectIt.Core.Checks.Helpers;
 using TorvoTor.Utilities;
 using PerfectIt.Models;

@@ -1,4 +1,3 @@
-using TorvoTor.Controls.WinForms.Helpers;
 using TorvoTor.DataTypes;
 using TorvoTor.PerfectIt.Core.Checks;
 using TorvoTor.PerfectIt.Core.DataTypes;

@@ -1,7 +1,6 @@
 using AddinExpress.WD;
 using TorvoTor.Controls.Helpers;
 using TorvoTor.Controls.Utilities;
-using TorvoTor.DataTypes.Messages;
 using TorvoTor.Logging;
 using TorvoTor.PerfectIt.Core.Checks.Configuration;
 using TorvoTor.PerfectIt.Core.Helpers;

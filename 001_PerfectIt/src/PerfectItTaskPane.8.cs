@@ -15,7 +15,6 @@ namespace PerfectIt
 
     using TracerAttributes;
     using UI;
-    using Word.Containers;
 
     using Word.Configuration;
     using System.Windows.Forms;

@@ -4,7 +4,6 @@ namespace PerfectIt
 
 using AddinExpress.WD;
 using LanguageExt;
-using PerfectIt.Core.Gather;
 using System;
 using System.Linq;
 using System.Threading.Tasks;
@@ -14,8 +13,6 @@ using System.Windows.Documents;
 using System.Windows.Forms;
 using TorvoTor.DataTypes;
 using PerfectIt.Shared.Extensions;
-using PerfectIt.UI.WPF.Shared.Models;
-using PerfectIt.UI.WPF.Shared.ViewModels;
 using PerfectIt.Shared.ExceptionHandling;
 using TracerAttributes;
 using MessageBox = System.Windows.MessageBox;

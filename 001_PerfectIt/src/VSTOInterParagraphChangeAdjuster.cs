@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using LanguageExt;
-using TorvoTor.Controls.WinForms;
 using TorvoTor.PerfectIt.Core.Services;
 using static TorvoTor.PerfectIt.Core.Services.TextAdjuster;
 using TorvoTor.PerfectIt.Gather.DataTypes;

@@ -1,4 +1,3 @@
-using TorvoTor.PerfectIt.Controls;
 using TorvoTor.PerfectIt.DataTypes;
 using LanguageExt;
 using ReactiveUI;

@@ -1,5 +1,4 @@
 using System.Windows;
-using TorvoTor.PerfectIt.Controls;
 using TorvoTor.PerfectIt.Core.Checks;
 using TorvoTor.PerfectIt.Core.Checks.Configuration;
 using TorvoTor.PerfectIt.DataTypes.Checks;

@@ -11,7 +11,6 @@ using TorvoTor.PerfectIt.Styles.DataTypes.Extensions;
 using TorvoTor.PerfectIt.UI.Winforms.DataTypes;
 using TorvoTor.PerfectIt.UI.Winforms.ViewModels;
 using LanguageExt;
-using PerfectIt.AddInDpi.Controls;
 using PerfectIt.Properties;
 using PerfectIt.Shared.Helpers.Licensing;
 using PerfectIt.Shared.Hosts;

@@ -5,10 +5,8 @@ using TorvoTor.PerfectIt.DataTypes;
 using TorvoTor.PerfectIt.Core.DataTypes;
 
 using TorvoTor.PerfectIt.Core.DataTypes.Wrappers;
-using TorvoTor.PerfectIt.Core.DataTypes.Documents.Base;
 using TorvoTor.PerfectIt.DataTypes.Checks;
 using TorvoTor.PerfectIt.DataTypes.Sections;
-using TorvoTor.PerfectIt.DataTypes.Sections.Enumerations;
 
 
 namespace PerfectIt.MultiDoc

@@ -4,7 +4,6 @@ using TorvoTor.Logging.NLog.Tracer.Adapters;
 using TorvoTor.PerfectIt.DataTypes.Styles;
 using TorvoTor.PerfectIt.DataTypes.Styles.Commands;
 using TorvoTor.PerfectIt.Styles;
-using TorvoTor.PerfectIt.Styles.Database.PerfectIt4.Helpers;
 using TorvoTor.PerfectIt.Styles.Helpers;
 using TorvoTor.PerfectIt.Styles.Transforms;
 using LanguageExt;

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using TorvoTor.Logging.NLog.Tracer.Attributes;
 using TorvoTor.Logging.NLog.Tracer.Adapters;
-using TorvoTor.Controls.Validation;
 using TorvoTor.Controls.Utilities;
 using TorvoTor.Controls;
 

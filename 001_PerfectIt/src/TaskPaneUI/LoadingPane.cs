@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using TorvoTor.Logging.NLog.Tracer.Attributes;
 using TorvoTor.Logging.NLog.Tracer.Adapters;
-using TorvoTor.Controls.Validation;
 using TorvoTor.Controls;
 using TorvoTor.Controls.Utilities;
 using PerfectIt.Styles;

@@ -1,4 +1,3 @@
-using TorvoTor.Controls.Validation;
 using TorvoTor.Logging.NLog.Tracer.Adapters;
 using TorvoTor.Logging.NLog.Tracer.Attributes;
 using System.ComponentModel;

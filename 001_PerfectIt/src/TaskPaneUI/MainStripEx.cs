@@ -1,5 +1,4 @@
 using TorvoTor.Controls.Utilities;
-using TorvoTor.Controls.Validation;
 using TorvoTor.Logging.NLog.Tracer.Attributes;
 using TorvoTor.Logging.NLog.Tracer.Adapters;
 using System.ComponentModel;

@@ -1,5 +1,4 @@
 using TorvoTor.Controls.Utilities;
-using TorvoTor.Controls.Validation;
 using TorvoTor.Logging.NLog.Tracer.Adapters;
 using TorvoTor.Logging.NLog.Tracer.Attributes;
 using System.ComponentModel;

@@ -1,6 +1,5 @@
 using TorvoTor.Controls;
 using TorvoTor.Controls.Utilities;
-using TorvoTor.Controls.Validation;
 using TorvoTor.Logging.NLog.Tracer.Adapters;
 using TorvoTor.Logging.NLog.Tracer.Attributes;
 using System.ComponentModel;

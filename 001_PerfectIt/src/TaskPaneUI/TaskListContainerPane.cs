@@ -1,5 +1,4 @@
 using TorvoTor.Controls;
-using TorvoTor.Controls.DpiCursors;
 using TorvoTor.Controls.Utilities;
 using TorvoTor.Logging.NLog.Tracer.Adapters;
 using System;

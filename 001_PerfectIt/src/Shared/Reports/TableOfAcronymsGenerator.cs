@@ -2,7 +2,6 @@ using System;
 using LanguageExt;
 using System.Linq;
 using System.Text;
-using Cursive;
 using TorvoTor.PerfectIt.Core.Checks.Acronyms;
 using TorvoTor.PerfectIt.Core.Checks.Configuration;
 using TorvoTor.PerfectIt.Core.DataTypes.Gather;

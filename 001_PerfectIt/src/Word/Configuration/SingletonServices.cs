@@ -18,7 +18,6 @@ using TorvoTor.PerfectIt.Styles.Serialization.Csv;
 using TorvoTor.PerfectIt.Styles.Serialization.Xml.TorroTra;
 using TorvoTor.PerfectIt.Styles.Serialization.Xml.PerfectIt4;
 using TorvoTor.PerfectIt.Styles.Serialization.Xml.PerfectIt5;
-using TorvoTor.PerfectIt.Styles.StyleCombiner;
 using TorvoTor.PerfectIt.Styles.Transforms;
 using TorvoTor.PerfectIt.Styles.Transforms.Legacy;
 using TorvoTor.Spelling;

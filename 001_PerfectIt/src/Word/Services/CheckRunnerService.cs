@@ -11,12 +11,6 @@ using TorvoTor.PerfectIt.Interop.Word;
 using TorvoTor.PerfectIt.Pack.FormattingChecks.Checks;
 using LanguageExt;
 using static PerfectIt.Helpers.SectionsDataExtensions;
-using static TorvoTor.PerfectIt.Core.Checks.Configuration.CheckTypes;
-using static TorvoTor.PerfectIt.Core.Helpers.SectionsDataExtensions;
-using static TorvoTor.PerfectIt.Styles.DataTypes.Extensions.StyleDefinitionLegacyExtensions;
-using static TorvoTor.PerfectIt.Styles.DataTypes.Extensions.StyleGlobalSettingExtensions;
-using static TorvoTor.PerfectIt.Styles.Helpers.ExceptTermsHelpers;
-using static TorvoTor.PerfectIt.Core.Checks.GatherDataExtensions;
 using static PerfectIt.Helpers.GatherDataExtensions;
 using static PerfectIt.Shared.Helpers.Licensing.LicenseDataHelpers;
 using TorvoTor.Logging;
@@ -27,7 +21,6 @@ using TorvoTor.Spelling;
 using PerfectIt.Helpers;
 using PerfectIt.MultiDoc;
 using PerfectIt.Shared.Licensing;
-using static TorvoTor.PerfectIt.Core.Checks.TestDataExtensions;
 
 namespace PerfectIt.Word.Services
 {

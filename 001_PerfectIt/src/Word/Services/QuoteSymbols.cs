@@ -1,6 +1,5 @@
 using Microsoft.Office.Interop.Word;
 using PerfectIt.Shared.Extensions;
-using TorvoTor.PerfectIt.Core.DataTypes.Documents.Base;
 
 
 namespace PerfectIt.Word.Services

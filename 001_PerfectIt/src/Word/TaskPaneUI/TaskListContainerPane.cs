@@ -1,8 +1,6 @@
 namespace PerfectIt.Word.TaskPaneUI
 {
     using TorvoTor.Controls;
-    using TorvoTor.Controls.DpiCursors;
-    using TorvoTor.Controls.ListEditor;
     using TorvoTor.Controls.Utilities;
     using System;
     using System.Diagnostics;

@@ -2,7 +2,6 @@ using System;
 using TorvoTor.PerfectIt.Styles;
 using TorvoTor.PerfectIt.Styles.Serialization.Xml.PerfectIt4.Transforms;
 using TorvoTor.PerfectIt.Styles.Transforms;
-using TorvoTor.PerfectIt.Styles.Database.PerfectIt4.Helpers;
 using LanguageExt;
 using static LanguageExt.Prelude;
 using TorvoTor.PerfectIt.Styles.Helpers;
