@@ -15,6 +15,7 @@ using TorvoTor.PerfectIt.UI.Winforms.DataTypes;
 using PerfectIt.Helpers;
 using PerfectIt.Shared;
 using PerfectIt.Shared.Hosts;
+using Label = TorvoTor.Controls.Label;
 using Exception = System.Exception;
 
 namespace PerfectIt

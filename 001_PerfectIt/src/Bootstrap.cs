@@ -1,4 +1,6 @@
 using PerfectIt.Services;
+using static PerfectIt.PowerPoint.Services.LocationService;
+using static PerfectIt.PowerPoint.Services.GatherCheckRunnerPowerPointService;
 using PerfectIt.PowerPoint;
 using PerfectIt.PowerPoint.Configuration;
 using PerfectIt.PowerPoint.Interactions;

@@ -1,4 +1,5 @@
 using AddinExpress.WD;
+using static TorvoTor.Controls.Balloons;
 using AddinExpress.WD.Util;
 using TorvoTor.Controls;
 using TorvoTor.Controls.Helpers;

@@ -1,6 +1,7 @@
 namespace PerfectIt
 {
     using System;
+    using static TorvoTor.PerfectIt.Styles.Helpers.StyleServiceExtensions;
     using System.Diagnostics.CodeAnalysis;
     using System.Windows;
     using System.Windows.Forms;

@@ -1,4 +1,5 @@
 using System;
+using static TorvoTor.Controls.Balloons;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using AddinExpress.MSO;

@@ -16,6 +16,7 @@ using PerfectIt.Helpers;
 using PerfectIt.Word.Configuration;
 using PerfectIt.Word.TaskPaneUI;
 using PerfectIt.Word.UI;
+using SectionsData = TorvoTor.PerfectIt.DataTypes.Sections.SectionsData;
 using Task = System.Threading.Tasks.Task;
 
 namespace PerfectIt

@@ -32,6 +32,7 @@ using PerfectIt.Properties;
 using PerfectIt.Shared.Hosts;
 using AddinExpress.MSO;
 using TorvoTor.PerfectIt.Core.Gather;
+using Task = System.Threading.Tasks.Task;
 
 namespace PerfectIt
 {

@@ -46,6 +46,7 @@ using PerfectIt.MultiDoc.Results;
 using PerfectIt.Properties;
 using PerfectIt.UI.WPF.Resources;
 using TracerAttributes;
+using Task = System.Threading.Tasks.Task;
 using Word = TorvoTor.PerfectIt.Interop.Word;
 using Rectangle = System.Drawing.Rectangle;
 

@@ -1,4 +1,5 @@
 using System;
+using static TorvoTor.PerfectIt.StyleSheetEditor.Helpers.CheckTypeEditorModeExtensions;
 using System.ComponentModel.Design;
 using System.Diagnostics;
 using System.Drawing.Design;

@@ -9,6 +9,7 @@ using System.Collections.Concurrent;
 using System.Diagnostics.Eventing.Reader;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using Task = System.Threading.Tasks.Task;
 using Word = TorvoTor.PerfectIt.Interop.Word;
 
 namespace PerfectIt

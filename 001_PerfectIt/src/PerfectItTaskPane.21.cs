@@ -1,13 +1,6 @@
 using AddinExpress.MSO;
+using static TorvoTor.Controls.Balloons;
 using AddinExpress.WD;
-using TorvoTor.Controls.Balloons.AslHost;
-using TorvoTor.Controls.Balloons.Model.Attributes;
-using TorvoTor.Controls.Balloons.Model.Celebration;
-using TorvoTor.Controls.Balloons.ViewModels.Dialogs.Decider;
-using TorvoTor.Controls.Balloons.ViewModels.Dialogs.Guided;
-using TorvoTor.Controls.Balloons.ViewModels.Dialogs.Styler;
-using TorvoTor.Controls.Balloons.Views;
-using TorvoTor.Controls.Balloons.Views.LimitedAccess;
 using TorvoTor.DataTypes;
 using TorvoTor.Licensing;
 using TorvoTor.Logging;
@@ -59,6 +52,7 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using BalloonPurpose = TorvoTor.Controls.Balloons.BalloonPurpose;
 using Microsoft.Win32;
+using Task = System.Threading.Tasks.Task;
 
 namespace PerfectIt
 {

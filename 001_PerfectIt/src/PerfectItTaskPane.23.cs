@@ -7,6 +7,7 @@ using TorvoTor.PerfectIt.Interop.Word;
 using Microsoft.Win32;
 using NLog.Filters;
 using PerfectIt.Models;
+using Task = System.Threading.Tasks.Task;
 using Word = TorvoTor.PerfectIt.Interop.Word;
 
 namespace PerfectIt

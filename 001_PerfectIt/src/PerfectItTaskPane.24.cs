@@ -1,6 +1,7 @@
 namespace PerfectIt
 {   using System;
     using System.Collections.Generic;
+    using static TorvoTor.PerfectIt.Core.Checks.Configuration.CheckTypeExtensions;
     using System.Text;
     using System.Threading.Tasks;
     using System.Windows;

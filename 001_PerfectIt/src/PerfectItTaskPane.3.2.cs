@@ -18,6 +18,7 @@ using TorvoTor.PerfectIt.Core;
 using System.Threading.Tasks;
 using TorvoTor.PerfectIt.DataTypes;
 using PerfectIt.Models;
+using Task = System.Threading.Tasks.Task;
 
 namespace PerfectIt
 {

@@ -21,6 +21,7 @@ using TorvoTor.PerfectIt.DataTypes;
 using TorvoTor.PerfectIt.Core.Checks.Helpers;
 using TorvoTor.Utilities;
 using PerfectIt.Models;
+using Task = System.Threading.Tasks.Task;
 
 namespace PerfectIt
 {

@@ -22,6 +22,7 @@ using System.Diagnostics;
 using System.Linq;
 using System.Media;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 
 namespace PerfectIt
 {

@@ -20,6 +20,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using PerfectIt.Word.Hosts;
+using Task = System.Threading.Tasks.Task;
 
 namespace PerfectIt
 {

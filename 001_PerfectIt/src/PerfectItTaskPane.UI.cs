@@ -27,6 +27,7 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using System.Xml.XPath;
 using TracerAttributes;
+using Task = System.Threading.Tasks.Task;
 using WordInterop = Microsoft.Office.Interop.Word;
 using XMLSettingsDataAccess = TorvoTor.PerfectIt.Serialization.Xml.PerfectIt5.XMLSettingsDataAccess;
 using XMLSettingsDataAccessPI3 = TorvoTor.PerfectIt.Serialization.Xml.TorroTra.XMLSettingsDataAccess;

@@ -7,6 +7,7 @@ using TorvoTor.PerfectIt.DataTypes.Styles;
 using LanguageExt;
 using PerfectIt.MultiDoc;
 using System.Threading.Tasks;
+using SectionsData = TorvoTor.PerfectIt.DataTypes.Sections.SectionsData;
 
 namespace PerfectIt
 {

@@ -96,7 +96,7 @@ namespace PerfectIt.Helpers
         /// <param name="createFeaturesService">Creates the features service from the merged features</param>
         /// <returns>The features service for the unlocked feature packs</returns>
         public static IFeaturesService ToFeaturesService(this Seq<FeaturePack> featurePacks,
-            App application,
+            TorvoTor.PerfectIt.DataTypes.Application.App application,
             LicenseData license,
             Func<Features, IFeaturesService> createFeaturesService)
         {

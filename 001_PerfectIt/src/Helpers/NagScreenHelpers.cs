@@ -6,6 +6,7 @@ using PerfectIt.DataTypes;
 using PerfectIt.Properties;
 using PerfectIt.Shared.Hosts;
 using System;
+using System.Diagnostics.Contracts;
 
 namespace PerfectIt.Helpers
 {

@@ -5,6 +5,7 @@ using TorvoTor.PerfectIt.DataTypes.Sections;
 using TorvoTor.PerfectIt.DataTypes.Styles;
 using TorvoTor.PerfectIt.Core.DataTypes;
 using PerfectIt.DataTypes;
+using SectionsData = TorvoTor.PerfectIt.DataTypes.Sections.SectionsData;
 
 namespace PerfectIt.Models
 {

@@ -10,6 +10,7 @@ using TorvoTor.PerfectIt.DataTypes.Checks;
 using TorvoTor.PerfectIt.DataTypes.Sections;
 using Newtonsoft.Json;
 using PerfectIt.MultiDoc.Results;
+using SectionsData = TorvoTor.PerfectIt.DataTypes.Sections.SectionsData;
 
 namespace PerfectIt.MultiDoc
 {

@@ -7,6 +7,7 @@ using TorvoTor.PerfectIt.Core.DataTypes;
 using TorvoTor.PerfectIt.Core.DataTypes.Wrappers;
 using TorvoTor.PerfectIt.DataTypes.Checks;
 using TorvoTor.PerfectIt.DataTypes.Sections;
+using SectionsData = TorvoTor.PerfectIt.DataTypes.Sections.SectionsData;
 
 
 namespace PerfectIt.MultiDoc

@@ -21,6 +21,7 @@ using TorvoTor.PerfectIt.Interop.Word;
 using TorvoTor.PerfectIt.Core.Gather;
 using PerfectIt.Helpers;
 using TorvoTor.PerfectIt.Core.Helpers;
+using SectionsData = TorvoTor.PerfectIt.DataTypes.Sections.SectionsData;
 
 namespace PerfectIt.Services
 {

@@ -10,6 +10,7 @@ using TorvoTor.PerfectIt.DataTypes.Sections;
 using TorvoTor.PerfectIt.DataTypes.Styles;
 using TorvoTor.PerfectIt.Interop.Word;
 using LanguageExt;
+using SectionsData = TorvoTor.PerfectIt.DataTypes.Sections.SectionsData;
 using Word = TorvoTor.PerfectIt.Interop.Word;
 
 namespace PerfectIt.Services

@@ -1,4 +1,5 @@
 using TorvoTor.Controls;
+using static TorvoTor.Controls.DpiCursors;
 using TorvoTor.Controls.Utilities;
 using TorvoTor.Logging.NLog.Tracer.Adapters;
 using System;

@@ -4,8 +4,8 @@ using System;
 // nowhere in the first commit. It only marks a method; nothing reads it at run time.
 namespace Tracer
 {
-    /// <summary>Marks a method whose entry is traced, with parameters when asked.</summary>
-    [AttributeUsage(AttributeTargets.Method, Inherited = true)]
+    /// <summary>Marks a method or constructor whose entry is traced, with parameters when asked.</summary>
+    [AttributeUsage(AttributeTargets.Method | AttributeTargets.Constructor, Inherited = true)]
     public class EntryTracerAttribute : Attribute
     {
         public EntryTracerAttribute(bool logParams = false) => LogParams = logParams;

@@ -55,7 +55,7 @@ namespace PerfectIt.Shared.Hosts {
             );
 
         [NotNull]
-        public static App GetAppDefinition(this HostApp hostApp) =>
+        public static TorvoTor.PerfectIt.DataTypes.Application.App GetAppDefinition(this HostApp hostApp) =>
             hostApp.Match(
                 wordApp => AppDefinitions.PerfectItForWord,
                 ppApp => AppDefinitions.PerfectItForPowerPoint

@@ -1,4 +1,5 @@
 using System;
+using static TorvoTor.PerfectIt.Styles.StyleCombiner;
 using System.IO;
 using System.Reflection;
 using TorvoTor.DataTypes;

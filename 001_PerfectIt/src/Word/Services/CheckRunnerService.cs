@@ -1,4 +1,11 @@
 using System;
+using static TorvoTor.PerfectIt.Core.Checks.TestDataExtensions;
+using static TorvoTor.PerfectIt.Core.Checks.GatherDataExtensions;
+using static TorvoTor.PerfectIt.Styles.Helpers.ExceptTermsHelpers;
+using static TorvoTor.PerfectIt.Styles.DataTypes.Extensions.StyleGlobalSettingExtensions;
+using static TorvoTor.PerfectIt.Styles.DataTypes.Extensions.StyleDefinitionLegacyExtensions;
+using static TorvoTor.PerfectIt.Core.Helpers.SectionsDataExtensions;
+using static TorvoTor.PerfectIt.Core.Checks.Configuration.CheckTypes;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using TorvoTor.DataTypes;
@@ -21,6 +28,7 @@ using TorvoTor.Spelling;
 using PerfectIt.Helpers;
 using PerfectIt.MultiDoc;
 using PerfectIt.Shared.Licensing;
+using SectionsData = TorvoTor.PerfectIt.DataTypes.Sections.SectionsData;
 
 namespace PerfectIt.Word.Services
 {

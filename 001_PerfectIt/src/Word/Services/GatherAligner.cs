@@ -12,6 +12,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
+using SectionsData = TorvoTor.PerfectIt.DataTypes.Sections.SectionsData;
 using Application = TorvoTor.PerfectIt.Interop.Word.Application;
 using Range = TorvoTor.PerfectIt.Interop.Word.Range;
 

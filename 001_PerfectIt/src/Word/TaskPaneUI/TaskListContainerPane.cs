@@ -1,6 +1,7 @@
 namespace PerfectIt.Word.TaskPaneUI
 {
     using TorvoTor.Controls;
+    using static TorvoTor.Controls.DpiCursors;
     using TorvoTor.Controls.Utilities;
     using System;
     using System.Diagnostics;

@@ -1,4 +1,5 @@
 using AddinExpress.WD.UI;
+using static TorvoTor.Controls.DpiCursors;
 using TorvoTor.Controls;
 using TorvoTor.Controls.Helpers;
 using TorvoTor.Controls.Utilities;
@@ -26,6 +27,7 @@ using System.Drawing.Imaging;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using PerfectIt.Word.Addin.Fod;
+using Task = System.Threading.Tasks.Task;
 using Control = System.Windows.Forms.Control;
 
 namespace PerfectIt.Word.TaskPaneUI.Pages
