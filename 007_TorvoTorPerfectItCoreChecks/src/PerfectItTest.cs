@@ -49,6 +49,12 @@ namespace TorvoTor.PerfectIt.Core.Checks
             CheckType = checkType ?? CheckType.Empty;
         }
 
+        /// <summary>
+        /// Traces entry to the calling method with its argument names and values, and its leave when disposed.
+        /// </summary>
+        protected System.IDisposable EnterExit(params object[] namesAndValues) =>
+            TorvoTor.Logging.NLog.Tracer.Adapters.LogManagerAdapter.GetLogger(GetType()).TraceEnterAndLeave(new System.Diagnostics.StackFrame(1).GetMethod()?.Name, namesAndValues);
+
         private string m_Text;
         public string InputText
         {
@@ -407,6 +413,14 @@ namespace TorvoTor.PerfectIt.Core.Checks
         }
 
         public virtual bool FilterLocationBeforeGroup(TestData testResults, System.Text.RegularExpressions.Match oMatch, string strToTestUpper, ParagraphInfo paragraph, string paragraphText, ref ServerRangeBuilder serverRange)
+        {
+            return false;
+        }
+
+        /// <summary>
+        /// A check may drop a location once its group is known; by default none is dropped (false keeps it).
+        /// </summary>
+        public virtual bool FilterLocationAfterGroup(TestData testResults, ref Issue issue, System.Text.RegularExpressions.Match oMatch, int itemResult, string objectText, string objectTextUCase, ParagraphInfo paragraph, string paragraphText, IStringCheckingService debugInfo, ref ServerRangeBuilder serverRange, ref LocationTypes searchType, ref bool serverCheck, ref string addValue)
         {
             return false;
         }

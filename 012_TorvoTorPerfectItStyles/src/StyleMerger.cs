@@ -101,7 +101,7 @@ namespace TorvoTor.PerfectIt.Styles
             // Every known check type is visited, so checks missing from both styles are skipped
             // while checks present on either side are compared.
             return CheckTypes.All.Fold(
-                (Map<CheckId, StyleRules>.Empty, (IEnumerable<StyleCommand>)Lst<StyleCommand>.Empty),
+                (LanguageExt.Map<CheckId, StyleRules>.Empty, (IEnumerable<StyleCommand>)Lst<StyleCommand>.Empty),
                 (xy, next) => xy.Find(x, next.Id, y.Find(next.Id), z.Find(next.Id)));
         }
 
@@ -296,7 +296,7 @@ namespace TorvoTor.PerfectIt.Styles
             // Combined 
             var value = y.GetStyleLockFromStringAsInt() | z.GetStyleLockFromStringAsInt();
             
-            var partner = z.With(value: StyleGlobalSettingValue.New(value.ToString()));
+            var partner = z.With(Value: StyleGlobalSettingValue.New(value.ToString()));
 
             // The same UniqueId means the child already holds this setting, so only an update
             // carrying the merged lock is emitted and no setting is returned to add.

@@ -104,7 +104,7 @@ namespace TorvoTor.PerfectIt.Core.Checks.Wrappers
           paragraphInfo.Id + 1);
         // Tables and reference paragraphs are marked as references: they are still counted but get
         // no location.
-        if (paragraphInfo.ParagraphType == ParagraphTypes.ExpectedType.Table)
+        if (paragraphInfo.ParagraphType.IsTable())
         {
           isReference = true;
         }
@@ -301,7 +301,8 @@ namespace TorvoTor.PerfectIt.Core.Checks.Wrappers
             location.Sentence.RangeEnd,
             35,
             "...",
-            location.OriginalText)
+            location.OriginalText,
+            location.Sentence.SentenceStart)
           : location.Sentence.GetPreviewText(
             35,
             isOpenBrackets);
