@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using TorvoTor.PerfectIt.DataTypes.DraftModel;
+using TorvoTor.PerfectIt.Core.DataTypes.Gather;
 using TorvoTor.Logging.NLog.Tracer.Adapters;
 
 namespace PerfectIt.PowerPoint.Classifiers
@@ -19,6 +20,12 @@ namespace PerfectIt.PowerPoint.Classifiers
             text.Trim().Length > 0
                 ? TextBlockTypeCon.NormalParagraph()
                 : TextBlockTypeCon.Unknown();
+
+        /// <summary>
+        /// Sets a slice's paragraph type from its text alone
+        /// </summary>
+        private static ConstrainedSlice<TextBlockMarker> TextClassifier(ConstrainedSlice<TextBlockMarker> slice) =>
+            slice.WithTextBlockType(slice.Text().ParagraphTypeFromText());
 
         /// <summary>
         /// A classifier to determine the paragraph type from the paragraph text alone

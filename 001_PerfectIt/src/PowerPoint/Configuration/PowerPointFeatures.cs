@@ -66,7 +66,7 @@ namespace PerfectIt.PowerPoint.Configuration
 		/// <summary>
 		/// No tasks are offered, so the feature pack passes an empty sequence rather than null.
 		/// </summary>
-		private static readonly Seq<TaskType> availableTasks = Seq<TaskType>.Empty;
+		private static readonly Seq<TaskType> availableTasks = LanguageExt.Seq<TaskType>.Empty;
 
 		/// <summary>
 		/// The pack id is a fixed GUID so the pack is identified the same way across runs; changing
@@ -77,7 +77,7 @@ namespace PerfectIt.PowerPoint.Configuration
 			name: FeaturePackName.New("PerfectIt for PowerPoint"),
 			description: FeaturePackDescription.Empty,
 			appDefinition: TorvoTor.PerfectIt.Core.Application.AppDefinitions.PerfectItForPowerPoint,
-			inheritFeaturePackIds: Seq<FeaturePackId>.Empty,
+			inheritFeaturePackIds: LanguageExt.Seq<FeaturePackId>.Empty,
 			locks: FeatureLocks.Empty,
 			features: Features.Create(availableChecks, availableTasks, availableReports)
 		);

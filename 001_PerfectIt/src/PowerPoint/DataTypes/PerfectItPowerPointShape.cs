@@ -6,6 +6,10 @@ namespace PerfectIt.PowerPoint.DataTypes
 {
   public partial class PerfectItPowerPointShape
   {
+    public Shape Shape { get; private set; }
+
+    public Option<TextRange> TextRange { get; private set; }
+
     public bool IsTableCell { get; set; }
 
     public bool HasText { get; private set; }

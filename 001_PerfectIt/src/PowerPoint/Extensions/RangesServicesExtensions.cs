@@ -63,7 +63,7 @@ namespace PerfectIt.PowerPoint.Extensions
         {
             return Trace<IEnumerable<TextRange>>("Find(Presentation, Seq`1, Lst`1, Int32, MsoTriState, MsoTriState)", new[] { "presentation", "cache", "findWhatLst", "findAfterRangeIndex", "matchCase", "wholeWords" }, new object[] { presentation, cache, findWhatLst, findAfterRangeIndex, matchCase, wholeWords }, () =>
             {
-                var allResultSeq = Seq<TextRange>.Empty;
+                var allResultSeq = LanguageExt.Seq<TextRange>.Empty;
                 foreach (var textRange in cache)
                 {
                     foreach (var findWhat in findWhatLst)

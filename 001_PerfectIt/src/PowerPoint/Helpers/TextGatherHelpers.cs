@@ -19,7 +19,7 @@ namespace PerfectIt.PowerPoint.Helpers
         /// Returns 11 for a paragraph without text, and also when the check finds no result on
         /// non-superscript text.
         /// </summary>
-        public static int GetPunctuationCodeFromEndOfTextRange(TextRange para, Seq<string> abbreviatedWords)
+        public static int GetPunctuationCodeFromEndOfTextRange(this TextRange para, Seq<string> abbreviatedWords)
         {
             int punctuationCode = 11;
 

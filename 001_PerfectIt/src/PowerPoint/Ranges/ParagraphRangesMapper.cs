@@ -65,7 +65,7 @@ namespace PerfectIt.PowerPoint.Ranges
             // reading it is caught in FindRangesByParagraph and becomes a Failure.
             var searchText = paras.ElementAtOrDefault(location.ParagraphNumber).Text().Trim();
 
-            var ranges = rangesMapperHelper.FindRange(Lst<string>().Add(searchText));
+            var ranges = rangesMapperHelper.FindRange(Lst<string>.Empty.Add(searchText));
             // A failed range lookup is dropped and the sentences gathered so far are returned, so
             // one unfound paragraph does not fail the whole issue.
             return sentences = ranges.Match(right => GetSentencesForParagraphs(paras, sentences, location, searchText, ranges),
@@ -100,7 +100,7 @@ namespace PerfectIt.PowerPoint.Ranges
             // instead, and -1 from IndexOf ends in None.
             if (index < 0 || index >= ranges.Count || ranges[index].Text.DoesNotContain(searchText))
             {
-                index = ranges.IndexOf(ranges.FirstOrDefault(x => x.Text.Contains(searchText)));
+                index = ranges.ToList().IndexOf(ranges.FirstOrDefault(x => x.Text.Contains(searchText)));
             }
 
             return index >= 0 && index < ranges.Count ? Some(ranges[index]) : None;

@@ -24,6 +24,8 @@ using TorvoTor.Utilities;
 using static TorvoTor.PerfectIt.Core.Helpers.SetHelpers;
 using static LanguageExt.Prelude;
 using Font = TorvoTor.PerfectIt.DataTypes.DraftModel.Font;
+using Point = TorvoTor.PerfectIt.DataTypes.DraftModel.Point;
+using TextChunkOptics = TorvoTor.PerfectIt.DataTypes.DraftModel.TextChunkOptics;
 using MsoTriState = Microsoft.Office.Core.MsoTriState;
 
 /// <summary>
@@ -146,7 +148,7 @@ public static class PowerPointGather {
     private static Seq<TextChunk> BuildTextChunks(GatherBlockData<Option<Seq<TextRange>>> block) =>
         block.Parent.Match(textRanges => textRanges.Bind(textRange => BuildTextChunks(textRange, block.Metadata, TextBlockMarker.New()))
                                                    .ToSeq(),
-                           () => Seq<TextChunk>.Empty);
+                           () => LanguageExt.Seq<TextChunk>.Empty);
 
     private static Lst<TextChunk> BuildTextChunks(TextRange block, Metadata metadata, TextBlockMarker textBlockMarker) {
         // Shape metadata is absent for frames built without a shape, so non-table and row 0 are
@@ -211,7 +213,7 @@ public static class PowerPointGather {
         // zero words instead.
         var textArray = text.IsNotEmpty()
                             ? text.Split()
-                            : Array.Empty<string>();
+                            : System.Array.Empty<string>();
 
         var firstWord = TextAdjuster.GetStrFirstWordFromSplit(textArray);
 

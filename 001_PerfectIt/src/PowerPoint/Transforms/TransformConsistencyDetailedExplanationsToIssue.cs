@@ -34,7 +34,7 @@ namespace PerfectIt.PowerPoint.Transforms
             try
             {
                 var result = TransformImpl(
-                    (indexOfIssue, issue) => style.GetDetailedExplanation(checkType, legacyTestData.arrResultsString, legacyTestData.arrResultsCount, indexOfIssue, issue.Bespoke)
+                    (indexOfIssue, issue) => StyleDetailedExplanationHelpers.GetDetailedExplanation(style, checkType, legacyTestData.arrResultsString, legacyTestData.arrResultsCount, indexOfIssue, issue.Bespoke)
                         .Apply(DetailedExplanationHelpers.BuildDetailedExplanation), issues
                 );
                 Logger.TraceLeave(result);

@@ -8,6 +8,7 @@ using static LanguageExt.Prelude;
 using System;
 using System.Linq;
 using static PerfectIt.PowerPoint.Ranges.RangeFilters.RangesFilterHelpers;
+using GlobalVars = TorvoTor.PerfectIt.Core.DataTypes.GlobalVars;
 
 namespace PerfectIt.PowerPoint.Ranges.RangeFilters
 {

@@ -96,7 +96,7 @@ public class TextRangesMapper
         var result = rangesMapperHelper.FindRange(locations.Select(x => x.OriginalText));
         
         //if it doesn't match again we remove trailing chars from the location like A..
-        if (check == Ellipses.CheckType && result.IsLeft || (check == Ellipses.CheckType && !result.FirstOrDefault().RightToSeq().Any()))
+        if (check == Ellipses.CheckType && result.IsLeft || (check == Ellipses.CheckType && !result.RightToSeq().SelectMany(x => x).Any()))
         {
             // For each location, drops the number of trailing characters that EllipsisTextAdjuster
             // reports after the ellipsis, so the search term ends at the ellipsis.
@@ -106,7 +106,7 @@ public class TextRangesMapper
 
             result = rangesMapperHelper.FindRange(fromTheBack);
 
-            if (result.IsLeft || !result.FirstOrDefault().RightToSeq().Any())
+            if (result.IsLeft || !result.RightToSeq().SelectMany(x => x).Any())
             {
                 // Cuts the leading characters before the ellipsis and cleans the whitespace, so
                 // the search term starts at the ellipsis.

@@ -12,6 +12,8 @@ namespace PerfectIt.PowerPoint.Vsto.DataTypes
     {
         public bool IsHyperlink { get; private set; }	
 
+        public TextRange Range { get; private set; }
+
         /// <summary>
         /// Reads and writes go straight to the wrapped range, so setting Text changes the document
         /// even though the type is marked immutable.

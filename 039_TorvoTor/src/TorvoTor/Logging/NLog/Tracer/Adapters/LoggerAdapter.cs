@@ -203,6 +203,8 @@ namespace TorvoTor.Logging.NLog.Tracer.Adapters
         public void TraceLeave(params Tuple<string, object>[] values) =>
             WriteTrace("Returned from " + CallerName() + ": " + string.Join(", ", values.Select(a => a.Item1 + "=" + Show(a.Item2))));
 
+        public void TraceLeave(params object[] results) => WriteTrace("Returned from " + CallerName() + ": " + List(results));
+
         public T TraceExitObj<T>(T result) => TraceLeave(result);
 
         public IDisposable TraceLeaveAction() => Scope(CallerName(), string.Empty);
