@@ -1,4 +1,6 @@
 using PerfectIt.Services;
+using static PerfectIt.PowerPoint.Services.LocationService;
+using static PerfectIt.PowerPoint.Services.GatherCheckRunnerPowerPointService;
 using PerfectIt.PowerPoint;
 using PerfectIt.PowerPoint.Configuration;
 using PerfectIt.PowerPoint.Interactions;
@@ -13,8 +15,6 @@ using LanguageExt;
 using PerfectIt.PowerPoint.ExceptionHandling;
 using PerfectIt.PowerPoint.Models;
 using TorvoTor.Licensing.Core.Models;
-using static PerfectIt.PowerPoint.Services.GatherCheckRunnerPowerPointService;
-using static PerfectIt.PowerPoint.Services.LocationService;
 using PerfectIt.Shared.Preferences;
 using ReactiveUI;
 using Splat;
