@@ -1,6 +1,7 @@
 namespace PerfectIt
 {   using System;
     using System.Collections.Generic;
+    using static TorvoTor.PerfectIt.Core.Checks.Configuration.CheckTypeExtensions;
     using System.Text;
     using System.Threading.Tasks;
     using System.Windows;
@@ -30,7 +31,6 @@ namespace PerfectIt
     using TorvoTor.PerfectIt.Interop.Word;
     using PerfectIt.Word.Services;
     using static LanguageExt.Prelude;
-    using static TorvoTor.PerfectIt.Core.Checks.Configuration.CheckTypeExtensions;
     using LanguageExt;
     using TorvoTor.PerfectIt.Styles;
 

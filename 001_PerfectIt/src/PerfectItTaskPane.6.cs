@@ -1,7 +1,6 @@
 using AddinExpress.WD;
 using TorvoTor.Controls.Helpers;
 using TorvoTor.Controls.Utilities;
-using TorvoTor.DataTypes.Messages;
 using TorvoTor.Logging;
 using TorvoTor.PerfectIt.Core.Checks.Configuration;
 using TorvoTor.PerfectIt.Core.Helpers;
@@ -21,6 +20,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using PerfectIt.Word.Hosts;
+using Task = System.Threading.Tasks.Task;
 
 namespace PerfectIt
 {

@@ -5,10 +5,9 @@ using TorvoTor.PerfectIt.DataTypes;
 using TorvoTor.PerfectIt.Core.DataTypes;
 
 using TorvoTor.PerfectIt.Core.DataTypes.Wrappers;
-using TorvoTor.PerfectIt.Core.DataTypes.Documents.Base;
 using TorvoTor.PerfectIt.DataTypes.Checks;
 using TorvoTor.PerfectIt.DataTypes.Sections;
-using TorvoTor.PerfectIt.DataTypes.Sections.Enumerations;
+using SectionsData = TorvoTor.PerfectIt.DataTypes.Sections.SectionsData;
 
 
 namespace PerfectIt.MultiDoc

@@ -116,11 +116,19 @@ namespace TorvoTor.PerfectIt.Core.DataTypes.GlobalVars
         /// The trailing space is part of the text being matched.
         /// </summary>
         public static readonly string strWordsForKey = "key : ";
+        // The index of a location after its text in a result summary, as the long-sentence summary writes it.
+        public static readonly string strPhraseUsedManyTimesShort = "\t\t# {0}";
 
         /// <summary>
         /// "[es]{2}" needs exactly two more letters from e and s. So "annexes" and "appendixes"
         /// match, but "annex" alone does not.
         /// </summary>
+        /// <summary>
+        /// Nouns that may follow an upper-cased "ABSTRACT" or "ABBREVIATIONS" heading word, as in
+        /// "ABBREVIATIONS AND ACRONYMS".
+        /// </summary>
+        public static readonly string GlossaryHeadingNounString = @"\s*(?:AND |& )?(?:ACRONYMS|SYMBOLS|TERMS|DEFINITIONS|GLOSSARY)";
+
         public static readonly string strAnnexWords = "(?:appendix|appendi|annex|attachment|supplement)[es]{2}";
         /// <summary>
         /// The lookbehind stops "mono", "short" and "cross" from matching inside a longer word. For
