@@ -86,7 +86,7 @@ namespace TorvoTor.PerfectIt.Styles.DataTypes.Legacy.Extensions
                         new Legacy::StyleItem
                         {
                             // A unique id with no legacy form is written as 0.
-                            UniqueId = option.UniqueId.Value.ToLegacyValue().IfNone(0),
+                            UniqueId = TorvoTor.PerfectIt.DataTypes.Helpers.GuidHelper.ToLegacyValue(option.UniqueId.Value).IfNone(0),
                             TestName = preference.checkType.DisplayName.Value,
                             TestNumber = (int) preference.checkType.Id,
                             StyleRulePreferenceId = preference.preferenceType.Value.Key.Value,
