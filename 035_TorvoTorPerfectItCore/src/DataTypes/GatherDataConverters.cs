@@ -187,7 +187,7 @@ namespace TorvoTor.PerfectIt.Core.DataTypes
                     SetIfInRange(gatherData.arrStrFirstForBullets, _, pm.FirstForBullets);
                     SetIfInRange(gatherData.arrStrFirstWordsSplit, _, pm.FirstWordFromSplit);
                     SetIfInRange(gatherData.arrStrUcaseFirstWordsSplit, _, pm.UppercaseFirstWordFromSplit);
-                    SetIfInRange(gatherData.arrStringFontName, _, pm.FontName.IfNone(() => null));
+                    SetIfInRange(gatherData.arrStringFontName, _, pm.FontName.IfNoneUnsafe(() => null));
                     SetIfInRange(gatherData.arrTrackGraphics, _, pm.TrackGraphics);
                     // Neither GatherData nor the paragraph metadata holds list kinds:
                     // SetIfInRange(gatherData.IsHeadingList, _, x.ListMetadata().Exists(ln => ln.IsHeadingList));
