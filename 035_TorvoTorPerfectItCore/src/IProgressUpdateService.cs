@@ -5,7 +5,7 @@ namespace TorvoTor.PerfectIt.Core
 	/// </summary>
 	public interface IProgressUpdateService
 	{
-		void TrackProgress(int count, int topValue, int proportionOfBar, int countDirect);
+		void TrackProgress(int count = 0, int topValue = 0, int proportionOfBar = 0, int countDirect = 0);
 		decimal ValueOfTotalBar { get; set; }
 		void SetRate(int topValue, decimal proportionOfBar);
 		void AddValue(int count);

@@ -43,7 +43,7 @@ namespace TorvoTor.PerfectIt.Gather.Components
                 // paragraphs.
                 for (int n = 0; n < nodes.Count(); n++)
                 {
-                    progressUpdater.TrackProgress(n, nodes.Count(), 0, 0);
+                    progressUpdater.TrackProgress();
                     try
                     {
                         // Non-paragraph nodes are skipped before the counter moves, which keeps
