@@ -3,6 +3,7 @@ using TorvoTor.PerfectIt.Core.Checks;
 using TorvoTor.PerfectIt.Core.Checks.Configuration;
 using TorvoTor.PerfectIt.Core.DataTypes;
 using TorvoTor.PerfectIt.Core.DataTypes.Checks;
+using TorvoTor.PerfectIt.DataTypes.Checks;
 using TorvoTor.PerfectIt.Styles.Legacy.DataTypes;
 using TorvoTor.Spelling;
 using TorvoTor.Logging;
