@@ -104,9 +104,9 @@ namespace TorvoTor.PerfectIt.Styles.Serialization.Xml.TorroTra
 
                 var overrides = new XmlAttributeOverrides();
                 overrides.Add(typeof(TorroTraPftDto), rootOverride);
-                // Rebinds the StyleRules member to the per-file element name, since it cannot be
+                // Rebinds the Items member to the per-file element name, since it cannot be
                 // fixed in an attribute at compile time.
-                overrides.Add(typeof(TorroTraPftDto), "StyleRules", styleRulesOverride);
+                overrides.Add(typeof(TorroTraPftDto), nameof(TorroTraPftDto.Items), styleRulesOverride);
 
                 var serializer = new XmlSerializer(typeof(TorroTraPftDto), overrides);
                 using (var reader = doc.CreateReader())
