@@ -2,13 +2,12 @@ using System;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using TorvoTor.PerfectIt.Core.Services;
-using TorvoTor.PerfectIt.Data;
-using TorvoTor.PerfectIt.Data.Repositories;
 using TorvoTor.PerfectIt.DataTypes.Checks;
 using TorvoTor.PerfectIt.Interop.Word;
 using Microsoft.Win32;
 using NLog.Filters;
 using PerfectIt.Models;
+using Task = System.Threading.Tasks.Task;
 using Word = TorvoTor.PerfectIt.Interop.Word;
 
 namespace PerfectIt

@@ -1,4 +1,3 @@
-using TorvoTor.Controls.WinForms.Helpers;
 using TorvoTor.DataTypes;
 using TorvoTor.PerfectIt.Core.Checks;
 using TorvoTor.PerfectIt.Core.DataTypes;
@@ -23,6 +22,7 @@ using System.Diagnostics;
 using System.Linq;
 using System.Media;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 
 namespace PerfectIt
 {

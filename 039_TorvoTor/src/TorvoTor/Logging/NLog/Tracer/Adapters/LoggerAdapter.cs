@@ -151,8 +151,11 @@ namespace TorvoTor.Logging.NLog.Tracer.Adapters
 
         public void TraceLeave() => WriteTrace("Returned from " + CallerName());
 
-        public void TraceLeave(string methodInfo, Tuple<string, string>[] configParameters, long startTicks, long endTicks, string[] paramNames, object[] paramValues) =>
+        public void TraceLeave(string methodInfo, Tuple<string, string>[] configParameters, long startTicks, long endTicks, string[] paramNames, params object[] paramValues) =>
             WriteTrace("Returned from " + methodInfo + Generics(configParameters) + " (" + Milliseconds(startTicks, endTicks).ToString("0.###") + " ms) " + Pairs(paramNames, paramValues));
+
+        public void TraceLeave(string methodInfo, Tuple<string, string>[] configParameters, long startTicks, long endTicks, object message, object value) =>
+            WriteTrace("Returned from " + methodInfo + Generics(configParameters) + " (" + Milliseconds(startTicks, endTicks).ToString("0.###") + " ms) " + Show(message) + " " + Show(value));
 
         public void TraceLeave(Exception exception) =>
             Write(global::NLog.LogLevel.Trace, "Left " + CallerName() + " with exception", exception);
@@ -178,6 +181,11 @@ namespace TorvoTor.Logging.NLog.Tracer.Adapters
         public void TraceLeave(long startTicks, long endTicks, string message = null, Exception exception = null) =>
             Write(global::NLog.LogLevel.Trace, "Returned from " + CallerName() + " (" + Milliseconds(startTicks, endTicks).ToString("0.###") + " ms) " + message, exception);
 
+        public void TraceLeave<T>(long startTicks, long endTicks, Func<T> result) =>
+            WriteTrace("Returned from " + CallerName() + " (" + Milliseconds(startTicks, endTicks).ToString("0.###") + " ms): " + Show(result()));
+        public void TraceLeave(long startTicks, long endTicks, string message, object returnValue) =>
+            WriteTrace("Returned from " + CallerName() + " (" + Milliseconds(startTicks, endTicks).ToString("0.###") + " ms) " + message + " " + Show(returnValue));
+
         public void TraceLeave(string methodName, long functionEnterTime, object returnValue = null, Exception exception = null) =>
             Write(global::NLog.LogLevel.Trace, "Returned from " + methodName + " (" + Milliseconds(functionEnterTime, Stopwatch.GetTimestamp()).ToString("0.###") + " ms): " + Show(returnValue), exception);
 
@@ -189,6 +197,13 @@ namespace TorvoTor.Logging.NLog.Tracer.Adapters
 
         public void TraceLeave(string[] argsNames, long startTicks, long endTicks, Exception exceptionThrown) =>
             Write(global::NLog.LogLevel.Trace, "Left " + CallerName() + " (" + Milliseconds(startTicks, endTicks).ToString("0.###") + " ms) with exception", exceptionThrown);
+
+        public void TraceLeave(Action<TraceArguments> values, long startTicks)
+        {
+            var text = string.Empty;
+            values?.Invoke(v => text = List(v));
+            WriteTrace("Returned from " + CallerName() + " (" + Milliseconds(startTicks, Stopwatch.GetTimestamp()).ToString("0.###") + " ms): " + text);
+        }
 
         public T TraceLeaveT<T>(T result) => TraceLeave(result);
 
@@ -202,6 +217,8 @@ namespace TorvoTor.Logging.NLog.Tracer.Adapters
 
         public void TraceLeave(params Tuple<string, object>[] values) =>
             WriteTrace("Returned from " + CallerName() + ": " + string.Join(", ", values.Select(a => a.Item1 + "=" + Show(a.Item2))));
+
+        public void TraceLeave(params object[] results) => WriteTrace("Returned from " + CallerName() + ": " + List(results));
 
         public T TraceExitObj<T>(T result) => TraceLeave(result);
 
