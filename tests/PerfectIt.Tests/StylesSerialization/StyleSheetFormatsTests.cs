@@ -19,7 +19,8 @@ namespace PerfectIt.Tests.StylesSerialization
         // A schema that takes any content under the given root, standing in for the shipped one.
         static string SchemaDir(string file, string root)
         {
-            var dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
+            var dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(dir, file)));
             File.WriteAllText(Path.Combine(dir, file), "<xs:schema xmlns:xs='http://www.w3.org/2001/XMLSchema'><xs:element name='" + root +
                 "'><xs:complexType><xs:sequence><xs:any processContents='skip' minOccurs='0' maxOccurs='unbounded'/></xs:sequence><xs:anyAttribute processContents='skip'/></xs:complexType></xs:element></xs:schema>");
             return dir;
@@ -30,7 +31,7 @@ namespace PerfectIt.Tests.StylesSerialization
         [InlineData(5)]
         public void StyleSheetIsWrittenAndReadBack(int version)
         {
-            var dir = SchemaDir(version == 4 ? "perfectit500.xsd" : "PerfectIt5Style.xsd", "style");
+            var dir = SchemaDir(version == 4 ? "perfectit500.xsd" : Path.Combine("StyleSchemas", "PerfectIt5Style.xsd"), "style");
             IStyleSerializer serializer = version == 4 ? new PerfectIt4StyleSerializer(dir, Transforms.Empty) : new PerfectIt5StyleSerializer(dir, Transforms.Empty);
             var style = StyleDefinition.Empty.With(Id: StyleId.New("House", 2m), Description: StyleDescription.New("Ours"));
             var file = Path.Combine(dir, "house.pft");
