@@ -1,7 +1,13 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Text;
+using Dapper;
+using Microsoft.Data.Sqlite;
+using Newtonsoft.Json;
 using LanguageExt;
 using TorvoTor.DataTypes;
+using TorvoTor.PerfectIt.DataTypes.Dto.PerfectIt5.Styles.Events;
 using TorvoTor.PerfectIt.DataTypes.Styles;
 using TorvoTor.PerfectIt.DataTypes.Styles.Events;
 using TorvoTor.PerfectIt.Styles.Database.PerfectIt4;
@@ -22,13 +28,19 @@ namespace PerfectIt.Tests.StylesDatabase
                 StyleCache.New(toMap(styles.Map(s => (s.Id, s))), Seq<StyleEvent>()));
 
         [Fact]
-        public void SavedStyleIsReadBackAndListed()
+        public void SavedStyleIsReadBackAndListedAndItsEventStored()
         {
-            var repo = new StyleEventSqlLiteRepository(Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db"));
+            var path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");
+            var repo = new StyleEventSqlLiteRepository(path);
             var style = Style("House", "Ours");
             Assert.True(Save(repo, style).IsRight);
             Assert.Equal("Ours", repo.GetStyles(StyleCache.Empty).Map(c => c.Styles[style.Id].Description.Value).IfLeft(""));
             Assert.True(repo.GetStyleSummary(false).Map(m => m.ContainsKey(style.Id)).IfLeft(false));
+            using (var db = new SqliteConnection("Data Source=" + path))
+            {
+                var data = db.Query<byte[]>("SELECT Data FROM Events").Single();
+                Assert.Equal(style.Id, ((CreatedStyleEvent)JsonConvert.DeserializeObject<StyleEventDto>(Encoding.UTF8.GetString(data)).ToDomain()).StyleId);
+            }
         }
 
         [Fact]
