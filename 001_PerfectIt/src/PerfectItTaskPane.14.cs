@@ -4,9 +4,7 @@ using System.Reflection;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using AddinExpress.WD;
-using TorvoTor.Assets;
 using TorvoTor.PerfectIt.Core.DataTypes;
-using TorvoTor.PerfectIt.Core.DataTypes.SavingState;
 using TorvoTor.PerfectIt.Core.DataTypes.Tasks;
 using TorvoTor.PerfectIt.DataTypes.Checks;
 using TorvoTor.PerfectIt.DataTypes.Sections;
@@ -14,11 +12,11 @@ using TorvoTor.PerfectIt.DataTypes.Tasks;
 using TorvoTor.PerfectIt.Styles.Helpers;
 using TorvoTor.PerfectIt.Styles.Serialization.Xml.PerfectIt5;
 using LanguageExt;
-using PerfectIt.Core.Client;
 using PerfectIt.Helpers;
 using PerfectIt.Word.Configuration;
 using PerfectIt.Word.TaskPaneUI;
 using PerfectIt.Word.UI;
+using SectionsData = TorvoTor.PerfectIt.DataTypes.Sections.SectionsData;
 using Task = System.Threading.Tasks.Task;
 
 namespace PerfectIt

@@ -1,13 +1,12 @@
 using AddinExpress.WD.UI;
+using static TorvoTor.Controls.DpiCursors;
 using TorvoTor.Controls;
-using TorvoTor.Controls.DpiCursors;
 using TorvoTor.Controls.Helpers;
 using TorvoTor.Controls.Utilities;
 using TorvoTor.Logging;
 using TorvoTor.PerfectIt.Core.Helpers;
 using TorvoTor.PerfectIt.DataTypes.Styles;
 using TorvoTor.PerfectIt.Interop.Word;
-using TorvoTor.PerfectIt.Resources;
 using TorvoTor.PerfectIt.Styles.Helpers.Branding;
 using TorvoTor.PerfectIt.UI.Winforms.Components;
 using LanguageExt.UnsafeValueAccess;
@@ -15,12 +14,9 @@ using PerfectIt.Shared;
 using PerfectIt.Shared.Extensions;
 using PerfectIt.Shared.Helpers.Licensing;
 using PerfectIt.Shared.Licensing;
-using PerfectIt.Shared.Models.BuildModel;
 using PerfectIt.Shared.Services;
 using PerfectIt.Shared.Services.Licensing;
 using PerfectIt.Shared.Theme;
-using PerfectIt.Word.Addin.Helpers.Licensing;
-using PerfectIt.Word.Addin.Word.Licensing;
 using PerfectIt.Word.TaskPaneUI.Components;
 using System;
 using System.Collections.Generic;
@@ -31,6 +27,7 @@ using System.Drawing.Imaging;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using PerfectIt.Word.Addin.Fod;
+using Task = System.Threading.Tasks.Task;
 using Control = System.Windows.Forms.Control;
 
 namespace PerfectIt.Word.TaskPaneUI.Pages
