@@ -290,13 +290,13 @@ namespace TorvoTor.PerfectIt.UI.Winforms.Helpers
             
             switch (styleType)
             {
-                case (int)ItalicsPreferenceTypes.NoItalics:
+                case var _ when styleType == (int)ItalicsPreferenceTypes.NoItalics:
                     return $"{Resources.ItalicsCheckMicrosoftShouldNotAppearInItalics}.";
-                case (int)ItalicsPreferenceTypes.AlwaysItalics:
+                case var _ when styleType == (int)ItalicsPreferenceTypes.AlwaysItalics:
                     return $"{Resources.ItalicsCheckMicrosoftShouldAlwaysAppearInItalics}.";
-                case (int)ItalicsPreferenceTypes.ItalicsFirstOnly:
+                case var _ when styleType == (int)ItalicsPreferenceTypes.ItalicsFirstOnly:
                     return $"{Resources.ItalicsCheckMicrosoftShouldAppearInItalicsFirstOnly}.";
-                case (int)ItalicsPreferenceTypes.NoPreference:
+                case var _ when styleType == (int)ItalicsPreferenceTypes.Consistency:
                     // A null location is left out of the sentence rather than throwing.
                     return $"{Resources.ItalicsCheckPleaseUseConsistentItalicisationOfMicrosoft}{location?.ToLower()}{Resources.RingaIngaInR}";
             }
@@ -311,7 +311,7 @@ namespace TorvoTor.PerfectIt.UI.Winforms.Helpers
         public static string RemoveApplicationKeyWords(string value, string alternative = "")
         {
             value = StringExtensions.RemoveExceptFor(value, alternative);
-            value = value.RemoveNoFixAll().Item1;
+            value = StringExtensions.RemoveNoFixAll(value).Item1;
             return value;
         }
 
