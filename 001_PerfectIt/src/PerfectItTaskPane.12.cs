@@ -43,7 +43,6 @@ namespace PerfectIt
     using TorvoTor.Controls.DPIHelpers;
 
     using AddinExpress.WD;
-    using EditorMode = TorvoTor.PerfectIt.Core.DataTypes.EditorMode;
 
     public partial class PerfectItTaskPane : AddinExpress.WD.ADXWordTaskPane, IDocNamedTaskPane
     {

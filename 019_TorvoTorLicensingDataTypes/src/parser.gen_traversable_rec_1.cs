@@ -8,7 +8,12 @@ namespace TorvoTor.Licensing.DataTypes
         Version3,
         Version4,
         TrialExtension,
-        Timed
+        Timed,
+        // The add-in names the timed (subscription, expiring) version, number 6, in these ways.
+        TimedProduct = Timed,
+        NonPerpetual = Timed,
+        V6 = Timed,
+        Version6 = Timed
     }
 
     /// <summary>
@@ -20,6 +25,9 @@ namespace TorvoTor.Licensing.DataTypes
         Standard,
         Extension,
         Timed = 7,
+        // The add-in's names: a trial extension key, and a key whose type could not be read.
+        TrialExtension = Extension,
+        Unknown = -1,
     }
 
     /// <summary>
