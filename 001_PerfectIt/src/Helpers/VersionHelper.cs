@@ -78,6 +78,11 @@ namespace PerfectIt.Helpers
         public static string VersionAndBuildType => $"{PerfectItVersion}{Beta} - {BuildType} {Build}";
 
         /// <summary>
+        /// Returns the full version number (major.minor.build.revision); joined from the older add-in's copy.
+        /// </summary>
+        public static string FullVersionText => PerfectItVersion.ToString();
+
+        /// <summary>
         /// Falls back to 6.4.0 when the attribute is absent or its text does not parse, so version
         /// text never throws.
         /// </summary>
