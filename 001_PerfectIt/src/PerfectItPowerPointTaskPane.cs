@@ -109,6 +109,7 @@ namespace PerfectIt
                     // before each new MainViewModel.
                     Locator.CurrentMutable
                         .InitializePerfectItServices(MessageBus, PerfectItRibbon, AppModel.IsMultiPresentationTest)
+                        .InitializePerfectItLogging(PerfectItRibbon.AdvancedTraceLogging, "PerfectIt.log")
                         .InitializeErrorHandling(AppModel);
                     wpfElementHost.Child = new MainView { ViewModel = new MainViewModel(PerfectItRibbon.HostApp.GetAppName(), AppModel) };
                 }

@@ -41,7 +41,7 @@ public static class PowerPointGather {
     /// <summary>
     /// Classifiers run over the draft in this listed order.
     /// </summary>
-    private static readonly Seq<Classifier> classifiers = Seq(TextClassifiers.TextClassifier,
+    private static readonly Seq<Classifier> classifiers = Seq<Classifier>(TextClassifiers.TextClassifier,
                                                                                       TableCellClassifiers.TableCellClassifier,
                                                                                       BulletClassifiers.BulletClassifier,
                                                                                       NumberedListClassifiers.NumberedListClassifier,
