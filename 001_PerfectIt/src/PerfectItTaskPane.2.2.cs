@@ -1,8 +1,6 @@
 using TorvoTor.Logging;
 using TorvoTor.Logging.NLog.Tracer;
 using TorvoTor.PerfectIt.Core.Services;
-using TorvoTor.PerfectIt.Data;
-using TorvoTor.PerfectIt.Data.Repositories;
 using TorvoTor.PerfectIt.DataTypes.Checks;
 using TorvoTor.PerfectIt.Interop.Word;
 using Microsoft.Win32;
@@ -11,6 +9,7 @@ using System.Collections.Concurrent;
 using System.Diagnostics.Eventing.Reader;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using Task = System.Threading.Tasks.Task;
 using Word = TorvoTor.PerfectIt.Interop.Word;
 
 namespace PerfectIt

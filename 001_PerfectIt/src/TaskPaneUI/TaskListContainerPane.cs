@@ -1,5 +1,5 @@
 using TorvoTor.Controls;
-using TorvoTor.Controls.DpiCursors;
+using static TorvoTor.Controls.DpiCursors;
 using TorvoTor.Controls.Utilities;
 using TorvoTor.Logging.NLog.Tracer.Adapters;
 using System;

@@ -1,8 +1,7 @@
 namespace PerfectIt.Word.TaskPaneUI
 {
     using TorvoTor.Controls;
-    using TorvoTor.Controls.DpiCursors;
-    using TorvoTor.Controls.ListEditor;
+    using static TorvoTor.Controls.DpiCursors;
     using TorvoTor.Controls.Utilities;
     using System;
     using System.Diagnostics;
