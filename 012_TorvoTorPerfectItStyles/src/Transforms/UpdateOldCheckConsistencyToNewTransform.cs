@@ -37,8 +37,8 @@ namespace TorvoTor.PerfectIt.Styles.Transforms
 		}
 
 		private static Either<Failure, StyleDefinition> UpdateStyle(StyleDefinition x) => (from y in FindStyleBuildData(x)
-																						   select x.With(primaryChecksum: y.PrimaryChecksum,
-																										 primaryChecksumBasedOn: y.Id
+																						   select x.With(ParentStyle: y.PrimaryChecksum,
+																										 ParentStyleId: y.Id
 																										 ))
 																						   .Match(y => y,
 																							   () => x

@@ -29,7 +29,7 @@ namespace TorvoTor.PerfectIt.Styles.Transforms
 		/// back unchanged.
 		/// </summary>
 		private static Either<Failure, StyleDefinition> UpdateStyle(StyleDefinition x) => (from y in FindStyleBuildData(FindStyleId(x))
-																						   select x.With(primaryChecksum: y.PrimaryChecksum
+																						   select x.With(ParentStyle: y.PrimaryChecksum
 																										 ))
 																					.IfNone(() => x);
 

@@ -19,12 +19,12 @@ namespace TorvoTor.PerfectIt.Styles.DataTypes.Extensions
         /// <returns>A legacy style results sufficient for PerfectIt 11 compatibility.</returns>
         public static Option<StyleResults> GetStyleResultsForCheck(this StyleDefinition style, CheckType checkType)
         {
-            return style.ToStyleResults(checkType.EffectiveForConfiguration());
+            return style.ToStyleResults(checkType.convertCheckTypeForLockedAbbrevChecks());
         }
 
         public static Bespoke GetBespoke(this StyleDefinition style, CheckType checkType)
         {
-            var effectiveCheckType = checkType.EffectiveForConfiguration();
+            var effectiveCheckType = checkType.convertCheckTypeForLockedAbbrevChecks();
             // Materialised once, since three separate queries read these items.
             var styleItems = style.GetStyleItems(effectiveCheckType).ToList();
 

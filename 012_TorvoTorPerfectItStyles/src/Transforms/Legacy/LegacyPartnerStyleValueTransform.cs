@@ -35,8 +35,8 @@ namespace TorvoTor.PerfectIt.Styles.Transforms.Legacy
 			var value = (StyleLocks)y.Value.Value.UpdateFromLegacyStyleLockName();
 
 			x = x.AddOrUpdateGlobalSetting(
-				y.With(checkOptionTypeKey: null, StyleGlobalSettingValue.New(((int)value).ToString()),
-				instructions: null, annotations: null, readOnly: null, uniqueId: null));
+				y.With(Key: null, Value: StyleGlobalSettingValue.New(((int)value).ToString()),
+				Instructions: null, Annotations: null, Hidden: null, UniqueId: null));
 
 			return x;
 		}

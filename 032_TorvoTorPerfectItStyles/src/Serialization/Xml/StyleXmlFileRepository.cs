@@ -64,6 +64,14 @@ namespace TorvoTor.PerfectIt.Styles.Serialization.Xml
 				return Failure.New(e.aj(-1421443111));
 			};
 
+		/// <summary>
+		/// Reads the style files of one folder with the given serializers.
+		/// </summary>
+		public StyleXmlFileRepository(IEnumerable<IStyleSerializer> serializers, string folderPath)
+			: base(() => getAllStyleEvents(serializers, folderPath), getAllStyles, getAllStyleLocks, addStyleEvent, setAllStyles, clearAllStyles)
+		{
+		}
+
 		private static string CreateFullPath(string folderPath, string fileName)
 		{
 			// The suffix is added unless it already appears anywhere in the name, not only at the
