@@ -1037,6 +1037,18 @@ namespace TorvoTor.PerfectIt.Core.Checks
             TryCaseMatchOrReturnIt(currWord, match.Value).Match(value => AddDataIdsForExistingBespokeWords(arrResultsCount, hyphen, currWord, arrIDs, testIndex, value), () => arrIDs);
         }
 
+        // the form found in the document fills the row's text for its column (2 for the count
+        // column 0, 3 for the count column 1) when the row has none yet; a text already there stays
+        private static string[,] AddDataIdsForExistingBespokeWords(int[,] arrResultsCount, int hyphen, string currWord, string[,] arrIDs, int testIndex, string value)
+        {
+            if (arrIDs.ElementAtOrDefault(testIndex, 2 + hyphen).IsEmpty())
+            {
+                arrIDs[testIndex, 2 + hyphen] = value;
+            }
+
+            return arrIDs;
+        }
+
         // match input search text and existing found text to get the case
         private static Option<string> TryCaseMatchOrReturnIt(string foundText, string searchText)
         {

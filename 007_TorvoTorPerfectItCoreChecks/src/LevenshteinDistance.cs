@@ -31,6 +31,84 @@ namespace TorvoTor.PerfectIt.Core.Checks
         public ILookup<int, string> lookup;
 
         /// <summary>
+        /// Proper nouns spelled two ways: capitalised words within a sentence (after a lower-case
+        /// word or a comma) that differ from another such word, with the same first letter, by one
+        /// letter ("Johnson" and "Jonson"). The rarer spelling is the main form, the commoner the
+        /// reverse; a pair already fixed (held in preventDuplicates as "~old=fix~") is not
+        /// reported again. A term of the style's find-and-replace table found in the text gives a
+        /// bespoke row. String columns 0 and 1 the two forms, the style column the comment, 5 the
+        /// detailed explanation; count columns 0 and 1 how often each occurs, 2 set to 1 for a
+        /// bespoke row, 3 set to 1 for a case-sensitive one.
+        /// </summary>
+        public string GetInitialList(ref string[,] arrResultsString, ref int[,] arrResultsCount)
+        {
+            using (EnterExit())
+            {
+                var text = InputText ?? string.Empty;
+                var rows = new System.Collections.Generic.List<Tuple<string, string, int, int, int, int, int>>();
+
+                var findReplace = StyleData?.FindReplace;
+                for (var i = 0; findReplace != null && i <= findReplace.GetUpperBound(0); i++)
+                {
+                    var find = findReplace.ElementAtOrDefault(i, 0);
+                    if (string.IsNullOrEmpty(find))
+                        continue;
+                    var caseSensitive = string.Equals(findReplace.ElementAtOrDefault(i, 3), bool.TrueString, StringComparison.OrdinalIgnoreCase);
+                    var count = Regex.Matches(text, @"(?<!\w)" + Regex.Escape(find) + @"(?!\w)", caseSensitive ? RegexOptions.None : RegexOptions.IgnoreCase).Count;
+                    if (count > 0)
+                        rows.Add(Tuple.Create(find, findReplace.ElementAtOrDefault(i, 1) ?? string.Empty, count, 0, 1, caseSensitive ? 1 : 0, i));
+                }
+
+                var counts = Regex.Matches(text, @"(?<=[\p{Ll},;]\s+)\p{Lu}\p{Ll}{3,}\b")
+                    .Cast<Match>()
+                    .GroupBy(i => i.Value)
+                    .ToDictionary(i => i.Key, i => i.Count());
+                lookup = counts.Keys.ToLookup(i => i.Length);
+                var done = 0;
+                foreach (var word in counts.Keys.OrderBy(i => i, StringComparer.Ordinal))
+                {
+                    UpdateProgress(done++, counts.Count);
+                    foreach (var other in lookup[word.Length - 1].Concat(lookup[word.Length]).Concat(lookup[word.Length + 1]))
+                    {
+                        // Each pair is met twice; it is taken once, from its rarer (or, at equal
+                        // counts, alphabetically later) word.
+                        if (other[0] != word[0] || counts[other] < counts[word] ||
+                            (counts[other] == counts[word] && string.CompareOrdinal(other, word) > 0) ||
+                            MeasureLevenshteinDistance.Compute(word, other) != 1 ||
+                            word == other + "s" || other == word + "s")
+                            continue;
+                        if (!string.IsNullOrEmpty(preventDuplicates) &&
+                            (preventDuplicates.IndexOf($"~{word}={other}~".ToLower()) > -1 || preventDuplicates.IndexOf($"~{other}={word}~".ToLower()) > -1))
+                            continue;
+                        rows.Add(Tuple.Create(word, other, counts[word], counts[other], 0, 1, -1));
+                    }
+                }
+
+                if (rows.Count == 0)
+                    return string.Empty;
+
+                arrResultsString = new string[rows.Count, Math.Max(6, CheckType.StyleIndex + 1)];
+                arrResultsCount = new int[rows.Count, 4];
+                for (var i = 0; i < rows.Count; i++)
+                {
+                    arrResultsString[i, 0] = rows[i].Item1;
+                    arrResultsString[i, 1] = rows[i].Item2;
+                    if (rows[i].Item7 >= 0)
+                    {
+                        arrResultsString[i, CheckType.StyleIndex] = findReplace.ElementAtOrDefault(rows[i].Item7, 2);
+                        arrResultsString[i, 5] = findReplace.ElementAtOrDefault(rows[i].Item7, 7);
+                    }
+                    arrResultsCount[i, 0] = rows[i].Item3;
+                    arrResultsCount[i, 1] = rows[i].Item4;
+                    arrResultsCount[i, 2] = rows[i].Item5;
+                    arrResultsCount[i, 3] = rows[i].Item6;
+                }
+
+                return @"\b(" + string.Join("|", rows.SelectMany(i => new[] { i.Item1, i.Item2 }).Where(i => i.Length > 0).Select(Regex.Escape)) + @")\b";
+            }
+        }
+
+        /// <summary>
         /// Only straight double quotes in the trailing run of punctuation are removed. For example,
         /// 'said."' becomes 'said.' while the rest of the run stays as it is.
         /// </summary>

@@ -3,7 +3,7 @@ using System.Diagnostics;
 
 namespace TorvoTor.PerfectIt.Core.Checks
 {
-    public class PunctuationSigns
+    public partial class PunctuationSigns
     {
         public PunctuationSigns()
         {

@@ -253,6 +253,89 @@ namespace TorvoTor.PerfectIt.Core.Checks.Capitals
         /// This is an instance of the abstract method that should be implemented to construct
         /// the 'Change to' string for the text found.
         /// </summary>
+        /// <summary>
+        /// Capitalisation of phrases: a phrase capitalised within a sentence ("the Chief
+        /// Executive") that the document also writes in lower case ("the chief executive").
+        /// Acronyms, defined phrases and Roman numerals are left out. Every phrase capitalised
+        /// within a sentence is kept in strThingsInCaps as " phrase phrase " for the header and
+        /// list checks. A term of the style's find-and-replace table found in the text gives a
+        /// bespoke row. Each row: string columns 0 the capitalised form, 1 the lower-case form, the
+        /// check's style column the comment, 6 the detailed explanation; count columns 0 and 1 how
+        /// often each occurs, 3 set to 1 for a bespoke row. The capitalisation check (35) gets the
+        /// pattern of the phrases reported; the checks that only need the phrases in caps get
+        /// strThingsInCaps.
+        /// </summary>
+        public string GetInitialList(ISpellingService spellingService, ref string[,] arrResultsString, ref int[,] arrResultsCount,
+            int[] paragraphTypes, LanguageExt.Seq<string> acronyms, LanguageExt.Seq<string> definedPhrases, string[] paragraphs)
+        {
+            paragraphs = paragraphs ?? new string[0];
+            var acronymsUCase = acronyms.Map(i => i.ToUpper()).ToSeq();
+            var definedPhrasesUCase = definedPhrases.Map(i => i.ToUpper()).ToSeq();
+            var caps = new System.Collections.Generic.Dictionary<string, System.Tuple<string, int>>();
+            for (var p = 0; p < paragraphs.Length; p++)
+            {
+                UpdateProgress(p, paragraphs.Length);
+                var paragraph = paragraphs[p] ?? string.Empty;
+                foreach (System.Text.RegularExpressions.Match match in System.Text.RegularExpressions.Regex.Matches(paragraph, @"\b\p{Lu}\p{Ll}+(?: \p{Lu}\p{Ll}+)*\b"))
+                {
+                    if (match.Index == 0 || !BlnTestNoFullStop(paragraph, match.Index) || IgnorePhraseInCaps(definedPhrasesUCase, acronymsUCase, match.Value))
+                        continue;
+                    var key = match.Value.ToUpper();
+                    caps[key] = System.Tuple.Create(caps.ContainsKey(key) ? caps[key].Item1 : match.Value, caps.ContainsKey(key) ? caps[key].Item2 + 1 : 1);
+                }
+            }
+            strThingsInCaps = " " + string.Join(" ", caps.Values.Select(i => i.Item1)) + " ";
+
+            var text = string.Join("\n", paragraphs);
+            var rows = new System.Collections.Generic.List<System.Tuple<string, string, int, int, int, int>>();
+            var findReplace = StyleData?.FindReplace;
+            for (var i = 0; findReplace != null && i <= findReplace.GetUpperBound(0); i++)
+            {
+                var find = findReplace.ElementAtOrDefault(i, 0);
+                var count = string.IsNullOrEmpty(find) ? 0 : CountPhrase(text, find);
+                if (count > 0)
+                    rows.Add(System.Tuple.Create(find, findReplace.ElementAtOrDefault(i, 1) ?? string.Empty, count, 0, 1, i));
+            }
+            foreach (var phrase in caps.Values.OrderBy(i => i.Item1, StringComparer.Ordinal))
+            {
+                var lowerCount = CountPhrase(text, phrase.Item1.ToLower());
+                if (lowerCount > 0 && !rows.Any(i => i.Item1.ToUpper() == phrase.Item1.ToUpper()))
+                    rows.Add(System.Tuple.Create(phrase.Item1, phrase.Item1.ToLower(), phrase.Item2, lowerCount, 0, -1));
+            }
+
+            var pattern = string.Empty;
+            if (rows.Count > 0)
+            {
+                arrResultsString = new string[rows.Count, Math.Max(7, CheckType.StyleIndex + 1)];
+                arrResultsCount = new int[rows.Count, 4];
+                for (var i = 0; i < rows.Count; i++)
+                {
+                    arrResultsString[i, 0] = rows[i].Item1;
+                    arrResultsString[i, 1] = rows[i].Item2;
+                    if (rows[i].Item6 >= 0)
+                    {
+                        arrResultsString[i, CheckType.StyleIndex] = findReplace.ElementAtOrDefault(rows[i].Item6, 2);
+                        arrResultsString[i, 6] = findReplace.ElementAtOrDefault(rows[i].Item6, 7);
+                    }
+                    arrResultsCount[i, 0] = rows[i].Item3;
+                    arrResultsCount[i, 1] = rows[i].Item4;
+                    arrResultsCount[i, 3] = rows[i].Item5;
+                }
+                pattern = @"\b(?:" + string.Join("|", rows.SelectMany(i => new[] { i.Item1, i.Item2 }).Where(i => i.Length > 0)
+                    .Select(System.Text.RegularExpressions.Regex.Escape)) + @")\b";
+            }
+
+            return (int)CheckType.Id == 35 ? pattern : strThingsInCaps;
+        }
+
+        /// <summary>
+        /// How often the phrase stands in the text as whole words, with its case as given.
+        /// </summary>
+        private static int CountPhrase(string text, string phrase)
+        {
+            return System.Text.RegularExpressions.Regex.Matches(text, @"(?<!\w)" + System.Text.RegularExpressions.Regex.Escape(phrase) + @"(?!\w)").Count;
+        }
+
         public override string GetFixString(ISpellingService spellingService, LocationTypes locationType, IDraftData draftData, Issue textResult, string oldWord,
             int locationIndex)
         {

@@ -2078,5 +2078,13 @@ namespace TorvoTor.PerfectIt.Core.Checks.Configuration
 
 
 		#endregion
+
+		/// <summary>
+		/// The search functions also name two checks that no check of this program defines (the
+		/// punctuation of the acronym definition table, phrases to consider). Each is the empty
+		/// check type: it is in no list of checks, so the cases on it never meet a check that runs.
+		/// </summary>
+		public static CheckType AcroDefinitionTablePunctuation => CheckType.Empty;
+		public static CheckType PhrasesToConsider => CheckType.Empty;
 	}
 }

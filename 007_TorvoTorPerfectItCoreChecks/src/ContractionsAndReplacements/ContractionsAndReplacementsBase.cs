@@ -32,6 +32,69 @@ namespace TorvoTor.PerfectIt.Core.Checks.ContractionsAndReplacements
         public ContractionsAndReplacementsBase(CheckType checkType) : base(checkType) { }
 
         /// <summary>
+        /// Counts each term of the style's find-and-replace table in the text (a whole term, case
+        /// kept only for a case-sensitive entry). Where the replacement holds the term ("Ltd" to
+        /// "Ltd."), text that already reads the replacement is not counted. Each term found gives a
+        /// row: string columns 0 the term, 1 its replacement, the check's style column the comment,
+        /// 6 the detailed explanation; count columns 0 how often it occurs, 2 set to 1 for a
+        /// case-sensitive entry, 3 set to 1 when the term lies within its replacement. The pattern
+        /// returned lists the terms found, each followed by "|".
+        /// </summary>
+        public string GetInitialList(ref string[,] arrResultsString, ref int[,] arrResultsCount)
+        {
+            var text = InputText ?? string.Empty;
+            var lookup = GetFindToFindReplaceIndexLookup();
+            var rows = new List<System.Tuple<int, int, bool, bool>>();
+            var done = 0;
+            foreach (var item in lookup)
+            {
+                UpdateProgress(done++, lookup.Count);
+                var replace = StyleData.FindReplace.ElementAtOrDefault(item.Value, 1) ?? string.Empty;
+                var caseSensitive = string.Equals(StyleData.FindReplace.ElementAtOrDefault(item.Value, 3), bool.TrueString, StringComparison.OrdinalIgnoreCase);
+                var withinFix = item.Key.Length > 0 && replace.IndexOf(item.Key, caseSensitive ? StringComparison.Ordinal : StringComparison.OrdinalIgnoreCase) > -1;
+                var count = CountTerm(text, item.Key, replace, caseSensitive, withinFix);
+                if (count > 0)
+                    rows.Add(System.Tuple.Create(item.Value, count, caseSensitive, withinFix));
+            }
+
+            if (rows.Count == 0)
+                return string.Empty;
+
+            arrResultsString = new string[rows.Count, Math.Max(8, CheckType.StyleIndex + 1)];
+            arrResultsCount = new int[rows.Count, 4];
+            var pattern = string.Empty;
+            for (var i = 0; i < rows.Count; i++)
+            {
+                var row = rows[i].Item1;
+                arrResultsString[i, 0] = StyleData.FindReplace.ElementAtOrDefault(row, 0);
+                arrResultsString[i, 1] = StyleData.FindReplace.ElementAtOrDefault(row, 1);
+                arrResultsString[i, CheckType.StyleIndex] = StyleData.FindReplace.ElementAtOrDefault(row, 2);
+                arrResultsString[i, 6] = StyleData.FindReplace.ElementAtOrDefault(row, 7);
+                arrResultsCount[i, 0] = rows[i].Item2;
+                arrResultsCount[i, 2] = rows[i].Item3 ? 1 : 0;
+                arrResultsCount[i, 3] = rows[i].Item4 ? 1 : 0;
+                pattern += System.Text.RegularExpressions.Regex.Escape(arrResultsString[i, 0]) + "|";
+            }
+
+            return pattern;
+        }
+
+        private static int CountTerm(string text, string term, string replace, bool caseSensitive, bool withinFix)
+        {
+            if (string.IsNullOrEmpty(term))
+                return 0;
+            var comparison = caseSensitive ? StringComparison.Ordinal : StringComparison.OrdinalIgnoreCase;
+            var pattern = (char.IsLetterOrDigit(term[0]) ? @"(?<!\w)" : string.Empty)
+                + System.Text.RegularExpressions.Regex.Escape(term)
+                + (char.IsLetterOrDigit(term[term.Length - 1]) ? @"(?!\w)" : string.Empty);
+            var offset = withinFix ? replace.IndexOf(term, comparison) : 0;
+            return System.Text.RegularExpressions.Regex
+                .Matches(text, pattern, caseSensitive ? System.Text.RegularExpressions.RegexOptions.None : System.Text.RegularExpressions.RegexOptions.IgnoreCase)
+                .Cast<System.Text.RegularExpressions.Match>()
+                .Count(i => !withinFix || i.Index < offset || string.Compare(text, i.Index - offset, replace, 0, replace.Length, comparison) != 0);
+        }
+
+        /// <summary>
         /// Returns a dictionary of Find values to their index in the find replace table.
         /// </summary>
         private Dictionary<string, int> GetFindToFindReplaceIndexLookup()

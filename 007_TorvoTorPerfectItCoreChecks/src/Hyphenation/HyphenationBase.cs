@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
+using System.Linq;
+using System.Text.RegularExpressions;
 
 using TorvoTor.Logging;
 using TorvoTor.Logging.NLog.Tracer.Adapters;
@@ -38,6 +41,123 @@ namespace TorvoTor.PerfectIt.Core.Checks.Hyphenation
         public HyphenationBase(CheckType checkType) : base(checkType) { }
 
 #endregion
+
+        #region "Initial list"
+
+        /// <summary>
+        /// Collects, once each and lower-cased, every pair of words that the text joins with a
+        /// hyphen or an en dash ("well-known", "1990–2000"): column 0 the first word, column 1 the
+        /// second. The four hyphenation checks build their forms from these pairs.
+        /// </summary>
+        public void GetHyphenArrays()
+        {
+            var pairs = Regex.Matches(InputText ?? string.Empty, @"(?<![\w\-–])(\w+)[-–](\w+)(?![\w\-–])")
+                .Cast<Match>()
+                .Select(i => Tuple.Create(i.Groups[1].Value.ToLower(), i.Groups[2].Value.ToLower()))
+                .Distinct()
+                .ToList();
+            arrHyphenMatches = new string[pairs.Count, 2];
+            for (var i = 0; i < pairs.Count; i++)
+            {
+                arrHyphenMatches[i, 0] = pairs[i].Item1;
+                arrHyphenMatches[i, 1] = pairs[i].Item2;
+            }
+        }
+
+        /// <summary>
+        /// The same compound written two ways in one document. The forms compared depend on the
+        /// check: hyphen and space (1), hyphen and closed (2), en dash and hyphen (3), en dash and
+        /// space (4). A style sheet entry found in the text is reported on its own as bespoke, with
+        /// its replacement as the other form. Each row: string columns 0 and 1 the two forms, the
+        /// check's style column the entry's comment, 5 its detailed explanation; count columns 0
+        /// and 1 how often each form occurs, 2 set to 1 for a bespoke row. The pattern returned
+        /// lists every form reported.
+        /// </summary>
+        public string GetInitialList(ISpellingService spellingService, ref string[,] arrResultsString, ref int[,] arrResultsCount, ref string strErrorLog)
+        {
+            var text = InputText ?? string.Empty;
+            var rows = new List<Tuple<string, string, int, int, int, string, string>>();
+            var bespokeForms = new HashSet<string>();
+            var findReplace = StyleData?.FindReplace;
+            for (var i = 0; findReplace != null && i <= findReplace.GetUpperBound(0); i++)
+            {
+                var find = findReplace.ElementAtOrDefault(i, 0);
+                if (string.IsNullOrEmpty(find))
+                    continue;
+                bespokeForms.Add(find.ToLower());
+                var count = CountForm(text, find);
+                if (count > 0)
+                    rows.Add(Tuple.Create(find, findReplace.ElementAtOrDefault(i, 1) ?? string.Empty, count, 0, 1,
+                        findReplace.ElementAtOrDefault(i, 2), findReplace.ElementAtOrDefault(i, 7)));
+            }
+
+            var pairCount = arrHyphenMatches == null ? 0 : arrHyphenMatches.GetUpperBound(0) + 1;
+            for (var i = 0; i < pairCount; i++)
+            {
+                UpdateProgress(i, pairCount);
+                var forms = GetForms(arrHyphenMatches[i, 0], arrHyphenMatches[i, 1]);
+                if (forms == null || bespokeForms.Contains(forms.Item1) || bespokeForms.Contains(forms.Item2))
+                    continue;
+                var mainCount = CountForm(text, forms.Item1);
+                var reverseCount = CountForm(text, forms.Item2);
+                if (mainCount > 0 && reverseCount > 0)
+                    rows.Add(Tuple.Create(forms.Item1, forms.Item2, mainCount, reverseCount, 0, (string)null, (string)null));
+            }
+
+            if (rows.Count == 0)
+                return string.Empty;
+
+            arrResultsString = new string[rows.Count, Math.Max(6, CheckType.StyleIndex + 1)];
+            arrResultsCount = new int[rows.Count, 3];
+            var pattern = string.Empty;
+            for (var i = 0; i < rows.Count; i++)
+            {
+                arrResultsString[i, 0] = rows[i].Item1;
+                arrResultsString[i, 1] = rows[i].Item2;
+                arrResultsString[i, CheckType.StyleIndex] = rows[i].Item6;
+                arrResultsString[i, 5] = rows[i].Item7;
+                arrResultsCount[i, 0] = rows[i].Item3;
+                arrResultsCount[i, 1] = rows[i].Item4;
+                arrResultsCount[i, 2] = rows[i].Item5;
+                pattern += Regex.Escape(rows[i].Item1) + "|" + (rows[i].Item2.Length > 0 ? Regex.Escape(rows[i].Item2) + "|" : string.Empty);
+            }
+
+            // The search functions wrap the pattern: the closed-form check (2) takes the bare
+            // alternatives, the others an opening bracket before them; all end in "|".
+            return (int)CheckType.Id == 2 ? pattern : "(" + pattern;
+        }
+
+        /// <summary>
+        /// The two forms that this check compares for a pair of words, or null for a check that is
+        /// not one of the four hyphenation checks.
+        /// </summary>
+        private Tuple<string, string> GetForms(string first, string second)
+        {
+            switch ((int)CheckType.Id)
+            {
+                case 1:
+                    return Tuple.Create(first + "-" + second, first + " " + second);
+                case 2:
+                    return Tuple.Create(first + "-" + second, first + second);
+                case 3:
+                    return Tuple.Create(first + "–" + second, first + "-" + second);
+                case 4:
+                    return Tuple.Create(first + "–" + second, first + " " + second);
+                default:
+                    return null;
+            }
+        }
+
+        /// <summary>
+        /// How often the form stands in the text as a whole term (not inside a longer word or
+        /// compound), ignoring case.
+        /// </summary>
+        private static int CountForm(string text, string form)
+        {
+            return Regex.Matches(text, @"(?<![\w\-–])" + Regex.Escape(form) + @"(?![\w\-–])", RegexOptions.IgnoreCase).Count;
+        }
+
+        #endregion
 
         #region "Overridden methods"
 

@@ -49,6 +49,12 @@ namespace TorvoTor.PerfectIt.DataTypes.Checks
         public static readonly CheckId FutureTense = CheckId.New(53);
 
         /// <summary>
+        /// The international spelling check (built-in test 9), whose bespoke settings are named by
+        /// its style options.
+        /// </summary>
+        public static readonly CheckId IntlSpelling = CheckId.New(9);
+
+        /// <summary>
         /// Built-in check numbers as constants, for switches on an id (an id converts to its int).
         /// </summary>
         public const int i_1 = 1, i_2 = 2, i_3 = 3, i_4 = 4, i_6 = 6, i_7 = 7, i_8 = 8, i_9 = 9, i_12 = 12, i_13 = 13, i_14 = 14, i_16 = 16, i_17 = 17, i_18 = 18, i_19 = 19, i_20 = 20, i_21 = 21, i_23 = 23, i_25 = 25, i_27 = 27, i_29 = 29, i_33 = 33, i_35 = 35, i_36 = 36, i_37 = 37, i_38 = 38, i_42 = 42, i_44 = 44, i_45 = 45, i_46 = 46, i_47 = 47, i_49 = 49, i_54 = 54, i_59 = 59;

@@ -421,5 +421,24 @@ private static readonly TorvoTor.Logging.NLog.Tracer.Adapters.LoggerAdapter Log 
         }
 
         #endregion
+
+        /// <summary>
+        /// The spacing around dashes that a style sheet prefers: the preference (column 1) of the
+        /// settings row named SpacingAroundDashes, 0 when there is no such row or no number in it.
+        /// The settings come back as given.
+        /// </summary>
+        public static (int BespokePreference, string[,] Settings) SetUpSpaceAroundDashesPreferences(string[,] settings)
+        {
+            var preference = 0;
+            for (var i = 0; settings != null && i <= settings.GetUpperBound(0); i++)
+            {
+                if (string.Equals(settings.ElementAtOrDefault(i, 0), "SpacingAroundDashes", StringComparison.OrdinalIgnoreCase))
+                {
+                    int.TryParse(settings.ElementAtOrDefault(i, 1), out preference);
+                    break;
+                }
+            }
+            return (preference, settings);
+        }
     }
 }
