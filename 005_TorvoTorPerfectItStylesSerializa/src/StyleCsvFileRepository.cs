@@ -19,6 +19,18 @@ namespace TorvoTor.PerfectIt.Styles.Serialization.Csv
     {
         private static readonly LoggerAdapter Logger = LogManagerAdapter.GetLogger(typeof(StyleCsvFileRepository));
 
+        private const string PerfectItFileExtension = ".csv";
+
+        /// <summary>
+        /// Reads the style sheets in the folder as created-style events; the other store operations
+        /// are not supported and return a Failure.
+        /// </summary>
+        public StyleCsvFileRepository(string styleFolderPath)
+            : base(() => loadEvents(styleFolderPath), OnError, getLocks, getConfiguration, recreateStyle, OnSaveNotSupportedError)
+        {
+            StyleFolderPath = styleFolderPath;
+        }
+
         private Dictionary<StyleId, StyleDefinition> styles;
 
         private Dictionary<StyleId, StyleDefinition> Styles
@@ -106,7 +118,7 @@ namespace TorvoTor.PerfectIt.Styles.Serialization.Csv
                 // and the others keep their order.
                 return Directory.GetFiles(stylesLocation, "*" + PerfectItFileExtension)
                     .Select(Path.GetFileName)
-                    .Fold(Seq<StyleEvent>.Empty, (state, fileName) => GetStylePath(stylesLocation, fileName)
+                    .Fold(LanguageExt.Seq<StyleEvent>.Empty, (state, fileName) => GetStylePath(stylesLocation, fileName)
                         .Apply(TryReadStyle)
                         .Bind(ValidateStyle)
                         .Match(style => state.Add(StyleEventCon.CreatedStyleEvent(style)), failure => state)

@@ -38,7 +38,7 @@ namespace TorvoTor.PerfectIt.Styles.Serialization.Csv.Extensions
                     .Filter(IsValidStyleChoice)
                     .Filter(dto => IsMatchingCheckId(dto, checkId))
                     .GroupBy(x => x.ChoiceGroupName?.Trim())
-                    .Bind(group => ToStyleChoices(Map<StyleChoiceGroup, Lst<StyleChoice>>.Empty, group))
+                    .Bind(group => ToStyleChoices(LanguageExt.Map<StyleChoiceGroup, Lst<StyleChoice>>.Empty, group))
                     .ToMap();
             }
             catch (Exception ex)
