@@ -294,6 +294,8 @@ namespace TorvoTor.Logging.NLog.Tracer.Adapters
 
         public IDisposable TraceEnterCall(params object[] arguments) => Scope(CallerName(), List(arguments));
 
+        public IDisposable TraceEnter2(params object[] arguments) => Scope(CallerName(), List(arguments));
+
         public IDisposable TraceEnter2(params Tuple<string, object>[] arguments) =>
             Scope(CallerName(), string.Join(", ", arguments.Select(a => a.Item1 + "=" + Show(a.Item2))));
 
