@@ -58,7 +58,7 @@ public static class PowerPointGather {
     /// <returns>A draft where all elements of the presentation are modelled in a VSTO-independent fashion</returns>
     public static Either<Failure, Draft> RunGather(Presentation presentation) {
         try {
-            var slides = GetSlides(presentation);
+            var slides = presentation.GetSlides();
 
             var gatherSlides = slides.Map(GatherBlockData<Slide>.Create)
                                      .Map(SetSlideContainsHyperlinks);
@@ -66,22 +66,22 @@ public static class PowerPointGather {
             // SlideMarker is set before shapes are expanded, so it is carried into every shape's
             // metadata.
             var gatherShapes = gatherSlides.Map(slide => slide.SetMetadataItem(SlideMarker.New()))
-                                           .BindThread(GetShapesWithText);
+                                           .BindThread(slide => slide.GetShapesWithText());
 
             var gatheredFrames = gatherShapes.Map(GetFrame);
 
             // Frames without text stay as None through both mapping steps and produce no chunks in
             // BuildTextChunks.
             var textRanges = gatheredFrames.Map(frame => frame.SetMetadataItem(TextFrameMarker.New()))
-                                           .MapThread(frame => frame.Map(GetTextRange))
-                                           .MapThread(frame => frame.Map(GetParagraphs));
+                                           .MapThread(frame => frame.Map(f => f.GetTextRange()))
+                                           .MapThread(frame => frame.Map(r => r.GetParagraphs()));
 
             // Freeze forces the lazy pipeline here, so interop calls run inside the try block and
             // their exceptions become a Failure.
             var chunks = textRanges.Bind(BuildTextChunks)
                                    .Freeze();
 
-            return ApplyClassifiers(Draft.Empty.With(chunks), classifiers);
+            return Draft.Empty.With(chunks).ApplyClassifiers(classifiers);
         }
         catch (Exception ex) {
             // Any exception from the interop calls is returned as a Left carrying the message and
@@ -218,9 +218,9 @@ public static class PowerPointGather {
         var firstWord = TextAdjuster.GetStrFirstWordFromSplit(textArray);
 
         var legacyMetadata = ParagraphMetadata.Empty
-                                              .With(strFirstWord: firstWord,
-                                                    strUCFirstWord: firstWord.ToUpper(),
-                                                    numOfWords: textArray.Length);
+                                              .With(FirstWordFromSplit: firstWord,
+                                                    UppercaseFirstWordFromSplit: firstWord.ToUpper(),
+                                                    WordCountFromSplit: textArray.Length);
         return legacyMetadata;
     }
 

@@ -1,6 +1,6 @@
 using TorvoTor.PerfectIt.Core.DataTypes.Reports;
 using TorvoTor.PerfectIt.DataTypes.Reports;
-using ReportType = TorvoTor.PerfectIt.Core.DataTypes.Reports.ReportType;
+using ReportType = TorvoTor.PerfectIt.DataTypes.Reports.ReportType;
 using TorvoTor.PerfectIt.DataTypes.Styles;
 using PerfectIt.PowerPoint.Configuration;
 using PerfectIt.PowerPoint.Models;

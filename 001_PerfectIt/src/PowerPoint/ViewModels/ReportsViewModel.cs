@@ -10,7 +10,7 @@ using TorvoTor.PerfectIt.Core;
 using TorvoTor.Logging;
 using TorvoTor.PerfectIt.Core.DataTypes.Reports;
 using TorvoTor.PerfectIt.DataTypes.Reports;
-using ReportType = TorvoTor.PerfectIt.Core.DataTypes.Reports.ReportType;
+using ReportType = TorvoTor.PerfectIt.DataTypes.Reports.ReportType;
 
 using LanguageExt;
 
