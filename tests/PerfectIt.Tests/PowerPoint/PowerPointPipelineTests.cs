@@ -1,0 +1,53 @@
+using System.IO;
+using System.Linq;
+using LanguageExt;
+using PerfectIt.PowerPoint.Extensions;
+using PerfectIt.PowerPoint.Services;
+using PerfectIt.PowerPoint.Vsto.DataTypes;
+using TorvoTor.PerfectIt.Core.DataTypes.Gather;
+using TorvoTor.PerfectIt.DataTypes.DraftModel;
+using Xunit;
+using Presentation = TorvoTor.PerfectIt.Interop.PowerPoint.Presentation;
+
+namespace PerfectIt.Tests.PowerPoint
+{
+    public class PowerPointPipelineTests
+    {
+        private static (PowerPointHost.Presentation host, Presentation presentation) Open(string text)
+        {
+            var path = Path.GetTempFileName();
+            File.WriteAllText(path, text);
+            var host = new PowerPointHost.Application().Presentations.Open(path);
+            return (host, new Presentation(host));
+        }
+
+        private static string SlideText(PowerPointHost.Presentation host, int slide, int shape) =>
+            ((PowerPointHost.Shape)((PowerPointHost.Slide)host.Slides.Item(slide)).Shapes.Item(shape)).TextFrame.TextRange.Text;
+
+        // The gather turns every text shape's paragraphs into the draft's paragraphs, in slide order;
+        // the body placeholder's bulleted paragraphs are classified as bullets, the title as a normal paragraph.
+        [Fact]
+        public void RunGather_ModelsEachShapeParagraphInSlideOrder()
+        {
+            var (_, presentation) = Open("Colour plan\nWe like colour.\n\nSecond slide");
+            var slices = PowerPointGather.RunGather(presentation).IfLeft(f => throw new System.Exception(f.Message))
+                .GetSlices<TextBlockMarker>();
+            Assert.Equal(new[] { "Colour plan", "We like colour.", "Second slide" }, slices.Map(s => s.Text()).ToArray());
+            Assert.Equal(TextBlockTypeCon.NormalParagraph(), slices[0].TextBlockType());
+            Assert.Equal(TextBlockTypeCon.Bullet(), slices[1].TextBlockType());
+        }
+
+        // Finding a term gives live ranges of the slides; writing through the wrapped range edits the slide.
+        [Fact]
+        public void Find_ThenFixThroughTheWrappedRange_ChangesOnlyThatOccurrence()
+        {
+            var (host, presentation) = Open("Colour plan\nWe like colour and Colour.");
+            var cache = presentation.BuildCache(LanguageExt.Seq<TorvoTor.PerfectIt.Interop.PowerPoint.TextRange>.Empty);
+            var found = presentation.Find(cache, Prelude.List("colour")).ToList();
+            Assert.Single(found);
+            PerfectItTextRange.New(found[0]).Text = "color";
+            Assert.Equal("We like color and Colour.", SlideText(host, 1, 2));
+            Assert.Equal("Colour plan", SlideText(host, 1, 1));
+        }
+    }
+}
