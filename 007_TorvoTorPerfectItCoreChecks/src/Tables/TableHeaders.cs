@@ -2007,5 +2007,14 @@ namespace TorvoTor.PerfectIt.Core.Checks.Tables
             _log.TraceLeave(getFixString);
             return getFixString;
         }
+
+        /// <summary>
+        /// The phrase with a space either side, and a space in place of each '|' of a list, so
+        /// that IndexOf finds whole words only: "Key|Series" gives " Key Series ".
+        /// </summary>
+        private static string ReturnPhraseWithSpaces(string phrase)
+        {
+            return " " + (phrase ?? string.Empty).Replace('|', ' ').Trim() + " ";
+        }
     }
 }

@@ -189,6 +189,61 @@ namespace TorvoTor.PerfectIt.DataTypes.Checks
 
         public static Lens<CheckType, bool> trimSearchStrings => Lens<CheckType, bool>.New(a => a.TrimSearchStrings, a => b => b.With(TrimSearchStrings: a));
 
+        /// <summary>
+        /// Ids of the older check catalogue that the legacy analyzer switches on. A name with a
+        /// built-in check takes that check's number (the built-in name follows it); the reference,
+        /// caption and find-link names have no built-in check and each take their own number from
+        /// 4001, which no built-in check carries.
+        /// </summary>
+        public enum Ids
+        {
+            Hyphens = 1, // HyphenationSpaces
+            HyphenNoSpelling = 2, // HyphenationWords
+            HyphensAndDashes = 3, // EnDashHyphens
+            HyphenNoSpellingOpt = 4, // EnDashSpaces
+            InconsistentUseOfPunctInTermOrAcron = 21, // AbbrevInTwoForms
+            TermsAcronymsHyphen = 23, // AbbrevWithTwoDefinitions
+            TermOrAcronymFirstUse = 25, // AbbrevUsedBeforeDefinition
+            TermsAcronymsPlural = 27, // AbbrevDefinedTwice
+            TermsAndAcronyms = 29, // AbbrevWithoutDefinitions
+            UnusedTermOrAcronyms = 31, // AbbrevNotUsed
+            TermOrAcronyms = 33, // AbbrevUsedOnlyOnce
+            Acron1LetUpperCase = 35, // CapOfPhrases
+            MultipleSpaces = 36, // CapOfHeadings
+            TerminalPunctBullets = 44, // BulletPuncWithinAList
+            TerminalPuncMixBullets = 45, // PuncWithinANoList
+            RedundantFullStopsAndWhiteSpace = 46, // BulletCapWithinAList
+            ConsistentWhiteSpaceAtStartAndEndOfBullets = 47, // CapWithinANoList
+            TableTitleDefinite = 48, // TablePunc
+            FullPointAfterTableCaption = 49, // CapInTables
+            TableHeaderCaption = 50, // TableTitlesConsistency
+            TableFigureMissingCaptionOpt = 51, // TableBoxFigureOrder
+            TableFigureMissingCaption = 52, // TableTitlesMissing
+            AcronymFormat = 58, // GenerateAbbrevTable
+            ReferenceFormat = 4001,
+            Refs = 4002,
+            Table = 4003,
+            TableCaption = 4004,
+            TableFormat = 4005,
+            TableNumbering = 4006,
+            TableMention = 4007,
+            Figure = 4008,
+            FigureCaption = 4009,
+            FigureNumbering = 4010,
+            FigureMention = 4011,
+            BookRefs = 4012,
+            JournalRefs = 4013,
+            RefNumber = 4014,
+            RefDate = 4015,
+            DOIAndURL = 4016,
+            CapForRefs = 4017,
+            ReferencesAreBookOrJournal = 4018,
+            ReferencesAreJournalOrBook = 4019,
+            ReferncesDifference = 4020,
+            RefAllAuth = 4021,
+            FindLinkReplace = 4022
+        }
+
         #region Serialization support
 
         /// <summary>

@@ -298,6 +298,12 @@ namespace TorvoTor.PerfectIt.Core.DataTypes.GlobalVars
                 "Results|Discussion|Conclusion|Appendix|Chart|Key|Example|" +
                 "Graph|Figure|Other|n ns|n.s. n.s|“n.s.”|n/s|Total|DF|" +
                 "df|M|m|A|a|Value|NB|Significance|";
+
+        /// <summary>
+        /// Heading of a column of an analysis-of-variance table, which marks a paragraph as part
+        /// of the table rather than its title.
+        /// </summary>
+        public static readonly string strSAMF = "Sum of Squares";
     }
     /// <summary>
     /// SpecialMenu has 26 entries and WildOptions has 25 values. An enum value is not a safe index

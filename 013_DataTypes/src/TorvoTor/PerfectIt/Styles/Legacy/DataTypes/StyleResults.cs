@@ -8,7 +8,7 @@ namespace TorvoTor.PerfectIt.Styles.Legacy.DataTypes
 	/// Plain data for results; equality and ordering come from LanguageExt RecordType.
 	/// </summary>
 	[Serializable]
-	public sealed class StyleResults : IEquatable<StyleResults>, IComparable<StyleResults>
+	public sealed partial class StyleResults : IEquatable<StyleResults>, IComparable<StyleResults>
 	{
 		private TextSectionPreferences textSectionPreferences;
 
