@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 
 using LanguageExt;
@@ -89,6 +90,14 @@ namespace TorvoTor.PerfectIt.Core.Checks
         public virtual string GetResultSummaryExamples(Issue textResult, string[,] data) { return string.Empty; }
 
         public virtual bool IsExtraLocation(TestData oldResult, int oldArrayIndex) { return false; }
+
+        /// <summary>
+        /// The fixes of an issue that the spelling service accepts. A check that builds no such fixes yields none.
+        /// </summary>
+        public virtual IEnumerable<Legacy.TestResultCompilation> GetSpellingFixedResults(ISpellingService spellingService, LocationTypes locationType, IDraftData draftData, Issue textResult, bool justCheckIfFixable)
+        {
+            return Enumerable.Empty<Legacy.TestResultCompilation>();
+        }
 
         /// <summary>
         /// Copies the casing of oldWord onto the suggested newWord. The branch taken depends on the

@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.Linq;
 using TorvoTor.PerfectIt.Core.DataTypes.Wrappers;
 using TorvoTor.Spelling;
 
@@ -6,6 +8,28 @@ namespace TorvoTor.PerfectIt.Core.Checks.Wildcards
 {
     public class AutoFix : WildcardsBase
     {
+        public AutoFix() : base(Configuration.CheckTypes.AutoFix) { }
+
+        /// <summary>
+        /// The first fix of the found text that the spelling service accepts; empty when there is none.
+        /// </summary>
+        public override string GetFixString(ISpellingService spellingService, LocationTypes locationType, IDraftData draftData, Core.DataTypes.Issue textResult, string oldWord,
+            int locationIndex)
+        {
+            return GetSpellingFixedResults(spellingService, locationType, draftData, textResult, false).Select(r => r.FixWord).FirstOrDefault() ?? string.Empty;
+        }
+
+        public override string GetOptionButtonString(LocationTypes locationType, IDraftData draftData, Core.DataTypes.Issue textResult, string oldWord, string fixWord)
+        {
+            return fixWord;
+        }
+
+        public override string GetOptionInstructionString(LocationTypes locationType, Int32 locationIndex, IDraftData draftData, Core.DataTypes.Issue textResult, string oldWord,
+            string fixWord)
+        {
+            return string.IsNullOrEmpty(fixWord) ? string.Empty : "Replace with '" + fixWord + "'";
+        }
+
         /// <summary>
         ///     Wildcards won't work going from one token to multiple letters so we need to deal with it
         /// </summary>
