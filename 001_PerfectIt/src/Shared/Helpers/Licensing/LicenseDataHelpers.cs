@@ -164,7 +164,7 @@ namespace PerfectIt.Shared.Helpers.Licensing
         {
             // With no licence, or no current licence, the lock mask falls back to 0, so only
             // styles unlocked without any flags count as unlocked.
-            var value = style.IsUnlockedByPerfectIt(license?.CurrentLicense?.GetStyleLocks() ?? 0) == false;
+            var value = style.GlobalSettings.IsUnlockedByPerfectIt(license?.CurrentLicense?.GetStyleLocks() ?? 0) == false;
             return value;
         }
 
