@@ -118,6 +118,17 @@ namespace PerfectIt.Tests.Licensing
             }
         }
 
+        // The add-in's licence check: a subscription (timed, version 6) key that cannot be proven genuine counts as no
+        // licence, so it is not valid and nags about no expiry.
+        [Fact]
+        public void AddinTreatsAnUnverifiedSubscriptionKeyAsUnlicensedWithoutNag()
+        {
+            var license = new LicenseData { Name = "A User", Email = "a@b.example", Key = "ABCD-1234", LicenseVersion = LicenseVersion.V6 };
+            var (valid, nag, _) = global::PerfectIt.Shared.Helpers.Licensing.LicenseDataHelpers.CheckLicenseRegistration(NewRegistration(), license);
+            Assert.False(valid);
+            Assert.Equal(global::PerfectIt.DataTypes.NagType.None, nag);
+        }
+
         private class QuietLogger : ILoggerService
         {
             public void LogCritical(object data) { }
