@@ -109,7 +109,7 @@ namespace PerfectIt
         {
             // The Empty check type has no page of its own, so it falls back to the Word
             // getting-started page instead of the general checks page.
-            if (checkType == Empty)
+            if (checkType == CheckType.Empty)
             {
                 GettingStarted();
                 return;
