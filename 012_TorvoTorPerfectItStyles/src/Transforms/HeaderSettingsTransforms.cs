@@ -31,11 +31,10 @@ namespace TorvoTor.PerfectIt.Styles.Transforms
             {
                 // When the rule already exists, its options are merged. When it is absent, a new
                 // rule holding only the defaults is added.
-                result = (style with
-                {
-                    Rules = style.Rules
+                result = (style.With(
+                    Rules: style.Rules
                         .AddOrUpdate(CheckTypes.CapOfHeadings.Id, x => FixOptions(x), HeaderOptionRule())
-                });
+                ));
             }
             catch (Exception e)
             {
@@ -49,10 +48,9 @@ namespace TorvoTor.PerfectIt.Styles.Transforms
 
         private static StyleRules FixOptions(StyleRules x)
         {
-            return x with
-            {
-                Options = FixOptions(x.Options)
-            };
+            return x.With(
+                Options: FixOptions(x.Options)
+            );
 
         }
 
@@ -74,81 +72,63 @@ namespace TorvoTor.PerfectIt.Styles.Transforms
         private static StyleRules HeaderOptionRule()
         {
             return new StyleRules(
-                Choices: Map<StyleChoiceGroup, Lst<StyleChoice>>.Empty,
+                Choices: LanguageExt.Map<StyleChoiceGroup, Lst<StyleChoice>>.Empty,
                 Options: RequiredOptions(),
-                Custom: Lst<StyleCustomOption>.Empty,
+                CustomOptions: Lst<StyleCustomOption>.Empty,
                 FineTuning: Lst<StyleFineTuning>.Empty
             );
         }
         /// <summary>
         /// A new unique id is created on every call, so defaults built by separate calls never
-        /// share ids. Every default is marked as changed and uses preference key 0.
+        /// share ids. Every default uses preference key 0.
         /// </summary>
         private static Lst<StyleOption> RequiredOptions()
         {
-            return List(StyleOption.Empty with
-                {
-                    Key = CheckOptionTypeKey.New(0),
-                    Value = CheckPreferenceTypeKey.New(0),
-                    IsPreferenceChanged = true,
-                    UniqueId = StyleUniqueId.New()
-                },
-                StyleOption.Empty with
-                {
-                    Key = CheckOptionTypeKey.New(1),
-                    Value = CheckPreferenceTypeKey.New(0),
-                    IsPreferenceChanged = true,
-                    UniqueId = StyleUniqueId.New()
-                },
-                StyleOption.Empty with
-                {
-                    Key = CheckOptionTypeKey.New(2),
-                    Value = CheckPreferenceTypeKey.New(0),
-                    IsPreferenceChanged = true,
-                    UniqueId = StyleUniqueId.New()
-                },
-                StyleOption.Empty with
-                {
-                    Key = CheckOptionTypeKey.New(3),
-                    Value = CheckPreferenceTypeKey.New(0),
-                    IsPreferenceChanged = true,
-                    UniqueId = StyleUniqueId.New()
-                },
-                StyleOption.Empty with
-                {
-                    Key = CheckOptionTypeKey.New(4),
-                    Value = CheckPreferenceTypeKey.New(0),
-                    IsPreferenceChanged = true,
-                    UniqueId = StyleUniqueId.New()
-                },
-                StyleOption.Empty with
-                {
-                    Key = CheckOptionTypeKey.New(5),
-                    Value = CheckPreferenceTypeKey.New(0),
-                    IsPreferenceChanged = true,
-                    UniqueId = StyleUniqueId.New()
-                },
-                StyleOption.Empty with
-                {
-                    Key = CheckOptionTypeKey.New(6),
-                    Value = CheckPreferenceTypeKey.New(0),
-                    IsPreferenceChanged = true,
-                    UniqueId = StyleUniqueId.New()
-                },
-                StyleOption.Empty with
-                {
-                    Key = CheckOptionTypeKey.New(7),
-                    Value = CheckPreferenceTypeKey.New(0),
-                    IsPreferenceChanged = true,
-                    UniqueId = StyleUniqueId.New()
-                },
-                StyleOption.Empty with
-                {
-                    Key = CheckOptionTypeKey.New(8),
-                    Value = CheckPreferenceTypeKey.New(0),
-                    IsPreferenceChanged = true,
-                    UniqueId = StyleUniqueId.New()
-                });
+            return List(StyleOption.Empty.With(
+                    Key: CheckOptionTypeKey.New(0),
+                    Value: CheckPreferenceTypeKey.New(0),
+                    UniqueId: StyleUniqueId.New()
+                ),
+                StyleOption.Empty.With(
+                    Key: CheckOptionTypeKey.New(1),
+                    Value: CheckPreferenceTypeKey.New(0),
+                    UniqueId: StyleUniqueId.New()
+                ),
+                StyleOption.Empty.With(
+                    Key: CheckOptionTypeKey.New(2),
+                    Value: CheckPreferenceTypeKey.New(0),
+                    UniqueId: StyleUniqueId.New()
+                ),
+                StyleOption.Empty.With(
+                    Key: CheckOptionTypeKey.New(3),
+                    Value: CheckPreferenceTypeKey.New(0),
+                    UniqueId: StyleUniqueId.New()
+                ),
+                StyleOption.Empty.With(
+                    Key: CheckOptionTypeKey.New(4),
+                    Value: CheckPreferenceTypeKey.New(0),
+                    UniqueId: StyleUniqueId.New()
+                ),
+                StyleOption.Empty.With(
+                    Key: CheckOptionTypeKey.New(5),
+                    Value: CheckPreferenceTypeKey.New(0),
+                    UniqueId: StyleUniqueId.New()
+                ),
+                StyleOption.Empty.With(
+                    Key: CheckOptionTypeKey.New(6),
+                    Value: CheckPreferenceTypeKey.New(0),
+                    UniqueId: StyleUniqueId.New()
+                ),
+                StyleOption.Empty.With(
+                    Key: CheckOptionTypeKey.New(7),
+                    Value: CheckPreferenceTypeKey.New(0),
+                    UniqueId: StyleUniqueId.New()
+                ),
+                StyleOption.Empty.With(
+                    Key: CheckOptionTypeKey.New(8),
+                    Value: CheckPreferenceTypeKey.New(0),
+                    UniqueId: StyleUniqueId.New()
+                ));
         }
 
         /// <summary>

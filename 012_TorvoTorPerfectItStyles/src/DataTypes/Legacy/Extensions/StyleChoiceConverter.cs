@@ -21,7 +21,7 @@ namespace TorvoTor.PerfectIt.Styles.DataTypes.Legacy.Extensions
                 Prelude.Map((StyleChoiceGroup.Empty, x.Freeze())));
         }
 
-        public static bool IsStyleChoice(StyleItem styleItem)
+        public static bool IsStyleChoice(this StyleItem styleItem)
         {
             return styleItem != null && (!String.IsNullOrWhiteSpace(styleItem.SearchFor) || !String.IsNullOrWhiteSpace(styleItem.ReplaceWith));
         }
@@ -55,7 +55,7 @@ namespace TorvoTor.PerfectIt.Styles.DataTypes.Legacy.Extensions
         /// Returns None when checkId is not a known check type. Terms are rejoined with '|', the
         /// separator ToStyleChoice splits on.
         /// </summary>
-        public static Option<StyleItem> ToStyleItem(StyleChoice choice, CheckId checkId)
+        public static Option<StyleItem> ToStyleItem(this StyleChoice choice, CheckId checkId)
         {
             return CheckTypes.GetById(checkId).Map(x => new StyleItem
             {

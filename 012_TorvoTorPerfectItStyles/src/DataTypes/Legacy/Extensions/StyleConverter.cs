@@ -44,7 +44,7 @@ namespace TorvoTor.PerfectIt.Styles.DataTypes.Legacy.Extensions
                     style.IsBuiltInStyle,
                     BrandingImage.Empty,
                     PoweredByImage.Empty,
-                    IsArchived: false);
+                    false);
                 return styleDefinition;
             }
             catch (Exception)

@@ -21,7 +21,7 @@ namespace TorvoTor.PerfectIt.Styles.DataTypes.Legacy.Extensions
         /// The section name is matched without regard to case, and a null item or null section
         /// gives false.
         /// </summary>
-        public static bool IsStyleCustomCheck(StyleItem styleItem) =>
+        public static bool IsStyleCustomCheck(this StyleItem styleItem) =>
             styleItem?.SectionToDisplay?.ToLowerInvariant() == "structure custom checks"
             && !string.IsNullOrWhiteSpace(styleItem.StyleRulePreferenceName)
             && !string.IsNullOrWhiteSpace(styleItem.StyleRuleDescription);
@@ -51,7 +51,7 @@ namespace TorvoTor.PerfectIt.Styles.DataTypes.Legacy.Extensions
         /// legacy value is written as 0. The result is None when ToCheckType finds no parent check
         /// type.
         /// </summary>
-        public static Option<StyleItem> ToStyleItem(StyleCustomCheck customCheck) =>
+        public static Option<StyleItem> ToStyleItem(this StyleCustomCheck customCheck) =>
             ToCheckType(customCheck)
                 .Map(x =>
                     new StyleItem()
@@ -73,7 +73,7 @@ namespace TorvoTor.PerfectIt.Styles.DataTypes.Legacy.Extensions
         /// custom check, and every other setting is copied from the parent check type. With no
         /// parent it looks up id 0, and the result is None if no check type has that id.
         /// </summary>
-        public static Option<CheckType> ToCheckType(StyleCustomCheck customCheck) =>
+        public static Option<CheckType> ToCheckType(this StyleCustomCheck customCheck) =>
             CheckTypes.GetById(customCheck.ParentCheck.IfNone(CheckId.New(0)))
                 .Map(x => new CheckType(
                     CheckId.New(customCheck.CheckId),

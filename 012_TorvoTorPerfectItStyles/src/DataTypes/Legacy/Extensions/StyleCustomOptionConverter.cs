@@ -17,7 +17,7 @@ namespace TorvoTor.PerfectIt.Styles.DataTypes.Legacy.Extensions
             toList(styleItems.Filter(IsStyleCustomOption)
                 .Bind(styleItem => ToStyleCustomOption(styleItem, checkId)));
 
-        public static bool IsStyleCustomOption(StyleItem styleItem)
+        public static bool IsStyleCustomOption(this StyleItem styleItem)
         {
             if (styleItem == null)
             {
@@ -56,7 +56,7 @@ namespace TorvoTor.PerfectIt.Styles.DataTypes.Legacy.Extensions
         /// The option's value is looked up as a preference key of the check, so an option whose
         /// value is not one of that check's preferences produces no item.
         /// </summary>
-        public static Option<StyleItem> ToStyleItem(StyleCustomOption option, CheckId checkId) =>
+        public static Option<StyleItem> ToStyleItem(this StyleCustomOption option, CheckId checkId) =>
             CheckTypes.GetById(checkId)
                 .Bind(x => StyleCustomOptionHelpers.GetCheckPreferences(x)
                     .Find(y => y.Value.Key == CheckPreferenceTypeKey.New(option.Value.Value))

@@ -16,7 +16,7 @@ namespace TorvoTor.PerfectIt.Styles.DataTypes.Legacy.Extensions
             toList(styleItems.Filter(IsStyleFineTuning)
                 .Bind(styleItem => ToStyleFineTuning(styleItem, checkId)));
 
-        public static bool IsStyleFineTuning(StyleItem styleItem)
+        public static bool IsStyleFineTuning(this StyleItem styleItem)
         {
             // Only the exact section "spelling" (any case) marks a fine-tuning, so it never
             // overlaps the sections accepted as custom options.
@@ -45,7 +45,7 @@ namespace TorvoTor.PerfectIt.Styles.DataTypes.Legacy.Extensions
             return Option<StyleFineTuning>.None;
         }
 
-        public static Option<StyleItem> ToStyleItem(StyleFineTuning fineTuning, CheckId checkId) =>
+        public static Option<StyleItem> ToStyleItem(this StyleFineTuning fineTuning, CheckId checkId) =>
             CheckTypes.GetById(checkId)
                 .Map(x => new StyleItem
                 {

@@ -33,7 +33,7 @@ namespace TorvoTor.PerfectIt.Styles.DataTypes.Legacy.Extensions
         /// <param name="styleItem">A <see cref="StyleItem"/> to test.</param>
         /// <returns>True if the supplied style item is a global setting item, false otherwise.</returns>
         /// <remarks>Public only so it can be exercised by test code.</remarks>
-        public static bool IsStyleGlobalSetting(StyleItem styleItem)
+        public static bool IsStyleGlobalSetting(this StyleItem styleItem)
         {
             if (styleItem == null)
             {
@@ -94,7 +94,7 @@ namespace TorvoTor.PerfectIt.Styles.DataTypes.Legacy.Extensions
         /// <param name="option">A <see cref="StyleGlobalSetting"/>.</param>
         /// <returns>(Some <see cref="StyleItem"/>) if the supplied item is/can be converted, (None) otherwise.</returns>
         /// <remarks>Public to allow the saving of global settings items via existing data structures.</remarks>
-        public static Option<StyleItem> ToStyleItem(StyleGlobalSetting option)
+        public static Option<StyleItem> ToStyleItem(this StyleGlobalSetting option)
         {
             var checkOptionTypeOption = CheckOptionTypes.GlobalSettingsStyleOptions.Find(x => x.Key == option.Key);
 

@@ -23,7 +23,7 @@ namespace TorvoTor.PerfectIt.Styles.DataTypes.Legacy.Extensions
         /// An item counts as an option only when no other legacy converter claims it and it names a
         /// preference or a description. Null items are rejected here.
         /// </summary>
-        public static bool IsStyleOption(Legacy::StyleItem styleItem)
+        public static bool IsStyleOption(this Legacy::StyleItem styleItem)
             => styleItem != null
                && !StyleGlobalSettingsConverter.IsStyleGlobalSetting(styleItem)
                && !StyleFineTuningConverter.IsStyleFineTuning(styleItem)
@@ -71,7 +71,7 @@ namespace TorvoTor.PerfectIt.Styles.DataTypes.Legacy.Extensions
         /// its stored value is taken as the preference key. If either is not found, the result is
         /// None.
         /// </summary>
-        public static Option<Legacy::StyleItem> ToStyleItem(StyleOption option, CheckId checkId)
+        public static Option<Legacy::StyleItem> ToStyleItem(this StyleOption option, CheckId checkId)
             => GetById(checkId)
                 .Bind(
                     checkType => checkType.Options
