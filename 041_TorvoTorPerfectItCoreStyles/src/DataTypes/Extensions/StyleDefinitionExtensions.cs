@@ -9,7 +9,7 @@ namespace TorvoTor.PerfectIt.Core.Styles.DataTypes.Extensions
     /// <summary>
     /// Extensions functions for StyleDefinition
     /// </summary>
-    public static class StyleDefinitionExtensions
+    public static partial class StyleDefinitionExtensions
     {
         /// <summary>
         /// Obtaining the next UID number for any new rule, custom check or choice / option.
