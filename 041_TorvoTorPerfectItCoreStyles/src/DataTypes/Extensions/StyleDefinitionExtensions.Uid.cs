@@ -18,23 +18,23 @@ namespace TorvoTor.PerfectIt.Core.Styles.DataTypes.Extensions
             // Starting at 0 means a style with no legacy ids returns 1.
             int maxUID = 0;
 
-            maxUID = style.GlobalSettings.Fold (maxUID , ( a , x ) => GetMaxUnique (a , x.UniqueId));
-            maxUID = style.CustomChecks.Fold (maxUID , ( a , x ) => GetMaxUnique (a , x.UniqueId));
-            maxUID = style.Rules.Values.Fold (maxUID , ( a , x ) => GetMaxUniqueFromRules (a , x));
+            maxUID = style.GlobalSettings.Fold (maxUID , ( a , x ) => GetMaxLegacyUnique (a , x.UniqueId));
+            maxUID = style.CustomChecks.Fold (maxUID , ( a , x ) => GetMaxLegacyUnique (a , x.UniqueId));
+            maxUID = style.Rules.Values.Fold (maxUID , ( a , x ) => GetMaxLegacyUniqueFromRules (a , x));
 
             return maxUID + 1;
         }
 
-        private static int GetMaxUniqueFromRules (int a , DataStyles.StyleRules x)
+        private static int GetMaxLegacyUniqueFromRules (int a , DataStyles.StyleRules x)
         {
-            int y = x.Choices.Values.Fold (a , ( b , g ) => g.Fold (b , ( c , o ) => GetMaxUnique (c , o.UniqueId)));
-            y = x.Options.Fold (y , ( b , o ) => GetMaxUnique (b , o.UniqueId));
-            y = x.CustomOptions.Fold (y , ( b , o ) => GetMaxUnique (b , o.UniqueId));
-            y = x.FineTuning.Fold (y , ( b , f ) => GetMaxUnique (b , f.UniqueId));
+            int y = x.Choices.Values.Fold (a , ( b , g ) => g.Fold (b , ( c , o ) => GetMaxLegacyUnique (c , o.UniqueId)));
+            y = x.Options.Fold (y , ( b , o ) => GetMaxLegacyUnique (b , o.UniqueId));
+            y = x.CustomOptions.Fold (y , ( b , o ) => GetMaxLegacyUnique (b , o.UniqueId));
+            y = x.FineTuning.Fold (y , ( b , f ) => GetMaxLegacyUnique (b , f.UniqueId));
             return y;
         }
 
-        private static int GetMaxUnique (int a , DataStyles.StyleUniqueId x)
+        private static int GetMaxLegacyUnique (int a , DataStyles.StyleUniqueId x)
         {
             // Guid ids that hold no legacy int count as 0, so they never raise the maximum.
             int y = GuidHelper.ToLegacyValue (x.Value).IfNone (0);
