@@ -66,6 +66,12 @@ namespace TorvoTor.PerfectIt.DataTypes.Styles
                 }).ToMap();
             }, style);
 
+        /// <summary>
+        /// Gives the style the new id; the rest of the style is kept.
+        /// </summary>
+        public static StyleDefinition RenameStyle(this StyleDefinition style, StyleId id) =>
+            StyleDefinition.id.Set(id, style);
+
         public static StyleDefinition AddOptions(this StyleDefinition style, CheckId checkId, Lst<StyleOption> option) =>
             StyleDefinition.options(checkId).Update(a => a.AddRange(option), style);
 
