@@ -31,6 +31,12 @@ namespace TorvoTor.PerfectIt.DataTypes.Helpers
                     result.Item3.Freeze()));
         }
 
+        /// <summary>
+        /// Matches whole items: an item of b equal to one of a is in both.
+        /// </summary>
+        public static (Lst<T>, Lst<T>, Lst<T>) GetChangesMap<T>(this Lst<T> a, Lst<T> b)
+            => a.GetChangesMap(b, t => t);
+
         [Obsolete("Try to use a key match if possible as it has better performance")]
         public static (Lst<T>, Lst<T>, Lst<T>) GetChangesMap<T>(this Lst<T> a, Lst<T> b, Func<T, T, bool> matchFunc)
             => b.Fold((a, Lst<T>.Empty, Lst<T>.Empty), (state, t) =>
