@@ -29,14 +29,12 @@ namespace TorvoTor.PerfectIt.Styles.Transforms
             {
                 // Every rule in the map is rebuilt, while keys and all other fields are kept as
                 // they are.
-                result = (style with
-                {
-                    Rules = style.Rules
+                result = (style.With(
+                    Rules: style.Rules
                         .Map((x, y) =>
                         {
-                            return y with
-                            {
-                                FineTuning = y.FineTuning.Map(x =>
+                            return y.With(
+                                FineTuning: y.FineTuning.Map(x =>
                                 {
                                     // A null or empty value both count as missing, so either one
                                     // is replaced by the instructions text.
@@ -45,12 +43,12 @@ namespace TorvoTor.PerfectIt.Styles.Transforms
                                         return x;
                                     }
 
-                                    return x with {Value = StyleFineTuningValue.New(x.Instructions.Value)};
+                                    return x.With(Value: StyleFineTuningValue.New(x.Instructions.Value));
                                 })
-                            };
+                            );
                         })
                         .ToMap()
-                });
+                ));
             }
             catch (Exception e)
             {
