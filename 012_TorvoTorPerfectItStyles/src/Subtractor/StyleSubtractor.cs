@@ -84,15 +84,15 @@ namespace TorvoTor.PerfectIt.Styles.Subtractor
             // checksum and parent id are also cleared.
             if (childStyle.Description == parentStyle.Description)
             {
-                childStyle = childStyle.With(Id: (StyleId)null, checksum: null, parentId: null, description: StyleDescription.Empty);
+                childStyle = childStyle.With(Id: (StyleId)null, ParentStyle: null, ParentStyleId: null, Description: StyleDescription.Empty);
             }
             if (childStyle.BrandingImage == parentStyle.BrandingImage)
             {
-                childStyle = childStyle.With(Id: (StyleId)null, checksum: null, parentId: null, description: (StyleDescription)null, brandingImage: BrandingImage.Empty);
+                childStyle = childStyle.With(Id: (StyleId)null, ParentStyle: null, ParentStyleId: null, Description: (StyleDescription)null, BrandingImage: BrandingImage.Empty);
             }
             if (childStyle.PoweredByImage == parentStyle.PoweredByImage)
             {
-                childStyle = childStyle.With(Id: (StyleId)null, checksum: null, parentId: null, description: (StyleDescription)null, brandingImage: (BrandingImage)null, poweredByImage: PoweredByImage.Empty);
+                childStyle = childStyle.With(Id: (StyleId)null, ParentStyle: null, ParentStyleId: null, Description: (StyleDescription)null, BrandingImage: (BrandingImage)null, PoweredByImage: PoweredByImage.Empty);
             }
 
             return childStyle;
@@ -225,7 +225,7 @@ namespace TorvoTor.PerfectIt.Styles.Subtractor
                 return childDataOption.ToEither(Failure.New("Unable to lookup build data for parent"))
                     .Bind(childData =>
                     {
-                        return Right<Failure, StyleDefinition>(x.With(checksum: childData.Checksum, parentId: childData.Id, description: null));
+                        return Right<Failure, StyleDefinition>(x.With(ParentStyle: childData.Checksum, ParentStyleId: childData.Id, Description: null));
                     });
             });
         }
