@@ -44,6 +44,8 @@ namespace TorvoTor.PerfectIt.Styles {
                         return cache.ProcessCommand(x);
                     case UpdateStyleCommand x:
                         return cache.ProcessCommand(x);
+                    case DeleteStyleCommand x:
+                        return cache.ProcessCommand(x);
                     case CreateStyleChoiceCommand x:
                         return cache.ProcessCommand(x);
                     case CreateStyleOptionCommand x:
@@ -124,6 +126,14 @@ namespace TorvoTor.PerfectIt.Styles {
             // the other style fields travel in one event.
             return            
                 StyleEventCon.UpdatedStyleEvent(command.StyleId, command.NewId, command.Description, command.ParentStyle, command.ParentStyleId, command.IsBuiltInStyle, command.BrandingImage, command.PoweredByImage, command.IsProprietaryBranding)
+                    .Apply(cmd => 
+                        styleCache.Process(cmd).Map(cache => (cmd, cache)));
+        }
+        
+        private static Either<Failure, (StyleEvent, StyleCache)> 
+        ProcessCommand(this StyleCache styleCache, DeleteStyleCommand command) {
+            return            
+                StyleEventCon.DeletedStyleEvent(command.StyleId)
                     .Apply(cmd => 
                         styleCache.Process(cmd).Map(cache => (cmd, cache)));
         }
