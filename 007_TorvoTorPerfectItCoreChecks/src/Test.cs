@@ -13,7 +13,8 @@ namespace TorvoTor.PerfectIt.Core.Checks
     using Configuration;
     using ContractionsAndReplacements;
     using TorvoTor.PerfectIt.Core.DataTypes;
-    using DataTypes.Checks;
+    using TorvoTor.PerfectIt.DataTypes.Checks;
+    using TorvoTor.PerfectIt.Core.DataTypes.Checks;
     using Hyphenation;
     using Italics;
     using Services;
