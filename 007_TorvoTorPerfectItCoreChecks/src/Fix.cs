@@ -59,6 +59,11 @@ namespace TorvoTor.PerfectIt.Core.Checks
         private static LoggerAdapter logWrap = LogManagerAdapter.GetLogger(typeof(Fix));
 
         /// <summary>
+        /// Gets the <see cref="FixData"/> callers fill before passing it to the Build methods.
+        /// </summary>
+        public FixData Data { get; } = new FixData();
+
+        /// <summary>
         /// Initializes a new instance of the <see cref="Fix"/> class.
         /// </summary>
         /// <param name="spellingService">a spelling service.</param>

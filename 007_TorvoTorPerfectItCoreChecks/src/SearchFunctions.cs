@@ -86,6 +86,11 @@ namespace TorvoTor.PerfectIt.Core.Checks
         }
 
         /// <summary>
+        /// Whether row i of arrCountResults is to be passed over for the check, by the rule of <see cref="GetIsPassResultForCheck"/>.
+        /// </summary>
+        public static bool GoPastResults(CheckType checkType, int i, int[,] arrCountResults, bool t = false) => GetIsPassResultForCheck(checkType.Id)(i, arrCountResults, t);
+
+        /// <summary>
         /// Is the issue a bad issue based on the results from our search
         /// </summary>
         /// <param name="arrCountResult">int[,]</param>

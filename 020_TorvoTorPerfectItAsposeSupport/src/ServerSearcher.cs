@@ -73,9 +73,7 @@ namespace TorvoTor.PerfectIt.AsposeSupport
         public void SlideResults(ref int[,] arrCountResults, ref string[,] arrStringResults, ref NodeRange[,,] arrMainNodes)
         {
             int countMe = 0;
-            SearchFunctions objSearchFunctions = new SearchFunctions();
-            objSearchFunctions.FunctionChooser = (CheckId)FunctionChooser;
-            objSearchFunctions.ReverseExists();
+            CheckType checkType = (CheckType)CheckTypes.GetById((CheckId)FunctionChooser);
 
             // Check 29 pairs two groups of results, so it gets its own compaction below instead of
             // row sliding.
@@ -86,7 +84,7 @@ namespace TorvoTor.PerfectIt.AsposeSupport
                 {
                     // A row found blank is cleared first, so it stays empty if nothing further
                     // down can fill it.
-                    if ((objSearchFunctions.GoPastResults(i, arrCountResults, true)))
+                    if ((SearchFunctions.GoPastResults(checkType, i, arrCountResults, true)))
                     {
                         //If the result is blank, then we need to move something from further down to take its place.  First clear the row.
                         for (int j = 0; j <= arrCountResults.GetUpperBound(1); j++)
@@ -105,7 +103,7 @@ namespace TorvoTor.PerfectIt.AsposeSupport
                         //Then look further down for results to use for this slot
                         for (int j = i + 1; j <= arrCountResults.GetUpperBound(0); j++)
                         {
-                            if ((!objSearchFunctions.GoPastResults(j, arrCountResults, false)))
+                            if ((!SearchFunctions.GoPastResults(checkType, j, arrCountResults, false)))
                             {
                                 countMe = countMe + 1;
                                 // Only the first arrCountResults[j, 0] node slots are copied,
@@ -242,7 +240,7 @@ namespace TorvoTor.PerfectIt.AsposeSupport
                 objFix2.Data.arrCountResults = arrCountResults;
                 objFix2.Data.arrStringResults = arrStringResults;
 
-                objFix2.Data.TestType = CheckTypes.GetById((CheckId)FunctionChooser);
+                objFix2.Data.TestType = (CheckType)CheckTypes.GetById((CheckId)FunctionChooser);
                 //this is the classic array without the added autocorrect column - needed for Fix Editor straight after 
                 objFix2.Data.arrCountResultsClassic = arrCountResultsClassic;
 
@@ -264,7 +262,7 @@ namespace TorvoTor.PerfectIt.AsposeSupport
                 objFix2.Data.arrMainTextFromRanges = arrCopyNodesNow;
                 objFix2.Data.oStyle = oStyle;
                 // For check 29 this result is replaced straight after by the switch below.
-                arrFix2Array = objFix2.BuildFixArray(0);
+                arrFix2Array = objFix2.BuildFixArray(objFix2.Data);
 
                 //Some checks have one fix for every result, while some have the together in one ... there are different methods for each one
                 switch (FunctionChooser)
@@ -307,7 +305,7 @@ namespace TorvoTor.PerfectIt.AsposeSupport
                 objFix2.Data.arrCountResults = arrCountResults;
                 objFix2.Data.arrStringResults = arrStringResults;
 
-                objFix2.Data.TestType = CheckTypes.GetById((CheckId)FunctionChooser);
+                objFix2.Data.TestType = (CheckType)CheckTypes.GetById((CheckId)FunctionChooser);
                 innerCount = 0;
                 for (int i = 0; i <= arrCountResults.GetUpperBound(0); i++)
                 {
@@ -338,7 +336,7 @@ namespace TorvoTor.PerfectIt.AsposeSupport
                 // passed in.
                 objFix2.Data.arrCountResultsClassic = arrCountResults;
 
-                arrFix2Array = objFix2.BuildFixArray(0);
+                arrFix2Array = objFix2.BuildFixArray(objFix2.Data);
 
                 //Some checks have one fix for every result, while some have the together in one ... there are different methods for each one
                 switch (FunctionChooser)
