@@ -5,6 +5,7 @@ using static PerfectIt.Properties.URLResource;
 using static TorvoTor.PerfectIt.DataTypes.Checks.CheckType;
 
 using System;
+using TorvoTor.PerfectIt.Core.Checks;
 using TorvoTor.Logging.NLog;
 using TorvoTor.Logging.NLog.Tracer;
 using TorvoTor.Logging.NLog.Tracer.Adapters;
@@ -139,13 +140,13 @@ namespace PerfectIt
 
                 case CheckTypeId.WildcardFindAndReplaceSearches        : return WildcardFindAndReplace;
                 case CheckTypeId.PreferredSpelling                     : return PreferredSpelling;
-                case CheckTypeId.SpellingVariations                    : return SpellingVariations;
+                case CheckTypeId.SpellingVariations                    : return Properties.URLResource.SpellingVariations;
 
-                case CheckTypeId.Accents                               : return Accents;
+                case CheckTypeId.Accents                               : return Properties.URLResource.Accents;
 
                 case CheckTypeId.NumbersInSentencesAllUppercase        : return NumbersInSentences;
 
-                case CheckTypeId.StylePoints                           : return StylePoints;
+                case CheckTypeId.StylePoints                           : return Properties.URLResource.StylePoints;
 
                 case CheckTypeId.CommonTypos                           : return CommonTypos;
 
@@ -153,7 +154,7 @@ namespace PerfectIt
 
                 case CheckTypeId.Contractions                          : return Contractions;
 
-                case CheckTypeId.CompoundWords                         : return CompoundWords;
+                case CheckTypeId.CompoundWords                         : return Properties.URLResource.CompoundWords;
 
                 case CheckTypeId.ItalicsForPreferredSpellings          : return Italics;
 

@@ -100,6 +100,27 @@ namespace PerfectIt.CustomControls
 
 		#region Event handlers
 
+		/// <summary>
+		/// Draws an entry as a swatch of its colour (outlined, empty for "Off") followed by its name.
+		/// </summary>
+		private void ListBox_DrawItem(object sender, DrawItemEventArgs e)
+		{
+			if (e.Index < 0)
+				return;
+			e.DrawBackground();
+			string text = listBox.Items[e.Index].ToString();
+			var swatch = new Rectangle(e.Bounds.Left + 2, e.Bounds.Top + 2, e.Bounds.Height - 4, e.Bounds.Height - 4);
+			colorMap.Find(text).IfSome(color =>
+			{
+				if (color != Color.Empty)
+					using (var brush = CreateBrush(color))
+						e.Graphics.FillRectangle(brush, swatch);
+				e.Graphics.DrawRectangle(colorRectangleOutlinePen, swatch);
+			});
+			TextRenderer.DrawText(e.Graphics, text, e.Font, new Point(swatch.Right + 4, e.Bounds.Top), e.ForeColor);
+			e.DrawFocusRectangle();
+		}
+
 		private void ListBox_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			Invalidate(false);

@@ -1,7 +1,7 @@
-using Word = TorvoTor.PerfectIt.Interop.Word;
-
 namespace PerfectIt.Dynamic
 {
+    using Word = TorvoTor.PerfectIt.Interop.Word;
+
     static class DocumentModifier
     {
         public static Word.Document InsertParagraphSafe(this Word.Document document, int index, string text)

@@ -169,7 +169,7 @@ namespace PerfectIt.Models
 			}
 			// Each array index becomes the CheckId for its flag, so array order must match check
 			// ids.
-			return legacyTestsPassed.Map((i, x) => (CheckId.New(i), x)).ToMap();
+			return LanguageExt.Prelude.toMap(legacyTestsPassed.Map((i, x) => (CheckId.New(i), x)));
 		}
 		/// <summary>
 		/// Clears all per-document state so a new document starts with no gathered data, sections,

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using PerfectIt.Helpers;
 using TorvoTor.Logging;
 using TorvoTor.Logging.NLog.Tracer.Adapters;
 using TorvoTor.PerfectIt.Core.DataTypes;
@@ -57,7 +58,7 @@ namespace PerfectIt.Services
         /// Returns the quote ranges that should be skipped in the Aspose anayzer pass due to characters they contain
         /// (for example italic8)
         /// </summary>
-        public Word.Range[] QuoteRangesToSkip { get; set; }
+        public Range[] QuoteRangesToSkip { get; set; }
 
         private GatherData gatherData;
         private readonly ILoggerService logger;
@@ -147,8 +148,8 @@ namespace PerfectIt.Services
             {
                 // Initialize full document range
                 Sections = Sections.With(
-                    start: TextPosition.New(document?.Range()?.Start ?? 0),
-                    end: TextPosition.New(document?.Range()?.End ?? 0)
+                    StartPoint: TextPosition.New(document?.Range()?.Start ?? 0),
+                    EndPoint: TextPosition.New(document?.Range()?.End ?? 0)
                 );
 
                 // Create a new Quote Finder
@@ -160,7 +161,7 @@ namespace PerfectIt.Services
                 int index = 0;
                 // The default Arr is empty, so AddRange can accumulate from the first paragraph
                 // on.
-                Arr<Word.Range> asposeQuoteRanges = default;
+                Arr<Range> asposeQuoteRanges = default;
 
                 // Find each document paragraph using the VSTO API
                 //
@@ -176,7 +177,7 @@ namespace PerfectIt.Services
                     return this;
                 }
 
-                foreach (Word.Paragraph para in paras)
+                foreach (Paragraph para in paras)
                 {
                     var paraRange = para?.Range;
                     // Paragraphs without a range are skipped without advancing index, so they take
@@ -187,7 +188,7 @@ namespace PerfectIt.Services
                     // share the same bounds.
                     if (index == 0)
                         Sections = Sections.With(
-                            paragraphRanges: Sections.ParagraphRanges.AddOrUpdate(ParagraphKey.New(0), TextBounds.New(paraRange.Start, paraRange.End))
+                            ParagraphRanges: Sections.ParagraphRanges.AddOrUpdate(ParagraphKey.New(0), TextBounds.New(paraRange.Start, paraRange.End))
                         );
 
                     // Bounds are stored under key index + 1 only while index is at most the Aspose
@@ -197,7 +198,7 @@ namespace PerfectIt.Services
                     {
                         var vstoParaBounds = TextBounds.New(paraRange.Start, paraRange.End);
                         Sections = Sections.With(
-                            paragraphRanges: Sections.ParagraphRanges.AddOrUpdate(ParagraphKey.New(index + 1), vstoParaBounds)
+                            ParagraphRanges: Sections.ParagraphRanges.AddOrUpdate(ParagraphKey.New(index + 1), vstoParaBounds)
                         );
                     }
 
@@ -311,7 +312,7 @@ namespace PerfectIt.Services
                 // The trace dump is written at most once, after the loop, even when several
                 // paragraphs fail to match.
                 if (logUnexpected)
-                    logger.TraceData();
+                    LogHelper.WriteLog(logger);
 
                 return gatherData;
             }
