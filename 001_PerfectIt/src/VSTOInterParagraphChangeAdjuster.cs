@@ -150,7 +150,7 @@ namespace PerfectIt
 	            if (strText.IsNotEmpty())
 	            {
 	                string[] strSplits = strText.Split();
-	                string strFirstWord = GetStrFirstWordFromSplit(strSplits);
+	                string strFirstWord = strSplits.GetStrFirstWordFromSplit();
 	                newArrString.SetElementAtOrError(lngParaCount, strFirstWord.ToUpper());
 	            }
 	            else

@@ -457,7 +457,7 @@ namespace TorvoTor.Utilities
         /// points to where the read happened.
         /// </summary>
         public static T ElementAtOrError<T>(this T[] array, int index,
-            string memberName,
+            [CallerArgumentExpression("array")] string memberName = "",
             [CallerLineNumber] int lineNumber = 0,
             [CallerFilePath] string file = "")
         {
@@ -477,7 +477,7 @@ namespace TorvoTor.Utilities
         }
 
         public static T ElementAtOrError<T>(this T[,] array, int row, int column,
-            string memberName,
+            [CallerArgumentExpression("array")] string memberName = "",
             [CallerLineNumber] int lineNumber = 0,
             [CallerFilePath] string file = "")
         {
@@ -496,7 +496,7 @@ namespace TorvoTor.Utilities
         }
 
         public static void SetElementAtOrError<T>(this T[] array, int index, T value,
-            string memberName,
+            [CallerArgumentExpression("array")] string memberName = "",
             [CallerLineNumber] int lineNumber = 0,
             [CallerFilePath] string file = "")
         {
@@ -513,7 +513,7 @@ namespace TorvoTor.Utilities
         }
 
         public static void SetElementAtOrError<T>(this T[,] array, int row, int column, T value,
-            string memberName,
+            [CallerArgumentExpression("array")] string memberName = "",
             [CallerLineNumber] int lineNumber = 0,
             [CallerFilePath] string file = "")
         {

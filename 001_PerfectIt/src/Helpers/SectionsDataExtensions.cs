@@ -47,7 +47,7 @@ public static class SectionsDataExtensions
         int nBookmarkID = 0, nStart = 0, nEnd = 0;
 
         // Cleared first so ranges from an earlier run never mix with this document's bookmarks.
-        sections = sections.With(BookmarkRanges: Map<BookmarkKey, TextBounds>.Empty);
+        sections = sections.With(BookmarkRanges: LanguageExt.Map<BookmarkKey, TextBounds>.Empty);
 
         foreach (Bookmark bookmark in bookmarks)
         {
@@ -115,7 +115,7 @@ public static class SectionsDataExtensions
         }
 
         // Remove any bookmarks without start and end
-        sections = sections.With(BookmarkRanges: sections.BookmarkRanges.Filter((key, value) => value.HasStart && value.HasEnd));
+        sections = sections.With(BookmarkRanges: sections.BookmarkRanges.Filter((key, value) => value.Start.IsSome && value.End.IsSome));
 
         return sections;
     }
@@ -146,7 +146,7 @@ public static class SectionsDataExtensions
                     arrIgnoreThisParaIfFalse)
                     .Map((i, x) => (ParagraphKey.New(i), x))
                     .ToMap()
-                : Map<ParagraphKey, bool>.Empty;
+                : LanguageExt.Map<ParagraphKey, bool>.Empty;
 
             // The positional With sets only the last argument, the paragraphs to remove; null
             // leaves the other fields unchanged. The tracked reference ranges are used only for
@@ -154,22 +154,22 @@ public static class SectionsDataExtensions
             sections = sections
                 .With(null, null, null, null, null, null, null, null, null, null, null, null, arrExpectedParaTypesToRemove)
                 .FillReferenceRanges(gatherData.arrExpectedParaTypes,
-                    isUsingTrackedReferenceRanges: checkType == CheckTypes.AbbrevInTwoForms);
+                    includeAddresses: checkType == CheckTypes.AbbrevInTwoForms);
         }
         else if (checkType == CheckTypes.AbbrevInTwoForms)
         {
             // Even when references are not ignored, this check still needs the reference ranges,
             // but with an empty removal map.
             sections = sections
-                .With(null, null, null, null, null, null, null, null, null, null, null, null, Map<ParagraphKey, bool>.Empty)
-                .FillReferenceRanges(gatherData.arrExpectedParaTypes, isUsingTrackedReferenceRanges: true);
+                .With(null, null, null, null, null, null, null, null, null, null, null, null, LanguageExt.Map<ParagraphKey, bool>.Empty)
+                .FillReferenceRanges(gatherData.arrExpectedParaTypes, includeAddresses: true);
         }
 
         return sections;
     }
     public static SectionsData PrepareReferencesForEndnote(this SectionsData sections, TorvoTor.PerfectIt.Interop.Word.Fields fields)
     {
-        var builder = Map<FieldKey, TextBounds>.Empty;
+        var builder = LanguageExt.Map<FieldKey, TextBounds>.Empty;
         int i = 0;
 
         try
@@ -215,7 +215,7 @@ public static class SectionsDataExtensions
 
         // Reached on every path except an empty or null collection, which keeps the existing field
         // ranges. An exception partway through stores only the fields gathered up to that point.
-        sections = sections.With(FieldRanges: builder);
+        sections = sections.With(FieldsNotToCheck: builder);
 
         return sections;
     }
@@ -225,7 +225,7 @@ public static class SectionsDataExtensions
         // row asks for it. Otherwise the table ranges are emptied so that tables get checked.
         var result =
             !style.GlobalSettings.GetIgnoreTables() && !CheckIgnoreAbbreviations(checkType, style)
-          ? sections.With(TableRanges: Map<TableKey, TextBounds>.Empty)
+          ? sections.With(TableRanges: LanguageExt.Map<TableKey, TextBounds>.Empty)
           : sections.FillTableRanges(arrExpected);
 
         return result;
@@ -255,7 +255,7 @@ public static class SectionsDataExtensions
         // row.
         var result =
             !style.GlobalSettings.GetIgnoreTableBoxFigureTitles() && !CheckIgnoreFigureTitles(checkType, style)
-          ? sections.With(FigureTitleRanges: Map<FigureTitleKey, TextBounds>.Empty)
+          ? sections.With(FigureTitleRanges: LanguageExt.Map<FigureTitleKey, TextBounds>.Empty)
           : sections.FillFigureTitleRanges(arrExpected);
 
         return result;
@@ -282,7 +282,7 @@ public static class SectionsDataExtensions
         // Only the global setting applies here; there is no per-check override.
         var result =
             !style.GlobalSettings.GetIgnoreAbstracts()
-          ? sections.With(AbstractRanges: Map<AbstractKey, TextBounds>.Empty)
+          ? sections.With(AbstractRanges: LanguageExt.Map<AbstractKey, TextBounds>.Empty)
           : sections.FillAbstractRanges(arrIsAbstract);
 
         return result;
