@@ -120,6 +120,24 @@ namespace TorvoTor.PerfectIt.Styles.Helpers
                 );
 
         /// <summary>
+        /// The parent the style was built from; a style without one fails with StyleDoesNotHaveAParent.
+        /// </summary>
+        [NoReturnTrace]
+        public static Either<Failure, StyleDefinition> GetParentStyleAsEither([NoTrace] this IStyleReaderService styleService, StyleDefinition style) =>
+            style.ParentStyle
+                .Bind(checksum => styleService.GetParentStyle(checksum, style.ParentStyleId))
+                .ToEither(StylesFailure.StyleDoesNotHaveAParent);
+
+        /// <summary>
+        /// The latest version of the style's parent; a style without a parent id fails with StyleDoesNotHaveAParent.
+        /// </summary>
+        [NoReturnTrace]
+        public static Either<Failure, StyleDefinition> GetLatestVersionOfParentStyleAsEither([NoTrace] this IStyleReaderService styleService, StyleDefinition style) =>
+            style.ParentStyleId
+                .ToEither(StylesFailure.StyleDoesNotHaveAParent)
+                .Bind(styleService.GetLatestVersionOfStyleAsEither);
+
+        /// <summary>
         /// Same parent resolution as GetChildAndParentStylesAndLock, without the lock. A missing
         /// parent is not a failure.
         /// </summary>

@@ -1,5 +1,6 @@
 using TorvoTor.PerfectIt.DataTypes.Checks;
 using TorvoTor.PerfectIt.StyleSheetEditor.DataTypes.Legacy;
+using EditorMode = TorvoTor.PerfectIt.StyleSheetEditor.DataTypes.Legacy.EditorMode;
 using TorvoTor.PerfectIt.Core.DataTypes;
 using TorvoTor.PerfectIt.Core;
 using LanguageExt;

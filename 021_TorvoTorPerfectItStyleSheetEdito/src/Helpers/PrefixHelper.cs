@@ -85,7 +85,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Helpers
             return result;
         }
 
-        public static string ConvertSmartToSingleQuotes(string text)
+        public static string ConvertSmartToSingleQuotes(this string text)
         {
             logger.TraceEnter(sc(-1935539391), null, new[] { sc(-1935540191) }, new object[] { text });
             var ts = Stopwatch.GetTimestamp();

@@ -49,10 +49,10 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Helpers
                 // The new style starts from the empty definition and takes only its id, parent
                 // link, and the parent's description and checksum. Every other field stays at its
                 // empty default.
-                var emptyStyle = StyleDefinition.Empty.With(styleId: styleId,
-                                                            checksum: parentChecksum,
-                                                            parentStyleId: parentStyleId,
-                                                            description: parentDescription);
+                var emptyStyle = StyleDefinition.Empty.With(Id: styleId,
+                                                            ParentStyle: parentChecksum,
+                                                            ParentStyleId: parentStyleId,
+                                                            Description: parentDescription);
                 // The "as" cast yields null if the factory returns some other command type. That
                 // null would be traced and returned without error.
                 newDefinition = StyleCommandCon.CreateStyleCommand(emptyStyle) as CreateStyleCommand;
@@ -178,7 +178,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Helpers
                                                          exceptTerms: ExceptTerms.Empty,
                                                          instructions: instructions,
                                                          annotations: annotations,
-                                                         isSystemReadOnly: false,
+                                                         hidden: false,
                                                          detailedExplanation: DetailedExplanation.Empty,
                                                          uniqueId: uniqueId);
 

@@ -16,6 +16,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Helpers
     using TorvoTor.PerfectIt.DataTypes.Styles;
     using TorvoTor.PerfectIt.StyleSheetEditor.DataTypes;
     using TorvoTor.PerfectIt.StyleSheetEditor.DataTypes.Legacy;
+    using EditorMode = TorvoTor.PerfectIt.StyleSheetEditor.DataTypes.Legacy.EditorMode;
     using TorvoTor.PerfectIt.Core.DataTypes;
 
     public static class StyleSheetEditorValidationHelper

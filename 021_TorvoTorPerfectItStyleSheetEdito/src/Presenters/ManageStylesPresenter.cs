@@ -18,6 +18,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Presenters {
     using StyleDefinition = TorvoTor.PerfectIt.DataTypes.Styles.StyleDefinition;
     using StyleGlobalSetting = TorvoTor.PerfectIt.DataTypes.Styles.StyleGlobalSetting;
     using StyleId = TorvoTor.PerfectIt.DataTypes.Styles.StyleId;
+    using StyleCombiner = TorvoTor.PerfectIt.Styles.StyleCombiner;
 
     public class ManageStylesPresenter {
         private readonly IStyleService _styleService;

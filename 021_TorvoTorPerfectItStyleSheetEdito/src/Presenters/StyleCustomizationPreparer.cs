@@ -74,7 +74,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Presenters
                         .ToEither(StylesFailure.StyleDoesNotExist)
                         .Match(m => Either<Failure, CustomStyleReturnState>.Right(CustomStyleReturnStateCon.ExistingCustomStyle(m)),
                             m => _styleService.ProcessCommand(StyleServiceCommandsExtension.NewCreateStyleCommand(_styleService,
-                                    existingCustomStyleId.With(revision: 0.0M), style.Id, _defaultStyle))
+                                    existingCustomStyleId.With(Edition: 0.0M), style.Id, _defaultStyle))
                                 .Bind(n =>
                                 {
                                     // Raised only after the create command succeeds; a failed

@@ -10,6 +10,7 @@ using TorvoTor.PerfectIt.Core.Checks.Configuration;
 using TorvoTor.PerfectIt.DataTypes.Checks;
 using TorvoTor.PerfectIt.DataTypes.Styles;
 using TorvoTor.PerfectIt.StyleSheetEditor.DataTypes.Legacy;
+using EditorMode = TorvoTor.PerfectIt.StyleSheetEditor.DataTypes.Legacy.EditorMode;
 using TorvoTor.PerfectIt.Core.DataTypes;
 using TorvoTor.Utilities;
 using LanguageExt;

@@ -108,7 +108,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Services
 			(StyleId styleId, StyleChoice choice, CheckId checkId, StyleChoiceGroup group, SearchTerm searchTerm, Option<ReplaceTerm> replaceTerm, bool caseSensitiveFind,
 				StyleInstructions instructions, StyleAnnotations annotations)
 			{
-				var choice1 = choice.With(List(searchTerm), replaceTerm.Match(f => List(f), () => Lst<ReplaceTerm>.Empty), instructions, caseSensitiveFind, false, annotations: annotations);
+				var choice1 = choice.With(List(searchTerm), replaceTerm.Match(f => List(f), () => Lst<ReplaceTerm>.Empty), instructions, caseSensitiveFind, false, Annotations: annotations);
 				if (!SameTerms(choice, searchTerm, replaceTerm, caseSensitiveFind))
 				{
 					return StyleCommandCon.UpdateStyleChoiceCommand(styleId, checkId, group, choice1);
@@ -197,6 +197,9 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Services
 		}
 
 		#region Class members
+
+		private const string AlreadyHaveTerms = "The style already has these terms";
+		private const string CommandNotCustom = "The command is not for a custom rule";
 
 		protected readonly IStyleReaderWriterService styleService;
 		private readonly Func<StyleDefinition, Either<Failure, CustomStyleReturnState>> stylePreparer;

@@ -7,6 +7,7 @@ using TorvoTor.Logging;
 using TorvoTor.PerfectIt.Core.Checks.Configuration;
 using TorvoTor.PerfectIt.DataTypes.Checks;
 using TorvoTor.PerfectIt.DataTypes.Styles;
+using TorvoTor.PerfectIt.DataTypes.Styles.Commands;
 using TorvoTor.PerfectIt.Styles;
 using TorvoTor.PerfectIt.Styles.Helpers;
 using TorvoTor.PerfectIt.StyleSheetEditor.DataTypes;
@@ -53,8 +54,8 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Services
                     // Every added choice gets a fresh unique id, so adding the same term twice
                     // creates two separate choices.
                     var choice = StyleChoice.Empty.With(
-                        searchTerms: List(searchTerm), replaceTerms: List(replaceTerm),
-                        styleUniqueId: StyleUniqueId.New());
+                        SearchTerms: List(searchTerm), ReplaceTerms: List(replaceTerm),
+                        UniqueId: StyleUniqueId.New());
                     // Each choice goes in with an empty group.
                     return Add(service, checkId, state, StyleChoiceGroup.Empty, choice);
                 });
@@ -78,7 +79,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Services
                     // A hard exception with no replace terms is what marks this as a "never find"
                     // choice.
                     var choice = StyleChoice.Empty.With(
-                        searchTerms: List(searchTerm), isHardException: true, styleUniqueId: StyleUniqueId.New());
+                        SearchTerms: List(searchTerm), Ignore: true, UniqueId: StyleUniqueId.New());
                     return Add(service, checkId, state, StyleChoiceGroup.Empty, choice);
                 });
         }
@@ -145,7 +146,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Services
             return checkOptions
                 .FoldUntil(Right<Failure, CustomStyleReturnState>(state), (either, type) => 
                     ApplyOption(service, styleId, checkId, state, options, preferenceType, either, type), 
-                    either => either.IsLeft);
+                    predstate: either => either.IsLeft);
         }
 
         private static CheckPreferenceType FromValue(IEnumerable<CheckOptionType> checkOptions, string value)
@@ -197,6 +198,47 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Services
         /// Later calls work on the new style. The service keeps this state, so calls made while the
         /// style is being switched may use either id.
         /// </summary>
+        private static Either<Failure, CustomStyleReturnState> Add(
+            IStyleReaderWriterService service,
+            CheckId checkId,
+            CustomStyleReturnState state,
+            StyleChoiceGroup group,
+            StyleChoice choice)
+        {
+            return service.ProcessCommand(StyleCommandCon.CreateStyleChoiceCommand(state.GetStyleId(), checkId, group, choice))
+                .Map(state.RefreshStyle);
+        }
+
+        private static Either<Failure, CustomStyleReturnState> ApplyOption(
+            IStyleReaderWriterService service,
+            StyleId styleId,
+            CheckId checkId,
+            CustomStyleReturnState state,
+            Lst<StyleOption> options,
+            CheckPreferenceType preferenceType,
+            Either<Failure, CustomStyleReturnState> either,
+            CheckOptionType type)
+        {
+            // The style's option for this type is updated to the preference, or created when the
+            // style has none yet.
+            var command = options.Find(o => o.Key == type.Key).Match(
+                option => StyleCommandCon.UpdateStyleOptionCommand(styleId, checkId, option.With(Value: preferenceType.Value.Key)),
+                () => StyleCommandCon.CreateStyleOptionCommand(styleId, checkId, StyleOption.New(type.Key, preferenceType.Value.Key,
+                    ExceptTerms.Empty, StyleInstructions.Empty, StyleAnnotations.Empty, false, DetailedExplanation.Empty, StyleUniqueId.New())));
+            return either.Bind(current => service.ProcessCommand(command).Map(current.RefreshStyle));
+        }
+
+        private static Either<Failure, CustomStyleReturnState> SaveCustomOption(
+            IStyleReaderWriterService service,
+            CustomStyleReturnState state,
+            StyleId styleId,
+            CheckId checkId,
+            StyleCustomOption customOption)
+        {
+            return service.ProcessCommand(StyleCommandCon.UpdateStyleCustomOptionCommand(styleId, checkId, customOption))
+                .Map(state.RefreshStyle);
+        }
+
         public void SetStyle(StyleId styleId)
         {
             _styleId = styleId;

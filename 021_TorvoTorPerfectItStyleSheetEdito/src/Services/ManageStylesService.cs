@@ -57,7 +57,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Services
             {
                 var result = readerWriter.GetStyle(styleId).Match(
                     Some: definition => ManageStylesService.SetToReadOnlyIfRequired(definition, isReadOnly)
-                        .Bind(x => pftImportExport.ExportStyle(x, filename, AppResources.StyleExportedTo).Map(_ => x)),
+                        .Bind(x => pftImportExport.ExportStyle(x, filename).Map(_ => x)),
                     None: () =>
                         Left(StylesFailure.StyleDoesNotExist));
 
@@ -157,7 +157,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Services
         /// </summary>
         private Either<Failure, StyleDefinition> SetStyleIdOnDefinition(StyleDefinition m, StyleId s, bool asReadOnly = true)
         {
-            m = m.With(styleId: s);
+            m = m.With(Id: s);
 
             return m.With(null, null, null, null, null, null, null, asReadOnly);
         }
@@ -181,6 +181,41 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Services
                     .Map(m => GetCommandsFromStyleDefinition(m))
                     .Bind(m => readerWriter.ProcessCommands(m))
                         .Map(_ => readerWriter.GetStyle(combineStyleId).IfNone(() => StyleDefinition.Empty));
+
+                logger.TraceLeave(result: result);
+                return result;
+            }
+            catch (Exception ex)
+            {
+                logger.TraceLeave(exception: ex);
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// The secondary style is cleaned of what it repeats from the root style, and the result is
+        /// stored under the clean style's id.
+        /// </summary>
+        public Either<Failure, StyleDefinition> CleanStyle(StyleId rootStyleId, StyleId secondaryStyleId, StyleId cleanStyleId, Lst<StyleCombiner.Combiner> combiners)
+        {
+            logger.TraceEnter(
+                argsNames: new[] { nameof(rootStyleId), nameof(secondaryStyleId), nameof(cleanStyleId), nameof(combiners) },
+                args: new object[] { rootStyleId, secondaryStyleId, cleanStyleId, combiners });
+
+            try
+            {
+                var result =
+                    this.GetStyle(rootStyleId)
+                        .Bind(rootDef => GetStyle(secondaryStyleId).Map(secondaryDef => (rootDef: rootDef, secondaryDef: secondaryDef)))
+                            .Bind(m => TorvoTor.PerfectIt.Styles.Subtractor.StyleSubtractor.Subtract(
+                                (root, additional, id) => StyleCombiner.Combine(combiners, root, additional, id),
+                                s => StyleChecksumHelpers.BuiltInStyles.Find(s),
+                                m.secondaryDef.With(Id: cleanStyleId),
+                                m.rootDef,
+                                m.rootDef))
+                    .Map(m => GetCommandsFromStyleDefinition(m.With(Id: cleanStyleId)))
+                    .Bind(m => readerWriter.ProcessCommands(m))
+                        .Map(_ => readerWriter.GetStyle(cleanStyleId).IfNone(() => StyleDefinition.Empty));
 
                 logger.TraceLeave(result: result);
                 return result;
@@ -219,7 +254,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Services
                                                                                    StyleGlobalSetting.Empty.With(
                                                                                        CheckOptionTypes.GlobalSettingsStyleOptions[GlobalSettingsKeys.HiddenStyle.Value].Key,
                                                                                        StyleGlobalSettingValue.New(CheckPreferenceTypes.OnOffStylePreferences.FromValue(
-                                                                                           CheckPreferenceTypes.OnValue.Key).Value.Value),
+                                                                                           TorvoTor.PerfectIt.Core.Checks.CheckResource.OnOffStylePreferencesSelector_TurnOnThisCheck).Value.Value),
                                                                                        null,
                                                                                        null,
                                                                                        null,

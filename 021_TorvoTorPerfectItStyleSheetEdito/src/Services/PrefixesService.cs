@@ -140,9 +140,9 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Services
 		{
 			var styleOption =
 				styleCustomOption.With(
-					preferenceKey: checkPreferenceTypeKey,
-					instructions: instructions,
-					annotations: annotations
+					Value: checkPreferenceTypeKey,
+					Instructions: instructions,
+					Annotations: annotations
 				);
 
 			// A custom option whose id equals StyleUniqueId.New(0) gets a fresh id: the update
@@ -152,11 +152,11 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Services
 			{
 				var clone = styleOption;
 				var newUnique = StyleUniqueId.New();
-				styleOption = clone.With(uniqueId: newUnique);
+				styleOption = clone.With(UniqueId: newUnique);
 				return Right<Failure, (Lst<StyleCommand>, StyleCustomOption)>(
 					(
 						List(
-							StyleCommandCon.UpdateStyleCustomOptionCommand(styleId, checkId, styleOption.With(uniqueId: StyleUniqueId.New())),
+							StyleCommandCon.UpdateStyleCustomOptionCommand(styleId, checkId, styleOption.With(UniqueId: StyleUniqueId.New())),
 							StyleCommandCon.DeleteStyleCustomOptionCommand(styleId, checkId, styleCustomOption)
 						)
 					, styleOption));
@@ -175,7 +175,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Services
 
 			var styleCustomOption = StyleCustomOption.Empty;
 			StyleCustomOption customOption =
-				styleCustomOption.With(key: StyleCustomOptionKey.New(textToFind), preferenceKey: checkPreferenceTypeKey, uniqueId: StyleUniqueId.New());
+				styleCustomOption.With(Key: StyleCustomOptionKey.New(textToFind), Value: checkPreferenceTypeKey, UniqueId: StyleUniqueId.New());
 			return Right<Failure, (Lst<StyleCommand>, StyleCustomOption)>(( List(StyleCommandCon.CreateStyleCustomOptionCommand(styleId, checkId, customOption)), customOption));
 		}
 		private bool IsExistingCustomOption(Lst<StyleCustomOption> customOptions, string textToFind)

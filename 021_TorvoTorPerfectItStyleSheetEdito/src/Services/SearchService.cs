@@ -4,6 +4,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Services
 	using System.Text;
 
 	using TorvoTor.PerfectIt.StyleSheetEditor.DataTypes.Legacy;
+	using EditorMode = TorvoTor.PerfectIt.StyleSheetEditor.DataTypes.Legacy.EditorMode;
 	using TorvoTor.PerfectIt.Core.DataTypes;
 	using TorvoTor.PerfectIt.StyleSheetEditor.Helpers;
 	using TorvoTor.Logging.NLog.Tracer.Adapters;

@@ -6,6 +6,7 @@ using TorvoTor.Logging.NLog.Tracer.Adapters;
 using TorvoTor.PerfectIt.Core.Checks.Configuration;
 using TorvoTor.PerfectIt.DataTypes.Checks;
 using TorvoTor.PerfectIt.DataTypes.Styles;
+using TorvoTor.PerfectIt.DataTypes.Styles.Commands;
 using TorvoTor.PerfectIt.Styles;
 using TorvoTor.PerfectIt.Styles.Helpers;
 using TorvoTor.PerfectIt.StyleSheetEditor.DataTypes;
@@ -80,8 +81,8 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Services
             {
                 res =
                     Try(() =>
-                            CheckOptionTypes.GlobalSettingsStyleOptions.FromValue(
-                                GlobalSettingsKeys.ChangeTraitForStyles))
+                            CheckOptionTypes.GlobalSettingsStyleOptions.FromKey(
+                                GlobalSettingsKeys.SectionToExclude))
                         .ToEither(Failure.New)
                     .Bind(m => UpdateSectionToSkipStylesToSkip(m, styles))
                     .Bind(m => UpdateSettingEitherStyleReturnState(styleId, m.optionType, m.styleGlobalSettingValue));
@@ -117,10 +118,14 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Services
                 .Bind(preparer)
                 .Bind(state =>
                 {
-                    var setting = state.NewStyleDefinition.GlobalSettings.Find(n => n.Key == optionType.Key)
-                        .Match(existing => existing.With(styleValue: settingValue), () => new StyleGlobalSetting(optionType, settingValue));
-                    return service.GetStyleAsEither(state.NewStyleDefinition.UniqueId)
-                        .Map(style => (state.RefreshStyle(style), setting));
+                    var style = state.GetStyle();
+                    var setting = style.GlobalSettings.Find(n => n.Key == optionType.Key)
+                        .Match(existing => existing.With(Value: settingValue), () => StyleGlobalSetting.New(optionType.Key, settingValue, StyleInstructions.Empty, StyleAnnotations.Empty, false, StyleUniqueId.New()));
+                    var command = style.GlobalSettings.Exists(n => n.Key == optionType.Key)
+                        ? StyleCommandCon.UpdateStyleGlobalSettingCommand(style.Id, setting)
+                        : StyleCommandCon.CreateStyleGlobalSettingCommand(style.Id, setting);
+                    return service.ProcessCommand(command)
+                        .Map(updated => (state.RefreshStyle(updated), setting));
                 });
         }
     }

@@ -152,14 +152,14 @@ public class SettingsService
                                                      style.Id,
                                                      checkId,
                                                      checkOptions.selectedOption.With(
-                                                                                      preferenceKey: selectedPreferenceTypeKey,
-                                                                                      instructions: instructions ?? checkOptions.selectedOption.Instructions,
-                                                                                      annotations: annotations ?? checkOptions.selectedOption.Annotations)),
+                                                                                      Value: selectedPreferenceTypeKey,
+                                                                                      Instructions: instructions ?? checkOptions.selectedOption.Instructions,
+                                                                                      Annotations: annotations ?? checkOptions.selectedOption.Annotations)),
                         UpdateStyleOptionCommand.New(
                                                      style.Id,
                                                      checkId,
                                                      checkOptions.alternateOption.With(
-                                                                                       preferenceKey: alternateCheckPreference
+                                                                                       Value: alternateCheckPreference
                                                                                       )));
     }
 
@@ -193,8 +193,8 @@ public class SettingsService
         // number path.
         var selectedOption = styleRules.Options
                                        .Find(m => m.UniqueId == uniqueId)
-                                       .Map(m => m.With(key: selectedOptionTypeKey, preferenceKey: selectedPreferenceTypeKey, instructions: instructions, annotations: annotations))
-                                       .IfNone(StyleOption.Empty.With(key: selectedOptionTypeKey, preferenceKey: selectedPreferenceTypeKey, instructions: instructions, annotations: annotations, uniqueId: uniqueId));
+                                       .Map(m => m.With(Key: selectedOptionTypeKey, Value: selectedPreferenceTypeKey, Instructions: instructions, Annotations: annotations))
+                                       .IfNone(StyleOption.Empty.With(Key: selectedOptionTypeKey, Value: selectedPreferenceTypeKey, Instructions: instructions, Annotations: annotations, UniqueId: uniqueId));
 
         return List(StyleCommandCon.UpdateStyleOptionCommand(styleId, checkId, selectedOption) as UpdateStyleOptionCommand);
     }

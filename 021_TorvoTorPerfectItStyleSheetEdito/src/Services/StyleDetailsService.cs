@@ -81,7 +81,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Services
         }
 
         private static bool HasNoBrandingImage(StyleDefinition style)
-            => style.BrandingImage == Empty || style.BrandingImage == null;
+            => style.BrandingImage == BrandingImage.Empty || style.BrandingImage == null;
 
         private Either<Failure, (StyleDefinition, Option<StyleDefinition>, bool)> UpdateStyleCommandBuilder(StyleDefinition style, Option<StyleDefinition> parentStyle)
         {
@@ -100,14 +100,14 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Services
             return Commandify(style, null, null,
                 (Option<BrandingImage>)parentStyle.BrandingImage, null,
                 (Option<bool>)parentStyle.IsProprietaryBranding)
-                    .Map(m => (m, m.BrandingImage != (Option<BrandingImage>)Empty));
+                    .Map(m => (m, m.BrandingImage != (Option<BrandingImage>)BrandingImage.Empty));
         }
 
         private LanguageExt.Either<Failure, (UpdateStyleCommand, bool)> GetUpdateCommandForStyleWithoutBranding(StyleDefinition style)
         {
             return Commandify(
                 style, null, null,
-                (Option<BrandingImage>)Empty, null, null)
+                (Option<BrandingImage>)BrandingImage.Empty, null, null)
                     .Map(m => (m, false));
         }
 
@@ -138,6 +138,34 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Services
                                                         description,
                                                         branding,
                                                         status));
+        }
+
+        /// <summary>
+        /// The prepared style gets the new id, description and branding in one update command, and
+        /// a fresh model is built from the written style. An existing custom style is modelled as
+        /// it is and nothing is written.
+        /// </summary>
+        private Either<Failure, (CustomStyleReturnState updatedState, StyleDetailsViewModel)> UpdateAndModelStyle(
+            CustomStyleReturnState state,
+            StyleDefinition style,
+            StyleId? newStyleId,
+            StyleDescription? description,
+            BrandingImage? branding,
+            BuiltInStyleUpgraderStatus? status)
+        {
+            var current = state.GetStyle();
+            if (state is ExistingCustomStyle)
+            {
+                return BuildViewModel(current, None, status).Map(m => (state, m.Item2));
+            }
+
+            var (brandingImage, isProprietaryBranding) = Validate(current, branding);
+            return Validate(Validate(current, newStyleId))
+                .Bind(id => Commandify(current, id, Validate(current, description), brandingImage, null, Some(isProprietaryBranding)))
+                .Bind(command => _styleService.ProcessCommand(command))
+                .Bind(updated => PrepareCustomStyle(state, updated)
+                    .Bind(prepared => BuildViewModel(updated, _styleService.GetParentStyleAsEither(updated).ToOption(), status)
+                        .Map(m => (prepared, m.Item2))));
         }
 
         private Either<Failure, CustomStyleReturnState> PrepareCustomStyle(CustomStyleReturnState state, StyleDefinition style)
@@ -214,7 +242,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Services
         {
             // A status other than UpdateRequired, or none, yields empty text.
             var upgradeText = GetUpgradeText(status).IfNone(string.Empty);
-            var branding = StyleBrandingHelper.GetBrandingImage(style);
+            var branding = Helpers.StyleBrandingHelper.GetBrandingImage(style);
 
             var model = branding.Match(
                 image => StyleDetailsViewModel.New(style,
@@ -241,7 +269,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Services
         /// A style with no proprietary image maps to Empty before GetBitmap, rather than failing.
         /// </summary>
         private static Option<Bitmap> GetProprietaryImage(StyleDefinition style)
-            => StyleBrandingHelper.GetProprietaryBrandingImage(style).IfNone(Empty).GetBitmap();
+            => TorvoTor.PerfectIt.Styles.Helpers.Branding.StyleBrandingHelper.GetProprietaryBrandingImage(style).IfNone(BrandingImage.Empty).GetBitmap();
 
         [SuppressMessage("Major Bug", "S3626:Jump statements should not be redundant")]
         public static Either<Failure, StyleDefinition> UpgradeParentStyle(IStyleReaderService styleService, Func<StyleDefinition, StyleDefinition, StyleId, Either<Failure, StyleDefinition>> combiner, StyleDefinition style)

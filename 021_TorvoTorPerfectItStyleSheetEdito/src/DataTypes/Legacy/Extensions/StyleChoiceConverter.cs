@@ -24,16 +24,16 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.DataTypes.Legacy.Extensions
             // Match case is set if either find or replace is case sensitive.
             return from m in CheckTypes.GetById(checkId)
                   select StyleItemViewModel.Empty.With(
-                      uniqueId: choice.UniqueId,
-                      searchTerms: string.Join("|", choice.SearchTerms),
-                      replaceTerms: string.Join("|", choice.ReplaceTerms),
-                      ignore: choice.Ignore,
-                      instructions: choice.Instructions.Value,
-                      displayPriority: m.DisplayName.Value,
-                      order: m.Order,
-                      matchCase: choice.CaseSensitiveFind || choice.CaseSensitiveReplace,
-                      annotations: choice.Annotations.Value,
-                      hidden: choice.Hidden);
+                      UniqueId: choice.UniqueId,
+                      SearchFor: string.Join("|", choice.SearchTerms),
+                      ReplaceWith: string.Join("|", choice.ReplaceTerms),
+                      IgnoreWord: choice.Ignore,
+                      WordComment: choice.Instructions.Value,
+                      TestName: m.DisplayName.Value,
+                      TestNumber: m.Order,
+                      CaseSensitive: choice.CaseSensitiveFind || choice.CaseSensitiveReplace,
+                      ReportDescription: choice.Annotations.Value,
+                      Hidden: choice.Hidden);
         }
     }
 }

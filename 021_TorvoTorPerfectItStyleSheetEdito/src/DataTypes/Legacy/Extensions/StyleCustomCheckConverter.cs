@@ -25,16 +25,16 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.DataTypes.Legacy.Extensions
             // field holds the custom check's own id as text, not its parent's.
             return from m in ToCheckType(customCheck)
                   select StyleItemViewModel.Empty.With(
-                      uniqueId: customCheck.UniqueId,
-                      displayPriority: m.DisplayName.Value,
-                      order: m.ParentId.Match(parentId => ((CheckType)CheckTypes.GetById(parentId)).Order, 0),
-                      parentId: customCheck.CheckId.ToString(),
-                      customOrder: 0,
-                      checkName: customCheck.Name.Value,
-                      instructions: customCheck.Description.Value,
-                      hidden: customCheck.Hidden,
-                      selectorDescription: Strings.SelectorCategoryCustom,
-                      annotations: customCheck.Annotations.Value);
+                      UniqueId: customCheck.UniqueId,
+                      TestName: m.DisplayName.Value,
+                      TestNumber: m.ParentId.Match(parentId => ((CheckType)CheckTypes.GetById(parentId)).Order, 0),
+                      StyleRuleDescription: customCheck.CheckId.ToString(),
+                      StyleRulePreferenceId: 0,
+                      StyleRulePreferenceName: customCheck.Name.Value,
+                      WordComment: customCheck.Description.Value,
+                      Hidden: customCheck.Hidden,
+                      SectionToDisplay: Strings.SelectorCategoryCustom,
+                      ReportDescription: customCheck.Annotations.Value);
         }
 
         /// <summary>
@@ -51,11 +51,11 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.DataTypes.Legacy.Extensions
             return from m in CheckTypes.GetById(customCheck.ParentCheck.IfNone(CheckId.New(0)))
                    select new CheckType(
                       id: CheckId.New(customCheck.CheckId),
-                      parentCheck: m.Id,
+                      parentId: m.Id,
                       order: m.Order,
-                      checkName: customCheck.Name,
+                      name: customCheck.Name,
                       displayName: CheckDisplayName.New(customCheck.Name.Value),
-                      customDescription: customCheck.Description.Value,
+                      wordDescription: customCheck.Description.Value,
                       styleIndex: m.StyleIndex,
                       description: m.Description,
                       category: m.Category,

@@ -39,19 +39,15 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.DataTypes.Legacy.Extensions
                 // so items sort by the matched preference rather than by the stored entry.
                 var x = op.Map(p => StyleItemViewModel.Empty.With(
                     styleModelToConvert.UniqueId,
-                    options: null,
-                    editors: null,
-                    required: null,
-                    key: styleModelToConvert.Key.Value,
-                    value: p.p.Value.Value,
-                    order: p.p.Value.Key.Value,
-                    instructions: styleModelToConvert.Instructions.Value,
-                    displayName: p.m.DisplayName.Value,
-                    displayOrder: (int)p.m.Id,
-                    displayEnabled: null,
-                    annotations: styleModelToConvert.Annotations.Value,
-                    section: p.m.GetSectionToDisplay(),
-                    hidden: styleModelToConvert.Hidden));
+                    StyleRuleDescription: styleModelToConvert.Key.Value,
+                    StyleRulePreferenceName: p.p.Value.Value,
+                    StyleRulePreferenceId: p.p.Value.Key.Value,
+                    WordComment: styleModelToConvert.Instructions.Value,
+                    TestName: p.m.DisplayName.Value,
+                    TestNumber: (int)p.m.Id,
+                    ReportDescription: styleModelToConvert.Annotations.Value,
+                    SectionToDisplay: p.m.GetSectionToDisplay(),
+                    Hidden: styleModelToConvert.Hidden));
 
                 return x;
             }

@@ -30,19 +30,15 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.DataTypes.Legacy.Extensions
                     .GetById(checkId)
                     .Map(m => StyleItemViewModel.Empty.With(
                         toConvert.UniqueId,
-                        options: null,
-                        editors: null,
-                        required: null,
-                        key: toConvert.Key.Value,
-                        value: toConvert.Value.Value,
-                        order: null,
-                        instructions: toConvert.Instructions.Value,
-                        displayName: m.DisplayName.Value,
-                        displayOrder: (int)m.Id,
-                        displayEnabled: null,
-                        annotations: toConvert.Annotations.Value,
-                        section: "Fine-tuning",
-                        hidden: toConvert.Hidden));
+                        StyleRuleDescription: toConvert.Key.Value,
+                        StyleRulePreferenceName: toConvert.Value.Value,
+                        StyleRulePreferenceId: null,
+                        WordComment: toConvert.Instructions.Value,
+                        TestName: m.DisplayName.Value,
+                        TestNumber: (int)m.Id,
+                        ReportDescription: toConvert.Annotations.Value,
+                        SectionToDisplay: "Fine-tuning",
+                        Hidden: toConvert.Hidden));
             }
         }
     }

@@ -45,20 +45,16 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.DataTypes.Legacy.Extensions
 
 
                 return StyleItemViewModel.Empty.With(
-                    styleUniqueId: toConvert.UniqueId,
-                    options: null,
-                    editors: null,
-                    required: null,
-                    key: styleGlobalSettingDisplayName.Match(nm => nm, () => string.Empty),
-                    value: styleGlobalSettingsCurrentValue.Match(m=>m.Value.Value,()=>toConvert.Value.Value),
-                    order: preferenceValue,
-                    instructions: toConvert.Instructions.Value,
-                    displayName: "Settings",
-                    displayOrder: 57,
-                    displayEnabled: null,
-                    annotations: toConvert.Annotations.Value,
-                    section: "Settings",
-                    hidden: toConvert.Hidden);
+                    UniqueId: toConvert.UniqueId,
+                    StyleRuleDescription: styleGlobalSettingDisplayName.Match(nm => nm, () => string.Empty),
+                    StyleRulePreferenceName: styleGlobalSettingsCurrentValue.Match(m=>m.Value.Value,()=>toConvert.Value.Value),
+                    StyleRulePreferenceId: preferenceValue,
+                    WordComment: toConvert.Instructions.Value,
+                    TestName: "Settings",
+                    TestNumber: 57,
+                    ReportDescription: toConvert.Annotations.Value,
+                    SectionToDisplay: "Settings",
+                    Hidden: toConvert.Hidden);
             }
         }
     }

@@ -21,16 +21,16 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.DataTypes.Legacy.Extensions
                 from preferenceType in optionType.Preferences.Find(m => m.Value.Key == CheckPreferenceTypeKey.New(option.Value.Value))
                 select StyleItemViewModel.Empty
                     .With(
-                        uniqueId: option.UniqueId,
-                        checkName: checkType.DisplayName.Value,
-                        checkId: (int)checkType.Id,
-                        optionKey: optionType.Value,
-                        preferenceKey: preferenceType.Value.Key.Value,
-                        preferenceValue: preferenceType.Value.Value,
-                        instructions: option.Instructions.Value,
-                        section: GetSectionToDisplay(checkType),
-                        annotations: option.Annotations.Value,
-                        hidden: option.Hidden);
+                        UniqueId: option.UniqueId,
+                        TestName: checkType.DisplayName.Value,
+                        TestNumber: (int)checkType.Id,
+                        StyleRuleDescription: optionType.Value,
+                        StyleRulePreferenceId: preferenceType.Value.Key.Value,
+                        StyleRulePreferenceName: preferenceType.Value.Value,
+                        WordComment: option.Instructions.Value,
+                        SectionToDisplay: GetSectionToDisplay(checkType),
+                        ReportDescription: option.Annotations.Value,
+                        Hidden: option.Hidden);
 
                 // Logs the Option itself, so a None result is visible in the trace.
                 Tracer.Leave(retVal);

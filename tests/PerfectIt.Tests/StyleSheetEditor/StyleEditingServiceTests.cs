@@ -1,0 +1,105 @@
+using System;
+using System.IO;
+using System.Linq;
+using LanguageExt;
+using TorvoTor.PerfectIt.Core.Checks.Configuration;
+using TorvoTor.PerfectIt.DataTypes.Styles;
+using TorvoTor.PerfectIt.DataTypes.Styles.Commands;
+using TorvoTor.PerfectIt.Styles;
+using TorvoTor.PerfectIt.Styles.Database.PerfectIt5;
+using TorvoTor.PerfectIt.StyleSheetEditor.DataTypes;
+using TorvoTor.PerfectIt.StyleSheetEditor.Presenters;
+using TorvoTor.PerfectIt.StyleSheetEditor.Services;
+using Xunit;
+using static LanguageExt.Prelude;
+
+namespace PerfectIt.Tests.StyleSheetEditor
+{
+    // The editor's section services and ManageStyles' service on a style held by 012's StyleService over SQLite.
+    public class StyleEditingServiceTests
+    {
+        static readonly StyleId House = StyleId.New("House", 1m);
+
+        static StyleService Store(StyleDefinition style)
+        {
+            var service = new StyleService(new StyleEventSqlLiteRepository(Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db")), StyleCache.Empty);
+            Assert.True(service.ProcessCommand(CreateStyleCommand.New(style.Id, style)).IsRight);
+            return service;
+        }
+
+        static Lst<StyleChoice> Choices(StyleService service, StyleId id, TorvoTor.PerfectIt.DataTypes.Checks.CheckId check) =>
+            service.GetStyle(id).Bind(s => s.Rules.Find(check)).Map(r => r.Choices.Values.SelectMany(c => c).Freeze()).IfNone(Lst<StyleChoice>.Empty);
+
+        [Fact]
+        public void AlwaysFindRuleIsSavedOnceAndDeleted()
+        {
+            var service = Store(StyleDefinition.Empty.With(Id: House));
+            var check = CheckTypes.PreferredSpelling.Id;
+            var always = new AlwaysFindService(service);
+
+            var added = always.AddOrUpdate(House, check, SearchTerm.New("colour"), Some(ReplaceTerm.New("color")), false);
+            var choice = Assert.Single(Choices(service, House, check));
+            Assert.Equal("colour", choice.SearchTerms.Head().Value);
+            Assert.Equal("color", choice.ReplaceTerms.Head().Value);
+            Assert.True(added.IsRight);
+
+            Assert.True(always.AddOrUpdate(House, check, SearchTerm.New("colour"), Some(ReplaceTerm.New("color")), false).IsLeft);
+            Assert.True(always.Delete(House, check, choice.UniqueId).IsRight);
+            Assert.Empty(Choices(service, House, check));
+        }
+
+        [Fact]
+        public void ChangedPreferenceIsSavedInTheStyle()
+        {
+            var check = CheckTypes.CapOfHeadings;
+            var optionType = check.Options.Head();
+            var id = StyleUniqueId.New();
+            var option = StyleOption.New(optionType.Key, optionType.Preferences[0].Value.Key, ExceptTerms.Empty, StyleInstructions.Empty,
+                StyleAnnotations.Empty, false, DetailedExplanation.Empty, id);
+            var rules = StyleRules.Empty.With(Options: List(option));
+            var service = Store(StyleDefinition.Empty.With(Id: House, Rules: Map((check.Id, rules))));
+
+            var result = new SettingsService(service).Update(House, check.Id, optionType.Key, optionType.Preferences[1].Value.Key, id);
+
+            Assert.True(result.IsRight);
+            Assert.Equal(optionType.Preferences[1].Value.Key,
+                service.GetStyle(House).Bind(s => s.Rules.Find(check.Id)).Bind(r => r.Options.Find(o => o.UniqueId == id)).Map(o => o.Value).IfNone(default(TorvoTor.PerfectIt.DataTypes.Checks.CheckPreferenceTypeKey)));
+        }
+
+        [Fact]
+        public void EditingABuiltInStyleWorksOnItsCustomCopy()
+        {
+            var builtIn = StyleDefinition.Empty.With(Id: StyleId.New("Built", 1m), IsBuiltInStyle: true);
+            var service = Store(builtIn);
+            var preparer = new StyleCustomizationPreparer(service, House);
+            var check = CheckTypes.PreferredSpelling.Id;
+
+            var result = new AlwaysFindService(service, preparer.Prepare)
+                .AddOrUpdate(builtIn.Id, check, SearchTerm.New("colour"), Some(ReplaceTerm.New("color")), false);
+
+            var copy = result.Map(r => r.returnState).IfLeft(_ => null);
+            Assert.IsType<NewCustomStyle>(copy);
+            Assert.Single(Choices(service, copy.GetStyleId(), check));
+            Assert.Empty(Choices(service, builtIn.Id, check));
+        }
+
+        [Fact]
+        public void ManageStylesCreatesRenamesAndDeletesAStyle()
+        {
+            var service = Store(StyleDefinition.Empty.With(Id: House));
+            var manage = new ManageStylesService(service, null, null, House);
+            var mine = StyleId.New("Mine", 1m);
+            var ours = StyleId.New("Ours", 1m);
+
+            Assert.True(manage.NewStyle(mine, House).IsRight);
+            Assert.True(service.GetStyle(mine).IsSome);
+
+            Assert.True(new StyleDetailsService(service).Update(mine, ours).IsRight);
+            Assert.True(service.GetStyle(mine).IsNone);
+
+            Assert.True(manage.DeleteStyle(ours).IsRight);
+            Assert.True(service.GetStyle(ours).IsNone);
+            Assert.DoesNotContain(ours, service.GetAvailableStyles());
+        }
+    }
+}
