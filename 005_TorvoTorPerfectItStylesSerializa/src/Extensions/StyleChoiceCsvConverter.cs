@@ -115,7 +115,7 @@ namespace TorvoTor.PerfectIt.Styles.Serialization.Csv.Extensions
         /// <summary>
         /// Convert a StyleChoice to a CSV style item.
         /// </summary>
-        public static Option<CsvStyleItemDto> ToCsvStyleItem((StyleChoiceGroup ChoiceGroup, StyleChoice Choice) groupChoice, CheckId checkId)
+        public static Option<CsvStyleItemDto> ToCsvStyleItem(this (StyleChoiceGroup ChoiceGroup, StyleChoice Choice) groupChoice, CheckId checkId)
         {
             log.TraceEnter(nameof(ToCsvStyleItem), null, new[] { nameof(groupChoice), nameof(checkId) }, new object[] { groupChoice, checkId });
             var startTimestamp = Stopwatch.GetTimestamp();

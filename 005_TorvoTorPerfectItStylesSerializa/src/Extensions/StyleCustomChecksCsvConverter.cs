@@ -8,6 +8,7 @@ using TorvoTor.PerfectIt.DataTypes.Styles;
 using TorvoTor.PerfectIt.Styles.Serialization.Csv.Dto;
 using LanguageExt;
 using static TorvoTor.PerfectIt.Core.DataTypes.Styles.StyleRuleType;
+using StyleCustomCheck = TorvoTor.PerfectIt.DataTypes.Styles.StyleCustomCheck;
 using static LanguageExt.Prelude;
 
 namespace TorvoTor.PerfectIt.Styles.Serialization.Csv.Extensions
@@ -55,7 +56,7 @@ namespace TorvoTor.PerfectIt.Styles.Serialization.Csv.Extensions
         /// Returns None when the parent check type cannot be resolved, so such checks are left out
         /// of the export.
         /// </summary>
-        public static Option<CsvStyleItemDto> ToCsvStyleItem(StyleCustomCheck customCheck)
+        public static Option<CsvStyleItemDto> ToCsvStyleItem(this StyleCustomCheck customCheck)
         {
             Option<CheckType> checkType = ToCheckType(customCheck);
 

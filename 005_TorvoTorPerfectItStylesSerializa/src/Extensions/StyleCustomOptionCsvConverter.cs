@@ -72,7 +72,7 @@ namespace TorvoTor.PerfectIt.Styles.Serialization.Csv.Extensions
 
             return Option<StyleCustomOption>.None;
         }
-        public static Option<CsvStyleItemDto> ToCsvStyleItem(StyleCustomOption option, CheckId checkId)
+        public static Option<CsvStyleItemDto> ToCsvStyleItem(this StyleCustomOption option, CheckId checkId)
         {
             var checkType = CheckTypes.GetById(checkId);
             // The tuple carries the check type alongside the matched preference so the row can

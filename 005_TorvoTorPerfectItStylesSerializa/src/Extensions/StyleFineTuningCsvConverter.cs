@@ -61,7 +61,7 @@ namespace TorvoTor.PerfectIt.Styles.Serialization.Csv.Extensions
         /// choice-group columns are written blank, and the case flags false, since a fine-tuning
         /// row carries only its key, alternative, text and visibility.
         /// </summary>
-        public static Option<CsvStyleItemDto> ToCsvStyleItem(StyleFineTuning fineTuning, CheckId checkId)
+        public static Option<CsvStyleItemDto> ToCsvStyleItem(this StyleFineTuning fineTuning, CheckId checkId)
         => from ct in CheckTypes.GetById(checkId)
         let csvStyleItemDto = new CsvStyleItemDto
         {

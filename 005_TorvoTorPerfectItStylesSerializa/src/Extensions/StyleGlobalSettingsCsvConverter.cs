@@ -44,7 +44,7 @@ namespace TorvoTor.PerfectIt.Styles.Serialization.Csv.Extensions
             return result;
         }
 
-        public static Boolean IsStyleGlobalSetting(CsvStyleItemDto styleItem)
+        public static Boolean IsStyleGlobalSetting(this CsvStyleItemDto styleItem)
         {
             le.TraceEnter(nameof(IsStyleGlobalSetting), null, new[] { nameof(styleItem) }, new object[] { styleItem });
             var __stopwatch = Stopwatch.GetTimestamp();
@@ -138,7 +138,7 @@ namespace TorvoTor.PerfectIt.Styles.Serialization.Csv.Extensions
             return result;
         }
 
-        public static Option<CsvStyleItemDto> ToCsvStyleItem(StyleGlobalSetting setting)
+        public static Option<CsvStyleItemDto> ToCsvStyleItem(this StyleGlobalSetting setting)
         {
             le.TraceEnter(nameof(ToCsvStyleItem), null, new[] { nameof(setting) }, new object[] { setting });
             var __stopwatch = Stopwatch.GetTimestamp();

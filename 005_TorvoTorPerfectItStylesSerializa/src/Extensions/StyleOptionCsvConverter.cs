@@ -111,7 +111,7 @@ namespace TorvoTor.PerfectIt.Styles.Serialization.Csv.Extensions
 			mf.TraceLeave("ToStyleOption(StyleOptionCsvConverter.ToStyleOption)", null, id, System.Diagnostics.Stopwatch.GetTimestamp(), new string[]{null}, new object[]{q7});
 			return q7;
 		}
-		public static Option<CsvStyleItemDto> ToCsvStyleItem(StyleOption option, CheckId checkId)
+		public static Option<CsvStyleItemDto> ToCsvStyleItem(this StyleOption option, CheckId checkId)
 		{
 			mf.TraceEnter("ToCsvStyleItem(StyleOptionCsvConverter.ToCsvStyleItem)", null, new string[]{"option", "checkId"}, new object[]{option, checkId});
 			long id = System.Diagnostics.Stopwatch.GetTimestamp();

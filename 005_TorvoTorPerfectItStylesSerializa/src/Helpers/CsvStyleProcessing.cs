@@ -68,7 +68,7 @@ namespace TorvoTor.PerfectIt.Styles.Serialization.Csv.Helpers
         /// <param name="lookup">The lookup of detailed explanations.</param>
         /// <param name="style">The style name for the custom style item.</param>
         /// <returns>The csv style dto with detailed explanations looked up.</returns>
-        public static Either<Failure, CsvStyleDto> ProcessDetailedExplanations(CsvStyleDto csvStyleDto, Map<string, string> lookup, string style)
+        public static Either<Failure, CsvStyleDto> ProcessDetailedExplanations(this CsvStyleDto csvStyleDto, Map<string, string> lookup, string style)
         {
             LogAdapter.TraceEnter(
                 "ProcessDetailedExplanations",

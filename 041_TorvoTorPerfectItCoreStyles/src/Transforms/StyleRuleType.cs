@@ -12,6 +12,16 @@ namespace TorvoTor.PerfectIt.Core.DataTypes.Styles
         StyleCustomOption = 3,
         StyleFineTuning = 4,
         StyleGlobalSetting = 5,
-        StyleCustomCheck = 6
+        StyleCustomCheck = 6,
+        Rule = 7,
+        Option = 8,
+        CustomOption = 9,
+        FineTunings = 10,
+        Style = 11,
+        Toggle = 12,
+        SearchAndReplace = 13,
+        IgnoreWords = 14,
+        CheckCriteria = 15,
+        CustomCheckSelector = 16
     }
 }
