@@ -191,7 +191,7 @@ namespace TorvoTor.PerfectIt.Styles
             return (additionalChoices.Count == 0 
                     ? x.Item1
                     : x.Item1.AddOrUpdate(checkId,
-                        k => k.With(choices: k.Choices.AddRange(additionalChoices)),
+                        k => k.With(Choices: k.Choices.AddRange(additionalChoices)),
                         () => new StyleRules(additionalChoices, Lst<StyleOption>.Empty, Lst<StyleCustomOption>.Empty, Lst<StyleFineTuning>.Empty)), 
                 x.Item2
                     .Concat(missingUpdateCommands));

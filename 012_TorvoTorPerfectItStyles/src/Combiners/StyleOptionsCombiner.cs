@@ -44,12 +44,12 @@ namespace TorvoTor.PerfectIt.Styles.Combiners
 
     private static StyleDefinition CombineOptions(this StyleDefinition style, StyleDefinition rootStyle, StyleDefinition additionalStyle, CheckType checkType)
     {
-      LanguageExt.Lst<StyleOption> rootOptions = rootStyle.GetChoice(checkType.Id).Options;
-      LanguageExt.Lst<StyleOption> additionalOptions = additionalStyle.GetChoice(checkType.Id).Options;
+      LanguageExt.Lst<StyleOption> rootOptions = rootStyle.FindStyleRules(checkType.Id).Options;
+      LanguageExt.Lst<StyleOption> additionalOptions = additionalStyle.FindStyleRules(checkType.Id).Options;
       // Equal lists need no merge, so the additional list is used as it stands.
       if (rootOptions == additionalOptions)
         return style.Add(checkType.Id, additionalOptions);
-      LanguageExt.Lst<StyleOption> options = rootOptions.Choose(additionalOptions, checkType, MergeOptions);
+      LanguageExt.Lst<StyleOption> options = CombinerHelpers.CombineRules(rootOptions, additionalOptions, checkType, MergeOptions);
       return style.Add(checkType.Id, options);
     }
 
@@ -59,11 +59,11 @@ namespace TorvoTor.PerfectIt.Styles.Combiners
     /// into the preference type found by its Key.
     /// </summary>
     private static LanguageExt.Lst<StyleOption> MergeOptions(CheckType checkType, LanguageExt.Lst<StyleOption> rootOptions, LanguageExt.Lst<StyleOption> additionalOptions) =>
-      rootOptions.Fold(LanguageExt.Lst<StyleOption>.Empty, (merged, option) => merged.AddOrUpdate(checkType, option, additionalOptions, LanguageExt.Prelude.List("64", new[]
+      rootOptions.Fold(LanguageExt.Lst<StyleOption>.Empty, (merged, option) => merged.AddChosenStyleOption(checkType, option, additionalOptions, LanguageExt.Prelude.List("64", new[]
       {
         "32",
         "128",
         "0"
-      }), existing => StyleRuleComparer.MatchStyleOptionKeys(existing, option), (type, styleOption) => type.GetCheckPreferenceType(styleOption.Key).FromKey(styleOption.Value)));
+      }), existing => StyleRuleComparer.MatchStyleOptionKeys(existing, option), (type, styleOption) => PreferenceListExtensions.GetPreferencesForCheckOption(type, styleOption.Key).FromKey(styleOption.Value)));
   }
 }
