@@ -33,7 +33,7 @@ namespace TorvoTor.PerfectIt.Core.Checks
             // character, spaced periods, periods split across line breaks, whitespace before three
             // periods, whitespace after them, and a space before three periods when no closing
             // bracket, quote or end punctuation follows.
-            var matches = RegexMatchExtensions.GetMatches($@"(.|\s)(…|( \.( \.)+)|(\.( \.)+)|(\. *\n+ *\.)|(\s+ *\.\.\.)|(\.\.\.(\s+)?( )+)|( \.\.\.(?![〙》\)\]‟”’\""\'»›\?!⸮‽‼⁈⁉]))(.|\s)", input, RegexOptions.IgnoreCase);
+            var matches = RegexMatchExtensions.GetMatches($@"(.|\s)(…|( \.( \.)+)|(\.( \.)+)|(\. *\n+ *\.)|(\s+ *\.\.\.)|(\.\.\.(\s+)?( )+)|( \.\.\.(?![〙》\)\]‟”’\""\'»›\?!⸮‽‼⁈⁉])))(.|\s)", input, RegexOptions.IgnoreCase);
 
             return EllipsesHelpers.HandleMatchesWithLineBreaks(matches);
         }

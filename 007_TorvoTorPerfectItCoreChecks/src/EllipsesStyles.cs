@@ -18,8 +18,8 @@ namespace TorvoTor.PerfectIt.Core.Checks
         public static readonly string EllipsisSymbolInsideParenthesesStyle = " (…) ";
         public static readonly string EllipsisSymbolWithSurroundingSpacesStyle = " … ";
         /// <summary>
-        /// A format string that repeats its single argument four times.
+        /// Three full stops, the ellipsis written without the '…' symbol.
         /// </summary>
-        public static readonly string ThreePeriods = @"{0}{0}{0}{0}";
+        public static readonly string ThreePeriods = "...";
     }
 }

@@ -1017,8 +1017,9 @@ namespace TorvoTor.PerfectIt.Core.Checks
                 // reset finaltype list
                 for (var i = 0; i < intNotReversedPos; i++)
                 {
-                    // Types are rebuilt from column 3 because the row order may have changed.
-                    arrFoundTypes[i] = Convert.ToInt32(arrTextFound[i, 3]);
+                    // Types are rebuilt from column 3 because the row order may have changed. The
+                    // style marker "9999" is no type: such rows have none, as before the reorder.
+                    arrFoundTypes[i] = arrTextFound[i, 3] == "9999" ? 0 : Convert.ToInt32(arrTextFound[i, 3]);
                 }
 
                 for (var i = 0; i < arrFound.Length; i++)

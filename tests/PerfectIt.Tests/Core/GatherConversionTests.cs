@@ -13,7 +13,7 @@ namespace PerfectIt.Tests.Core
     public class GatherConversionTests
     {
         // Every array a gather fills, sized to the paragraphs.
-        private static GatherData Gather(int[] types, params string[] paras)
+        internal static GatherData Gather(int[] types, params string[] paras)
         {
             var data = new GatherData { arrExpectedParaTypes = types, arrParagraphStrings = paras, DocumentText = string.Join("\r", paras) };
             foreach (var p in typeof(GatherData).GetProperties().Where(p => p.PropertyType.IsArray && p.CanWrite && p.GetValue(data) == null))

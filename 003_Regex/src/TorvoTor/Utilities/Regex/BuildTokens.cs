@@ -6,7 +6,7 @@ namespace TorvoTor.Utilities.Regex
     internal static class BuildTokens
     {
         internal const string OrSymbol = "|";
-        internal const string OpenBracket = "(?:";
+        internal const string OpenBracket = "(";
         internal const string CloseBracket = ")";
         internal const string OpenCharacterGroup = "[";
         internal const string CloseCharacterGroup = "]";
