@@ -105,8 +105,8 @@ namespace PerfectIt
             // The steps run in order: components, then the tracer, then logging. A failure in one
             // step skips the steps after it and is logged as critical, and the logger is reached
             // through HostApp.
-            LanguageExt.Prelude.unit
-                   .Map(_ => InitializeComponent())
+            LanguageExt.Prelude.Try(LanguageExt.Prelude.unit)
+                   .Do(_ => InitializeComponent())
                     .Map(_ => InitializeTracer())
                     .Map(_ => this.BootstrapLogging())
                     .IfFail(f => this.HostAppSingletonServices.Logger.LogCritical(f));
@@ -201,8 +201,8 @@ namespace PerfectIt
 
         private void AddinModule_OfficeColorSchemeChanged(object sender, OfficeColorScheme theme)
         {
-            ThemeStyle.Initialize(theme, this.HostMajorVersion);
-            DpiImages.Initialize(theme);
+            ThemeStyle.Initialize((OfficeTheme)theme, this.HostMajorVersion);
+            DpiImages.Initialize((OfficeTheme)theme);
             HostApp.ThemeColorChanged(theme);
         }
 
@@ -296,6 +296,18 @@ namespace PerfectIt
             return Unit.Default;
         }
 
+        /// <summary>
+        /// Turns the loading log on when its file (FileLogging.txt in the local folder) exists
+        /// </summary>
+        private Unit BootstrapLogging()
+        {
+            var logFileName = Path.Combine(SingletonServices.LocalFolder, "FileLogging.txt");
+            this.loaderLogging = File.Exists(logFileName);
+            if (this.loaderLogging)
+                this.loaderFileLogging = new FileLoggerService(logFileName);
+            return Unit.Default;
+        }
+
         private void SetRibbonIcons()
         {
             this.WriteLoadingLog("SetRibbonIcons");
@@ -384,8 +396,8 @@ namespace PerfectIt
             // The PowerPoint shortcuts are enabled only when the host is PowerPoint and the
             // PowerPoint feature flag is available.
             this.InitializeKeyboardShortcut(HostApp.IsPowerPoint() && PerfectIt.PowerPoint.Configuration.SingletonServices.FeaturesService.AvailableFeatures.HasFlag(FeatureFlags.PowerPoint));
-            ThemeStyle.Initialize(this.OfficeColorScheme, this.HostMajorVersion);
-            DpiImages.Initialize(this.OfficeColorScheme);
+            ThemeStyle.Initialize((OfficeTheme)this.OfficeColorScheme, this.HostMajorVersion);
+            DpiImages.Initialize((OfficeTheme)this.OfficeColorScheme);
             PerfectIt.PowerPoint.Helpers.UI.LocalizationHelper.SetStringResourceCulture(PerfectIt.Properties.Settings.Default.DefaultCulture);
             this.WriteLoadingLog("AddinInitialize");
             // This runs after InitializeComponent, which sets RegisterForAllUsers to true, so the
@@ -906,8 +918,8 @@ namespace PerfectIt
             // The close is cancelled exactly when CheckForStyleUpgrade returns true, so documents
             // cannot close while styles are being upgraded or updated. The call is marshalled onto
             // the dispatcher captured in OnRibbonBeforeCreate, so the ribbon must have been
-            // created before this runs.
-            dispatcher.Invoke(() => e.Cancel = CheckForStyleUpgrade(e));
+            // created before this runs; on the dispatcher's own thread it runs directly.
+            if (dispatcher.CheckAccess()) e.Cancel = CheckForStyleUpgrade(e); else dispatcher.Invoke(() => e.Cancel = CheckForStyleUpgrade(e));
         }
 
         private bool CheckForStyleUpgrade(ADXHostBeforeActionEventArgs e)

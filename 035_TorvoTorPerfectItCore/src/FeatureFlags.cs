@@ -15,5 +15,10 @@ namespace TorvoTor.PerfectIt.Core
 	    FinalizationTasks = 4,
 	    ImprovedKeyboardShortcuts = 8,
 	    BuiltInStyleUpgrade = 16,
+	    Checks = 32,
+	    ChecksFeature = Checks,
+	    Reports = 64,
+	    CaseSensitiveRegexMatching = 128,
+	    PowerPoint = 256,
     }
 }

@@ -1,3 +1,5 @@
+using TorvoTor.PerfectIt.DataTypes.Styles;
+
 namespace PerfectIt.Helpers
 {
     /// <summary>
@@ -9,5 +11,10 @@ namespace PerfectIt.Helpers
         /// Indicates the name of the user style that is used by the Add-In to store configuration
         /// </summary>
         public static string MyStyleName => "Check Consistency 6.0";
+
+        /// <summary>
+        /// The style the add-in starts with, from its settings
+        /// </summary>
+        public static StyleId DefaultStyle => StyleId.New(Properties.Settings.Default.DefaultStyle);
     }
 }

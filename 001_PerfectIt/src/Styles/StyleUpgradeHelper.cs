@@ -263,7 +263,7 @@ namespace PerfectIt.Styles
         /// </summary>
         public static void CheckStyleUpgradeProgress(Dispatcher dispatcher, WaitForm progressDialog)
         {
-            dispatcher.Invoke(() =>
+            Action check = () =>
             {
                 if (progressDialog == null)
                 {
@@ -293,7 +293,8 @@ namespace PerfectIt.Styles
                 // The continuation runs on a pool thread, and the recursive call hops back to the
                 // dispatcher through Invoke.
                 Task.Delay(TimeSpan.FromSeconds(3)).ContinueWith(_ => CheckStyleUpgradeProgress(dispatcher, progressDialog));
-            });
+            };
+            if (dispatcher.CheckAccess()) check(); else dispatcher.Invoke(check);
         }
 
         public static Either<Failure, IStyleService> ImportCustomStyles(this IStyleService styleService, IStyleImportExportService importExportService, [SuppressMessage("Design", "ns0023:Parameter might need to be a path", Justification = "False positive")] string stylesToImportFolder, [SuppressMessage("Design", "ns0023:Parameter might need to be a path", Justification = "False positive")] string importedChecksumsFile)

@@ -18,12 +18,15 @@ namespace AddinExpress.MSO
         ohaAccess = 16,
     }
 
+    // Numbered as the add-in's own OfficeTheme (TorvoTor.Controls) for the names both have, so a cast maps them.
     public enum OfficeColorScheme
     {
-        Colorful,
-        Gray,
-        DarkGray,
-        Light,
+        Colorful = 1,
+        White = 2,
+        DarkGray = 3,
+        Black = 4,
+        Gray = 5,
+        Light = 6,
     }
 
     public delegate void ADXEvents_EventHandler(object sender, EventArgs e);

@@ -13,6 +13,8 @@ namespace PerfectIt.Shared.Configuration
 
 	public class HostAppSingletonServices : Record<HostAppSingletonServices>
 	{
+		private static LoggerAdapter _Log = LogManagerAdapter.GetLogger(typeof(HostAppSingletonServices));
+
 		/// <summary>
 		/// LogDisable keeps these service objects out of the tracer output when the record is
 		/// logged.

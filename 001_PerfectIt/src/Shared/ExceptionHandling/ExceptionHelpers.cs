@@ -37,10 +37,11 @@ namespace PerfectIt.Shared.ExceptionHandling
         public static Either<Failure, Unit> TryDispatcherInvoke(Action<Exception> exceptionHandler, Dispatcher dispatcher, Action process)
         {
             Tracer.TraceEnter(() => TryDispatcherInvoke(default(Action<Exception>), default(Dispatcher), default(Action)), exceptionHandler, dispatcher, process);
-            // Invoke blocks the caller until the process has run on the dispatcher thread.
+            // Invoke blocks the caller until the process has run on the dispatcher thread; on the
+            // dispatcher's own thread the process runs directly.
             // TryRunProcess comes from the statically imported
             // TorvoTor.Utilities.ExceptionHelpers.
-            return Tracer.TraceLeaveT(dispatcher.Invoke(() => TryRunProcess(exceptionHandler, process)));
+            return Tracer.TraceLeaveT((dispatcher.CheckAccess() ? TryRunProcess(exceptionHandler, process) : dispatcher.Invoke(() => TryRunProcess(exceptionHandler, process))));
         }
 
         public static async Task<Either<Failure, Unit>> TryDispatcherInvoke(Action<Exception> exceptionHandler, Dispatcher dispatcher, 
@@ -49,20 +50,20 @@ namespace PerfectIt.Shared.ExceptionHandling
             Tracer.TraceEnter(() => TryDispatcherInvoke(default(Action<Exception>), default(Dispatcher), default(Func<Task>)), exceptionHandler, dispatcher, process);
             // Invoke returns the process's task, which is then awaited. The process starts on the
             // dispatcher thread and only continues elsewhere after its own awaits.
-            return Tracer.TraceLeaveT(await dispatcher.Invoke(() => TryRunProcess(exceptionHandler, process)));
+            return Tracer.TraceLeaveT(await (dispatcher.CheckAccess() ? TryRunProcess(exceptionHandler, process) : dispatcher.Invoke(() => TryRunProcess(exceptionHandler, process))));
         }
 
         public static async Task<Either<Failure, T>> TryDispatcherInvoke<T>(
             Action<Exception> exceptionHandler,Dispatcher dispatcher, Func<Task<T>> process)
         {
             Tracer.TraceEnter(() => TryDispatcherInvoke(default(Action<Exception>), default(Dispatcher), default(Func<Task<T>>)), exceptionHandler, dispatcher, process);
-            return Tracer.TraceLeaveT(await dispatcher.Invoke(() => TryRunProcess(exceptionHandler, process)));
+            return Tracer.TraceLeaveT(await (dispatcher.CheckAccess() ? TryRunProcess(exceptionHandler, process) : dispatcher.Invoke(() => TryRunProcess(exceptionHandler, process))));
         }
 
         public static Either<Failure, T> TryDispatcherInvoke<T>(Action<Exception> exceptionHandler,Dispatcher dispatcher, Func<T> process)
         {
             Tracer.TraceEnter(() => TryDispatcherInvoke(default(Action<Exception>), default(Dispatcher), default(Func<T>)), exceptionHandler, dispatcher, process);
-            return Tracer.TraceLeaveT(dispatcher.Invoke(() => TryRunProcess(exceptionHandler, process)));
+            return Tracer.TraceLeaveT((dispatcher.CheckAccess() ? TryRunProcess(exceptionHandler, process) : dispatcher.Invoke(() => TryRunProcess(exceptionHandler, process))));
         }
 
         public static async Task<Either<Failure, Unit>> TryDispatcherInvokeAsync(Action<Exception> exceptionHandler, Dispatcher dispatcher, 

@@ -26,7 +26,7 @@ namespace PerfectIt.Shared.Helpers
                 // By default, Windows Installer is going to install us to %LOCALAPPDATA%\Apps\X64\PerfectIt\PerfectIt.{GUID}\PerfectIt.exe
                 // AppContext.BaseDirectory will end up in the GUID folder and we need the PerfectIt folder
                 // - which is equivalent to FileUtils.GetProgramDirectory()
-                var fullLogLocation = logFileLocation.FullFilePath();
+                var fullLogLocation = FileHelper.FullFilePath(logFileLocation);
 
                 // A null callback is allowed; the null-conditional call makes it a no-op.
                 if (Settings.Default.MultiDoc)

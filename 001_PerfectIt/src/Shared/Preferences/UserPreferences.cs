@@ -32,6 +32,16 @@ namespace PerfectIt.Shared.Preferences
         [JetBrains.Annotations.NotNull]
         private readonly List<CheckType> piwDefaultChecks = WordChecksHelper.DefaultChecks().ToList();
 
+        public UserPreferences(IPreferencesRepository repository, StyleId defaultStyle, IEnumerable<CheckType> defaultChecks,
+            IEnumerable<CheckType>? defaultChecksForPP = null)
+        {
+            this.repository = repository;
+            this.defaultStyle = defaultStyle;
+            this.piwDefaultChecks = defaultChecks.ToList();
+            if (defaultChecksForPP != null) this.pippDefaultChecks = defaultChecksForPP.ToList();
+            TrackedItems = new TorvoTor.PerfectIt.Core.Tracker();
+        }
+
         [JetBrains.Annotations.NotNull]
         public TorvoTor.PerfectIt.Core.Tracker TrackedItems { get; }
 
@@ -321,7 +331,7 @@ namespace PerfectIt.Shared.Preferences
         {
             this.BalloonHelp = true;
             this.RevisionsModeWarning = true;
-            this.RevMode = RevisionsMode.Off;
+            this.RevMode = RevisionsMode.Never;
             this.DefaultStyle = StyleId.New(this.defaultStyle.ToString());
             this.CurrentStyle = StyleId.New(this.defaultStyle.ToString());
             this.JumpLocation = false;

@@ -534,8 +534,8 @@ namespace PerfectIt.Shared.Helpers.Styles
             try
             {
                 // Invoke blocks until the body has run on the dispatcher thread, because the
-                // dialog must be touched on its own thread.
-                dispatcher.Invoke(new Action(() =>
+                // dialog must be touched on its own thread; on that thread it runs directly.
+                var check = new Action(() =>
                 {
                     // A null dialog stops the polling loop entirely.
                     if (progressDialog == null)
@@ -568,7 +568,8 @@ namespace PerfectIt.Shared.Helpers.Styles
                     // dispatcher.Invoke, so the dispatcher is not held during the wait.
                     Task.Delay(TimeSpan.FromSeconds(3))
                         .ContinueWith(t => { CheckStyleUpgradeProgress(dispatcher, applicationName, progressDialog); });
-                }));
+                });
+                if (dispatcher.CheckAccess()) check(); else dispatcher.Invoke(check);
             }
             catch (Exception ex)
             {

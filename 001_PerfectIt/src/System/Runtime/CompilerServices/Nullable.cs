@@ -10,6 +10,8 @@ namespace System.Runtime.CompilerServices
                     Inherited = false)]
     internal sealed partial class NullableAttribute : Attribute
     {
+        public readonly byte[] NullableFlags;
+
         /// <summary>
         /// A single flag applies to the whole type; the array form gives one flag per nested type
         /// position.
@@ -36,6 +38,8 @@ namespace System.Runtime.CompilerServices
                     Inherited = false)]
     internal sealed partial class NullableContextAttribute : Attribute
     {
+        public readonly byte Flag;
+
         /// <summary>
         /// Sets the default nullability for members of the annotated scope that have no
         /// NullableAttribute of their own.
