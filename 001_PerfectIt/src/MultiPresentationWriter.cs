@@ -4,8 +4,8 @@ using TorvoTor.Logging.NLog.Tracer.Adapters;
 using TorvoTor.PerfectIt.DataTypes.Checks;
 using TorvoTor.PerfectIt.DataTypes.DraftModel;
 using TorvoTor.PerfectIt.DataTypes.Helpers;
-using TorvoTor.PerfectIt.MultiDoc.DataTypes.Dto;
 using TorvoTor.PerfectIt.Core.DataTypes;
+using TorvoTor.PerfectIt.Core.Helpers;
 using LanguageExt;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Serialization;
@@ -100,7 +100,7 @@ namespace PerfectIt
     {
       // When selectedChecks compares equal to availableChecks the checks field is written as
       // "All"; any other selection is stored as the text of its check names.
-      Definition = Definition.With(document: document, style: style, checks: selectedChecks == availableChecks ? "All" : selectedChecks.Select(x => x.Name.ToString()).ToString());
+      Definition = Definition.With(DocumentName: document, CurrentStyle: style, SelectedChecks: selectedChecks == availableChecks ? "All" : selectedChecks.Select(x => x.Name.ToString()).ToString());
       var dto = MultiPresentationDefinitionDto.ToMultiPresentationDefinitionDto(Definition);
       var dtoJson = ToJson(dto);
 
@@ -117,7 +117,7 @@ namespace PerfectIt
 
     public void SaveAsLegacy(string document, string style, Seq<CheckType> selectedChecks, string product, string path)
     {
-      Definition = Definition.With(document: document, style: style, checks: selectedChecks == availableChecks ? "All" : selectedChecks.Select(x => x.Name.ToString()).ToString());
+      Definition = Definition.With(DocumentName: document, CurrentStyle: style, SelectedChecks: selectedChecks == availableChecks ? "All" : selectedChecks.Select(x => x.Name.ToString()).ToString());
       var dto = MultiPresentationDefinitionDto.ToLegacyMultiDocDefinition(Definition);
       var dtoJson = ToJson(dto);
 

@@ -418,11 +418,11 @@ namespace PerfectIt
                 // The timer is stopped before saving so the saved timing covers the whole run.
                 SingletonServices.MultiPresentationWriter.EndTimeMetric();
                 SingletonServices.MultiPresentationWriter.Save(
-                    presentationName: AppModel.PresentationTesting.Name,
-                    styleName: UserPreferences.CurrentStyle.Name,
-                    checks: UserPreferences.SelectedChecksForPP.ToSeq(),
-                    appName: PerfectItRibbon.HostApp.GetAppName().Value,
-                    logDirectory: dir
+                    document: AppModel.PresentationTesting.Name,
+                    style: UserPreferences.CurrentStyle.Name,
+                    selectedChecks: UserPreferences.SelectedChecksForPP.ToSeq(),
+                    product: PerfectItRibbon.HostApp.GetAppName().Value,
+                    path: dir
                 );
                 // Clearing after the save makes the next multi-presentation run start with no
                 // leftover results.
@@ -586,11 +586,11 @@ namespace PerfectIt
                 var pp = this.PowerPointAppObj as Microsoft.Office.Interop.PowerPoint._Application;
                 AdxTaskPaneHelper.CommonProcessADXBeforeTaskPaneShow(
                         localFolder: SingletonServices.LocalFolder,
-                        getPresentationsCount: () => pp.Presentations.Count,
-                        getActivePresentationAsObject: () => pp.ActivePresentation,
-                        getPresentationName: () => PresentationName(),
+                        getOpenDocumentsCount: () => pp.Presentations.Count,
+                        getActiveDocument: () => pp.ActivePresentation,
+                        getCurrentDocumentName: () => PresentationName(),
                         releaseComObject: (d) => Marshal.ReleaseComObject(d as Microsoft.Office.Interop.PowerPoint._Presentation),
-                        taskpane: this
+                        taskPane: this
                     );
             }
             catch (Exception)
@@ -618,8 +618,8 @@ namespace PerfectIt
             Listen<RxSelectedStyleIdChangedEventArgs>()
                 .Where(e => e.SelectedStyleId.IsSome)
                 .Subscribe(x => x.SelectedStyleId.IfSome(s => PerfectItRibbon?.ProcessStyleDropDownCommand(
-                    command: RibbonFunctions.StyleDropDownCommandTypes.Selected,
-                        styleItem: StyleListItem.New((string)s))));
+                    choice: RibbonFunctions.StyleDropDownCommandTypes.Selected,
+                        addItem: StyleListItem.New((string)s))));
 
             Listen<RxUnhandledExceptionEventArgs>()
                 .Subscribe(evt =>

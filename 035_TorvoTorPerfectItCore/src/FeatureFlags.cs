@@ -15,5 +15,8 @@ namespace TorvoTor.PerfectIt.Core
 	    FinalizationTasks = 4,
 	    ImprovedKeyboardShortcuts = 8,
 	    BuiltInStyleUpgrade = 16,
+	    Checks = 32,
+	    Reports = 64,
+	    CaseSensitiveRegexMatching = 128,
     }
 }

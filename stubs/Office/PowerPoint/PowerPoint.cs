@@ -54,6 +54,14 @@ namespace Microsoft.Office.Interop.PowerPoint
     {
     }
 
+    // The application's event source; ProcessingPageViewModel listens to WindowSelectionChange.
+    public delegate void EApplication_WindowSelectionChangeEventHandler(Selection Sel);
+
+    public interface EApplication_Event
+    {
+        event EApplication_WindowSelectionChangeEventHandler WindowSelectionChange;
+    }
+
     public interface Slide
     {
     }

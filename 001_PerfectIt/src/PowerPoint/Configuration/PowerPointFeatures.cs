@@ -30,14 +30,14 @@ namespace PerfectIt.PowerPoint.Configuration
 				EnDashHyphens,
 				EnDashSpaces,
 				PreferredSpelling,
-				IntlSpelling,
-				Accents,
+				TorvoTor.PerfectIt.Core.Checks.Configuration.CheckTypes.IntlSpelling,
+				TorvoTor.PerfectIt.Core.Checks.Configuration.CheckTypes.Accents,
 				NumCharacters,
 
                 CommonTypos,
 				WarningWords,
 				Contractions,
-				CompoundWords,
+				TorvoTor.PerfectIt.Core.Checks.Configuration.CheckTypes.CompoundWords,
 				Ellipses.CheckType,
 
 				AbbrevInTwoForms,
@@ -73,13 +73,13 @@ namespace PerfectIt.PowerPoint.Configuration
 		/// it makes it a different pack. It inherits nothing and sets no locks.
 		/// </summary>
 		public static readonly FeaturePack CoreFeatures = FeaturePack.New(
-			id: FeaturePackId.New(new Guid("4DD403BC-A7CD-4DDA-A96E-3E4E6D58AF12")),
-			name: FeaturePackName.New("PerfectIt for PowerPoint"),
-			description: FeaturePackDescription.Empty,
-			appDefinition: TorvoTor.PerfectIt.Core.Application.AppDefinitions.PerfectItForPowerPoint,
-			inheritFeaturePackIds: LanguageExt.Seq<FeaturePackId>.Empty,
-			locks: FeatureLocks.Empty,
-			features: Features.Create(availableChecks, availableTasks, availableReports)
+			Id: FeaturePackId.New(new Guid("4DD403BC-A7CD-4DDA-A96E-3E4E6D58AF12")),
+			Name: FeaturePackName.New("PerfectIt for PowerPoint"),
+			Description: FeaturePackDescription.Empty,
+			RequiredApplication: TorvoTor.PerfectIt.Core.Application.AppDefinitions.PerfectItForPowerPoint,
+			Requires: LanguageExt.Seq<FeaturePackId>.Empty,
+			LockedBy: FeatureLocks.Empty,
+			Features: Features.Create(availableChecks, availableTasks, availableReports)
 		);
 	}
 }

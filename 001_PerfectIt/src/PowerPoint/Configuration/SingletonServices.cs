@@ -42,7 +42,7 @@ namespace PerfectIt.PowerPoint.Configuration
         
         private static readonly Lazy<ILoggerService> logger           = new Lazy<ILoggerService>(() => new MemoryLoggerService());
         private static readonly Lazy<LicenseDataModel>  licenseDataModel = new Lazy<LicenseDataModel>(() => new LicenseDataModel());
-        private static readonly Lazy<IStyleReaderWriterService> styleService = new Lazy<IStyleReaderWriterService>(() => new StyleService(styleRepository.Value));
+        private static readonly Lazy<IStyleReaderWriterService> styleService = new Lazy<IStyleReaderWriterService>(() => new StyleService(styleRepository.Value, StyleCache.Empty));
         private static readonly Lazy<ISpellingService>          spellingService = new Lazy<ISpellingService>(() => new SpellingService(AppConfigurationHelper.GetDictionaryPath()));
 
         /// <summary>

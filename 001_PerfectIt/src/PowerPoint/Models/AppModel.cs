@@ -46,6 +46,8 @@ namespace PerfectIt.PowerPoint.Models
 
 		public string DraftText { get; set; }
 
+		public Seq<TextRange> Cache { get; set; }
+
 		private string appInstanceGuid;
 		/// <summary>
 		/// Created lazily on first read and fixed for the life of this instance, so repeated reads

@@ -77,7 +77,7 @@ namespace PerfectIt.PowerPoint.Services
                 // callers supply a different start lookup, for example when the range is not
                 // available.
                 return reportDataList.ReportFixStatusForLocation(location,
-                                                                 l => l.Range.Range.Start);
+                                                                 l => ((PerfectItTextRange)l.Range).Range.Start);
             }
         }
 

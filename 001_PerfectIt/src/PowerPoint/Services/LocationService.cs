@@ -24,12 +24,12 @@ namespace PerfectIt.PowerPoint.Services
 		///  <param name="issue"> The search issue </param>
 		public static string GetFixAllText(IssueModel issue)
 		{
-			if (issue is { FixPreference: FixPreference.FindMode })
+			if (issue is { FixPreference: FixPreference.Main })
 			{
 				return GetFixAllOrUndoAllText(issue.MainLocations);
 			}
 
-			if (issue is { FixPreference: FixPreference.FindModeReverse })
+			if (issue is { FixPreference: FixPreference.Reverse })
 			{
 				return GetFixAllOrUndoAllText(issue.ReverseLocations);
 			}

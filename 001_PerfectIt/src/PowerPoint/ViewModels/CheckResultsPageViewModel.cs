@@ -103,7 +103,7 @@ namespace PerfectIt.PowerPoint.ViewModels
             Router = new RoutingState();
             Activator = new ViewModelActivator();
 
-            RadioNavigation = new RadioNavigation(this, AppModel);
+            RadioNavigation = new RadioNavigation(this, AppModel, Array.Empty<IRoutableViewModel>());
             issuesList = new SourceList<IssueModel>();
 
             issuesList
@@ -211,7 +211,7 @@ namespace PerfectIt.PowerPoint.ViewModels
         {
             // Registered means the license check returned NagType.None. Any other nag type counts
             // as unregistered.
-            var (_, nagType) = LicenseDataHelpers.CheckLicenseRegistration(LicenseRegistrationService, LicenseModel.CurrentLicense);
+            var (_, nagType, _) = LicenseDataHelpers.CheckLicenseRegistration(LicenseRegistrationService, LicenseModel.CurrentLicense);
             return nagType == NagType.None;
         }
 
@@ -290,8 +290,8 @@ namespace PerfectIt.PowerPoint.ViewModels
         /// </summary>
         private void BuildReportData(IssueModel issue)
         {
-            AppModel.MainReportData = AppModel.MainReportData.AddRange(issue.TransformToChangesReportData(issue.MainLocations));
-            AppModel.ReverseReportData = AppModel.ReverseReportData.AddRange(issue.TransformToChangesReportData(issue.ReverseLocations));
+            AppModel.MainReportData = AppModel.MainReportData.AddRange(issue.TransformToReportData(issue.MainLocations));
+            AppModel.ReverseReportData = AppModel.ReverseReportData.AddRange(issue.TransformToReportData(issue.ReverseLocations));
         }
 
         /// <summary>

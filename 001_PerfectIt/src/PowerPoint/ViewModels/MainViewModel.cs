@@ -175,7 +175,7 @@ namespace PerfectIt.PowerPoint.ViewModels
 									 .Subscribe(_ => ProcessingService.Previous(), HandleErrorStep);
 
 			CheckResultsPageNavigation.ViewModel.RadioNavigation.ConfirmedLastIndexCommand
-									 .Subscribe(_ => ProcessingService.JumpToNext(), HandleErrorStep);
+									 .Subscribe(_ => ProcessingService.JumpToNext(false), HandleErrorStep);
 
 			// Process Command Queue
 			ProcessingService.ProcessingStep.Subscribe(

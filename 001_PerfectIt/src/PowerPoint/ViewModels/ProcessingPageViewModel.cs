@@ -13,6 +13,7 @@ using LanguageExt.ClassInstances.Pred;
 using Microsoft.Office.Interop.PowerPoint;
 using PerfectIt.PowerPoint.Configuration;
 using PerfectIt.PowerPoint.Extensions;
+using PerfectIt.PowerPoint.Hosts;
 using PerfectIt.PowerPoint.Helpers.Vsto;
 using PerfectIt.PowerPoint.Models;
 using PerfectIt.PowerPoint.Services;
@@ -170,6 +171,19 @@ namespace PerfectIt.PowerPoint.ViewModels
         #endregion
 
         #region Utility functions
+        /// <summary>
+        /// Listens to PowerPoint's selection changes for this run; a second call replaces the
+        /// earlier subscription.
+        /// </summary>
+        public void SubscribeWindowSelectionChange()
+        {
+            if ((Locator.Current.GetService<IPerfectItRibbon>()?.HostApp as PowerPointApp)?.Application?.VSTOObject is Microsoft.Office.Interop.PowerPoint.EApplication_Event application)
+            {
+                application.WindowSelectionChange -= Application_WindowSelectionChange;
+                application.WindowSelectionChange += Application_WindowSelectionChange;
+            }
+        }
+
         private void Application_WindowSelectionChange(Selection Sel)
         {
             // Only text selections can change the text chunks, so other selection types leave the

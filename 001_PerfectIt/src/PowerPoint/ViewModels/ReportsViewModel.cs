@@ -1,3 +1,4 @@
+using Ardalis.GuardClauses;
 using System;
 using System.Diagnostics;
 using System.Reactive;

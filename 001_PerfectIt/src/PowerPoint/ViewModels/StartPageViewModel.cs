@@ -302,7 +302,7 @@ namespace PerfectIt.PowerPoint.ViewModels
         {
             var presentation = this.AppModel?.PresentationTesting;
             presentation?.GetViewType()
-                .Map(p => ((Microsoft.Office.Interop.PowerPoint.PpViewType)p).ConvertToDataType())
+                .Map(p => ((Microsoft.Office.Interop.PowerPoint.PpViewType)(int)p).ConvertToDataType())
                 .Match(viewType => IsSlideMasterViewType(viewType),
                        () => IsSlideMasterViewType(PresentationViewTypeCon.ViewSlide()));
         }

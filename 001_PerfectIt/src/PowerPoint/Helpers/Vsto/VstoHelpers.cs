@@ -308,7 +308,7 @@ namespace PerfectIt.PowerPoint.Helpers.Vsto
         /// start 2 and end 5, the start moves right by 2 and the end moves left by 10 - 1 - 5 = 4,
         /// which leaves characters 2 through 5.
         /// </summary>
-        internal static Either<Failure, Unit> SelectLocationRange(TextRange? range, int locationRangeStart,
+        internal static Either<Failure, Unit> SelectLocationRange(this TextRange? range, int locationRangeStart,
             int locationRangeEnd)
         {
             switch (range)

@@ -13,6 +13,7 @@ using PerfectIt.PowerPoint.Configuration;
 using PerfectIt.PowerPoint.Ranges.RangesMappers.Helpers;
 using PerfectIt.PowerPoint.Vsto.DataTypes;
 using static LanguageExt.Prelude;
+using StringExtensions = TorvoTor.PerfectIt.Core.Helpers.StringExtensions;
 
 namespace PerfectIt.PowerPoint.Ranges.RangesMappers
 {

@@ -46,6 +46,32 @@ namespace PerfectIt.PowerPoint.ViewModels.CheckResults
         /// </summary>
         public           IObservable<bool>                    CanExecuteDisplayExtraResultsCommand { get; set; }
     #endregion
+    #region Constructors
+        public ConsistencyResultViewModel(IScreen hostScreen, AppModel appModel, IssueModel issue) : base(appModel, issue)
+        {
+            Logger.TraceEnter(hostScreen, appModel, issue);
+            try
+            {
+                Guard.Against.Null(hostScreen);
+                HostScreen = hostScreen;
+                TopOption = WorkingAreaHelpers.GetTopOptionButtonText(issue);
+                BottomOption = WorkingAreaHelpers.GetBottomOptionButtonText(issue);
+                // The extra-results box is offered only when the check found extra locations.
+                CanExecuteDisplayExtraResultsCommand = Observable.Return(issue.ExtraMainLocations.Count > 0 || issue.ExtraReverseLocations.Count > 0);
+                DisplayExtraResultsCommand = ReactiveCommand.Create<bool>(DisplayExtraResults, CanExecuteDisplayExtraResultsCommand);
+                // Picking the other variant shows its locations.
+                this.WhenAnyValue(x => x.TopSelected, x => x.BottomSelected)
+                    .Subscribe(_ => DisplayExtraResults(DisplayExtraResultsIsChecked));
+                TopSelected = true;
+            }
+            catch(Exception exception)
+            {
+                Logger.TraceLeave(exception);
+                throw;
+            }
+            Logger.TraceLeave();
+        }
+    #endregion
     #region Private Methods
         /// <summary>
         /// Chooses which pair of location lists to show from the selected variant; if neither

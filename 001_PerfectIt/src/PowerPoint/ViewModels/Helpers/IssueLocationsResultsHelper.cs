@@ -18,6 +18,6 @@ namespace PerfectIt.PowerPoint.ViewModels.Helpers
         /// because the null-conditional yields null and null != true. Only a PerfectItTextRange
         /// whose IsHyperlink is true returns false.
         /// </summary>
-        public static bool IsNotAHyperlinkRange(PerfectIt.PowerPoint.Models.LocationModel location) => (location.Range as PerfectIt.PowerPoint.Vsto.DataTypes.PerfectItTextRange)?.IsHyperlink != true; 
+        public static bool IsNotAHyperlinkRange(this PerfectIt.PowerPoint.Models.LocationModel location) => (location.Range as PerfectIt.PowerPoint.Vsto.DataTypes.PerfectItTextRange)?.IsHyperlink != true; 
     }
 }

@@ -28,7 +28,7 @@ namespace PerfectIt.PowerPoint.Ranges.RangesMappers.Helpers
 
 			// The computed span is kept only if the text it covers equals the location's original
 			// text; any other result is treated as a failed match.
-			if (StartAndEndIndexAreValid(rangeMatchText, rangeStart, rangeEnd))
+			if (TorvoTor.PerfectIt.Core.Helpers.StringExtensions.StartAndEndIndexAreValid(rangeMatchText, rangeStart, rangeEnd))
 			{
 				// Line breaks are cleaned before cutting so the offsets line up with text cleaned
 				// the same way in GetRangePosition.
@@ -63,16 +63,16 @@ namespace PerfectIt.PowerPoint.Ranges.RangesMappers.Helpers
 
 			// Shifts offsets when trimming shortened the range text and the sentence text by
 			// different amounts.
-			int trimmedDifference = GetTrimmedStringLengthDifference(rangeMatchText, locationSentenceText);
+			int trimmedDifference = TorvoTor.PerfectIt.Core.Helpers.StringExtensions.GetTrimmedStringLengthDifference(rangeMatchText, locationSentenceText);
 
 			bool rangeMatchIsLongerThanSentenceContainingLocation = rangeMatchText.IsLongerThan(locationSentenceText);
 			bool sentenceContainingLocationIsLongerThanMatchRange = locationSentenceText.IsLongerThan(rangeMatchText) && locationSentenceText.Contains(rangeMatchText);
 
-			bool locationIsFirstWordInSentence = IsLocationFirstWordInSentence(location, sentenceWithMatch);
+			bool locationIsFirstWordInSentence = LocationInSentenceRangeHelpers.IsLocationFirstWordInSentence(location, sentenceWithMatch);
 
-			bool locationIsInFirstHalfOfLongerRange = IsInFirstHalfOfLongerRange(location, sentenceWithMatch, trimmedDifference);
+			bool locationIsInFirstHalfOfLongerRange = LocationInSentenceRangeHelpers.IsInFirstHalfOfLongerRange(location, sentenceWithMatch, trimmedDifference);
 
-			bool locationIsInSecondHalfOfLongerRange = IsInSecondHalfOfLongerRange(
+			bool locationIsInSecondHalfOfLongerRange = LocationInSentenceRangeHelpers.IsInSecondHalfOfLongerRange(
 					location,
 					sentenceWithMatch,
 					rangeMatchIsLongerThanSentenceContainingLocation,
