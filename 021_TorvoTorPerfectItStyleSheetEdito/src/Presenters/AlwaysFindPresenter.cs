@@ -46,7 +46,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Presenters
 
                 var checks = AvailableChecksHelper.AlwaysFindChecks(featuresService);
                 var filteredRules = StyleChoiceItemModelHelper.TransformToStyleChoiceItems(style, checks,
-                    checkId: None, predicate: activePred);
+                    checkId: None, choicesPredicateFilter: activePred);
 
                 var checksAndHeaders = StyleChoiceItemModelHelper.GetAvailableChecksAndStyleChoiceGroups(checks, style, true);
 
@@ -60,15 +60,15 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Presenters
                 // disabled.
                 result = AlwaysFindViewModel.New(
                     checksAndHeaders,
-                    checkOrGroupName: None,
-                    searchText: isSearchTextEnabled ? findText : string.Empty,
-                    isSearchTextEnabled: isSearchTextEnabled,
-                    replaceText: isReplaceTextEnabled ? replaceText : string.Empty,
-                    isReplaceTextEnabled: isReplaceTextEnabled,
-                    isCaseSensitive: isCaseSensitive,
-                    isAddButtonEnabled: false,
-                    isDelButtonEnabled: true,
-                    styleChoices: filteredRules);
+                    ChecksSelectedItem: None,
+                    FindText: isSearchTextEnabled ? findText : string.Empty,
+                    IsFindTextEnabled: isSearchTextEnabled,
+                    ReplaceText: isReplaceTextEnabled ? replaceText : string.Empty,
+                    IsReplaceTextEnabled: isReplaceTextEnabled,
+                    CaseSensitive: isCaseSensitive,
+                    IsAddButtonEnabled: false,
+                    IsDeleteButtonEnabled: true,
+                    Rules: filteredRules);
             }
             catch (Exception exception)
             {
@@ -215,7 +215,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Presenters
                     // fields, case flags and rule list take the updated rule's values.
                     result = model.With(FindText: selectedRuleModel.SearchFor,
                         ReplaceText: selectedRuleModel.ReplaceWith,
-                        IsCaseSensitive: (ShowCaseSensitivity(check.Id), selectedRuleModel.CaseSensitive),
+                        CaseSensitive: (ShowCaseSensitivity(check.Id), selectedRuleModel.CaseSensitive),
                         Rules: rules);
                 }
                 catch (Exception e)
