@@ -95,7 +95,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Presenters
                 // ignore a stale click.
                 var thisEitherItem = thisItem.ToEither(Failure.New("Could not find item"));
 
-                var selected = thisEitherItem.Bind(m =>
+                var selected = thisEitherItem.Bind<NeverFindViewModel>(m =>
                     NeverFindViewModel.New(
                         model.ChecksDropdownList,
                         StyleChoiceItemModelHelper.FindSelectedItemInDropDown(
@@ -187,8 +187,8 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Presenters
                     // The search text follows the edited item, so the text box shows the rule that
                     // was just changed.
                     return model.With(
-                        searchFor: updatedSearchItem.SearchFor,
-                        rules: updatedRules);
+                        NeverFindText: updatedSearchItem.SearchFor,
+                        Rules: updatedRules);
                 }
                 catch (Exception exception)
                 {

@@ -36,13 +36,13 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Presenters
 
             // No check is preselected and Add starts disabled, while Delete starts enabled.
             var viewModel = WildcardViewModel.New(
-                availableChecksAndStyleChoiceGroups: GetAvailableChecksAndStyleChoiceGroups(availableChecks, style, true),
-                selectedCheckItem: None,
-                findText: findText,
-                replaceText: replaceText,
-                isAddButtonEnabled: false,
-                isDeleteButtonEnabled: true,
-                rules: dataTableRows
+                ChecksDropdownList: GetAvailableChecksAndStyleChoiceGroups(availableChecks, style, true),
+                ChecksSelectedItem: None,
+                FindText: findText,
+                ReplaceText: replaceText,
+                IsAddButtonEnabled: false,
+                IsDeleteButtonEnabled: true,
+                Rules: dataTableRows
             );
 
             return viewModel;
@@ -82,13 +82,13 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Presenters
         public static Either<Failure, WildcardViewModel> DropdownItemSelected(WildcardViewModel model, Option<(CheckId checkId, object checkOrGroupName)> checkOrGroupName) =>
 
             WildcardViewModel.New(
-                availableChecksAndStyleChoiceGroups: model.ChecksDropdownList,
-                selectedCheckItem: checkOrGroupName,
-                findText: model.FindText,
-                replaceText:  model.ReplaceText,
-                isAddButtonEnabled: model.IsAddButtonEnabled,
-                isDeleteButtonEnabled: model.IsDeleteButtonEnabled,
-                rules: model.Rules
+                ChecksDropdownList: model.ChecksDropdownList,
+                ChecksSelectedItem: checkOrGroupName,
+                FindText: model.FindText,
+                ReplaceText:  model.ReplaceText,
+                IsAddButtonEnabled: model.IsAddButtonEnabled,
+                IsDeleteButtonEnabled: model.IsDeleteButtonEnabled,
+                Rules: model.Rules
             );
 
         public static Either<Failure, WildcardViewModel> RefreshModel(WildcardViewModel model, CheckType check, StyleChoiceGroup updatedGroup, StyleChoice updatedChoice)
@@ -100,19 +100,19 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Presenters
             {
                 var mapStyleChoiceGroups = MapStyleChoiceGroups(check, updatedGroup, updatedChoice);
 
-                var rulesList = UpdateItem(model.Rules, mapStyleChoiceGroups);
+                var rulesList = model.Rules.UpdateItem(mapStyleChoiceGroups);
 
                 // Fields passed as default are presumably kept from the current model by With;
                 // only the texts and rules are replaced.
                 return model.With
                 (
-                    checksDropdownList: default,
-                    selectedCheckItem: default,
-                    findText: mapStyleChoiceGroups.SearchFor,
-                    replaceText: mapStyleChoiceGroups.ReplaceWith,
-                    isAddButtonEnabled: default,
-                    isDeleteButtonEnabled: default,
-                    rules: rulesList
+                    ChecksDropdownList: default,
+                    ChecksSelectedItem: default,
+                    FindText: mapStyleChoiceGroups.SearchFor,
+                    ReplaceText: mapStyleChoiceGroups.ReplaceWith,
+                    IsAddButtonEnabled: default,
+                    IsDeleteButtonEnabled: default,
+                    Rules: rulesList
                 );
             }
             catch (Exception ex)
