@@ -61,5 +61,27 @@ namespace PerfectIt.Tests.Styles
             var locks = combined.GlobalSettings.Find(s => s.Key == key).Map(s => s.Value.Value).IfNone("");
             Assert.Equal(StyleLocks.CMOS | StyleLocks.Microsoft, (StyleLocks)Enum.Parse(typeof(StyleLocks), locks));
         }
+
+        private static StyleOption Option(CheckType check, int value) =>
+            StyleOption.New(check.Options.First().Key, CheckPreferenceTypeKey.New(value), ExceptTerms.Empty, StyleInstructions.Empty, StyleAnnotations.Empty, false, DetailedExplanation.Empty, StyleUniqueId.New());
+
+        private static StyleDefinition Options(string name, params (CheckType check, int value)[] options) =>
+            StyleDefinition.Empty.With(Id: StyleId.New(name, 1m), Rules: toMap(options.Map(o => (o.check.Id,
+                new StyleRules(LanguageExt.Map<StyleChoiceGroup, Lst<StyleChoice>>.Empty, List(Option(o.check, o.value)), Lst<StyleCustomOption>.Empty, Lst<StyleFineTuning>.Empty)))));
+
+        [Fact]
+        public void OptionOfTheAdditionalStyleWinsAndOptionsOfOneStyleOnlyAreKept()
+        {
+            var root = Options("Root", (CheckTypes.OxfordComma, 1), (CheckTypes.StylePoints, 0));
+            var additional = Options("House", (CheckTypes.OxfordComma, 2), (CheckTypes.LongSentences, 0));
+
+            var combined = StyleOptionsCombiner.Combine(root, additional, StyleDefinition.Empty.With(Id: StyleId.New("Combined", 1m))).IfLeft(f => throw new Exception(f.ToString()));
+
+            int Value(CheckType check) => combined.Rules.Find(check.Id).Map(r => r.Options.Single().Value.Value).IfNone(-1);
+            Assert.Equal(2, Value(CheckTypes.OxfordComma));
+            Assert.Equal(0, Value(CheckTypes.StylePoints));
+            Assert.Equal(0, Value(CheckTypes.LongSentences));
+            Assert.True(StyleOptionsCombiner.Combine(root, root, StyleDefinition.Empty).IsLeft);
+        }
     }
 }
