@@ -20,7 +20,6 @@ using TorvoTor.PerfectIt.UI.Winforms.ViewModels;
 using TorvoTor.Spelling;
 using TorvoTor.Spelling.Hunspell;
 using TorvoTor.Utilities;
-using TorvoTor.Utilities.Extensions;
 using LanguageExt;
 using PerfectIt.Decorators;
 using PerfectIt.Helpers;

@@ -61,7 +61,7 @@ using TracerAttributes;
 using static System.Diagnostics.Debug;
 using static TorvoTor.Controls.Utilities.WinAPI;
 using static PerfectIt.Models.AppModelExtensions;
-using static PerfectIt.UI.ModelExtensions.UIModelExtensions;
+using PerfectIt.UI.ModelExtensions.UIModelExtensions;
 
 using static TorvoTor.Controls.Helpers.ThreadSafeHelpers;
 

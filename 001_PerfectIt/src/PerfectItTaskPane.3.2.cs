@@ -1,7 +1,4 @@
-using IOError = TorvoTor.PerfectIt.Core.Checks.Configuration.Errors;
 using IOHelpers = TorvoTor.PerfectIt.Core.Checks.Helpers;
-using IOParagraphs = TorvoTor.PerfectIt.Core.Checks.Paragraphs;
-using IOSuggest = TorvoTor.PerfectIt.Core.Checks.Suggest;
 using IOConfig = TorvoTor.PerfectIt.Core.Checks.Configuration;
 using IOService = TorvoTor.PerfectIt.Core.Services;
 using System.Diagnostics.Eventing.Reader;

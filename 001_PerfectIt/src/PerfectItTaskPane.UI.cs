@@ -29,9 +29,6 @@ using System.Xml.XPath;
 using TracerAttributes;
 using Task = System.Threading.Tasks.Task;
 using WordInterop = Microsoft.Office.Interop.Word;
-using XMLSettingsDataAccess = TorvoTor.PerfectIt.Serialization.Xml.PerfectIt5.XMLSettingsDataAccess;
-using XMLSettingsDataAccessPI3 = TorvoTor.PerfectIt.Serialization.Xml.TorroTra.XMLSettingsDataAccess;
-using XMLSettingsDataAccessPI4 = TorvoTor.PerfectIt.Serialization.Xml.PerfectIt4.XMLSettingsDataAccess;
 
 namespace PerfectIt
 {

@@ -15,5 +15,12 @@ namespace TorvoTor.PerfectIt.Core
 	    FinalizationTasks = 4,
 	    ImprovedKeyboardShortcuts = 8,
 	    BuiltInStyleUpgrade = 16,
+	    // Written new: the members below are named by the Word and PowerPoint features services and
+	    // AddinModule, and the first commit does not declare them.
+	    ChecksFeature = 32,
+	    Checks = 64,
+	    Reports = 128,
+	    CaseSensitiveRegexMatching = 256,
+	    PowerPoint = 512,
     }
 }

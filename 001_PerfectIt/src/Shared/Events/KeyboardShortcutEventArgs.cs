@@ -9,6 +9,8 @@ namespace PerfectIt.Shared.Events
 	/// </summary>
 	public class KeyboardShortcutEventArgs : EventArgs
 	{
+		private static LoggerAdapter _Log = LogManagerAdapter.GetLogger(typeof(KeyboardShortcutEventArgs));
+
 		public ShortcutType Shortcut { get; private set; }
 
 		// Factory method

@@ -8,6 +8,8 @@ namespace PerfectIt.Shared.Events
 	/// </summary>
 	public class LockTaskpaneEventArgs : EventArgs
 	{
+		private static LoggerAdapter _Log = LogManagerAdapter.GetLogger(typeof(LockTaskpaneEventArgs));
+
 		public object Sender { get; private set; }
 		public string Reason { get; private set; }
 

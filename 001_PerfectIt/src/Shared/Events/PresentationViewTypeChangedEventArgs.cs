@@ -9,6 +9,8 @@ namespace PerfectIt.Shared.Events
 	/// </summary>
 	public class PresentationViewTypeChangedEventArgs : EventArgs
 	{
+		private static LoggerAdapter _Log = LogManagerAdapter.GetLogger(typeof(PresentationViewTypeChangedEventArgs));
+
 		public object Sender { get; private set; }
 
 		public PresentationViewType ViewType { get; private set; }

@@ -8,6 +8,8 @@ namespace PerfectIt.Shared.Events
 	/// </summary>
 	public class RxRequestCloseTaskpaneEventArgs : EventArgs
 	{
+		private static LoggerAdapter _Log = LogManagerAdapter.GetLogger(typeof(RxRequestCloseTaskpaneEventArgs));
+
 
 		// Member vars
 		public object Sender { get; private set; }

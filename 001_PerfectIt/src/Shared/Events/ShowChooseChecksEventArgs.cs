@@ -8,6 +8,8 @@ namespace PerfectIt.Shared.Events
 	/// </summary>
 	public class ShowChooseChecksEventArgs : EventArgs
 	{
+		private static LoggerAdapter _Log = LogManagerAdapter.GetLogger(typeof(ShowChooseChecksEventArgs));
+
 		// Member vars
 
 		public object Sender { get; private set; }

@@ -7,6 +7,8 @@ namespace PerfectIt.Shared.Extensions
 {
 	public static class ColorExtensions
 	{
+		private static LoggerAdapter _Log = LogManagerAdapter.GetLogger(typeof(ColorExtensions));
+
 		/// <summary>
 		/// Copies the four channels unchanged into a Windows Forms colour; FromArgb takes alpha
 		/// first, so order matters.

@@ -76,7 +76,7 @@ namespace PerfectIt.Word.Configuration
                 FeaturePackName.New("PerfectIt"),
                 FeaturePackDescription.Empty,
                 AppDefinitions.PerfectItForWord,
-                Seq<FeaturePackId>.Empty,
+                LanguageExt.Seq<FeaturePackId>.Empty,
                 FeatureLocks.Empty,
                 Features.Create(
                     availableChecks,

@@ -27,7 +27,6 @@ using TorvoTor.PerfectIt.StyleSheetEditor.DataTypes;
 using TorvoTor.PerfectIt.Styles;
 using TorvoTor.PerfectIt.Styles.Database;
 using TorvoTor.PerfectIt.Styles.Helpers;
-using GatherState = TorvoTor.PerfectIt.Styles.GatherState;
 
 namespace PerfectIt.Word.Hosts
 {

@@ -27,6 +27,7 @@ namespace PerfectIt.Word.TaskPaneUI
         /// true, the buttons report that they cannot be selected.
         /// </summary>
         internal bool IsDroppedDown;
+        private int dpi;
 
         #endregion
 

@@ -7,6 +7,7 @@ namespace PerfectIt.Word.TaskPaneUI
     using System.Diagnostics;
     using System.Drawing;
     using System.Windows.Forms;
+    using CheckBox = System.Windows.Forms.CheckBox;
 
     /// <summary>
     /// Stacks five lists in one fill-docked panel and keeps the check boxes, progress bar and
@@ -25,7 +26,7 @@ namespace PerfectIt.Word.TaskPaneUI
                 InitializeComponent();
                 // Picks the hand cursor for the current DPI, so it needs InitializeComponent to
                 // have created FixAllButton first.
-                FixAllButton.Cursor = DpiCursor.Hand.GetCursor(Utils.DPI);
+                FixAllButton.Cursor = DpiCursors.Hand.GetCursor(Utils.DPI);
             }
             catch (Exception ex)
             {

@@ -28,6 +28,10 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using PerfectIt.Word.Addin.Fod;
 using Task = System.Threading.Tasks.Task;
+using Label = System.Windows.Forms.Label;
+using Point = System.Drawing.Point;
+using Font = System.Drawing.Font;
+using Rectangle = System.Drawing.Rectangle;
 using Control = System.Windows.Forms.Control;
 
 namespace PerfectIt.Word.TaskPaneUI.Pages
@@ -83,7 +87,7 @@ namespace PerfectIt.Word.TaskPaneUI.Pages
             BigStartButton.BorderColor = ThemeManager.CurrentTheme.SecondaryContrastText.ToColor();
             BigStartButton.SurfaceColor = ThemeManager.CurrentTheme.Secondary.ToColor();
 
-            buttonChooseChecks.Cursor = DpiCursor.Hand.GetCursor(Utils.DPI);
+            buttonChooseChecks.Cursor = DpiCursors.Hand.GetCursor(Utils.DPI);
 
             // The minimum scroll area is scaled by DPI so the 240x500 layout stays reachable by
             // scrolling on high-DPI screens.
@@ -214,7 +218,7 @@ namespace PerfectIt.Word.TaskPaneUI.Pages
             InternetBrowserService.Browse(this, url, msg).IfLeft(err =>
             {
                 logger.LogDebug(err);
-                this.ShowBox(err.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                DialogHelper.ShowBox(this, err.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             });
         }
 
@@ -225,7 +229,7 @@ namespace PerfectIt.Word.TaskPaneUI.Pages
             InternetBrowserService.Browse(this, url, msg).IfLeft(err =>
             {
                 logger.LogDebug(err);
-                this.ShowBox(err.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                DialogHelper.ShowBox(this, err.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             });
         }
 
