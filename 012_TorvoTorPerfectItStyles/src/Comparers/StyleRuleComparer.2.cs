@@ -71,8 +71,8 @@ namespace TorvoTor.PerfectIt.Styles.Comparers
 	public class UniqueIdComparer<T> : System.Collections.Generic.IEqualityComparer<T>
 	{
 		/// <summary>
-		/// The UniqueId is resolved at run time, so T must expose a UniqueId member or a binder
-		/// exception follows. Two nulls compare equal.
+		/// The UniqueId is resolved at run time, so T must expose a UniqueId member or a binder exception
+		/// follows. Two nulls compare equal.
 		/// </summary>
 		public Boolean Equals(T x, T y) =>
 			((dynamic)x)?.UniqueId == ((dynamic)y)?.UniqueId;
