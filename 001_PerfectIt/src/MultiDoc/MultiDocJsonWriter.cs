@@ -9,6 +9,7 @@ using TorvoTor.PerfectIt.Core.DataTypes.Wrappers;
 using TorvoTor.PerfectIt.DataTypes.Checks;
 using TorvoTor.PerfectIt.DataTypes.Sections;
 using Newtonsoft.Json;
+using TorvoTor.PerfectIt.Core.Helpers;
 using PerfectIt.MultiDoc.Results;
 using SectionsData = TorvoTor.PerfectIt.DataTypes.Sections.SectionsData;
 

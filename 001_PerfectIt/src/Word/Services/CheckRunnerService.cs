@@ -164,7 +164,7 @@ namespace PerfectIt.Word.Services
                 }
                 else
                 {
-                    result = await Task.Run(runTest).ConfigureAwait(false);
+                    result = await System.Threading.Tasks.Task.Run(runTest).ConfigureAwait(false);
                 }
                 testData = result;
                 if (isMultiDoc)
@@ -395,7 +395,7 @@ namespace PerfectIt.Word.Services
         {
             // Applies only to the listed text-level checks; for any other type the text is
             // returned unchanged.
-            if (checkType == HyphenationSpaces || checkType == HyphenationWords || checkType == EnDashSpaces || checkType == EnDashHyphens || checkType == ConfusedWords || checkType == PreferredSpelling || checkType == IntlSpelling || checkType == NumCharacters || checkType == CommonTypos || checkType == Contractions || checkType == CompoundWords || checkType == AbbrevInTwoForms || checkType == AbbrevWithTwoDefinitions || checkType == AbbrevUsedBeforeDefinition || checkType == AbbrevDefinedTwice || checkType == AbbrevWithoutDefinitions || checkType == AbbrevNotUsed || checkType == TorvoTor.PerfectIt.Core.Checks.Configuration.CheckTypes.EditorialComments || checkType == WarningWords)
+            if (checkType == HyphenationSpaces || checkType == HyphenationWords || checkType == EnDashSpaces || checkType == EnDashHyphens || checkType == ConfusedWords || checkType == PreferredSpelling || checkType == TorvoTor.PerfectIt.Core.Checks.Configuration.CheckTypes.IntlSpelling || checkType == NumCharacters || checkType == CommonTypos || checkType == Contractions || checkType == TorvoTor.PerfectIt.Core.Checks.Configuration.CheckTypes.CompoundWords || checkType == AbbrevInTwoForms || checkType == AbbrevWithTwoDefinitions || checkType == AbbrevUsedBeforeDefinition || checkType == AbbrevDefinedTwice || checkType == AbbrevWithoutDefinitions || checkType == AbbrevNotUsed || checkType == TorvoTor.PerfectIt.Core.Checks.Configuration.CheckTypes.EditorialComments || checkType == WarningWords)
             {
                 text = GatherFromString.RemoveRefsWithDelimitedString(text, gatherData.DelimitedTextOfRefs);
             }
