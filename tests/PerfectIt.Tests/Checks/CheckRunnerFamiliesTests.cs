@@ -92,5 +92,18 @@ namespace PerfectIt.Tests.Checks
             Assert.Equal(new[] { 11, 2 }, new[] { result.arrResultsCount[4, 1], result.arrResultsCount[4, 2] });
             Assert.Equal(new[] { 2, 2 }, new[] { result.arrResultsCount[5, 1], result.arrResultsCount[5, 2] });
         }
+
+        [Fact]
+        public void NoFindingClearsTheResultsAndAFailingCheckIsLoggedNotThrown()
+        {
+            var data = Gather(new[] { 17, 10 }, "", "Nothing is open here.");
+            var none = CheckRunner.StartTest(new MemoryLoggerService(), new Speller(), null, data, new TestData { TestType = CheckTypes.OpenBrackets, StyleResults = new StyleResults(), CheckNameOverride = new[] { "x" } });
+            Assert.Empty(none.arrResultsCount);
+            Assert.Empty(none.CheckNameOverride);
+
+            var failed = CheckRunner.StartTest(new MemoryLoggerService(), new Speller(), null, data, new TestData { TestType = CheckTypes.IntlSpelling });
+            Assert.True(failed.HitError);
+            Assert.Contains("during Start Test", failed.ErrorLog);
+        }
     }
 }
