@@ -485,7 +485,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
 
         private void ImportCode(string fileLocation)
         {
-            var name = StyleNameHelper.BuildStringStyleNameFromFile(fileLocation);
+            var name = TorvoTor.PerfectIt.Core.Styles.Helpers.StyleNameHelper.BuildStringStyleNameFromFile(fileLocation);
 
             using var inputBox = new InputBox(PerfectItVersionResource.ImportDialogTitle, name);
             inputBox.AccessibleName = PerfectItVersionResource.ImportStylePopup;
@@ -945,7 +945,9 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
 
         private void OnStyleChanged(StyleId styleId)
         {
-            _currentStyleChanged?.Invoke(this, new CurrentStyleChangedEventArgs() { StyleId = styleId });
+            var args = new CurrentStyleChangedEventArgs();
+            args.SetCurrentStyle(styleId);
+            _currentStyleChanged?.Invoke(this, args);
         }
 
         private void OnDatabaseLocationChanged(string location)
