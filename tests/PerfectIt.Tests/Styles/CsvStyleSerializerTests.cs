@@ -64,5 +64,26 @@ namespace PerfectIt.Tests.Styles
             File.WriteAllText(file, File.ReadAllText(file), Encoding.Unicode);
             Assert.Contains("UTF-8", new CsvStyleSerializer().ReadStyle(file).Match(_ => "", f => f.Message));
         }
+
+        [Fact]
+        public void MergedStyleSheetHasEveryRowExplanationsLookedUpIdsFilledAndTheToggleRow()
+        {
+            string Csv(string name, string row)
+            {
+                var path = TempFile(name);
+                File.WriteAllText(path, "UniqueId,StyleRuleType,CheckType,SearchFor,DetailedExplanation\r\n" + row + "\r\n", new UTF8Encoding(true));
+                return path;
+            }
+            var output = TempFile("out.csv");
+
+            var result = CsvStyleBuilder.MergeStyles(_ => (Prelude.Right<TorvoTor.DataTypes.Failure, (string, Map<string, string>)>(("Custom", Map(("k1", "Full text"))))),
+                StyleId.New("Team", 1m), Csv("base.csv", ",Rule,X,colour,k1"), new[] { Csv("more.csv", ",Rule,X,grey,k2") }, output, Some("lookup.csv"));
+
+            Assert.True(result.IsRight);
+            var items = CsvStyleHelper.Deserialize(StyleId.New("Team", 1m), output).Map(d => d.Items).IfLeft(f => throw new Exception(f.Message));
+            Assert.Equal(new[] { "Full text", "k2", "" }, items.Select(i => i.DetailedExplanation));
+            Assert.All(items, i => Assert.True(Guid.TryParse(i.UniqueId, out _)));
+            Assert.Equal(("Toggle", "Custom"), (items[2].StyleRuleType.ToString(), items[2].AlternativeStyleOption));
+        }
     }
 }
