@@ -71,16 +71,16 @@ namespace TorvoTor.PerfectIt.Styles.Comparers
 	public class UniqueIdComparer<T> : System.Collections.Generic.IEqualityComparer<T>
 	{
 		/// <summary>
-		/// The Id is resolved at run time, so T must expose an Id member or a binder exception
-		/// follows. Two nulls compare equal.
+		/// The UniqueId is resolved at run time, so T must expose a UniqueId member or a binder
+		/// exception follows. Two nulls compare equal.
 		/// </summary>
 		public Boolean Equals(T x, T y) =>
-			((dynamic)x)?.Id == ((dynamic)y)?.Id;
+			((dynamic)x)?.UniqueId == ((dynamic)y)?.UniqueId;
 
 		/// <summary>
 		/// A null object gives a null hash, which unboxes to Int32 and throws.
 		/// </summary>
 		public Int32 GetHashCode(T obj) =>
-			((dynamic)obj)?.Id.GetHashCode();
+			((dynamic)obj)?.UniqueId.GetHashCode();
 	}
 }
