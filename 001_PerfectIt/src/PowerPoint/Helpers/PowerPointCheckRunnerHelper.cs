@@ -9,7 +9,7 @@ using TorvoTor.PerfectIt.DataTypes.Styles;
 using TorvoTor.PerfectIt.Styles.DataTypes.Legacy.Extensions;
 using TorvoTor.PerfectIt.Styles.Helpers;
 using TorvoTor.PerfectIt.Styles.Legacy.DataTypes;
-using PerfectIt.PowerPoint.Models;
+using PerfectIt.Models;
 using PerfectIt.PowerPoint.Configuration;
 using PerfectIt.PowerPoint.Models;
 
