@@ -3801,7 +3801,7 @@ namespace PerfectIt
                 wordApp.Selection.Find.MatchWildcards = false;
                 wordApp.Selection.Find.Wrap = WdFindWrap.wdFindStop;
 
-                if (wordApp.Selection.Find.Execute(FindText: strFindText))
+                if (wordApp.Selection.Find.Execute(findText: strFindText))
                 {
                     rng.SetRange(wordApp.Selection.Start, wordApp.Selection.End);
                     foundMatch = true;
@@ -4850,8 +4850,8 @@ namespace PerfectIt
         }
 
         /// <summary>
-        /// A style that is not found counts as included. IsItBespoke limits the check to bespoke
-        /// groups. Always returns false here, which turns lookAgain off.
+        /// A style that is not found counts as included. StyleChoicesOnly limits the check to bespoke
+        /// groups. None returns false here, which turns lookAgain off.
         /// </summary>
         private static bool CheckInclusionFilter(
             IStyleReaderService styleService,
@@ -4871,9 +4871,9 @@ namespace PerfectIt
             TorvoTor.PerfectIt.Core.DataTypes.Checks.CheckResultsInclusion checkResultsInclusion) =>
             checkResultsInclusion switch
             {
-                TorvoTor.PerfectIt.Core.DataTypes.Checks.CheckResultsInclusion.IsItBespoke =>
+                TorvoTor.PerfectIt.Core.DataTypes.Checks.CheckResultsInclusion.StyleChoicesOnly =>
                     checkType.IsItBespoke(arrCountResults, iGroup),
-                TorvoTor.PerfectIt.Core.DataTypes.Checks.CheckResultsInclusion.Always =>
+                TorvoTor.PerfectIt.Core.DataTypes.Checks.CheckResultsInclusion.None =>
                     false,
                 _ =>
                     true

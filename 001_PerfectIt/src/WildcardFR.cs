@@ -651,7 +651,7 @@ namespace PerfectIt
 			// added around the text, so undo can restore them too.
 			if (mcStyles.Count > 0)
 			{
-				Style rngStyle = rng.Style;
+				TorvoTor.PerfectIt.Interop.Word.Style rngStyle = rng.Style;
 				string styleNameCheck = rngStyle.NameLocal;
 				string strCompare = string.Empty;
 				// Style names are matched by substring. Any style whose local name contains
@@ -689,7 +689,7 @@ namespace PerfectIt
 		{
 			var cleanupStyleOptions = CheckOptionTypes.CleanupStyleOptions;
 			var cleanupListArr = cleanupStyleOptions.Map(o => o.Value);
-			string[] removeCharsChoice = cleanupListArr.ToArray();
+			string[] removeCharsChoice = Enumerable.ToArray(cleanupListArr);
 			// All four tables are sized to the number of cleanup options, so every option index
 			// from the switch below is a valid row.
 			oStyle.FindReplace = new string[removeCharsChoice.GetUpperBound(0) + 1, 5];

@@ -12,71 +12,71 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		/// <summary>
 		/// The main text story.
 		/// </summary>
-		public static readonly int wdMainTextStory = 1;
+		public const int wdMainTextStory = 1;
 		/// <summary>
 		/// The footnotes story.
 		/// </summary>
-		public static readonly int wdFootnotesStory = 2;
+		public const int wdFootnotesStory = 2;
 		/// <summary>
 		/// The endnotes story.
 		/// </summary>
-		public static readonly int wdEndnotesStory = 3;
+		public const int wdEndnotesStory = 3;
 		/// <summary>
 		/// The comments story.
 		/// </summary>
-		public static readonly int wdCommentsStory = 4;
+		public const int wdCommentsStory = 4;
 		/// <summary>
 		/// The text frame story.
 		/// </summary>
-		public static readonly int wdTextFrameStory = 5;
+		public const int wdTextFrameStory = 5;
 		/// <summary>
 		/// The even pages header story.
 		/// </summary>
-		public static readonly int wdEvenPagesHeaderStory = 6;
+		public const int wdEvenPagesHeaderStory = 6;
 		/// <summary>
 		/// The primary header story.
 		/// </summary>
-		public static readonly int wdPrimaryHeaderStory = 7;
+		public const int wdPrimaryHeaderStory = 7;
 		/// <summary>
 		/// The even pages footer story.
 		/// </summary>
-		public static readonly int wdEvenPagesFooterStory = 8;
+		public const int wdEvenPagesFooterStory = 8;
 		/// <summary>
 		/// The primary footer story.
 		/// </summary>
-		public static readonly int wdPrimaryFooterStory = 9;
+		public const int wdPrimaryFooterStory = 9;
 		/// <summary>
 		/// The first page header story.
 		/// </summary>
-		public static readonly int wdFirstPageHeaderStory = 10;
+		public const int wdFirstPageHeaderStory = 10;
 		/// <summary>
 		/// The first page footer story.
 		/// </summary>
-		public static readonly int wdFirstPageFooterStory = 11;
+		public const int wdFirstPageFooterStory = 11;
 		/// <summary>
 		/// The footnote separator story.
 		/// </summary>
-		public static readonly int wdFootnoteSeparatorStory = 12;
+		public const int wdFootnoteSeparatorStory = 12;
 		/// <summary>
 		/// The footnote continuation separator story.
 		/// </summary>
-		public static readonly int wdFootnoteContinuationSeparatorStory = 13;
+		public const int wdFootnoteContinuationSeparatorStory = 13;
 		/// <summary>
 		/// The footnote continuation notice story.
 		/// </summary>
-		public static readonly int wdFootnoteContinuationNoticeStory = 14;
+		public const int wdFootnoteContinuationNoticeStory = 14;
 		/// <summary>
 		/// The endnote separator story.
 		/// </summary>
-		public static readonly int wdEndnoteSeparatorStory = 15;
+		public const int wdEndnoteSeparatorStory = 15;
 		/// <summary>
 		/// The endnote continuation separator story.
 		/// </summary>
-		public static readonly int wdEndnoteContinuationSeparatorStory = 16;
+		public const int wdEndnoteContinuationSeparatorStory = 16;
 		/// <summary>
 		/// The endnote continuation notice story.
 		/// </summary>
-		public static readonly int wdEndnoteContinuationNoticeStory = 17;
+		public const int wdEndnoteContinuationNoticeStory = 17;
 		/// <summary>
 		/// Private, so instances come only from the implicit int conversion.
 		/// </summary>

@@ -8,7 +8,7 @@ namespace PerfectIt.Helpers
         /// <summary>
         ///     Checks for the matching of a term to any of the variations
         /// </summary>
-        public static bool CheckTermMatchesVariations(string termRange, Lst<string> variations)
+        public static bool CheckTermMatchesVariations(this string termRange, Lst<string> variations)
         {
             // If non provided, we dont countenance
             if (string.IsNullOrWhiteSpace(termRange)) return false;
@@ -86,7 +86,7 @@ namespace PerfectIt.Helpers
         ///     If the range is the placeholder there is nothing else to search
         /// </summary>
         public static TorvoTor.PerfectIt.Interop.Word.Range JumpOutOfContentControlPlaceholderText(
-            TorvoTor.PerfectIt.Interop.Word.Range rng)
+            this TorvoTor.PerfectIt.Interop.Word.Range rng)
         {
             // A range in a content control but not on its placeholder is returned unchanged.
             return InContentControlPlaceholder(rng) ? JumpOutOfContentControl(rng) : rng;
@@ -97,7 +97,7 @@ namespace PerfectIt.Helpers
             return rng.ParentContentControl != null;
         }
 
-        public static bool InContentControlPlaceholder(TorvoTor.PerfectIt.Interop.Word.Range rng)
+        public static bool InContentControlPlaceholder(this TorvoTor.PerfectIt.Interop.Word.Range rng)
         {
             return rng.ParentContentControl != null && rng.ParentContentControl.ShowingPlaceholderText;
         }

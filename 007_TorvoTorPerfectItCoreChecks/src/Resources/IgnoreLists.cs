@@ -17,6 +17,7 @@ namespace TorvoTor.PerfectIt.Core.Checks
         public static readonly Seq<string> SpellingVariationsToIgnore = Seq<string>();
         public static readonly Seq<string> IsIzWordsToIgnore = Seq<string>();
         public static readonly Seq<string> ErReWordsToIgnore = Seq<string>();
+        public static readonly Seq<string> AbbreviationsNotReferences = Seq<string>();
 
         /// <summary>
         /// Pairs of spellings whose choice depends on the house style.

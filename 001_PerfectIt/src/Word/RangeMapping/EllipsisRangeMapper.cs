@@ -17,7 +17,7 @@ namespace PerfectIt.Word.RangeMapping
       /// spell checking to handle cases like "we sent...the letter...to them," where separate words
       /// should not be a single spelling.
       /// </summary>
-      public static void ClipRangeToEllipsis(Range rng)
+      public static void ClipRangeToEllipsis(this Range rng)
       {
          s_tracer.TraceEnter();
          var originalTimestamp = Stopwatch.GetTimestamp();
