@@ -21,7 +21,7 @@ namespace PerfectIt
 		/// Async void is required by the Click event signature; DispatchAndCatchWithContinue awaits
 		/// the work, so faults are handled there and not raised on the UI thread.
 		/// </summary>
-		private async void buttonMultiStart_Click(object sender, EventArgs e)
+		internal async void buttonMultiStart_Click(object sender, EventArgs e)
 		{
 			await DispatchAndCatchWithContinue(async () => StartMultiCheck(), () =>
 			{

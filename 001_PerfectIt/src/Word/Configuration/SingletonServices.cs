@@ -236,7 +236,7 @@ namespace PerfectIt.Word.Configuration
             // This also writes the global custom check list as a side effect. Anything that reads
             // CheckTypes.CustomChecks sees the set for the current license only after this runs.
             TorvoTor.PerfectIt.Core.Checks.Configuration.CheckTypes.CustomChecks = FeatureProcessor.GetCustomChecks(LicenseModel.CurrentLicense);
-            return FeatureProcessor.AllFeaturePacks.ToFeaturesService(Application.AppDefinitions.PerfectItForWord, LicenseModel.CurrentLicense, WordFeaturesService.New);
+            return FeatureProcessor.AllFeaturePacks.ToFeaturesService(TorvoTor.PerfectIt.Core.Application.AppDefinitions.PerfectItForWord, LicenseModel.CurrentLicense, WordFeaturesService.New);
         }
 
         public static IFeaturesService FeaturesService => featuresService ?? (featuresService = CreateFeaturesService());

@@ -204,7 +204,7 @@ namespace PerfectIt.Word.Hosts
             {
                 ExceptionHelpers.ShowErrorForm(PerfectIt.Word.Configuration.SingletonServices.Logger, null, wdApp,
                     wdApp.GetActiveDocumentName(), PerfectIt.Word.Configuration.SingletonServices.UserPreferencesService.CurrentStyle, CheckType.Empty, null,
-                    ex, sender);
+                    ex, sender, false);
             }
 
             return Unit.Default;
