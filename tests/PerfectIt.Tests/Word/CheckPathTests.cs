@@ -4,8 +4,12 @@ using System.Linq;
 using PerfectIt.MultiDoc;
 using TorvoTor.Logging.NLog;
 using TorvoTor.PerfectIt.Core.Checks;
+using TorvoTor.PerfectIt.Core.Checks.Configuration;
+using TorvoTor.PerfectIt.DataTypes.Application;
 using TorvoTor.PerfectIt.Core.DataTypes;
 using TorvoTor.PerfectIt.DataTypes.Styles;
+using TorvoTor.PerfectIt.Styles;
+using TorvoTor.PerfectIt.Styles.Database.PerfectIt5;
 using TorvoTor.Spelling;
 using Xunit;
 using Wd = TorvoTor.PerfectIt.Interop.Word;
@@ -56,6 +60,24 @@ namespace PerfectIt.Tests.Word
 
             var tests = result.Map(r => r.tests).IfLeft(f => throw new Exception(f.ToString()));
             Assert.Equal(new[] { "d... t", " … " }, new[] { tests.arrResultsString[0, 0], tests.arrResultsString[0, 1] });
+        }
+
+        // Ranges finds the term in the document and its replace routine writes the fix into the
+        // document's text, character by character when the lengths agree.
+        [Fact]
+        public void RangesFindsATermAndReplacesItInTheDocument()
+        {
+            string db = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");
+            var text = WithDocument(new[] { "A well known fact.", "It is well-known." }, (app, doc) =>
+            {
+                var styles = new StyleService(new StyleEventSqlLiteRepository(db), StyleCache.Empty);
+                var ranges = new Ranges(new Speller(), new MemoryLoggerService(), styles, app, 16, doc);
+                var rng = doc.Content;
+                Assert.True(ranges.SelectionFind(AppName.New("Word"), false, CheckTypes.HyphenationWords, ref rng, "well known"));
+                ranges.ReplaceFunction(CheckTypes.HyphenationWords, ref rng, "well-known");
+                return doc.Range().Text;
+            });
+            Assert.Equal("A well-known fact.\rIt is well-known.\r", text);
         }
     }
 }
