@@ -101,5 +101,19 @@ namespace PerfectIt.Tests.StyleSheetEditor
             Assert.True(service.GetStyle(ours).IsNone);
             Assert.DoesNotContain(ours, service.GetAvailableStyles());
         }
+        [Fact]
+        public void TaskPaneMenuAddsNeverFindAndAlwaysPreferChoices()
+        {
+            var service = Store(StyleDefinition.Empty.With(Id: House));
+            var check = CheckTypes.PreferredSpelling.Id;
+            var menu = new CustomizationMenuService(service, House, StyleSheetEditorPresenterUtilities.DefaultStylePreparer);
+
+            Assert.True(menu.AddNeverFindChoice(check, SearchTerm.New("judgement")).IsRight);
+            Assert.True(menu.AddAlwaysPreferChoice(check, SearchTerm.New("colour"), ReplaceTerm.New("color")).IsRight);
+
+            var choices = Choices(service, House, check);
+            Assert.True(choices.Find(c => c.SearchTerms.Head().Value == "judgement").Map(c => c.Ignore).IfNone(false));
+            Assert.False(choices.Find(c => c.SearchTerms.Head().Value == "colour").Map(c => c.Ignore).IfNone(true));
+        }
     }
 }
