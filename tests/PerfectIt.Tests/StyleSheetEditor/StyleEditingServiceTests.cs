@@ -96,11 +96,13 @@ namespace PerfectIt.Tests.StyleSheetEditor
 
             Assert.True(new StyleDetailsService(service).Update(mine, ours).IsRight);
             Assert.True(service.GetStyle(mine).IsNone);
+            Assert.True(service.GetStyle(ours).IsSome);
 
             Assert.True(manage.DeleteStyle(ours).IsRight);
             Assert.True(service.GetStyle(ours).IsNone);
             Assert.DoesNotContain(ours, service.GetAvailableStyles());
         }
+
         [Fact]
         public void TaskPaneMenuAddsNeverFindAndAlwaysPreferChoices()
         {
