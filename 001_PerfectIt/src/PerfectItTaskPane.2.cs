@@ -31,7 +31,6 @@ using PerfectIt.Word.Hosts;
 using PerfectIt.Word.Services;
 using PerfectIt.Word.Services.FindAndMarkers;
 using PerfectIt.Word.TaskPaneUI;
-using TryExtensions = LanguageExt.Prelude;
 
 namespace PerfectIt
 {
@@ -59,7 +58,7 @@ namespace PerfectIt
                     EnableTaskpane,
                     () => ContinueAfterException(continueAction),
                     CloseTaskpane,
-                    TryExtensions.Try(Model.docTesting?.Name).IfFail("Failed to get document name"),
+                    LanguageExt.Prelude.Try(Model.docTesting?.Name).IfFail("Failed to get document name"),
                     Model.CurrentStyle,
                     Model.CurrentCheck,
                     Model.blnSelectionSearch,
@@ -88,7 +87,7 @@ namespace PerfectIt
                     EnableTaskpane,
                     () => ContinueAfterException(continueAction),
                     CloseTaskpane,
-                    TryExtensions.Try(Model.docTesting?.Name).IfFail("Failed to get document name"),
+                    LanguageExt.Prelude.Try(Model.docTesting?.Name).IfFail("Failed to get document name"),
                     Model.CurrentStyle,
                     Model.CurrentCheck,
                     Model.blnSelectionSearch,
@@ -149,7 +148,7 @@ namespace PerfectIt
             var ret = ExceptionHelpers.BuildErrorInfo(
                 Logger,
                 WordApp, 
-                TryExtensions.Try(Model.docTesting?.Name).IfFail("Failed to get document name"),
+                LanguageExt.Prelude.Try(Model.docTesting?.Name).IfFail("Failed to get document name"),
                 Model.CurrentStyle,
                 Model.CurrentCheck,
                 Model.blnSelectionSearch,

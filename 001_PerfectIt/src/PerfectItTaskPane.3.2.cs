@@ -28,7 +28,7 @@ namespace PerfectIt
         /// </summary>
         async Task LoopThroughGatherDatabase(EventArgs e)
         {
-            Model.CurrentCheck = DataTypes.Checks.CheckType.Empty;
+            Model.CurrentCheck = TorvoTor.PerfectIt.DataTypes.Checks.CheckType.Empty;
             Model.cycleAllTests = false;
             await startButton();
 

@@ -46,6 +46,8 @@ namespace PerfectIt.Word.TaskPaneUI.Pages
         private readonly List<Control> shadowControls = new List<Control>();
         private Bitmap? shadowBmp = null;
         private bool isLocked = false;
+        // Written new: the pane sets it while it shuts down or resets; the first commit does not declare it.
+        internal bool ShuttingDown { get; set; }
         private IContainer? components = null;
         internal RoundedButton BigStartButton;
         internal DropDownList dropdownSelectStyle;
