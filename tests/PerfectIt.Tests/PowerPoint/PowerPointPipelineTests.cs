@@ -2,9 +2,11 @@ using System.IO;
 using System.Linq;
 using LanguageExt;
 using PerfectIt.PowerPoint.Extensions;
+using PerfectIt.PowerPoint.Models;
 using PerfectIt.PowerPoint.Services;
 using PerfectIt.PowerPoint.Vsto.DataTypes;
 using TorvoTor.PerfectIt.Core.DataTypes.Gather;
+using TorvoTor.PerfectIt.Core.DataTypes;
 using TorvoTor.PerfectIt.DataTypes.DraftModel;
 using Xunit;
 using Presentation = TorvoTor.PerfectIt.Interop.PowerPoint.Presentation;
@@ -48,6 +50,22 @@ namespace PerfectIt.Tests.PowerPoint
             PerfectItTextRange.New(found[0]).Text = "color";
             Assert.Equal("We like color and Colour.", SlideText(host, 1, 2));
             Assert.Equal("Colour plan", SlideText(host, 1, 1));
+        }
+
+        // Fixing a location writes its fix into the slide through the wrapped range; undo puts the original back.
+        [Fact]
+        public void FixThenUndo_EditTheSlideThroughTheLocation()
+        {
+            var (host, presentation) = Open("Mail plan\nWe send e-mail daily.");
+            var found = presentation.Find(presentation.BuildCache(Seq<TorvoTor.PerfectIt.Interop.PowerPoint.TextRange>.Empty), Prelude.List("e-mail")).Single();
+            var location = new LocationModel { Range = PerfectItTextRange.New(found), OriginalText = "e-mail", FixText = "email" };
+            var messages = new System.Collections.Generic.List<string>();
+
+            Assert.True(LocationService.Fix(location, messages.Add, _ => null, true).IsRight);
+            Assert.Equal(("We send email daily.", FixStatusTypes.Fixed), (SlideText(host, 1, 2), location.FixStatus));
+            LocationService.Undo(location, messages.Add, true);
+            Assert.Equal(("We send e-mail daily.", FixStatusTypes.None), (SlideText(host, 1, 2), location.FixStatus));
+            Assert.Empty(messages);
         }
     }
 }
