@@ -9,15 +9,12 @@ using System.Windows.Forms;
 using TorvoTor.Controls;
 using CheckBox = TorvoTor.Controls.CheckBox;
 using Label = TorvoTor.Controls.Label;
-using TorvoTor.Controls.WinForms;
 using TorvoTor.DataTypes;
 using TorvoTor.Logging;
 using TorvoTor.PerfectIt.Core;
 using TorvoTor.PerfectIt.Core.Checks.Configuration;
 using TorvoTor.PerfectIt.DataTypes.Application;
 using TorvoTor.PerfectIt.DataTypes.Checks;
-using TorvoTor.PerfectIt.DataTypes.Legacy;
-using TorvoTor.PerfectIt.DataTypes.OutputFormat;
 using TorvoTor.PerfectIt.DataTypes.Styles;
 using TorvoTor.PerfectIt.StyleSheetEditor.Dialogs;
 using TorvoTor.PerfectIt.StyleSheetEditor.Helpers;
@@ -29,8 +26,7 @@ using TorvoTor.PerfectIt.StyleSheetEditor.Resources;
 using TorvoTor.PerfectIt.StyleSheetEditor.Services;
 using TorvoTor.PerfectIt.Styles;
 using TorvoTor.PerfectIt.Styles.Helpers;
-using TorvoTor.PerfectIt.Styles.StyleCombiner;
-using TorvoTor.Utilities.Collection;
+using static TorvoTor.PerfectIt.Styles.StyleCombiner;
 using TorvoTor.PerfectIt.StyleSheetEditor.ViewModels;
 using TorvoTor.PerfectIt.StyleSheetEditor.DataTypes;
 using TorvoTor.PerfectIt.StyleSheetEditor.DataTypes.Legacy;
@@ -874,7 +870,7 @@ null);
                 // " and "AB" match the same check. When no check matches, the raw input is used as
                 // the filter value, so an unknown id filters the grid to an empty view rather than
                 // clearing the filter.
-                var check = TorvoTor.PerfectIt.Core.Checks.Configuration.CheckTypes.All.Find(ck => ck.Id.Trim().ToUpperInvariant() == input.Trim().ToUpperInvariant());
+                var check = TorvoTor.PerfectIt.Core.Checks.Configuration.CheckTypes.All.Find(ck => ck.Id.Value.Trim().ToUpperInvariant() == input.Trim().ToUpperInvariant());
                 filterValue = check.Match(ck => ck.Id, () => input);
             }
 
