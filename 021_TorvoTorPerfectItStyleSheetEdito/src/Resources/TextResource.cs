@@ -130,6 +130,21 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Resources
                 return ResourceManager.GetString("WhenPerfectItRunningCheck", resourceCulture);
             }
         }
+
+        // Written new (the resx is not in the first commit): the load-error texts the editor
+        // shows when a section's table is missing, each written from its name.
+        public static string IndefiniteArticlesError => "Indefinite articles could not be loaded.";
+        public static string DefiniteArticlesError => "Definite articles could not be loaded.";
+        public static string ExemptionsError => "Exemptions could not be loaded.";
+        public static string AlwaysFindItemsError => "Always find items could not be loaded.";
+        public static string NeverFindItemsError => "Never find items could not be loaded.";
+        public static string PhrasesToIgnoreError => "Phrases to ignore could not be loaded.";
+        public static string ItalicWordsError => "Italic words could not be loaded.";
+        public static string SuperscriptError => "Superscript items could not be loaded.";
+        public static string SectionsToSkipError => "Sections to skip could not be loaded.";
+        public static string ChecksToIncludeError => "Checks to include could not be loaded.";
+        public static string WildcardsError => "Wildcards could not be loaded.";
     }
+
 
 }
