@@ -3339,6 +3339,50 @@ namespace PerfectIt
         }
 
         /// <summary>
+        /// Locates the results of a check in the document. Each hit of the check's regex in the
+        /// document text is found in the document and kept in the main, reverse or extra ranges of
+        /// its group (column 0 of the results is a group's main text, column 1 its reverse), at
+        /// most 500 a group, and the counts are made again from the hits found. The groups are
+        /// then packed by SlideArraysAlong.
+        /// </summary>
+        public CheckDataModel GetRangeArrays(AppName applicationName, StyleId currentStyle, CheckType checkType, CommonCheckDataModel commonCheckData,
+            CheckDataModel checkDataModel, int[] arrExpected, SectionsData oSections, bool selectionSearch, bool includeEditorialCommentsRegex,
+            string regexPattern, string docText)
+        {
+            const int maxMatches = 500;
+            int groups = checkDataModel.arrResultsString.GetUpperBound(0) + 1;
+            var arrMainStringsUCase = new string[groups];
+            var arrReverseStringsUCase = new string[groups];
+            var reverseExists = false;
+            var iCountDelimited = 0;
+            for (var i = 0; i < groups; i++)
+            {
+                arrMainStringsUCase[i] = checkDataModel.arrResultsString[i, 0]?.ToUpper();
+                arrReverseStringsUCase[i] = checkDataModel.arrResultsString[i, 1]?.ToUpper();
+                reverseExists |= !string.IsNullOrEmpty(arrReverseStringsUCase[i]);
+                if (arrMainStringsUCase[i]?.Contains("|") == true) iCountDelimited++;
+                checkDataModel.arrResultsCount[i, 0] = 0;
+                checkDataModel.arrResultsCount[i, 1] = 0;
+            }
+
+            checkDataModel.arrMainMatches = new Range[groups, maxMatches];
+            checkDataModel.arrReverseRanges = new Range[groups, maxMatches];
+            checkDataModel.arrExtraMainMatches = new Range[groups, maxMatches];
+            checkDataModel.arrExtraReverseRanges = new Range[groups, maxMatches];
+            checkDataModel.arrExtraCountResults = new int[groups, 2];
+
+            var basesearch = new Regex(regexPattern);
+            var oMatches = basesearch.Matches(docText);
+            UpdateForm?.Invoke(0, oMatches.Count, 100);
+            checkDataModel = SearchRange(applicationName, DocTesting.Content, currentStyle, checkType, checkDataModel, reverseExists, false, false, false,
+                oMatches, false, oSections, string.Empty, arrExpected, basesearch, iCountDelimited, arrMainStringsUCase, arrReverseStringsUCase,
+                regexPattern, selectionSearch, includeEditorialCommentsRegex);
+
+            var iCountMatches = 0;
+            return SlideArraysAlong(checkDataModel, ref iCountMatches, reverseExists);
+        }
+
+        /// <summary>
         /// Packs the groups that have results to the top of each array. Each kept row is filled
         /// from the next row that fails testKeepLevel, and that row is then cleared. iCountMatches
         /// counts the rows that end up filled, and all arrays are then cut to that many rows.
