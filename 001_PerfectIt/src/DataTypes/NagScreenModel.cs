@@ -31,15 +31,15 @@ namespace PerfectIt.DataTypes
 
         public string LicenseCTAText { get; private set; }
 
-        public NagScreenModel(string daysLeftMessage, Option<string> warningText, string buyButtonText, string useTrialButtonText, bool trialButtonEnabled, string licenseStatusText, string licenseCTAText)
+        public NagScreenModel(string title, Option<string> subTitle, string nagOption1Text, string nagOption2Text, bool canContinue, string topText, string bottomText)
         {
-            DaysLeftMessage = daysLeftMessage;
-            WarningText = warningText;
-            BuyButtonText = buyButtonText;
-            UseTrialButtonText = useTrialButtonText;
-            TrialButtonEnabled = trialButtonEnabled;
-            LicenseStatusText = licenseStatusText;
-            LicenseCTAText = licenseCTAText;
+            DaysLeftMessage = title;
+            WarningText = subTitle;
+            BuyButtonText = nagOption1Text;
+            UseTrialButtonText = nagOption2Text;
+            TrialButtonEnabled = canContinue;
+            LicenseStatusText = topText;
+            LicenseCTAText = bottomText;
         }
 
         /// <summary>

@@ -27,7 +27,6 @@ using PerfectIt.Shared.Events;
 using PerfectIt.Shared.Helpers;
 using PerfectIt.Shared.Helpers.Gathering;
 using PerfectIt.Shared.Helpers.Licensing;
-using PerfectIt.Styles.Serialization.Csv;
 using PerfectIt.UI.Winforms;
 using PerfectIt.UI.WPF;
 using PerfectIt.Word;

@@ -15,5 +15,15 @@ namespace TorvoTor.PerfectIt.Core.Helpers
             // None when nothing follows.
             return checksAvailable.OrderBy(check => check.Order).Find(a => a.Order > currentCheck.Order);
         }
+
+        /// <summary>
+        /// Whether the features are Solriza's (ApplicationType.Solriza). A features service tells its
+        /// application by an ApplicationType property; one without it is no Solriza service.
+        /// </summary>
+        public static bool IsSolriza(this IFeaturesService featuresService)
+        {
+            var applicationType = featuresService?.GetType().GetProperty("ApplicationType")?.GetValue(featuresService);
+            return applicationType?.ToString() == DataTypes.ApplicationType.Solriza.ToString();
+        }
     }
 }

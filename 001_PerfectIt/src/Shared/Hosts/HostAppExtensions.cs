@@ -24,6 +24,7 @@ using PerfectIt.Word.Hosts;
 using static LanguageExt.Prelude;
 using PpWindow = TorvoTor.PerfectIt.Interop.PowerPoint.DocumentWindow;
 using WdWindow = TorvoTor.PerfectIt.Interop.Word.Window;
+using Task = System.Threading.Tasks.Task;
 
 namespace PerfectIt.Shared.Hosts {
     public static class HostAppExtensions {

@@ -18,7 +18,6 @@ using TorvoTor.PerfectIt.Styles.Legacy.DataTypes;
 using TorvoTor.PerfectIt.Styles.Legacy.DataTypes.Helpers.PerfectIt2;
 using LanguageExt;
 using PerfectIt.Shared.Preferences;
-using PerfectIt.Styles.Serialization.Csv;
 using PerfectIt.Word.Configuration;
 using static LanguageExt.Prelude;
 using JetBrains.Annotations;
