@@ -1,7 +1,4 @@
-using IOError = TorvoTor.PerfectIt.Core.Checks.Configuration.Errors;
 using IOHelpers = TorvoTor.PerfectIt.Core.Checks.Helpers;
-using IOParagraphs = TorvoTor.PerfectIt.Core.Checks.Paragraphs;
-using IOSuggest = TorvoTor.PerfectIt.Core.Checks.Suggest;
 using IOConfig = TorvoTor.PerfectIt.Core.Checks.Configuration;
 using IOService = TorvoTor.PerfectIt.Core.Services;
 using System.Diagnostics.Eventing.Reader;
@@ -31,7 +28,7 @@ namespace PerfectIt
         /// </summary>
         async Task LoopThroughGatherDatabase(EventArgs e)
         {
-            Model.CurrentCheck = DataTypes.Checks.CheckType.Empty;
+            Model.CurrentCheck = TorvoTor.PerfectIt.DataTypes.Checks.CheckType.Empty;
             Model.cycleAllTests = false;
             await startButton();
 

@@ -1,5 +1,6 @@
 using TorvoTor.Logging.NLog.Tracer.Adapters;
 using TorvoTor.PerfectIt.Core.Checks;
+using TorvoTor.PerfectIt.Core.Checks.Configuration;
 using TorvoTor.PerfectIt.DataTypes;
 using TorvoTor.PerfectIt.DataTypes.Checks;
 using TorvoTor.PerfectIt.DataTypes.Styles;
@@ -29,9 +30,6 @@ using System.Xml.XPath;
 using TracerAttributes;
 using Task = System.Threading.Tasks.Task;
 using WordInterop = Microsoft.Office.Interop.Word;
-using XMLSettingsDataAccess = TorvoTor.PerfectIt.Serialization.Xml.PerfectIt5.XMLSettingsDataAccess;
-using XMLSettingsDataAccessPI3 = TorvoTor.PerfectIt.Serialization.Xml.TorroTra.XMLSettingsDataAccess;
-using XMLSettingsDataAccessPI4 = TorvoTor.PerfectIt.Serialization.Xml.PerfectIt4.XMLSettingsDataAccess;
 
 namespace PerfectIt
 {

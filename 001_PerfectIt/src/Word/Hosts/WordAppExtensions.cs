@@ -27,7 +27,6 @@ using TorvoTor.PerfectIt.StyleSheetEditor.DataTypes;
 using TorvoTor.PerfectIt.Styles;
 using TorvoTor.PerfectIt.Styles.Database;
 using TorvoTor.PerfectIt.Styles.Helpers;
-using GatherState = TorvoTor.PerfectIt.Styles.GatherState;
 
 namespace PerfectIt.Word.Hosts
 {
@@ -205,7 +204,7 @@ namespace PerfectIt.Word.Hosts
             {
                 ExceptionHelpers.ShowErrorForm(PerfectIt.Word.Configuration.SingletonServices.Logger, null, wdApp,
                     wdApp.GetActiveDocumentName(), PerfectIt.Word.Configuration.SingletonServices.UserPreferencesService.CurrentStyle, CheckType.Empty, null,
-                    ex, sender);
+                    ex, sender, false);
             }
 
             return Unit.Default;
