@@ -4,6 +4,7 @@ using TorvoTor.PerfectIt.Core.DataTypes;
 using TorvoTor.PerfectIt.Interop.Word;
 using TorvoTor.PerfectIt.Styles.Helpers;
 using TorvoTor.PerfectIt.StyleSheetEditor.DataTypes.Legacy;
+using EditorMode = TorvoTor.PerfectIt.StyleSheetEditor.DataTypes.Legacy.EditorMode;
 using TorvoTor.PerfectIt.StyleSheetEditor.Helpers;
 using TorvoTor.Utilities;
 using LanguageExt;
