@@ -8,6 +8,9 @@ using TorvoTor.Logging.NLog;
 using TorvoTor.Logging.NLog.Tracer.Adapters;
 using Xunit;
 
+// The logger services share NLog's global configuration, so the tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace PerfectIt.Tests.BaseParts
 {
     [Collection("NLog")]
