@@ -14,6 +14,7 @@ using PerfectIt.Shared.Extensions;
 using PerfectIt.Shared.Preferences;
 using Splat;
 using PerfectIt.PowerPoint.Configuration;
+using PerfectIt.PowerPoint.Models;
 using PerfectIt.PowerPoint.Extensions;
 using PerfectIt.PowerPoint.Services;
 using PerfectIt.PowerPoint.Helpers.UI;
@@ -90,7 +91,7 @@ namespace PerfectIt.Services
             // return to it.
             processingStepSubject.BindTo(this, x => x.lastProcessingStep);
 
-            _ = logger.TraceLeave();
+            logger.TraceLeave();
         }
 
         public IObservable<Either<CheckType, ProcessingRequest>> ProcessingStep => processingStepSubject;
@@ -117,7 +118,7 @@ namespace PerfectIt.Services
                     return Unit.Default;
                 }).IfFail(OnError);
 
-            _ = logger.TraceLeave();
+            logger.TraceLeave();
         }
 
         public void JumpToNext(bool wasEmpty)
@@ -149,7 +150,7 @@ namespace PerfectIt.Services
                     return Unit.Default;
                 }).IfFail(OnError);
 
-            _ = logger.TraceLeave();
+            logger.TraceLeave();
         }
 
         public void Repeat(AppModel appModel, bool wasEmpty)
@@ -176,7 +177,7 @@ namespace PerfectIt.Services
                     return Unit.Default;
                 }).IfFail(OnError);
 
-            _ = logger.TraceLeave();
+            logger.TraceLeave();
         }
 
         void Next(bool wasEmpty)
@@ -233,7 +234,7 @@ namespace PerfectIt.Services
                     return Unit.Default;
                 }).IfFail(OnError);
 
-            _ = logger.TraceLeave();
+            logger.TraceLeave();
         }
 
         public void GoToFinalizationPage()
@@ -241,7 +242,7 @@ namespace PerfectIt.Services
             _ = logger.TraceEnter();
             AtFinalization = true;
             processingStepSubject.OnNext(ProcessingRequest.Finalization);
-            _ = logger.TraceLeave();
+            logger.TraceLeave();
         }
 
         public void GoToReportsPage()
@@ -251,7 +252,7 @@ namespace PerfectIt.Services
             // page too.
             AtFinalization = true;
             processingStepSubject.OnNext(ProcessingRequest.Finish);
-            _ = logger.TraceLeave();
+            logger.TraceLeave();
         }
 
         public AppModel RequestCheckType(AppModel appModel, CheckType checkType)
