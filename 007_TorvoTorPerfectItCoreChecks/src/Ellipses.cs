@@ -146,7 +146,7 @@ namespace TorvoTor.PerfectIt.Core.Checks
             // first get consistency results
             var matches = EllipsesConsistency.GetConsistencyRegexMatches(InputText);
             var organised = EllipsesConsistency.OrganiseConsistencyResults(matches);
-            (strCommand, arrString, arrInt) = EllipsesConsistency.UpdateConsistencyResults(organised, StyleData, String.Join("\r", matches));
+            (strCommand, arrString, arrInt) = EllipsesConsistency.UpdateConsistencyResults(organised, StyleData, String.Join("|", matches));
           }
 
           // Option group 1 checks against non-breaking-space ellipses and group 2 against the '…'
@@ -163,7 +163,8 @@ namespace TorvoTor.PerfectIt.Core.Checks
 
           // If no preference branch matched, strCommand stays empty and the resulting pattern is
           // built from an empty string.
-          result = strCommand.OrderRegexPattern().MakeSafeForRegex();
+          // The matches are alternatives of one pattern, so their bars stay live.
+          result = strCommand.OrderRegexPattern().MakeSafeForRegex(true);
         }
       }
       catch (Exception e)

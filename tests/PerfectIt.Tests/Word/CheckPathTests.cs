@@ -7,6 +7,7 @@ using TorvoTor.PerfectIt.Core.Checks;
 using TorvoTor.PerfectIt.Core.Checks.Configuration;
 using TorvoTor.PerfectIt.DataTypes.Application;
 using TorvoTor.PerfectIt.Core.DataTypes;
+using PerfectIt.Models;
 using TorvoTor.PerfectIt.DataTypes.Styles;
 using TorvoTor.PerfectIt.Styles;
 using TorvoTor.PerfectIt.Styles.Database.PerfectIt5;
@@ -78,6 +79,35 @@ namespace PerfectIt.Tests.Word
                 return doc.Range().Text;
             });
             Assert.Equal("A well-known fact.\rIt is well-known.\r", text);
+        }
+        // The check's results are located in the document: the pattern finds each ellipsis
+        // and the range kept for the group is clipped to the ellipsis itself.
+        [Fact]
+        public void RangesLocatesTheEllipsesResultInTheDocument()
+        {
+            string db = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");
+            var located = WithDocument(new[] { "He paused... then spoke.", "", "She waited … and left." }, (app, doc) =>
+            {
+                var logger = new MemoryLoggerService();
+                var gather = new GatherInfo(doc, new Speller(), logger) { WordApp = app };
+                var (draft, sections) = gather.GetDocumentInfo(string.Empty, StyleDefinition.Empty).IfLeft(f => throw new Exception(f.ToString()));
+                var data = draft.ToLegacyGatherData();
+                data.DocumentText = doc.Range().Text;
+                var testData = new TestData { TestType = Ellipses.CheckType, arrTestsPassed = new bool[59], docTextForRegex = data.DocumentText };
+                var r = PerfectIt.Word.Services.CheckRunnerService.RunCheckImpl(e => e, _ => { }, (a, b, c, d) => { }, logger, new Speller(), gather, data, sections,
+                    testData, StyleDefinition.Empty, doc, doc.Range(), 16, false, new MultiDocSettingsModel(), _ => { }, null, true).Result.IfLeft(f => throw new Exception(f.ToString()));
+                var model = r.tests.ToCheckDataModel();
+                var ranges = new Ranges(new Speller(), logger, new StyleService(new StyleEventSqlLiteRepository(db), StyleCache.Empty), app, 16, doc)
+                {
+                    oStyle = model.StyleResults,
+                    oPrefs = new PerfectIt.Shared.Preferences.UserPreferences(null, StyleId.Empty, new TorvoTor.PerfectIt.DataTypes.Checks.CheckType[0])
+                };
+                model = ranges.GetRangeArrays(AppName.New("Word"), StyleId.Empty, Ellipses.CheckType, r.tests.ToCommonCheckDataModel(), model,
+                    r.Data.arrExpectedParaTypes, r.Sections, false, false, model.RegexPattern, r.tests.docTextForRegex);
+                var main = model.arrMainMatches[0, 0];
+                return (main.Text, main.Start);
+            });
+            Assert.Equal(("...", 9), located);
         }
     }
 }
