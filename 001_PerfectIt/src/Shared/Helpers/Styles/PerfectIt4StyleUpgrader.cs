@@ -5,6 +5,7 @@ using TorvoTor.PerfectIt.Styles.Transforms;
 using LanguageExt;
 using static LanguageExt.Prelude;
 using TorvoTor.PerfectIt.Styles.Helpers;
+using TorvoTor.PerfectIt.Styles.Database.PerfectIt4.Helpers;
 using TorvoTor.DataTypes;
 using System.IO;
 using TorvoTor.PerfectIt.DataTypes.Styles;
