@@ -5,6 +5,7 @@ using System.Text;
 using TorvoTor.PerfectIt.Core.Checks.Acronyms;
 using TorvoTor.PerfectIt.Core.Checks.Configuration;
 using TorvoTor.PerfectIt.Core.DataTypes.Gather;
+using TorvoTor.PerfectIt.Core.DataTypes;
 using TorvoTor.PerfectIt.Core.Detectors;
 using TorvoTor.PerfectIt.DataTypes.DraftModel;
 using TorvoTor.PerfectIt.DataTypes.Reports;
@@ -16,7 +17,7 @@ using PerfectIt.PowerPoint.Services;
 using PerfectIt.Properties;
 using PerfectIt.Word.Models;
 using AppModel = PerfectIt.Models.AppModel<TorvoTor.PerfectIt.Interop.Word.Document, TorvoTor.PerfectIt.Interop.Word.Range>;
-using PPAppModel = PerfectIt.PowerPoint.Configuration.AppModel;
+using PPAppModel = PerfectIt.PowerPoint.Models.AppModel;
 using TorvoTor.Utilities;
 
 namespace PerfectIt.Shared.Reports;
