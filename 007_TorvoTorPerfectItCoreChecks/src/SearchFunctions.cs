@@ -721,7 +721,7 @@ namespace TorvoTor.PerfectIt.Core.Checks
                                 regexPattern = regexPattern.MakeSafeForRegex(true);
                                 regexPattern = "^(" + regexPattern + ")";
                             }
-                            else { regexPattern = @"\b" + regexPattern.Substring(0, regexPattern.Length - 1) + @")$"; }
+                            else { regexPattern = @"\b" + regexPattern.Substring(0, regexPattern.Length - 1) + @")"; }
                             found = true;
                         }
                         // These four checks get a trailing \b even when the incoming pattern was
@@ -759,7 +759,7 @@ namespace TorvoTor.PerfectIt.Core.Checks
                                 // Escaped bars are turned back into real alternation before the
                                 // last character is dropped and the pattern is wrapped.
                                 regexPattern = regexPattern.Replace(@"\|", "|");
-                                regexPattern = "(" + regexPattern.Substring(0, regexPattern.Length - 1) + @")$";
+                                regexPattern = "(" + regexPattern.Substring(0, regexPattern.Length - 1) + ((int)checkType.Id == (int)CheckTypes.HyphenationWords.Id ? @")\b" : @")$");
                             }
                             if ((int)checkType.Id == (int)CheckTypes.HyphenationWords.Id)
                             { regexPattern = @"\b" + regexPattern; }

@@ -1,13 +1,19 @@
 using System.IO;
 using System.Linq;
 using LanguageExt;
+using PerfectIt.PowerPoint.Configuration;
 using PerfectIt.PowerPoint.Extensions;
+using PerfectIt.PowerPoint.Ranges;
 using PerfectIt.PowerPoint.Models;
 using PerfectIt.PowerPoint.Services;
 using PerfectIt.PowerPoint.Vsto.DataTypes;
 using TorvoTor.PerfectIt.Core.DataTypes.Gather;
 using TorvoTor.PerfectIt.Core.DataTypes;
+using TorvoTor.Logging.NLog;
+using TorvoTor.PerfectIt.Core.Checks.Configuration;
 using TorvoTor.PerfectIt.DataTypes.DraftModel;
+using TorvoTor.PerfectIt.DataTypes.Styles;
+using TorvoTor.Spelling;
 using Xunit;
 using Presentation = TorvoTor.PerfectIt.Interop.PowerPoint.Presentation;
 
@@ -25,6 +31,29 @@ namespace PerfectIt.Tests.PowerPoint
 
         private static string SlideText(PowerPointHost.Presentation host, int slide, int shape) =>
             ((PowerPointHost.Shape)((PowerPointHost.Slide)host.Slides.Item(slide)).Shapes.Item(shape)).TextFrame.TextRange.Text;
+
+        private class Speller : ISpellingService
+        {
+            public bool TestWord(string word) => true;
+        }
+
+        // The hyphenation check runs on the gathered slides through the service; its issue is mapped
+        // onto the slides' text ranges, and fixing the hyphenated form edits its slide.
+        [Fact]
+        public void RunCheck_MapsTheIssueToTheSlides_AndTheFixChangesTheSlide()
+        {
+            var (host, presentation) = Open("We send e-mail daily.\n\nAn email came.\n\nOur email works.");
+            var features = PowerPointFeaturesService.New(PowerPointFeatures.CoreFeatures.Features);
+            var issues = GatherCheckRunnerPowerPointService.RunImpl(PowerPointGather.RunGather,
+                    (s, c, d, a) => PowerPointCheckRunner.RunCheckImpl(new MemoryLoggerService(), new Speller(), features, s, c, d, a),
+                    (i, d) => RangesMapperBuilder.Build(presentation, presentation.BuildCache(Seq<TorvoTor.PerfectIt.Interop.PowerPoint.TextRange>.Empty)).MapRangesToLocations(i, d),
+                    StyleDefinition.Empty, CheckTypes.HyphenationWords, presentation, new AppModel { PresentationTesting = presentation })
+                .IfLeft(f => throw new System.Exception(f.Message));
+            var location = issues.Single().MainLocations.Single();
+            Assert.Equal(2, issues.Single().ReverseLocations.Count());
+            Assert.True(LocationService.Fix(location, _ => { }, _ => null, true).IsRight);
+            Assert.Equal("We send email daily.", SlideText(host, 1, 1));
+        }
 
         // The gather turns every text shape's paragraphs into the draft's paragraphs, in slide order;
         // the body placeholder's bulleted paragraphs are classified as bullets, the title as a normal paragraph.
