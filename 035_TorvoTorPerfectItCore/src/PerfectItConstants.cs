@@ -23,8 +23,9 @@ namespace TorvoTor.PerfectIt.Core
         public const string FullStop = ".";
 
         /// <summary>
-        /// An acronym: two or more capitals, then any digits and an optional plural s.
+        /// An acronym: two or more capitals, then any digits and an optional plural s, captured as
+        /// group 5, the first of the groups the acronym normalizer reads.
         /// </summary>
-        public const string AcroRegexSrchStrictOne = @"\b[A-Z]{2,}[0-9]*s?\b";
+        public const string AcroRegexSrchStrictOne = @"\b(?<5>[A-Z]{2,}[0-9]*s?)\b";
     }
 }

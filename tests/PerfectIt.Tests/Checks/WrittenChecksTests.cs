@@ -13,6 +13,17 @@ namespace PerfectIt.Tests.Checks
         private string[,] strings = new string[1, 1];
         private int[,] counts = new int[2, 2];
 
+        // The acronym search reads each acronym from the group the normalizer takes, so plurals
+        // come back to their base form and each acronym is collected once.
+        [Fact]
+        public void DiscoverInitialAcronymsCollectsEachAcronymOnce()
+        {
+            var found = TorvoTor.PerfectIt.Core.Checks.Legacy.PerfectItTests.Abbreviations.AcronymCollectorProcessor
+                .DiscoverInitialAcronyms("The NASA team met two CEOs and NASA staff.", LanguageExt.Seq<string>.Empty, null);
+            Assert.Equal(new[] { "NASA", "CEO" }, found.AlreadyFoundAcronyms);
+            Assert.Equal(2, found.NumberOfAcronymsFound);
+        }
+
         [Fact]
         public void NumbersInTextFindsNumeralsAndWordsTogether()
         {
