@@ -188,6 +188,14 @@ namespace TorvoTor.PerfectIt.Styles.Helpers
                 .Bind(x => ((IStyleReaderService)styleService).GetStyleAsEither(styleId));
         }
 
+        /// <summary>
+        /// Processes the commands in order, stopping at the first failure, and returns the styles they produced.
+        /// </summary>
+        public static Either<Failure, Lst<StyleDefinition>> AddOrUpdateStyles([NoTrace] this IStyleReaderWriterService styleService,
+            Lst<StyleCommand> cmds) =>
+            cmds.FoldUntil(Right<Failure, Lst<StyleDefinition>>(Lst<StyleDefinition>.Empty),
+                (r, cmd) => r.Bind(styles => styleService.ProcessCommand(cmd).Map(styles.Add)), r => r.IsLeft);
+
         public static Either<Failure, CheckResultsInclusion> GetCheckResultsInclusion([NoTrace] this IStyleReaderService styleService,
             StyleId styleId, CheckType checkType)
         {

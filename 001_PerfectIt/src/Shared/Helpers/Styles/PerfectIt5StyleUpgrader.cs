@@ -3,6 +3,7 @@ using TorvoTor.Licensing.DataTypes;
 using TorvoTor.PerfectIt.DataTypes.Styles;
 using TorvoTor.PerfectIt.DataTypes.Styles.Commands;
 using TorvoTor.PerfectIt.Styles;
+using TorvoTor.PerfectIt.Styles.Helpers;
 using TorvoTor.PerfectIt.Styles.Database.PerfectIt5;
 using TorvoTor.PerfectIt.Styles.Serialization.Xml.PerfectIt4.Transforms;
 using LanguageExt;
@@ -36,13 +37,7 @@ namespace PerfectIt.Shared.Helpers.Styles {
                     () => GetCustomStyles(legacyStyleService),
                     List(backupTransform)
                 ).Bind(GenerateStyleCommands)
-                .Bind(cmds => styleService.ExecuteLock(
-                     null,
-                     Symbols.SkeletonKey,
-                     false,
-                     true,
-                     cmds
-                ));
+                .Bind(styleService.AddOrUpdateStyles);
         }
 
         private static Either<Failure, IEnumerable<StyleDefinition>> GetCustomStyles(IStyleReaderService service) {
