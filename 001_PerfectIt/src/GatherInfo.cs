@@ -95,8 +95,9 @@ namespace PerfectIt
                 gatherData.DocumentText = string.IsNullOrEmpty(gatherData.DocumentText) ? gatherData.VSTODocumentText : gatherData.DocumentText;
                 gatherData.intNumberOfTablesInDoc = document.Tables.Count;
 
-                QuoteRangesToSkip = new Range[0];
-                return (gatherData.ToDraft(), SectionsData.Empty);
+                var aligner = new GatherAligner(WordApp, currentStyle, blnSelectionSearch, logger).Align(gatherData).ToDocument(document);
+                QuoteRangesToSkip = aligner.QuoteRangesToSkip;
+                return (aligner.AsGatherData().ToDraft(), aligner.Sections);
             }
             catch (Exception e)
             {
