@@ -80,7 +80,7 @@ public class CleanupPresenter
     {
         var prefKey = onOffPreferenceMapper[value].Value.Key;
 
-        return option.With(Preference: prefKey)
+        return option.With(Value: prefKey)
             .Apply(o => StyleCommandCon.UpdateStyleOptionCommand(styleId, CheckTypes.Cleanup.Id, o));
     }
 
@@ -91,7 +91,7 @@ public class CleanupPresenter
         var prefKey = CheckPreferenceTypeExtensions.FromKey(CheckPreferenceTypes.HighlightStylePreferences, CheckPreferenceTypeKey.New(value))
             .Value.Key;
 
-        return option.With(Preference: prefKey)
+        return option.With(Value: prefKey)
             .Apply(o => StyleCommandCon.UpdateStyleOptionCommand(styleId, CheckTypes.Cleanup.Id, o));
     }
 
