@@ -29,7 +29,6 @@ using TorvoTor.PerfectIt.Interop.Word;
 using PerfectIt.Word.Services;
 using LanguageExt;
 using PerfectIt.Shared.Preferences;
-using SectionsData = TorvoTor.PerfectIt.DataTypes.Sections.SectionsData;
 
 namespace PerfectIt
 {
@@ -160,9 +159,9 @@ namespace PerfectIt
             // Update title with current style.
             this.Text = "Cleanup - (" + model.CurrentStyle.Name + ")";
 
-            // The style list respects the licence's style locks and leaves out hidden and old styles.
+            // The style list respects the licence's style locks and includes the "none" entry.
             var styles = styleService
-                .GetAvailableStyles(licenseModel.CurrentLicense.GetStyleLocks(), showHiddenStyles: false, filterOldStyles: true);
+                .GetAvailableStyles(licenseModel.CurrentLicense.GetStyleLocks(), annotation: false, includeNone: true);
 
             // The highlight choices are loaded before PopulateCheckboxes runs, so setting the
             // dropdown's Text can match an existing item.
@@ -552,9 +551,9 @@ namespace PerfectIt
         }
 
         /// <summary>
-        /// Decides whether the run works in selection-search (revisions) mode. Always mode
-        /// always turns it on. Sometimes mode turns it on when the range has revisions or tracking
-        /// is on. Never mode starts with it off and asks the user.
+        /// Decides whether the run works in selection-search (revisions) mode. Revisions mode
+        /// always turns it on. Document mode turns it on when the range has revisions or tracking
+        /// is on. Ask mode starts with it off and asks the user.
         /// </summary>
         private void SetRevisionsMode()
         {
@@ -565,17 +564,17 @@ namespace PerfectIt
                 blnAlreadySelectionSearch = true;
             }
 
-            if (userPreferences.RevMode == RevisionsMode.Always)
+            if (userPreferences.RevMode == RevisionsMode.Revisions)
                 this.blnSelectionSearch = true;
-            else if (userPreferences.RevMode == RevisionsMode.Sometimes)
+            else if (userPreferences.RevMode == RevisionsMode.Document)
             {
                 if (this.docRange.Revisions.Count > 0
                     || model.docTesting.TrackRevisions) this.blnSelectionSearch = true;
             }
-            else if (userPreferences.RevMode == RevisionsMode.Never)
+            else if (userPreferences.RevMode == RevisionsMode.Ask)
             {
                 this.blnSelectionSearch = false;
-                // In Never mode the question is only put when there are more than 5 revisions or
+                // In Ask mode the question is only put when there are more than 5 revisions or
                 // tracking is on, and revisions are currently shown.
                 if (this.docRange.Revisions.Count > 5 || model.docTesting.TrackRevisions)
                 {
@@ -586,9 +585,9 @@ namespace PerfectIt
                                        "cannot see tracked changes while checking with iCE. Turn revisions mode on now?", "Revisions Mode", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                         if (DialogHelper.IsYesOrOK(dr))
                         {
-                            // Answering yes stores Sometimes mode, so later runs follow the
-                            // Sometimes rule without asking.
-                            userPreferences.RevMode = RevisionsMode.Sometimes;
+                            // Answering yes stores Document mode, so later runs follow the
+                            // Document rule without asking.
+                            userPreferences.RevMode = RevisionsMode.Document;
                             userPreferences.Write();
                             this.blnSelectionSearch = true;
                         }
@@ -607,7 +606,7 @@ namespace PerfectIt
                     userPreferences.StartedWithRulers = WordApp.ActiveWindow.DisplayRulers;
                 }
 
-                if ((userPreferences.RevMode == RevisionsMode.Always
+                if ((userPreferences.RevMode == RevisionsMode.Revisions
                     || userPreferences.StartedWithRevisions))
                 {
                     if (userPreferences.RevisionsModeWarning)
@@ -1239,7 +1238,7 @@ namespace PerfectIt
                     (
                         this.model.CurrentStyle,
                         this.styleService
-                            .GetAvailableStyles(this.licenseModel.CurrentLicense.GetStyleLocks(), showHiddenStyles: false, filterOldStyles: true)
+                            .GetAvailableStyles(this.licenseModel.CurrentLicense.GetStyleLocks(), annotation: false, includeNone: true)
                     );
                     this.oWait.Hide();
                 }
@@ -1282,7 +1281,7 @@ namespace PerfectIt
                         (
                             this.model.CurrentStyle,
                             this.styleService
-                                .GetAvailableStyles(this.licenseModel.CurrentLicense.GetStyleLocks(), showHiddenStyles: false, filterOldStyles: true)
+                                .GetAvailableStyles(this.licenseModel.CurrentLicense.GetStyleLocks(), annotation: false, includeNone: true)
                         );
                     }
                     // The editor's error flag is copied over, including after a cancelled edit.
