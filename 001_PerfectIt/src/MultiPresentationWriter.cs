@@ -2,6 +2,7 @@ using TorvoTor.DataTypes.Json;
 
 using TorvoTor.Logging.NLog.Tracer.Adapters;
 using TorvoTor.PerfectIt.DataTypes.Checks;
+using TorvoTor.PerfectIt.DataTypes.Comparers;
 using TorvoTor.PerfectIt.DataTypes.DraftModel;
 using TorvoTor.PerfectIt.DataTypes.Helpers;
 using TorvoTor.PerfectIt.Core.DataTypes;
@@ -33,7 +34,7 @@ namespace PerfectIt
     /// location hash codes are equal, so a second fix at that spot replaces the first instead of
     /// adding to it.
     /// </summary>
-    private readonly IEqualityComparer<DefinitionFixResultItem> fixUndoComparer = new EqualityComparer<DefinitionFixResultItem>(
+    private readonly IEqualityComparer<DefinitionFixResultItem> fixUndoComparer = new FunctionalComparer<DefinitionFixResultItem>(
         (a, b) => a.Context.ToLower() == b.Context.ToLower() && a.LocationHashCode == b.LocationHashCode,
         a => a.GetHashCode()
         );
