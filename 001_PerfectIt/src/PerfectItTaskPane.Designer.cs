@@ -2,8 +2,9 @@ namespace PerfectIt
 {
     // Designer part of the Word task pane, written anew: the first commit has no
     // InitializeComponent. It creates the components the other parts use (components,
-    // adxWordControlAdapter1, timer1) and wires the pane's own events to their handlers.
-    // The pages and panes are built in code (PerfectItTaskPane.Component.cs).
+    // adxWordControlAdapter1, timer1, and the control fields declared below) and wires the
+    // pane's own events to their handlers. The pages and panes are built in code
+    // (PerfectItTaskPane.Component.cs).
     public partial class PerfectItTaskPane
     {
         private void InitializeComponent()
@@ -11,7 +12,87 @@ namespace PerfectIt
             this.components = new System.ComponentModel.Container();
             this.adxWordControlAdapter1 = new AddinExpress.ToolbarControls.ADXWordControlAdapter(this.components);
             this.timer1 = new System.Windows.Forms.Timer(this.components);
+            this.toolStripRepeatCheck = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripJumpToNextCheck = new System.Windows.Forms.ToolStripMenuItem();
+            this.radioAlternativesPunct = new System.Windows.Forms.RadioButton();
+            this.radioAlternativesCapStyle = new System.Windows.Forms.RadioButton();
+            this.radioAlternativesHyph = new System.Windows.Forms.RadioButton();
+            this.radioAlternativesNumBullets = new System.Windows.Forms.RadioButton();
+            this.radioAlternativesLists = new System.Windows.Forms.RadioButton();
+            this.radioAlternativesSpacing = new System.Windows.Forms.RadioButton();
+            this.StartButton = new System.Windows.Forms.Button();
+            this.PictureBoxGreen = new System.Windows.Forms.PictureBox();
+            this.LabelBritishCheck = new System.Windows.Forms.Label();
+            this.LabelAmericanCheck = new System.Windows.Forms.Label();
+            this.PanelTitle = new System.Windows.Forms.Label();
+            this.ProgressBarPanel = new System.Windows.Forms.Panel();
+            ((System.ComponentModel.ISupportInitialize)(this.PictureBoxGreen)).BeginInit();
             this.SuspendLayout();
+            // 
+            // toolStripRepeatCheck
+            // 
+            this.toolStripRepeatCheck.Name = "toolStripRepeatCheck";
+            // 
+            // toolStripJumpToNextCheck
+            // 
+            this.toolStripJumpToNextCheck.Name = "toolStripJumpToNextCheck";
+            // 
+            // radioAlternativesPunct
+            // 
+            this.radioAlternativesPunct.Name = "radioAlternativesPunct";
+            this.radioAlternativesPunct.CheckedChanged += new System.EventHandler(this.AlternativeRadioButton_CheckedChanged);
+            // 
+            // radioAlternativesCapStyle
+            // 
+            this.radioAlternativesCapStyle.Name = "radioAlternativesCapStyle";
+            this.radioAlternativesCapStyle.CheckedChanged += new System.EventHandler(this.AlternativeRadioButton_CheckedChanged);
+            // 
+            // radioAlternativesHyph
+            // 
+            this.radioAlternativesHyph.Name = "radioAlternativesHyph";
+            this.radioAlternativesHyph.CheckedChanged += new System.EventHandler(this.AlternativeRadioButton_CheckedChanged);
+            // 
+            // radioAlternativesNumBullets
+            // 
+            this.radioAlternativesNumBullets.Name = "radioAlternativesNumBullets";
+            this.radioAlternativesNumBullets.CheckedChanged += new System.EventHandler(this.AlternativeRadioButton_CheckedChanged);
+            // 
+            // radioAlternativesLists
+            // 
+            this.radioAlternativesLists.Name = "radioAlternativesLists";
+            this.radioAlternativesLists.CheckedChanged += new System.EventHandler(this.AlternativeRadioButton_CheckedChanged);
+            // 
+            // radioAlternativesSpacing
+            // 
+            this.radioAlternativesSpacing.Name = "radioAlternativesSpacing";
+            this.radioAlternativesSpacing.CheckedChanged += new System.EventHandler(this.AlternativeRadioButton_CheckedChanged);
+            // 
+            // StartButton
+            // 
+            this.StartButton.Name = "StartButton";
+            // 
+            // PictureBoxGreen
+            // 
+            this.PictureBoxGreen.Name = "PictureBoxGreen";
+            this.PictureBoxGreen.TabStop = false;
+            // 
+            // LabelBritishCheck
+            // 
+            this.LabelBritishCheck.Name = "LabelBritishCheck";
+            this.LabelBritishCheck.Visible = false;
+            // 
+            // LabelAmericanCheck
+            // 
+            this.LabelAmericanCheck.Name = "LabelAmericanCheck";
+            this.LabelAmericanCheck.Visible = false;
+            // 
+            // PanelTitle
+            // 
+            this.PanelTitle.Name = "PanelTitle";
+            // 
+            // ProgressBarPanel
+            // 
+            this.ProgressBarPanel.Name = "ProgressBarPanel";
             // 
             // timer1
             // 
@@ -30,7 +111,23 @@ namespace PerfectIt
             this.Deactivate += new System.EventHandler(this.PerfectItTaskPane_Deactivate);
             this.LocationChanged += new System.EventHandler(this.PerfectItTaskPane_LocationChanged);
             this.Resize += new System.EventHandler(this.PerfectItTaskPane_Resize);
+            ((System.ComponentModel.ISupportInitialize)(this.PictureBoxGreen)).EndInit();
             this.ResumeLayout(false);
         }
+
+        private System.Windows.Forms.ToolStripMenuItem toolStripRepeatCheck;
+        private System.Windows.Forms.ToolStripMenuItem toolStripJumpToNextCheck;
+        private System.Windows.Forms.RadioButton radioAlternativesPunct;
+        private System.Windows.Forms.RadioButton radioAlternativesCapStyle;
+        private System.Windows.Forms.RadioButton radioAlternativesHyph;
+        private System.Windows.Forms.RadioButton radioAlternativesNumBullets;
+        private System.Windows.Forms.RadioButton radioAlternativesLists;
+        private System.Windows.Forms.RadioButton radioAlternativesSpacing;
+        private System.Windows.Forms.Button StartButton;
+        private System.Windows.Forms.PictureBox PictureBoxGreen;
+        private System.Windows.Forms.Label LabelBritishCheck;
+        private System.Windows.Forms.Label LabelAmericanCheck;
+        private System.Windows.Forms.Label PanelTitle;
+        private System.Windows.Forms.Panel ProgressBarPanel;
     }
 }
