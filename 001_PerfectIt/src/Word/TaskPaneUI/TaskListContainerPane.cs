@@ -13,7 +13,7 @@ namespace PerfectIt.Word.TaskPaneUI
     /// Stacks five lists in one fill-docked panel and keeps the check boxes, progress bar and
     /// fix-all link in a bottom strip.
     /// </summary>
-    public class TaskListContainerPane : UserControl
+    public partial class TaskListContainerPane : UserControl
     {
         #region Constructors
 
@@ -24,6 +24,7 @@ namespace PerfectIt.Word.TaskPaneUI
             try
             {
                 InitializeComponent();
+                InitializeMissingComponent();
                 // Picks the hand cursor for the current DPI, so it needs InitializeComponent to
                 // have created FixAllButton first.
                 FixAllButton.Cursor = DpiCursors.Hand.GetCursor(Utils.DPI);
