@@ -158,14 +158,14 @@ namespace PerfectIt
 			var presenter = new CustomizationMenuService(StyleService, Model.CurrentStyle, new StyleCustomizationPreparer(StyleService, SingletonServices.DefaultMyStyle).Prepare);
 
 			//Set up 
-			StyleReturnStateBase styleState = null;
+			CustomStyleReturnState styleState = null;
 
 			// This notification is a no-op that is invoked after the balloon is shown.
 			Action customizationMenuDialogNotification = () => { };
 
 			switch (Model.CurrentCheck.Id)
 			{
-				case Checks.CheckDefinitions.UDefDocNaming:
+				case var _ when Model.CurrentCheck.Id == TorvoTor.PerfectIt.Core.Checks.Configuration.CheckTypes.CommonTypos.Id:
 					// The typo text is taken from the first column of the current issue's row and
 					// lowered before the temporary group name is looked up.
 					var commonTyposText = Model.GetCurrentCheckDataModel().arrResultsString[Model.PointInFunctionOnScreen, 0].ToLower();
@@ -174,7 +174,7 @@ namespace PerfectIt
 						TemporaryGroupName = CommonTypoOperations.ReturnTempGroupnameFromTypo(commonTyposText.ToLower(), StyleService);
 					});
 					break;
-				case Checks.CheckDefinitions.ContractionsMain:
+				case var _ when Model.CurrentCheck.Id == TorvoTor.PerfectIt.Core.Checks.Configuration.CheckTypes.Contractions.Id:
 					// For contractions, the first main match text at the current point becomes the
 					// current contraction.
 					var contractionsText = Model.GetCurrentCheckDataModel().arrMainMatches[Model.PointInFunctionOnScreen, 0].Text;
@@ -301,7 +301,7 @@ namespace PerfectIt
             }
 
             //This is arguably not quite in here, but is intended to populate with radio button changes
-            issueInfoViewModel = issueInfoViewModel.With(tooltipText: issueHighlightTooltipOption);
+            issueInfoViewModel = issueInfoViewModel.With(TooltipText: issueHighlightTooltipOption);
             // The issue details are repopulated on every radio change, so the tooltip follows the
             // side that is shown.
             CheckDetailsHolder.PopulateControls(issueInfoViewModel);

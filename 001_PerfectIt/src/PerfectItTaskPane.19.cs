@@ -331,16 +331,16 @@ namespace PerfectIt
                                         // made here.
                                         switch ((TorvoTor.PerfectIt.Core.DataTypes.Configuration.StyleTypes)n)
                                         {
-                                            case TorvoTor.PerfectIt.Core.DataTypes.Configuration.StyleTypes.Decades:
+                                            case var _ when n == TorvoTor.PerfectIt.Core.DataTypes.Configuration.StyleTypes.Decades.Id:
                                                 break;
-                                            case TorvoTor.PerfectIt.Core.DataTypes.Configuration.StyleTypes.Xfold:
-                                            case TorvoTor.PerfectIt.Core.DataTypes.Configuration.StyleTypes.ThousandSeparator:
-                                            case TorvoTor.PerfectIt.Core.DataTypes.Configuration.StyleTypes.Decimals:
-                                            case TorvoTor.PerfectIt.Core.DataTypes.Configuration.StyleTypes.Currency:
-                                            case TorvoTor.PerfectIt.Core.DataTypes.Configuration.StyleTypes.ConvertHyphenToEnDash:
-                                            case TorvoTor.PerfectIt.Core.DataTypes.Configuration.StyleTypes.SpacingAroundDashes:
+                                            case var _ when n == TorvoTor.PerfectIt.Core.DataTypes.Configuration.StyleTypes.Xfold.Id:
+                                            case var _ when n == TorvoTor.PerfectIt.Core.DataTypes.Configuration.StyleTypes.ThousandSeparator.Id:
+                                            case var _ when n == TorvoTor.PerfectIt.Core.DataTypes.Configuration.StyleTypes.Decimals.Id:
+                                            case var _ when n == TorvoTor.PerfectIt.Core.DataTypes.Configuration.StyleTypes.Currency.Id:
+                                            case var _ when n == TorvoTor.PerfectIt.Core.DataTypes.Configuration.StyleTypes.ConvertHyphenToEnDash.Id:
+                                            case var _ when n == TorvoTor.PerfectIt.Core.DataTypes.Configuration.StyleTypes.SpacingAroundDashes.Id:
                                                 break;
-                                            case TorvoTor.PerfectIt.Core.DataTypes.Configuration.StyleTypes.Ordinals:
+                                            case var _ when n == TorvoTor.PerfectIt.Core.DataTypes.Configuration.StyleTypes.Ordinals.Id:
                                                 // Column 3 below 2 means an exact text match skips
                                                 // the replace. At 2 or more a case-insensitive match
                                                 // skips it, and the superscript formatting is
@@ -358,7 +358,7 @@ namespace PerfectIt
                                                 }
 
                                                 break;
-                                            case TorvoTor.PerfectIt.Core.DataTypes.Configuration.StyleTypes.Percentages:
+                                            case var _ when n == TorvoTor.PerfectIt.Core.DataTypes.Configuration.StyleTypes.Percentages.Id:
                                                 if (strThis.Substring(0, 1) == " ")
                                                 {
                                                     // If the replacement starts with a space and the
@@ -372,7 +372,7 @@ namespace PerfectIt
                                                 }
 
                                                 break;
-                                            case TorvoTor.PerfectIt.Core.DataTypes.Configuration.StyleTypes.AbbreviationFormat:
+                                            case var _ when n == TorvoTor.PerfectIt.Core.DataTypes.Configuration.StyleTypes.AbbreviationFormat.Id:
                                                 break;
                                         }
 

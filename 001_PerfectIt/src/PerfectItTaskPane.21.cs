@@ -396,7 +396,7 @@ namespace PerfectIt
                     {
                         FixContainer.Group.Text = Model.CurrentCheck.WorkingAreaTitle;
 
-                        issueInfoViewModel = issueInfoViewModel.With(description: Model.CurrentCheck.Description.Plural);
+                        issueInfoViewModel = issueInfoViewModel.With(DescriptionOfIssue: Model.CurrentCheck.Description.Plural);
 
                         CheckDetailsHolder.PopulateControls(issueInfoViewModel);
 

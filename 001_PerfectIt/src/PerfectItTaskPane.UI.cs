@@ -6,12 +6,14 @@ using TorvoTor.PerfectIt.DataTypes.Checks;
 using TorvoTor.PerfectIt.DataTypes.Styles;
 using TorvoTor.PerfectIt.Interop.Word;
 using TorvoTor.PerfectIt.Styles;
+using TorvoTor.PerfectIt.UI.Winforms.ViewModels;
 using TorvoTor.PerfectIt.Styles.Serialization.Xml.TorroTra;
 using TorvoTor.Spelling;
 using TorvoTor.Utilities;
 using LanguageExt;
 using Newtonsoft.Json;
 using PerfectIt.AsposeSupport;
+using PerfectIt.DataTypes;
 using PerfectIt.Models;
 using PerfectIt.UI.Winforms;
 using PerfectIt.VSTO;
@@ -327,7 +329,7 @@ namespace PerfectIt
 					{
 						try
 						{
-							issueInfoViewModel = issueInfoViewModel.With(DetailedExplanation: Option<String>.None);
+							issueInfoViewModel = issueInfoViewModel.With(DetailedExplanation: Option<DetailedExplanationViewModel>.None);
 							if (!string.IsNullOrEmpty(Model.GetCurrentCheckDataModel().arrResultsString[Model.PointInFunctionOnScreen, 1]))
 							{
 								// Column 1 holds "abbrev|explanation|..." pairs; odd positions (1,
@@ -352,7 +354,7 @@ namespace PerfectIt
 													{
 														if (strAbbreviationUpper == strArray[i - 1].ToUpper())
 														{
-															issueInfoViewModel = issueInfoViewModel.With(DetailedExplanation: Option<String>.Some(strArray[i]));
+															issueInfoViewModel = issueInfoViewModel.With(DetailedExplanation: Option<DetailedExplanationViewModel>.Some(DetailedExplanationViewModel.Empty.With(Contents: strArray[i])));
 															break;
 														}
 													}

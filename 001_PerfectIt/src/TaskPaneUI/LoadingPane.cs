@@ -7,6 +7,7 @@ using TorvoTor.Logging.NLog.Tracer.Adapters;
 using TorvoTor.Controls;
 using TorvoTor.Controls.Utilities;
 using PerfectIt.Styles;
+using PerfectIt.Shared.Helpers.Styles;
 
 namespace PerfectIt.TaskPaneUI
 {
