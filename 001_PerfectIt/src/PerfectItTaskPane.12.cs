@@ -207,7 +207,7 @@ namespace PerfectIt
             }
             catch (Exception ex)
             {
-                ShowErrorFormAndContinue (ex, sender, permitContinue: true, () => { });
+                ShowErrorFormAndContinue (ex, sender, blnShowContinue: true, () => { });
             }
         }
 

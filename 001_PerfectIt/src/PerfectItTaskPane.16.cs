@@ -62,6 +62,7 @@ using static TorvoTor.PerfectIt.StyleSheetEditor.Resources.TextResourceExtension
 using File = System.IO.File;
 using Path = System.IO.Path;
 using Task = System.Threading.Tasks.Task;
+using SectionsData = TorvoTor.PerfectIt.DataTypes.Sections.SectionsData;
 
 namespace PerfectIt
 {
@@ -71,7 +72,7 @@ namespace PerfectIt
 
         public void GetReversePrefWord()
         {
-            var presenter = _presenterResolver.GetCustomisationMenuPresenter();
+            var presenter = GetCustomisationMenuPresenter();
 
             // The reverse word is searched for and replaced by the main word. The usage variant
             // below swaps these two terms.
@@ -91,7 +92,7 @@ namespace PerfectIt
 
         public void GetMainPrefWord()
         {
-            var presenter = _presenterResolver.GetCustomisationMenuPresenter();
+            var presenter = GetCustomisationMenuPresenter();
             // Only styleState is updated on success. Unlike the AddAlwaysPreferChoice paths, no
             // notification is queued.
             Either<Failure, CustomStyleReturnState> res = presenter.ModifyAlwaysPreferPrefix(Model.CurrentCheck.Id, strMainPrefWord);
@@ -104,7 +105,7 @@ namespace PerfectIt
 
         public void SetPrefWordSetting()
         {
-            var presenter = _presenterResolver.GetCustomisationMenuPresenter();
+            var presenter = GetCustomisationMenuPresenter();
 
             Either<Failure, CustomStyleReturnState> res = presenter.ModifyAlwaysPreferSetting(Model.CurrentCheck.Id, strMainPrefWord);
             res.Match(r =>
@@ -120,7 +121,7 @@ namespace PerfectIt
 
         public void GetReversePrefWordUsage()
         {
-            var presenter = _presenterResolver.GetCustomisationMenuPresenter();
+            var presenter = GetCustomisationMenuPresenter();
 
             // This mirrors GetReversePrefWord with the search and replace terms swapped, so the
             // reverse word becomes the preferred one.
@@ -138,14 +139,14 @@ namespace PerfectIt
 
         public void GetMainPrefWordUsage()
         {
-            var presenter = _presenterResolver.GetCustomisationMenuPresenter();
+            var presenter = GetCustomisationMenuPresenter();
             Either<Failure, CustomStyleReturnState> res = presenter.ModifyAlwaysPreferPrefix(Model.CurrentCheck.Id, strReversePrefWord);
             res.Match(r => styleState = r, l => DealWithAlwaysPreferCustomizationMenuFailure(l));
         }
 
         public void SetPrefWordUsageSetting()
         {
-            var presenter = _presenterResolver.GetCustomisationMenuPresenter();
+            var presenter = GetCustomisationMenuPresenter();
 
             Either<Failure, CustomStyleReturnState> res = presenter.ModifyAlwaysPreferSetting(Model.CurrentCheck.Id, strReversePrefWord);
             res.Match(r => styleState = r, l => DealWithAlwaysPreferCustomizationMenuFailure(l));
@@ -211,7 +212,7 @@ namespace PerfectIt
             Cursor.Current = Cursors.WaitCursor;
 
             // show loading message while style service is supplying response back.
-            _messageWaitForm = new WaitForm(applicationName, "Loading styles");
+            _messageWaitForm = new WaitForm(applicationName.Value, "Loading styles");
             _messageWaitForm.Show();
 
             Logger.LogDebug("Building characteristics from {szBuildCharacteristicsFrom}.", Model.CurrentStyle);
@@ -250,7 +251,7 @@ namespace PerfectIt
                                           }
                                           catch (Exception)
                                           {
-                                            TorvoTor.Controls.Helpers.DialogHelper.ShowBox(
+                                            TorvoTor.Controls.Helpers.DialogHelper.ShowBox(this,
                                                   string.Format("{0} could not locate {1}.",
                                                                 applicationName, Model.CurrentStyle),
                                                   string.Format("Cannot locate {0}", Model.CurrentStyle));
@@ -278,7 +279,7 @@ namespace PerfectIt
                                   StartPage.txtRegex.Text = string.Empty;
                                   if (displayMessage)
                                   {
-                                        TorvoTor.Controls.Helpers.DialogHelper.ShowBox(
+                                        TorvoTor.Controls.Helpers.DialogHelper.ShowBox(this,
                                             "An error has occurred. Check the Log file for more information.",
                                             "Information");
                                   }
@@ -697,7 +698,7 @@ namespace PerfectIt
             {
                 MessageBox.Show(
                     string.Format("{0} is unable to find any abbreviations or acronyms in this document.\r\n{1}",
-                                  applicationName, acronymTableReport), applicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                                  applicationName, acronymTableReport), applicationName.Value, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
 
@@ -816,7 +817,7 @@ namespace PerfectIt
                         message.Append("To proceed, you need to close the original file, or save it under a different name.");
                         MessageBoxButtons mb = MessageBoxButtons.OK;
                         MessageBoxIcon mi = MessageBoxIcon.Error;
-                        DialogResult messageButton = TorvoTor.Controls.Helpers.DialogHelper.ShowBox(message.ToString(), "Error", mb, mi);
+                        DialogResult messageButton = TorvoTor.Controls.Helpers.DialogHelper.ShowBox(this, message.ToString(), "Error", mb, mi);
                         if (TorvoTor.Controls.Helpers.DialogHelper.IsCancel(messageButton))
                         {
                             return;

@@ -45,10 +45,10 @@ namespace PerfectIt
 
 					issueInfoViewModel = issueInfoViewModel.With(
 						Model.CurrentCheck.DisplayName.Value,
-						exampleToEditText: null!,
-						instruction: null,
-						detailedExplanation: null,
-						busy: null);
+						TooltipText: null!,
+						DescriptionOfIssue: null,
+						DetailedExplanation: null,
+						DisplayPreferOtherOptionBalloon: null);
 
 					CheckDetailsHolder.PopulateControls(issueInfoViewModel);
 
@@ -67,10 +67,10 @@ namespace PerfectIt
 						TaskListContainer.ExtraReverseMatchListbox.Items.Clear();
 
 						issueInfoViewModel = issueInfoViewModel.With(
-							exampleToEditText: Option<string>.None,
-							instruction: "Checking…",
-							detailedExplanation: null,
-							busy: null);
+							TooltipText: Option<string>.None,
+							DescriptionOfIssue: "Checking…",
+							DetailedExplanation: null,
+							DisplayPreferOtherOptionBalloon: null);
 
 						CheckDetailsHolder.PopulateControls(issueInfoViewModel);
                     }
@@ -166,10 +166,10 @@ namespace PerfectIt
                         }
 
                         issueInfoViewModel = issueInfoViewModel.With(
-							exampleToEditText: null!,
-							instruction: strMessage,
-							detailedExplanation: null,
-							busy: null);
+							TooltipText: null!,
+							DescriptionOfIssue: strMessage,
+							DetailedExplanation: null,
+							DisplayPreferOtherOptionBalloon: null);
 
 						CheckDetailsHolder.PopulateControls(issueInfoViewModel);
 						oWait.AddInstruction(strMessage, "");

@@ -1,0 +1,121 @@
+// Written new: members of the Word task pane that its parts call and the first commit does not
+// hold. Only what the callers use, in the pane's own style.
+using System;
+using System.Collections.Generic;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using TorvoTor.Controls.Forms;
+using TorvoTor.Controls.Helpers;
+using TorvoTor.DataTypes;
+using TorvoTor.PerfectIt.Core.Checks;
+using TorvoTor.PerfectIt.Core.DataTypes;
+using TorvoTor.PerfectIt.DataTypes.Styles;
+using TorvoTor.PerfectIt.StyleSheetEditor.DataTypes;
+using TorvoTor.PerfectIt.StyleSheetEditor.Presenters;
+using TorvoTor.PerfectIt.StyleSheetEditor.Services;
+using LanguageExt;
+using PerfectIt.Models;
+using PerfectIt.Word.Configuration;
+using static TorvoTor.DataTypes.FailureType;
+using SectionsData = TorvoTor.PerfectIt.DataTypes.Sections.SectionsData;
+
+namespace PerfectIt
+{
+    public partial class PerfectItTaskPane
+    {
+        /// <summary>
+        /// The state returned by the last customisation menu change (always prefer choices).
+        /// </summary>
+        private CustomStyleReturnState styleState;
+
+        /// <summary>
+        /// A confirmation queued by a customisation menu change, shown by whoever invokes it.
+        /// </summary>
+        private Action customizationMenuDialogNotification = () => { };
+
+        /// <summary>
+        /// The wait form shown while the list of styles is loading.
+        /// </summary>
+        private WaitForm _messageWaitForm;
+
+        /// <summary>
+        /// Cancels an earlier load of the list of styles when a new one starts.
+        /// </summary>
+        private CancellationTokenSource _stylesCancellation = new CancellationTokenSource();
+
+        /// <summary>
+        /// The current style as last read by RunCheck; None until it has been read, so the
+        /// first run rebuilds the style cache.
+        /// </summary>
+        private Option<StyleDefinition> checkStyleExists;
+
+        /// <summary>
+        /// Whether RunCheck reads the document text again before checking.
+        /// </summary>
+        private bool refreshDocText = true;
+
+        /// <summary>
+        /// The definition of the current style read by RunCheck, or the empty style when it could
+        /// not be read (consistency checks only).
+        /// </summary>
+        private StyleDefinition currentStyle => checkStyleExists.IfNone(StyleDefinition.Empty);
+
+        /// <summary>
+        /// The customisation menu presenter for the current style.
+        /// </summary>
+        private CustomizationMenuService GetCustomisationMenuPresenter() =>
+            new CustomizationMenuService(StyleService, Model.CurrentStyle, new StyleCustomizationPreparer(StyleService, SingletonServices.DefaultMyStyle).Prepare);
+
+        /// <summary>
+        /// The text of a failure as shown to the user.
+        /// </summary>
+        private static string FailureToDisplayString(Failure failure) => failure.Message;
+
+        /// <summary>
+        /// The message box options for the pane's reading direction.
+        /// </summary>
+        private MessageBoxOptions RightToLeftOptions() =>
+            RightToLeft == RightToLeft.Yes ? MessageBoxOptions.RtlReading | MessageBoxOptions.RightAlign : 0;
+
+        /// <summary>
+        /// Tells the user of a failure of the style service: warnings through the continuing
+        /// error form, anything else in a plain message box.
+        /// </summary>
+        private Action<Failure> DealWithStyleServiceFailure() => failure =>
+        {
+            if (failure.FailureType == Warning)
+            {
+                ShowErrorFormAndContinue(failure.Message, true, () => { });
+            }
+            else
+            {
+                DialogHelper.ShowBox(this, failure.Message, "", MessageBoxButtons.OK, MessageBoxIcon.None);
+            }
+        };
+
+        /// <summary>
+        /// Hides the popup list of checks, so it is not open while the pane changes state.
+        /// </summary>
+        private void HidePopupList()
+        {
+            CurrentCheckInfo.PopupTreeView.Hide();
+        }
+
+        /// <summary>
+        /// Takes the results of a check that has run into the model and shows them.
+        /// </summary>
+        private async Task RefreshTaskList(TestData testing, GatherData dataForGathering, SectionsData sections)
+        {
+            Model.CurrentGatherData = dataForGathering;
+            Model.Sections = sections;
+            Model.CommonCheckData = testing.ToCommonCheckDataModel();
+            Model.CheckData.AddOrUpdate(testing.TestType.Id, testing.ToCheckDataModel());
+            Model.GetCurrentCheckDataModel().UpdateFromTestData(Model.GetCurrentCheckData().ClearResultsIfEmpty());
+
+            // A value of -1 means no point in the function is on screen yet.
+            Model.PointInFunctionOnScreen = -1;
+            await DispatchAndCatch(DisplayResults);
+        }
+    }
+}
