@@ -401,7 +401,7 @@ namespace PerfectIt
 
         private void Style_CustomStyleCreated(object sender, EventArgs e)
         {
-            (e as StyleCustomizationPreparer.StyleCreatedEventArgs)?.StyleDefinition
+            ((Option<StyleDefinition>)(e as StyleCustomizationPreparer.StyleCreatedEventArgs)?.StyleDefinition)
                 .IfSome(s => TorvoTor.Controls.Helpers.DialogHelper.ShowBalloon(TopMenuPanel,
                     TextResourceExtensions.Format(TextResource.CustomStyleCreatedText, new[] { s.Id.Name }),
                     TextResource.NewCustomStyleTitle, defaultXCoordinates, defaultYCoordinates, 8000));

@@ -62,6 +62,37 @@ namespace PerfectIt
         private StyleDefinition currentStyle => checkStyleExists.IfNone(StyleDefinition.Empty);
 
         /// <summary>
+        /// The file name of the last HTML report created.
+        /// </summary>
+        private string ebFileName;
+
+        /// <summary>
+        /// Reads the definitions of the given styles; fails on the first style that cannot be read.
+        /// </summary>
+        private Either<Failure, Seq<StyleDefinition>> GetStyleDefinitions(IReadOnlyCollection<StyleId> styleIds)
+        {
+            var definitions = new List<StyleDefinition>();
+            foreach (var styleId in styleIds)
+            {
+                var definition = StyleService.GetStyle(styleId);
+                if (definition.IsNone)
+                {
+                    return Failure.New($"Cannot read the style {styleId.Name}.");
+                }
+
+                definitions.Add(definition.IfNone(StyleDefinition.Empty));
+            }
+
+            return definitions.ToSeq();
+        }
+
+        /// <summary>
+        /// The styles the results are highlighted for: the current style.
+        /// </summary>
+        private Seq<StyleDefinition> GetHighlightedStyles(Seq<StyleDefinition> styles) =>
+            styles.Filter(s => s.Id == Model.CurrentStyle);
+
+        /// <summary>
         /// The customisation menu presenter for the current style.
         /// </summary>
         private CustomizationMenuService GetCustomisationMenuPresenter() =>
