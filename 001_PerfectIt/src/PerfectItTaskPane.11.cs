@@ -244,7 +244,16 @@ namespace PerfectIt
 
 				var selectedStyle = Model.CurrentStyle;
 
-				var (dialogResult, styleChanged, styleStoreChanged) = RibbonFunctions.OpenManageStyles(() => new ManageStyles(showStyleCleaner, UnivariateChecker.UnivariateChecks), act);
+				var (dialogResult, styleChanged, styleStoreChanged) = RibbonFunctions.OpenManageStyles(() => new ManageStyles(applicationName, StyleService, Logger, FeaturesService,
+					LicenseModel.CurrentLicense.GetStyleLocks(), () => SingletonServices.Help.BuildingAStyle(),
+					Model.CurrentCheck, Model.CurrentStyle, SingletonServices.DefaultMyStyle,
+					getShowAutosaveNotification, setShowAutosaveNotification,
+					SingletonServices.PftImportExportService, SingletonServices.CsvImportExportService, SingletonServices.StyleCombiners,
+					(Func<System.Threading.Tasks.Task>)(() => System.Threading.Tasks.Task.Run(() => PerfectIt.Shared.Helpers.Styles.StyleUpgradeHelper.AutoUpgradeStyles(StyleService, LicenseModel, PreferencesService, SingletonServices.PftImportExportService))),
+					(Action<TorvoTor.Controls.Forms.WaitForm>)(waitForm => PerfectIt.Shared.Helpers.Styles.StyleUpgradeHelper.CheckStyleUpgradeProgress(dispatcher, applicationName, waitForm)),
+					() => RefreshStartScreenImages(Model.CurrentStyle),
+					(Action<TorvoTor.PerfectIt.DataTypes.Styles.StyleDefinition, Action>)((style, onUnlocked) => Shared.Helpers.Licensing.LicenseDataHelpers.StyleLockedGuard(LicenseModel, style, onUnlocked, ShowLockedStyleMessageBox)),
+					showStyleCleaner), act);
 				// When the style store changed, the log is shown after the dialog closes, whether
 				// or not the rest of this handler threw.
 				abort = styleStoreChanged;

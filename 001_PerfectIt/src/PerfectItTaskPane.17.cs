@@ -139,7 +139,7 @@ namespace PerfectIt
         // Runs until the current check reaches TypoAckwledgement. Something in the body
         // (DisplayResults or AmendClick) has to advance Model.CurrentCheck, or this loop never
         // ends.
-        while (Model.CurrentCheck.Id < CheckTypeId.TypoAckwledgement)
+        while (Model.CurrentCheck.Id < TorvoTor.PerfectIt.Core.Checks.CheckTypeId.TypoAckwledgement)
         {
           // Two passes ("Main" then "Reverse") run only when the alternative radio button is
           // visible. Otherwise there is a single main pass.
@@ -224,7 +224,7 @@ namespace PerfectIt
             }
           }
 
-          if (Model.CurrentCheck.Id < CheckTypeId.TypoAckwledgement)
+          if (Model.CurrentCheck.Id < TorvoTor.PerfectIt.Core.Checks.CheckTypeId.TypoAckwledgement)
           {
             await DispatchAndCatch(DisplayResults);
           }

@@ -152,7 +152,8 @@ namespace PerfectIt
                 Model.CurrentStyle,
                 Model.CurrentCheck,
                 Model.blnSelectionSearch,
-                senderString);
+                senderString,
+                string.Empty);
 
             return ret;
         }
@@ -330,7 +331,7 @@ namespace PerfectIt
                 LogTests(Model.GetCurrentCheckData(), Model.GetCurrentFixData());
             }
 
-            FeaturesService.GetChecksToIncludeFromStyle(StyleService, Model.CurrentStyle)
+            TorvoTor.PerfectIt.Styles.Helpers.ChecksToIncludeHelper.GetChecksToIncludeFromStyle(StyleService, Model.CurrentStyle, FeaturesService.Features.Checks)
                 .GetNextCheck(Model.CurrentCheck)
                 .IfSome(x => PrepareModelToRunCheck(x));
         }

@@ -131,7 +131,7 @@ public partial class PerfectItTaskPane : ADXWordTaskPane, IDocNamedTaskPane
         {
             // A null Sections is replaced by SectionsData.Empty first, so PopulateBookmarks always
             // has a value to work on.
-            Model.Sections = (Model.Sections ?? SectionsData.Empty).PopulateBookmarks(Model.docTesting.Bookmarks);
+            Model.Sections = (Model.Sections ?? TorvoTor.PerfectIt.DataTypes.Sections.SectionsData.Empty).PopulateBookmarks(Model.docTesting.Bookmarks);
         }
 
         if (!blnUseSelectionForText)
@@ -160,14 +160,14 @@ public partial class PerfectItTaskPane : ADXWordTaskPane, IDocNamedTaskPane
 
         if (PreferencesService.RevMode == RevisionsMode.Always)
             Model.blnSelectionSearch = true;
-        else if (PreferencesService.RevMode == RevisionsMode.Automatic)
+        else if (PreferencesService.RevMode == RevisionsMode.Sometimes)
         {
             // In Automatic mode, the flag is only ever set to true here. It is never cleared, so
             // an earlier true value remains.
             if (Model.docRange.Revisions.Count > 0 || Model.docTesting.TrackRevisions)
                 Model.blnSelectionSearch = true;
         }
-        else if (PreferencesService.RevMode == RevisionsMode.Off)
+        else if (PreferencesService.RevMode == RevisionsMode.Never)
         {
             Model.blnSelectionSearch = false;
             // In Off mode, the user is only prompted when there are more than five revisions or
@@ -182,7 +182,7 @@ public partial class PerfectItTaskPane : ADXWordTaskPane, IDocNamedTaskPane
 
                     if (DialogHelper.IsYesOrOK(answer))
                     {
-                        PreferencesService.RevMode = RevisionsMode.Automatic;
+                        PreferencesService.RevMode = RevisionsMode.Sometimes;
 
                         // The choice is written at once, so it persists even if the checking
                         // session ends early.
