@@ -312,7 +312,7 @@ namespace PerfectIt
                 if (TaskListContainer.AdditionalTasksListbox.SelectedIndex > -1)
                 {
                     var TaskDescription = TaskTypes.GetById(TaskId.New(TaskListContainer.AdditionalTasksListbox.SelectedIndex)).IfNone(() => TaskType.Empty).Description.Value;
-                    issueInfoViewModel = issueInfoViewModel.With(description: (Option<string>)TaskDescription);
+                    issueInfoViewModel = issueInfoViewModel.With(DescriptionOfIssue: TaskDescription);
 
                     CheckDetailsHolder.PopulateControls(issueInfoViewModel);
                 }
@@ -416,15 +416,15 @@ namespace PerfectIt
                 }
                 else
                 {
-                    // Declining the prompt marks the document Unsaved. The NoDocSaveed(0) test
+                    // Declining the prompt marks the document Unsaved. The NoDocSaveed(false) test
                     // below can still let the flow continue.
                     Saved = SavingState.Unsaved;
                 }
             }
 
-            // The flow continues if the user agreed to save, or if NoDocSaveed(0) is true without
+            // The flow continues if the user agreed to save, or if NoDocSaveed(false) is true without
             // a prompt. In the second case the state becomes AlreadyExist.
-            if (save || NoDocSaveed(0))
+            if (save || NoDocSaveed(false))
             {
                 {
                     if (save)
@@ -505,9 +505,9 @@ namespace PerfectIt
             // Asposetime
             if (SetupAsposeLicense() == true)
             {
-                // The method does nothing further when NoDocSaveed(0) is true, and also when the
+                // The method does nothing further when NoDocSaveed(false) is true, and also when the
                 // Aspose licence setup fails.
-                if (NoDocSaveed(0))
+                if (NoDocSaveed(false))
                 {
                     return;
                 }

@@ -101,7 +101,7 @@ namespace PerfectIt
 
                             // Header info
                             issueInfoViewModel = issueInfoViewModel
-                                .With(description: Option<string>.None);
+                                .With(DescriptionOfIssue: string.Empty);
 
                             StartInstruction.DescriptionLabel.Text = string.Format("Press 'Start' to begin {0}'s tests", applicationName);
 
@@ -158,7 +158,7 @@ namespace PerfectIt
 
                             // Header info
                             issueInfoViewModel = issueInfoViewModel
-                                .With(description: "Select the task you want to run and click 'Go'.");
+                                .With(DescriptionOfIssue: "Select the task you want to run and click 'Go'.");
 
                             TopMenuPanel.startMenuItem.Text = "Restart";
                             StartInstruction.DescriptionLabel.Text = string.Format("{0} can run the finalization tasks below. Select a task and click 'Go'.", applicationName);
@@ -203,7 +203,7 @@ namespace PerfectIt
 
                             // Header info
                             issueInfoViewModel = issueInfoViewModel
-                                .With(description: "Select the report you want to view and click 'Run'.");
+                                .With(DescriptionOfIssue: "Select the report you want to view and click 'Run'.");
 
                             TaskListContainer.BottomPanel.Visible = false;
 
