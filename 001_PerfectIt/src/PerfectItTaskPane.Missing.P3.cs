@@ -372,6 +372,23 @@ namespace PerfectIt
             return active.ToArray();
         }
 
+        /// <summary>
+        /// Applies the Aspose licence; false when Aspose refuses it.
+        /// </summary>
+        private bool SetupAsposeLicense()
+        {
+            try
+            {
+                new Aspose.Words.License().SetLicense("Aspose.Words.lic");
+                return true;
+            }
+            catch (Exception e)
+            {
+                Logger.LogError($"Exception {e.Message} at SetupAsposeLicense");
+                return false;
+            }
+        }
+
         private void InitialiseTestbutton()
         {
             TopMenuPanel.startMenuItem.Text = "Restart";
