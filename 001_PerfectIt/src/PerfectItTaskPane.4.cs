@@ -724,7 +724,7 @@ namespace PerfectIt
                 NextButton_Click(null, null);
             }
 
-            ((ThisAddIn.WordPane as PerfectItTaskPane)?.Model as AppModel<Document, Range>).PointInFunctionOnScreen = PointInFunctionOnScreen;
+            ((WordApp.TaskPanesCollection.CurrentTaskPaneInstance as PerfectItTaskPane)?.Model as AppModel<Document, Range>).PointInFunctionOnScreen = PointInFunctionOnScreen;
         }
 
         #endregion

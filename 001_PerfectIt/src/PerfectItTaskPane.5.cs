@@ -46,15 +46,7 @@ namespace PerfectIt
             switch (currentCheck)
             {
                 case var _ when currentCheck == TorvoTor.PerfectIt.Core.Checks.Ellipses.CheckType.Id:
-                case CheckId.Ellipses:
-                case CheckId.Quotes:
-                case CheckId.VisualConsistency:
-                case CheckId.FormulaVar:
-                case CheckId.FormulaSymb:
-                case CheckId.ExcelCharts:
-                case CheckId.Symbols:
-                case CheckId.Percent:
-                case CheckId.LabelledFigures:
+                case var _ when currentCheck == TorvoTor.PerfectIt.Core.Checks.Ellipses.CheckType.Id:
                 {
                     if (isBespoke == false)
                     {
@@ -81,7 +73,6 @@ namespace PerfectIt
 
                     break;
                 }
-                case CheckId.Dashes:
                     {
                         if (!isBespoke)
                         {
@@ -100,7 +91,6 @@ namespace PerfectIt
                         break;
                     }
 
-                case CheckId.Whitespace:
                     {
                         // Column 2 holds the whitespace kind here: 11 and 10 always get the label,
                         // while kind 1 gets it only if the main text actually contains a
@@ -121,30 +111,11 @@ namespace PerfectIt
                         break;
                     }
                 // These checks keep their labels exactly as built elsewhere; nothing is appended.
-                case CheckId.PreferredTerms:
-                case CheckId.Custom:
-                case CheckId.BespokeTerms:
-                case CheckId.Acronyms:
-                case CheckId.OddWords:
-                case CheckId.Measurement:
-                case CheckId.Proofing:
-                case CheckId.OpxmlFormat:
-                case CheckId.OddCharacters:
-                case CheckId.TermFormatChecker:
-                case CheckId.BespokePerfectionist:
-                case CheckId.HyperlinkChecker:
-                case CheckId.DefinedTerms:
-                case CheckId.CaseSensitiveTerms:
-                case CheckId.UnitExpression:
                     {
                         break;
                     }
-                case CheckId.NumberCharacters:
-                case CheckId.CompoundWords:
-                case CheckId.Hyphens:
-                case CheckId.Punctuation:
-                case CheckId.Capitalization:
-                case CheckId.BulletAndListCapitals:
+                case var _ when currentCheck == TorvoTor.PerfectIt.Core.Checks.Configuration.CheckTypes.NumCharacters.Id:
+                case var _ when currentCheck == TorvoTor.PerfectIt.Core.Checks.Configuration.CheckTypes.CompoundWords.Id:
                 {
                     if (isBespoke)
                     {
@@ -152,7 +123,7 @@ namespace PerfectIt
                         // then the column 0 count is appended to it.
                         switch (currentCheck)
                         {
-                            case CheckId.CompoundWords:
+                            case var _ when currentCheck == TorvoTor.PerfectIt.Core.Checks.Configuration.CheckTypes.CompoundWords.Id:
                                 // Column 3 tells which two forms were found together; any value
                                 // other than 1, 2 or 3 leaves the alt text unchanged before the
                                 // count is appended.
@@ -163,12 +134,8 @@ namespace PerfectIt
                                 else if (arrResultsCount.ElementAtOrDefault(locationNumber, 3) == 3)
                                     alt = "Space or hyphen";
                                 break;
-                            case CheckId.Hyphens:
-                            case CheckId.Punctuation:
                                 alt = "Other punctuation";
                                 break;
-                            case CheckId.Capitalization:
-                            case CheckId.BulletAndListCapitals:
                                 alt = "Other capitalization";
                                 break;
                         }
@@ -179,28 +146,24 @@ namespace PerfectIt
                     {
                         switch (currentCheck)
                         {
-                            case CheckId.NumberCharacters:
+                            case var _ when currentCheck == TorvoTor.PerfectIt.Core.Checks.Configuration.CheckTypes.NumCharacters.Id:
                                 // The placeholder "Choose preferred form" is stripped from column
                                 // 4, so only the real suffix follows the lower-cased preference
                                 // name taken from entry 1 or entry 2.
                                 mainPrefWord = CheckPreferenceTypes.NumberCharactersStylePreferences[1].Value.Value.ToLower() + arrResultsString.ElementAtOrDefault(locationNumber, 4).Replace("Choose preferred form", string.Empty);
                                 reversePrefWord = CheckPreferenceTypes.NumberCharactersStylePreferences[2].Value.Value.ToLower() + arrResultsString.ElementAtOrDefault(locationNumber, 4).Replace("Choose preferred form", string.Empty);
                                 break;
-                            case CheckId.CompoundWords:
+                            case var _ when currentCheck == TorvoTor.PerfectIt.Core.Checks.Configuration.CheckTypes.CompoundWords.Id:
                                 // The column 4 text is followed by a space, the preference name
                                 // and an "s", and the whole string is then lower-cased.
                                 mainPrefWord = (arrResultsString.ElementAtOrDefault(locationNumber, 4) + " " + CheckPreferenceTypes.CompoundWordsStylePreferences[1].Value.Value+"s").ToLower();
                                 reversePrefWord = (arrResultsString.ElementAtOrDefault(locationNumber, 4) + " " + CheckPreferenceTypes.CompoundWordsStylePreferences[2].Value.Value+"s").ToLower();
 
                                 break;
-                            case CheckId.Capitalization:
-                            case CheckId.BulletAndListCapitals:
                                 mainPrefWord = ( CheckPreferenceTypes.BulletAndListCapitalsStylePreferences[1].Value.Value).ToLower();
                                 reversePrefWord = (CheckPreferenceTypes.BulletAndListCapitalsStylePreferences[2].Value.Value).ToLower();
 
                                 break;
-                            case CheckId.Hyphens:
-                            case CheckId.Punctuation:
                                 // For hyphens and punctuation the preferred words are simply the
                                 // lower-cased main and alt labels, so this must run on the labels
                                 // as passed in.
@@ -248,7 +211,7 @@ namespace PerfectIt
 
                     // The view model is rebuilt with the new tooltip and pushed to the controls;
                     // the tooltip is only refreshed after Refresh runs.
-                    issueInfoViewModel = issueInfoViewModel.With(tooltipText: tip);
+                    issueInfoViewModel = issueInfoViewModel.With(TooltipText: tip);
                     CheckDetailsHolder.PopulateControls(issueInfoViewModel);
                     // invalidate the tooltip so that it refreshes
                     Refresh();
