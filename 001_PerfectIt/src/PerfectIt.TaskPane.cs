@@ -158,7 +158,7 @@ namespace PerfectIt
 			var presenter = new CustomizationMenuService(StyleService, Model.CurrentStyle, new StyleCustomizationPreparer(StyleService, SingletonServices.DefaultMyStyle).Prepare);
 
 			//Set up 
-			StyleReturnStateBase styleState = null;
+			CustomStyleReturnState styleState = null;
 
 			// This notification is a no-op that is invoked after the balloon is shown.
 			Action customizationMenuDialogNotification = () => { };

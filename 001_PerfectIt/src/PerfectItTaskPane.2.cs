@@ -117,7 +117,7 @@ namespace PerfectIt
         {
             dispatcher.Invoke(() =>
             {
-                Word.Globals.PerfectItApp.DisplayCustomTaskPane(false);
+                Hide();
             });
 
             return Unit.Default;

@@ -28,7 +28,7 @@ namespace PerfectIt
 				// checks that have nothing to inspect reach the "no lists/tables found" skip
 				// messages below.
 				bool needToRunCheck = !Model.SelectedChecks.Contains(Model.CurrentCheck) || Model.CurrentCheck.DoWeNeedToRunCheck(Model.CurrentGatherData, Model.cycleAllTests);
-				bool includeInResults = StyleService.GetCheckResultsInclusion(Model.CurrentStyle, Model.CurrentCheck) != CheckResultsInclusion.Exclude;
+				bool includeInResults = StyleService.GetCheckResultsInclusion(Model.CurrentStyle, Model.CurrentCheck) != CheckResultsInclusion.None;
 
 				if (Model.SelectedChecks.Contains(Model.CurrentCheck) && needToRunCheck && includeInResults)
 				{

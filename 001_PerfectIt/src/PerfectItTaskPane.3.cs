@@ -9,6 +9,7 @@ using LanguageExt;
 using PerfectIt.DataTypes;
 using PerfectIt.Models;
 using PerfectIt.Shared.Hosts;
+using PerfectIt.Word.Hosts;
 
 namespace PerfectIt
 {
@@ -633,7 +634,8 @@ namespace PerfectIt
 				}
 
 				// removing the IDOReports button if commercially selected
-				TaskListContainer.IDOReportsButton.Visible = Globals.ThisAddIn.config.removereportsbtn == false;
+				// The VSTO config (removereportsbtn) has no counterpart in this add-in: the button stays.
+				TaskListContainer.IDOReportsButton.Visible = true;
 
 				// New Code Of 18 01 2015
 				if (TaskListContainer.ListboxUsEnglish.Items.Count > 0)

@@ -459,7 +459,7 @@ namespace PerfectIt
             {
                 // Clean up and call Gather to look to the next test.
 
-                (ThisAddIn.WordPane as PerfectItTaskPane).FocusManual();
+                (this as PerfectItTaskPane).FocusManual();
 
                 // skipping the closing of PerfectIt should just move to the next or display not found or whatever.
                 switch (TaskListContainer.ext_ucMiscProperties.Skip)
@@ -724,7 +724,7 @@ namespace PerfectIt
                 NextButton_Click(null, null);
             }
 
-            ((ThisAddIn.WordPane as PerfectItTaskPane)?.Model as AppModel<Document, Range>).PointInFunctionOnScreen = PointInFunctionOnScreen;
+            ((this as PerfectItTaskPane)?.Model as AppModel<Document, Range>).PointInFunctionOnScreen = PointInFunctionOnScreen;
         }
 
         #endregion

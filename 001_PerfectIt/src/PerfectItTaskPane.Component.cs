@@ -401,7 +401,7 @@ namespace PerfectIt
 					CurrentCheckInfo.currentCheckNameText.Focus();
 
 					// Can happen when language is changed in check
-					if (!EditorFacade.IsEmptySelection(Globals.ThisAddIn.Application.Selection))
+					if (!EditorFacade.IsEmptySelection(WordApp.Application.Selection))
 					{
 						await SelectNextErrorWithOptions(0, false, false, false);
 					}

@@ -6,7 +6,9 @@ namespace TorvoTor.Controls
         /// The numeric values double as indices into arrBalloonText, arrBalloonTitles and
         /// BalloonsShown, so a new purpose needs an entry in each array.
         /// </summary>
-        public enum BalloonPurpose { ClickNext = 0, ClickEachLocation = 1, TheFirstIsGreen = 2, ClickReverse = 3, SkipCheck = 4, UseStyle = 5, LegalDoc = 6, Autosave = 7 }
+        public enum BalloonPurpose { ClickNext = 0, ClickEachLocation = 1, TheFirstIsGreen = 2, ClickReverse = 3, SkipCheck = 4, UseStyle = 5, LegalDoc = 6, Autosave = 7,
+            Close, OfferLegalSections, OfferCustomStyleHelp, BalloonOne, BalloonTwo, BalloonThree, BalloonFour, BalloonFive,
+            ReplacementChooser, StyleChooser, ShowAllCapsListCheck, CheckPreferenceLearning, DefTwiceOrNeverUsedAbbrev, CheckPreferenceOptionLearning }
 
         public BalloonPurpose currentBalloon;
 
@@ -16,7 +18,7 @@ namespace TorvoTor.Controls
 
         public Balloons()
         {
-            arrBalloonText = new string[8];
+            arrBalloonText = new string[System.Enum.GetNames(typeof(BalloonPurpose)).Length];
             arrBalloonText[0] = "Klicken Sie die nächste Auffälligkeit an.";
             arrBalloonText[1] = "Jeder angeklickte Fundort wird schwarz, bis alle bearbeitet sind.";
             arrBalloonText[2] = "Je schlimmer die Auffälligkeit, desto grüner rahmt sie die Textstelle ein.\r\nDer Fundort, den Sie gerade angeklickt haben, ist der Schlechteste.\r\nDa er grün umrahmt ist, sollten Sie ihn vielleicht zuerst angehen!";

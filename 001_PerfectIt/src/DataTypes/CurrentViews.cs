@@ -10,6 +10,9 @@ namespace PerfectIt.DataTypes
         Start,
         CheckResults,
         Tasks,
-        Reports
+        Reports,
+        JumpToIssue,
+        None,
+        StyleManagement
     }
 }

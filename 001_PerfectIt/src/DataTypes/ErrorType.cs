@@ -7,6 +7,7 @@ namespace PerfectIt.DataTypes
     {
         Check,
         Task,
-        Report
+        Report,
+        Change
     }
 }

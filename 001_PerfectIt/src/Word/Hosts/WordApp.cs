@@ -21,6 +21,11 @@ namespace PerfectIt.Word.Hosts
         /// </summary>
         public string OfficeWindowClassName => "OpusApp";
 
+        /// <summary>
+        /// True while a Word application is attached; the Empty host has none.
+        /// </summary>
+        public bool IsOn => Application != null;
+
         public readonly Word::Application Application;
         public readonly ADX::ADXWordTaskPanesManager TaskPanesManager;
         public readonly ADX::ADXWordTaskPanesCollectionItem TaskPanesCollection;

@@ -34,7 +34,7 @@ namespace PerfectIt.Word.Hosts
     /// Routes ribbon commands to the visible checking pane, or starts the checker first for
     /// commands that need one.
     /// </summary>
-    public static class WordAppExtensions
+    public static partial class WordAppExtensions
     {
         /// <summary>
         /// Counts calls that found the current pane already disposed; after more than four such
