@@ -28,6 +28,8 @@ public partial class PerfectItTaskPane : IDocNamedTaskPane
         await this.BigStartButtonClick();
     }
 
+    // Repeat of BackButton_Click: the copy in PerfectItTaskPane.4.cs is built (this one stands on a Display model and cache the first commit does not hold); this one stays out.
+#if PIT_REPEAT
     private async void BackButton_Click(object? sender, EventArgs e)
     {
         await this.DispatchAndCatchWithContinue(async () =>
@@ -42,6 +44,7 @@ public partial class PerfectItTaskPane : IDocNamedTaskPane
             this.ShowChange(display.CurrentFound(), goToParagraph: true, goToTab: true);
         });
     }
+#endif
 
     // Repeat of BigStartButtonClick: the fuller copy in PerfectItTaskPane.Component.cs is built; this one stays out.
 #if PIT_REPEAT

@@ -536,8 +536,6 @@ namespace PerfectIt
         }
 
 
-        // Repeat of BackButton_Click: the fuller copy in PerfectItTaskPane.20.cs is built; this one stays out.
-#if PIT_REPEAT
         /// <summary>
         /// async void handler: exceptions are caught and logged here because nothing can await this
         /// method.
@@ -553,7 +551,6 @@ namespace PerfectIt
                 Logger.LogCritical("Previous_Click", ex.Message + ex.StackTrace);
             }
         }
-#endif
 
         /// <summary>
         /// Steps back to the previous displayable result. When none is left, it goes back to the

@@ -352,7 +352,7 @@ namespace PerfectIt
 			this.DispatchAndCatchWithContinue(
 			e.Node.Text switch
 			{
-				"Finalization Tasks" => ShowFinalizationTasks,
+				"Finalization Tasks" => (Action)ShowFinalizationTasks,
 				"Reports" => ShowReports,
 				_ => () => { TestSelectedEventHandler(this, e); },
 			});

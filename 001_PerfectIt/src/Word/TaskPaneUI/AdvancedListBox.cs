@@ -16,7 +16,7 @@ using WinAPI = TorvoTor.Controls.Utilities.WinAPI;
 
 namespace PerfectIt.Word.TaskPaneUI
 {
-	public class AdvancedListBox : ListBox
+	public partial class AdvancedListBox : ListBox
 	{
 		private static LoggerAdapter logger = LogManagerAdapter.GetLogger(typeof(AdvancedListBox));
 		private  readonly int buttonWidth;

@@ -36,7 +36,7 @@ using Control = System.Windows.Forms.Control;
 
 namespace PerfectIt.Word.TaskPaneUI.Pages
 {
-    public class StartPage : UserControl
+    public partial class StartPage : UserControl
     {
         private readonly ILoggerService logger;
         private static readonly TorvoTor.Logging.NLog.Tracer.Adapters.LoggerAdapter
@@ -75,6 +75,7 @@ namespace PerfectIt.Word.TaskPaneUI.Pages
             this.startClick = startClick ?? throw new ArgumentNullException(nameof(startClick));
             this.activateClick = activateClick ?? throw new ArgumentNullException(nameof(activateClick));
             this.InitializeComponent();
+            InitializeMissingComponent();
 
 
             BackColor = ThemeManager.CurrentTheme.Secondary.ToColor();

@@ -1,0 +1,142 @@
+// Written new: members of the Word task pane that its parts call and the first commit does not
+// hold. Only what the callers use, in the pane's own style.
+using System;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using TorvoTor.PerfectIt.StyleSheetEditor.DataTypes;
+using TorvoTor.PerfectIt.StyleSheetEditor.Resources;
+using LanguageExt;
+using Failure = TorvoTor.DataTypes.Failure;
+using Task = System.Threading.Tasks.Task;
+
+namespace PerfectIt
+{
+    public partial class PerfectItTaskPane
+    {
+        private static readonly NLog.Logger logger = NLog.LogManager.GetCurrentClassLogger();
+
+        /// <summary>
+        /// The temporary group name of the common typo being never-found.
+        /// </summary>
+        private string TemporaryGroupName { get; set; }
+
+        /// <summary>
+        /// The contraction being never-found.
+        /// </summary>
+        private string CurrentContraction { get; set; }
+
+        /// <summary>
+        /// Reports an exception caught while dispatching to the UI thread.
+        /// </summary>
+        private void CatchUnhandledException(Exception exception) =>
+            ShowErrorFormAndContinue(exception, this, false, () => { });
+
+        private void SetLabelFromException(Exception exception) =>
+            ShowErrorFormAndContinue(exception, this, false, () => { });
+
+        private void SetLabelFromException<T>(Exception exception) => SetLabelFromException(exception);
+
+        /// <summary>
+        /// Runs the multi-document check over the test files of the settings.
+        /// </summary>
+        private Task StartMultiCheck() => CycleTestsButton_Click(this, EventArgs.Empty);
+
+        /// <summary>
+        /// Reviews the text of the document from the given result on: the current check runs again
+        /// and its results are shown from that point.
+        /// </summary>
+        private async Task InspectExtendedAsync(int startPoint)
+        {
+            Model.PointInFunctionOnScreen = startPoint;
+            await ReExecuteCurrentCheck();
+        }
+
+        /// <summary>
+        /// In future the main word is always preferred with this style.
+        /// </summary>
+        private void AlwaysPreferMenuItemClick(object sender, EventArgs e) => DispatchAndCatch(() =>
+        {
+            GetReversePrefWord();
+            customizationMenuDialogNotification?.Invoke();
+        });
+
+        /// <summary>
+        /// In future the reverse word is always preferred with this style.
+        /// </summary>
+        private void AlwaysPreferReverseMenuItemClick(object sender, EventArgs e) => DispatchAndCatch(() =>
+        {
+            GetReversePrefWordUsage();
+            customizationMenuDialogNotification?.Invoke();
+        });
+
+        /// <summary>
+        /// Tells the user when adapting the style created a custom style or changed an existing one;
+        /// nothing is shown when the style did not change.
+        /// </summary>
+        private void ShowStyleReturnStateBalloonDialog(CustomStyleReturnState styleState)
+        {
+            if (styleState is NewCustomStyle)
+                TorvoTor.Controls.Helpers.DialogHelper.ShowBalloon(TopMenuPanel,
+                    TextResourceExtensions.Format(TextResource.CustomStyleCreatedText, new[] { styleState.GetStyle().Id.Name }),
+                    TextResource.NewCustomStyleTitle);
+            else if (styleState is ExistingCustomStyle)
+                TorvoTor.Controls.Helpers.DialogHelper.ShowBalloon(TopMenuPanel,
+                    TextResourceExtensions.Format(TextResource.ExistingCustomStyleText, new[] { styleState.GetStyle().Id.Name }),
+                    TextResource.ExistingCustomStyleTitle);
+        }
+
+        private void DisableTestRunControls() => SetTestRunControlsEnabled(false);
+
+        private void EnableTestRunControls() => SetTestRunControlsEnabled(true);
+
+        /// <summary>
+        /// The controls that start or step through a run are off while a test runs.
+        /// </summary>
+        private void SetTestRunControlsEnabled(bool enabled)
+        {
+            TopMenuPanel.startMenuItem.Enabled = enabled;
+            TaskListContainer.StartButton.Enabled = enabled;
+            ErrorNavigation.Enabled = enabled;
+        }
+
+        /// <summary>
+        /// Runs the current check alone and shows its results.
+        /// </summary>
+        private Task<Either<Failure, Unit>> RunSingleCheck() =>
+            DispatchAndCatch(async () => { await ReExecuteCurrentCheck(); });
+
+        /// <summary>
+        /// Runs the check type held in PftCheckType and shows its issues.
+        /// </summary>
+        private async Task IssueAndDisplay()
+        {
+            Model.CurrentCheck = Model.PftCheckType;
+            await ReExecuteCurrentCheck();
+        }
+
+        /// <summary>
+        /// Fixes every suggestion of the current check, as the Fix All button does.
+        /// </summary>
+        private Task FixAll()
+        {
+            FixButton_Click(this, EventArgs.Empty);
+            return Task.CompletedTask;
+        }
+
+        /// <summary>
+        /// Selects the result at the given row of the main list, or of the reverse or extra lists,
+        /// and moves the document to it; the list gets the focus when asked.
+        /// </summary>
+        private async Task SelectNextErrorWithOptions(int index, bool reverse, bool extra, bool focusList)
+        {
+            ListBox list = reverse
+                ? (extra ? TaskListContainer.ExtraReverseMatchListbox : TaskListContainer.ReverseMatchListbox)
+                : (extra ? TaskListContainer.ExtraMainMatchListbox : TaskListContainer.MainMatchListbox);
+            if (index < list.Items.Count)
+                list.SelectedIndex = index;
+            if (focusList)
+                list.Focus();
+            await MoveToSelectedFoundtem();
+        }
+    }
+}
