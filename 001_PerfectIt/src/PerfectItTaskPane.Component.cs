@@ -395,10 +395,9 @@ namespace PerfectIt
 					// Extra matches are shown by default once the first check has results.
 					TaskListContainer.MainShowExtraMatchesCheckbox.Checked = true;
 					Size = DefaultSize;
-					// The caret is collapsed to the start of the check name before focusing it, so
-					// the name is not left fully selected.
-					CurrentCheckInfo.currentCheckNameText.Select(0, 0);
-					CurrentCheckInfo.currentCheckNameText.Focus();
+					// The check name is selected and focused, so keyboard users start on it.
+					CurrentCheckInfo.labelCurrentCheck.Select();
+					CurrentCheckInfo.labelCurrentCheck.Focus();
 
 					// Can happen when language is changed in check
 					if (!EditorFacade.IsEmptySelection(WordApp.Application.Selection))

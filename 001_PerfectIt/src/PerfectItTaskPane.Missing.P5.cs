@@ -37,6 +37,13 @@ namespace PerfectIt
         private void SetLabelFromException<T>(Exception exception) => SetLabelFromException(exception);
 
         /// <summary>
+        /// Runs the test chosen: the clicked node's text in the test tree, otherwise the chosen
+        /// item's text.
+        /// </summary>
+        private Task TestSelectedEventHandler(object sender, EventArgs e) =>
+            RunTest((e as TreeNodeMouseClickEventArgs)?.Node.Text ?? sender.ToString());
+
+        /// <summary>
         /// Runs the multi-document check over the test files of the settings.
         /// </summary>
         private Task StartMultiCheck() => CycleTestsButton_Click(this, EventArgs.Empty);

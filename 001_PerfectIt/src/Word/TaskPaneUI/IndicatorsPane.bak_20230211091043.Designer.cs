@@ -2,7 +2,7 @@
 using TorvoTor.Logging.NLog.Tracer.Adapters;
 namespace PerfectIt.Word.TaskPaneUI
 {
-    public class IndicatorsPane : System.Windows.Forms.UserControl
+    public partial class IndicatorsPane : System.Windows.Forms.UserControl
     {
         #region Fields
         uint msgID;
