@@ -26,6 +26,7 @@ namespace PerfectIt
             this.LabelAmericanCheck = new System.Windows.Forms.Label();
             this.PanelTitle = new System.Windows.Forms.Label();
             this.ProgressBarPanel = new System.Windows.Forms.Panel();
+            this.FinalCheckView = new PerfectIt.Word.TaskPaneUI.FinalCheckTree();
             ((System.ComponentModel.ISupportInitialize)(this.PictureBoxGreen)).BeginInit();
             this.SuspendLayout();
             // 
@@ -94,6 +95,10 @@ namespace PerfectIt
             // 
             this.ProgressBarPanel.Name = "ProgressBarPanel";
             // 
+            // FinalCheckView
+            // 
+            this.FinalCheckView.Name = "FinalCheckView";
+            // 
             // timer1
             // 
             this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
@@ -129,5 +134,6 @@ namespace PerfectIt
         private System.Windows.Forms.Label LabelAmericanCheck;
         private System.Windows.Forms.Label PanelTitle;
         private System.Windows.Forms.Panel ProgressBarPanel;
+        private PerfectIt.Word.TaskPaneUI.FinalCheckTree FinalCheckView;
     }
 }

@@ -245,3 +245,16 @@ namespace PerfectIt.Word.TaskPaneUI
         internal string ReplacementText = string.Empty;
     }
 }
+
+namespace PerfectIt.Word.TaskPaneUI
+{
+    using System.Windows.Forms;
+
+    /// <summary>
+    /// The tree of the final checks; the pane clears its selection before moving on.
+    /// </summary>
+    public class FinalCheckTree : TreeView
+    {
+        internal void Deselect() => SelectedNode = null;
+    }
+}
