@@ -404,7 +404,7 @@ namespace PerfectIt
             ((Option<StyleDefinition>)(e as StyleCustomizationPreparer.StyleCreatedEventArgs)?.StyleDefinition)
                 .IfSome(s => TorvoTor.Controls.Helpers.DialogHelper.ShowBalloon(TopMenuPanel,
                     TextResourceExtensions.Format(TextResource.CustomStyleCreatedText, new[] { s.Id.Name }),
-                    TextResource.NewCustomStyleTitle, defaultXCoordinates, defaultYCoordinates, 8000));
+                    TextResource.NewCustomStyleTitle));
         }
     }
 }

@@ -93,6 +93,14 @@ namespace PerfectIt
             styles.Filter(s => s.Id == Model.CurrentStyle);
 
         /// <summary>
+        /// Where the pane's balloons appear over the top menu: 15 pixels in from its right edge
+        /// and 70 pixels above it, as DialogHelper places them by default.
+        /// </summary>
+        private int defaultXCoordinates => TopMenuPanel.Width - 15;
+
+        private int defaultYCoordinates => -70;
+
+        /// <summary>
         /// The customisation menu presenter for the current style.
         /// </summary>
         private CustomizationMenuService GetCustomisationMenuPresenter() =>
