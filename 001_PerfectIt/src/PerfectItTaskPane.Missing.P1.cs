@@ -16,6 +16,7 @@ using TorvoTor.PerfectIt.StyleSheetEditor.Presenters;
 using TorvoTor.PerfectIt.StyleSheetEditor.Services;
 using LanguageExt;
 using PerfectIt.Models;
+using PerfectIt.Shared.Services.Reporting;
 using PerfectIt.Word.Configuration;
 using static TorvoTor.DataTypes.FailureType;
 using SectionsData = TorvoTor.PerfectIt.DataTypes.Sections.SectionsData;
@@ -99,6 +100,39 @@ namespace PerfectIt
         private int defaultXCoordinates => TopMenuPanel.Width - 15;
 
         private int defaultYCoordinates => -70;
+
+        /// <summary>
+        /// The HTML report: its state, and the service that writes it.
+        /// </summary>
+        private ReportViewModel reportViewModel = ReportViewModel.Empty;
+
+        private readonly ReportService reportService = new ReportService();
+
+        /// <summary>
+        /// Whether the HTML report formats the table of acronyms.
+        /// </summary>
+        private bool HighlightStyle = true;
+
+        /// <summary>
+        /// The clipboard format the current class data is copied under.
+        /// </summary>
+        private readonly string clipBoardDataWindow = DataFormats.Text;
+
+        /// <summary>
+        /// Puts the table of acronyms found in the document into the report.
+        /// </summary>
+        private void FormatAcronymsTable()
+        {
+            reportService.AcronymTable = FormatListOfAcronyms();
+        }
+
+        /// <summary>
+        /// Puts the log of this run into the report.
+        /// </summary>
+        private void PrepareDataForReport()
+        {
+            reportService.ReportText = summaryOfChangesLog ?? string.Empty;
+        }
 
         /// <summary>
         /// The customisation menu presenter for the current style.
