@@ -26,11 +26,11 @@ namespace PerfectIt
         {
             var style = StyleService.GetStyle(currentStyleId);
             // A missing style leaves the image details as they were.
-            style.IfSome(s => imagesViewmodel.UpdateDetails(s));
+            style.IfSome(s => StartPage.RefreshStartScreenImages(LicenseModel, s));
 
             var result = StyleService.GetChildAndParentStyles(currentStyleId);
             // If the parent and child lookup fails, the previous details stay shown.
-            result.IfRight(r => parentChildViewmodel.UpdateDetails(r.Item1, r.Item2));
+            result.IfRight(r => StartPage.PoweredByPane.RefreshStartScreenImages(r.Item1));
         }
 
         private void StyleSheetEditor_StyleNameChanged(object sender, EventArgs e)

@@ -135,6 +135,38 @@ namespace PerfectIt
         }
 
         /// <summary>
+        /// The settings dialogs the pane opens in a settings tool.
+        /// </summary>
+        internal enum DialogType
+        {
+            Legal
+        }
+
+        /// <summary>
+        /// The tools whose settings windows the pane opens.
+        /// </summary>
+        internal enum SettingsTool
+        {
+            StyleSheetEditor
+        }
+
+        /// <summary>
+        /// Opens the settings window of a tool at the given dialog: the legal settings of the
+        /// style sheet editor.
+        /// </summary>
+        private void ShowSettingsToolWindow(DialogType dialogType, SettingsTool settingsTool)
+        {
+            switch (settingsTool)
+            {
+                case SettingsTool.StyleSheetEditor:
+                    ShowStyleSheetEditor(dialogType == DialogType.Legal
+                        ? TorvoTor.PerfectIt.StyleSheetEditor.DataTypes.Legacy.EditorMode.styleSettings
+                        : TorvoTor.PerfectIt.StyleSheetEditor.DataTypes.Legacy.EditorMode.Existing);
+                    break;
+            }
+        }
+
+        /// <summary>
         /// The customisation menu presenter for the current style.
         /// </summary>
         private CustomizationMenuService GetCustomisationMenuPresenter() =>
