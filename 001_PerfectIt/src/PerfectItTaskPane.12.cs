@@ -351,7 +351,7 @@ namespace PerfectIt
                                     Right: returned //Right
                                     => ShowStyleSheetEditor (editorMode),
                 Left: error //Left
-                                    => Logger.LogWarn ("Add-in no longer supported. Reinstall the latest version from https://www.vendor.example/get-perfectit"));
+                                    => Logger.LogWarning ("Add-in no longer supported. Reinstall the latest version from https://www.vendor.example/get-perfectit"));
         }
 
         private void ShowStyleSheetEditor(EditorMode editorMode = EditorMode.Existing)
