@@ -131,6 +131,32 @@ namespace PerfectIt
         }
 
         /// <summary>
+        /// The check's place in the list of all checks; the check arrays of the common check data
+        /// are indexed by it.
+        /// </summary>
+        private int GetArrayEntry(CheckType check) => TorvoTor.PerfectIt.Core.Checks.Configuration.CheckTypes.All.IndexOf(check);
+
+        /// <summary>
+        /// Runs one check of a run of all checks. The check's data is taken when it is called, so
+        /// each call runs its own check; its results are kept in the model under the check's id.
+        /// </summary>
+        private async void RunOneTest(CheckType check)
+        {
+            Model.CurrentCheck = check;
+
+            (await RunChecks()).Match(
+                Right: s =>
+                {
+                    var (gatherData, sections, testData) = s;
+
+                    Model.CurrentGatherData = gatherData;
+                    Model.Sections = sections;
+                    Model.CheckData.AddOrUpdate(testData.TestType.Id, testData.ToCheckDataModel());
+                },
+                Left: f => Logger.LogError($"Error trying to run test: {f.Message}"));
+        }
+
+        /// <summary>
         /// The button of a row in a match list: an item with its own action runs it, an amber
         /// item is fixed and a green one is undone.
         /// </summary>
