@@ -182,7 +182,8 @@ namespace PerfectIt
         }
 
         /// <summary>
-        /// Opens the checks chooser for the Word checks; the choice is saved to the preferences.
+        /// Opens the checks chooser for the Word checks; the choice is saved to the preferences and
+        /// taken into the model.
         /// </summary>
         private bool ChooseChecksActions()
         {
@@ -201,6 +202,10 @@ namespace PerfectIt
                 {
                     PreferencesService.SelectedChecks = selectedChecks;
                     PreferencesService.Write();
+                    // The model takes the new choice the same way as at start-up: the chosen
+                    // checks that the current style includes.
+                    Model.SelectedChecks = ChecksToIncludeHelper.RemoveExcludedChecksFrom(
+                        ChecksToIncludeHelper.GetChecksToIncludeFromStyle(StyleService, Model.CurrentStyle, FeaturesService.Features.Checks), selectedChecks);
                     return Unit.Default;
                 },
                 currentStyle: Model.CurrentStyle,
@@ -387,7 +392,7 @@ namespace PerfectIt
         private CheckType[] RegisterChecksetHit(out bool changesToActiveChecks)
         {
             var available = ChecksToIncludeHelper.GetChecksToIncludeFromStyle(StyleService, Model.CurrentStyle, FeaturesService.Features.Checks);
-            var active = Model.SelectedChecks.Where(available.Contains).ToList();
+            var active = ChecksToIncludeHelper.RemoveExcludedChecksFrom(available, Model.SelectedChecks);
 
             changesToActiveChecks = active.Count != Model.SelectedChecks.Count;
             if (changesToActiveChecks)
