@@ -34,6 +34,7 @@ using LanguageExt.ClassInstances.Pred;
 using PerfectIt.Helpers;
 using PerfectIt.Word.Services;
 using Range = TorvoTor.PerfectIt.Interop.Word.Range;
+using SectionsData = TorvoTor.PerfectIt.DataTypes.Sections.SectionsData;
 
 #nullable enable
 
@@ -399,19 +400,19 @@ public partial class AutoFix : Form
 
 
                 oSections = oSections.With(
-                    start: docStart,
-                    end: docEnd,
-                    quoteRanges: quoteDictionary,
-                    bookmarkRanges: bookmarkDictionary,
-                    paragraphRanges: paragraphDictionary,
-                    headerRanges: headerDictionary,
-                    abstractRanges: abstractDictionary,
-                    tableRanges: tableDictionary,
-                    figureTitleRanges: figureDictionary,
-                    referenceRanges: referenceDictionary,
-                    fieldRanges: fieldDictionary,
-                    sectionRanges: sectionDictionary,
-                    pageNumberLocations: pageNumberDictionary
+                    StartPoint: docStart,
+                    EndPoint: docEnd,
+                    QuoteRanges: quoteDictionary,
+                    BookmarkRanges: bookmarkDictionary,
+                    ParagraphRanges: paragraphDictionary,
+                    HeaderRanges: headerDictionary,
+                    AbstractRanges: abstractDictionary,
+                    TableRanges: tableDictionary,
+                    FigureTitleRanges: figureDictionary,
+                    ReferenceRanges: referenceDictionary,
+                    FieldsNotToCheck: fieldDictionary,
+                    SectionsNotToCheck: sectionDictionary,
+                    ParasToRemoveForRefs: pageNumberDictionary
                     );
 
                 int iBookmarkStart = 0;
@@ -447,20 +448,20 @@ public partial class AutoFix : Form
                             if (iBookmarkStart > 0 && iBookmarkEnd > 0)
                             {
                                 oSections = oSections.With(
-                                   start: null,
-                                   end: null,
-                                   quoteRanges: null,
-                                   bookmarkRanges: oSections.BookmarkRanges.AddOrUpdate(LanguageExt.NumType<BookmarkKey, TInt, int, GreaterOrEq<TInt, int, I0>>.New(i), TextBounds.New(iBookmarkStart, iBookmarkEnd)),
+                                   StartPoint: null,
+                                   EndPoint: null,
+                                   QuoteRanges: null,
+                                   BookmarkRanges: oSections.BookmarkRanges.AddOrUpdate(LanguageExt.NumType<BookmarkKey, TInt, int, GreaterOrEq<TInt, int, I0>>.New(i), TextBounds.New(iBookmarkStart, iBookmarkEnd)),
 
-                                       paragraphRanges: null,
-                                       headerRanges: null,
-                                       abstractRanges: null,
-                                       tableRanges: null,
-                                       figureTitleRanges: null,
-                                       referenceRanges: null,
-                                       fieldRanges: null,
-                                       sectionRanges: null,
-                                       pageNumberLocations: null
+                                       ParagraphRanges: null,
+                                       HeaderRanges: null,
+                                       AbstractRanges: null,
+                                       TableRanges: null,
+                                       FigureTitleRanges: null,
+                                       ReferenceRanges: null,
+                                       FieldsNotToCheck: null,
+                                       SectionsNotToCheck: null,
+                                       ParasToRemoveForRefs: null
                                    );
                                 i++;
                                 iBookmarkStart = 0;
@@ -475,19 +476,19 @@ public partial class AutoFix : Form
                     if (i == 0)
                     {
                         oSections = oSections.With(
-                            start: null,
-                            end: null,
-                            quoteRanges: null,
-                            bookmarkRanges: Map<BookmarkKey, TextBounds>.Empty,
-                            paragraphRanges: null,
-                            headerRanges: null,
-                            abstractRanges: null,
-                            tableRanges: null,
-                            figureTitleRanges: null,
-                            referenceRanges: null,
-                            fieldRanges: null,
-                            sectionRanges: null,
-                            pageNumberLocations: null
+                            StartPoint: null,
+                            EndPoint: null,
+                            QuoteRanges: null,
+                            BookmarkRanges: Map<BookmarkKey, TextBounds>.Empty,
+                            ParagraphRanges: null,
+                            HeaderRanges: null,
+                            AbstractRanges: null,
+                            TableRanges: null,
+                            FigureTitleRanges: null,
+                            ReferenceRanges: null,
+                            FieldsNotToCheck: null,
+                            SectionsNotToCheck: null,
+                            ParasToRemoveForRefs: null
                             );
                     }
                 }
@@ -519,7 +520,7 @@ public partial class AutoFix : Form
                     // Screen updating is turned off for the search. The finally block turns it
                     // back on even if FindMatches throws.
                     WordApp.ScreenUpdating = false;
-                    wildcardFR.FindMatches(applicationName, chkScreenOff: false, blnFullStop: checkFootnotes.Checked);
+                    wildcardFR.FindMatches(applicationName, allowUserVerify: false, storySearch: checkFootnotes.Checked);
                     // The search fills its own result arrays, so they are read back from
                     // wildcardFR after the call rather than from the locals passed in.
                     td.arrResultsCount = (int[,])wildcardFR.arrCountResults;
@@ -592,7 +593,7 @@ public partial class AutoFix : Form
                 {
                     helpService.BuildingAStyle();
                 },
-                                           model.CurrentStyle, newStyle, EditorMode.Editing, getShowAutosaveNotification, setShowAutosaveNotification))
+                                           model.CurrentStyle, newStyle, TorvoTor.PerfectIt.StyleSheetEditor.DataTypes.Legacy.EditorMode.Editing, getShowAutosaveNotification, setShowAutosaveNotification))
                 {
                     // The style list and grid are refreshed only when the editor returns Yes or
                     // OK.
@@ -615,9 +616,9 @@ public partial class AutoFix : Form
     }
 
     /// <summary>
-    /// The saved revisions mode decides whether the search runs with revisions hidden. Mode3 always
-    /// hides them. Mode2 hides them when the range has revisions or tracking is on. Mode1 offers to
-    /// switch to Mode2 when there are more than five revisions or tracking is on, and only while
+    /// The saved revisions mode decides whether the search runs with revisions hidden. Always mode always
+    /// hides them. Sometimes hides them when the range has revisions or tracking is on. Never offers to
+    /// switch to Sometimes when there are more than five revisions or tracking is on, and only while
     /// revisions are displayed. A Yes answer is saved.
     /// </summary>
     private void SetRevisionsMode()
@@ -629,14 +630,14 @@ public partial class AutoFix : Form
 
 
 
-        if (userPreferences.RevMode == RevisionsMode.Mode3)
+        if (userPreferences.RevMode == RevisionsMode.Always)
             blnSelectionSearch = true;
-        else if (userPreferences.RevMode == RevisionsMode.Mode2)
+        else if (userPreferences.RevMode == RevisionsMode.Sometimes)
         {
             if (docRange!.Revisions.Count > 0 || model.docTesting!.TrackRevisions)
                 blnSelectionSearch = true;
         }
-        else if (userPreferences.RevMode == RevisionsMode.Mode1)
+        else if (userPreferences.RevMode == RevisionsMode.Never)
         {
             blnSelectionSearch = false;
             if (docRange!.Revisions.Count > 5 || model.docTesting!.TrackRevisions)
@@ -646,7 +647,7 @@ public partial class AutoFix : Form
                     var result = DialogHelper.ShowBox(this, "Revisions mode increases accuracy and is essential for working with tracked changes. However, it is slower and means you cannot see tracked changes while checking with iCE. Turn revisions mode on now?", "Revisions Mode", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                     if (DialogHelper.IsYesOrOK(result))
                     {
-                        userPreferences.RevMode = RevisionsMode.Mode2; userPreferences.Write(); blnSelectionSearch = true;
+                        userPreferences.RevMode = RevisionsMode.Sometimes; userPreferences.Write(); blnSelectionSearch = true;
                     }
                 }
             }
@@ -665,7 +666,7 @@ public partial class AutoFix : Form
 
             // The warning is shown only while the user has not opted out. Choosing "stop showing"
             // is saved.
-            if (userPreferences.RevMode == RevisionsMode.Mode3 || userPreferences.StartedWithRevisions)
+            if (userPreferences.RevMode == RevisionsMode.Always || userPreferences.StartedWithRevisions)
             {
                 if (userPreferences.RevisionsModeWarning)
                 {

@@ -29,6 +29,7 @@ using TorvoTor.PerfectIt.Interop.Word;
 using PerfectIt.Word.Services;
 using LanguageExt;
 using PerfectIt.Shared.Preferences;
+using SectionsData = TorvoTor.PerfectIt.DataTypes.Sections.SectionsData;
 
 namespace PerfectIt
 {
@@ -159,9 +160,9 @@ namespace PerfectIt
             // Update title with current style.
             this.Text = "Cleanup - (" + model.CurrentStyle.Name + ")";
 
-            // The style list respects the licence's style locks and includes the "none" entry.
+            // The style list respects the licence's style locks and leaves out hidden and old styles.
             var styles = styleService
-                .GetAvailableStyles(licenseModel.CurrentLicense.GetStyleLocks(), annotation: false, includeNone: true);
+                .GetAvailableStyles(licenseModel.CurrentLicense.GetStyleLocks(), showHiddenStyles: false, filterOldStyles: true);
 
             // The highlight choices are loaded before PopulateCheckboxes runs, so setting the
             // dropdown's Text can match an existing item.
@@ -551,9 +552,9 @@ namespace PerfectIt
         }
 
         /// <summary>
-        /// Decides whether the run works in selection-search (revisions) mode. Revisions mode
-        /// always turns it on. Document mode turns it on when the range has revisions or tracking
-        /// is on. Ask mode starts with it off and asks the user.
+        /// Decides whether the run works in selection-search (revisions) mode. Always mode
+        /// always turns it on. Sometimes mode turns it on when the range has revisions or tracking
+        /// is on. Never mode starts with it off and asks the user.
         /// </summary>
         private void SetRevisionsMode()
         {
@@ -564,17 +565,17 @@ namespace PerfectIt
                 blnAlreadySelectionSearch = true;
             }
 
-            if (userPreferences.RevMode == RevisionsMode.Revisions)
+            if (userPreferences.RevMode == RevisionsMode.Always)
                 this.blnSelectionSearch = true;
-            else if (userPreferences.RevMode == RevisionsMode.Document)
+            else if (userPreferences.RevMode == RevisionsMode.Sometimes)
             {
                 if (this.docRange.Revisions.Count > 0
                     || model.docTesting.TrackRevisions) this.blnSelectionSearch = true;
             }
-            else if (userPreferences.RevMode == RevisionsMode.Ask)
+            else if (userPreferences.RevMode == RevisionsMode.Never)
             {
                 this.blnSelectionSearch = false;
-                // In Ask mode the question is only put when there are more than 5 revisions or
+                // In Never mode the question is only put when there are more than 5 revisions or
                 // tracking is on, and revisions are currently shown.
                 if (this.docRange.Revisions.Count > 5 || model.docTesting.TrackRevisions)
                 {
@@ -585,9 +586,9 @@ namespace PerfectIt
                                        "cannot see tracked changes while checking with iCE. Turn revisions mode on now?", "Revisions Mode", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                         if (DialogHelper.IsYesOrOK(dr))
                         {
-                            // Answering yes stores Document mode, so later runs follow the
-                            // Document rule without asking.
-                            userPreferences.RevMode = RevisionsMode.Document;
+                            // Answering yes stores Sometimes mode, so later runs follow the
+                            // Sometimes rule without asking.
+                            userPreferences.RevMode = RevisionsMode.Sometimes;
                             userPreferences.Write();
                             this.blnSelectionSearch = true;
                         }
@@ -606,7 +607,7 @@ namespace PerfectIt
                     userPreferences.StartedWithRulers = WordApp.ActiveWindow.DisplayRulers;
                 }
 
-                if ((userPreferences.RevMode == RevisionsMode.Revisions
+                if ((userPreferences.RevMode == RevisionsMode.Always
                     || userPreferences.StartedWithRevisions))
                 {
                     if (userPreferences.RevisionsModeWarning)
@@ -1238,7 +1239,7 @@ namespace PerfectIt
                     (
                         this.model.CurrentStyle,
                         this.styleService
-                            .GetAvailableStyles(this.licenseModel.CurrentLicense.GetStyleLocks(), annotation: false, includeNone: true)
+                            .GetAvailableStyles(this.licenseModel.CurrentLicense.GetStyleLocks(), showHiddenStyles: false, filterOldStyles: true)
                     );
                     this.oWait.Hide();
                 }
@@ -1281,7 +1282,7 @@ namespace PerfectIt
                         (
                             this.model.CurrentStyle,
                             this.styleService
-                                .GetAvailableStyles(this.licenseModel.CurrentLicense.GetStyleLocks(), annotation: false, includeNone: true)
+                                .GetAvailableStyles(this.licenseModel.CurrentLicense.GetStyleLocks(), showHiddenStyles: false, filterOldStyles: true)
                         );
                     }
                     // The editor's error flag is copied over, including after a cancelled edit.

@@ -160,17 +160,17 @@ public partial class PerfectItTaskPane : ADXWordTaskPane, IDocNamedTaskPane
 
         if (PreferencesService.RevMode == RevisionsMode.Always)
             Model.blnSelectionSearch = true;
-        else if (PreferencesService.RevMode == RevisionsMode.Automatic)
+        else if (PreferencesService.RevMode == RevisionsMode.Sometimes)
         {
-            // In Automatic mode, the flag is only ever set to true here. It is never cleared, so
+            // In Sometimes mode, the flag is only ever set to true here. It is never cleared, so
             // an earlier true value remains.
             if (Model.docRange.Revisions.Count > 0 || Model.docTesting.TrackRevisions)
                 Model.blnSelectionSearch = true;
         }
-        else if (PreferencesService.RevMode == RevisionsMode.Off)
+        else if (PreferencesService.RevMode == RevisionsMode.Never)
         {
             Model.blnSelectionSearch = false;
-            // In Off mode, the user is only prompted when there are more than five revisions or
+            // In Never mode, the user is only prompted when there are more than five revisions or
             // tracking is on, and only if revisions are currently shown.
             if (Model.docRange.Revisions.Count > 5 || Model.docTesting.TrackRevisions)
             {
@@ -182,7 +182,7 @@ public partial class PerfectItTaskPane : ADXWordTaskPane, IDocNamedTaskPane
 
                     if (DialogHelper.IsYesOrOK(answer))
                     {
-                        PreferencesService.RevMode = RevisionsMode.Automatic;
+                        PreferencesService.RevMode = RevisionsMode.Sometimes;
 
                         // The choice is written at once, so it persists even if the checking
                         // session ends early.

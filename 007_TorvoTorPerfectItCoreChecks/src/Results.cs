@@ -87,6 +87,41 @@ namespace TorvoTor.PerfectIt.Core.Checks
         }
 
         /// <summary>
+        /// The display text of one check's results: the check's (or its choice group's) name, then
+        /// one clause per result row with a count, e.g. "Hyphenation: 3 E-MAIL and 2 EMAIL". A run
+        /// with no counted row gives an empty string; a document path, when given, comes first.
+        /// </summary>
+        public static string DisplayResults(CheckType checkType, TorvoTor.PerfectIt.Core.DataTypes.TestData data, string docPath = "")
+        {
+            if (data.arrResultsCount == null || data.arrResultsCount.Length == 0)
+            {
+                return string.Empty;
+            }
+
+            var (name, _) = CreateArgsTuple(checkType, string.Empty, data.arrResultsString, 0);
+            var sb = new StringBuilder();
+            var index = 0;
+            for (var i = 0; i <= data.arrResultsCount.GetUpperBound(0); i++)
+            {
+                var count = data.arrResultsCount[i, 0];
+                if (count > 0)
+                {
+                    var word = data.arrResultsString != null && i <= data.arrResultsString.GetUpperBound(0) ? data.arrResultsString[i, 0] : string.Empty;
+                    sb.Append(ResultToMessage(index, count.ToString(), word));
+                    index++;
+                }
+            }
+
+            if (index == 0)
+            {
+                return string.Empty;
+            }
+
+            var text = name + ": " + sb.ToString().TrimEnd();
+            return string.IsNullOrEmpty(docPath) ? text : docPath + ": " + text;
+        }
+
+        /// <summary>
         /// Returns the (name, description) pair for display, falling back to the check's own name
         /// and the given text when there are no results or no matching choice group.
         /// </summary>

@@ -5,6 +5,9 @@ using TorvoTor.PerfectIt.DataTypes.Sections;
 using TorvoTor.PerfectIt.DataTypes.Styles;
 using TorvoTor.PerfectIt.Core.DataTypes;
 using PerfectIt.DataTypes;
+using PerfectIt.Word.Models;
+using LanguageExt;
+using TorvoTor.PerfectIt.Styles;
 using SectionsData = TorvoTor.PerfectIt.DataTypes.Sections.SectionsData;
 
 namespace PerfectIt.Models
@@ -61,6 +64,71 @@ namespace PerfectIt.Models
         /// The ranges to skip going forward.
         /// </summary>
         public TRange[] QuoteRangesToSkip { get; set; }
+
+        /// <summary>
+        /// Set while the user may change the current style before a check runs.
+        /// </summary>
+        public bool UnlockStyle { get; set; }
+
+        public int FoundIssuesCount { get; set; }
+
+        /// <summary>
+        /// The alternatives check chosen with the pane's radio buttons.
+        /// </summary>
+        public CheckType PftCheckType { get; set; }
+
+        public ParaStyleCheckInfo ParaStyleCheckInfo { get; set; } = new ParaStyleCheckInfo();
+
+        public TableCheckInfo TableCheckInfo { get; set; } = TableCheckInfo.Default();
+
+        public ListCheckInfo ListTestInfo { get; set; } = new ListCheckInfo();
+
+        public PageLayoutCheckInfo PageLayoutTestInfo { get; set; } = new PageLayoutCheckInfo();
+
+        public FieldCheckInfo FieldTestInfo { get; set; } = new FieldCheckInfo();
+
+        public StyleResult StyleResult { get; set; }
+
+        public bool chkUnusedOnly { get; set; }
+
+        public bool chkQuickFix { get; set; }
+
+        public bool blnFormatTables { get; set; }
+
+        public bool blnFormatBulletedLists { get; set; }
+
+        public bool blnFormatNumberedLists { get; set; }
+
+        public int RightClickCountTotal { get; set; }
+
+        /// <summary>
+        /// The text of the document being checked.
+        /// </summary>
+        public string strDocText { get; set; }
+
+        /// <summary>
+        /// The last report copied to the clipboard.
+        /// </summary>
+        public string LastClipboardReport { get; set; }
+
+        public IStyleSerializer selectedStyleSerializer { get; set; }
+
+        public StyleCache StyleCache { get; set; }
+
+        public Lst<StyleId> CurrentHighlightStyles { get; set; }
+
+        public Lst<StyleId> ApplicationStyles { get; set; }
+
+        public Lst<StyleId> CustomStyles { get; set; }
+
+        public TrackedChangesModel<TRange> TrackedChangesModel { get; set; } = new TrackedChangesModel<TRange>();
+
+        public SettingsModel SettingsModel { get; set; } = new SettingsModel();
+
+        /// <summary>
+        /// Keyed by CheckId, like CheckData.
+        /// </summary>
+        public Dictionary<CheckId, CheckSet> CheckSets { get; set; } = new Dictionary<CheckId, CheckSet>();
 
         private static LoggerAdapter logger = LogManagerAdapter.GetLogger(typeof(AppModel<TDocument, TRange>));
     }

@@ -26,6 +26,34 @@ namespace PerfectIt.Models
 			return model.CheckData[model.CurrentCheck.Id];
 		}
 		/// <summary>
+		/// Returns the result model of the given check, created empty on first access like the
+		/// current check's.
+		/// </summary>
+		public static CheckDataModel GetCheckDataModel<TDocument, TRange>(AppModel<TDocument, TRange> model, CheckType check)
+		{
+			if (!model.CheckData.ContainsKey(check.Id))
+			{
+				model.CheckData.Add(check.Id, new CheckDataModel());
+			}
+			return model.CheckData[check.Id];
+		}
+		/// <summary>
+		/// Returns the check set of the given check, created empty on first access.
+		/// </summary>
+		public static CheckSet GetCheckSet<TDocument, TRange>(AppModel<TDocument, TRange> model, CheckType check)
+		{
+			if (!model.CheckSets.ContainsKey(check.Id))
+			{
+				model.CheckSets.Add(check.Id, new CheckSet());
+			}
+			return model.CheckSets[check.Id];
+		}
+		/// <summary>
+		/// The check of the given display name; the empty check type when there is none.
+		/// </summary>
+		public static CheckType GetCheckTypeForName<TDocument, TRange>(this AppModel<TDocument, TRange> model, string name)
+		  => TorvoTor.PerfectIt.Core.Checks.Configuration.CheckTypes.GetByDisplayName(name).IfNone(CheckType.Empty);
+		/// <summary>
 		/// Builds a fresh TestData each call from the current check's model plus the shared data,
 		/// so changes to the result are not written back.
 		/// </summary>

@@ -3,6 +3,7 @@ using TorvoTor.PerfectIt.DataTypes.Checks;
 using TorvoTor.PerfectIt.Interop.Word;
 using TorvoTor.PerfectIt.Styles.Legacy.DataTypes;
 using Newtonsoft.Json;
+using System.Collections.Generic;
 
 namespace PerfectIt.Models
 {
@@ -50,5 +51,20 @@ namespace PerfectIt.Models
 		public CheckType TestType { get; set; }
 		public CheckRunType CheckRunType { get; set; }
 		public FixData FixData { get; set; }
+
+		/// <summary>
+		/// The number of results the check found in all.
+		/// </summary>
+		public int intCountTotal { get; set; }
+		/// <summary>
+		/// The result rows skipped because they were filtered to blank.
+		/// </summary>
+		public List<int> skippedWithBlank { get; set; } = new List<int>();
+		public int[,] arrResultLocations { get; set; }
+		public string[,] arrResultsStringFixString { get; set; }
+		public string[,] arrResultsStringAlternate { get; set; }
+		public int[,] intCaseQuestion { get; set; }
+		[JsonIgnore]
+		public List<Range> matches { get; set; } = new List<Range>();
 	}
 }

@@ -21,5 +21,13 @@ namespace PerfectIt.Models
 		public SentenceToInvestigate[] Sentences { get; set; }
 		public string PreventDuplicates { get; set; }
 		public CheckRunType CheckRunType { get; set; }
+		/// <summary>
+		/// Each check's position in its list of the pane, indexed by the check's array entry.
+		/// </summary>
+		public int[] ItemPos { get; set; }
+		/// <summary>
+		/// The specialisation chosen in the list the current check comes from.
+		/// </summary>
+		public int Specialisation { get; set; }
 	}
 }

@@ -2086,5 +2086,20 @@ namespace TorvoTor.PerfectIt.Core.Checks.Configuration
 		/// </summary>
 		public static CheckType AcroDefinitionTablePunctuation => CheckType.Empty;
 		public static CheckType PhrasesToConsider => CheckType.Empty;
+
+		/// <summary>
+		/// The Word task pane names more checks that no check of this program defines: the run of
+		/// all checks together, the definition of abbreviations and acronyms it goes back to on a
+		/// reset, and the six "alternatives" checks behind its radio buttons. Each is the empty
+		/// check type, as above.
+		/// </summary>
+		public static CheckType AllChecks => CheckType.Empty;
+		public static CheckType AbbreviationAndAcronymDefinition => CheckType.Empty;
+		public static CheckType PunctuationAlternatives => CheckType.Empty;
+		public static CheckType CapitalizationStyleAlternatives => CheckType.Empty;
+		public static CheckType HyphenationAlternatives => CheckType.Empty;
+		public static CheckType ParaNumAlternative => CheckType.Empty;
+		public static CheckType ListCaseAlternatives => CheckType.Empty;
+		public static CheckType ParaLineAlternatives => CheckType.Empty;
 	}
 }

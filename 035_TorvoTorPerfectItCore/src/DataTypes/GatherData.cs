@@ -48,6 +48,12 @@ public sealed class GatherData : IEquatable<GatherData>, IComparable<GatherData>
 
     public int[] arrFigurePoints { get; set; }
 
+    /// <summary>
+    /// The locations of the gathered text in the document, which the Word task pane reads with a
+    /// check's result locations to name the next bookmark.
+    /// </summary>
+    public int[] arrGatherLocations { get; set; }
+
     public int[] arrHeaderNumbers { get; set; }
 
     public int[] arrIntRangeCountWords { get; set; }

@@ -13,6 +13,13 @@ namespace TorvoTor.PerfectIt.Core.DataTypes
     [Serializable]
     public sealed class TestData : IEquatable<TestData>, IComparable<TestData>
     {
+        /// <summary>
+        /// Markers a check writes into a row of arrResultsString in place of a result: the check
+        /// was not run, or it found nothing. Such rows have no location in the document.
+        /// </summary>
+        public const string TEST_NOT_RUN_CODE = "TEST_NOT_RUN_CODE";
+        public const string NOTHING_FOUND_CODE = "NOTHING_FOUND_CODE";
+
         public CheckRunType CheckRunType { get; set; }
         public CheckType TestType { get; set; }
         public string[] CheckNameOverride { get; set; }
