@@ -28,7 +28,7 @@ namespace PerfectIt
 				// checks that have nothing to inspect reach the "no lists/tables found" skip
 				// messages below.
 				bool needToRunCheck = !Model.SelectedChecks.Contains(Model.CurrentCheck) || Model.CurrentCheck.DoWeNeedToRunCheck(Model.CurrentGatherData, Model.cycleAllTests);
-				bool includeInResults = StyleService.GetCheckResultsInclusion(Model.CurrentStyle, Model.CurrentCheck) != CheckResultsInclusion.Exclude;
+				bool includeInResults = StyleService.GetCheckResultsInclusion(Model.CurrentStyle, Model.CurrentCheck) != CheckResultsInclusion.None;
 
 				if (Model.SelectedChecks.Contains(Model.CurrentCheck) && needToRunCheck && includeInResults)
 				{
@@ -45,10 +45,10 @@ namespace PerfectIt
 
 					issueInfoViewModel = issueInfoViewModel.With(
 						Model.CurrentCheck.DisplayName.Value,
-						exampleToEditText: null!,
-						instruction: null,
-						detailedExplanation: null,
-						busy: null);
+						TooltipText: null!,
+						DescriptionOfIssue: null,
+						DetailedExplanation: null,
+						DisplayPreferOtherOptionBalloon: null);
 
 					CheckDetailsHolder.PopulateControls(issueInfoViewModel);
 
@@ -67,10 +67,10 @@ namespace PerfectIt
 						TaskListContainer.ExtraReverseMatchListbox.Items.Clear();
 
 						issueInfoViewModel = issueInfoViewModel.With(
-							exampleToEditText: Option<string>.None,
-							instruction: "Checking…",
-							detailedExplanation: null,
-							busy: null);
+							TooltipText: Option<string>.None,
+							DescriptionOfIssue: "Checking…",
+							DetailedExplanation: null,
+							DisplayPreferOtherOptionBalloon: null);
 
 						CheckDetailsHolder.PopulateControls(issueInfoViewModel);
                     }
@@ -166,10 +166,10 @@ namespace PerfectIt
                         }
 
                         issueInfoViewModel = issueInfoViewModel.With(
-							exampleToEditText: null!,
-							instruction: strMessage,
-							detailedExplanation: null,
-							busy: null);
+							TooltipText: null!,
+							DescriptionOfIssue: strMessage,
+							DetailedExplanation: null,
+							DisplayPreferOtherOptionBalloon: null);
 
 						CheckDetailsHolder.PopulateControls(issueInfoViewModel);
 						oWait.AddInstruction(strMessage, "");

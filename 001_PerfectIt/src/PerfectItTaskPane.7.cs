@@ -131,7 +131,7 @@ public partial class PerfectItTaskPane : ADXWordTaskPane, IDocNamedTaskPane
         {
             // A null Sections is replaced by SectionsData.Empty first, so PopulateBookmarks always
             // has a value to work on.
-            Model.Sections = (Model.Sections ?? SectionsData.Empty).PopulateBookmarks(Model.docTesting.Bookmarks);
+            Model.Sections = (Model.Sections ?? TorvoTor.PerfectIt.DataTypes.Sections.SectionsData.Empty).PopulateBookmarks(Model.docTesting.Bookmarks);
         }
 
         if (!blnUseSelectionForText)
