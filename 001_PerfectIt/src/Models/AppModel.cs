@@ -113,9 +113,12 @@ namespace PerfectIt.Models
 
         public IStyleSerializer selectedStyleSerializer { get; set; }
 
-        public StyleCache StyleCache { get; set; }
+        /// <summary>
+        /// The definitions of the styles in the pane's list, and those of them that are highlighted.
+        /// </summary>
+        public Seq<StyleDefinition> StyleCache { get; set; }
 
-        public Lst<StyleId> CurrentHighlightStyles { get; set; }
+        public Seq<StyleDefinition> CurrentHighlightStyles { get; set; }
 
         public Lst<StyleId> ApplicationStyles { get; set; }
 
@@ -124,6 +127,11 @@ namespace PerfectIt.Models
         public TrackedChangesModel<TRange> TrackedChangesModel { get; set; } = new TrackedChangesModel<TRange>();
 
         public SettingsModel SettingsModel { get; set; } = new SettingsModel();
+
+        /// <summary>
+        /// The configuration of the current check, when it has one.
+        /// </summary>
+        public CheckTypeConfiguration CurrentCheckTypeConfiguration { get; set; }
 
         /// <summary>
         /// Keyed by CheckId, like CheckData.

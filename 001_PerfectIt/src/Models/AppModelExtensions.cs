@@ -54,6 +54,22 @@ namespace PerfectIt.Models
 		public static CheckType GetCheckTypeForName<TDocument, TRange>(this AppModel<TDocument, TRange> model, string name)
 		  => TorvoTor.PerfectIt.Core.Checks.Configuration.CheckTypes.GetByDisplayName(name).IfNone(CheckType.Empty);
 		/// <summary>
+		/// A check runs while the pane shows the loading view, in which the ribbon is switched off.
+		/// </summary>
+		public static bool CheckIsRunning<TDocument, TRange>(this AppModel<TDocument, TRange> model)
+		  => model.CurrentView == PerfectIt.DataTypes.CurrentViews.Loading;
+		/// <summary>
+		/// Marks the current view as unknown, so the next screen is worked out again from the
+		/// current check.
+		/// </summary>
+		public static void InvalidateView<TDocument, TRange>(this AppModel<TDocument, TRange> model)
+		  => model.CurrentView = PerfectIt.DataTypes.CurrentViews.Unknown;
+		/// <summary>
+		/// Moves from the start view to the tasks view, once the first check has results.
+		/// </summary>
+		public static void StartToTasks<TDocument, TRange>(this AppModel<TDocument, TRange> model)
+		  => model.CurrentView = PerfectIt.DataTypes.CurrentViews.Tasks;
+		/// <summary>
 		/// Builds a fresh TestData each call from the current check's model plus the shared data,
 		/// so changes to the result are not written back.
 		/// </summary>

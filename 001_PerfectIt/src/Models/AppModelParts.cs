@@ -1,6 +1,8 @@
 // Written new: the parts of the Word session model (AppModel) that the task pane reads and the
 // first commit does not hold.
 using System.Collections.Generic;
+using System.Text;
+using Newtonsoft.Json;
 
 namespace PerfectIt.Models
 {
@@ -39,5 +41,24 @@ namespace PerfectIt.Models
     public class CheckSet
     {
         public string[] Specialisations { get; set; } = new string[0];
+    }
+
+    /// <summary>
+    /// A check's configuration, as the pane's view of it holds it.
+    /// </summary>
+    public class CheckTypeConfiguration
+    {
+        public CheckTypeConfigurationViewModel ViewModel { get; set; } = new CheckTypeConfigurationViewModel();
+    }
+
+    public class CheckTypeConfigurationViewModel
+    {
+        public object Configuration { get; set; }
+
+        /// <summary>
+        /// The configuration as the bytes of its JSON text; null when there is none.
+        /// </summary>
+        public byte[] SerializeConfiguration()
+            => Configuration == null ? null : Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(Configuration));
     }
 }
