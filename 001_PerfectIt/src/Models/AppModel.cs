@@ -138,6 +138,11 @@ namespace PerfectIt.Models
         /// </summary>
         public Dictionary<CheckId, CheckSet> CheckSets { get; set; } = new Dictionary<CheckId, CheckSet>();
 
+        /// <summary>
+        /// Moves from the start view to the tasks view, once the first check has results.
+        /// </summary>
+        public void StartToTasks() => CurrentView = CurrentViews.Tasks;
+
         private static LoggerAdapter logger = LogManagerAdapter.GetLogger(typeof(AppModel<TDocument, TRange>));
     }
 }

@@ -65,11 +65,6 @@ namespace PerfectIt.Models
 		public static void InvalidateView<TDocument, TRange>(this AppModel<TDocument, TRange> model)
 		  => model.CurrentView = PerfectIt.DataTypes.CurrentViews.Unknown;
 		/// <summary>
-		/// Moves from the start view to the tasks view, once the first check has results.
-		/// </summary>
-		public static void StartToTasks<TDocument, TRange>(this AppModel<TDocument, TRange> model)
-		  => model.CurrentView = PerfectIt.DataTypes.CurrentViews.Tasks;
-		/// <summary>
 		/// Builds a fresh TestData each call from the current check's model plus the shared data,
 		/// so changes to the result are not written back.
 		/// </summary>
