@@ -1551,5 +1551,17 @@ namespace PerfectIt.Properties {
                 return ResourceManager.GetString("wrong_format_singular", resourceCulture);
             }
         }
+        
+        public static string skip_check_button_text {
+            get {
+                return ResourceManager.GetString("skip_check_button_text", resourceCulture);
+            }
+        }
+        
+        public static string toc_of_abbreviations2 {
+            get {
+                return ResourceManager.GetString("toc_of_abbreviations2", resourceCulture);
+            }
+        }
     }
 }

@@ -1381,7 +1381,7 @@ namespace TorvoTor.PerfectIt.Core.Helpers
         /// The marker is removed, and the flag reports whether it was present. Whitespace-only
         /// input returns an empty string and false.
         /// </summary>
-        public static (string, bool) RemoveNoFixAll(string value)
+        public static (string, bool) RemoveNoFixAll(this string value)
         {
             if (string.IsNullOrWhiteSpace(value))
             {
