@@ -40,6 +40,12 @@ namespace TorvoTor.Controls.Helpers
         }
 
         /// <summary>
+        /// A box with no owner (written new: the Word task pane calls it without one).
+        /// </summary>
+        public static DialogResult ShowBox(string message, string title, MessageBoxButtons buttons = MessageBoxButtons.OK, MessageBoxIcon icon = MessageBoxIcon.None) =>
+            ShowBox(null, message, title, buttons, icon);
+
+        /// <summary>
         /// OK and Yes both count as acceptance, so OKCancel and YesNo boxes can be tested the same
         /// way.
         /// </summary>
