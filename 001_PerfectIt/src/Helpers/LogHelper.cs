@@ -20,5 +20,17 @@ namespace PerfectIt.Helpers
 
             return fullPath;
         }
+
+        /// <summary>
+        ///     Logs a server call of the trial check: what was sent, the answer, the styles received and the full message
+        ///     (written new: the Word task pane calls it and the first commit does not hold it)
+        /// </summary>
+        internal static void WriteServerApiCall(ILoggerService logger, object sent, object response, PerfectIt5Styles received, string fullMessage)
+        {
+            logger.LogDebug("ServerApi", $"Sent: {sent}");
+            logger.LogDebug("ServerApi", $"Response: {response}");
+            logger.LogDebug("ServerApi", $"Received: {received}");
+            logger.LogDebug("ServerApi", $"Message: {fullMessage}");
+        }
     }
 }

@@ -1,0 +1,40 @@
+// Written new: the gathered locations of the current check's results, as the Word task pane reads them to name the
+// bookmark of the next result (PerfectItTaskPane.4.cs: ListData.NextBookmarkName); the first commit does not hold it.
+namespace PerfectIt
+{
+    public class ListData
+    {
+        private readonly string docText;
+        private readonly string[] gatherLocations;
+        private readonly int[,] resultsCount;
+        private readonly int[,] resultLocations;
+
+        /// <param name="docText">The document's text.</param>
+        /// <param name="gatherLocations">The names of the locations gathered from the document.</param>
+        /// <param name="resultsCount">The counts of each result row.</param>
+        /// <param name="resultLocations">For each result row, the index of its location in gatherLocations.</param>
+        public ListData(string docText, string[] gatherLocations, int[,] resultsCount, int[,] resultLocations)
+        {
+            this.docText = docText;
+            this.gatherLocations = gatherLocations;
+            this.resultsCount = resultsCount;
+            this.resultLocations = resultLocations;
+        }
+
+        /// <summary>
+        /// The name of the location of the result after the one at pointInFunctionOnScreen; empty
+        /// when that is the last result or its location is unknown.
+        /// </summary>
+        public string NextBookmarkName(int pointInFunctionOnScreen)
+        {
+            var next = pointInFunctionOnScreen + 1;
+            if (gatherLocations == null || resultLocations == null || next < 0 || next > resultLocations.GetUpperBound(0))
+            {
+                return string.Empty;
+            }
+
+            var location = resultLocations[next, 0];
+            return location >= 0 && location < gatherLocations.Length ? gatherLocations[location] : string.Empty;
+        }
+    }
+}
