@@ -308,7 +308,7 @@ namespace PerfectIt
 			// The top-list data is read before the click handler runs, and is then used to verify
 			// the bookmark text for this list.
 			var (_, arrAllMatchRanges, _, _, structMyListBoxProperties) =
-				Helpers.WorkingAreaHelpers.NameOfTopListbox(TaskListContainer, Model);
+				NameOfTopListbox();
 			await ReverseListBoxClicked();
 			CheckBookmarkTextExists(TaskListContainer.ReverseMatchListbox, Model.GetCurrentCheckDataModel().arrResultsString,
 				arrAllMatchRanges, structMyListBoxProperties);
@@ -336,7 +336,7 @@ namespace PerfectIt
 			}
 
 			var (_, arrAllMatchRanges, _, _, structMyListBoxProperties) =
-				Helpers.WorkingAreaHelpers.NameOfTopListbox(TaskListContainer, Model);
+				NameOfTopListbox();
 			await MainListBoxClicked();
 			CheckBookmarkTextExists(TaskListContainer.MainMatchListbox, Model.GetCurrentCheckDataModel().arrResultsString,
 				arrAllMatchRanges, structMyListBoxProperties);

@@ -6,7 +6,7 @@ using TorvoTor.PerfectIt.Core.Checks.Configuration;
 
 namespace PerfectIt.Helpers
 {
-    static class WorkingAreaHelpers
+    static partial class WorkingAreaHelpers
     {
         public static bool ShowFixButton(CheckType checkType, int locationNumber, string locationText, string fixText, string currentText, int useType)
         {

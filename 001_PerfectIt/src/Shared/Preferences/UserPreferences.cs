@@ -70,6 +70,13 @@ namespace PerfectIt.Shared.Preferences
             set => TrackedItems.Set("Balloon Help", (object)value);
         }
 
+        /// <summary>Whether the keyboard tips can be shown (written new: the Word task pane reads it).</summary>
+        public bool ShowTips
+        {
+            get => TrackedItems.Get<bool>("Show Tips");
+            set => TrackedItems.Set("Show Tips", (object)value);
+        }
+
         public bool RevisionsModeWarning
         {
             get => TrackedItems.Get<bool>("Revision Mode Warning");
