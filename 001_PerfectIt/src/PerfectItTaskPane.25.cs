@@ -46,10 +46,10 @@ namespace PerfectIt
 
 					issueInfoViewModel = issueInfoViewModel.With(
 						Model.CurrentCheck.DisplayName.Value,
-						exampleToEditText: null!,
-						instruction: null,
-						detailedExplanation: null,
-						busy: null);
+						TooltipText: null!,
+						DescriptionOfIssue: null,
+						DetailedExplanation: null,
+						DisplayPreferOtherOptionBalloon: null);
 
 					CheckDetailsHolder.PopulateControls(issueInfoViewModel);
 
@@ -68,10 +68,10 @@ namespace PerfectIt
 						TaskListContainer.ExtraReverseMatchListbox.Items.Clear();
 
 						issueInfoViewModel = issueInfoViewModel.With(
-							exampleToEditText: Option<string>.None,
-							instruction: "Checking…",
-							detailedExplanation: null,
-							busy: null);
+							TooltipText: Option<string>.None,
+							DescriptionOfIssue: "Checking…",
+							DetailedExplanation: null,
+							DisplayPreferOtherOptionBalloon: null);
 
 						CheckDetailsHolder.PopulateControls(issueInfoViewModel);
                     }
@@ -167,10 +167,10 @@ namespace PerfectIt
                         }
 
                         issueInfoViewModel = issueInfoViewModel.With(
-							exampleToEditText: null!,
-							instruction: strMessage,
-							detailedExplanation: null,
-							busy: null);
+							TooltipText: null!,
+							DescriptionOfIssue: strMessage,
+							DetailedExplanation: null,
+							DisplayPreferOtherOptionBalloon: null);
 
 						CheckDetailsHolder.PopulateControls(issueInfoViewModel);
 						oWait.AddInstruction(strMessage, "");

@@ -169,7 +169,7 @@ namespace PerfectIt
 
 		private async void ReverseMatchListbox_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			await DispatchAndCatchAsync(ReverseListBoxClicked, () =>
+			await DispatchAndCatchWithContinue(ReverseListBoxClicked, () =>
 			{
 			});
 		}
