@@ -71,6 +71,32 @@ namespace TorvoTor.Controls
         }
 
         /// <summary>
+        /// The property of the bound items shown in the list (written new: the Word task pane binds its style list).
+        /// </summary>
+        public string DisplayMember
+        {
+            get { return popupListBox.DisplayMember; }
+            set { popupListBox.DisplayMember = value; }
+        }
+
+        /// <summary>
+        /// The items the list is bound to; null unbinds it (written new: the Word task pane binds its style list).
+        /// </summary>
+        public object DataSource
+        {
+            get { return popupListBox.DataSource; }
+            set { popupListBox.DataSource = value; }
+        }
+
+        /// <summary>
+        /// The items in the list (written new: the Word task pane clears it after unbinding).
+        /// </summary>
+        public ListBox.ObjectCollection Content
+        {
+            get { return Items; }
+        }
+
+        /// <summary>
         /// Gets the currently selected item in a list control.
         /// </summary>
         public object SelectedItem
