@@ -663,6 +663,7 @@ styleItemsValues =>
         SelectedStyleStateResult = true,
         SelectedStyleErrors = styleDefinition.Errors,
         StyleDefinitionData = styleDefinition,
+        FeaturesService = this.featuresService,
     };
 
 
@@ -871,7 +872,7 @@ null);
                 // the filter value, so an unknown id filters the grid to an empty view rather than
                 // clearing the filter.
                 var check = TorvoTor.PerfectIt.Core.Checks.Configuration.CheckTypes.All.Find(ck => ck.Id.Value.Trim().ToUpperInvariant() == input.Trim().ToUpperInvariant());
-                filterValue = check.Match(ck => ck.Id, () => input);
+                filterValue = check.Match(ck => ck.Id.Value, () => input);
             }
 
             // Clearing RowFilter to an empty string shows every row. This covers the "all checks"
