@@ -1,0 +1,47 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using LanguageExt;
+using PerfectIt.Word.Configuration;
+using TorvoTor.Licensing.DataTypes;
+using TorvoTor.Logging.NLog;
+using TorvoTor.PerfectIt.Core.Checks.Configuration;
+using TorvoTor.PerfectIt.DataTypes.Application;
+using TorvoTor.PerfectIt.DataTypes.FeaturePacks;
+using TorvoTor.PerfectIt.DataTypes.Styles;
+using TorvoTor.PerfectIt.DataTypes.Styles.Commands;
+using TorvoTor.PerfectIt.Styles;
+using TorvoTor.PerfectIt.Styles.Database.PerfectIt5;
+using TorvoTor.PerfectIt.StyleSheetEditor;
+using TorvoTor.PerfectIt.StyleSheetEditor.DataTypes;
+using Xunit;
+
+namespace PerfectIt.Tests.StyleSheetEditor
+{
+    // ManageStyles (the form the ribbon opens, which opens the style sheet editor) under Xvfb on 012's StyleService over SQLite.
+    public class ManageStylesFormTests
+    {
+        [Fact]
+        public void ManageStylesOpensAndListsTheStylesWithTheCurrentOneChosen()
+        {
+            var house = StyleId.New("House", 1m);
+            var service = new StyleService(new StyleEventSqlLiteRepository(Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db")), StyleCache.Empty);
+            foreach (var id in new[] { house, StyleId.New("Other", 1m) })
+                Assert.True(service.ProcessCommand(CreateStyleCommand.New(id, StyleDefinition.Empty.With(Id: id))).IsRight);
+            var files = new StyleImportExportService(Enumerable.Empty<IStyleSerializer>(), null, Lst<StyleImportExportService.StyleTransform>.Empty);
+
+            using (var form = new ManageStyles(AppName.New("PerfectIt"), service, new MemoryLoggerService(), WordFeaturesService.New(Features.Empty),
+                StyleLocks.None, () => { }, CheckTypes.PreferredSpelling, house, house, () => false, _ => { }, files, files,
+                Lst<StyleCombiner.Combiner>.Empty, () => Task.CompletedTask, _ => { }, () => { }, (s, a) => a(), false))
+            {
+                form.Show();
+                var styles = (ComboBox)form.Controls.Find("cbStyles", true).Single();
+                Assert.Equal(2, styles.Items.Count);
+                Assert.Equal(house, ((StyleListItem)styles.SelectedItem).StyleId);
+                Assert.False(form.HitError);
+            }
+        }
+    }
+}
