@@ -1,11 +1,15 @@
 // Written new: members of the Word task pane that its parts call and the first commit does not
 // hold. Only what the callers use, in the pane's own style.
 using System;
+using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using TorvoTor.PerfectIt.StyleSheetEditor.DataTypes;
 using TorvoTor.PerfectIt.StyleSheetEditor.Resources;
 using LanguageExt;
+using PerfectIt.DataTypes;
+using PerfectIt.Models;
+using PerfectIt.TaskPaneUI.Pages;
 using Failure = TorvoTor.DataTypes.Failure;
 using Task = System.Threading.Tasks.Task;
 
@@ -35,6 +39,32 @@ namespace PerfectIt
             ShowErrorFormAndContinue(exception, this, false, () => { });
 
         private void SetLabelFromException<T>(Exception exception) => SetLabelFromException(exception);
+
+        /// <summary>
+        /// The first check run from the start page: the first chosen check runs and its rows are
+        /// shown; a failure goes back to the start page with its message, and with no check chosen
+        /// the run is finished. The model calls this through its RunFirstTest.
+        /// </summary>
+        private async Task<ResultPage> RunFirstCheck()
+        {
+            if (Model.SelectedChecks.Count == 0)
+                return new ResultPage.Finish(new ResultPage.FinishResults(false, Enumerable.Empty<ErrorItem>()));
+
+            Model.CurrentCheck = Model.SelectedChecks.First();
+            var result = await RunChecks();
+            if (result.IsLeft)
+                return new ResultPage.Error(result.Match(Right: _ => string.Empty, Left: f => f.Message));
+
+            var (gatherData, sections, testData) = result.Match(Right: s => s, Left: _ => default);
+            Model.CurrentGatherData = gatherData;
+            Model.Sections = sections;
+            Model.CheckData.AddOrUpdate(testData.TestType.Id, testData.ToCheckDataModel());
+
+            Model.PointInFunctionOnScreen = 0;
+            await DisplayResults();
+            var rows = TaskListContainer.MainMatchListbox.Items.OfType<ErrorItem>().ToList();
+            return new ResultPage.Valid(new ResultPage.CheckResults(new ResultPage.Matches(rows)));
+        }
 
         /// <summary>
         /// Runs the test chosen: the clicked node's text in the test tree, otherwise the chosen
