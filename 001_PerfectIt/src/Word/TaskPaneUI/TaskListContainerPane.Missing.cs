@@ -201,7 +201,7 @@ namespace PerfectIt.Word.TaskPaneUI
             InternetSearch = new InternetSearchPane { Name = nameof(InternetSearch), Dock = DockStyle.Top, Visible = false };
             FillHolder = new Panel { Name = nameof(FillHolder), Dock = DockStyle.Top, Visible = false };
             Checks = new CheckTile { Name = nameof(Checks), Dock = DockStyle.Top, Visible = false };
-            StartButton = new StartSkipButton { Name = nameof(StartButton), Dock = DockStyle.Bottom };
+            StartButton = new StartSkipButton { Name = nameof(StartButton), Dock = DockStyle.Bottom, Text = PerfectIt.Properties.StringResource.start };
 
             ext_ucControl = new FlashControl { Name = nameof(ext_ucControl), Visible = false };
             ext_ucMainError = new ErrorDisplayControl { Name = nameof(ext_ucMainError), Visible = false };
