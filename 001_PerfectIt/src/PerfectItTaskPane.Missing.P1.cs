@@ -167,6 +167,19 @@ namespace PerfectIt
         }
 
         /// <summary>
+        /// The replay of the result database of a multi-document fix run.
+        /// </summary>
+        private FixDatabaseConfiguration fixDatabase;
+
+        /// <summary>
+        /// Shows the message with which a replay of the result database finishes.
+        /// </summary>
+        private void ShowProgressFinish(string message)
+        {
+            oWait.AddInstruction(message, "");
+        }
+
+        /// <summary>
         /// The customisation menu presenter for the current style.
         /// </summary>
         private CustomizationMenuService GetCustomisationMenuPresenter() =>
