@@ -28,6 +28,7 @@ using NLog;
 using PerfectIt.DataTypes;
 using PerfectIt.Gather;
 using PerfectIt.Helpers;
+using PerfectIt.Presenters;
 using PerfectIt.Properties;
 using PerfectIt.Shared.Hosts;
 using PerfectIt.Shared.Services;
@@ -158,7 +159,7 @@ namespace PerfectIt
 
         private bool CreateNewCustomStyle(StyleId id, Option<StyleId> originalStyle)
         {
-            Either<Failure, Unit> res = StyleCustomizationMenuPresenter.CreateNewCustomStyle(_stylePersistenceServiceResolver.GetStylePersistenceService(), Model.selectedStyleSerializer, id, originalStyle,
+            Either<Failure, Unit> res = StyleCustomizationMenuPresenter.CreateNewCustomStyle(StyleService, Model.selectedStyleSerializer, id, originalStyle,
                 () => TorvoTor.Controls.Helpers.DialogHelper.ShowBalloon(TopMenuPanel, TextResourceExtensions.Format(TextResource.CustomStyleCreatedText, new[] { id.Name }), TextResource.NewCustomStyleTitle, defaultXCoordinates, defaultYCoordinates, 8000),
                 () => TorvoTor.Controls.Helpers.DialogHelper.ShowBalloon(TopMenuPanel, TextResourceExtensions.Format(TextResource.ExistingCustomStyleText, new[] { id.Name }), TextResource.ExistingCustomStyleTitle, defaultXCoordinates, defaultYCoordinates, 8000));
 
