@@ -1,8 +1,10 @@
 // Written new: members of the Word task pane that its parts call and the first commit does not
 // hold. Only what the callers use, in the pane's own style.
+using System.Collections.Generic;
 using System.Windows.Forms;
 using AddinExpress.MSO;
 using TorvoTor.PerfectIt.Interop.Word;
+using Task = System.Threading.Tasks.Task;
 
 namespace PerfectIt
 {
@@ -40,6 +42,28 @@ namespace PerfectIt
         private string MultiDocReportText()
         {
             return strDatabase;
+        }
+
+        /// <summary>
+        /// Adds the document's comments to the report: one entry per comment text (what was looked
+        /// for), commented text and author, listing the numbers of the comments that carry it.
+        /// </summary>
+        private Task CheckOriginalCommentAsync(Dictionary<ReportItem, List<string>> reportDictionary)
+        {
+            foreach (Comment comment in Model.docTesting.Comments)
+            {
+                var key = new ReportItem(comment.Range.Text, comment.Scope.Text, comment.Author);
+
+                if (!reportDictionary.TryGetValue(key, out var numbers))
+                {
+                    numbers = new List<string>();
+                    reportDictionary.Add(key, numbers);
+                }
+
+                numbers.Add(comment.Index.ToString());
+            }
+
+            return Task.CompletedTask;
         }
 
         #endregion
