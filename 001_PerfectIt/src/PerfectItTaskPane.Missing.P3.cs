@@ -19,6 +19,7 @@ using PerfectIt.Properties;
 using PerfectIt.Shared;
 using PerfectIt.Shared.Helpers.Licensing;
 using PerfectIt.Word.Configuration;
+using PerfectIt.Word.DataTypes.Helpers;
 using PerfectIt.Word.TaskPaneUI;
 using SectionsData = TorvoTor.PerfectIt.DataTypes.Sections.SectionsData;
 using Task = System.Threading.Tasks.Task;
@@ -85,6 +86,24 @@ namespace PerfectIt
         {
             internal static bool NotForSale => !SingletonServices.LicenseModel.IsRegistered && SingletonServices.LicenseModel.TrialValid;
         }
+
+        /// <summary>
+        /// The trial check's server call. No trial server answers from here, so every call is
+        /// refused: what would have been sent comes back with the refusal and no styles.
+        /// </summary>
+        private sealed class TrialCheck
+        {
+            public Task<(string sent, string response, PerfectIt5Styles received, string fullMessage)> DoPermissivelyWithReceivedAndFullMessage(
+                (GatherData gather, SectionsData sections) data, TestData test)
+            {
+                var sent = $"{test.TestType.Id}";
+                const string response = "Refused";
+
+                return Task.FromResult((sent, response, new PerfectIt5Styles(null), $"Trial check of {sent}: {response}"));
+            }
+        }
+
+        private readonly TrialCheck TrialCheckAccessor = new TrialCheck();
 
         /// <summary>
         /// Shows the wait cursor until disposed, then puts the cursor back to the default.
@@ -241,6 +260,20 @@ namespace PerfectIt
                 listbox.SelectedIndex = i;
                 await RunWorkTask();
             }
+        }
+
+        /// <summary>
+        /// Shows a message box and logs which one it was by its key; the result is the button the
+        /// user pressed.
+        /// </summary>
+        private DialogResult ShowMessageBox(string message, string caption, string key,
+            MessageBoxButtons buttons = MessageBoxButtons.OK, MessageBoxIcon icon = MessageBoxIcon.None,
+            MessageBoxDefaultButton defaultButton = MessageBoxDefaultButton.Button1, MessageBoxOptions options = 0,
+            bool displayHelpButton = false, MessageBoxButtonHelper helper = MessageBoxButtonHelper.Practice)
+        {
+            Logger.LogInfo($"UI:MessageBox {key} ({helper})");
+
+            return MessageBox.Show(message, caption, buttons, icon, defaultButton, options, displayHelpButton);
         }
 
         private void ShowProgress(bool show)
