@@ -1,4 +1,7 @@
+using System;
 using System.Collections.Generic;
+using System.Threading.Tasks;
+using PerfectIt.TaskPaneUI.Pages;
 using TorvoTor.Logging.NLog.Tracer.Adapters;
 using TorvoTor.PerfectIt.DataTypes.Checks;
 using TorvoTor.PerfectIt.DataTypes.Sections;
@@ -137,6 +140,13 @@ namespace PerfectIt.Models
         /// Keyed by CheckId, like CheckData.
         /// </summary>
         public Dictionary<CheckId, CheckSet> CheckSets { get; set; } = new Dictionary<CheckId, CheckSet>();
+
+        /// <summary>
+        /// Runs the first check of a session and tells which page follows: its results, the start
+        /// page with an error, or the reports. The model runs no check itself: the pane, which
+        /// holds the gatherer and the check runner, sets it.
+        /// </summary>
+        public Func<Task<ResultPage>> RunFirstTest { get; set; }
 
         /// <summary>
         /// Moves from the start view to the tasks view, once the first check has results.

@@ -66,5 +66,13 @@ namespace PerfectIt.Models
 		public int[,] intCaseQuestion { get; set; }
 		[JsonIgnore]
 		public List<Range> matches { get; set; } = new List<Range>();
+		/// <summary>
+		/// The findings of the check whose locations get comments, by kind; null until the check
+		/// fills them.
+		/// </summary>
+		public List<TermCase> termsToCheck { get; set; }
+		public List<RegExFormula> regExps { get; set; }
+		public List<Acronyms> abbreviationsToCheck { get; set; }
+		public List<Prefix> hyphenBase { get; set; }
 	}
 }

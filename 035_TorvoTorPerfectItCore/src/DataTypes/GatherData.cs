@@ -49,10 +49,10 @@ public sealed class GatherData : IEquatable<GatherData>, IComparable<GatherData>
     public int[] arrFigurePoints { get; set; }
 
     /// <summary>
-    /// The locations of the gathered text in the document, which the Word task pane reads with a
-    /// check's result locations to name the next bookmark.
+    /// The names of the locations gathered from the document, which the Word task pane reads with
+    /// a check's result locations to name the next bookmark.
     /// </summary>
-    public int[] arrGatherLocations { get; set; }
+    public string[] arrGatherLocations { get; set; }
 
     public int[] arrHeaderNumbers { get; set; }
 

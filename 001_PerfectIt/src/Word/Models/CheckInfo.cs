@@ -9,6 +9,11 @@ namespace PerfectIt.Word.Models
     public class ParaStyleCheckInfo
     {
         public int NumberOfParagraphs { get; set; }
+
+        /// <summary>
+        /// The section types the check ignores.
+        /// </summary>
+        public SectionType SectionTypes { get; set; }
     }
 
     /// <summary>
