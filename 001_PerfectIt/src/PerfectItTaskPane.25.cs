@@ -2,7 +2,6 @@ using System;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using AddinExpress.WD;
-using TorvoTor.Logging;
 using TorvoTor.PerfectIt.Core.Checks.Configuration;
 using TorvoTor.PerfectIt.Core.DataTypes;
 using TorvoTor.PerfectIt.Core.DataTypes.Checks;
@@ -120,7 +119,7 @@ namespace PerfectIt
 						{
 							// A failed check is only logged. The task list isn't refreshed and the
 							// cursor is restored below.
-							Logger.Error("Error trying to run test: {0}{1}{2}", f.FailureType, Environment.NewLine, f.Message);
+							Logger.Error("Error trying to run test: {0}{1}{2}", f.Name, Environment.NewLine, f.Description);
 							return Task.CompletedTask;
 						});
 				}

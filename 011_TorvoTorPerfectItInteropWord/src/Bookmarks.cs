@@ -217,6 +217,24 @@ namespace TorvoTor.PerfectIt.Interop.Word
 			}
 		}
 
+		/// <summary>
+		/// Returns the bookmark of the specified name (written new: the add-in's task pane reads the bookmark of its current finding by name).
+		/// </summary>
+		public Bookmark this[string name]
+		{
+			get
+			{
+				try
+				{
+					return new Bookmark(this.value.GetType().InvokeMember("Item", BindingFlags.InvokeMethod, null, this.value, new object[] { name }));
+				}
+				catch (TargetInvocationException t)
+				{
+					throw t.InnerException;
+				}
+			}
+		}
+
 		// **************************************
 		// Methods.
 		// **************************************
