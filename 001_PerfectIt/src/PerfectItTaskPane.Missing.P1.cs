@@ -16,6 +16,7 @@ using TorvoTor.PerfectIt.StyleSheetEditor.Presenters;
 using TorvoTor.PerfectIt.StyleSheetEditor.Services;
 using LanguageExt;
 using PerfectIt.Models;
+using PerfectIt.Shared.Services.Reporting;
 using PerfectIt.Word.Configuration;
 using static TorvoTor.DataTypes.FailureType;
 using SectionsData = TorvoTor.PerfectIt.DataTypes.Sections.SectionsData;
@@ -91,6 +92,79 @@ namespace PerfectIt
         /// </summary>
         private Seq<StyleDefinition> GetHighlightedStyles(Seq<StyleDefinition> styles) =>
             styles.Filter(s => s.Id == Model.CurrentStyle);
+
+        /// <summary>
+        /// Where the pane's balloons appear over the top menu: 15 pixels in from its right edge
+        /// and 70 pixels above it, as DialogHelper places them by default.
+        /// </summary>
+        private int defaultXCoordinates => TopMenuPanel.Width - 15;
+
+        private int defaultYCoordinates => -70;
+
+        /// <summary>
+        /// The HTML report: its state, and the service that writes it.
+        /// </summary>
+        private ReportViewModel reportViewModel = ReportViewModel.Empty;
+
+        private readonly ReportService reportService = new ReportService();
+
+        /// <summary>
+        /// Whether the HTML report formats the table of acronyms.
+        /// </summary>
+        private bool HighlightStyle = true;
+
+        /// <summary>
+        /// The clipboard format the current class data is copied under.
+        /// </summary>
+        private readonly string clipBoardDataWindow = DataFormats.Text;
+
+        /// <summary>
+        /// Puts the table of acronyms found in the document into the report.
+        /// </summary>
+        private void FormatAcronymsTable()
+        {
+            reportService.AcronymTable = FormatListOfAcronyms();
+        }
+
+        /// <summary>
+        /// Puts the log of this run into the report.
+        /// </summary>
+        private void PrepareDataForReport()
+        {
+            reportService.ReportText = summaryOfChangesLog ?? string.Empty;
+        }
+
+        /// <summary>
+        /// The settings dialogs the pane opens in a settings tool.
+        /// </summary>
+        internal enum DialogType
+        {
+            Legal
+        }
+
+        /// <summary>
+        /// The tools whose settings windows the pane opens.
+        /// </summary>
+        internal enum SettingsTool
+        {
+            StyleSheetEditor
+        }
+
+        /// <summary>
+        /// Opens the settings window of a tool at the given dialog: the legal settings of the
+        /// style sheet editor.
+        /// </summary>
+        private void ShowSettingsToolWindow(DialogType dialogType, SettingsTool settingsTool)
+        {
+            switch (settingsTool)
+            {
+                case SettingsTool.StyleSheetEditor:
+                    ShowStyleSheetEditor(dialogType == DialogType.Legal
+                        ? TorvoTor.PerfectIt.StyleSheetEditor.DataTypes.Legacy.EditorMode.styleSettings
+                        : TorvoTor.PerfectIt.StyleSheetEditor.DataTypes.Legacy.EditorMode.Existing);
+                    break;
+            }
+        }
 
         /// <summary>
         /// The customisation menu presenter for the current style.

@@ -131,6 +131,32 @@ namespace PerfectIt
         }
 
         /// <summary>
+        /// The check's place in the list of all checks; the check arrays of the common check data
+        /// are indexed by it.
+        /// </summary>
+        private int GetArrayEntry(CheckType check) => TorvoTor.PerfectIt.Core.Checks.Configuration.CheckTypes.All.IndexOf(check);
+
+        /// <summary>
+        /// Runs one check of a run of all checks. The check's data is taken when it is called, so
+        /// each call runs its own check; its results are kept in the model under the check's id.
+        /// </summary>
+        private async void RunOneTest(CheckType check)
+        {
+            Model.CurrentCheck = check;
+
+            (await RunChecks()).Match(
+                Right: s =>
+                {
+                    var (gatherData, sections, testData) = s;
+
+                    Model.CurrentGatherData = gatherData;
+                    Model.Sections = sections;
+                    Model.CheckData.AddOrUpdate(testData.TestType.Id, testData.ToCheckDataModel());
+                },
+                Left: f => Logger.LogError($"Error trying to run test: {f.Message}"));
+        }
+
+        /// <summary>
         /// The button of a row in a match list: an item with its own action runs it, an amber
         /// item is fixed and a green one is undone.
         /// </summary>
@@ -156,7 +182,8 @@ namespace PerfectIt
         }
 
         /// <summary>
-        /// Opens the checks chooser for the Word checks; the choice is saved to the preferences.
+        /// Opens the checks chooser for the Word checks; the choice is saved to the preferences and
+        /// taken into the model.
         /// </summary>
         private bool ChooseChecksActions()
         {
@@ -175,6 +202,10 @@ namespace PerfectIt
                 {
                     PreferencesService.SelectedChecks = selectedChecks;
                     PreferencesService.Write();
+                    // The model takes the new choice the same way as at start-up: the chosen
+                    // checks that the current style includes.
+                    Model.SelectedChecks = ChecksToIncludeHelper.RemoveExcludedChecksFrom(
+                        ChecksToIncludeHelper.GetChecksToIncludeFromStyle(StyleService, Model.CurrentStyle, FeaturesService.Features.Checks), selectedChecks);
                     return Unit.Default;
                 },
                 currentStyle: Model.CurrentStyle,
@@ -361,7 +392,7 @@ namespace PerfectIt
         private CheckType[] RegisterChecksetHit(out bool changesToActiveChecks)
         {
             var available = ChecksToIncludeHelper.GetChecksToIncludeFromStyle(StyleService, Model.CurrentStyle, FeaturesService.Features.Checks);
-            var active = Model.SelectedChecks.Where(available.Contains).ToList();
+            var active = ChecksToIncludeHelper.RemoveExcludedChecksFrom(available, Model.SelectedChecks);
 
             changesToActiveChecks = active.Count != Model.SelectedChecks.Count;
             if (changesToActiveChecks)
