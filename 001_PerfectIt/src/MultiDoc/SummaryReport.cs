@@ -35,6 +35,14 @@ namespace PerfectIt.MultiDoc
         }
 
 
+        /// <summary>
+        /// A new report with the line added (written new: the dynamic test run adds a line per document).
+        /// </summary>
+        public SummaryReport Add(SummaryReportLine line)
+        {
+            return new SummaryReport(reportLines.Add(line));
+        }
+
         public List<SummaryReportLine> Items()
         {
             // Returns a new mutable list, so callers' edits do not alter the report.
