@@ -27,6 +27,12 @@ namespace TorvoTor.DataTypes
 
         public FailureType FailureType { get; }
 
+        /// <summary>The kind of failure, by name (the add-in's task pane logs a failure by Name and Description).</summary>
+        public string Name => FailureType.ToString();
+
+        /// <summary>What went wrong: the message.</summary>
+        public string Description => Message;
+
         /// <summary>The exception this failure was made from, or null.</summary>
         public Exception Exception { get; }
 
