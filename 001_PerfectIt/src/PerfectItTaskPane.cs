@@ -197,6 +197,9 @@ namespace PerfectIt
 
                 LoggingSetupHelper.InitializeLog();
 
+                // The model runs the first check of the start page through the pane.
+                Model.RunFirstTest = RunFirstCheck;
+
                 // LoadingService result is mapped through SetupLicenseData only on success; on
                 // failure the error is logged, shown, and every top-level control is disabled so
                 // no check can run without a licence state.

@@ -32,8 +32,8 @@ namespace PerfectIt.TaskPaneUI
       this.components = null;
       InitializeComponent();
       // Replaces the designer images with versions chosen for the current DPI.
-      this.pictureBox1.Image = DpiImages.PerfectItLogo.GetImage(Utils.DPI);
-      this.pictureBox2.Image = DpiImages.PerfectItBranding.GetImage(Utils.DPI);
+      this.pictureBox1.Image = AddinDPIImages.PerfectItBig.GetImage(Utils.DPI);
+      this.pictureBox2.Image = AddinDPIImages.PerfectItText.GetImage(Utils.DPI);
       this.Message = images.reading;
     }
 
