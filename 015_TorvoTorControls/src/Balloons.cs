@@ -42,6 +42,14 @@ namespace TorvoTor.Controls
             arrBalloonTitles[6] = "Juristische Dokumente neu schreiben";
             arrBalloonTitles[7] = "Autosave";
 
+            // The purposes from Close on (written new: the add-in's task pane shows them) have no
+            // text of their own: text and title are the purpose's name in words.
+            for (var purpose = BalloonPurpose.Close; purpose <= BalloonPurpose.CheckPreferenceOptionLearning; purpose++)
+            {
+                arrBalloonText[(int)purpose] = System.Text.RegularExpressions.Regex.Replace(purpose.ToString(), "(?<=[a-z])(?=[A-Z])", " ");
+                arrBalloonTitles[(int)purpose] = arrBalloonText[(int)purpose];
+            }
+
             BalloonsShown = new bool[arrBalloonText.Length]; // Init all to false
 
         }

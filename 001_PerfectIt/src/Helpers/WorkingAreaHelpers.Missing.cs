@@ -11,12 +11,14 @@ namespace PerfectIt.Helpers
     static partial class WorkingAreaHelpers
     {
         /// <summary>
-        /// Stops the check that is running: cycling through all checks ends, the progress panel
-        /// and its title are cleared, and the pane goes back to its start screen.
+        /// Stops the check that is running: cycling through all checks ends, the model leaves the
+        /// loading view (so no check counts as running), the progress panel and its title are
+        /// cleared, and the pane goes back to its start screen.
         /// </summary>
         public static Task StopCurrentCheck(AppModel<Document, Range> model, Panel progressBarPanel, System.Windows.Forms.Label panelTitle, PerfectItTaskPane pane)
         {
             model.cycleAllTests = false;
+            model.CurrentView = PerfectIt.DataTypes.CurrentViews.Start;
             progressBarPanel.Visible = false;
             panelTitle.Text = string.Empty;
             pane.ResetScreen();
