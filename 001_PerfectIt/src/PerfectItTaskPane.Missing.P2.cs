@@ -134,12 +134,13 @@ namespace PerfectIt
         }
 
         /// <summary>
-        /// Backtick from any field of the task list container goes back to the current tile's
-        /// checks. Returns true when the focus was moved.
+        /// Backtick from any field of the task list container that still has the focus (no other
+        /// key handling has moved it) goes back to the current tile's checks. Returns true when
+        /// the focus was moved.
         /// </summary>
         private bool CheckTaskListContainerFields(Control focused, int vkCode)
         {
-            if (vkCode != 192 || !TaskListContainer.Contains(focused))
+            if (vkCode != 192 || !focused.Focused || !TaskListContainer.Contains(focused))
                 return false;
 
             TaskListContainer.CurrentActiveTile.FocusTileChecks();
