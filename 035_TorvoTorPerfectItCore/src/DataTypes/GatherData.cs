@@ -49,10 +49,10 @@ public sealed class GatherData : IEquatable<GatherData>, IComparable<GatherData>
     public int[] arrFigurePoints { get; set; }
 
     /// <summary>
-    /// The names of the locations gathered from the document, which the Word task pane reads with
-    /// a check's result locations to name the next bookmark.
+    /// Where each location gathered from the document starts in the document text, which the Word
+    /// task pane reads with a check's result locations to name the next bookmark.
     /// </summary>
-    public string[] arrGatherLocations { get; set; }
+    public int[] arrGatherLocations { get; set; }
 
     public int[] arrHeaderNumbers { get; set; }
 
