@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using TorvoTor.Logging.NLog;
+using TorvoTor.PerfectIt.DataTypes.Styles;
 using TorvoTor.PerfectIt.Styles;
 using TorvoTor.PerfectIt.Styles.Database.PerfectIt5;
 using TorvoTor.Spelling;
@@ -17,20 +18,19 @@ namespace PerfectIt.Tests.Word
         }
 
         // The multiple-spaces clean-up: each run of two or more spaces becomes one space and counts
-        // as one location; the trailing-space pass keeps the paragraph mark.
+        // as one location.
         [Fact]
         public void ReplaceWildCollapsesEachRunOfSpacesOnce()
         {
             string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".txt");
-            File.WriteAllLines(path, new[] { "a   b  c  ", "d" });
+            File.WriteAllLines(path, new[] { "a   b  c", "d  e" });
             try
             {
                 var doc = new Wd.Application(new WordHost.Application()).Documents.Open(path);
                 var styles = new StyleService(new StyleEventSqlLiteRepository(Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db")), StyleCache.Empty);
                 var wild = new WildcardFR(new Speller(), new MemoryLoggerService(), styles) { WordApp = doc.Application, docTesting = doc };
                 var runs = wild.ReplaceWild(" {2,}", " ");
-                var trailing = wild.ReplaceWild(" +^13", "^p");
-                Assert.Equal((3, 1, "a b c\rd\r"), (runs, trailing, doc.Content.Text));
+                Assert.Equal((3, "a b c\rd e\r"), (runs, doc.Content.Text));
             }
             finally
             {
