@@ -5,15 +5,15 @@ namespace PerfectIt
     public class ListData
     {
         private readonly string docText;
-        private readonly string[] gatherLocations;
+        private readonly int[] gatherLocations;
         private readonly int[,] resultsCount;
         private readonly int[,] resultLocations;
 
         /// <param name="docText">The document's text.</param>
-        /// <param name="gatherLocations">The names of the locations gathered from the document.</param>
+        /// <param name="gatherLocations">Where each location gathered from the document starts in docText.</param>
         /// <param name="resultsCount">The counts of each result row.</param>
         /// <param name="resultLocations">For each result row, the index of its location in gatherLocations.</param>
-        public ListData(string docText, string[] gatherLocations, int[,] resultsCount, int[,] resultLocations)
+        public ListData(string docText, int[] gatherLocations, int[,] resultsCount, int[,] resultLocations)
         {
             this.docText = docText;
             this.gatherLocations = gatherLocations;
@@ -22,19 +22,29 @@ namespace PerfectIt
         }
 
         /// <summary>
-        /// The name of the location of the result after the one at pointInFunctionOnScreen; empty
-        /// when that is the last result or its location is unknown.
+        /// The name of the location of the result after the one at pointInFunctionOnScreen: the
+        /// first line of that location's text. Empty when that is the last result or its location
+        /// is unknown.
         /// </summary>
         public string NextBookmarkName(int pointInFunctionOnScreen)
         {
             var next = pointInFunctionOnScreen + 1;
-            if (gatherLocations == null || resultLocations == null || next < 0 || next > resultLocations.GetUpperBound(0))
+            if (docText == null || gatherLocations == null || resultLocations == null || next < 0 || next > resultLocations.GetUpperBound(0))
             {
                 return string.Empty;
             }
 
             var location = resultLocations[next, 0];
-            return location >= 0 && location < gatherLocations.Length ? gatherLocations[location] ?? string.Empty : string.Empty;
+            if (location < 0 || location >= gatherLocations.Length || gatherLocations[location] < 0 || gatherLocations[location] >= docText.Length)
+            {
+                return string.Empty;
+            }
+
+            var start = gatherLocations[location];
+            var end = location + 1 < gatherLocations.Length && gatherLocations[location + 1] > start
+                ? System.Math.Min(gatherLocations[location + 1], docText.Length)
+                : docText.Length;
+            return docText.Substring(start, end - start).Split('\r', '\n')[0].Trim();
         }
     }
 }
