@@ -1,6 +1,7 @@
 using AddinExpress.WD;
 using TorvoTor.Controls.Forms;
 using TorvoTor.DataTypes;
+using TorvoTor.Logging;
 using TorvoTor.Logging.NLog;
 using TorvoTor.PerfectIt.Core.Checks;
 using TorvoTor.PerfectIt.Core.Checks.Configuration;
