@@ -122,14 +122,14 @@ namespace PerfectIt
 
         /// <summary>
         /// Runs the current check and gives back the gathered data, the sections and the check's
-        /// test data, or the failure.
+        /// test data, or the failure; the task list's model records the run.
         /// </summary>
         private async Task<Either<Failure, (GatherData, SectionsData, TestData)>> RunChecks()
         {
             var style = StyleService.GetStyle(Model.CurrentStyle)
                 .IfNone(StyleDefinition.Empty);
 
-            return await PerfectIt.Word.Services.CheckRunnerService.RunCheck(
+            var result = await PerfectIt.Word.Services.CheckRunnerService.RunCheck(
                 ErrorInfo,
                 UpdateWaitInstruction,
                 ProgressUpdateService.TrackProgress,
@@ -147,6 +147,12 @@ namespace PerfectIt
                 MultiDocSettings,
                 x => MultiDocWriter.AddServerTestResult(x),
                 LicenseModel);
+
+            // The task list records that the check has run and whether the run succeeded.
+            TaskListContainer.Model.CheckExecuted = true;
+            TaskListContainer.Model.Success = result.IsRight;
+
+            return result;
         }
 
         /// <summary>
