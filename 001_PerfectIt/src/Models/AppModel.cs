@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading.Tasks;
 using PerfectIt.TaskPaneUI.Pages;
 using TorvoTor.Logging.NLog.Tracer.Adapters;
@@ -73,7 +74,10 @@ namespace PerfectIt.Models
         /// </summary>
         public bool UnlockStyle { get; set; }
 
-        public int FoundIssuesCount { get; set; }
+        /// <summary>
+        /// The number of issues the checks of this document found, added up over the checks.
+        /// </summary>
+        public int FoundIssuesCount => CheckData == null ? 0 : CheckData.Values.Sum(c => c.intCountTotal);
 
         /// <summary>
         /// The alternatives check chosen with the pane's radio buttons.
@@ -90,7 +94,11 @@ namespace PerfectIt.Models
 
         public FieldCheckInfo FieldTestInfo { get; set; } = new FieldCheckInfo();
 
-        public StyleResult StyleResult { get; set; }
+        /// <summary>
+        /// The style results of the current check: its result rows, which the pane reads at the
+        /// current point.
+        /// </summary>
+        public StyleResult StyleResult => new StyleResult { ResultsString = this.GetCurrentCheckDataModel().arrResultsString };
 
         public bool chkUnusedOnly { get; set; }
 

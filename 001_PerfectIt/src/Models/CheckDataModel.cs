@@ -4,6 +4,7 @@ using TorvoTor.PerfectIt.Interop.Word;
 using TorvoTor.PerfectIt.Styles.Legacy.DataTypes;
 using Newtonsoft.Json;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace PerfectIt.Models
 {
@@ -53,9 +54,10 @@ namespace PerfectIt.Models
 		public FixData FixData { get; set; }
 
 		/// <summary>
-		/// The number of results the check found in all.
+		/// The number of results the check found in all: the counts of its result rows added up;
+		/// 0 before the check has counts.
 		/// </summary>
-		public int intCountTotal { get; set; }
+		public int intCountTotal => arrResultsCount == null ? 0 : Enumerable.Range(0, arrResultsCount.GetLength(0)).Sum(i => arrResultsCount[i, 0]);
 		/// <summary>
 		/// The result rows skipped because they were filtered to blank.
 		/// </summary>
@@ -64,8 +66,11 @@ namespace PerfectIt.Models
 		public string[,] arrResultsStringFixString { get; set; }
 		public string[,] arrResultsStringAlternate { get; set; }
 		public int[,] intCaseQuestion { get; set; }
+		/// <summary>
+		/// The check's matches; null until the check fills them.
+		/// </summary>
 		[JsonIgnore]
-		public List<Range> matches { get; set; } = new List<Range>();
+		public List<Range> matches { get; set; }
 		/// <summary>
 		/// The findings of the check whose locations get comments, by kind; null until the check
 		/// fills them.
