@@ -7,6 +7,8 @@ using Xunit;
 
 namespace PerfectIt.Tests.Checks
 {
+    using AutoFix = TorvoTor.PerfectIt.Core.Checks.Wildcards.AutoFix;
+
     public class AutoFixTests
     {
         private class Speller : ISpellingService
