@@ -139,11 +139,11 @@ namespace TorvoTor.Controls.Utilities
 		[DllImport("user32.dll", EntryPoint = "CreateIconIndirect")]
 		private static extern IntPtr CreateIconIndirectNative(ref ICONINFO icon);
 
-		[DllImport("user32.dll")]
-		public static extern IntPtr GetDesktopWindow();
+		[DllImport("user32.dll", EntryPoint = "GetDesktopWindow")]
+		private static extern IntPtr GetDesktopWindowNative();
 
-		[DllImport("user32.dll", CharSet = CharSet.Auto)]
-		private static extern IntPtr FindWindowEx(IntPtr hwndParent, IntPtr hwndChildAfter, string className, string windowTitle);
+		[DllImport("user32.dll", CharSet = CharSet.Auto, EntryPoint = "FindWindowEx")]
+		private static extern IntPtr FindWindowExNative(IntPtr hwndParent, IntPtr hwndChildAfter, string className, string windowTitle);
 
 		[DllImport("user32.dll")]
 		private static extern uint GetWindowThreadProcessId(IntPtr hWnd, out uint processId);
@@ -246,6 +246,18 @@ namespace TorvoTor.Controls.Utilities
 		public static IntPtr GetModuleHandle(string moduleName)
 		{
 			try { return GetModuleHandleNative(moduleName); }
+			catch (Exception e) when (e is EntryPointNotFoundException || e is DllNotFoundException) { return IntPtr.Zero; }
+		}
+
+		public static IntPtr GetDesktopWindow()
+		{
+			try { return GetDesktopWindowNative(); }
+			catch (Exception e) when (e is EntryPointNotFoundException || e is DllNotFoundException) { return IntPtr.Zero; }
+		}
+
+		private static IntPtr FindWindowEx(IntPtr hwndParent, IntPtr hwndChildAfter, string className, string windowTitle)
+		{
+			try { return FindWindowExNative(hwndParent, hwndChildAfter, className, windowTitle); }
 			catch (Exception e) when (e is EntryPointNotFoundException || e is DllNotFoundException) { return IntPtr.Zero; }
 		}
 
