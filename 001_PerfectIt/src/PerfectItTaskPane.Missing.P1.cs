@@ -231,6 +231,10 @@ namespace PerfectIt
             Model.CheckData.AddOrUpdate(testing.TestType.Id, testing.ToCheckDataModel());
             Model.GetCurrentCheckDataModel().UpdateFromTestData(Model.GetCurrentCheckData().ClearResultsIfEmpty());
 
+            // The task list records that the check has run and succeeded.
+            TaskListContainer.Model.CheckExecuted = true;
+            TaskListContainer.Model.Success = true;
+
             // A value of -1 means no point in the function is on screen yet.
             Model.PointInFunctionOnScreen = -1;
             await DispatchAndCatch(DisplayResults);
