@@ -50,17 +50,12 @@ namespace PerfectIt
         /// The result on screen was filtered out: its count goes to zero, so the display loops
         /// pass over it, and its texts are cleared.
         /// </summary>
-        private async Task ResultRemoved()
+        private Task ResultRemoved()
         {
-            var arrResultsCount = Model.GetCurrentCheckDataModel().arrResultsCount;
-            if (arrResultsCount != null && Model.PointInFunctionOnScreen >= 0 &&
-                Model.PointInFunctionOnScreen <= arrResultsCount.GetUpperBound(0))
-            {
-                arrResultsCount[Model.PointInFunctionOnScreen, 0] = 0;
-            }
+            Model.GetCurrentCheckDataModel().arrResultsCount[Model.PointInFunctionOnScreen, 0] = 0;
 
             ClearTextBoxes();
-            await UpdateRadioText();
+            return Task.CompletedTask;
         }
 
         /// <summary>
