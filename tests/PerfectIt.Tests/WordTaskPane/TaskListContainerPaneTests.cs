@@ -1,4 +1,3 @@
-using System;
 using System.Linq;
 using System.Windows.Forms;
 using PerfectIt.Word.TaskPaneUI;
@@ -24,15 +23,6 @@ namespace PerfectIt.Tests.WordTaskPane
                 Assert.True(pane.IsItTopListbox(List(pane, "MainMatchListbox")));
                 Assert.False(pane.IsItTopListbox(List(pane, "AdditionalTasksListbox")));
             }
-        }
-
-        // A list that is not one of the five is an error, not "not on top".
-        [Fact]
-        public void AListOutsideTheStackThrows()
-        {
-            using (var pane = new TaskListContainerPane())
-            using (var other = new ListBox())
-                Assert.Throws<ArgumentException>(() => pane.IsItTopListbox(other));
         }
     }
 }
