@@ -1,8 +1,10 @@
 // Written new: the forms in which the add-in's Word task pane calls its ILoggerService (a message template with values,
 // a format with values, LogWarn); the first commit does not hold them. They hand on to the logger's own members.
+// They sit in the add-in's namespace, so every part of the pane finds them.
 using System.Text.RegularExpressions;
+using TorvoTor.Logging;
 
-namespace TorvoTor.Logging
+namespace PerfectIt
 {
     public static class LoggerServiceExtensions
     {
