@@ -49,7 +49,7 @@ namespace PerfectIt.Utilities
             OnPostCommand = null;
             try
             {
-                cp = new CreateParams();
+                cp = new CreateParams { Caption = string.Empty }; // Mono's X11 window needs a caption
                // The window is created on the constructing thread, so posted messages are handled
                // on that thread's message loop and the dispatcher must be built on the UI thread.
                CreateHandle(cp);

@@ -346,7 +346,7 @@ namespace PerfectIt.Shared.Hosts {
             object sender, RibbonFunctions.TypeOfRibbonFunction ribbonCommand,
             [CanBeNull] TorvoTor.PerfectIt.StyleSheetEditor.DataTypes.StyleListItem selectedStyle = null) =>
             host.Match(
-                wdApp => wdApp.RunDependsOnPerfectIt(showWaitCursor, getRunOnce, setRunOnce,
+                wdApp => WordAppExtensions.RunDependsOnPerfectIt(wdApp, showWaitCursor, getRunOnce, setRunOnce,
                             setRibbonEditStyleEnabled, setRibbonStyleOptionsEnabled,
                             startPerfectIt,
                             sender, ribbonCommand, selectedStyle)
