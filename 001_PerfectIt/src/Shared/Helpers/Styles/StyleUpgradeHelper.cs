@@ -87,7 +87,7 @@ namespace PerfectIt.Shared.Helpers.Styles
             "PerfectIt",
             "ImportedStyles.txt");
 
-        private static TorvoTor.Logging.NLog.Tracer.Adapters.LoggerAdapter Log;
+        private static TorvoTor.Logging.NLog.Tracer.Adapters.LoggerAdapter Log = TorvoTor.Logging.NLog.Tracer.Adapters.LogManagerAdapter.GetLogger(typeof(StyleUpgradeHelper));
 
         [NotNull]
         public static Either<Failure, IStyleReaderWriterService> AutoUpgradeStyles(
