@@ -121,9 +121,13 @@ namespace PerfectIt
 
         /// <summary>
         /// Runs the current check again with fresh data. Returns whether it found anything to show.
+        /// The task list's run state is cleared first, so a run that fails or is skipped is not
+        /// read as the success of an earlier run.
         /// </summary>
         private async Task<bool> ReExecuteCurrentCheck()
         {
+            TaskListContainer.Model.CheckExecuted = false;
+            TaskListContainer.Model.Success = false;
             PrepareModelToRunCheck(Model.CurrentCheck);
             await SkipButton();
 
