@@ -205,7 +205,7 @@ namespace PerfectIt
                 // no check can run without a licence state.
                 var result = LoadingService.Initialize(WordApp, LicenseRegistration, LicenseModel);
                 var licenseData = result.Map(SetupLicenseData);
-                licenseData.Match(_ => { }, f =>
+                licenseData.Match(d => FinishBringingEverythingUpToDate(d), f =>
                 {
                     Logger.LogError(f.Message);
                     ShowErrorFormAndContinue(Logger.ToText(), false, () =>
