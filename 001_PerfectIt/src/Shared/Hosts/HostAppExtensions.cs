@@ -351,7 +351,7 @@ namespace PerfectIt.Shared.Hosts {
                             startPerfectIt,
                             sender, ribbonCommand, selectedStyle)
                         ,
-                ppApp => ppApp.RunDependsOnPerfectIt(showWaitCursor, getRunOnce, setRunOnce,
+                ppApp => PowerPointAppExtensions.RunDependsOnPerfectIt(ppApp, showWaitCursor, getRunOnce, setRunOnce,
                             setRibbonEditStyleEnabled, setRibbonStyleOptionsEnabled,
                             startPerfectIt,
                             sender, ribbonCommand, selectedStyle)
