@@ -27,7 +27,9 @@ namespace TorvoTor.PerfectIt.Core.Checks
         public const string CompoundWordsStylePreferencesSelector_CompoundWordsIgnoreLocalPreferences = "CheckResource.CompoundWordsStylePreferencesSelector_CompoundWordsIgnoreLocalPreferences";
         public const string CompoundWordsStylePreferencesSelector_CompoundWordsMedium = "CheckResource.CompoundWordsStylePreferencesSelector_CompoundWordsMedium";
         public const string CompoundWordsStylePreferencesSelector_NoSyle = "CheckResource.CompoundWordsStylePreferencesSelector_NoSyle";
-        public const string ConfusedWordsStylePreferencesSelector_NoSyle = "CheckResource.ConfusedWordsStylePreferencesSelector_NoSyle";
+        // The on/off list is built from these two texts, and its readers (SectionsToSkipService, CleanupPresenter,
+        // StylePatcher) look its choices up as "On" and "Off": those are their texts.
+        public const string ConfusedWordsStylePreferencesSelector_NoSyle = "Off";
         public const string ConfusedWordsStylePreferencesSelector_Option3 = "CheckResource.ConfusedWordsStylePreferencesSelector_Option3";
         public const string ConfusedWordsStylePreferencesSelector_Option4 = "CheckResource.ConfusedWordsStylePreferencesSelector_Option4";
         public const string ConfusedWordsStylePreferencesSelector_Option5 = "CheckResource.ConfusedWordsStylePreferencesSelector_Option5";
@@ -123,7 +125,7 @@ namespace TorvoTor.PerfectIt.Core.Checks
         public const string NumberCharactersStylePreferencesSelector_NumberCharactersMed = "CheckResource.NumberCharactersStylePreferencesSelector_NumberCharactersMed";
         public const string OnOffStylePreferencesSelector_NoSyle = "CheckResource.OnOffStylePreferencesSelector_NoSyle";
         public const string OnOffStylePreferencesSelector_TurnOffThisCheck = "CheckResource.OnOffStylePreferencesSelector_TurnOffThisCheck";
-        public const string OnOffStylePreferencesSelector_TurnOnThisCheck = "CheckResource.OnOffStylePreferencesSelector_TurnOnThisCheck";
+        public const string OnOffStylePreferencesSelector_TurnOnThisCheck = "On";
         public const string OxfordCommaStylePreferencesSelector_Option1 = "CheckResource.OxfordCommaStylePreferencesSelector_Option1";
         public const string OxfordCommaStylePreferencesSelector_Option2 = "CheckResource.OxfordCommaStylePreferencesSelector_Option2";
         public const string PreferredSpellingStylePreferencesSelector_Low = "CheckResource.PreferredSpellingStylePreferencesSelector_Low";

@@ -194,7 +194,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Presenters
             foreach (T item in list)
             {
                 Lst<object> values = array.Map((Func<PropertyInfo, object>) ((PropertyInfo m) => m.GetValue(item))).Freeze();
-                dataTable.Rows.Add(values.ToArray());
+                dataTable.Rows.Add(System.Linq.Enumerable.ToArray(values));
             }
 
             return dataTable;

@@ -21,9 +21,8 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Transforms
 
         static IncludeEllipsesOptionsTransform()
         {
-            // Resolved once per app domain; if no option is labelled "Include", FirstOrDefault
-            // yields a default key and the check below compares against that.
-            _ellipsesKey = CheckOptionTypes.EllipsesStyleOptions.FirstOrDefault(m => m.Value == "Include").Key;
+            // Resolved once per app domain: the option whose preferences this step sets.
+            _ellipsesKey = CheckOptionTypes.EllipsesStyleOptions.FirstOrDefault(m => m.Value == "EllipsesInUse").Key;
         }
 
         public static Either<Failure, StyleDefinition> Transform(StyleDefinition style)

@@ -21,10 +21,9 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Transforms
 
         static IncludeSkipAbbreviationsInTableBoxFigureTitlesTransform()
         {
-            // If no option is labelled "Include", FirstOrDefault gives a default key, and both the
-            // lookup and the added option use it.
+            // The option whose preferences this step sets; both the lookup and the added option use its key.
             _abbreviationsWithoutDefinitionsKey = CheckOptionTypes.AbbrevWithoutDefinitionsStyleOptions
-                .FirstOrDefault(m => m.Value == "Include").Key;
+                .FirstOrDefault(m => m.Value == "AbbrevWithoutDefinitionsInFigureTitles").Key;
         }
 
         public static Either<Failure, StyleDefinition> Transform(StyleDefinition style)

@@ -16,11 +16,10 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Transforms
     public static class IncludeSkipAbbreviationsInTablesTransform
     {
         /// <summary>
-        /// Resolved once when the class loads. If no entry has this value, FirstOrDefault yields
-        /// the default pair and this key is that default.
+        /// Resolved once when the class loads: the option whose preferences this step sets.
         /// </summary>
         private static readonly CheckOptionTypeKey EnableCheckOptionKey = CheckOptionTypes.AbbrevWithoutDefinitionsStyleOptions
-            .FirstOrDefault(m => m.Value == "EnableAbbrevsWithoutDefinitionsCheck")
+            .FirstOrDefault(m => m.Value == "AbbrevWithoutDefinitionsInTables")
             .Key;
 
         private static LoggerAdapter logger = LogManagerAdapter.GetLogger(typeof(IncludeSkipAbbreviationsInTablesTransform));

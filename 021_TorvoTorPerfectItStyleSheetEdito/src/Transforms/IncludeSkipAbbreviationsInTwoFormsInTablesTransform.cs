@@ -16,11 +16,10 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Transforms
     public static class IncludeSkipAbbreviationsInTwoFormsInTablesTransform
     {
         /// <summary>
-        /// Looks up this name in the two-forms option table. If no entry has it, FirstOrDefault
-        /// yields the default pair and this key is that default.
+        /// Looks up, in the two-forms option table, the option whose preferences this step sets.
         /// </summary>
         private static readonly CheckOptionTypeKey EnableCheckOptionKey = CheckOptionTypes.AbbrevInTwoFormsStyleOptions
-            .FirstOrDefault(m => m.Value == "EnableAbbrevsWithoutDefinitionsCheck")
+            .FirstOrDefault(m => m.Value == "AbbrevWithoutDefinitionsInTables")
             .Key;
 
         private static LoggerAdapter logger = LogManagerAdapter.GetLogger(typeof(IncludeSkipAbbreviationsInTwoFormsInTablesTransform));

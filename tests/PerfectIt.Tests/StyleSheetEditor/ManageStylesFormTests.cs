@@ -16,6 +16,8 @@ using TorvoTor.PerfectIt.Styles;
 using TorvoTor.PerfectIt.Styles.Database.PerfectIt5;
 using TorvoTor.PerfectIt.StyleSheetEditor;
 using TorvoTor.PerfectIt.StyleSheetEditor.DataTypes;
+using TorvoTor.PerfectIt.StyleSheetEditor.DataTypes.Legacy;
+using TorvoTor.PerfectIt.StyleSheetEditor.Services;
 using Xunit;
 
 namespace PerfectIt.Tests.StyleSheetEditor
@@ -40,6 +42,24 @@ namespace PerfectIt.Tests.StyleSheetEditor
                 var styles = (ComboBox)form.Controls.Find("cbStyles", true).Single();
                 Assert.Equal(2, styles.Items.Count);
                 Assert.Equal(house, ((StyleListItem)styles.SelectedItem).StyleId);
+                Assert.False(form.HitError);
+            }
+        }
+
+        [Fact]
+        public void StyleSheetEditorOpensOnTheStyleAndListsItsAlwaysFindRule()
+        {
+            var house = StyleId.New("House", 1m);
+            var service = new StyleService(new StyleEventSqlLiteRepository(Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db")), StyleCache.Empty);
+            Assert.True(service.ProcessCommand(CreateStyleCommand.New(house, StyleDefinition.Empty.With(Id: house))).IsRight);
+            Assert.True(new AlwaysFindService(service).AddOrUpdate(house, CheckTypes.PreferredSpelling.Id, SearchTerm.New("colour"), Prelude.Some(ReplaceTerm.New("color")), false).IsRight);
+
+            using (var form = new TorvoTor.PerfectIt.StyleSheetEditor.StyleSheetEditor(AppName.New("PerfectIt"), service, new MemoryLoggerService(),
+                WordFeaturesService.New(Features.Empty), Lst<StyleCombiner.Combiner>.Empty, () => { }, house, house, EditorMode.styleFindReplace, () => false, _ => { }))
+            {
+                form.Show();
+                var grid = (DataGridView)form.Controls.Find("gridAlwaysFind", true).Single();
+                Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => r.Cells.Cast<DataGridViewCell>().Any(c => "colour".Equals(c.Value)));
                 Assert.False(form.HitError);
             }
         }
