@@ -39,7 +39,10 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
 		private Button btnCreate;
 		private Button btnCancel;
 		private Button btnSave;
+		// Repeat of tabSettings: the copy in StyleSheetEditor.12.cs is built; this one stays out.
+#if PIT_REPEAT
 		private TabControl tabSettings;
+#endif
 
 		private TabPage tbpStyleDetails;
 		private GroupBox grpUpgradeStyle;
@@ -245,6 +248,8 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
 
 		#region Initialize Component code
 
+		// Other generation's InitializeComponent: the one in StyleSheetEditor.Designer.cs, for the built generation, is built; this one stays out.
+#if PIT_REPEAT
 		/// <summary>
 		/// Every container is suspended and every grid and numeric box is inside BeginInit before
 		/// any property is set, and all are resumed or ended only after. Setting properties outside
@@ -2478,6 +2483,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
 			ResumeLayout(false);
 			PerformLayout();
 		}
+#endif
 
 		#endregion
 	}
