@@ -1,11 +1,11 @@
 using TorvoTor.Controls;
 using TorvoTor.Logging;
-using TorvoTor.PerfectIt.ChangeCapture.Display;
+// using TorvoTor.PerfectIt.ChangeCapture.Display; (no such namespace in this tree, and nothing here uses it)
 using TorvoTor.PerfectIt.Core.Checks.Configuration;
 using TorvoTor.PerfectIt.DataTypes.Checks;
 using TorvoTor.PerfectIt.DataTypes.Styles;
-using TorvoTor.PerfectIt.Remote.Clients;
-using TorvoTor.PerfectIt.Resources;
+// using TorvoTor.PerfectIt.Remote.Clients; (no such namespace in this tree, and nothing here uses it)
+// using TorvoTor.PerfectIt.Resources; (no such namespace in this tree, and nothing here uses it)
 using TorvoTor.PerfectIt.Styles;
 using TorvoTor.PerfectIt.Styles.DataTypes;
 using TorvoTor.PerfectIt.Styles.DataTypes.Extensions;
@@ -30,7 +30,7 @@ using System.Linq;
 using System.Windows.Forms;
 using static TorvoTor.PerfectIt.StyleSheetEditor.Helpers.StyleSheetEditorValidationHelper;
 using Action = System.Action;
-using ILogger = TorvoTor.Logging.ILogger;
+// using ILogger = TorvoTor.Logging.ILogger; (no such type in this tree, and nothing here uses it)
 
 namespace TorvoTor.PerfectIt.StyleSheetEditor
 {
