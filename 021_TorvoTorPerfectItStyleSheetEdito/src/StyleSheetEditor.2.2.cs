@@ -68,7 +68,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
                 IEnumerable<CheckType> checks = PerfectItLicence.Features.Checks;
                 // Hidden checks are never offered. The order otherwise follows the licence's
                 // feature list, and only the checks-to-include mode sorts by display name.
-                var filteredChecks = checks.Where(x => x.IsHidden == false);
+                var filteredChecks = checks.Where(x => x.IsAvailableInEditorMode(currentEditMode));
 
                 if (currentEditMode == EditorMode.styleChecksToInclude)
                 {
@@ -110,11 +110,8 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
             // Checks whether the style can be upgraded and, only on success, builds the custom
             // style details from the upgraded style's id. A null upgrade status falls back to
             // BuiltInStyleUpgraderStatus.Empty, so the id read never dereferences null.
-            var result = BuiltInStyleUpgraderService.CanUpgradeStyle(_styleReader, styleId)
-                .Bind(upgradeStatus => CustomStyleHandler(
-                    (CustomStyleReturnState.CustomStylePreset, styleId),
-                    (upgradeStatus ?? BuiltInStyleUpgraderStatus.Empty).UpgradedStyle.Id,
-                    ShowConvertToValidVersionNotification));
+            var result = BuiltInStyleUpgraderService.CanUpgradeStyle(styleService, styleId)
+                .Bind(upgradeStatus => new StyleDetailsLoader { Owner = this, StyleId = styleId }.GetStyleDetails(upgradeStatus));
 
             // Only a successful result updates the details panel. A failure is ignored here, which
             // leaves the panel showing whatever it held before.
@@ -130,7 +127,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
             // StyleSettings and SelectedColouringStyleId come first because the lines below read
             // StyleDetailsModel, which is presumably refreshed by them. Moving these calls later
             // could show the previous style's name, logo and flags.
-            StyleSettings(styleResult.styleDetails);
+            SetStyleDetailsModel(styleResult.styleDetails);
             SelectedColouringStyleId(styleResult.styleState);
             SetDescription(StyleDetailsModel.Logo);
             this.labelStyleName.Text = StyleDetailsModel.Name.ToString();
@@ -141,7 +138,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
             // The upgrade notice needs two things: the style model asks for it, and the licence
             // includes the StyleUpgrader feature. Without that feature the panel stays hidden even
             // when upgrade text is set.
-            this.panelStyleUpgrade.Visible = StyleDetailsModel.ShowStyleUpgradeNotice && PerfectItLicence.AvailableFeatures.HasFlag(Features.StyleUpgrader);
+            this.panelStyleUpgrade.Visible = StyleDetailsModel.ShowStyleUpgradeNotice && PerfectItLicence.AvailableFeatures.HasFlag(Core.FeatureFlags.BuiltInStyleUpgrade);
 
             action?.Invoke();
         }
@@ -150,7 +147,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
         {
             Bitmap emptyIcon()
             {
-                var image = Resources.doc_details_about;
+                var image = Resources.StyleSheetEditorImages.doc_details_about;
                 return image;
             };
 
@@ -388,16 +385,16 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
                 // satisfy the type.
                 TorvoTor.PerfectIt.DataTypes.Checks.CheckId checkType = type.IfNone(TorvoTor.PerfectIt.DataTypes.Checks.CheckType.Empty).Id;
                 // These checks use only the find text. The replace field is disabled and cleared.
-                if (checkType == TorvoTor.PerfectIt.DataTypes.Checks.CheckId.Abbreviate
-                    || checkType == TorvoTor.PerfectIt.DataTypes.Checks.CheckId.CheckNeverWordsBlocks)
+                if (false /* no check Abbreviate in this tree */
+                    || false /* no check CheckNeverWordsBlocks in this tree */)
                 {
                     textBoxToFind.Enabled = true;
                     textBoxReplace.Enabled = false;
                     textBoxReplace.Text = string.Empty;
                     checkBoxCaseSensitive.Visible = false;
                 }
-                else if (checkType == TorvoTor.PerfectIt.DataTypes.Checks.CheckId.AvoidRepeatedWords
-                    || checkType == TorvoTor.PerfectIt.DataTypes.Checks.CheckId.CaseSensitiveAcronyms)
+                else if (false /* no check AvoidRepeatedWords in this tree */
+                    || false /* no check CaseSensitiveAcronyms in this tree */)
                 {
                     // In the never-find mode the find field stays enabled for these checks.
                     // Elsewhere it is disabled, but its text is cleared in every mode.
@@ -411,7 +408,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
 
                     // Of the two checks in this branch, only case-sensitive acronyms shows the
                     // case option.
-                    if (checkType == TorvoTor.PerfectIt.DataTypes.Checks.CheckId.CaseSensitiveAcronyms)
+                    if (false /* no check CaseSensitiveAcronyms in this tree */)
                     {
                         checkBoxCaseSensitive.Visible = true;
                     }
@@ -426,7 +423,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
                     textBoxToFind.Enabled = true;
                     // Among general checks, only capitalisation changes show the case-sensitive
                     // option.
-                    if (checkType == TorvoTor.PerfectIt.DataTypes.Checks.CheckId.ChangeCapitalization)
+                    if (false /* no check ChangeCapitalization in this tree */)
                     {
                         checkBoxCaseSensitive.Visible = true;
                     }

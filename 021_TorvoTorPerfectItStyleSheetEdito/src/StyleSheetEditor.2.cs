@@ -141,7 +141,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
             // when balloons are turned off.
             TaskbarTitle = StyleSheetEditorTitleCon.AutosavedTitle(CurrentStyle);
 
-            if (!autosaveNotificationGetter())
+            if (!getShowAutosaveNotification())
             {
                 return;
             }
@@ -150,13 +150,13 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
 
             // Index 7 picks the text, the title and, below, the shown flag, so all three must keep
             // the same index.
-            DialogHelper.ShowBalloon(control, balloons.arrBalloonText[7], balloons.arrBalloonTitles[7], 8000);
+            DialogHelper.ShowBalloon(control, balloons.arrBalloonText[7], balloons.arrBalloonTitles[7]);
 
             balloons.BalloonsShown[7] = true;
 
             // BalloonsShown[7] was set to true just above, so this always stores false: after one
             // showing, the autosave balloon stays off until the setting is turned back on.
-            autosaveNotificationSetter(!balloons.BalloonsShown[7]);
+            setShowAutosaveNotification(!balloons.BalloonsShown[7]);
         }
 
         /// <summary>
@@ -168,8 +168,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
                 control,
                 $@"Your custom check has been added to '{styleId.Name}'." +
                 $"{Environment.NewLine}{Environment.NewLine}To view, please click on the 'Included' tab.",
-                "Style has been updated",
-                8000
+                "Style has been updated"
             );
         }
 

@@ -32,6 +32,14 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Helpers
         }
 
         /// <summary>
+        /// A preference as an item of an int-valued combo: its text is shown and its key is the value.
+        /// </summary>
+        public static CustomComboBoxItemInt ToCustomComboBoxItemInt( this CheckPreferenceType preference )
+        {
+            return new CustomComboBoxItemInt { Text = preference.Value.Value, Value = preference.Value.Key.Value };
+        }
+
+        /// <summary>
         /// Encodes the entry kind after the id, for example check 12 with a group becomes Value
         /// "12,choice" and Text "   Name".
         /// </summary>

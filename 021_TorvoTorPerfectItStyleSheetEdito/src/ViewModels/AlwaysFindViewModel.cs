@@ -52,6 +52,10 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.ViewModels
         /// </summary>
         public Option<(CheckId checkId, object value)> ChecksSelectedItem { get; }
         /// <summary>
+        /// The selected check as the checks drop-down shows it; empty when none is selected
+        /// </summary>
+        public string Type => ChecksSelectedItem.Match(x => Helpers.CustomComboBoxItemExtensions.ToCustomComboBoxItem(x).Text, () => string.Empty);
+        /// <summary>
         /// FindText accessor
         /// </summary>
         public string FindText { get; }
