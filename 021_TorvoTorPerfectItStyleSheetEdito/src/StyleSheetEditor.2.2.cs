@@ -66,7 +66,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
                 dropDownOfTests.Items.Clear();
 
                 IEnumerable<CheckType> checks = PerfectItLicence.Features.Checks;
-                // Hidden checks are never offered. The order otherwise follows the licence's
+                // Checks not available in this mode are never offered. The order follows the licence's
                 // feature list, and only the checks-to-include mode sorts by display name.
                 var filteredChecks = checks.Where(x => x.IsAvailableInEditorMode(currentEditMode));
 
@@ -107,9 +107,8 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
 
         private void EnableStyleCtrlsBasedOnStyleSupportForView(StyleId styleId)
         {
-            // Checks whether the style can be upgraded and, only on success, builds the custom
-            // style details from the upgraded style's id. A null upgrade status falls back to
-            // BuiltInStyleUpgraderStatus.Empty, so the id read never dereferences null.
+            // Checks whether the style can be upgraded and, only on success, builds the style
+            // details of the style and its parent with that upgrade status.
             var result = BuiltInStyleUpgraderService.CanUpgradeStyle(styleService, styleId)
                 .Bind(upgradeStatus => new StyleDetailsLoader { Owner = this, StyleId = styleId }.GetStyleDetails(upgradeStatus));
 
