@@ -6,6 +6,7 @@ using TorvoTor.PerfectIt.DataTypes.Checks;
 using TorvoTor.PerfectIt.StyleSheetEditor.DataTypes;
 using TorvoTor.PerfectIt.StyleSheetEditor.Helpers;
 using TorvoTor.PerfectIt.StyleSheetEditor.Services;
+using Legacy = TorvoTor.PerfectIt.StyleSheetEditor.DataTypes.Legacy;
 using TorvoTor.PerfectIt.Styles.DataTypes.Extensions;
 using LanguageExt;
 
