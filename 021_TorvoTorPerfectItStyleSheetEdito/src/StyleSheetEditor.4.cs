@@ -33,7 +33,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
       // Modified is set by user edits, so leaving the box without a change does not save.
       if (aboutVersionBox.Modified)
       {
-        SaveAboutVersion();
+        SaveDescription();
       }
     }
 
@@ -86,7 +86,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
               // to the empty check type's name.
               styleChoice = selectedGroupValue == null ?
               CheckTypes.GetById(selectedCheckId).IfNone(CheckType.Empty).DisplayName.Value :
-              selectedGroupValue.AddIndentationToStart();
+              CustomComboBoxItemExtensions.AddIndentationToStart(selectedGroupValue);
 
             break;
           }
@@ -219,6 +219,8 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
         MessageBoxIcon.Asterisk);
     }
 
+    // Repeat of Dispose: the copy in StyleSheetEditor.7.2.cs is built; this one stays out.
+#if PIT_REPEAT
     protected override void Dispose(bool disposing)
     {
       // components stays null when the designer created no components.
@@ -226,5 +228,6 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
         components.Dispose();
       base.Dispose(disposing);
     }
+#endif
   }
 }
