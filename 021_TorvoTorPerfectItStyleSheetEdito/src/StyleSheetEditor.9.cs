@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using TorvoTor.Controls;
 using TorvoTor.Controls.Helpers;
 using TorvoTor.DataTypes;
-using TorvoTor.PerfectIt.Core.DataTypes.Style;
+using TorvoTor.PerfectIt.Core.DataTypes.Styles;
 using TorvoTor.PerfectIt.Core.Helpers;
 using TorvoTor.PerfectIt.DataTypes.Checks;
 using TorvoTor.PerfectIt.DataTypes.Helpers;
