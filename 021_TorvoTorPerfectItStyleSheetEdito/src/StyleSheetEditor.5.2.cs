@@ -22,6 +22,7 @@ using TorvoTor.PerfectIt.StyleSheetEditor.DataTypes;
 using TorvoTor.PerfectIt.StyleSheetEditor.DataTypes.Legacy;
 using TorvoTor.PerfectIt.Styles.DataTypes;
 using TorvoTor.PerfectIt.StyleSheetEditor.Services;
+using Configuration = TorvoTor.PerfectIt.Core.Checks.Configuration;
 
 namespace TorvoTor.PerfectIt.StyleSheetEditor
 {
@@ -105,7 +106,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
             // row. Editing a row while a different check is selected passes that check's group.
             var category = 
                 cca.GetSelectedCheckIdAndGroupValue().Item2;
-            this.CursorWait(() => replacechanged(checkId, uId, srText, rText, sf, sa, category));
+            this.CursorWait(() => replacechanged(checkId, uId, srText, rText, sf, sa, category, cStv));
         }
 
         private void DataGridView2_ColumnNeverFindOptionsChanging(object sender, DataColumnChangeEventArgs e)
@@ -130,7 +131,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
             // StyleDoesNotExist, and the first failure skips the rest and goes to CantLoad. On
             // success, only the first item of the tuple is used to redraw the screen.
             bxm.GetStyle(CurrentStyle).ToEither<Failure>(StylesFailure.StyleDoesNotExist)
-               .Bind(styleDefinition => loadStyle(styleDefinition.Items))
+               .Bind(styleDefinition => loadStyle(styleDefinition))
                .Bind(styleItems => isThisSaveable(styleItems))
                .Match(
                       tuple => styleHasBeenLoaded(tuple.Item1), 

@@ -17,7 +17,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.ViewModels
     /// ToString, With and the lenses.
     /// </summary>
     [Serializable]
-    public sealed class WildcardViewModel : IEquatable<WildcardViewModel>, IComparable<WildcardViewModel>, IComparable
+    public sealed partial class WildcardViewModel : IEquatable<WildcardViewModel>, IComparable<WildcardViewModel>, IComparable
     {
         #region Constructors
 

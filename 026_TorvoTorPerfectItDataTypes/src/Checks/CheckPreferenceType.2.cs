@@ -56,4 +56,12 @@ namespace TorvoTor.PerfectIt.DataTypes.Checks
         public static CheckPreferenceType New(KeyValuePair<CheckPreferenceTypeKey,string> kvp)
             => new CheckPreferenceType(kvp);
     }
+
+    public partial class CheckPreferenceType
+    {
+        /// <summary>
+        /// The numeric key of the preference, the key half of the pair it wraps.
+        /// </summary>
+        public CheckPreferenceTypeKey Key => Value.Key;
+    }
 }

@@ -94,5 +94,11 @@ namespace TorvoTor.Controls.Helpers
             // owner must not be null, since its Width is read.
             DialogHelper.ShowBalloon(owner, message, title, owner.Width - 15, -70, 8000);
         }
+
+        public static void ShowBalloon(Control owner, string message, string title, int duration)
+        {
+            // Same place as the overload above, shown for duration milliseconds.
+            DialogHelper.ShowBalloon(owner, message, title, owner.Width - 15, -70, duration);
+        }
     }
 }
