@@ -73,7 +73,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
                 // The callback is created on first use and kept in its field, so repeated calls
                 // pass the same Action instance to ApplyReturnState instead of allocating a new
                 // one each time.
-                this.Owner.Owner.ApplyReturnState(this.StateAndOptions.returnState, this.ApplyOptionsCallback ?? (this.ApplyOptionsCallback = new Action(this.NotifyOptions)));
+                this.Owner.Owner.HandleReturnState(this.StateAndOptions.returnState, this.ApplyOptionsCallback ?? (this.ApplyOptionsCallback = new Action(this.NotifyOptions)));
             }
 
             internal void NotifyOptions()
@@ -85,7 +85,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
             {
                 // Same lazy caching as ApplyOptionsState, but the callback passes the return state
                 // on instead of the option list.
-                this.Owner.Owner.ApplyReturnState(this.StateAndOptions.returnState, this.ApplyStateCallback ?? (this.ApplyStateCallback = new Action(this.NotifyState)));
+                this.Owner.Owner.HandleReturnState(this.StateAndOptions.returnState, this.ApplyStateCallback ?? (this.ApplyStateCallback = new Action(this.NotifyState)));
             }
 
             internal void NotifyState()
@@ -97,7 +97,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
             {
                 // This branch and ApplyOptionsState both end in OptionsAction with the same list,
                 // but each keeps its own cached callback field.
-                this.Owner.Owner.ApplyReturnState(this.StateAndOptions.returnState, this.ApplyFallbackOptionsCallback ?? (this.ApplyFallbackOptionsCallback = new Action(this.NotifyFallbackOptions)));
+                this.Owner.Owner.HandleReturnState(this.StateAndOptions.returnState, this.ApplyFallbackOptionsCallback ?? (this.ApplyFallbackOptionsCallback = new Action(this.NotifyFallbackOptions)));
             }
 
             internal void NotifyFallbackOptions()
@@ -230,7 +230,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
                 optionHolder.Option = m;
                 // Custom options go to italicsTable through the same wrapper, paired with that
                 // table's own ColumnChanged handler.
-                this.Owner.WithoutColumnChangedEvents(this.Owner.italicsTable, new DataColumnChangeEventHandler(this.Owner.ItalicsTable_ColumnChanged), new Action(optionHolder.ApplyOption));
+                this.Owner.WithoutColumnChangedHandler(this.Owner.italicsTable, new DataColumnChangeEventHandler(this.Owner.changingItalics_ColumnChanged), new Action(optionHolder.ApplyOption));
             }
 
             internal void HandleCustomState(CustomStyleReturnState m)
@@ -238,7 +238,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
                 StyleSheetEditor.CustomStateHolder stateHolder = new StyleSheetEditor.CustomStateHolder();
                 stateHolder.Owner = this;
                 stateHolder.ReturnState = m;
-                this.Owner.WithoutColumnChangedEvents(this.Owner.italicsTable, new DataColumnChangeEventHandler(this.Owner.ItalicsTable_ColumnChanged), new Action(stateHolder.RefreshScreens));
+                this.Owner.WithoutColumnChangedHandler(this.Owner.italicsTable, new DataColumnChangeEventHandler(this.Owner.changingItalics_ColumnChanged), new Action(stateHolder.RefreshScreens));
             }
 
             internal void HandleStateOption((CustomStyleReturnState newState, PerfectIt.DataTypes.Styles.StyleCustomOption message) m)
@@ -324,9 +324,9 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
                 // The lambda captures this local, so the list it writes is the one passed to this
                 // call.
                 Lst<PerfectIt.DataTypes.Styles.StyleOption> writeWhenLoading = m;
-                // The write runs through WithoutColumnChangedEvents, which gets neverFindTable and
+                // The write runs through WithoutColumnChangedHandler, which gets neverFindTable and
                 // the handler that table uses for column changes.
-                this.Owner.WithoutColumnChangedEvents(this.Owner.neverFindTable, new DataColumnChangeEventHandler(this.Owner.NeverFindTable_ColumnChanged), delegate ()
+                this.Owner.WithoutColumnChangedHandler(this.Owner.neverFindTable, new DataColumnChangeEventHandler(this.Owner.ChangingStyleSettings_ColumnChanged), delegate ()
                 {
                     this.Owner.ApplyStyleOptions(this.Owner.neverFindTable, this.CheckId, writeWhenLoading);
                 });
@@ -337,7 +337,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
                 StyleSheetEditor.ChoiceHolder choiceHolder = new StyleSheetEditor.ChoiceHolder();
                 choiceHolder.Owner = this;
                 choiceHolder.ReturnState = m;
-                this.Owner.WithoutColumnChangedEvents(this.Owner.neverFindTable, new DataColumnChangeEventHandler(this.Owner.NeverFindTable_ColumnChanged), new Action(choiceHolder.RefreshScreens));
+                this.Owner.WithoutColumnChangedHandler(this.Owner.neverFindTable, new DataColumnChangeEventHandler(this.Owner.ChangingStyleSettings_ColumnChanged), new Action(choiceHolder.RefreshScreens));
             }
 
             internal void ApplyStateOptions((CustomStyleReturnState returnState, Lst<PerfectIt.DataTypes.Styles.StyleOption> instructions) m)
@@ -405,7 +405,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
             {
                 // Each of the three apply methods caches its own callback, so each state branch
                 // keeps a separate delegate instance.
-                this.Owner.Editor.ApplyReturnState(this.StateAndOption.returnState, this.ApplyOptionCallback ?? (this.ApplyOptionCallback = new Action(this.NotifyCustomOption)));
+                this.Owner.Editor.HandleReturnState(this.StateAndOption.returnState, this.ApplyOptionCallback ?? (this.ApplyOptionCallback = new Action(this.NotifyCustomOption)));
             }
 
             internal void NotifyCustomOption()
@@ -415,7 +415,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
 
             internal void ApplyCustomStateAlt()
             {
-                this.Owner.Editor.ApplyReturnState(this.StateAndOption.returnState, this.ApplyStateCallback ?? (this.ApplyStateCallback = new Action(this.NotifyCustomState)));
+                this.Owner.Editor.HandleReturnState(this.StateAndOption.returnState, this.ApplyStateCallback ?? (this.ApplyStateCallback = new Action(this.NotifyCustomState)));
             }
 
             internal void NotifyCustomState()
@@ -425,7 +425,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
 
             internal void ApplyCustomOption()
             {
-                this.Owner.Editor.ApplyReturnState(this.StateAndOption.returnState, this.ApplyFallbackOptionCallback ?? (this.ApplyFallbackOptionCallback = new Action(this.NotifyCustomOptionAlt)));
+                this.Owner.Editor.HandleReturnState(this.StateAndOption.returnState, this.ApplyFallbackOptionCallback ?? (this.ApplyFallbackOptionCallback = new Action(this.NotifyCustomOptionAlt)));
             }
 
             internal void NotifyCustomOptionAlt()
@@ -476,7 +476,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
             {
                 // Same pattern: ApplyReturnState gets the state plus a lazily cached callback that
                 // forwards the stored choice or state.
-                this.Owner.Editor.ApplyReturnState(this.StateChoiceTuple.returnState, this.ApplyChoiceCallback ?? (this.ApplyChoiceCallback = new Action(this.NotifyChoice)));
+                this.Owner.Editor.HandleReturnState(this.StateChoiceTuple.returnState, this.ApplyChoiceCallback ?? (this.ApplyChoiceCallback = new Action(this.NotifyChoice)));
             }
 
             internal void NotifyChoice()
@@ -486,7 +486,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
 
             internal void ApplyStateChange()
             {
-                this.Owner.Editor.ApplyReturnState(this.StateChoiceTuple.returnState, this.ApplyStateCallback ?? (this.ApplyStateCallback = new Action(this.NotifyState)));
+                this.Owner.Editor.HandleReturnState(this.StateChoiceTuple.returnState, this.ApplyStateCallback ?? (this.ApplyStateCallback = new Action(this.NotifyState)));
             }
 
             internal void NotifyState()
@@ -496,7 +496,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
 
             internal void ApplyFallbackChoice()
             {
-                this.Owner.Editor.ApplyReturnState(this.StateChoiceTuple.returnState, this.ApplyFallbackChoiceCallback ?? (this.ApplyFallbackChoiceCallback = new Action(this.NotifyFallbackChoice)));
+                this.Owner.Editor.HandleReturnState(this.StateChoiceTuple.returnState, this.ApplyFallbackChoiceCallback ?? (this.ApplyFallbackChoiceCallback = new Action(this.NotifyFallbackChoice)));
             }
 
             internal void NotifyFallbackChoice()
