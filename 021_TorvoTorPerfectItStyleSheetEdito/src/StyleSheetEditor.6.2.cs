@@ -732,7 +732,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
             // On focus, the replace text box value is copied into the view model and the form is
             // refreshed from the model, which keeps the two in step.
             WildcardViewModel = model.With(
-                replaceText: replaceText);
+                ReplaceText: replaceText);
             UpdateFromViewModel(null);
         }
 
@@ -741,7 +741,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
             var model = AlwaysFindViewModel;
             var replaceText = txtAlwaysFindReplaceWith.Text;
             AlwaysFindViewModel = model.With(
-                replaceText: replaceText);
+                ReplaceText: replaceText);
             UpdateFromViewModel(null);
         }
         #endregion

@@ -248,7 +248,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
                 rowHolder.CustomStyleState = m;
                 // Four-way Match on the new state, laid out like ApplyStateOptions. The last
                 // branch shares the static DelegateCache.SaveAction delegate.
-                rowHolder.CustomStyleState.newState.Match(new Action(rowHolder.NotifyOptionChanged), new Action(rowHolder.NotifyStateChanged), new Action(rowHolder.NotifyOptionRetry), StyleSheetEditor.DelegateCache.SaveAction ?? (StyleSheetEditor.DelegateCache.SaveAction = new Action(StyleSheetEditor.DelegateCache.Instance.OnNoAction6)));
+                rowHolder.CustomStyleState.Item1.Match(new Action(rowHolder.NotifyOptionChanged), new Action(rowHolder.NotifyStateChanged), new Action(rowHolder.NotifyOptionRetry), StyleSheetEditor.DelegateCache.SaveAction ?? (StyleSheetEditor.DelegateCache.SaveAction = new Action(StyleSheetEditor.DelegateCache.Instance.OnNoAction6)));
             }
 
             internal void HandleFailure(Failure m)

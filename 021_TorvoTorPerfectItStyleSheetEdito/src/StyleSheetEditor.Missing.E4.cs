@@ -6,7 +6,13 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
     using TorvoTor.PerfectIt.Core.Checks.Configuration;
     using TorvoTor.PerfectIt.DataTypes.Checks;
     using TorvoTor.PerfectIt.DataTypes.Styles;
+    using TorvoTor.Controls;
     using TorvoTor.PerfectIt.StyleSheetEditor.DataTypes;
+    using TorvoTor.PerfectIt.StyleSheetEditor.DataTypes.Legacy;
+    using TorvoTor.PerfectIt.StyleSheetEditor.Helpers;
+    using TorvoTor.PerfectIt.StyleSheetEditor.Presenters;
+    using TorvoTor.PerfectIt.StyleSheetEditor.Services;
+    using TorvoTor.PerfectIt.StyleSheetEditor.ViewModels;
     using LanguageExt;
     using System;
     using System.Data;
@@ -30,6 +36,331 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
             DialogHelper.ShowBox(this, failure.Message, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
+        // Tables of the generation of .6/.7 (filled by its Bind methods).
+        private DataTable italicsTable;
+
+        private DataTable prefixesTable;
+
+        private DataTable sectionsToSkipTable;
+
+        // Controls of the generation of .6.2 (one grid for the rules of every list, a checks combo per section).
+        private ComboBox cboCurrentChecks;
+
+        private ComboBox cboAlwaysSuggestChoice;
+
+        private ComboBox cboAlwaysFindChoice;
+
+        private ComboBox cboNeverFindChoice;
+
+        private ComboBox cboCheckToInclude;
+
+        private ComboBox cboLegacyChecks;
+
+        private ComboBox cboChecksToInclude;
+
+        private ComboBox cboCheckDescription;
+
+        private ComboBox cbxWildcardList;
+
+        private DataGridView grdExpressions;
+
+        private DataGridView grdAlwaysFinds;
+
+        private DataGridView grdOnceFinds;
+
+        private DataGridView grdWildcardGroups;
+
+        private DataGridView grdSettings;
+
+        private DataGridView grdPrefixes;
+
+        private DataGridView grdItalics;
+
+        private DataGridView grdSuperscripts;
+
+        private DataGridView grdChecksToInclude;
+
+        private TorvoTor.Controls.CheckBox chkCaseSensitiveFindReplace;
+
+        private TorvoTor.Controls.CheckBox chkCaseSensitiveWildcard;
+
+        private TorvoTor.Controls.Label lblCaseSensitive;
+
+        private TextBox txtFindWhat;
+
+        private TextBox txtAlwaysFindReplaceWith;
+
+        private TextBox txtWildcardFind;
+
+        private TextBox txtWildcardReplace;
+
+        private TextBox txtLegacyFind;
+
+        private TextBox txtLegacyReplace;
+
+        private TextBox txtPreferenceValue;
+
+        private Button btnSaveWildcard;
+
+        private Button bttnAddCheck;
+
+        // The check or group name shown in the current checks combo.
+        private string InferChecksListInfoBox;
+
+        // Set by the up and down arrow keys, so the next CellValidated shows the row that is then current.
+        private bool bteLoading;
+
+        private bool _isRowEnter;
+
+        private bool _temporaryNotLoading;
+
+        // True once the replace box has had focus, so wildcard tokens go into it instead of the find box.
+        private bool _replaceWithFocus;
+
+        private bool _isTemporarilyVeryLoading;
+
+        private void ShowAlert(Failure failure)
+        {
+            ReportFailure(failure);
+        }
+
+        private void FillTheAlwaysFindSuggestChoices(AlwaysFindViewModel model, Action then)
+        {
+            AlwaysFindViewModel = model;
+            UpdateFromViewModel(then);
+        }
+
+        private void FillTheNeverFindSuggestChoices(NeverFindViewModel model, Action then)
+        {
+            NeverFindViewModel = model;
+            UpdateFromViewModel(then);
+        }
+
+        private void FillTheWildcardGroupSuggestChoices(WildcardViewModel model, Action then)
+        {
+            WildcardViewModel = model;
+            UpdateFromViewModel(then);
+        }
+
+        /// <summary>
+        /// Writes the view model of the current section into its text boxes and buttons, then
+        /// runs the follow-up, if any.
+        /// </summary>
+        private void UpdateFromViewModel(Action then)
+        {
+            switch (StyleSheetEditMode)
+            {
+                case EditorMode.styleFindReplace:
+                    txtFindWhat.Text = AlwaysFindViewModel.FindText;
+                    txtAlwaysFindReplaceWith.Text = AlwaysFindViewModel.ReplaceText;
+                    break;
+                case EditorMode.styleExcludeWords:
+                    txtLegacyFind.Text = NeverFindViewModel.NeverFindText;
+                    break;
+                case EditorMode.styleWildcards:
+                    txtWildcardFind.Text = WildcardViewModel.FindText;
+                    txtWildcardReplace.Text = WildcardViewModel.ReplaceText;
+                    btnSaveWildcard.Enabled = WildcardViewModel.IsAddButtonEnabled;
+                    break;
+            }
+
+            then?.Invoke();
+        }
+
+        /// <summary>
+        /// Keeps the wildcard view model on the check or group picked in the combo. Add is
+        /// possible once there is text to find; delete once a rule row is selected.
+        /// </summary>
+        private void UpdateWildcardViewModel(DataGridView grid, TextBox findBox, TorvoTor.Controls.CheckBox caseSensitive, CheckId checkId, string checkOrGroupName, string findText, string replaceText)
+        {
+            WildcardViewModel = WildcardViewModel.With(
+                ChecksSelectedItem: checkId == CheckId.Empty ? Option<(CheckId checkId, object answer)>.None : Option<(CheckId checkId, object answer)>.Some((checkId, checkOrGroupName)),
+                FindText: findText,
+                ReplaceText: replaceText,
+                IsAddButtonEnabled: !string.IsNullOrWhiteSpace(findBox.Text),
+                IsDeleteButtonEnabled: grid.SelectedRows.Count > 0);
+        }
+
+        /// <summary>
+        /// Shows only the rules of the given check or group (all rules for an empty name); the
+        /// grid is enabled only while it shows rows.
+        /// </summary>
+        private void EnableDisableWindow(DataGridView grid, string checkOrGroupName, string section)
+        {
+            var table = grid.DataSource as DataTable;
+            if (table != null)
+            {
+                table.DefaultView.RowFilter = SearchService.SearchQueryBuilder(StyleSheetEditMode, string.Empty, checkOrGroupName);
+            }
+
+            grid.Enabled = grid.Rows.Count > 0;
+        }
+
+        private void InferWindowFromCheckName(string checkName)
+        {
+            EnableDisableWindow(grdExpressions, StyleSheetEditorValidationHelper.IsChecksDropdownValueEmptyOrAllChecks(checkName) || checkName == StyleSheetEditorValidationHelper.AllChecksText ? string.Empty : checkName, cboCurrentChecks.Name);
+        }
+
+        /// <summary>
+        /// Lists the include preferences of the chosen check; with no known check the list is
+        /// empty and disabled.
+        /// </summary>
+        private void EnableDisableWindowOnCheckForNeverFind(Option<CheckType> checkType)
+        {
+            cboChecksToInclude.Items.Clear();
+            checkType.IfSome(check => check.IncludeCheckPreferences
+                .Map(preference => new CustomComboBoxItemInt { Text = preference.Value.Value, Value = preference.Value.Key.Value })
+                .Iter(item => cboChecksToInclude.Items.Add(item)));
+            cboChecksToInclude.Enabled = checkType.IsSome;
+        }
+
+        private void SelectCheckOption(CheckType checkType, CustomComboBoxItemInt selectedItem)
+        {
+            var selector = new CheckRowSelector();
+            selector.CheckIntItem = selectedItem;
+            selector.Owner = this;
+            selector.SelectMatchingRow(checkType);
+        }
+
+        private void InferResolveGroupNameTextBoxStatus()
+        {
+            // A wildcard is only written for a chosen check or group.
+            txtWildcardFind.Enabled = WildcardViewModel.ChecksSelectedItem.IsSome;
+        }
+
+        private void InferRemoveAddStatus()
+        {
+            bttnAddCheck.Enabled = !string.IsNullOrWhiteSpace(cboCheckToInclude.Text);
+        }
+
+        private void InferSaveButtonsStatus()
+        {
+            InferSaveButtonStatus(btnSaveWildcard);
+        }
+
+        /// <summary>
+        /// A rule can be saved once its section has text to find and a check is picked.
+        /// </summary>
+        private void InferSaveButtonStatus(Button saveButton)
+        {
+            string findText;
+            switch (StyleSheetEditMode)
+            {
+                case EditorMode.styleFindReplace:
+                    findText = txtFindWhat.Text;
+                    break;
+                case EditorMode.styleWildcards:
+                    findText = txtWildcardFind.Text;
+                    break;
+                default:
+                    findText = txtLegacyFind.Text;
+                    break;
+            }
+
+            saveButton.Enabled = !string.IsNullOrWhiteSpace(findText) && !string.IsNullOrWhiteSpace(InferChecksListInfoBox);
+        }
+
+        private void InferGridDeleteStatus(DataGridView grid)
+        {
+            // A grid whose last row was removed is disabled, as the Bind methods do for an empty table.
+            grid.Enabled = grid.Rows.Count > 0;
+        }
+
+        private void InferGridSaveStatus(DataGridView grid)
+        {
+            InferGridDeleteStatus(grid);
+            InferSaveButtonsStatus();
+        }
+
+        private int IndexOfFirstRow()
+        {
+            return grdExpressions.Rows.Count > 0 ? 0 : -1;
+        }
+
+        private static bool IsFocusedOnTextEditor()
+        {
+            // While a cell is edited, the grid holding the focus has a text editing control.
+            var grid = Form.ActiveForm?.ActiveControl as DataGridView;
+            return grid?.EditingControl is TextBoxBase;
+        }
+
+        private void cboAlwaysFindChoice_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (cboAlwaysFindChoice.SelectedItem is CustomComboBoxItem selectedItem)
+            {
+                _ = AlwaysFindPresenter.DropdownItemSelected(AlwaysFindViewModel, selectedItem.FromCustomComboBoxItem())
+                    .Match(x => { FillTheAlwaysFindSuggestChoices(x, null); }, ShowAlert, null);
+            }
+
+            InferChecksListInfoBox = cboAlwaysFindChoice.Text;
+            EnableDisableWindow(grdAlwaysFinds, InferChecksListInfoBox == StyleSheetEditorValidationHelper.AllChecksText ? string.Empty : InferChecksListInfoBox, "FindChoice");
+            InferSaveButtonsStatus();
+        }
+
+        private void cboNeverFindChoice_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (cboNeverFindChoice.SelectedItem is CustomComboBoxItem selectedItem)
+            {
+                _ = NeverFindPresenter.DropdownItemSelected(NeverFindViewModel, selectedItem.FromCustomComboBoxItem())
+                    .Match(x => { FillTheNeverFindSuggestChoices(x, null); }, ShowAlert, null);
+            }
+
+            InferChecksListInfoBox = cboNeverFindChoice.Text;
+            EnableDisableWindow(grdOnceFinds, InferChecksListInfoBox == StyleSheetEditorValidationHelper.AllChecksText ? string.Empty : InferChecksListInfoBox, "NeverFindChoice");
+            InferSaveButtonsStatus();
+        }
+
+        private void cboCheckToInclude_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            InferChecksListInfoBox = cboCheckToInclude.Text;
+            InferRemoveAddStatus();
+        }
+
+        /// <summary>
+        /// Adds the check named in the combo to the checks to include, with its first include
+        /// preference.
+        /// </summary>
+        private void AddChecksToForm()
+        {
+            CheckTypes.GetByDisplayName(cboCheckToInclude.Text)
+                .IfSome(check => check.IncludeCheckPreferences.HeadOrNone()
+                    .IfSome(preference => SaveChecksToIncludeFineTuning(check.Id, preference, StyleUniqueId.New(), null)));
+        }
+
+        private void AddNewCustomStyle()
+        {
+            // The save made a new custom style: its name is announced and every tab reloads from it.
+            StyleNameChanged?.Invoke(this, EventArgs.Empty);
+            PopulateScreens(CurrentStyle, string.Empty);
+        }
+
+        private void UpdateExistingCustomStyle()
+        {
+            PopulateScreens(CurrentStyle, string.Empty);
+        }
+
+        private void SaveSettingsStyle()
+        {
+            // Ends the edit of the current cell, so its change reaches the table and is saved.
+            grdSettings.EndEdit();
+        }
+
+        private void SaveAlwaysFinds()
+        {
+            if (!string.IsNullOrWhiteSpace(txtFindWhat.Text))
+            {
+                AlwaysFindViewModel.ChecksSelectedItem.IfSome(item => SaveAlwaysFindStyle(item.checkId, SearchTerm.New(txtFindWhat.Text), ReplaceTerm.New(txtAlwaysFindReplaceWith.Text), false, StyleUniqueId.New(), null, null));
+            }
+        }
+
+        private void SaveWildcards()
+        {
+            if (!string.IsNullOrWhiteSpace(txtWildcardFind.Text))
+            {
+                WildcardViewModel.ChecksSelectedItem.IfSome(item => SaveWildcardStyle(item.checkId, SearchTerm.New(txtWildcardFind.Text), ReplaceTerm.New(txtWildcardReplace.Text), StyleUniqueId.New(), null, null, null));
+            }
+        }
+
         private sealed partial class DelegateCache
         {
             public static readonly DelegateCache Instance = new DelegateCache();
@@ -37,11 +368,6 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
             public static Action SaveAction;
 
             public static Action ReloadAction;
-
-            internal Option<DataRow> ToOptionRow(DataRow m)
-            {
-                return m;
-            }
 
             internal void OnNoAction4()
             {
