@@ -222,6 +222,51 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
             selector.SelectMatchingRow(checkType);
         }
 
+        /// <summary>
+        /// Lists the options and preferences of the shown section: the settings list those of
+        /// the current check (preferences of its first option); prefixes, italics and
+        /// superscripts their own preference set.
+        /// </summary>
+        private void ShowOptionsForLists(EditorMode editMode)
+        {
+            if (editMode == EditorMode.styleSettings)
+            {
+                var checkType = CheckTypes.GetById(StyleSheetEditorValidationHelper.WhatCheckIsThis(editMode, cboCurrentChecks, InferChecksListInfoBox)).IfNone(CheckType.Empty);
+                AssignValuesToRadioBoxControls(checkType.Options, checkType.Options.HeadOrNone().Match(option => option.Preferences, () => Lst<CheckPreferenceType>.Empty));
+            }
+            else if (editMode == EditorMode.styleItalics)
+            {
+                AssignValuesToRadioBoxControls(Lst<CheckOptionType>.Empty, CheckPreferenceTypes.ItalicsStylePreferences);
+            }
+            else if (editMode == EditorMode.styleSuperscripts)
+            {
+                AssignValuesToRadioBoxControls(Lst<CheckOptionType>.Empty, CheckPreferenceTypes.SuperscriptStylePreferences);
+            }
+            else if (editMode == EditorMode.stylePrefixes)
+            {
+                AssignValuesToRadioBoxControls(Lst<CheckOptionType>.Empty, CheckPreferenceTypes.CompoundWordsStylePreferences);
+            }
+        }
+
+        /// <summary>
+        /// Options go to the description combo, preferences become the suggestions of the
+        /// preference box. An empty list leaves the earlier items in place.
+        /// </summary>
+        private void AssignValuesToRadioBoxControls(Lst<CheckOptionType> checkOptions, Lst<CheckPreferenceType> preferences)
+        {
+            if (checkOptions.Count > 0)
+            {
+                cboCheckDescription.Items.Clear();
+                checkOptions.Iter(option => cboCheckDescription.Items.Add(new CustomComboBoxItemInt { Text = option.Value, Value = option.Key.Value }));
+            }
+
+            if (preferences.Count > 0)
+            {
+                txtPreferenceValue.AutoCompleteCustomSource.Clear();
+                preferences.Iter(preference => txtPreferenceValue.AutoCompleteCustomSource.Add(preference.Value.Value));
+            }
+        }
+
         private void InferResolveGroupNameTextBoxStatus()
         {
             // A wildcard is only written for a chosen check or group.
