@@ -100,7 +100,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
         {
             // The view model is rebuilt with With instead of edited in place, and replaced before
             // validation so the validator sees the text just typed.
-            this.NeverFindViewModel = this.NeverFindViewModel.With(x: this.txtExcludeWord_From.Text);
+            this.NeverFindViewModel = this.NeverFindViewModel.With(NeverFindText: this.txtExcludeWord_From.Text);
             this.CursorWaitForValidation();
         }
 
@@ -119,7 +119,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
         {
             // The view model is swapped before validation runs, for the same reason as the exclude
             // word handler.
-            this.WildcardViewModel = this.WildcardViewModel.With(f: this.txtWildcard_HiddenFrom.Text);
+            this.WildcardViewModel = this.WildcardViewModel.With(FindText: this.txtWildcard_HiddenFrom.Text);
             this.CursorWaitForValidation();
         }
 
@@ -245,7 +245,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
         {
             // The skip list is updated from the current style and the typed text; success and
             // failure each go to their own handler.
-            this.wordsToSkip.UpdateStylesToSkip(this.CurrentStyle, this.txtN_WordsToSkip.Text).Match(
+            this.sectionsToSkipService.UpdateStylesToSkip(this.CurrentStyle, this.txtN_WordsToSkip.Text).Match(
                 this.OnWordsToSkipUpdated,
                 this.OnWordsToSkipFailed);
         }
@@ -314,7 +314,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
                     // matches the group rows as they are shown.
                     checkName = group == null
                         ? TorvoTor.PerfectIt.Core.Checks.Configuration.CheckTypes.GetById(checkId).IfNone(CheckType.Empty).DisplayName.Value
-                        : group.AddIndentationToStart();
+                        : CustomComboBoxItemExtensions.AddIndentationToStart(group);
                     break;
                 case EditorMode.styleSettings:
                     // The settings mode looks up the check by the drop-down's display text; an

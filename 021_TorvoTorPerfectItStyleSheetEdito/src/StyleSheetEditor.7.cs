@@ -41,13 +41,13 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
                 switch (Editor.StyleSheetEditMode)
                 {
                     case EditorMode.styleFindReplace:
-                        AlwaysFindPresenter.BuildViewModel(result.style, Editor.features, CheckTypes.GetByDisplayName(state.Key), Editor.alwaysFindReplaceTextBox.Text, Editor.alwaysFindTextBox.Text)
+                        AlwaysFindPresenter.BuildViewModel(result.style, Editor.featuresService, CheckTypes.GetByDisplayName(state.Key), Editor.alwaysFindReplaceTextBox.Text, Editor.alwaysFindTextBox.Text)
                             .Match(state.DispatchAlwaysFind, ShowFindFailure);
                         break;
                     case EditorMode.styleExcludeWords:
                         // Never-find is built with no check id, whereas always-find resolves one
                         // from the key.
-                        NeverFindPresenter.BuildViewModel(result.style, Editor.features, Option<CheckId>.None, Editor.advancedTextBox.Text)
+                        NeverFindPresenter.BuildViewModel(result.style, Editor.featuresService, Option<CheckId>.None, Editor.advancedTextBox.Text)
                             .Match(state.DispatchNeverFind, NeverFindFailureAction ?? (NeverFindFailureAction = ShowNeverFindFailure));
                         break;
                     case EditorMode.styleSettings:
@@ -63,7 +63,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
                         Editor.BindSuperscripts(result.items);
                         break;
                     case EditorMode.styleWildcards:
-                        WildcardPresenter.BuildViewModel(result.style, Editor.features, Option<CheckId>.None, Editor.prefixTextBox.Text, Editor.prefixNoteTextBox.Text)
+                        WildcardPresenter.BuildViewModel(result.style, Editor.featuresService, Option<CheckId>.None, Editor.prefixTextBox.Text, Editor.prefixNoteTextBox.Text)
                             .Match(state.DispatchWildcard, OnFailureThree ?? (OnFailureThree = ShowWildcardFailure));
                         break;
                     case EditorMode.styleFineTuning:
@@ -371,9 +371,9 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
             internal void RequestRowLoad()
             {
                 StyleTableContext tableContext = StateHandler.TableContext;
-                // The row is looked up only inside the RefreshTable callback, so the search runs
+                // The row is looked up only inside the WithoutColumnChangedHandler callback, so the search runs
                 // against the refreshed rows.
-                tableContext.Editor.RefreshTable(tableContext.Table, tableContext.Handler, RefreshAction ?? (RefreshAction = SelectRowByUniqueId));
+                tableContext.Editor.WithoutColumnChangedHandler(tableContext.Table, tableContext.Handler, RefreshAction ?? (RefreshAction = SelectRowByUniqueId));
             }
 
             internal void SelectRowByUniqueId()

@@ -5,15 +5,192 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
     using System;
     using System.Data;
     using System.Windows.Forms;
+    using TorvoTor.Controls.Helpers;
     using TorvoTor.DataTypes;
     using TorvoTor.PerfectIt.DataTypes.Checks;
     using TorvoTor.PerfectIt.DataTypes.Styles;
+    using TorvoTor.PerfectIt.Styles.DataTypes;
+    using TorvoTor.PerfectIt.Styles.Helpers;
     using TorvoTor.PerfectIt.StyleSheetEditor.DataTypes;
+    using TorvoTor.PerfectIt.StyleSheetEditor.DataTypes.Legacy;
+    using TorvoTor.PerfectIt.StyleSheetEditor.Helpers;
+    using TorvoTor.PerfectIt.StyleSheetEditor.Services;
     using TorvoTor.PerfectIt.StyleSheetEditor.ViewModels;
     using LanguageExt;
 
     public partial class StyleSheetEditor : Form
     {
+        // Controls of the generation in StyleSheetEditor.cs and StyleSheetEditor.7.cs (always-find,
+        // never-find and wildcard entry boxes).
+        private TextBox alwaysFindReplaceTextBox;
+        private TextBox alwaysFindTextBox;
+        private TextBox advancedTextBox;
+        private TextBox prefixTextBox;
+        private TextBox prefixNoteTextBox;
+
+        // Controls of the generation in StyleSheetEditor.7.2.cs (one tab per editor mode, a check
+        // drop-down and a search box over the grids).
+        private TabControl tcStyleFilter;
+        private ComboBox cbxSelectMode;
+        private TextBox txtSearch;
+        private TextBox txtSearchSettings;
+        private TextBox txtFindReplace_FindFrom;
+        private TextBox txtFindReplace_ReplaceWith;
+        private TextBox txtExcludeWord_From;
+        private TextBox txtExcludeWord_ReplaceWith;
+        private TextBox txtExcludeWord_Exception;
+        private TextBox txtWildcard_HiddenFrom;
+        private TextBox txtN_WordsToSkip;
+        private DataGridView dgvwFindReplace;
+        private DataGridView dgvwExcludeWords;
+        private DataGridView dgvwSettings;
+        private DataGridView dgvwPrefixes;
+        private DataGridView dgvwItalics;
+        private DataGridView dgvwSuperscripts;
+        private DataGridView dgvwWildcards;
+        private DataGridView dgvwChecksToInclude;
+        private Label lblN_PressEnterToSearch;
+
+        /// <summary>The check or group the results of the current tab are filtered by.</summary>
+        private string filterResultsValue = string.Empty;
+
+        /// <summary>Shows a failure of the editor to the user.</summary>
+        private void SetErrorMessage(Failure failure)
+        {
+            this.ReportFailure(failure);
+        }
+
+        private void DisplayErrorMessage(Failure failure)
+        {
+            this.ReportFailure(failure);
+        }
+
+        private void OnSuperscriptStyleFailed(Failure failure)
+        {
+            this.ReportFailure(failure);
+        }
+
+        private void OnFindReplaceStyleFailed(Failure failure)
+        {
+            this.ReportFailure(failure);
+        }
+
+        private void OnExcludeWordStyleFailed(Failure failure)
+        {
+            this.ReportFailure(failure);
+        }
+
+        private void OnWordsToSkipFailed(Failure failure)
+        {
+            this.ReportFailure(failure);
+        }
+
+        /// <summary>
+        /// The style being edited, made ready for changes: a built-in style is swapped for the
+        /// user's own copy. An empty name means the current style.
+        /// </summary>
+        private Either<Failure, (CustomStyleReturnState, StyleDefinition)> GetCustomStyle(string styleName)
+        {
+            StyleId styleId = string.IsNullOrEmpty(styleName) ? this.CurrentStyle : StyleId.New(styleName);
+            return this.styleService.GetStyleAsEither(styleId)
+                .Bind(style => this.styleCustomizationPreparer.Prepare(style))
+                .Map(state => (state, state.GetStyle()));
+        }
+
+        // As for the superscript and find-and-replace buttons, only the return state of the result
+        // is applied.
+        private void OnCompoundWordsStyleAdded((CustomStyleReturnState, StyleDefinition) result)
+        {
+            this.ApplyCustomStyleReturnState(result.Item1);
+        }
+
+        private void OnItalicsStyleAdded((CustomStyleReturnState, StyleDefinition) result)
+        {
+            this.ApplyCustomStyleReturnState(result.Item1);
+        }
+
+        private void OnExcludeWordStyleAdded((CustomStyleReturnState, StyleDefinition) result)
+        {
+            this.ApplyCustomStyleReturnState(result.Item1);
+        }
+
+        private void OnWordsToSkipUpdated((CustomStyleReturnState newStyleState, StyleGlobalSetting newSettingState) result)
+        {
+            this.ApplyCustomStyleReturnState(result.newStyleState);
+        }
+
+        /// <summary>
+        /// Saves the description on the details tab to the current style and shows the details of
+        /// the updated style.
+        /// </summary>
+        private void UpdateDetails()
+        {
+            this.styleDetailsService.Update(this.CurrentStyle, null, StyleDescription.New(this.aboutVersionBox.Text))
+                .Match(details => this.ShowStyleDetails(details, null), this.ReportFailure);
+        }
+
+        /// <summary>
+        /// The check drop-down works only on a tab that has a grid to filter.
+        /// </summary>
+        private void SetDataGridCombobox(EditorMode mode)
+        {
+            this.cbxSelectMode.Enabled = this.GetDataGridForMode(mode).IsSome;
+        }
+
+        /// <summary>
+        /// Filters the grid of the current tab by the check or group in the drop-down and the
+        /// search text.
+        /// </summary>
+        private void OnChangeWildcardFilterdescription()
+        {
+            this.ApplySearchFilter(this.StyleSheetEditMode, this.txtSearch.Text, this.GetSearchCheckName(this.StyleSheetEditMode));
+        }
+
+        /// <summary>Fills the tabs again from the current style.</summary>
+        private void FillFilterResults()
+        {
+            this.PopulateScreens(this.CurrentStyle, this.filterResultsValue);
+        }
+
+        /// <summary>Puts the text in the search box and filters the grid of the current tab by it.</summary>
+        private void OnFilterStyleChanged(string searchText)
+        {
+            this.txtSearch.Text = searchText;
+            this.SearchInGrid(this.txtSearch);
+        }
+
+        /// <summary>
+        /// Checks the entry of the current tab, read from the view model just rebuilt, under the
+        /// wait cursor; a failure is shown.
+        /// </summary>
+        private void CursorWaitForValidation()
+        {
+            this.CursorWait(() =>
+            {
+                ValidationChecker checker = new ValidationChecker();
+                checker.Owner = this;
+                bool wildcards = this.StyleSheetEditMode == EditorMode.styleWildcards;
+                string findText = wildcards ? this.WildcardViewModel.FindText : this.NeverFindViewModel.NeverFindText;
+                string replaceText = wildcards ? this.WildcardViewModel.ReplaceText : this.txtExcludeWord_Exception.Text;
+                StyleSheetEditorValidationHelper.CheckTextEntry(this.StyleSheetEditMode, checker.ParseCheckName, this.Text, this.cbxSelectMode.Text, findText ?? string.Empty, replaceText ?? string.Empty, string.Empty)
+                    .Match(checker.MarkValid, checker.ShowFailure);
+            });
+        }
+
+        /// <summary>
+        /// Builds the style details view model from a style and its parent, with the upgrader
+        /// status of the style.
+        /// </summary>
+        private sealed class StyleDetailsBuilder
+        {
+            public BuiltInStyleUpgraderStatus UpgraderStatus;
+
+            internal Either<Failure, (CustomStyleReturnState, StyleDetailsViewModel)> BuildDetails((StyleDefinition, Option<StyleDefinition>) m)
+            {
+                return StyleDetailsService.BuildViewModel(m.Item1, m.Item2, this.UpgraderStatus);
+            }
+        }
+
         /// <summary>
         /// Context of an always-find save: writes the saved choice into alwaysFindTable, or
         /// refreshes the screens for the returned state.
@@ -30,7 +207,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
 
             internal void ApplyChoice(StyleChoice m)
             {
-                this.Editor.WithoutColumnChangedEvents(this.Editor.alwaysFindTable, new DataColumnChangeEventHandler(this.Editor.changingAlways_ColumnChanged), delegate ()
+                this.Editor.WithoutColumnChangedHandler(this.Editor.alwaysFindTable, new DataColumnChangeEventHandler(this.Editor.changingAlways_ColumnChanged), delegate ()
                 {
                     this.Editor.SelectStyleRow(this.Editor.alwaysFindTable, this.Check, m);
                 });
@@ -41,7 +218,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
                 StyleSheetEditor.ScreenRefresher2 refresher = new StyleSheetEditor.ScreenRefresher2();
                 refresher.ChoiceContext = this;
                 refresher.ReturnState = m;
-                this.Editor.WithoutColumnChangedEvents(this.Editor.alwaysFindTable, new DataColumnChangeEventHandler(this.Editor.changingAlways_ColumnChanged), new Action(refresher.RefreshScreens));
+                this.Editor.WithoutColumnChangedHandler(this.Editor.alwaysFindTable, new DataColumnChangeEventHandler(this.Editor.changingAlways_ColumnChanged), new Action(refresher.RefreshScreens));
             }
 
             internal void RefreshAlwaysFind((CustomStyleReturnState, Option<StyleChoiceGroup>, StyleChoice) m)
@@ -76,7 +253,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
 
             internal void ApplyChoice(StyleChoice m)
             {
-                this.Editor.WithoutColumnChangedEvents(this.Editor.superscriptTable, new DataColumnChangeEventHandler(this.Editor.ChangingWildcards_ColumnChanged), delegate ()
+                this.Editor.WithoutColumnChangedHandler(this.Editor.superscriptTable, new DataColumnChangeEventHandler(this.Editor.ChangingWildcards_ColumnChanged), delegate ()
                 {
                     this.Editor.SelectStyleRow(this.Editor.superscriptTable, this.Check, m);
                 });
@@ -87,7 +264,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
                 StyleSheetEditor.ReturnStateContext stateContext = new StyleSheetEditor.ReturnStateContext();
                 stateContext.ScreenContext = this;
                 stateContext.ReturnState = m;
-                this.Editor.WithoutColumnChangedEvents(this.Editor.superscriptTable, new DataColumnChangeEventHandler(this.Editor.ChangingWildcards_ColumnChanged), new Action(stateContext.RefreshScreenState));
+                this.Editor.WithoutColumnChangedHandler(this.Editor.superscriptTable, new DataColumnChangeEventHandler(this.Editor.ChangingWildcards_ColumnChanged), new Action(stateContext.RefreshScreenState));
             }
 
             internal void RefreshWildcard((CustomStyleReturnState returnState, Option<StyleChoiceGroup> group, StyleChoice choice) m)
@@ -121,7 +298,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
 
             internal void HandleFineTuning(StyleFineTuning m)
             {
-                this.Editor.WithoutColumnChangedEvents(this.Editor.checksToIncludeTable, new DataColumnChangeEventHandler(this.Editor.def_StyleValueChanged), delegate ()
+                this.Editor.WithoutColumnChangedHandler(this.Editor.checksToIncludeTable, new DataColumnChangeEventHandler(this.Editor.def_StyleValueChanged), delegate ()
                 {
                     this.Editor.LoadFineTuning(this.Editor.checksToIncludeTable, this.CheckId, m);
                 });
@@ -129,7 +306,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
 
             internal void HandleReturnState(CustomStyleReturnState m)
             {
-                this.Editor.WithoutColumnChangedEvents(this.Editor.checksToIncludeTable, new DataColumnChangeEventHandler(this.Editor.def_StyleValueChanged), delegate ()
+                this.Editor.WithoutColumnChangedHandler(this.Editor.checksToIncludeTable, new DataColumnChangeEventHandler(this.Editor.def_StyleValueChanged), delegate ()
                 {
                     this.Editor.PopulateScreens(m.GetStyleId(), string.Empty);
                 });
