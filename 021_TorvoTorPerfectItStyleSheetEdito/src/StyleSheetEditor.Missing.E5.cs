@@ -201,9 +201,9 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
 
             public CheckId Check;
 
-            public Func<StyleChoice, Unit> ChoiceAction;
+            public Action<StyleChoice> ChoiceAction;
 
-            public Func<CustomStyleReturnState, Unit> ReturnStateAction;
+            public Action<CustomStyleReturnState> ReturnStateAction;
 
             internal void ApplyChoice(StyleChoice m)
             {
@@ -247,9 +247,9 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
 
             public CheckId Check;
 
-            public Func<StyleChoice, Unit> ChoiceAction;
+            public Action<StyleChoice> ChoiceAction;
 
-            public Func<CustomStyleReturnState, Unit> ReturnStateAction;
+            public Action<CustomStyleReturnState> ReturnStateAction;
 
             internal void ApplyChoice(StyleChoice m)
             {
@@ -292,9 +292,9 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
 
             public CheckId CheckId;
 
-            public Func<StyleFineTuning, Unit> OnFineTuning;
+            public Action<StyleFineTuning> OnFineTuning;
 
-            public Func<CustomStyleReturnState, Unit> OnReturnState;
+            public Action<CustomStyleReturnState> OnReturnState;
 
             internal void HandleFineTuning(StyleFineTuning m)
             {
