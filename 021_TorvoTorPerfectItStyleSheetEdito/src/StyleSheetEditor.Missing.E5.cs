@@ -1,5 +1,6 @@
 // Written new: members of the style sheet editor that its pieces call and the first commit does not hold
-// (the context objects of the save callbacks in StyleSheetEditor.3.cs and StyleSheetEditor.7.cs).
+// (controls and helpers of the generations in StyleSheetEditor.7.cs and StyleSheetEditor.7.2.cs, and the context
+// objects of the save callbacks in StyleSheetEditor.3.cs and StyleSheetEditor.7.cs).
 namespace TorvoTor.PerfectIt.StyleSheetEditor
 {
     using System;
