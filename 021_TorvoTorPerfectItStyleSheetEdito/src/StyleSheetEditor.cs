@@ -33,6 +33,8 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
             newCheckPreferences.Map(CreateComboItem).ToList().ForEach(AddCheckItem);
         }
 
+        // Repeat of FillChecksListDropDown: the copy in StyleSheetEditor.2.2.cs is built; this one stays out.
+#if PIT_REPEAT
         public void FillChecksListDropDown(ComboBox dropDownOfTests, EditorMode editorMode, string nameOfSelectedCheck = "")
         {
             if (dropDownOfTests != null)
@@ -79,6 +81,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
                 }
             }
         }
+#endif
 
         /// <summary>
         /// A null table is skipped. Each call adds another subscription, so binding the same table
