@@ -264,7 +264,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
             NeverFindViewModel = neverFindViewModel;
             ExecuteOnAlwaysFindComponent(comboBoxNeverFind, StyleSheetEditor_cmbChecksListNF_SelectedIndexChanged, (checksDropDown) =>
             {
-                FillChecksListDropDown(checksDropDown, EditorMode.styleExcludeWords, NeverFindViewModel.Type);
+                FillChecksListDropDown(checksDropDown, EditorMode.styleExcludeWords, NeverFindViewModel.StyleName);
                 SelectedDataColumn = comboBoxNeverFind.SelectedItem;
             });
 
@@ -292,7 +292,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
             NeverFindViewModel = neverFindViewModel;
             ExecuteOnAlwaysFindComponent(comboBoxNeverFind, StyleSheetEditor_cmbChecksListNF_SelectedIndexChanged, (checksDropDown) =>
             {
-                FillChecksListDropDown(checksDropDown, EditorMode.styleExcludeWords, NeverFindViewModel.Type);
+                FillChecksListDropDown(checksDropDown, EditorMode.styleExcludeWords, NeverFindViewModel.StyleName);
                 SelectedDataColumn = comboBoxNeverFind.SelectedItem;
             });
             PopulateNeverFindSection(NeverFindViewModel);
@@ -312,7 +312,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
             WildcardViewModel = wildcardViewModel;
             ExecuteOnAlwaysFindComponent(comboBoxWildcard, StyleSheetEditor_cmbChecksListW_SelectedIndexChanged, (checksDropDown) =>
             {
-                FillChecksListDropDown(checksDropDown, EditorMode.styleWildcards, WildcardViewModel.Type);
+                FillChecksListDropDown(checksDropDown, EditorMode.styleWildcards, WildcardViewModel.StyleName);
                 SelectedDataColumn = comboBoxWildcard.SelectedItem;
             });
 
@@ -340,7 +340,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
             WildcardViewModel = wildcardViewModel;
             ExecuteOnAlwaysFindComponent(comboBoxWildcard, StyleSheetEditor_cmbChecksListW_SelectedIndexChanged, (checksDropDown) =>
             {
-                FillChecksListDropDown(checksDropDown, EditorMode.styleWildcards, WildcardViewModel.Type);
+                FillChecksListDropDown(checksDropDown, EditorMode.styleWildcards, WildcardViewModel.StyleName);
                 SelectedDataColumn = comboBoxWildcard.SelectedItem;
             });
             PopulateWildcardSection(WildcardViewModel);

@@ -41,11 +41,6 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.ViewModels
 
         public Option<(CheckId CheckId, object Parameters)> ChecksSelectedItem { get; }
 
-        /// <summary>
-        /// The selected check as the checks drop-down shows it; empty when none is selected.
-        /// </summary>
-        public string Type => ChecksSelectedItem.Match(x => Helpers.CustomComboBoxItemExtensions.ToCustomComboBoxItem(x).Text, () => string.Empty);
-
         public string NeverFindText { get; }
 
         public bool IsAddButtonEnabled { get; }

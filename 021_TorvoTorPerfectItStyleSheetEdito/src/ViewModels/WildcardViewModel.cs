@@ -63,11 +63,6 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.ViewModels
 
         public Option<(CheckId checkId, object? answer)> ChecksSelectedItem { get; }
 
-        /// <summary>
-        /// The selected check as the checks drop-down shows it; empty when none is selected.
-        /// </summary>
-        public string Type => ChecksSelectedItem.Match(x => Helpers.CustomComboBoxItemExtensions.ToCustomComboBoxItem(x).Text, () => string.Empty);
-
         public string FindText { get; }
 
         public string ReplaceText { get; }
