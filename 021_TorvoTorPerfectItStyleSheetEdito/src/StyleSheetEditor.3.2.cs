@@ -144,13 +144,13 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
                             customFormat, preferenceSelected,
                             _uniqueIdsRepository);
 
-                    // The result is matched twice over rather than once with two handlers, so each
-                    // branch calls exactly one handler: failures go only to the error path and
-                    // successes only to the success path.
-                    if (styleCheckToUpdate.IsFail)
-                        styleCheckToUpdate.Match(HandleUpdateLiveCheckString_Error);
+                    // The result is tested before either handler runs, so each branch calls exactly
+                    // one handler: failures go only to the error path and successes only to the
+                    // success path.
+                    if (styleCheckToUpdate.IsLeft)
+                        styleCheckToUpdate.IfLeft(HandleUpdateLiveCheckString_Error);
                     else
-                        styleCheckToUpdate.Match(HandleUpdateLiveCheckString_Success);
+                        styleCheckToUpdate.IfRight(HandleUpdateLiveCheckString_Success);
                 });
             }
         }
@@ -187,10 +187,10 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
                                                                       preferenceSelected,
                                                                       _uniqueIdsRepository);
 
-                            if (styleCheckToInclude.IsFail)
-                                styleCheckToInclude.Match(HandleUpdateLiveCheckString_Error);
+                            if (styleCheckToInclude.IsLeft)
+                                styleCheckToInclude.IfLeft(HandleUpdateLiveCheckString_Error);
                             else
-                                styleCheckToInclude.Match(HandleUpdateLiveCheckString_Success);
+                                styleCheckToInclude.IfRight(HandleUpdateLiveCheckString_Success);
 
                         });
                 }
@@ -256,7 +256,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
             var instructions = new StyleInstructions(selectedRow.StyleInstructions().ToValue());
             var preference = checkType.IncludeCheckPreferences.FromKey(new CheckPreferenceTypeKey(selectedItem.Value));
 
-            this.CursorWait(() => UpdateCheckPreference(checkType.Id, preference, uniqueId, instructions));
+            this.CursorWait(() => SaveChecksToIncludeFineTuning(checkType.Id, preference, uniqueId, instructions));
 
             // Advanced options are switched off after every preference change, and the same
             // happens when the check list is restored.
@@ -410,7 +410,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
                 datagridSource.FindRowByUniqueId(checkType.Id, s.UniqueId)
                               .IfSome(selectedRow =>
                               {
-                                  var x = selectedRow.PreferenceValue().PartialUpdateRowNumber(checkPreference.Key);
+                                  var x = PartialUpdateRowNumber(selectedRow, checkPreference.Value.Key);
                                   // The grid selection is cleared for each option found, so after
                                   // the loop only the row for the last matched option stays
                                   // selected.

@@ -227,8 +227,8 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
             var context = new ReplaceContext();
             context.Owner = this;
             context.CheckId = checkId;
-            context.OptionsAction = new Action<Lst<StyleOption>>(context.ApplyOptions);
-            context.StateAction = new Action<CustomStyleReturnState>(context.ApplyState);
+            context.OptionsAction = act<Lst<StyleOption>>(context.ApplyOptions);
+            context.StateAction = act<CustomStyleReturnState>(context.ApplyState);
             // The option key is rebuilt from its raw value before sending. Null instructions and
             // annotations go as their Empty values.
             settingsService.Update(CurrentStyle,
@@ -275,8 +275,8 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
             var source = new CustomStyleEventSource();
             source.Owner = this;
             source.CheckId = checkId;
-            source.OnCustomOption = new Action<StyleCustomOption>(source.HandleCustomOption);
-            source.OnCustomState = new Action<CustomStyleReturnState>(source.HandleCustomState);
+            source.OnCustomOption = act<StyleCustomOption>(source.HandleCustomOption);
+            source.OnCustomState = act<CustomStyleReturnState>(source.HandleCustomState);
             // Null instructions and annotations are sent as their Empty values, as in the prefix
             // save.
             italicsService.AddOrUpdate(CurrentStyle,

@@ -16,7 +16,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
 		{
 			// Null instructions and annotations are replaced with their Empty values before the
 			// call, so AddOrUpdate never receives null for these two arguments.
-			bzo.AddOrUpdate(this.CurrentStyle, checkId, preferenceTypeKey, value, uniqueId, instructions ?? PerfectIt.DataTypes.Styles.StyleInstructions.Empty, annotations ?? PerfectIt.DataTypes.Styles.StyleAnnotations.Empty).Match<Unit>(delegate((PerfectIt.StyleSheetEditor.DataTypes.CustomStyleReturnState returnState, PerfectIt.DataTypes.Styles.StyleCustomOption option) tuple)
+			prefixesService.AddOrUpdate(this.CurrentStyle, checkId, preferenceTypeKey, value, uniqueId, instructions ?? PerfectIt.DataTypes.Styles.StyleInstructions.Empty, annotations ?? PerfectIt.DataTypes.Styles.StyleAnnotations.Empty).Match<Unit>(delegate((PerfectIt.StyleSheetEditor.DataTypes.CustomStyleReturnState returnState, PerfectIt.DataTypes.Styles.StyleCustomOption option) tuple)
 			{
 				act<PerfectIt.DataTypes.Styles.StyleCustomOption>(delegate(PerfectIt.DataTypes.Styles.StyleCustomOption styleCustomOption)
 				{
@@ -26,7 +26,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
 					// nothing changes.
 					PerfectIt.StyleSheetEditor.Helpers.DataTableExtensions.FindRowByUniqueId(this.byi, checkId, styleCustomOption.UniqueId).IfSome(delegate(System.Data.DataRow dataRow)
 					{
-						dataRow["Description"] = styleCustomOption.Description;
+						dataRow["Description"] = styleCustomOption.Key.Value;
 					});
 				})(tuple.option);
 				act<PerfectIt.StyleSheetEditor.DataTypes.CustomStyleReturnState>(delegate(PerfectIt.StyleSheetEditor.DataTypes.CustomStyleReturnState _)
@@ -41,13 +41,13 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
 		}
 		private void AddOrUpdateItalics(PerfectIt.DataTypes.Checks.CheckId checkId, PerfectIt.DataTypes.Checks.CheckPreferenceTypeKey preferenceTypeKey, string value, PerfectIt.DataTypes.Styles.StyleUniqueId uniqueId, PerfectIt.DataTypes.Styles.StyleInstructions instructions, PerfectIt.DataTypes.Styles.StyleAnnotations annotations)
 		{
-			bzp.AddOrUpdate(this.CurrentStyle, checkId, preferenceTypeKey, value, uniqueId, instructions ?? PerfectIt.DataTypes.Styles.StyleInstructions.Empty, annotations ?? PerfectIt.DataTypes.Styles.StyleAnnotations.Empty).Match<Unit>(delegate((PerfectIt.StyleSheetEditor.DataTypes.CustomStyleReturnState returnState, PerfectIt.DataTypes.Styles.StyleCustomOption option) tuple)
+			italicsService.AddOrUpdate(this.CurrentStyle, checkId, preferenceTypeKey, value, uniqueId, instructions ?? PerfectIt.DataTypes.Styles.StyleInstructions.Empty, annotations ?? PerfectIt.DataTypes.Styles.StyleAnnotations.Empty).Match<Unit>(delegate((PerfectIt.StyleSheetEditor.DataTypes.CustomStyleReturnState returnState, PerfectIt.DataTypes.Styles.StyleCustomOption option) tuple)
 			{
 				act<PerfectIt.DataTypes.Styles.StyleCustomOption>(delegate(PerfectIt.DataTypes.Styles.StyleCustomOption styleCustomOption)
 				{
 					PerfectIt.StyleSheetEditor.Helpers.DataTableExtensions.FindRowByUniqueId(this.byi, checkId, styleCustomOption.UniqueId).IfSome(delegate(System.Data.DataRow dataRow)
 					{
-						dataRow["Description"] = styleCustomOption.Description;
+						dataRow["Description"] = styleCustomOption.Key.Value;
 					});
 				})(tuple.option);
 				act<PerfectIt.StyleSheetEditor.DataTypes.CustomStyleReturnState>(delegate(PerfectIt.StyleSheetEditor.DataTypes.CustomStyleReturnState _)
@@ -62,13 +62,13 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
 		}
 		private void AddOrUpdateSuperscript(PerfectIt.DataTypes.Checks.CheckId checkId, PerfectIt.DataTypes.Checks.CheckPreferenceTypeKey preferenceTypeKey, string value, PerfectIt.DataTypes.Styles.StyleUniqueId uniqueId, PerfectIt.DataTypes.Styles.StyleInstructions instructions, PerfectIt.DataTypes.Styles.StyleAnnotations annotations)
 		{
-			bzq.AddOrUpdate(this.CurrentStyle, checkId, preferenceTypeKey, value, uniqueId, instructions ?? PerfectIt.DataTypes.Styles.StyleInstructions.Empty, annotations ?? PerfectIt.DataTypes.Styles.StyleAnnotations.Empty).Match<Unit>(delegate((PerfectIt.StyleSheetEditor.DataTypes.CustomStyleReturnState returnState, PerfectIt.DataTypes.Styles.StyleCustomOption option) tuple)
+			superscriptService.AddOrUpdate(this.CurrentStyle, checkId, preferenceTypeKey, value, uniqueId, instructions ?? PerfectIt.DataTypes.Styles.StyleInstructions.Empty, annotations ?? PerfectIt.DataTypes.Styles.StyleAnnotations.Empty).Match<Unit>(delegate((PerfectIt.StyleSheetEditor.DataTypes.CustomStyleReturnState returnState, PerfectIt.DataTypes.Styles.StyleCustomOption option) tuple)
 			{
 				act<PerfectIt.DataTypes.Styles.StyleCustomOption>(delegate(PerfectIt.DataTypes.Styles.StyleCustomOption styleCustomOption)
 				{
 					PerfectIt.StyleSheetEditor.Helpers.DataTableExtensions.FindRowByUniqueId(this.byi, checkId, styleCustomOption.UniqueId).IfSome(delegate(System.Data.DataRow dataRow)
 					{
-						dataRow["Description"] = styleCustomOption.Description;
+						dataRow["Description"] = styleCustomOption.Key.Value;
 					});
 				})(tuple.option);
 				act<PerfectIt.StyleSheetEditor.DataTypes.CustomStyleReturnState>(delegate(PerfectIt.StyleSheetEditor.DataTypes.CustomStyleReturnState _)
@@ -106,7 +106,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
 		{
 			// Unlike the prefix, italics and superscript variants, instructions are passed here
 			// without an Empty fallback.
-			bzu.AddOrUpdate(this.CurrentStyle, checkId, uniqueId, preferenceType, instructions).Match<Unit>(delegate((PerfectIt.StyleSheetEditor.DataTypes.CustomStyleReturnState returnState, PerfectIt.DataTypes.Styles.StyleFineTuning option) result)
+			checksToIncludeService.AddOrUpdate(this.CurrentStyle, checkId, uniqueId, preferenceType, instructions).Match<Unit>(delegate((PerfectIt.StyleSheetEditor.DataTypes.CustomStyleReturnState returnState, PerfectIt.DataTypes.Styles.StyleFineTuning option) result)
 			{
 				act<PerfectIt.DataTypes.Styles.StyleFineTuning>(delegate(PerfectIt.DataTypes.Styles.StyleFineTuning fineTuning)
 				{
@@ -162,31 +162,31 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
 			switch (description)
 			{
 				case "Apostrophe index":
-					return this.bzs.Update(this.CurrentStyle, checkId, styleUniqueId, PerfectIt.DataTypes.Styles.StyleFineTuningKey.New(description), PerfectIt.DataTypes.Styles.StyleFineTuningValue.New(this.ccn.Text), PerfectIt.DataTypes.Styles.StyleInstructions.Empty);
+					return this.fineTuningService.Update(this.CurrentStyle, checkId, styleUniqueId, PerfectIt.DataTypes.Styles.StyleFineTuningKey.New(description), PerfectIt.DataTypes.Styles.StyleFineTuningValue.New(this.ccn.Text), PerfectIt.DataTypes.Styles.StyleInstructions.Empty);
 				case "Ignore an apostrophe index from":
-					return this.bzs.Update(this.CurrentStyle, checkId, styleUniqueId, PerfectIt.DataTypes.Styles.StyleFineTuningKey.New(description), PerfectIt.DataTypes.Styles.StyleFineTuningValue.New(this.ccr.Text), PerfectIt.DataTypes.Styles.StyleInstructions.Empty);
+					return this.fineTuningService.Update(this.CurrentStyle, checkId, styleUniqueId, PerfectIt.DataTypes.Styles.StyleFineTuningKey.New(description), PerfectIt.DataTypes.Styles.StyleFineTuningValue.New(this.ccr.Text), PerfectIt.DataTypes.Styles.StyleInstructions.Empty);
 				case "Treat \"undefined\" as a German-hyphenation element":
-					return this.bzs.Update(this.CurrentStyle, checkId, styleUniqueId, PerfectIt.DataTypes.Styles.StyleFineTuningKey.New(description), PerfectIt.DataTypes.Styles.StyleFineTuningValue.New(this.cco.Text), PerfectIt.DataTypes.Styles.StyleInstructions.Empty);
+					return this.fineTuningService.Update(this.CurrentStyle, checkId, styleUniqueId, PerfectIt.DataTypes.Styles.StyleFineTuningKey.New(description), PerfectIt.DataTypes.Styles.StyleFineTuningValue.New(this.cco.Text), PerfectIt.DataTypes.Styles.StyleInstructions.Empty);
 				case "Create an exclusion list of exact-case matches":
-					return this.bzs.Update(this.CurrentStyle, checkId, styleUniqueId, PerfectIt.DataTypes.Styles.StyleFineTuningKey.New(description), PerfectIt.DataTypes.Styles.StyleFineTuningValue.New(this.cct.Checked.ToString()), PerfectIt.DataTypes.Styles.StyleInstructions.Empty);
+					return this.fineTuningService.Update(this.CurrentStyle, checkId, styleUniqueId, PerfectIt.DataTypes.Styles.StyleFineTuningKey.New(description), PerfectIt.DataTypes.Styles.StyleFineTuningValue.New(this.cct.Checked.ToString()), PerfectIt.DataTypes.Styles.StyleInstructions.Empty);
 				case "Fine tuning option 1":
-					return this.bzs.Update(this.CurrentStyle, checkId, styleUniqueId, PerfectIt.DataTypes.Styles.StyleFineTuningKey.New(description), PerfectIt.DataTypes.Styles.StyleFineTuningValue.New(this.ccl.Text), PerfectIt.DataTypes.Styles.StyleInstructions.Empty);
+					return this.fineTuningService.Update(this.CurrentStyle, checkId, styleUniqueId, PerfectIt.DataTypes.Styles.StyleFineTuningKey.New(description), PerfectIt.DataTypes.Styles.StyleFineTuningValue.New(this.ccl.Text), PerfectIt.DataTypes.Styles.StyleInstructions.Empty);
 				case "Fine tuning option 2":
-					return this.bzs.Update(this.CurrentStyle, checkId, styleUniqueId, PerfectIt.DataTypes.Styles.StyleFineTuningKey.New(description), PerfectIt.DataTypes.Styles.StyleFineTuningValue.New(this.ccv.Text), PerfectIt.DataTypes.Styles.StyleInstructions.Empty);
+					return this.fineTuningService.Update(this.CurrentStyle, checkId, styleUniqueId, PerfectIt.DataTypes.Styles.StyleFineTuningKey.New(description), PerfectIt.DataTypes.Styles.StyleFineTuningValue.New(this.ccv.Text), PerfectIt.DataTypes.Styles.StyleInstructions.Empty);
 				case "Ignore hyphenations if the second element ends in \"er\"":
-					return this.bzs.Update(this.CurrentStyle, checkId, styleUniqueId, PerfectIt.DataTypes.Styles.StyleFineTuningKey.New(description), PerfectIt.DataTypes.Styles.StyleFineTuningValue.New(this.cdl.Text), PerfectIt.DataTypes.Styles.StyleInstructions.Empty);
+					return this.fineTuningService.Update(this.CurrentStyle, checkId, styleUniqueId, PerfectIt.DataTypes.Styles.StyleFineTuningKey.New(description), PerfectIt.DataTypes.Styles.StyleFineTuningValue.New(this.cdl.Text), PerfectIt.DataTypes.Styles.StyleInstructions.Empty);
 				case "Ignore hyphenations if the second element is at least":
-					return this.bzs.Update(this.CurrentStyle, checkId, styleUniqueId, PerfectIt.DataTypes.Styles.StyleFineTuningKey.New(description), PerfectIt.DataTypes.Styles.StyleFineTuningValue.New(this.cdo.Value.ToString()), PerfectIt.DataTypes.Styles.StyleInstructions.Empty);
+					return this.fineTuningService.Update(this.CurrentStyle, checkId, styleUniqueId, PerfectIt.DataTypes.Styles.StyleFineTuningKey.New(description), PerfectIt.DataTypes.Styles.StyleFineTuningValue.New(this.cdo.Value.ToString()), PerfectIt.DataTypes.Styles.StyleInstructions.Empty);
 				case "Require a reciprocal hyphen (use with caution)":
-					return this.bzs.Update(this.CurrentStyle, checkId, styleUniqueId, PerfectIt.DataTypes.Styles.StyleFineTuningKey.New(description), PerfectIt.DataTypes.Styles.StyleFineTuningValue.New(this.ccx.Checked.ToString()), PerfectIt.DataTypes.Styles.StyleInstructions.Empty);
+					return this.fineTuningService.Update(this.CurrentStyle, checkId, styleUniqueId, PerfectIt.DataTypes.Styles.StyleFineTuningKey.New(description), PerfectIt.DataTypes.Styles.StyleFineTuningValue.New(this.ccx.Checked.ToString()), PerfectIt.DataTypes.Styles.StyleInstructions.Empty);
 				case "Ignore hyphenations if the second element is capitalized":
-					return this.bzs.Update(this.CurrentStyle, checkId, styleUniqueId, PerfectIt.DataTypes.Styles.StyleFineTuningKey.New(description), PerfectIt.DataTypes.Styles.StyleFineTuningValue.New(this.cdp.Checked.ToString()), PerfectIt.DataTypes.Styles.StyleInstructions.Empty);
+					return this.fineTuningService.Update(this.CurrentStyle, checkId, styleUniqueId, PerfectIt.DataTypes.Styles.StyleFineTuningKey.New(description), PerfectIt.DataTypes.Styles.StyleFineTuningValue.New(this.cdp.Checked.ToString()), PerfectIt.DataTypes.Styles.StyleInstructions.Empty);
 				case "Fine tuning option 3":
-					return this.bzs.Update(this.CurrentStyle, checkId, styleUniqueId, PerfectIt.DataTypes.Styles.StyleFineTuningKey.New(description), PerfectIt.DataTypes.Styles.StyleFineTuningValue.New(this.cdr.Value.ToString()), PerfectIt.DataTypes.Styles.StyleInstructions.Empty);
+					return this.fineTuningService.Update(this.CurrentStyle, checkId, styleUniqueId, PerfectIt.DataTypes.Styles.StyleFineTuningKey.New(description), PerfectIt.DataTypes.Styles.StyleFineTuningValue.New(this.cdr.Value.ToString()), PerfectIt.DataTypes.Styles.StyleInstructions.Empty);
 				case "Require a reciprocal hyphen in suspensive hyphenations":
-					return this.bzs.Update(this.CurrentStyle, checkId, styleUniqueId, PerfectIt.DataTypes.Styles.StyleFineTuningKey.New(description), PerfectIt.DataTypes.Styles.StyleFineTuningValue.New(this.ccz.Value.ToString()), PerfectIt.DataTypes.Styles.StyleInstructions.Empty);
+					return this.fineTuningService.Update(this.CurrentStyle, checkId, styleUniqueId, PerfectIt.DataTypes.Styles.StyleFineTuningKey.New(description), PerfectIt.DataTypes.Styles.StyleFineTuningValue.New(this.ccz.Value.ToString()), PerfectIt.DataTypes.Styles.StyleInstructions.Empty);
 				case "Ignore hyphenations of digits with equal or fewer digits than":
-					return this.bzs.Update(this.CurrentStyle, checkId, styleUniqueId, PerfectIt.DataTypes.Styles.StyleFineTuningKey.New(description), PerfectIt.DataTypes.Styles.StyleFineTuningValue.New(this.cdj.Value.ToString()), PerfectIt.DataTypes.Styles.StyleInstructions.Empty);
+					return this.fineTuningService.Update(this.CurrentStyle, checkId, styleUniqueId, PerfectIt.DataTypes.Styles.StyleFineTuningKey.New(description), PerfectIt.DataTypes.Styles.StyleFineTuningValue.New(this.cdj.Value.ToString()), PerfectIt.DataTypes.Styles.StyleInstructions.Empty);
 			}
 			// Reached for any description without a case above; the caller receives a
 			// ParameterInvalid failure instead of an exception.
@@ -246,7 +246,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
 			if (this.CurrentStyle != styleId)
 			{
 				this.CurrentStyle = styleId;
-				this.cms(returnState);
+				this.SetComponentData(returnState);
 				this.RaiseStyleNameChanged();
 			}
 		}
@@ -257,7 +257,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
 			PerfectIt.DataTypes.Styles.StyleId styleId = returnState.GetStyleId();
 			this.UpdateCurrentStyle(returnState);
 			this.PopulateScreens(styleId, this.bym);
-			this.cgq(this);
+			this.SaveTitleAndShowBalloon(this);
 		}
 		/// <summary>
 		/// beforeUpdate runs before CurrentStyle changes. Callers that read CurrentStyle inside it
@@ -270,7 +270,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
 				beforeUpdate();
 			}
 			this.UpdateCurrentStyle(returnState);
-			this.cgq(this);
+			this.SaveTitleAndShowBalloon(this);
 		}
 		private void OnVerifiedEntry(object sender, System.EventArgs e)
 		{
@@ -325,9 +325,9 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
 		}
 		private void RaiseStyleNameChanged()
 		{
-			if (this.bzy != null)
+			if (this.StyleNameChanged != null)
 			{
-				this.bzy(this, new StyleNameChangedEventArgs
+				this.StyleNameChanged(this, new StyleNameChangedEventArgs
 				{
 					NewStyleId = this.CurrentStyle
 				});
@@ -335,15 +335,15 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
 		}
 		private void LoadBrandingImage()
 		{
-			if (!this.cey.ShowDialog().IsYesOrOK())
+			if (!this.openFileDialog.ShowDialog().IsYesOrOK())
 			{
 				return;
 			}
 			// The loaded bitmap is disposed once Resize returns, so the resized image handed on
 			// must not depend on it.
-			using (System.Drawing.Bitmap dataToResize = new System.Drawing.Bitmap(this.cey.FileName))
+			using (System.Drawing.Bitmap dataToResize = new System.Drawing.Bitmap(this.openFileDialog.FileName))
 			{
-				this.cfv(PerfectIt.Core.Helpers.GraphicHelpers.Resize(dataToResize, this.cev.Size));
+				this.cfv(PerfectIt.Core.Helpers.GraphicHelpers.Resize(dataToResize, this.picLogo.Size));
 			}
 		}
 		private void RenameStyle()
@@ -354,7 +354,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
 			{
 				return;
 			}
-			PerfectIt.DataTypes.Styles.StyleId styleId = PerfectIt.DataTypes.Styles.StyleId.New(this.cew.Text);
+			PerfectIt.DataTypes.Styles.StyleId styleId = PerfectIt.DataTypes.Styles.StyleId.New(this.txtStyleName.Text);
 			// Re-entering the current name does nothing, so no update runs and no cursor change
 			// appears.
 			if (this.CurrentStyle == styleId)
@@ -363,13 +363,13 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
 			}
 			this.CursorWait(delegate
 			{
-				this.bzk.Update(this.CurrentStyle, styleId, null, null).Match(delegate((PerfectIt.StyleSheetEditor.DataTypes.CustomStyleReturnState returnState, PerfectIt.StyleSheetEditor.ViewModels.StyleDetailsViewModel styleStyleDetails) result)
+				this.styleDetailsService.Update(this.CurrentStyle, styleId, null, null).Match(delegate((PerfectIt.StyleSheetEditor.DataTypes.CustomStyleReturnState returnState, PerfectIt.StyleSheetEditor.ViewModels.StyleDetailsViewModel styleStyleDetails) result)
 				{
-					this.cfu(result, delegate
+					this.ShowStyleDetails(result, delegate
 					{
-						this.cpk();
+						this.ReloadStyleSheet();
 					});
-				}, new Action<TorvoTor.DataTypes.Failure>(this.cpl), null);
+				}, new Action<TorvoTor.DataTypes.Failure>(this.ShowSaveFailure), null);
 			});
 		}
 		private void RefreshFineTunings()

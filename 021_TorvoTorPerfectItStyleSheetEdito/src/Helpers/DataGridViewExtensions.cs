@@ -201,6 +201,35 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Helpers
         }
 
         /// <summary>
+        /// Makes the cell of the given column in the grid row bound to dataRow the current cell. A
+        /// data row the grid does not show leaves the current cell as it is.
+        /// </summary>
+        public static void SelectCellInRow(this DataGridView gridView, DataGridViewColumn column, System.Data.DataRow dataRow)
+        {
+            logger.TraceEnter(nameof(SelectCellInRow), null, new[] { nameof(gridView), nameof(column), nameof(dataRow) }, new object[] { gridView, column, dataRow });
+            long startTicks = Stopwatch.GetTimestamp();
+
+            try
+            {
+                foreach (DataGridViewRow dataGridViewRow in gridView.Rows)
+                {
+                    if ((dataGridViewRow.DataBoundItem as System.Data.DataRowView)?.Row == dataRow)
+                    {
+                        gridView.CurrentCell = dataGridViewRow.Cells[column.Index];
+                        break;
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                logger.TraceLeave(nameof(SelectCellInRow), null, startTicks, Stopwatch.GetTimestamp(), new[] { nameof(ex) }, new object[] { ex });
+                throw;
+            }
+
+            logger.TraceLeave(nameof(SelectCellInRow), null, startTicks, Stopwatch.GetTimestamp(), null, null);
+        }
+
+        /// <summary>
         /// The row-level accessors index Cells by column name. The WinForms cell collection throws
         /// an ArgumentException when the grid has no column with that name. A missing column
         /// therefore surfaces as a traced exception, not as null.

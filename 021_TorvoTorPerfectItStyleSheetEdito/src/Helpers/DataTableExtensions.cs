@@ -179,6 +179,19 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Helpers
         public static object StyleAnnotations(this DataRow dataRow, object value) => Try(() => dataRow[StyleSheetDataTable.Columns.StyleAnnotations] = value).IfFail(() => dataRow[StyleSheetDataTable.Columns.DisplayInProofing] = value);
 
         /// <summary>
+        ///     Set the preference of a row, and the unique id of the rule that holds it
+        /// </summary>
+        /// <param name="dataRow"></param>
+        /// <param name="preference"></param>
+        /// <param name="uniqueId"></param>
+        public static void UpdateConfiguration(this DataRow dataRow, CheckPreferenceType preference, StyleUniqueId uniqueId)
+        {
+            dataRow.PreferenceId(preference.Value.Key.Value);
+            dataRow.PreferenceValue(preference.Value.Value);
+            dataRow[StyleSheetDataTable.Columns.UniqueId] = uniqueId.Value.ToString();
+        }
+
+        /// <summary>
         /// Reads a column by name, returning a fresh placeholder object instead of throwing when
         /// the column is missing. Each call yields a distinct object, so two failed reads never
         /// compare equal and their ToString is the type name, which matches no check id.

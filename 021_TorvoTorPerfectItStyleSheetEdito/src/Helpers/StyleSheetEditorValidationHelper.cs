@@ -511,6 +511,29 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Helpers
             return result;
         }
 
+        /// <summary>
+        /// Finds the include preference with the given text. The three-way include list holds every
+        /// include preference text, so its entry is returned.
+        /// </summary>
+        public static CheckPreferenceType GetPreference(string preferenceValue)
+        {
+            Logger.TraceEnter(nameof(GetPreference), null, new[] { nameof(preferenceValue) }, new object[] { preferenceValue });
+            long startTimestamp = Stopwatch.GetTimestamp();
+            CheckPreferenceType result;
+            try
+            {
+                result = CheckPreferenceTypes.CheckToIncludeTrinaryStylePreferences.FromValue(preferenceValue);
+            }
+            catch (Exception ex)
+            {
+                TraceLeaveOnException(nameof(GetPreference), startTimestamp, ex);
+                throw;
+            }
+
+            TraceLeave(nameof(GetPreference), startTimestamp, result);
+            return result;
+        }
+
         private static void TraceLeave(string methodName, long startTimestamp, object returnValue)
         {
             // The name array holds one null entry so that the return value is logged without a

@@ -31,5 +31,13 @@ namespace TorvoTor.PerfectIt.DataTypes.Checks
 			// default.
 			return preferences.Single(a => a.Value.Key == key);
 		}
+
+		/// <summary>
+		/// Whether the preference holds a setting, i.e. has a setting text (the empty preference has none).
+		/// </summary>
+		public static bool ContainsConfiguration(this CheckPreferenceType preference)
+		{
+			return !string.IsNullOrWhiteSpace(preference.Value.Value);
+		}
 	}
 }
