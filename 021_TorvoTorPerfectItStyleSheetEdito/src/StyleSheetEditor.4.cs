@@ -25,7 +25,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
 
     private void OnRefreshClicked2(object m, EventArgs s)
     {
-      RefreshScreen();
+      RefreshCurrentStyle();
     }
 
     private void OnValueTextBoxLeave(object m, EventArgs s)

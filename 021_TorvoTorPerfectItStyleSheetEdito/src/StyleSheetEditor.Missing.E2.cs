@@ -34,11 +34,6 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
             return CheckWhatIsSelected();
         }
 
-        private void RefreshScreen()
-        {
-            PopulateScreens(CurrentStyle, string.Empty);
-        }
-
         private void UpdateUi(CustomStyleReturnState returnState)
         {
             SetComponentData(returnState);
