@@ -146,11 +146,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
         private void DisplayCheckResult((CustomStyleReturnState, StyleDetailsViewModel) result, Action continueWith)
         {
             SetStyleDetailsModel(result.Item2);
-
-            if (CurrentStyle != result.Item1.GetStyleId())
-            {
-                CurrentStyle = result.Item1.GetStyleId();
-            }
+            CurrentStyle = result.Item1.GetStyleId();
 
             descriptionTextbox.Text = StyleDetailsModel.Description.ToString();
             styleIconPictureBox.Image = StyleDetailsModel.Logo.IfNone(emptyBmp);
@@ -254,10 +250,20 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
                     DisplayFailure);
         }
 
+        /// <summary>
+        /// Wires a grid's table to the current style: an edited cell saves through columnChanged,
+        /// and a row the user deletes has its rule deleted.
+        /// </summary>
         private void ConfigureDataGrid(
             Func<StyleId, CheckId, StyleUniqueId, StyleChoiceGroup, Either<Failure, (CustomStyleReturnState, StyleUniqueId)>> delete,
             DataTable table,
-            DataColumnChangeEventHandler columnChanged) => DeleteAction(delete, table, columnChanged);
+            DataColumnChangeEventHandler columnChanged)
+        {
+            table.ColumnChanged += columnChanged;
+            table.RowDeleting += (sender, e) =>
+                delete(CurrentStyle, (CheckId)e.Row.CheckId().ToString(), e.Row.UniqueId(), null)
+                    .Match(result => ChangeResult(result.Item1), DisplayFailure);
+        }
 
         /// <summary>
         /// Saves an edited always-find row: its search and replace terms, case sensitivity,
@@ -363,9 +369,15 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
             this.CursorWait(() => WildCardForm(StyleChoice(), checkId, StyleUniqueId.Empty, StyleInstructions.Empty, string.Empty, false));
         }
 
+        /// <summary>
+        /// Saves the wildcard typed in the editor over the rule of the grid's current row.
+        /// </summary>
         private void EditRowForm()
         {
-            CurrentRowOf(wildCardDataTable).IfSome(_ => EditWildCardRow(wildCardDataGridView.CurrentRow));
+            if (wildCardDataGridView.CurrentRow != null)
+            {
+                EditWildCardRow(wildCardDataGridView.CurrentRow);
+            }
         }
 
         /// <summary>
@@ -472,7 +484,15 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
             var option = CheckTypes.GetById(checkId).IfNone(CheckType.Empty).Options.FromValue(optionValue);
             var preference = GetSelectedValueType();
 
-            return settingsService.Update(CurrentStyle, checkId, option.Key, CheckPreferenceTypeKey.New(preference?.Value ?? 0), StyleUniqueId.New())
+            // The option's entry in the current style keeps its unique id; an option the style
+            // does not hold yet gets a new one.
+            var uniqueId = styleService.GetStyle(CurrentStyle)
+                .Bind(style => style.Rules.Find(checkId))
+                .Bind(rules => rules.Options.Find(o => o.Key == option.Key))
+                .Map(o => o.UniqueId)
+                .IfNone(StyleUniqueId.New);
+
+            return settingsService.Update(CurrentStyle, checkId, option.Key, CheckPreferenceTypeKey.New(preference?.Value ?? 0), uniqueId)
                 .Map(r => (r.returnState, r.alternateOptions));
         }
 
@@ -509,7 +529,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
         /// </summary>
         private void FilterTable(DataGridView grid, string value, string column)
         {
-            // A grid whose table has no such column can't be filtered on it and shows every row.
+            // A grid whose table has no such column can't be filtered on it and is left as it is.
             if (!(grid.DataSource is DataTable table) || !table.Columns.Contains(column))
             {
                 return;
@@ -521,8 +541,8 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
         }
 
         /// <summary>
-        /// Shows, for a new check selection, the find and replace texts the model holds and the
-        /// rows of that check.
+        /// Shows, for a new check selection, the find and replace texts the model holds, and
+        /// enables the grid when it has rows.
         /// </summary>
         private void PopulateNewCheckSelection(DataGridView grid, TextBox findBox, TextBox replaceBox, CheckId checkId, string checkName, string findText, string replaceText)
         {
