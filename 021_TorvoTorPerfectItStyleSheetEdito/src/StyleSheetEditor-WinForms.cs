@@ -124,7 +124,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
             if (descriptionComboBox != null && checkOptions.Count > 0)
             {
                 descriptionComboBox.Items.Clear();
-                checkOptions.Map(x => new CustomComboBoxItemInt(x.RuleDescription(), x.ToString())).ToList().ForEach(x =>
+                checkOptions.Map(x => CustomComboBoxItemInt.New(x.Key.Value, x.Value)).ToList().ForEach(x =>
                     {
                         descriptionComboBox.Items.Add(x);
                     }
@@ -135,7 +135,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
             {
                 preferenceComboBox.Items.Clear();
 
-                preferences.Map(x => new CustomComboBoxItemInt(x.ToString().SplitByCapitalLetters(), x.ToString())).ToList().ForEach(y =>
+                preferences.Map(x => CustomComboBoxItemInt.New(x.Value.Key.Value, x.Value.Value.SplitByCapitalLetters())).ToList().ForEach(y =>
                     {
                         preferenceComboBox.Items.Add(y);
                     }

@@ -99,7 +99,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
         {
             // A failure from the upgrade check skips StyleDetailsState and goes straight to
             // ShowFailure. Only one of the two handlers runs.
-            BuiltInStyleUpgraderService.CanUpgradeStyle(styleReaderWriterService, styleId).Bind(
+            BuiltInStyleUpgraderService.CanUpgradeStyle(styleService, styleId).Bind(
                 upgradeStatus => StyleDetailsState(styleId, upgradeStatus, isViewOnly: false)
                 ).Match(
                     Right: m => ShowStyleDetails(m, null),
@@ -130,7 +130,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
 
             // The upgrade notice needs both the model's flag and the CanModifyStyles feature. The
             // mask test requires every bit of that flag to be set.
-            importGroupBox.Visible = StyleDetailsModel.ShowStyleUpgradeNotice && (features.AvailableFeatures & DesktopFeatures.CanModifyStyles) == DesktopFeatures.CanModifyStyles;
+            importGroupBox.Visible = StyleDetailsModel.ShowStyleUpgradeNotice && (featuresService.AvailableFeatures & DesktopFeatures.CanModifyStyles) == DesktopFeatures.CanModifyStyles;
 
             // If no action is specified then continue as normal
             if (continueToAction != null)
@@ -412,6 +412,9 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
                 var checkId = skipCheck.IfNone(CheckType.Empty).Id;
                 switch (checkId)
                 {
+                    // The first-words and capitalization checks these cases name exist nowhere in
+                    // this program, so their cases stay out.
+#if PIT_NO_SUCH_CHECK
                     // First-words checks take only a find term. The replace box is disabled and
                     // emptied, while the search text is kept.
                     case CheckId.rstrcMultipleFirstWordsAccordingToStyle:
@@ -441,17 +444,21 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
                             alwaysFindOptionCheckBox.Visible = false;
                         }
                         break;
+#endif
                     default:
                         replaceTextBox.Enabled = true;
                         searchTextBox.Enabled = true;
                         // The case-sensitive option is shown only for
                         // sprfCapitalizationAccordingToStyle and
-                        // sprfLetterSpacingAccordingToStyle. Every other check hides it.
+                        // sprfLetterSpacingAccordingToStyle. Every other check hides it. Neither
+                        // check exists in this program, so the option stays hidden.
+#if PIT_NO_SUCH_CHECK
                         if (checkId == CheckId.sprfLetterSpacingAccordingToStyle)
                         {
                             alwaysFindOptionCheckBox.Visible = true;
                         }
                         else
+#endif
                         {
                             alwaysFindOptionCheckBox.Visible = false;
                         }
@@ -466,7 +473,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
 
         private void BindStyleSettings(IEnumerable<StyleItemViewModel> stylesModel, string editMode)
         {
-            neverFindTable = StyleSheetEditorQuery.CreateDataTable(stylesModel, EditorMode.styleSettings, features);
+            neverFindTable = StyleSheetEditorQuery.CreateDataTable(stylesModel, EditorMode.styleSettings, featuresService);
 
             SubscribeColumnChanged(neverFindTable, ChangingStyleSettings_ColumnChanged);
 
@@ -487,7 +494,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
 
         private void BindStylePrefixes(IEnumerable<StyleItemViewModel> StyleModel)
         {
-            prefixesTable = StyleSheetEditorQuery.CreateDataTable(StyleModel, EditorMode.stylePrefixes, features);
+            prefixesTable = StyleSheetEditorQuery.CreateDataTable(StyleModel, EditorMode.stylePrefixes, featuresService);
 
             SubscribeColumnChanged(prefixesTable, changingPrefixes_ColumnChanged);
 
@@ -507,7 +514,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
 
         private void BindItalics(IEnumerable<StyleItemViewModel> StyleModel)
         {
-            italicsTable = StyleSheetEditorQuery.CreateDataTable(StyleModel, EditorMode.styleItalics, features);
+            italicsTable = StyleSheetEditorQuery.CreateDataTable(StyleModel, EditorMode.styleItalics, featuresService);
 
             checkGrid.DataSource = italicsTable;
             checkGrid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
@@ -528,7 +535,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
         private void BindSuperscripts(IEnumerable<StyleItemViewModel> stylesModel)
         {
             // DataTable converted to be DataGridView friendly
-            sectionsToSkipTable = StyleSheetEditorQuery.CreateDataTable(stylesModel, EditorMode.styleSuperscripts, features);
+            sectionsToSkipTable = StyleSheetEditorQuery.CreateDataTable(stylesModel, EditorMode.styleSuperscripts, featuresService);
 
             superscriptsGrid.DataSource = sectionsToSkipTable;
             superscriptsGrid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
@@ -548,7 +555,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
 
         private void BindFineTuning(IEnumerable<StyleItemViewModel> stylesModel)
         {
-            fineTuningTable = StyleSheetEditorQuery.CreateDataTable(stylesModel, EditorMode.styleFineTuning, features);
+            fineTuningTable = StyleSheetEditorQuery.CreateDataTable(stylesModel, EditorMode.styleFineTuning, featuresService);
 
             // Each row is matched by its description text against resource strings. A description
             // that matches none is skipped, and its control keeps whatever value it had before. A

@@ -18,7 +18,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
         /// </summary>
         private Either<Failure, IEnumerable<StyleItemViewModel>> FetchStyleItemViewModels()
         {
-            var result = StyleSheetEditorPresenterUtilities.FetchStyleItems(styleReaderWriterService, TargetStyleId, null);
+            var result = StyleSheetEditorPresenterUtilities.FetchStyleItems(styleService, TargetStyleId, null);
 
             // Map keeps only the first tuple item, the view models, and drops the rest. A Failure
             // passes through unchanged, so callers still see why the fetch failed.

@@ -7,6 +7,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.ViewModels
     using System.Text;
 
     using TorvoTor.PerfectIt.DataTypes.Checks;
+    using TorvoTor.PerfectIt.StyleSheetEditor.Helpers;
     using LanguageExt;
     using LanguageExt.ClassInstances;
     using static LanguageExt.Prelude;
@@ -62,6 +63,14 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.ViewModels
         public Lst<(CheckId checkId, object? answer)> ChecksDropdownList { get; }
 
         public Option<(CheckId checkId, object? answer)> ChecksSelectedItem { get; }
+
+        /// <summary>
+        /// The name a check goes by in the drop-down: the text of its entry, else its display name.
+        /// </summary>
+        public string ChecksBestDisplayName(CheckId checkId) =>
+            ChecksDropdownList.Filter(x => x.checkId == checkId).HeadOrNone()
+                .Map(x => x.ToCustomComboBoxItem().Text)
+                .IfNone(() => TorvoTor.PerfectIt.Core.Checks.Configuration.CheckTypes.GetById(checkId).Map(x => x.DisplayName.Value).IfNone(string.Empty));
 
         public string FindText { get; }
 
