@@ -7,7 +7,6 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.ViewModels
     using System.Text;
 
     using TorvoTor.PerfectIt.DataTypes.Checks;
-    using TorvoTor.PerfectIt.StyleSheetEditor.Helpers;
     using LanguageExt;
     using LanguageExt.ClassInstances;
     using static LanguageExt.Prelude;
@@ -18,7 +17,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.ViewModels
     /// ToString, With and the lenses.
     /// </summary>
     [Serializable]
-    public sealed class WildcardViewModel : IEquatable<WildcardViewModel>, IComparable<WildcardViewModel>, IComparable
+    public sealed partial class WildcardViewModel : IEquatable<WildcardViewModel>, IComparable<WildcardViewModel>, IComparable
     {
         #region Constructors
 
@@ -65,12 +64,9 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.ViewModels
         public Option<(CheckId checkId, object? answer)> ChecksSelectedItem { get; }
 
         /// <summary>
-        /// The name a check goes by in the drop-down: the text of its entry, else its display name.
+        /// The selected check as the checks drop-down shows it; empty when none is selected.
         /// </summary>
-        public string ChecksBestDisplayName(CheckId checkId) =>
-            ChecksDropdownList.Filter(x => x.checkId == checkId).HeadOrNone()
-                .Map(x => x.ToCustomComboBoxItem().Text)
-                .IfNone(() => TorvoTor.PerfectIt.Core.Checks.Configuration.CheckTypes.GetById(checkId).Map(x => x.DisplayName.Value).IfNone(string.Empty));
+        public string Type => ChecksSelectedItem.Match(x => Helpers.CustomComboBoxItemExtensions.ToCustomComboBoxItem(x).Text, () => string.Empty);
 
         public string FindText { get; }
 
