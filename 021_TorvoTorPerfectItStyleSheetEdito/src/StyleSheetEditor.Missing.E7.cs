@@ -6,6 +6,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
     using System.Data;
     using System.Windows.Forms;
     using TorvoTor.Controls;
+    using TorvoTor.Controls.Helpers;
     using TorvoTor.DataTypes;
     using TorvoTor.PerfectIt.Core.Checks.Configuration;
     using TorvoTor.PerfectIt.DataTypes.Checks;
@@ -200,19 +201,81 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
                 .Match(model => this.ShowWildcard(model, null), this.ShowErrorDialog);
         }
 
-        // An edited cell leaves the rules of its table changed and not yet saved.
-        private void changingAlways_ColumnChanged(object sender, DataColumnChangeEventArgs e) => this.isDirty = true;
+        // An edited cell saves its row to the style, through the save of the row's area
+        // (StyleSheetEditor.3.cs), which writes the result back into the same table.
+        private void changingAlways_ColumnChanged(object sender, DataColumnChangeEventArgs e)
+        {
+            var row = e.Row;
+            var checkId = (CheckId)row.CheckId().ToString();
+            var searchTerm = SearchTerm.New(row.SearchFor().ToString());
+            var replaceTerm = ReplaceTerm.New(row.ReplaceWith().ToString());
+            var caseSensitive = Convert.ToBoolean(row.CaseSensitive());
+            var uniqueId = row.UniqueId();
+            var instructions = StyleInstructions.New(row.StyleInstructions().ToString());
+            this.CursorWait(() => this.SaveAlwaysFindStyle(checkId, searchTerm, replaceTerm, caseSensitive, uniqueId, null, instructions));
+        }
 
-        private void ChangingExclude_ColumnChanged(object sender, DataColumnChangeEventArgs e) => this.isDirty = true;
+        private void ChangingExclude_ColumnChanged(object sender, DataColumnChangeEventArgs e)
+        {
+            var row = e.Row;
+            var checkId = (CheckId)row.CheckId().ToString();
+            var searchTerm = SearchTerm.New(row.SearchFor().ToString());
+            var uniqueId = row.UniqueId();
+            this.CursorWait(() => this.SaveNeverFindStyle(checkId, searchTerm, uniqueId, null));
+        }
 
-        private void ChangingWildcards_ColumnChanged(object sender, DataColumnChangeEventArgs e) => this.isDirty = true;
+        private void ChangingWildcards_ColumnChanged(object sender, DataColumnChangeEventArgs e)
+        {
+            var row = e.Row;
+            var checkId = (CheckId)row.CheckId().ToString();
+            var searchTerm = SearchTerm.New(row.SearchFor().ToString());
+            var replaceTerm = ReplaceTerm.New(row.ReplaceWith().ToString());
+            var uniqueId = row.UniqueId();
+            var instructions = StyleInstructions.New(row.StyleInstructions().ToString());
+            var annotations = StyleAnnotations.New(row.StyleAnnotations().ToString());
+            this.CursorWait(() => this.SaveWildcardStyle(checkId, searchTerm, replaceTerm, uniqueId, null, instructions, annotations));
+        }
 
-        private void ChangingStyleSettings_ColumnChanged(object sender, DataColumnChangeEventArgs e) => this.isDirty = true;
+        private void ChangingStyleSettings_ColumnChanged(object sender, DataColumnChangeEventArgs e)
+        {
+            var row = e.Row;
+            var checkType = CheckTypes.GetById((CheckId)row.CheckId().ToString()).IfNone(CheckType.Empty);
+            var optionKey = CheckOptionTypeExtensions.FromValue(checkType.Options, row.RuleDescription().ToString()).Key;
+            var preferenceKey = CheckPreferenceTypeKey.New(Convert.ToInt32(row.PreferenceId()));
+            var uniqueId = row.UniqueId();
+            var instructions = StyleInstructions.New(row.StyleInstructions().ToString());
+            this.CursorWait(() => this.SaveSettingsOptions(checkType.Id, optionKey, preferenceKey, uniqueId, instructions, null));
+        }
 
-        private void changingPrefixes_ColumnChanged(object sender, DataColumnChangeEventArgs e) => this.isDirty = true;
+        private void changingPrefixes_ColumnChanged(object sender, DataColumnChangeEventArgs e)
+        {
+            var (checkId, preferenceKey, term, uniqueId, instructions) = ReadPreferenceRow(e.Row);
+            this.CursorWait(() => this.SavePrefixesStyle(checkId, preferenceKey, term, uniqueId, instructions, null));
+        }
 
-        private void changingItalics_ColumnChanged(object sender, DataColumnChangeEventArgs e) => this.isDirty = true;
+        private void changingItalics_ColumnChanged(object sender, DataColumnChangeEventArgs e)
+        {
+            var (checkId, preferenceKey, term, uniqueId, instructions) = ReadPreferenceRow(e.Row);
+            this.CursorWait(() => this.SaveItalicsStyle(checkId, preferenceKey, term, uniqueId, instructions, null));
+        }
 
-        private void changingSuperscripts_ColumnChanged(object sender, DataColumnChangeEventArgs e) => this.isDirty = true;
+        private void changingSuperscripts_ColumnChanged(object sender, DataColumnChangeEventArgs e)
+        {
+            var (checkId, preferenceKey, term, uniqueId, instructions) = ReadPreferenceRow(e.Row);
+            this.CursorWait(() => this.SaveSuperscriptOption(checkId, preferenceKey, term, uniqueId, instructions, null));
+        }
+
+        /// <summary>
+        /// A prefix, italics or superscript row: its term is the rule description, its preference
+        /// the preference id.
+        /// </summary>
+        private static (CheckId, CheckPreferenceTypeKey, string, StyleUniqueId, StyleInstructions) ReadPreferenceRow(DataRow row)
+        {
+            return ((CheckId)row.CheckId().ToString(),
+                CheckPreferenceTypeKey.New(Convert.ToInt32(row.PreferenceId())),
+                row.RuleDescription().ToString(),
+                row.UniqueId(),
+                StyleInstructions.New(row.StyleInstructions().ToString()));
+        }
     }
 }
