@@ -1,4 +1,5 @@
 using TorvoTor.PerfectIt.DataTypes.Checks;
+using TorvoTor.PerfectIt.Core.Checks.Configuration;
 using TorvoTor.PerfectIt.StyleSheetEditor.DataTypes.Legacy;
 using EditorMode = TorvoTor.PerfectIt.StyleSheetEditor.DataTypes.Legacy.EditorMode;
 using TorvoTor.PerfectIt.Core.DataTypes;
@@ -27,22 +28,10 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Helpers
 			try
 			{
 				result = false;
-				// The | operator is a non-short-circuiting boolean OR here, so every Id comparison
-				// runs, but the result matches ||. Any mode/check pair not listed falls through
-				// with result still false.
-				if (editorMode == EditorMode.styleExcludeWords && (checkType.Id == CheckId.Adjacent | checkType.Id == CheckId.Capital | checkType.Id == CheckId.NPA | checkType.Id == CheckId.Quotes | checkType.Id == CheckId.Repeat | checkType.Id == CheckId.Latin | checkType.Id == CheckId.Dashes | checkType.Id == CheckId.ListNote | checkType.Id == CheckId.Occurrence | checkType.Id == CheckId.Open | checkType.Id == CheckId.AkaAlsoKnownAs | checkType.Id == CheckId.AcceptedSpelling))
-				{
-					result = true;
-				}
-				else if (editorMode == EditorMode.styleFindReplace && (checkType.Id == CheckId.Adjacent | checkType.Id == CheckId.Capital | checkType.Id == CheckId.NPA | checkType.Id == CheckId.Quotes | checkType.Id == CheckId.Repeat | checkType.Id == CheckId.Abbreviation | checkType.Id == CheckId.Latin | checkType.Id == CheckId.Dashes | checkType.Id == CheckId.ListNote | checkType.Id == CheckId.Headings | checkType.Id == CheckId.AcceptedSpelling | checkType.Id == CheckId.Open | checkType.Id == CheckId.CharacterCount))
-				{
-					result = true;
-				}
-				else if (editorMode == EditorMode.styleListsNumbersCompounds && (checkType.Id == CheckId.NPA | checkType.Id == CheckId.Abbreviation | checkType.Id == CheckId.Latin | checkType.Id == CheckId.Dashes | checkType.Id == CheckId.Compound | checkType.Id == CheckId.Case | checkType.Id == CheckId.Open | checkType.Id == CheckId.Numbers | checkType.Id == CheckId.Foreign | checkType.Id == CheckId.WordFormat | checkType.Id == CheckId.Lists | checkType.Id == CheckId.Units | checkType.Id == CheckId.Bullets | checkType.Id == CheckId.Tables))
-				{
-					result = true;
-				}
-				else if ((editorMode == EditorMode.styleWildcards && checkType.Id == CheckId.FindReplace) || (editorMode == EditorMode.stylePrefixes && checkType.Id == CheckId.Compound) || (editorMode == EditorMode.styleItalics && checkType.Id == CheckId.Italics) || (editorMode == EditorMode.styleSuperscripts && checkType.Id == CheckId.Superscript) || editorMode == EditorMode.styleChecksToInclude )
+				// Any mode/check pair not listed falls through with result still false. (The
+				// excluded-words, find/replace and lists/numbers/compounds lists and the wildcard
+				// and prefix pairs named checks by old numbered ids that no check carries now.)
+				if ((editorMode == EditorMode.styleItalics && checkType.Id == CheckTypes.Italics.Id) || (editorMode == EditorMode.styleSuperscripts && checkType.Id == CheckTypes.Superscript.Id) || editorMode == EditorMode.styleChecksToInclude )
 				{
 					result = true;
 				}

@@ -197,5 +197,95 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Helpers
             Log.TraceLeave(nameof(NewUpdateStyleCustomOptionCommand), null, timestamp, System.Diagnostics.Stopwatch.GetTimestamp(), new string[] { null }, new object[] { styleCommand });
             return styleCommand;
         }
+
+        // The members below were joined from the older copy of this class (040 Helpers/StyleServiceCommandsExtension.cs),
+        // which the older editor presenters call; they build the same commands over the current style types.
+
+        /// <summary>
+        /// Get a command to delete the style choice with the given id (must exist). The choice is looked up in every group of
+        /// the check; a missing check or an unmatched id gives a null choice, which is passed into the command as it is.
+        /// </summary>
+        public static DeleteStyleChoiceCommand NewDeleteStyleChoiceCommand(this IStyleReaderService styleService, StyleId styleId, CheckId checkId, StyleUniqueId uniqueId)
+        {
+            Log.TraceEnter(nameof(NewDeleteStyleChoiceCommand), null, new[] { nameof(styleService), nameof(styleId), nameof(checkId), nameof(uniqueId) },
+                           new object[] { styleService, styleId, checkId, uniqueId });
+            var timestamp = System.Diagnostics.Stopwatch.GetTimestamp();
+
+            var found = styleService.GetStyle(styleId)
+                                    .Bind(definition => definition.Rules.Find(checkId))
+                                    .Map(rules => rules.Choices.AsEnumerable()
+                                                       .SelectMany(group => group.Value.Select(choice => (group: group.Key, choice)))
+                                                       .FirstOrDefault(pair => pair.choice.UniqueId == uniqueId))
+                                    .IfNone(default((StyleChoiceGroup group, StyleChoice choice)));
+            var command = new DeleteStyleChoiceCommand(styleId, checkId, found.group ?? StyleChoiceGroup.Empty, found.choice);
+
+            Log.TraceLeave(nameof(NewDeleteStyleChoiceCommand), null, timestamp, System.Diagnostics.Stopwatch.GetTimestamp(), new string[] { null }, new object[] { command });
+            return command;
+        }
+
+        /// <summary>
+        /// Get a command to create a style custom option. The option is editable, has no except terms and gets a new unique id.
+        /// </summary>
+        public static CreateStyleCustomOptionCommand NewCreateStyleCustomOptionCommand(this IStyleReaderService styleService, StyleId styleId,
+            CheckId checkId, string textKey, CheckPreferenceTypeKey preferenceTypeKey, StyleInstructions comments, StyleAnnotations notes)
+        {
+            Log.TraceEnter(nameof(NewCreateStyleCustomOptionCommand), null,
+                           new[] { nameof(styleService), nameof(styleId), nameof(checkId), nameof(textKey), nameof(preferenceTypeKey), nameof(comments), nameof(notes) },
+                           new object[] { styleService, styleId, checkId, textKey, preferenceTypeKey, comments, notes });
+            var timestamp = System.Diagnostics.Stopwatch.GetTimestamp();
+
+            var option = StyleCustomOption.New(StyleCustomOptionKey.New(textKey), preferenceTypeKey, ExceptTerms.Empty, comments, notes, false,
+                                               DetailedExplanation.Empty, StyleUniqueId.New());
+            var command = new CreateStyleCustomOptionCommand(styleId, checkId, option);
+
+            Log.TraceLeave(nameof(NewCreateStyleCustomOptionCommand), null, timestamp, System.Diagnostics.Stopwatch.GetTimestamp(), new string[] { null }, new object[] { command });
+            return command;
+        }
+
+        /// <summary>
+        /// Get a command to update a style fine-tuning; the caller's uniqueId is kept so the update applies to that entry.
+        /// </summary>
+        public static UpdateStyleFineTuningCommand NewUpdateStyleFineTuningCommand(this IStyleReaderService styleService, StyleId styleId, CheckId checkId,
+            StyleFineTuningKey key, StyleFineTuningValue preference, StyleInstructions comments, StyleAnnotations notes, StyleUniqueId uniqueId)
+        {
+            Log.TraceEnter(nameof(NewUpdateStyleFineTuningCommand), null,
+                           new[] { nameof(styleService), nameof(styleId), nameof(checkId), nameof(key), nameof(preference), nameof(comments), nameof(notes), nameof(uniqueId) },
+                           new object[] { styleService, styleId, checkId, key, preference, comments, notes, uniqueId });
+            var timestamp = System.Diagnostics.Stopwatch.GetTimestamp();
+
+            var tuning = new StyleFineTuning(key, preference, comments, notes, false, DetailedExplanation.Empty, uniqueId);
+            var command = new UpdateStyleFineTuningCommand(styleId, checkId, tuning);
+
+            Log.TraceLeave(nameof(NewUpdateStyleFineTuningCommand), null, timestamp, System.Diagnostics.Stopwatch.GetTimestamp(), new string[] { null }, new object[] { command });
+            return command;
+        }
+
+        /// <summary>
+        /// Global settings belong to the style, not to a check, so no CheckId is taken. The comment (instructions) field is
+        /// always empty.
+        /// </summary>
+        public static UpdateStyleGlobalSettingCommand NewUpdateStyleGlobalSettingCommand(this IStyleReaderService styleService, StyleId styleId,
+            CheckOptionType settingOptionType, StyleGlobalSettingValue preference, StyleAnnotations notes, StyleUniqueId uniqueId)
+        {
+            Log.TraceEnter(nameof(NewUpdateStyleGlobalSettingCommand), null,
+                           new[] { nameof(styleService), nameof(styleId), nameof(settingOptionType), nameof(preference), nameof(notes), nameof(uniqueId) },
+                           new object[] { styleService, styleId, settingOptionType, preference, notes, uniqueId });
+            var timestamp = System.Diagnostics.Stopwatch.GetTimestamp();
+
+            var setting = new StyleGlobalSetting(settingOptionType.Key, preference, StyleInstructions.Empty, notes, false, uniqueId);
+            var command = new UpdateStyleGlobalSettingCommand(styleId, setting);
+
+            Log.TraceLeave(nameof(NewUpdateStyleGlobalSettingCommand), null, timestamp, System.Diagnostics.Stopwatch.GetTimestamp(), new string[] { null }, new object[] { command });
+            return command;
+        }
+
+        /// <summary>
+        /// Processes the fine-tuning update and returns the style's rules for the command's check as they are afterwards
+        /// (written new: the older fine-tuning presenter calls it).
+        /// </summary>
+        public static LanguageExt.Either<TorvoTor.DataTypes.Failure, StyleRules> UpdateFineTuning(this IStyleReaderWriterService styleService, StyleId styleId,
+            UpdateStyleFineTuningCommand command) =>
+            styleService.ProcessCommand(command)
+                        .Bind(_ => styleService.GetStyleRulesForCheckAsEither(styleId, command.CheckId));
     }
 }

@@ -3,9 +3,9 @@ using System.Linq;
 using TorvoTor.PerfectIt.Core.Checks;
 using TorvoTor.PerfectIt.Core.Checks.Configuration;
 using TorvoTor.PerfectIt.Core.Helpers;
-using TorvoTor.PerfectIt.Core.Styles;
+using TorvoTor.PerfectIt.Styles;
 using TorvoTor.PerfectIt.Core.Styles.DataTypes.Extensions;
-using TorvoTor.PerfectIt.Core.Styles.Helpers;
+using TorvoTor.PerfectIt.Styles.Helpers;
 using TorvoTor.DataTypes;
 using TorvoTor.PerfectIt.DataTypes.Checks;
 using TorvoTor.PerfectIt.DataTypes.Styles;
@@ -18,11 +18,11 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Presenters
 {
   public class AlwaysFindStyleSheetEditorPresenter
   {
-    protected readonly IStyleService styleService;
+    protected readonly IStyleReaderWriterService styleService;
     protected readonly StyleId styleId;
 
     public AlwaysFindStyleSheetEditorPresenter(
-      IStyleService styleService,
+      IStyleReaderWriterService styleService,
       StyleId styleId)
     {
       this.styleService = styleService;
@@ -35,8 +35,8 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Presenters
       ReplaceTerm textToReplace,
       bool caseSensitiveFind,
       StyleUniqueId uniqueId = null,
-      StyleComment styleNotes = null,
-      StyleNotes additionalNotes = null,
+      StyleInstructions styleNotes = null,
+      StyleAnnotations additionalNotes = null,
       bool ignore = false)
     {
       return styleService.GetStyleAsEither(styleId)
@@ -64,7 +64,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Presenters
     private Option<StyleChoice> FindChoice(StyleDefinition styleDefinition, CheckId checkId, StyleUniqueId uniqueId)
     {
       var rules = styleDefinition.Rules;
-      return rules.Find(checkId).Bind(styleRules => styleRules.Choices.Find(choice => choice.UniqueId == uniqueId));
+      return rules.Find(checkId).Bind(styleRules => styleRules.Choices.Find(StyleChoiceGroup.Empty)).Bind(choices => choices.Find(choice => choice.UniqueId == uniqueId));
     }
 
     private Either<Failure, StyleCommand> UpdateCommand(StyleChoice styleChoice, StyleChoiceRequest request)
@@ -78,22 +78,22 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Presenters
       else
         hasChanged = true;
 
-      // The rebuilt choice keeps the old Ignore, Hidden and UniqueId, so an update never changes
-      // them even when the ignore argument differs.
+      // The rebuilt choice keeps the old except terms, Ignore, Hidden, detailed explanation and
+      // UniqueId, so an update never changes them even when the ignore argument differs.
       var styleChoice1 = UpdateStyleChoice(styleChoice, request);
       var checkId1 = request.CheckId;
       // Unchanged choices skip validation, but an update command is still issued so that the notes
       // edits are saved.
       if (hasChanged)
         return ValidateChange(checkId1, styleChoice1)
-          .Bind(_ => Right<Failure, StyleCommand>(new UpdateStyleChoiceCommand(styleId, checkId1, styleChoice1)));
+          .Bind(_ => Right<Failure, StyleCommand>(new UpdateStyleChoiceCommand(styleId, checkId1, StyleChoiceGroup.Empty, styleChoice1)));
 
-      return Right<Failure, StyleCommand>(new UpdateStyleChoiceCommand(styleId, checkId1, styleChoice1));
+      return Right<Failure, StyleCommand>(new UpdateStyleChoiceCommand(styleId, checkId1, StyleChoiceGroup.Empty, styleChoice1));
     }
 
     private static StyleChoice UpdateStyleChoice(StyleChoice old, StyleChoiceRequest request) =>
       new StyleChoice(List(request.TextToFind), List(request.TextToReplace), request.StyleNotes,
-        request.CaseSensitiveFind, false, old.Ignore, request.AdditionalNotes, old.Hidden, old.UniqueId);
+        request.CaseSensitiveFind, false, old.ExceptTerms, old.Ignore, request.AdditionalNotes, old.Hidden, old.DetailedExplanation, old.UniqueId);
 
     private Either<Failure, StyleCommand> CreateCommand(StyleDefinition styleDefinition, StyleChoiceRequest request)
     {
@@ -101,13 +101,13 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Presenters
       // from being built.
       return TermsAlreadyExist(styleDefinition.Rules, request.CheckId, request.TextToFind, request.TextToReplace)
         .Bind(_ => ValidateChange(request.CheckId, NewStyleChoice(styleDefinition, request)))
-        .Bind(choice => Right<Failure, StyleCommand>(new CreateStyleChoiceCommand(styleId, request.CheckId, choice)));
+        .Bind(choice => Right<Failure, StyleCommand>(new CreateStyleChoiceCommand(styleId, request.CheckId, StyleChoiceGroup.Empty, choice)));
     }
 
     private static StyleChoice NewStyleChoice(StyleDefinition styleDefinition, StyleChoiceRequest request) =>
       new StyleChoice(List(request.TextToFind), List(request.TextToReplace), request.StyleNotes,
-        request.CaseSensitiveFind, false, request.Ignore, request.AdditionalNotes, false,
-        StyleUniqueId.New(styleDefinition.GetNextUID()));
+        request.CaseSensitiveFind, false, ExceptTerms.Empty, request.Ignore, request.AdditionalNotes, false,
+        DetailedExplanation.Empty, StyleUniqueId.New(styleDefinition.GetNextUID()));
 
     private Either<Failure, StyleChoice> ValidateChange(CheckId m, StyleChoice s)
     {
@@ -123,7 +123,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Presenters
       // A check with no rules yet cannot hold duplicates, so it passes.
       var rulesOption = styleRules.Find(checkId);
       return rulesOption.Match(
-        rules => TermsExist(rules.Choices, searchTerm, replaceTerm) ? Left<Failure, Unit>(new ExistingFindAndReplaceTermsException(searchTerm, replaceTerm)) : Unit.Default,
+        rules => TermsExist(toList(rules.Choices.Values.SelectMany(choices => choices)), searchTerm, replaceTerm) ? Left<Failure, Unit>(new ExistingFindAndReplaceTermsException(searchTerm, replaceTerm)) : Unit.Default,
         () => Unit.Default);
     }
 
@@ -143,8 +143,8 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Presenters
 
     public Either<Failure, StyleUniqueId> Delete(CheckId checkId, StyleUniqueId uniqueId)
     {
-      // Null, empty or whitespace-only ids fail early, before any command is built.
-      if (string.IsNullOrWhiteSpace(uniqueId?.Value))
+      // Null or empty ids fail early, before any command is built.
+      if (uniqueId == null || uniqueId == StyleUniqueId.Empty)
         return new Failure(LanguageCodes.NullArgument);
 
       return styleService
@@ -154,7 +154,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Presenters
     private sealed class StyleChoiceRequest
     {
       public StyleChoiceRequest(CheckId checkId, SearchTerm textToFind, ReplaceTerm textToReplace,
-        bool caseSensitiveFind, StyleComment styleNotes, StyleNotes additionalNotes, bool ignore)
+        bool caseSensitiveFind, StyleInstructions styleNotes, StyleAnnotations additionalNotes, bool ignore)
       {
         this.CheckId = checkId;
         this.TextToFind = textToFind;
@@ -173,9 +173,9 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Presenters
 
       public bool CaseSensitiveFind { get; }
 
-      public StyleComment StyleNotes { get; }
+      public StyleInstructions StyleNotes { get; }
 
-      public StyleNotes AdditionalNotes { get; }
+      public StyleAnnotations AdditionalNotes { get; }
 
       public bool Ignore { get; }
     }

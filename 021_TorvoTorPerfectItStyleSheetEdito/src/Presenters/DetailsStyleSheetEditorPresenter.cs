@@ -2,10 +2,10 @@ using LanguageExt;
 using System;
 using System.Drawing;
 using TorvoTor.DataTypes;
-using TorvoTor.PerfectIt.Core.Styles;
+using TorvoTor.PerfectIt.Styles;
 using TorvoTor.PerfectIt.Core.Styles.DataTypes;
 using TorvoTor.PerfectIt.Core.Styles.DataTypes.Extensions;
-using TorvoTor.PerfectIt.Core.Styles.Helpers;
+using TorvoTor.PerfectIt.Styles.Helpers;
 using TorvoTor.PerfectIt.DataTypes.Styles;
 using TorvoTor.PerfectIt.DataTypes.Styles.Commands;
 using TorvoTor.PerfectIt.StyleSheetEditor.Helpers;
@@ -19,9 +19,9 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Presenters
 {
     public class DetailsStyleSheetEditorPresenter
     {
-        private readonly IStyleService styleService;
+        private readonly IStyleReaderWriterService styleService;
 
-        public DetailsStyleSheetEditorPresenter(IStyleService styleService)
+        public DetailsStyleSheetEditorPresenter(IStyleReaderWriterService styleService)
         {
             this.styleService = styleService;
         }
@@ -178,8 +178,9 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Presenters
         }
 
         /// <summary>
-        /// The id is rebuilt from Name and Edition, and the parent style is passed to the model
-        /// factory. A style without resolvable branding gets no bitmap.
+        /// The id is rebuilt from Name and Edition. The parent style decides whether the remove icon
+        /// is offered: only for branding that did not come from the parent. A style without
+        /// resolvable branding gets no bitmap and no remove icon.
         /// </summary>
         public Either<Failure, StyleDetailsModel> FetchModel(StyleDefinition style, Option<StyleDefinition> parentStyle)
         {
@@ -187,15 +188,15 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Presenters
                 .GetBrandingImage(style)
                 .Match(
                     brandingImage => StyleDetailsModel.New(
-                        StyleId.New(style.Name, style.Edition),
+                        StyleId.New(style.Id.Name, style.Id.Edition),
                         style.Description,
                         brandingImage.GetBitmapFromBrandingImage(),
-                        parentStyle),
+                        parentStyle.Match(parent => parent.BrandingImage != brandingImage, () => true)),
                     () => StyleDetailsModel.New(
-                        StyleId.New(style.Name, style.Edition),
+                        StyleId.New(style.Id.Name, style.Id.Edition),
                         style.Description,
                         Option<Bitmap>.None,
-                        parentStyle));
+                        false));
         }
 
         /// <summary>

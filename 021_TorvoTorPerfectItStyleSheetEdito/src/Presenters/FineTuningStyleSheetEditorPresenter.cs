@@ -1,10 +1,11 @@
 using System;
 using TorvoTor.DataTypes;
 using TorvoTor.PerfectIt.Core.Checks.Configuration;
-using TorvoTor.PerfectIt.Core.Styles;
+using TorvoTor.PerfectIt.Styles;
 using TorvoTor.PerfectIt.DataTypes.Checks;
 using TorvoTor.PerfectIt.DataTypes.Styles;
 using TorvoTor.PerfectIt.DataTypes.Styles.Commands;
+using TorvoTor.PerfectIt.StyleSheetEditor.Helpers;
 using LanguageExt;
 using static LanguageExt.Prelude;
 
@@ -15,12 +16,12 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Presenters
 	/// </summary>
 	public class FineTuningStyleSheetEditorPresenter
 	{
-		private readonly IStyleService _styleService;
+		private readonly IStyleReaderWriterService _styleService;
 
 		private readonly StyleId _styleId;
 
 		public FineTuningStyleSheetEditorPresenter(
-			IStyleService styleService,
+			IStyleReaderWriterService styleService,
 			StyleId styleId)
 		{
 			_styleService = styleService;
@@ -33,22 +34,25 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Presenters
 				StyleUniqueId uniqueId,
 				StyleFineTuningKey key,
 				StyleFineTuningValue preference,
-				StyleComment comments,
-				StyleNotes notes)
+				StyleInstructions comments,
+				StyleAnnotations notes)
 		{
 			// Validation runs first, so the style service is only called for values that pass; any
 			// failure short-circuits the rest of the chain.
 			return Validate(checkId, key, preference)
 				.Bind(_ => _styleService.UpdateFineTuning(
 						_styleId,
-						new UpdateStyleFineTuningCommand
-						{
-							UniqueId = uniqueId,
-							Key = key,
-							Preference = preference,
-							Comment = comments,
-							Notes = notes
-						}))
+						new UpdateStyleFineTuningCommand(
+							_styleId,
+							checkId,
+							new StyleFineTuning(
+								key,
+								preference,
+								comments,
+								notes,
+								false,
+								DetailedExplanation.Empty,
+								uniqueId))))
 				.Bind(m => Find(m, key))
 				.Bind(s => Right<Failure, StyleFineTuning>(s));
 		}

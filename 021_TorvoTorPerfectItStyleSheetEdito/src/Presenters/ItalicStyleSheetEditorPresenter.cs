@@ -1,4 +1,4 @@
-using TorvoTor.PerfectIt.Core.Styles;
+using TorvoTor.PerfectIt.Styles;
 using TorvoTor.PerfectIt.DataTypes.Styles;
 
 namespace TorvoTor.PerfectIt.StyleSheetEditor.Presenters
@@ -9,7 +9,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Presenters
 	public class ItalicStyleSheetEditorPresenter:
 		PrefixStyleSheetEditorPresenter
 	{
-		public ItalicStyleSheetEditorPresenter(IStyleService styleService, StyleId styleId)
+		public ItalicStyleSheetEditorPresenter(IStyleReaderWriterService styleService, StyleId styleId)
 			: base(styleService, styleId, s => s)
 		{
 		}

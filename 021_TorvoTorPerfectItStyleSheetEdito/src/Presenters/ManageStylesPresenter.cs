@@ -5,7 +5,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Presenters {
     using System.Linq;
     using TorvoTor.DataTypes;
     using TorvoTor.PerfectIt.Core.Checks.Configuration;
-    using TorvoTor.PerfectIt.Core.Styles;
+    using TorvoTor.PerfectIt.Styles;
     using TorvoTor.PerfectIt.Core.Styles.DataTypes;
     using TorvoTor.PerfectIt.DataTypes.Checks;
     using TorvoTor.PerfectIt.DataTypes.Styles;
@@ -21,12 +21,12 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Presenters {
     using StyleCombiner = TorvoTor.PerfectIt.Styles.StyleCombiner;
 
     public class ManageStylesPresenter {
-        private readonly IStyleService _styleService;
+        private readonly IStyleReaderWriterService _styleService;
         private readonly IStyleImportExportService _styleImportExportService;
         private readonly StyleId _defaultMyStyle;
 
         public ManageStylesPresenter(
-            IStyleService styleService,
+            IStyleReaderWriterService styleService,
             IStyleImportExportService styleImportExportService,
             StyleId defaultMyStyle) {
 
@@ -62,7 +62,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Presenters {
         }
 
         private Either<Failure, StyleDefinition> UpdateStyle(StyleDefinition source, StyleId styleId, bool isReadOnly) {
-            return source.With(Id: styleId).With(IsReadOnly: isReadOnly);
+            return source.With(Id: styleId).With(IsBuiltInStyle: isReadOnly);
         }
 
         /// <summary>
@@ -131,7 +131,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Presenters {
 
         public Either<Failure, StyleDefinition> NewStyle(StyleId newStyleId, StyleId parentStyleId) {
             return ValidStyleIdHelper.CheckValidStyleId(this._styleService, newStyleId)
-                .Map(id => new CreateStyleCommand(id, parentStyleId))
+                .Map(id => this._styleService.NewCreateStyleCommand(id, parentStyleId, this._defaultMyStyle))
                 .Bind(m => this._styleService.ProcessCommand(m));
         }
 
@@ -143,7 +143,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Presenters {
             // A name is rejected if it clashes with a built-in or an available style. The check
             // compares names exactly, so it is case-sensitive.
             return !this._styleService.GetBuiltInStyles(false).Any(m => m.Name == styleId.Name) &&
-                   !this._styleService.GetAvailableStyles(false).Any(m => m.Name == styleId.Name);
+                   !this._styleService.GetAvailableStyles(showHiddenStyles: false).Any(m => m.Name == styleId.Name);
         }
 
         private static Either<Failure, StyleDefinition> UpdateReadOnlyStyleProperty(StyleDefinition style, bool isReadOnly) {
@@ -165,8 +165,8 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Presenters {
             var value =
                 new StyleGlobalSettingValue(CheckPreferenceTypes.ReadOnlyStylePreferences[Convert.ToInt32(isReadOnly)].Value.Value);
 
-            var id = StyleComment.Empty;
-            var notes = StyleNotes.Empty;
+            var id = StyleInstructions.Empty;
+            var notes = StyleAnnotations.Empty;
             var visible = true;
 
             // Reuses the unique id of an existing setting of this type so the event updates it

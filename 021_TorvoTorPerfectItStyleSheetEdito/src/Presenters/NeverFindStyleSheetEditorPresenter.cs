@@ -5,7 +5,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Presenters
     using TorvoTor.DataTypes;
     using JetBrains.Annotations;
     using LanguageExt;
-    using PerfectIt.Core.Styles;
+    using PerfectIt.Styles;
     using PerfectIt.DataTypes.Checks;
     using PerfectIt.DataTypes.Styles;
 
@@ -14,7 +14,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Presenters
         : AlwaysFindStyleSheetEditorPresenter
     {
         public NeverFindStyleSheetEditorPresenter(
-            IStyleService styleService,
+            IStyleReaderWriterService styleService,
             StyleId styleId)
             : base(styleService, styleId)
         {
@@ -34,7 +34,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Presenters
         {
             // Ignores the replacement: the term counts as present when any choice lists it among
             // its searches, whatever that choice replaces it with.
-            return choices.Any(x => x.Searches.Any(e => e.Equals(textToFind)));
+            return choices.Any(x => x.SearchTerms.Any(e => e.Equals(textToFind)));
         }
     }
 }

@@ -1,7 +1,7 @@
 using LanguageExt;
 using System;
-using TorvoTor.PerfectIt.Core.Styles;
-using TorvoTor.PerfectIt.Core.Styles.Helpers;
+using TorvoTor.PerfectIt.Styles;
+using TorvoTor.PerfectIt.Styles.Helpers;
 using TorvoTor.PerfectIt.DataTypes.Styles;
 using TorvoTor.PerfectIt.DataTypes.Styles.Commands;
 using TorvoTor.DataTypes;
@@ -17,7 +17,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Presenters
     /// </summary>
     public class PrefixStyleSheetEditorPresenter
     {
-        protected readonly IStyleService styleService;
+        protected readonly IStyleReaderWriterService styleService;
         protected readonly StyleId styleId;
         private readonly Func<string, string> searchTermTransform;
 
@@ -27,7 +27,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Presenters
         /// <param name="styleService">The Style service wrapped by this presenter</param>
         /// <param name="styleId">The style id of the style to transform</param>
         /// <param name="searchTermTransform">Transformation function to allow post-processing of search terms</param>
-        public PrefixStyleSheetEditorPresenter(IStyleService styleService, StyleId styleId, Func<string, string> searchTermTransform)
+        public PrefixStyleSheetEditorPresenter(IStyleReaderWriterService styleService, StyleId styleId, Func<string, string> searchTermTransform)
         {
             // The service and style id are fixed for the presenter's lifetime; every call reads
             // and writes the same style.
@@ -43,7 +43,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Presenters
         /// </summary>
         /// <param name="styleService">The Style service wrapped by this presenter</param>
         /// <param name="styleId">The style id of the style to transform</param>
-        public PrefixStyleSheetEditorPresenter(IStyleService styleService, StyleId styleId) : this(styleService, styleId, s => s) {}
+        public PrefixStyleSheetEditorPresenter(IStyleReaderWriterService styleService, StyleId styleId) : this(styleService, styleId, s => s) {}
 
         /// <summary>
         /// Add or update a custom prefix option to the specified prefix check
@@ -56,7 +56,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Presenters
         /// <param name="notes">Optional notes to add or update</param>
         /// <returns>Returns the new or updated option</returns>
         public Either<Failure, StyleCustomOption> AddOrUpdate(CheckId checkId, CheckPreferenceTypeKey preferenceKey, string textToFind, 
-            StyleUniqueId uniqueId = null, StyleComment comments = null, StyleNotes notes = null)
+            StyleUniqueId uniqueId = null, StyleInstructions comments = null, StyleAnnotations notes = null)
         {
             // The search term is validated before any style rules are read, so an invalid term
             // fails without touching the service.
@@ -78,7 +78,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Presenters
         /// <param name="uniqueId">The unique id of the option to update</param>
         /// <returns>Returns the new or updated option</returns>
         private Either<Failure, StyleCustomOption> AddOrUpdateOption(StyleRules entityStyleDef, CheckId checkId, CheckPreferenceTypeKey preferenceKey, string textToFind, StyleUniqueId uniqueId,
-            StyleComment comments, StyleNotes notes)
+            StyleInstructions comments, StyleAnnotations notes)
         {
             // if there is an existing option then we need to update it
             // otherwise we need to create a new one
@@ -103,7 +103,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Presenters
         /// <param name="option">The style option to update</param>
         /// <returns>Returns the the style update custom option command</returns>
         private Either<Failure, StyleCommand> ToUpdateStyleCustomOptionCommand(CheckId checkId, StyleCustomOption option, CheckPreferenceTypeKey preferenceKey, 
-            StyleComment comments, StyleNotes notes)
+            StyleInstructions comments, StyleAnnotations notes)
         {
             // The key passed is the existing option's own key, not the new textToFind, so an
             // update changes preference, comments and notes but never renames the prefix.
@@ -124,7 +124,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Presenters
             
             // New options always start with empty comments and notes, even when the caller
             // supplied some; they are only kept on the update path.
-            return Right<Failure, StyleCommand>(styleService.NewCreateStyleCustomOptionCommand(styleId, checkId, textToFind, preferenceKey, StyleComment.Empty, StyleNotes.Empty));
+            return Right<Failure, StyleCommand>(styleService.NewCreateStyleCustomOptionCommand(styleId, checkId, textToFind, preferenceKey, StyleInstructions.Empty, StyleAnnotations.Empty));
         }
 
         /// <summary>

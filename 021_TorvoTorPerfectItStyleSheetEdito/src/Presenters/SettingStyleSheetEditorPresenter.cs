@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
 using TorvoTor.PerfectIt.Core.Checks.Configuration;
-using TorvoTor.PerfectIt.Core.Styles;
-using TorvoTor.PerfectIt.Core.Styles.Helpers;
+using TorvoTor.PerfectIt.Styles;
+using TorvoTor.PerfectIt.Styles.Helpers;
 using TorvoTor.PerfectIt.DataTypes;
 using TorvoTor.PerfectIt.DataTypes.Checks;
 using TorvoTor.PerfectIt.DataTypes.Styles;
@@ -11,7 +11,6 @@ using TorvoTor.PerfectIt.StyleSheetEditor.Helpers;
 using TorvoTor.DataTypes;
 using LanguageExt;
 using static LanguageExt.Prelude;
-using IStyleService = TorvoTor.PerfectIt.Core.Styles.IStyleService;
 
 namespace TorvoTor.PerfectIt.StyleSheetEditor.Presenters
 {
@@ -44,15 +43,15 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Presenters
             }
         }
 
-        private readonly IStyleService styleService;
+        private readonly IStyleReaderWriterService styleService;
         private readonly StyleId styleId;
 
         /// <summary>
         /// Creates an instance of <see cref="SettingStyleSheetEditorPresenter" />
         /// </summary>
-        /// <param name="styleService">The instance of the <see cref="IStyleService"/> to be wrapped by this presenter</param>
+        /// <param name="styleService">The instance of the <see cref="IStyleReaderWriterService"/> to be wrapped by this presenter</param>
         /// <param name="styleId">The style id of the style to transform</param>
-        public SettingStyleSheetEditorPresenter(IStyleService styleService, StyleId styleId)
+        public SettingStyleSheetEditorPresenter(IStyleReaderWriterService styleService, StyleId styleId)
         {
             this.styleService = styleService;
             this.styleId = styleId;
@@ -70,13 +69,13 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Presenters
         /// <param name="notes">Optional note to set for this style</param>
         /// <returns>Updated or unchanged list of options</returns>
         public Either<Failure, Lst<StyleOption>> Update(CheckId checkId, CheckOptionTypeKey selectedOptionTypeKey, CheckPreferenceTypeKey selectedPreferenceTypeKey,
-          StyleUniqueId uniqueId, StyleComment comment, StyleNotes notes)
+          StyleUniqueId uniqueId, StyleInstructions comment, StyleAnnotations notes)
         {
             // Reads the current rules once; all update commands are built from that single
             // snapshot before any is applied.
             return styleService.GetStyleRulesForCheckAsEither(styleId, checkId)
                 .Bind(styleRules =>
-                    GetUpdateCommands(styleRules, selectedOptionTypeKey, selectedPreferenceTypeKey, uniqueId, comment, notes))
+                    GetUpdateCommands(checkId, styleRules, selectedOptionTypeKey, selectedPreferenceTypeKey, uniqueId, comment, notes))
                 .Bind(UpdateCommands);
 
         }
@@ -106,7 +105,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Presenters
             // The command is processed even when an earlier one has already failed, because
             // ProcessCommand runs before current is inspected; the earlier failure is still what
             // gets returned.
-            return styleService.ProcessCommand(command).Bind(style => current.Map(_ => style.Options));
+            return styleService.ProcessCommand(command).Bind(style => current.Map(_ => style.Rules.Find(command.CheckId).Match(rules => rules.Options, () => Lst<StyleOption>.Empty)));
         }
 
         /// <summary>

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 using TorvoTor.DataTypes;
 using TorvoTor.PerfectIt.Core.Checks.Configuration;
-using TorvoTor.PerfectIt.Core.Styles;
+using TorvoTor.PerfectIt.Styles;
 using TorvoTor.PerfectIt.DataTypes.Checks;
 using TorvoTor.PerfectIt.DataTypes.Styles;
 using TorvoTor.PerfectIt.StyleSheetEditor.Helpers;
@@ -13,12 +13,12 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Presenters
 {
 	public class SkipTextLocationsPresenter
 	{
-		private readonly IStyleService styleService;
+		private readonly IStyleReaderWriterService styleService;
 		private readonly StyleId styleId;
 		private Dictionary<bool, StyleGlobalSettingValue> settingValues;
 
 		public SkipTextLocationsPresenter(
-			IStyleService service,
+			IStyleReaderWriterService service,
 			StyleId styleId)
 		{
 			// Both on/off values are built once here. The double .Value throws during construction
@@ -92,7 +92,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Presenters
 			// and unique id that the command carries.
 			var globalSetting = GetStyleDefinition()
 				.GlobalSettings
-				.Find(setting => setting.OptionType == optionType)
+				.Find(setting => setting.Key == optionType.Key)
 				.Match(
 					Some: setting => setting,
 					None: () => StyleGlobalSetting.Default(optionType));
@@ -101,7 +101,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Presenters
 				styleId,
 				optionType,
 				value,
-				globalSetting.Notes,
+				globalSetting.Annotations,
 				globalSetting.UniqueId);
 
 			var result = default(Either<Failure, StyleGlobalSetting>);

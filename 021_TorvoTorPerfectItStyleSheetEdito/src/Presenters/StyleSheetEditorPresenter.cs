@@ -1,9 +1,9 @@
 using System.Collections.Generic;
 
 using TorvoTor.DataTypes;
-using TorvoTor.PerfectIt.Core.Styles;
-using TorvoTor.PerfectIt.Core.Styles.DataTypes.Legacy.Extensions;
-using TorvoTor.PerfectIt.Core.Styles.Helpers;
+using TorvoTor.PerfectIt.Styles;
+using TorvoTor.PerfectIt.Styles.DataTypes.Legacy.Extensions;
+using TorvoTor.PerfectIt.Styles.Helpers;
 using TorvoTor.PerfectIt.DataTypes.Checks;
 using TorvoTor.PerfectIt.DataTypes.Styles;
 using TorvoTor.PerfectIt.Styles.Legacy.DataTypes;
@@ -20,7 +20,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Presenters
 		/// check. A failed style lookup passes through unchanged.
 		/// </summary>
 		public static Either<Failure, IEnumerable<StyleItem>> FetchStyleItems(
-			this IStyleService styleService,
+			this IStyleReaderWriterService styleService,
 			StyleId styleId,
 			CheckId checkId = null) =>
 				styleService.GetStyleAsEither(styleId)

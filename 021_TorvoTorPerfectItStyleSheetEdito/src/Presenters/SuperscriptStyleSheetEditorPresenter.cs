@@ -1,4 +1,4 @@
-using TorvoTor.PerfectIt.Core.Styles;
+using TorvoTor.PerfectIt.Styles;
 using TorvoTor.PerfectIt.DataTypes.Styles;
 
 namespace TorvoTor.PerfectIt.StyleSheetEditor.Presenters
@@ -8,7 +8,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Presenters
 	/// </summary>
 	public class SuperscriptStyleSheetEditorPresenter : PrefixStyleSheetEditorPresenter
 	{
-		public SuperscriptStyleSheetEditorPresenter(IStyleService styleService, StyleId styleId) :
+		public SuperscriptStyleSheetEditorPresenter(IStyleReaderWriterService styleService, StyleId styleId) :
 			base(styleService, styleId, (textMapping) => textMapping)
 		{ }
 	}

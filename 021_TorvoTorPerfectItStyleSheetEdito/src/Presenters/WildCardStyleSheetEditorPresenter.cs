@@ -1,7 +1,7 @@
 using TorvoTor.DataTypes;
 using TorvoTor.PerfectIt.Core.Checks;
 using TorvoTor.PerfectIt.Core.Checks.Configuration;
-using TorvoTor.PerfectIt.Core.Styles;
+using TorvoTor.PerfectIt.Styles;
 using TorvoTor.PerfectIt.DataTypes.Checks;
 using TorvoTor.PerfectIt.DataTypes.Styles;
 
@@ -15,7 +15,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Presenters
 	{
 		#region Constructors
 
-		public WildCardStyleSheetEditorPresenter(IStyleService styleService, StyleId styleId)
+		public WildCardStyleSheetEditorPresenter(IStyleReaderWriterService styleService, StyleId styleId)
 			: base(styleService, styleId)
 		{
 		}
@@ -33,14 +33,14 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Presenters
 			SearchTerm textToFind,
 			ReplaceTerm textToReplace,
 			StyleUniqueId uniqueId = null,
-			StyleComment styleNotes = null,
-			StyleNotes wildCardDescriptions = null
+			StyleInstructions styleNotes = null,
+			StyleAnnotations wildCardDescriptions = null
 		)
 		{
 			// Validation runs first; a failure short-circuits the Bind, so the base AddOrUpdate is
 			// never called for a rejected check kind.
 			return validateCheckType(checkType)
-				.Bind(validCheckType => base.AddOrUpdate(validCheckType, textToFind, textToReplace, uniqueId, styleNotes, wildCardDescriptions));
+				.Bind(validCheckType => base.AddOrUpdate(validCheckType.Id, textToFind, textToReplace, false, uniqueId, styleNotes, wildCardDescriptions));
 		}
 
 		private Either<Failure, CheckType> validateCheckType(CheckType checkType)
@@ -48,7 +48,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Presenters
 			// Only wildcard and auto-fix kinds are accepted here; any other kind becomes a
 			// failure.
 			if (checkType != CheckTypes.Wildcards && checkType != CheckTypes.AutoFix)
-				return new Failure(__(nameof(checkType)).ɪs.NOT_DEFINED);
+				return new Failure($"{nameof(checkType)} is not defined");
 
 			return checkType;
 		}

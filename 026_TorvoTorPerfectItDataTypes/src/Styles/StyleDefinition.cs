@@ -107,6 +107,11 @@ namespace TorvoTor.PerfectIt.DataTypes.Styles
             isProprietaryBranding: false);
 
         /// <summary>
+        /// The empty definition under the given id (written new: the older skip-text presenter uses it for a missing style).
+        /// </summary>
+        public static StyleDefinition Default(StyleId styleId) => Empty.With(Id: styleId);
+
+        /// <summary>
         /// Order 2 writes the checksum straight after Id. Checksum has no setter and is not a
         /// constructor parameter, so a checksum read from JSON is ignored and computed again from
         /// the fields.

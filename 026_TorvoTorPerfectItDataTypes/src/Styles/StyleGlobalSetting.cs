@@ -25,6 +25,13 @@ namespace TorvoTor.PerfectIt.DataTypes.Styles
             StyleUniqueId.Empty);
 
         /// <summary>
+        /// A new setting for the given option, with no value, instructions or annotations and a new unique id
+        /// (written new: the older skip-text presenter uses it when the style has no entry for the option).
+        /// </summary>
+        public static StyleGlobalSetting Default(CheckOptionType optionType) =>
+            new StyleGlobalSetting(optionType.Key, StyleGlobalSettingValue.Empty, StyleInstructions.Empty, StyleAnnotations.Empty, false, StyleUniqueId.New());
+
+        /// <summary>
         /// The key of the setting, being the global setting enum value.
         /// </summary>
         public readonly CheckOptionTypeKey Key;
