@@ -109,8 +109,8 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Presenters
 			styleService
 				.ProcessCommand(command)
 				.Match(
-					style => result,
-					failure => result);
+					style => result = command.GlobalSetting,
+					failure => result = failure);
 
 			return result;
 		}
