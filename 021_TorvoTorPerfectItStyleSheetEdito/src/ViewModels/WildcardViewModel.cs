@@ -17,7 +17,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.ViewModels
     /// ToString, With and the lenses.
     /// </summary>
     [Serializable]
-    public sealed class WildcardViewModel : IEquatable<WildcardViewModel>, IComparable<WildcardViewModel>, IComparable
+    public sealed partial class WildcardViewModel : IEquatable<WildcardViewModel>, IComparable<WildcardViewModel>, IComparable
     {
         #region Constructors
 
@@ -62,6 +62,11 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.ViewModels
         public Lst<(CheckId checkId, object? answer)> ChecksDropdownList { get; }
 
         public Option<(CheckId checkId, object? answer)> ChecksSelectedItem { get; }
+
+        /// <summary>
+        /// The selected check as the checks drop-down shows it; empty when none is selected.
+        /// </summary>
+        public string Type => ChecksSelectedItem.Match(x => Helpers.CustomComboBoxItemExtensions.ToCustomComboBoxItem(x).Text, () => string.Empty);
 
         public string FindText { get; }
 
