@@ -24,8 +24,8 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Presenters
         }
 
         /// <summary>
-        /// Short-circuits on the first Left: an Empty check never reaches GetStyleDefinition, and a
-        /// failed Execute returns its Failure rather than the fine-tuning.
+        /// Short-circuits on the first Left: an Empty check never reaches GetStyleAsEither, and a
+        /// failed ProcessCommand returns its Failure rather than the fine-tuning.
         /// </summary>
         public Either<Failure, StyleFineTuning> AddOrUpdate(CheckId checkId, StyleUniqueId uniqueId, CheckPreferenceType preference, StyleInstructions comments = null)
         {
