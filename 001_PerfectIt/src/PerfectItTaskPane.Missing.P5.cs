@@ -4,6 +4,7 @@ using System;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using TorvoTor.Controls.Forms;
 using TorvoTor.PerfectIt.StyleSheetEditor.DataTypes;
 using TorvoTor.PerfectIt.StyleSheetEditor.Resources;
 using LanguageExt;
@@ -51,6 +52,12 @@ namespace PerfectIt
                 return new ResultPage.Finish(new ResultPage.FinishResults(false, Enumerable.Empty<ErrorItem>()));
 
             Model.CurrentCheck = Model.SelectedChecks.First();
+            // The run checks the active document, the whole of it, as Cleanup's run does, with RunCheck's wait form.
+            if (oWait == null)
+                oWait = new WaitForm("", string.Format("{0} is checking your document", applicationName));
+            Model.docTesting = WordApp.Application.ActiveDocument;
+            Model.docRange = Model.docTesting.Range();
+            RefreshDocText();
             var result = await RunChecks();
             if (result.IsLeft)
                 return new ResultPage.Error(result.Match(Right: _ => string.Empty, Left: f => f.Message));
@@ -60,7 +67,7 @@ namespace PerfectIt
             Model.Sections = sections;
             Model.CheckData.AddOrUpdate(testData.TestType.Id, testData.ToCheckDataModel());
 
-            Model.PointInFunctionOnScreen = 0;
+            Model.PointInFunctionOnScreen = -1;
             await DisplayResults();
             var rows = TaskListContainer.MainMatchListbox.Items.OfType<ErrorItem>().ToList();
             return new ResultPage.Valid(new ResultPage.CheckResults(new ResultPage.Matches(rows)));

@@ -127,7 +127,7 @@ namespace PerfectIt
         /// The model is created on first use, taking the current style from user preferences at
         /// that moment rather than at construction.
         /// </summary>
-        private Lazy<AppModel<Document, Range>> model = new Lazy<AppModel<Document, Range>>(() => new AppModel<Document, Range>{CurrentStyle = SingletonServices.UserPreferencesService.CurrentStyle});
+        private Lazy<AppModel<Document, Range>> model = new Lazy<AppModel<Document, Range>>(() => new AppModel<Document, Range>{CurrentStyle = SingletonServices.UserPreferencesService.CurrentStyle}.ResetDocumentData());
 
 
         private IndicatorsPane indicators = null;

@@ -112,8 +112,8 @@ namespace TorvoTor.Controls.Utilities
 		[DllImport("user32.dll", EntryPoint = "GetWindowRect")]
 		private static extern bool GetWindowRectNative(IntPtr hWnd, out RECT rect);
 
-		[DllImport("user32.dll")]
-		public static extern bool EnableWindow(IntPtr hWnd, bool enable);
+		[DllImport("user32.dll", EntryPoint = "EnableWindow")]
+		private static extern bool EnableWindowNative(IntPtr hWnd, bool enable);
 
 		[DllImport("user32.dll", EntryPoint = "GetFocus")]
 		private static extern IntPtr GetFocusNative();
@@ -179,6 +179,21 @@ namespace TorvoTor.Controls.Utilities
 		{
 			try { return SendMessageNative(hWnd, msg, wParam, lParam); }
 			catch (Exception e) when (e is EntryPointNotFoundException || e is DllNotFoundException) { return IntPtr.Zero; }
+		}
+
+		/// <summary>
+		/// Where user32 is missing (Mono) the window's control is enabled or disabled instead.
+		/// </summary>
+		public static bool EnableWindow(IntPtr hWnd, bool enable)
+		{
+			try { return EnableWindowNative(hWnd, enable); }
+			catch (Exception e) when (e is EntryPointNotFoundException || e is DllNotFoundException)
+			{
+				var control = Control.FromHandle(hWnd);
+				var wasDisabled = control != null && !control.Enabled;
+				if (control != null) control.Enabled = enable;
+				return wasDisabled;
+			}
 		}
 
 		public static IntPtr GetActiveWindow()

@@ -1,5 +1,9 @@
 using System;
 using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
 using AddinExpress.MSO;
 using OfficeHost;
 using Xunit;
@@ -23,6 +27,13 @@ namespace PerfectIt.Tests.Host
 
                 Assert.Equal("PerfectIt.PerfectItTaskPane", session.TaskPane?.GetType().FullName);
                 Assert.Same(session.Application, ((AddinExpress.WD.ADXWordTaskPane)session.TaskPane).WordAppObj);
+
+                // Start on the pane's start page runs the chosen checks over the document and moves on to the tasks.
+                var pane = (PerfectIt.PerfectItTaskPane)session.TaskPane;
+                var start = (Task)typeof(PerfectIt.PerfectItTaskPane).GetMethod("BigStartButtonClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pane, null);
+                for (var i = 0; i < 600 && !start.IsCompleted; i++) { Application.DoEvents(); HostSession.PumpDispatcher(); Thread.Sleep(100); }
+                Assert.Equal(TaskStatus.RanToCompletion, start.Status);
+                Assert.Equal(PerfectIt.DataTypes.CurrentViews.Tasks, pane.Model.CurrentView);
             }
             finally
             {

@@ -41,7 +41,7 @@ namespace PerfectIt.Shared.ExceptionHandling
             // dispatcher's own thread the process runs directly.
             // TryRunProcess comes from the statically imported
             // TorvoTor.Utilities.ExceptionHelpers.
-            return Tracer.TraceLeaveT((dispatcher.CheckAccess() ? TryRunProcess(exceptionHandler, process) : dispatcher.Invoke(() => TryRunProcess(exceptionHandler, process))));
+            return Tracer.TraceLeaveT((dispatcher.CheckAccess() ? TryRunProcess(exceptionHandler, process) : InvokeOnDispatcher(dispatcher, () => TryRunProcess(exceptionHandler, process))));
         }
 
         public static async Task<Either<Failure, Unit>> TryDispatcherInvoke(Action<Exception> exceptionHandler, Dispatcher dispatcher, 
@@ -50,21 +50,25 @@ namespace PerfectIt.Shared.ExceptionHandling
             Tracer.TraceEnter(() => TryDispatcherInvoke(default(Action<Exception>), default(Dispatcher), default(Func<Task>)), exceptionHandler, dispatcher, process);
             // Invoke returns the process's task, which is then awaited. The process starts on the
             // dispatcher thread and only continues elsewhere after its own awaits.
-            return Tracer.TraceLeaveT(await (dispatcher.CheckAccess() ? TryRunProcess(exceptionHandler, process) : dispatcher.Invoke(() => TryRunProcess(exceptionHandler, process))));
+            return Tracer.TraceLeaveT(await (dispatcher.CheckAccess() ? TryRunProcess(exceptionHandler, process) : InvokeOnDispatcher(dispatcher, () => TryRunProcess(exceptionHandler, process))));
         }
 
         public static async Task<Either<Failure, T>> TryDispatcherInvoke<T>(
             Action<Exception> exceptionHandler,Dispatcher dispatcher, Func<Task<T>> process)
         {
             Tracer.TraceEnter(() => TryDispatcherInvoke(default(Action<Exception>), default(Dispatcher), default(Func<Task<T>>)), exceptionHandler, dispatcher, process);
-            return Tracer.TraceLeaveT(await (dispatcher.CheckAccess() ? TryRunProcess(exceptionHandler, process) : dispatcher.Invoke(() => TryRunProcess(exceptionHandler, process))));
+            return Tracer.TraceLeaveT(await (dispatcher.CheckAccess() ? TryRunProcess(exceptionHandler, process) : InvokeOnDispatcher(dispatcher, () => TryRunProcess(exceptionHandler, process))));
         }
 
         public static Either<Failure, T> TryDispatcherInvoke<T>(Action<Exception> exceptionHandler,Dispatcher dispatcher, Func<T> process)
         {
             Tracer.TraceEnter(() => TryDispatcherInvoke(default(Action<Exception>), default(Dispatcher), default(Func<T>)), exceptionHandler, dispatcher, process);
-            return Tracer.TraceLeaveT((dispatcher.CheckAccess() ? TryRunProcess(exceptionHandler, process) : dispatcher.Invoke(() => TryRunProcess(exceptionHandler, process))));
+            return Tracer.TraceLeaveT((dispatcher.CheckAccess() ? TryRunProcess(exceptionHandler, process) : InvokeOnDispatcher(dispatcher, () => TryRunProcess(exceptionHandler, process))));
         }
+
+        // Dispatcher.Invoke<T> is called from here alone, so where the runtime lacks it (Mono's WindowsBase) only a call
+        // from another thread fails, not the callers that run the process directly on the dispatcher's thread.
+        private static T InvokeOnDispatcher<T>(Dispatcher dispatcher, Func<T> process) => dispatcher.Invoke(process);
 
         public static async Task<Either<Failure, Unit>> TryDispatcherInvokeAsync(Action<Exception> exceptionHandler, Dispatcher dispatcher, 
             Action process)
