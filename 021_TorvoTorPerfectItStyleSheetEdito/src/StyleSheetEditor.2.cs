@@ -150,7 +150,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
 
             // Index 7 picks the text, the title and, below, the shown flag, so all three must keep
             // the same index.
-            DialogHelper.ShowBalloon(control, balloons.arrBalloonText[7], balloons.arrBalloonTitles[7]);
+            DialogHelper.ShowBalloon(control, balloons.arrBalloonText[7], balloons.arrBalloonTitles[7], 8000);
 
             balloons.BalloonsShown[7] = true;
 
@@ -168,7 +168,8 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
                 control,
                 $@"Your custom check has been added to '{styleId.Name}'." +
                 $"{Environment.NewLine}{Environment.NewLine}To view, please click on the 'Included' tab.",
-                "Style has been updated"
+                "Style has been updated",
+                8000
             );
         }
 
