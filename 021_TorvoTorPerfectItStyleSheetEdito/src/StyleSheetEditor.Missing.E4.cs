@@ -13,6 +13,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
     using TorvoTor.PerfectIt.StyleSheetEditor.Presenters;
     using TorvoTor.PerfectIt.StyleSheetEditor.Services;
     using TorvoTor.PerfectIt.StyleSheetEditor.ViewModels;
+    using TorvoTor.PerfectIt.Styles.Helpers;
     using LanguageExt;
     using System;
     using System.Data;
@@ -103,6 +104,13 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
         private Button btnSaveWildcard;
 
         private Button bttnAddCheck;
+
+        // Custom quote buttons: each is enabled while the style holds a custom option under its key.
+        private Button btnCustomStart;
+
+        private Button btnCustomEnd;
+
+        private Button btnCustomApostrophe;
 
         // The check or group name shown in the current checks combo.
         private string InferChecksListInfoBox;
@@ -265,6 +273,38 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
                 txtPreferenceValue.AutoCompleteCustomSource.Clear();
                 preferences.Iter(preference => txtPreferenceValue.AutoCompleteCustomSource.Add(preference.Value.Value));
             }
+        }
+
+        /// <summary>
+        /// Prepares the current style for editing and reads the custom option stored under the
+        /// quote key ("Start", "End" or "Apostrophe") for the brackets and quotes check. An empty
+        /// key reads only the state.
+        /// </summary>
+        private Either<Failure, (CustomStyleReturnState customStyleState, Option<StyleCustomOption> data)> GetCustomQuoteStyle(string quoteKey)
+        {
+            return styleService.GetStyleAsEither(CurrentStyle)
+                .Bind(style => styleCustomizationPreparer.Prepare(style))
+                .Map(state => (state, string.IsNullOrEmpty(quoteKey)
+                    ? Option<StyleCustomOption>.None
+                    : StyleDefinition.customOptions(CheckTypes.OpenBrackets.Id).Get(state.GetStyle()).Find(option => option.Key.Value == quoteKey)));
+        }
+
+        private void SetStylistQuoteButtons(CustomStyleReturnState state)
+        {
+            var options = StyleDefinition.customOptions(CheckTypes.OpenBrackets.Id).Get(state.GetStyle());
+            btnCustomStart.Enabled = options.Exists(option => option.Key.Value == "Start");
+            btnCustomEnd.Enabled = options.Exists(option => option.Key.Value == "End");
+            btnCustomApostrophe.Enabled = options.Exists(option => option.Key.Value == "Apostrophe");
+        }
+
+        /// <summary>
+        /// Moves to the prepared style and shows the stored preference of the custom quote option,
+        /// or nothing when the style holds none.
+        /// </summary>
+        private void SetStylist(CustomStyleReturnState state, Option<StyleCustomOption> data)
+        {
+            CurrentStyle = state.GetStyleId();
+            txtPreferenceValue.Text = data.Match(option => option.Value.Value.ToString(), () => string.Empty);
         }
 
         private void InferResolveGroupNameTextBoxStatus()
