@@ -225,15 +225,21 @@ namespace PerfectIt
         /// </summary>
         private async Task RefreshTaskList(TestData testing, GatherData dataForGathering, SectionsData sections)
         {
-            Model.CurrentGatherData = dataForGathering;
             Model.Sections = sections;
-            Model.CommonCheckData = testing.ToCommonCheckDataModel();
             Model.CheckData.AddOrUpdate(testing.TestType.Id, testing.ToCheckDataModel());
-            Model.GetCurrentCheckDataModel().UpdateFromTestData(Model.GetCurrentCheckData().ClearResultsIfEmpty());
+            // The results are found in the document and their fixes made ready, as for a report.
+            var processed = ProcessCheckResultsForReport(dataForGathering, testing);
+            processed.IfLeft(f => Logger.LogError(f.Message));
 
-            // The task list records that the check has run and succeeded.
+            // The task list records that the check has run and whether that succeeded.
             TaskListContainer.Model.CheckExecuted = true;
-            TaskListContainer.Model.Success = true;
+            TaskListContainer.Model.Success = processed.IsRight;
+
+            // Fresh list details for the display, as selectionChanged makes them.
+            oMainListDetails = new MyListBoxProperties();
+            oExtraMainListDetails = new MyListBoxProperties();
+            oReverseListDetails = new MyListBoxProperties();
+            oExtraReverseListDetails = new MyListBoxProperties();
 
             // A value of -1 means no point in the function is on screen yet.
             Model.PointInFunctionOnScreen = -1;

@@ -63,12 +63,7 @@ namespace PerfectIt
                 return new ResultPage.Error(result.Match(Right: _ => string.Empty, Left: f => f.Message));
 
             var (gatherData, sections, testData) = result.Match(Right: s => s, Left: _ => default);
-            Model.CurrentGatherData = gatherData;
-            Model.Sections = sections;
-            Model.CheckData.AddOrUpdate(testData.TestType.Id, testData.ToCheckDataModel());
-
-            Model.PointInFunctionOnScreen = -1;
-            await DisplayResults();
+            await RefreshTaskList(testData, gatherData, sections);
             var rows = TaskListContainer.MainMatchListbox.Items.OfType<ErrorItem>().ToList();
             return new ResultPage.Valid(new ResultPage.CheckResults(new ResultPage.Matches(rows)));
         }

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
@@ -28,12 +29,14 @@ namespace PerfectIt.Tests.Host
                 Assert.Equal("PerfectIt.PerfectItTaskPane", session.TaskPane?.GetType().FullName);
                 Assert.Same(session.Application, ((AddinExpress.WD.ADXWordTaskPane)session.TaskPane).WordAppObj);
 
-                // Start on the pane's start page runs the chosen checks over the document and moves on to the tasks.
+                // Start on the pane's start page runs the chosen checks over the document until one finds something.
                 var pane = (PerfectIt.PerfectItTaskPane)session.TaskPane;
                 var start = (Task)typeof(PerfectIt.PerfectItTaskPane).GetMethod("BigStartButtonClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pane, null);
                 for (var i = 0; i < 600 && !start.IsCompleted; i++) { Application.DoEvents(); HostSession.PumpDispatcher(); Thread.Sleep(100); }
                 Assert.Equal(TaskStatus.RanToCompletion, start.Status);
-                Assert.Equal(PerfectIt.DataTypes.CurrentViews.Tasks, pane.Model.CurrentView);
+                // The first checks find nothing; hyphenation of words finds "e-mail"/"email" and the pane stops on it.
+                Assert.Equal(TorvoTor.PerfectIt.Core.Checks.Configuration.CheckTypes.HyphenationWords.Id, pane.Model.CurrentCheck.Id);
+                Assert.Contains("e-mail", PerfectIt.Models.AppModelExtensions.GetCurrentCheckDataModel(pane.Model).arrResultsString.Cast<string>());
             }
             finally
             {
