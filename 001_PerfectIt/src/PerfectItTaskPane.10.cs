@@ -177,7 +177,7 @@ namespace PerfectIt
         {
             // The list belongs to the WPF UI, so this runs through the dispatcher. The click
             // handlers that call this method may not be on that thread.
-            dispatcher.Invoke(() => {
+            InvokeOnPaneDispatcher(() => {
                 // Resets the on-screen position in the current check before the entry is redrawn.
                 Model.PointInFunctionOnScreen = 0;
                 // If nothing is selected, or the selection is not an ErrorItem, no entry is

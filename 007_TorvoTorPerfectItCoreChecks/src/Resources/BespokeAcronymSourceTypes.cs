@@ -1,11 +1,13 @@
 namespace TorvoTor.PerfectIt.Core.Checks
 {
     /// <summary>
-    /// Sources of a bespoke abbreviation. Their texts are not in the first commit: each holds a placeholder made from its key.
+    /// Sources of an abbreviation. The first commit does not hold this class; its values are the ones its callers
+    /// use: the table of abbreviations converts the document's acronyms as "Document" and drops the style's
+    /// (converted as FirstOccurrence) by the source "Style" (TableOfAcronymsGenerator).
     /// </summary>
     public static class BespokeAcronymSourceTypes
     {
-        public const string FirstOccurrence = "BespokeAcronymSourceTypes.FirstOccurrence";
-        public const string HasDefinition = "BespokeAcronymSourceTypes.HasDefinition";
+        public const string FirstOccurrence = "Style";
+        public const string HasDefinition = "Document";
     }
 }

@@ -121,11 +121,43 @@ namespace TorvoTor.Controls.Utilities
 		[DllImport("user32.dll")]
 		public static extern IntPtr SetCursor(IntPtr hCursor);
 
-		[DllImport("user32.dll")]
-		public static extern IntPtr GetWindowDC(IntPtr hWnd);
+		[DllImport("user32.dll", EntryPoint = "GetWindowDC")]
+		private static extern IntPtr GetWindowDCNative(IntPtr hWnd);
 
-		[DllImport("user32.dll")]
-		public static extern int ReleaseDC(IntPtr hWnd, IntPtr hDC);
+		[DllImport("user32.dll", EntryPoint = "ReleaseDC")]
+		private static extern int ReleaseDCNative(IntPtr hWnd, IntPtr hDC);
+
+		// The device contexts handed out from the windows' managed Graphics where user32 is missing (Mono).
+		private static readonly System.Collections.Generic.Dictionary<IntPtr, System.Drawing.Graphics> managedDCs = new System.Collections.Generic.Dictionary<IntPtr, System.Drawing.Graphics>();
+
+		/// <summary>
+		/// Where user32 is missing (Mono) the device context comes from the window's managed Graphics; ReleaseDC gives it back.
+		/// </summary>
+		public static IntPtr GetWindowDC(IntPtr hWnd)
+		{
+			try { return GetWindowDCNative(hWnd); }
+			catch (Exception e) when (e is EntryPointNotFoundException || e is DllNotFoundException)
+			{
+				var graphics = System.Drawing.Graphics.FromHwnd(hWnd);
+				var dc = graphics.GetHdc();
+				managedDCs[dc] = graphics;
+				return dc;
+			}
+		}
+
+		public static int ReleaseDC(IntPtr hWnd, IntPtr hDC)
+		{
+			try { return ReleaseDCNative(hWnd, hDC); }
+			catch (Exception e) when (e is EntryPointNotFoundException || e is DllNotFoundException)
+			{
+				if (!managedDCs.TryGetValue(hDC, out var graphics))
+					return 0;
+				managedDCs.Remove(hDC);
+				graphics.ReleaseHdc(hDC);
+				graphics.Dispose();
+				return 1;
+			}
+		}
 
 		[DllImport("user32.dll", EntryPoint = "GetDC")]
 		private static extern IntPtr GetDC(IntPtr hWnd);

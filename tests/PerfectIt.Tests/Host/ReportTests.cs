@@ -1,0 +1,56 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using AddinExpress.MSO;
+using OfficeHost;
+using Xunit;
+
+namespace PerfectIt.Tests.Host
+{
+    public class ReportTests
+    {
+        // Starts the host on the sample, launches the pane and runs Start, as OfficeHostTests does, then runs the report.
+        private static string RunReport(Action<PerfectItTaskPane> report)
+        {
+            var sample = Path.Combine(Path.GetDirectoryName(typeof(ReportTests).Assembly.Location), "../../../../samples/sample.txt");
+            var session = HostSession.Start(sample, powerPoint: false);
+            try
+            {
+                Assert.True(session.WaitForLoading(TimeSpan.FromMinutes(2)));
+                ((ADXRibbonButton)session.FindControl("Launch PerfectIt")).PerformClick();
+                HostSession.PumpDispatcher();
+                // The reports follow a run: Start on the start page runs the checks until one finds something.
+                var pane = (PerfectItTaskPane)session.TaskPane;
+                pane.Handle.ToString(); // the pane shown in Word has its window
+                var start = (Task)typeof(PerfectItTaskPane).GetMethod("BigStartButtonClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pane, null);
+                for (var i = 0; i < 600 && !start.IsCompleted; i++) { Application.DoEvents(); HostSession.PumpDispatcher(); Thread.Sleep(100); }
+                Assert.Equal(TaskStatus.RanToCompletion, start.Status);
+                report(pane);
+                Application.DoEvents();
+                HostSession.PumpDispatcher();
+                var shown = Application.OpenForms.OfType<ReportDisplay>().Single();
+                var text = shown.Controls.OfType<TextBox>().Single().Text;
+                shown.Close();
+                return text;
+            }
+            finally
+            {
+                session.TaskPane?.Dispose();
+                session.Shutdown();
+            }
+        }
+
+        // The reports list's "Table of abbreviations" lists RHS, used before its definition, with that definition.
+        [Fact]
+        public void TableOfAbbreviationsListsRhsWithItsDefinition()
+        {
+            var text = RunReport(pane => pane.GenerateAbbreviationTable_Click(null, EventArgs.Empty));
+            Assert.Contains("RHS", text);
+            Assert.Contains("Royal Horticultural Society", text);
+        }
+    }
+}
