@@ -392,8 +392,9 @@ namespace PerfectIt
 				case TaskPaneUI.Pages.ResultPage.Valid value:
 					TaskListContainer.MainMatchListbox.Initialize(value.data.MainMatches.MatchDefinitions);
 					Model.StartToTasks();
-					// Extra matches are shown by default once the first check has results.
-					TaskListContainer.MainShowExtraMatchesCheckbox.Checked = true;
+					// Extra matches are shown by default once the first check has results, when it has any
+					// (with none the empty extra list would stand in front of the locations found).
+					TaskListContainer.MainShowExtraMatchesCheckbox.Checked = TaskListContainer.ExtraMainMatchListbox.Items.Count > 0;
 					Size = DefaultSize;
 					// The check name is selected and focused, so keyboard users start on it.
 					CurrentCheckInfo.labelCurrentCheck.Select();

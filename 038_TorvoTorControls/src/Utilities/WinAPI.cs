@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
+using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
@@ -121,11 +123,11 @@ namespace TorvoTor.Controls.Utilities
 		[DllImport("user32.dll")]
 		public static extern IntPtr SetCursor(IntPtr hCursor);
 
-		[DllImport("user32.dll")]
-		public static extern IntPtr GetWindowDC(IntPtr hWnd);
+		[DllImport("user32.dll", EntryPoint = "GetWindowDC")]
+		private static extern IntPtr GetWindowDCNative(IntPtr hWnd);
 
-		[DllImport("user32.dll")]
-		public static extern int ReleaseDC(IntPtr hWnd, IntPtr hDC);
+		[DllImport("user32.dll", EntryPoint = "ReleaseDC")]
+		private static extern int ReleaseDCNative(IntPtr hWnd, IntPtr hDC);
 
 		[DllImport("user32.dll", EntryPoint = "GetDC")]
 		private static extern IntPtr GetDC(IntPtr hWnd);
@@ -193,6 +195,40 @@ namespace TorvoTor.Controls.Utilities
 				var wasDisabled = control != null && !control.Enabled;
 				if (control != null) control.Enabled = enable;
 				return wasDisabled;
+			}
+		}
+
+		// The graphics whose DCs stand for window DCs where user32 is missing (Mono), until released.
+		private static readonly Dictionary<IntPtr, Graphics> windowGraphics = new Dictionary<IntPtr, Graphics>();
+
+		/// <summary>
+		/// Where user32 is missing (Mono) the DC is that of the window's control's graphics, held
+		/// until ReleaseDC; the zero handle when the window has no control.
+		/// </summary>
+		public static IntPtr GetWindowDC(IntPtr hWnd)
+		{
+			try { return GetWindowDCNative(hWnd); }
+			catch (Exception e) when (e is EntryPointNotFoundException || e is DllNotFoundException)
+			{
+				var control = Control.FromHandle(hWnd);
+				if (control == null) return IntPtr.Zero;
+				var graphics = control.CreateGraphics();
+				var dc = graphics.GetHdc();
+				windowGraphics[dc] = graphics;
+				return dc;
+			}
+		}
+
+		public static int ReleaseDC(IntPtr hWnd, IntPtr hDC)
+		{
+			try { return ReleaseDCNative(hWnd, hDC); }
+			catch (Exception e) when (e is EntryPointNotFoundException || e is DllNotFoundException)
+			{
+				if (!windowGraphics.TryGetValue(hDC, out var graphics)) return 0;
+				windowGraphics.Remove(hDC);
+				graphics.ReleaseHdc(hDC);
+				graphics.Dispose();
+				return 1;
 			}
 		}
 

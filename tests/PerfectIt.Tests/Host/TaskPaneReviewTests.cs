@@ -1,0 +1,65 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using AddinExpress.MSO;
+using OfficeHost;
+using PerfectIt.DataTypes;
+using Xunit;
+
+namespace PerfectIt.Tests.Host
+{
+    public class TaskPaneReviewTests
+    {
+        private const BindingFlags Members = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+
+        // Runs a pane method and pumps the host's messages until its task is done.
+        private static void Call(PerfectItTaskPane pane, string name, params object[] args)
+        {
+            var task = (Task)typeof(PerfectItTaskPane).GetMethod(name, Members).Invoke(pane, args);
+            for (var i = 0; i < 600 && !task.IsCompleted; i++) { Application.DoEvents(); HostSession.PumpDispatcher(); Thread.Sleep(100); }
+            Assert.Equal(TaskStatus.RanToCompletion, task.Status);
+        }
+
+        // Start on the sample stops on hyphenation of words with the "e-mail" location listed; the button of its row
+        // fixes it: the document says "email" there and the row turns "Fixed".
+        [Fact]
+        public void StartListsTheLocationFoundAndItsRowButtonFixesTheDocument()
+        {
+            var sample = Path.Combine(Path.GetDirectoryName(typeof(TaskPaneReviewTests).Assembly.Location), "../../../../samples/sample.txt");
+            var session = HostSession.Start(sample, powerPoint: false);
+            try
+            {
+                Assert.True(session.WaitForLoading(TimeSpan.FromMinutes(2)));
+                ((ADXRibbonButton)session.FindControl("Launch PerfectIt")).PerformClick();
+                HostSession.PumpDispatcher();
+                var pane = (PerfectItTaskPane)session.TaskPane;
+                Call(pane, "BigStartButtonClick");
+
+                var container = typeof(PerfectItTaskPane).GetProperty("TaskListContainer", Members).GetValue(pane);
+                var list = (ListBox)container.GetType().GetField("MainMatchListbox", Members).GetValue(container);
+                var row = Assert.Single(list.Items.Cast<ErrorItem>());
+                Assert.Equal("e-mail", row.BoldText);
+
+                // The list's ButtonClick for row 0, as a click on the row's button raises it.
+                var args = (EventArgs)Activator.CreateInstance(typeof(PerfectItTaskPane).Assembly.GetType("PerfectIt.Word.TaskPaneUI.ListBoxButtonEventArgs"));
+                args.GetType().GetProperty("Index").SetValue(args, 0);
+                args.GetType().GetProperty("Item").SetValue(args, row);
+                Call(pane, "MoveMatch", list, args);
+
+                string text = ((dynamic)session.Application).ActiveDocument.Range().Text;
+                Assert.Contains("questions by email to", text);
+                Assert.DoesNotContain("e-mail", text);
+                Assert.Equal("Fixed", list.Items.Cast<ErrorItem>().Single().ShowText);
+            }
+            finally
+            {
+                session.TaskPane?.Dispose();
+                session.Shutdown();
+            }
+        }
+    }
+}
