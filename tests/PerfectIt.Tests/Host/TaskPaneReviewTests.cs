@@ -24,7 +24,7 @@ namespace PerfectIt.Tests.Host
             Assert.Equal(TaskStatus.RanToCompletion, task.Status);
         }
 
-        // Start on the sample stops on hyphenation of words with the "e-mail" location listed; the button of its row
+        // Start on the sample stops on hyphenation of words with the "e-mail" location listed and selected; the button of its row
         // fixes it: the document says "email" there and the row turns "Fixed".
         [Fact]
         public void StartListsTheLocationFoundAndItsRowButtonFixesTheDocument()
@@ -43,6 +43,8 @@ namespace PerfectIt.Tests.Host
                 var list = (ListBox)container.GetType().GetField("MainMatchListbox", Members).GetValue(container);
                 var row = Assert.Single(list.Items.Cast<ErrorItem>());
                 Assert.Equal("e-mail", row.BoldText);
+                // The pane has jumped to the issue: Word's selection is on it.
+                Assert.Equal("e-mail", (string)((dynamic)session.Application).Selection.Text);
 
                 // The list's ButtonClick for row 0, as a click on the row's button raises it.
                 var args = (EventArgs)Activator.CreateInstance(typeof(PerfectItTaskPane).Assembly.GetType("PerfectIt.Word.TaskPaneUI.ListBoxButtonEventArgs"));
