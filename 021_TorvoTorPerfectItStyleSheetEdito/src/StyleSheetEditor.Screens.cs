@@ -1,8 +1,12 @@
 // Written new (missing from the first commit): the layout and binding steps the style sheet editor's
-// constructor and PopulateScreens (StyleSheetEditor.12.cs) call, written from those calls.
+// constructor and PopulateScreens (StyleSheetEditor.12.cs) call, written from those calls; and the always-find
+// tab's wiring (its add button, its grid's rows saved as edited, as StyleSheetEditor.5.cs's grids do).
 using System;
+using System.Data;
 using System.Windows.Forms;
+using LanguageExt;
 using TorvoTor.Controls;
+using TorvoTor.PerfectIt.DataTypes.Checks;
 using TorvoTor.PerfectIt.DataTypes.Styles;
 using TorvoTor.PerfectIt.StyleSheetEditor.DataTypes.Legacy;
 using DataTable = System.Data.DataTable;
@@ -79,14 +83,57 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
                 Close();
             };
             this.cmdHelp.Click += (s, e) => this.helpDocCaller();
+            this.cmdAlwaysFindNew.Click += OnAlwaysFindNewClick;
             this.blnLoaded = true;
         }
 
         /// <summary>
-        /// Choosing a check in the checks dropdown narrows the checks-to-include grid to it.
+        /// The always-find tab's add button adds a row for the term typed in its search box, under the
+        /// check of the rule chosen in the grid; the rule is saved once its replacement is typed in.
+        /// </summary>
+        private void OnAlwaysFindNewClick(object sender, EventArgs e)
+        {
+            if (string.IsNullOrWhiteSpace(this.txtAlwaysFindSearch.Text) || !(this.gridAlwaysFind.CurrentRow?.DataBoundItem is DataRowView chosen))
+            {
+                return;
+            }
+
+            var table = chosen.Row.Table;
+            WithoutColumnChangedHandler(table, OnAlwaysFindRowChanged, () =>
+            {
+                var row = table.NewRow();
+                row["TestNumber"] = chosen["TestNumber"];
+                row["TestName"] = chosen["TestName"];
+                row["UniqueId"] = StyleUniqueId.New();
+                row["SearchFor"] = this.txtAlwaysFindSearch.Text;
+                row["CaseSensitive"] = false;
+                table.Rows.Add(row);
+            });
+        }
+
+        /// <summary>
+        /// An always-find rule edited in the grid is saved under its own unique id.
+        /// </summary>
+        private void OnAlwaysFindRowChanged(object sender, DataColumnChangeEventArgs e)
+        {
+            var row = e.Row;
+            var replace = row["ReplaceWith"] as string;
+            alwaysFindService.AddOrUpdate(CurrentStyle, (CheckId)(int)row["TestNumber"], SearchTerm.New(row["SearchFor"] as string ?? string.Empty),
+                    string.IsNullOrEmpty(replace) ? Option<ReplaceTerm>.None : ReplaceTerm.New(replace), row["CaseSensitive"] as bool? ?? false, row["UniqueId"] as StyleUniqueId)
+                .Match(_ => { }, DisplayFailure);
+        }
+
+        /// <summary>
+        /// Choosing a check in the checks dropdown narrows the checks-to-include grid to it; the
+        /// always-find grid's rules save as they are edited.
         /// </summary>
         private void SetUpAlliedControls(ref ExComboBox checksRange, ref DoubleBufferedDataGridView checksGrid, ref DataTable checkOptions, ref DataTable checkRanges)
         {
+            if (this.gridAlwaysFind.DataSource is DataTable alwaysFind)
+            {
+                alwaysFind.ColumnChanged += OnAlwaysFindRowChanged;
+            }
+
             this.cboStyleSheetChecksToInclude.SelectedIndexChanged -= OnChecksToIncludeSelected;
             this.cboStyleSheetChecksToInclude.SelectedIndexChanged += OnChecksToIncludeSelected;
         }
