@@ -415,7 +415,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
         private void AddNewCustomStyle()
         {
             // The save made a new custom style: its name is announced and every tab reloads from it.
-            StyleNameChanged?.Invoke(this, EventArgs.Empty);
+            RaiseStyleNameChanged();
             PopulateScreens(CurrentStyle, string.Empty);
         }
 
