@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
+using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
@@ -127,38 +129,6 @@ namespace TorvoTor.Controls.Utilities
 		[DllImport("user32.dll", EntryPoint = "ReleaseDC")]
 		private static extern int ReleaseDCNative(IntPtr hWnd, IntPtr hDC);
 
-		// The device contexts handed out from the windows' managed Graphics where user32 is missing (Mono).
-		private static readonly System.Collections.Generic.Dictionary<IntPtr, System.Drawing.Graphics> managedDCs = new System.Collections.Generic.Dictionary<IntPtr, System.Drawing.Graphics>();
-
-		/// <summary>
-		/// Where user32 is missing (Mono) the device context comes from the window's managed Graphics; ReleaseDC gives it back.
-		/// </summary>
-		public static IntPtr GetWindowDC(IntPtr hWnd)
-		{
-			try { return GetWindowDCNative(hWnd); }
-			catch (Exception e) when (e is EntryPointNotFoundException || e is DllNotFoundException)
-			{
-				var graphics = System.Drawing.Graphics.FromHwnd(hWnd);
-				var dc = graphics.GetHdc();
-				managedDCs[dc] = graphics;
-				return dc;
-			}
-		}
-
-		public static int ReleaseDC(IntPtr hWnd, IntPtr hDC)
-		{
-			try { return ReleaseDCNative(hWnd, hDC); }
-			catch (Exception e) when (e is EntryPointNotFoundException || e is DllNotFoundException)
-			{
-				if (!managedDCs.TryGetValue(hDC, out var graphics))
-					return 0;
-				managedDCs.Remove(hDC);
-				graphics.ReleaseHdc(hDC);
-				graphics.Dispose();
-				return 1;
-			}
-		}
-
 		[DllImport("user32.dll", EntryPoint = "GetDC")]
 		private static extern IntPtr GetDC(IntPtr hWnd);
 
@@ -225,6 +195,40 @@ namespace TorvoTor.Controls.Utilities
 				var wasDisabled = control != null && !control.Enabled;
 				if (control != null) control.Enabled = enable;
 				return wasDisabled;
+			}
+		}
+
+		// The graphics whose DCs stand for window DCs where user32 is missing (Mono), until released.
+		private static readonly Dictionary<IntPtr, Graphics> windowGraphics = new Dictionary<IntPtr, Graphics>();
+
+		/// <summary>
+		/// Where user32 is missing (Mono) the DC is that of the window's control's graphics, held
+		/// until ReleaseDC; the zero handle when the window has no control.
+		/// </summary>
+		public static IntPtr GetWindowDC(IntPtr hWnd)
+		{
+			try { return GetWindowDCNative(hWnd); }
+			catch (Exception e) when (e is EntryPointNotFoundException || e is DllNotFoundException)
+			{
+				var control = Control.FromHandle(hWnd);
+				if (control == null) return IntPtr.Zero;
+				var graphics = control.CreateGraphics();
+				var dc = graphics.GetHdc();
+				windowGraphics[dc] = graphics;
+				return dc;
+			}
+		}
+
+		public static int ReleaseDC(IntPtr hWnd, IntPtr hDC)
+		{
+			try { return ReleaseDCNative(hWnd, hDC); }
+			catch (Exception e) when (e is EntryPointNotFoundException || e is DllNotFoundException)
+			{
+				if (!windowGraphics.TryGetValue(hDC, out var graphics)) return 0;
+				windowGraphics.Remove(hDC);
+				graphics.ReleaseHdc(hDC);
+				graphics.Dispose();
+				return 1;
 			}
 		}
 
