@@ -49,8 +49,20 @@ namespace PerfectIt.Tests.Host
         public void TableOfAbbreviationsListsRhsWithItsDefinition()
         {
             var text = RunReport(pane => pane.GenerateAbbreviationTable_Click(null, EventArgs.Empty));
-            Assert.Contains("RHS", text);
-            Assert.Contains("Royal Horticultural Society", text);
+            Assert.Contains("RHS\tRoyal Horticultural Society", text);
+        }
+
+        // The style's own abbreviations (source "Style") stay out of the table; the document's ("Document") go in.
+        [Fact]
+        public void TheTableHoldsTheDocumentsAbbreviationsNotTheStyles()
+        {
+            var style = new TorvoTor.PerfectIt.Styles.Legacy.DataTypes.StyleResults { FindReplace = new[,] { { "WHO", "World Health Organization" } } };
+            var fromStyle = TorvoTor.PerfectIt.Core.Checks.Acronyms.BespokeAcronymHelpers.GetBespokeAcronymsFromStyle(style, "The WHO met.");
+            Assert.NotEmpty(fromStyle);
+            Assert.Equal(string.Empty, PerfectIt.Shared.Reports.TableOfAcronymsGenerator.GeneratePlainTableOfAbbreviationsText(fromStyle));
+            var fromDocument = TorvoTor.PerfectIt.Core.Checks.Acronyms.LegacyAbbreviationToAcronymConverter.ConvertAbbreviationsToAcronymObjects(
+                new[,] { { null, "RHS", "Royal Horticultural Society" } }, "the RHS", "Document");
+            Assert.Contains("RHS\tRoyal Horticultural Society", PerfectIt.Shared.Reports.TableOfAcronymsGenerator.GeneratePlainTableOfAbbreviationsText(fromDocument));
         }
     }
 }
