@@ -1504,6 +1504,7 @@ namespace PerfectIt
             this.OnTaskPaneAfterCreate += AddinModule_OnTaskPaneAfterCreate;
             this.OnTaskPaneBeforeShow += AddinModule_OnTaskPaneBeforeShow;
             this.OnRibbonBeforeCreate += new AddinExpress.MSO.ADXRibbonBeforeCreate_EventHandler(this.AddinModule_OnRibbonBeforeCreate);
+            this.OfficeColorSchemeChanged += new AddinExpress.MSO.ADXOfficeColorSchemeChanged_EventHandler(this.AddinModule_OfficeColorSchemeChanged);
         }
 
         #region Initialising routines for startup

@@ -43,6 +43,8 @@ namespace AddinExpress.MSO
 
     public delegate void ADXRibbonBeforeCreate_EventHandler(object sender, string ribbonId);
 
+    public delegate void ADXOfficeColorSchemeChanged_EventHandler(object sender, OfficeColorScheme theme);
+
     public class ADXErrorEventArgs : EventArgs
     {
         public ADXErrorEventArgs(Exception error)
@@ -150,6 +152,9 @@ namespace AddinExpress.MSO
 
         public event ADXRibbonBeforeCreate_EventHandler OnRibbonBeforeCreate;
 
+        /// <summary>The user switched Office's theme (File > Account > Office Theme).</summary>
+        public event ADXOfficeColorSchemeChanged_EventHandler OfficeColorSchemeChanged;
+
         /// <summary>Registering writes Office's add-in keys on Windows; there is no Office registry here.</summary>
         public static void ADXRegister(Type t)
         {
@@ -174,6 +179,13 @@ namespace AddinExpress.MSO
         public void RaiseAddinStartupComplete() => Guarded(() => AddinStartupComplete?.Invoke(this, EventArgs.Empty));
 
         public void RaiseAddinBeginShutdown() => Guarded(() => AddinBeginShutdown?.Invoke(this, EventArgs.Empty));
+
+        /// <summary>Office's theme is switched: the module's OfficeColorScheme takes it, then OfficeColorSchemeChanged is raised.</summary>
+        public void RaiseOfficeColorSchemeChanged(OfficeColorScheme theme)
+        {
+            OfficeColorScheme = theme;
+            Guarded(() => OfficeColorSchemeChanged?.Invoke(this, theme));
+        }
 
         /// <summary>
         /// A key press in the host, seen only when HandleShortcuts is on: OnKeyDown first; when it is not handled, an

@@ -157,6 +157,41 @@ namespace OfficeHost
             }
         }
 
+        /// <summary>
+        /// A key pressed in the host window, as Office passes it: the module's key-down event, then the keyboard shortcut
+        /// whose text matches (e.g. "Ctrl+Shift+N", "F6"). Returns whether the add-in handled it.
+        /// </summary>
+        public bool PressKey(Keys keyData)
+        {
+            if (Module == null) return false;
+            var key = keyData & Keys.KeyCode;
+            bool ctrl = (keyData & Keys.Control) != 0, shift = (keyData & Keys.Shift) != 0, alt = (keyData & Keys.Alt) != 0;
+            var text = (ctrl ? "Ctrl+" : "") + (shift ? "Shift+" : "") + (alt ? "Alt+" : "") + key.ToString().ToUpperInvariant();
+            return Module.RaiseKeyDown(new ADXKeyDownEventArgs((int)key, ctrl, shift, alt), text,
+                PowerPoint ? ADXOfficeHostApp.ohaPowerPoint : ADXOfficeHostApp.ohaWord);
+        }
+
+        /// <summary>
+        /// Office closes the open document: the module's before-close event for it, as Word (or PowerPoint) raises it when
+        /// it quits. Returns false when a handler cancelled the closing.
+        /// </summary>
+        public bool CloseDocument()
+        {
+            var components = Module?.GetContainer().Components;
+            if (components == null) return true;
+            var cancelled = false;
+            if (PowerPoint)
+                foreach (var events in components.OfType<ADXPowerPointAppEvents>())
+                    Module.Guarded(() => cancelled |= events.RaisePresentationBeforeClose(((PowerPointHost.Application)Application).ActivePresentation));
+            else
+                foreach (var events in components.OfType<ADXWordAppEvents>())
+                    Module.Guarded(() => cancelled |= events.RaiseDocumentBeforeClose(((WordHost.Application)Application).ActiveDocument));
+            return !cancelled;
+        }
+
+        /// <summary>The user switches Office's theme.</summary>
+        public void ChangeTheme(OfficeColorScheme theme) => Module?.RaiseOfficeColorSchemeChanged(theme);
+
         /// <summary>What Office does when it closes: the module's shut-down event.</summary>
         public void Shutdown() => Module?.RaiseAddinBeginShutdown();
     }

@@ -75,12 +75,28 @@ namespace OfficeHost
             }
 
             BuildRibbon();
+            var theme = new ComboBox { Location = new Point(6, 18), DropDownStyle = ComboBoxStyle.DropDownList, DataSource = Enum.GetValues(typeof(OfficeColorScheme)) };
+            theme.SelectionChangeCommitted += (s, e) => Run("Office theme", () => session.ChangeTheme((OfficeColorScheme)theme.SelectedItem));
+            ribbon.Controls.Add(new GroupBox { Text = "Office theme", AutoSize = true, Controls = { theme } });
             Synchronise();
             timer.Start();
         }
 
+        /// <summary>Keys go to the add-in first, as Office passes them to its add-ins.</summary>
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            return session?.PressKey(keyData) == true || base.ProcessCmdKey(ref msg, keyData);
+        }
+
         protected override void OnFormClosing(FormClosingEventArgs e)
         {
+            // Quitting closes the document first; the add-in may cancel that, and with it the quit.
+            if (session != null && !session.CloseDocument())
+            {
+                e.Cancel = true;
+                return;
+            }
+
             timer.Stop();
             try
             {
