@@ -919,7 +919,7 @@ namespace PerfectIt
             // cannot close while styles are being upgraded or updated. The call is marshalled onto
             // the dispatcher captured in OnRibbonBeforeCreate, so the ribbon must have been
             // created before this runs; on the dispatcher's own thread it runs directly.
-            if (dispatcher.CheckAccess()) e.Cancel = CheckForStyleUpgrade(e); else dispatcher.Invoke(() => e.Cancel = CheckForStyleUpgrade(e));
+            PerfectIt.Shared.ExceptionHandling.ExceptionHelpers.InvokeOnDispatcher(dispatcher, () => e.Cancel = CheckForStyleUpgrade(e));
         }
 
         private bool CheckForStyleUpgrade(ADXHostBeforeActionEventArgs e)

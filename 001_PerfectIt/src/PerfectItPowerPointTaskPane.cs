@@ -613,6 +613,7 @@ namespace PerfectIt
             // The dispatcher is captured from the thread running this setup. DispatchAndCatch
             // later posts onto it.
             dispatcher = Dispatcher.CurrentDispatcher;
+            PerfectIt.Shared.ExceptionHandling.ExceptionHelpers.MarshalThrough(dispatcher, this);
 
             // Only events that carry a style id are passed on to the ribbon dropdown.
             Listen<RxSelectedStyleIdChangedEventArgs>()

@@ -177,7 +177,7 @@ namespace PerfectIt
         {
             // The list belongs to the WPF UI, so this runs through the dispatcher. The click
             // handlers that call this method may not be on that thread.
-            InvokeOnPaneDispatcher(() => {
+            PerfectIt.Shared.ExceptionHandling.ExceptionHelpers.InvokeOnDispatcher(dispatcher, () => {
                 // Resets the on-screen position in the current check before the entry is redrawn.
                 Model.PointInFunctionOnScreen = 0;
                 // If nothing is selected, or the selection is not an ErrorItem, no entry is
@@ -386,7 +386,7 @@ namespace PerfectIt
                             .Replace("\n", "\r\n");
                         // The report window is a WPF window, so it has to be created and shown on
                         // the dispatcher's thread.
-                        dispatcher.Invoke(() => {
+                        PerfectIt.Shared.ExceptionHandling.ExceptionHelpers.InvokeOnDispatcher(dispatcher, () => {
                             var frd = new FindReplaceWin(Logger, true, false);
                             frd.summaryOfChangesLogStatic = reportText;
                             frd.reportWordsFilter = true;
@@ -541,7 +541,7 @@ namespace PerfectIt
                         // report window opens.
                         if (!string.IsNullOrEmpty(commentsReport))
                         {
-                            dispatcher.Invoke(() => {
+                            PerfectIt.Shared.ExceptionHandling.ExceptionHelpers.InvokeOnDispatcher(dispatcher, () => {
                                 var frd = new FindReplaceWin(Logger);
                                 frd.reportText = commentsReport;
 

@@ -327,7 +327,7 @@ namespace PerfectIt
 
 			Model.CurrentStyle = currentStyleOrDefault;
 
-			dispatcher.Invoke((() => RefreshStartScreenImages(Model.CurrentStyle)));
+			PerfectIt.Shared.ExceptionHandling.ExceptionHelpers.InvokeOnDispatcher(dispatcher, (() => RefreshStartScreenImages(Model.CurrentStyle)));
 
 			StartPage.dropdownSelectStyle.Items.Clear();
 			// Available styles come first and locked styles after them, flagged true, so both the

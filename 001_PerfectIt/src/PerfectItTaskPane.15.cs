@@ -237,7 +237,7 @@ namespace PerfectIt
 					// then the pane is closed and the screen reset instead of moving to the next
 					// check.
 					if (f.FailureType == FailureType.LockedStyle) {
-						this.dispatcher.Invoke(new Action(this.ShowLockedStyleMessageBox));
+						PerfectIt.Shared.ExceptionHandling.ExceptionHelpers.InvokeOnDispatcher(this.dispatcher, new Action(this.ShowLockedStyleMessageBox));
 						this.CloseTaskpane();
 						this.ResetScreen();
 					}

@@ -109,13 +109,13 @@ namespace PerfectIt
         /// </summary>
         private Unit ContinueAfterException(Action continueAction)
         {
-            dispatcher.Invoke(continueAction);
+            PerfectIt.Shared.ExceptionHandling.ExceptionHelpers.InvokeOnDispatcher(dispatcher, continueAction);
             return Unit.Default;
         }
 
         private Unit CloseTaskpane()
         {
-            dispatcher.Invoke(() =>
+            PerfectIt.Shared.ExceptionHandling.ExceptionHelpers.InvokeOnDispatcher(dispatcher, () =>
             {
                 Hide();
             });
@@ -129,7 +129,7 @@ namespace PerfectIt
         /// </summary>
         private Unit EnableTaskpane()
         {
-            dispatcher.Invoke(() =>
+            PerfectIt.Shared.ExceptionHandling.ExceptionHelpers.InvokeOnDispatcher(dispatcher, () =>
             {
                 Enabled = true;
 
@@ -428,14 +428,14 @@ namespace PerfectIt
             oWait.InstructionText = string.Empty;
             // The wait window is hidden on the UI thread. The pane is re-enabled first so the user
             // is not left with a disabled pane.
-            dispatcher.Invoke(oWait.Hide);
+            PerfectIt.Shared.ExceptionHandling.ExceptionHelpers.InvokeOnDispatcher(dispatcher, oWait.Hide);
             
             // Screen updating is turned back on so the user sees the document again.
             WordApp.SetScreenUpdating(true);
 
             Cursor.Current = Cursors.Default;
 
-            void AdditionalTasksListboxVisible() => dispatcher.Invoke(() =>
+            void AdditionalTasksListboxVisible() => PerfectIt.Shared.ExceptionHandling.ExceptionHelpers.InvokeOnDispatcher(dispatcher, () =>
             {
                 TaskListContainer.TaskListVisible(CurrentViews.Tasks);
             });

@@ -132,7 +132,7 @@ namespace PerfectIt
                         // selection is not restored on this path.
                         if (failureType == FailureType.StyleLocked)
                         {
-                            dispatcher.Invoke(ShowLockedStyleMessageBox);
+                            PerfectIt.Shared.ExceptionHandling.ExceptionHelpers.InvokeOnDispatcher(dispatcher, ShowLockedStyleMessageBox);
                             return;
                         }
 
@@ -160,7 +160,7 @@ namespace PerfectIt
                 // "\r\n" after the heading is inserted, so the heading's own "\r\n" pairs become
                 // "\r\r\n".
                 report = report.Replace("Us@ge tip", "Usage tip").Insert(0, "SUMMARY OF POSSIBLE ERRORS IN '" + documentName + "'" + "\r\n\r\n\r\n").Replace("\n", "\r\n");
-                dispatcher.Invoke(() => PerfectItReportWindow.Show(new PerfectItReportWindow.Args(string.Empty, report.ToString())));
+                PerfectIt.Shared.ExceptionHandling.ExceptionHelpers.InvokeOnDispatcher(dispatcher, () => PerfectItReportWindow.Show(new PerfectItReportWindow.Args(string.Empty, report.ToString())));
             }
         }
 #endif
@@ -188,7 +188,7 @@ namespace PerfectIt
                     var failureType = res.IfRight(Failure.New("The operation completed successfully.")).FailureType;
                     if (failureType == FailureType.StyleLocked)
                     {
-                        dispatcher.Invoke(ShowLockedStyleMessageBox);
+                        PerfectIt.Shared.ExceptionHandling.ExceptionHelpers.InvokeOnDispatcher(dispatcher, ShowLockedStyleMessageBox);
                         return;
                     }
 

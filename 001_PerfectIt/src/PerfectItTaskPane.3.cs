@@ -113,7 +113,7 @@ namespace PerfectIt
 				oWait.InstructionText = string.Empty;
 				// Hide is run through the dispatcher, so the wait window is closed on the
 				// dispatcher's thread.
-				dispatcher.Invoke(oWait.Hide);
+				PerfectIt.Shared.ExceptionHandling.ExceptionHelpers.InvokeOnDispatcher(dispatcher, oWait.Hide);
 
 				// Screen updating is turned back on before the cursor is restored, because the
 				// report view is now complete.

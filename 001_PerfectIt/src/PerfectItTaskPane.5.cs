@@ -271,7 +271,7 @@ namespace PerfectIt
         {
             // The drop-down is refreshed through the dispatcher so the update runs on that
             // dispatcher's thread, whichever thread calls this method.
-            dispatcher.Invoke(() => { TopMenuPanel.DonationStyles.RefreshDropDown(Model.ApplicationStyles, Model.CustomStyles, selectedStyle, FilterDonationStyles); });
+            PerfectIt.Shared.ExceptionHandling.ExceptionHelpers.InvokeOnDispatcher(dispatcher, () => { TopMenuPanel.DonationStyles.RefreshDropDown(Model.ApplicationStyles, Model.CustomStyles, selectedStyle, FilterDonationStyles); });
         }
 
         /// <summary>

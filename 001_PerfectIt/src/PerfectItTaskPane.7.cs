@@ -287,7 +287,7 @@ public partial class PerfectItTaskPane : ADXWordTaskPane, IDocNamedTaskPane
         {
             // The table entry is selected through the WPF dispatcher, so it runs on that UI
             // thread.
-            InvokeOnPaneDispatcher(() => AcronymsHelper.SelectAbbreviationsTableEntry(acronymTableReport));
+            PerfectIt.Shared.ExceptionHandling.ExceptionHelpers.InvokeOnDispatcher(dispatcher, () => AcronymsHelper.SelectAbbreviationsTableEntry(acronymTableReport));
         }
 
         // The view is invalidated asynchronously through BeginInvoke, so this call does not wait

@@ -185,6 +185,7 @@ namespace PerfectIt
             // The dispatcher of the creating thread is captured here, so the pane must be
             // constructed on the UI thread.
             dispatcher = Dispatcher.CurrentDispatcher;
+            PerfectIt.Shared.ExceptionHandling.ExceptionHelpers.MarshalThrough(dispatcher, this);
         }
 
         public void LoadPerfectIt()

@@ -43,7 +43,7 @@ using MessageBox = System.Windows.MessageBox;
 				CatchUnhandledException(exception);
 				// Try to force next events to fire by doing the CloseErrorPane() call via the dispatcher.
 				// Set things off in a new task, otherwise we end up blocking the next Invoke/BeginInvoke.
-				Task.Run(() => dispatcher.Invoke(continueAction));
+				Task.Run(() => ExceptionHelpers.InvokeOnDispatcher(dispatcher, continueAction));
 			}, dispatcher, process);
 			return result;
 		}
@@ -59,7 +59,7 @@ using MessageBox = System.Windows.MessageBox;
 				CatchUnhandledException(exception);
 				// Try to force next events to fire by doing the CloseErrorPane() call via the dispatcher.
 				// Set things off in a new task, otherwise we end up blocking the next Invoke/BeginInvoke.
-				Task.Run(() => dispatcher.Invoke(continueAction));
+				Task.Run(() => ExceptionHelpers.InvokeOnDispatcher(dispatcher, continueAction));
 			}, dispatcher, process);
 			return result;
 		}

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Threading.Tasks;
@@ -66,9 +67,30 @@ namespace PerfectIt.Shared.ExceptionHandling
             return Tracer.TraceLeaveT((dispatcher.CheckAccess() ? TryRunProcess(exceptionHandler, process) : InvokeOnDispatcher(dispatcher, () => TryRunProcess(exceptionHandler, process))));
         }
 
-        // Dispatcher.Invoke<T> is called from here alone, so where the runtime lacks it (Mono's WindowsBase) only a call
-        // from another thread fails, not the callers that run the process directly on the dispatcher's thread.
-        private static T InvokeOnDispatcher<T>(Dispatcher dispatcher, Func<T> process) => dispatcher.Invoke(process);
+        // The control made on a dispatcher's thread (a task pane) that work for that dispatcher is marshalled through
+        // from other threads: Mono's WindowsBase has no Dispatcher.Invoke(Action) or Invoke<T>, and beside WinForms'
+        // message loop nothing runs a dispatcher loop there.
+        private static readonly ConditionalWeakTable<Dispatcher, Control> DispatcherControls = new ConditionalWeakTable<Dispatcher, Control>();
+
+        public static void MarshalThrough(Dispatcher dispatcher, Control control)
+        {
+            DispatcherControls.Remove(dispatcher);
+            DispatcherControls.Add(dispatcher, control);
+        }
+
+        public static void InvokeOnDispatcher(Dispatcher dispatcher, Action process) =>
+            InvokeOnDispatcher(dispatcher, () => { process(); return Unit.Default; });
+
+        // The one route to a dispatcher's thread: there the process runs directly, as Dispatcher.Invoke does; from
+        // another thread it goes through the dispatcher's control (Control.Invoke), else through Dispatcher.Invoke.
+        public static T InvokeOnDispatcher<T>(Dispatcher dispatcher, Func<T> process) =>
+            dispatcher.CheckAccess() ? process()
+            : DispatcherControls.TryGetValue(dispatcher, out var control) ? (T)control.Invoke(process)
+            : DispatcherInvoke(dispatcher, process);
+
+        // Dispatcher.Invoke<T> is called from here alone, so where the runtime lacks it (Mono's WindowsBase) only this
+        // call fails, not the method that chooses the route.
+        private static T DispatcherInvoke<T>(Dispatcher dispatcher, Func<T> process) => dispatcher.Invoke(process);
 
         public static async Task<Either<Failure, Unit>> TryDispatcherInvokeAsync(Action<Exception> exceptionHandler, Dispatcher dispatcher, 
             Action process)

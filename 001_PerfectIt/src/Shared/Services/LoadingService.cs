@@ -132,7 +132,7 @@ namespace PerfectIt.Shared.Services
                     {
                         // The message box is shown through the dispatcher, which waits for it to
                         // close before the callback runs.
-                        dispatcher.Invoke(() =>
+                        ExceptionHelpers.InvokeOnDispatcher(dispatcher, () =>
                         System.Windows.Forms.MessageBox.Show(failure.Message, StringResource.perfect_it));
                         afterAutoUpgradeStyles(styleService);
                     }
@@ -174,7 +174,7 @@ namespace PerfectIt.Shared.Services
             {
                 // Panel and ribbon state belong to the UI thread, so both hosts do this work
                 // through the dispatcher.
-                dispatcher.Invoke(() =>
+                ExceptionHelpers.InvokeOnDispatcher(dispatcher, () =>
                 {
                     // When the panel is visible, the checker runs and fills the drop-downs itself.
                     // Otherwise only the style list is refreshed, keeping the current style
@@ -194,7 +194,7 @@ namespace PerfectIt.Shared.Services
             },
             ppApp =>
             {
-                dispatcher.Invoke(() =>
+                ExceptionHelpers.InvokeOnDispatcher(dispatcher, () =>
                 {
                     if (ppApp.TaskPanesCollection?.TaskPaneInstance?.Visible == true)
                     {

@@ -568,7 +568,7 @@ namespace PerfectIt.Shared.Helpers.Styles
                     Task.Delay(TimeSpan.FromSeconds(3))
                         .ContinueWith(t => { CheckStyleUpgradeProgress(dispatcher, applicationName, progressDialog); });
                 });
-                if (dispatcher.CheckAccess()) check(); else dispatcher.Invoke(check);
+                PerfectIt.Shared.ExceptionHandling.ExceptionHelpers.InvokeOnDispatcher(dispatcher, check);
             }
             catch (Exception ex)
             {
