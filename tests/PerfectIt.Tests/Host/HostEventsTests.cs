@@ -77,8 +77,8 @@ namespace PerfectIt.Tests.Host
                 session.ChangeTheme(OfficeColorScheme.Black);
                 Assert.Equal(OfficeTheme.Black, ThemeStyle.Theme);
                 var dark = ThemeStyle.TaskList.BackColor.Normal;
-                session.ChangeTheme(OfficeColorScheme.Light);
-                Assert.Equal(OfficeTheme.Light, ThemeStyle.Theme);
+                session.ChangeTheme(OfficeColorScheme.White);
+                Assert.Equal(OfficeTheme.White, ThemeStyle.Theme);
                 Assert.NotEqual(dark, ThemeStyle.TaskList.BackColor.Normal);
             }
             finally
