@@ -784,6 +784,7 @@ styleItemsValues =>
             new ControlDtsSource(this.gridItalicWords, populateScreensData.DsItalics),
             new ControlDtsSource(this.gridSuperScript, populateScreensData.DsSuperscripts),
             new ControlDtsSource(this.gridSectionToSkip, populateScreensData.DsSectionsToSkip),
+            new ControlDtsSource(this.settingsGrid, populateScreensData.DsSettings),
             new ControlDtsSource(this.cboStyleSheetChecksToInclude, tblCheckOptions),
             new ControlDtsSource(this.gridChecksInclude, populateScreensData.DsChecksToInclude),
             new ControlDtsSource(this.gridLocalCurrencySymbols, populateScreensData.DsLocalCurrencies),

@@ -178,6 +178,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
             this.optCompoundChecks = new System.Windows.Forms.RadioButton();
             this.tabListsNumbersCompounds = new System.Windows.Forms.TabPage();
             this.tabFineTuning = new System.Windows.Forms.TabPage();
+            this.settingsGrid = new System.Windows.Forms.DataGridView();
             this.SuspendLayout();
 
             this.cboStyleSheetName.Name = "cboStyleSheetName";
@@ -478,6 +479,9 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
             this.gridWildcard.Size = new System.Drawing.Size(600, 160);
             this.tabWildcards.Controls.Add(this.gridWildcard);
             this.grpGeneral.Name = "grpGeneral";
+            this.settingsGrid.Name = "settingsGrid";
+            this.settingsGrid.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.grpGeneral.Controls.Add(this.settingsGrid);
             this.grpGeneral.Location = new System.Drawing.Point(8, 8);
             this.grpGeneral.Size = new System.Drawing.Size(600, 160);
             this.tabSettings.Controls.Add(this.grpGeneral);

@@ -207,11 +207,19 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
         private void ApplyChecksFilter(DataGridView grid, string input, string filterUsingColumn) => FilterChecksUsingInput(grid, input, filterUsingColumn);
 
         /// <summary>
-        /// A change in the checks-to-include table leaves a change to apply.
+        /// A check's include preference changed in the checks-to-include table (StyleSheetEditorQuery's
+        /// rows: TestNumber, TestSelected as the preference's text) is saved to the style.
         /// </summary>
         private void def_StyleValueChanged(object sender, DataColumnChangeEventArgs e)
         {
-            applyButton.Enabled = true;
+            var row = e.Row;
+            var checkType = CheckTypes.GetById((CheckId)row["TestNumber"].ToString()).IfNone(CheckType.Empty);
+            checkType.IncludeCheckPreferences.Find(p => p.Value.Value == row["TestSelected"].ToString())
+                .IfSome(preference =>
+                {
+                    this.CursorWait(() => SaveChecksToIncludeFineTuning(checkType.Id, preference, row.UniqueId(), StyleInstructions.New(row["WordComment"].ToString())));
+                    SetChecksToIncludeChanged(true);
+                });
         }
 
         private void ChangeIgnoreCheckItemColour(CustomStyleReturnState returnState) => SetComponentData(returnState);

@@ -206,19 +206,30 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
         private void changingAlways_ColumnChanged(object sender, DataColumnChangeEventArgs e)
         {
             var row = e.Row;
-            var checkId = (CheckId)row.CheckId().ToString();
+            // A row is saved once it holds a term.
+            if (string.IsNullOrEmpty(row.SearchFor().ToString()))
+            {
+                return;
+            }
+
+            var checkId = RowCheckId(row);
             var searchTerm = SearchTerm.New(row.SearchFor().ToString());
             var replaceTerm = ReplaceTerm.New(row.ReplaceWith().ToString());
-            var caseSensitive = Convert.ToBoolean(row.CaseSensitive());
+            var caseSensitive = row.CaseSensitive() as bool? ?? false;
             var uniqueId = row.UniqueId();
-            var instructions = StyleInstructions.New(row.StyleInstructions().ToString());
+            var instructions = StyleInstructions.New(RowInstructions(row));
             this.CursorWait(() => this.SaveAlwaysFindStyle(checkId, searchTerm, replaceTerm, caseSensitive, uniqueId, null, instructions));
         }
 
         private void ChangingExclude_ColumnChanged(object sender, DataColumnChangeEventArgs e)
         {
             var row = e.Row;
-            var checkId = (CheckId)row.CheckId().ToString();
+            if (string.IsNullOrEmpty(row.SearchFor().ToString()))
+            {
+                return;
+            }
+
+            var checkId = RowCheckId(row);
             var searchTerm = SearchTerm.New(row.SearchFor().ToString());
             var uniqueId = row.UniqueId();
             this.CursorWait(() => this.SaveNeverFindStyle(checkId, searchTerm, uniqueId, null));
@@ -238,12 +249,14 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
 
         private void ChangingStyleSettings_ColumnChanged(object sender, DataColumnChangeEventArgs e)
         {
+            // The settings table (StyleSheetEditorQuery, EditorMode.styleSettings) holds the option in
+            // StyleRuleDescription and the chosen preference in StyleRulePreferenceId.
             var row = e.Row;
-            var checkType = CheckTypes.GetById((CheckId)row.CheckId().ToString()).IfNone(CheckType.Empty);
-            var optionKey = CheckOptionTypeExtensions.FromValue(checkType.Options, row.RuleDescription().ToString()).Key;
-            var preferenceKey = CheckPreferenceTypeKey.New(Convert.ToInt32(row.PreferenceId()));
+            var checkType = CheckTypes.GetById(RowCheckId(row)).IfNone(CheckType.Empty);
+            var optionKey = CheckOptionTypeExtensions.FromValue(checkType.Options, row["StyleRuleDescription"].ToString()).Key;
+            var preferenceKey = CheckPreferenceTypeKey.New(Convert.ToInt32(row["StyleRulePreferenceId"]));
             var uniqueId = row.UniqueId();
-            var instructions = StyleInstructions.New(row.StyleInstructions().ToString());
+            var instructions = StyleInstructions.New(RowInstructions(row));
             this.CursorWait(() => this.SaveSettingsOptions(checkType.Id, optionKey, preferenceKey, uniqueId, instructions, null));
         }
 
@@ -264,6 +277,16 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
             var (checkId, preferenceKey, term, uniqueId, instructions) = ReadPreferenceRow(e.Row);
             this.CursorWait(() => this.SaveSuperscriptOption(checkId, preferenceKey, term, uniqueId, instructions, null));
         }
+
+        /// <summary>
+        /// The grids' tables (StyleSheetEditorQuery's rows, StyleChoiceItemModel's) hold the check in
+        /// TestNumber, and a style item's instructions in WordComment.
+        /// </summary>
+        private static CheckId RowCheckId(DataRow row) =>
+            (CheckId)(row.Table.Columns.Contains("TestNumber") ? row["TestNumber"] : row.CheckId()).ToString();
+
+        private static string RowInstructions(DataRow row) =>
+            (row.Table.Columns.Contains("WordComment") ? row["WordComment"] : row.StyleInstructions()).ToString();
 
         /// <summary>
         /// A prefix, italics or superscript row: its term is the rule description, its preference

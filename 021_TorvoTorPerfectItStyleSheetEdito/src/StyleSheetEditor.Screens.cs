@@ -1,14 +1,19 @@
 // Written new (missing from the first commit): the layout and binding steps the style sheet editor's
-// constructor and PopulateScreens (StyleSheetEditor.12.cs) call, written from those calls; and the always-find
-// tab's wiring (its add button, its grid's rows saved as edited, as StyleSheetEditor.5.cs's grids do).
+// constructor and PopulateScreens (StyleSheetEditor.12.cs) call, written from those calls; and the wiring of
+// the running form's controls to the members of the form's other generations that serve them: each grid's
+// table is the one those members write back into, with the column-changed handler they expect, so an edited
+// row is saved through StyleSheetEditor.3.cs's Save* members; Save is .5.2.cs's save and exit.
 using System;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using LanguageExt;
 using TorvoTor.Controls;
+using TorvoTor.PerfectIt.Core.Checks.Configuration;
 using TorvoTor.PerfectIt.DataTypes.Checks;
 using TorvoTor.PerfectIt.DataTypes.Styles;
 using TorvoTor.PerfectIt.StyleSheetEditor.DataTypes.Legacy;
+using TorvoTor.PerfectIt.StyleSheetEditor.Helpers;
 using DataTable = System.Data.DataTable;
 
 namespace TorvoTor.PerfectIt.StyleSheetEditor
@@ -83,56 +88,90 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
                 Close();
             };
             this.cmdHelp.Click += (s, e) => this.helpDocCaller();
-            this.cmdAlwaysFindNew.Click += OnAlwaysFindNewClick;
+            this.cmdSave.Click += ButtonSaveAndExit_Click;
+            this.cmdAlwaysFindNew.Click += (s, e) => AddRuleRow(this.gridAlwaysFind, this.cboAlwaysFindFilter, changingAlways_ColumnChanged, this.txtAlwaysFindSearch.Text);
+            this.cmdNeverFindNew.Click += (s, e) => AddRuleRow(this.gridNeverFind, this.cboNeverFindFilter, ChangingExclude_ColumnChanged, null);
+            this.gridAlwaysFind.DefaultValuesNeeded += (s, e) => SetNewRuleRow(e.Row, this.cboAlwaysFindFilter);
+            this.gridNeverFind.DefaultValuesNeeded += (s, e) => SetNewRuleRow(e.Row, this.cboNeverFindFilter);
+            FillCheckChooser(this.cboAlwaysFindFilter, AvailableChecksHelper.AlwaysFindChecks(this.featuresService));
+            FillCheckChooser(this.cboNeverFindFilter, AvailableChecksHelper.NeverFindChecks(this.featuresService));
             this.blnLoaded = true;
         }
 
         /// <summary>
-        /// The always-find tab's add button adds a row for the term typed in its search box, under the
-        /// check of the rule chosen in the grid; the rule is saved once its replacement is typed in.
+        /// A tab's check chooser lists its checks, as the other generations' check combos do
+        /// (CustomComboBoxItem, read by GetSelectedCheckIdAndGroupValue); the first is chosen.
         /// </summary>
-        private void OnAlwaysFindNewClick(object sender, EventArgs e)
+        private static void FillCheckChooser(ComboBox chooser, Lst<CheckType> checks)
         {
-            if (string.IsNullOrWhiteSpace(this.txtAlwaysFindSearch.Text) || !(this.gridAlwaysFind.CurrentRow?.DataBoundItem is DataRowView chosen))
+            chooser.DropDownStyle = ComboBoxStyle.DropDownList;
+            chooser.DisplayMember = nameof(CustomComboBoxItem.Text);
+            chooser.Items.AddRange(Enumerable.ToArray(checks.Map(check => (object)(check.Id, (object)check).ToCustomComboBoxItem())));
+            chooser.SelectedIndex = chooser.Items.Count > 0 ? 0 : -1;
+        }
+
+        /// <summary>
+        /// A new rule takes its check from the tab's check chooser (as StyleSheetEditor.2.cs's
+        /// SaveAlwaysFindStyle does) and a new unique id.
+        /// </summary>
+        private static void SetNewRuleRow(DataGridViewRow row, ComboBox chooser)
+        {
+            var check = CheckTypes.GetById(chooser.GetSelectedCheckIdAndGroupValue().checkId).IfNone(CheckType.Empty);
+            row.Cells["TestNumber"].Value = (int)check.Id;
+            row.Cells["TestName"].Value = check.DisplayName.Value;
+            row.Cells["UniqueId"].Value = StyleUniqueId.New();
+        }
+
+        /// <summary>
+        /// A tab's add button adds a row for the term typed in its search box (none on the never-find
+        /// tab, whose term is typed into the new row) under the check chosen in its chooser; the rule is
+        /// saved once the row holds what the rule needs.
+        /// </summary>
+        private void AddRuleRow(DataGridView grid, ComboBox chooser, DataColumnChangeEventHandler columnChanged, string term)
+        {
+            if (chooser.SelectedItem == null || (term != null && string.IsNullOrWhiteSpace(term)) || !(grid.DataSource is DataTable table))
             {
                 return;
             }
 
-            var table = chosen.Row.Table;
-            WithoutColumnChangedHandler(table, OnAlwaysFindRowChanged, () =>
+            WithoutColumnChangedHandler(table, columnChanged, () =>
             {
                 var row = table.NewRow();
-                row["TestNumber"] = chosen["TestNumber"];
-                row["TestName"] = chosen["TestName"];
+                var check = CheckTypes.GetById(chooser.GetSelectedCheckIdAndGroupValue().checkId).IfNone(CheckType.Empty);
+                row["TestNumber"] = (int)check.Id;
+                row["TestName"] = check.DisplayName.Value;
                 row["UniqueId"] = StyleUniqueId.New();
-                row["SearchFor"] = this.txtAlwaysFindSearch.Text;
-                row["CaseSensitive"] = false;
+                row["SearchFor"] = term ?? string.Empty;
+                if (table.Columns.Contains("CaseSensitive")) row["CaseSensitive"] = false;
+                if (table.Columns.Contains("IgnoreWord")) row["IgnoreWord"] = true;
                 table.Rows.Add(row);
             });
         }
 
         /// <summary>
-        /// An always-find rule edited in the grid is saved under its own unique id.
+        /// A section to skip (a global setting, one row each) is saved as it is ticked.
         /// </summary>
-        private void OnAlwaysFindRowChanged(object sender, DataColumnChangeEventArgs e)
+        private void OnSectionToSkipChanged(object sender, DataColumnChangeEventArgs e)
         {
-            var row = e.Row;
-            var replace = row["ReplaceWith"] as string;
-            alwaysFindService.AddOrUpdate(CurrentStyle, (CheckId)(int)row["TestNumber"], SearchTerm.New(row["SearchFor"] as string ?? string.Empty),
-                    string.IsNullOrEmpty(replace) ? Option<ReplaceTerm>.None : ReplaceTerm.New(replace), row["CaseSensitive"] as bool? ?? false, row["UniqueId"] as StyleUniqueId)
-                .Match(_ => { }, DisplayFailure);
+            this.sectionsToSkipService.UpdateSectionToSkip(CurrentStyle, e.Row["Section"].ToString(), e.Row["Skip"] as bool? ?? false)
+                .Match(result => HandleReturnState(result.newStyleState, () => { }), DisplayFailure);
         }
 
         /// <summary>
-        /// Choosing a check in the checks dropdown narrows the checks-to-include grid to it; the
-        /// always-find grid's rules save as they are edited.
+        /// Choosing a check in the checks dropdown narrows the checks-to-include grid to it; each grid's
+        /// rows save as they are edited.
         /// </summary>
         private void SetUpAlliedControls(ref ExComboBox checksRange, ref DoubleBufferedDataGridView checksGrid, ref DataTable checkOptions, ref DataTable checkRanges)
         {
-            if (this.gridAlwaysFind.DataSource is DataTable alwaysFind)
-            {
-                alwaysFind.ColumnChanged += OnAlwaysFindRowChanged;
-            }
+            this.alwaysFindTable = this.gridAlwaysFind.DataSource as DataTable;
+            SubscribeColumnChanged(this.alwaysFindTable, changingAlways_ColumnChanged);
+            this.alwaysFindTable2 = this.gridNeverFind.DataSource as DataTable;
+            SubscribeColumnChanged(this.alwaysFindTable2, ChangingExclude_ColumnChanged);
+            this.neverFindTable = this.settingsGrid.DataSource as DataTable;
+            SubscribeColumnChanged(this.neverFindTable, ChangingStyleSettings_ColumnChanged);
+            this.checksToIncludeTable = this.gridChecksInclude.DataSource as DataTable;
+            SubscribeColumnChanged(this.checksToIncludeTable, def_StyleValueChanged);
+            SubscribeColumnChanged(this.gridSectionToSkip.DataSource as DataTable, OnSectionToSkipChanged);
 
             this.cboStyleSheetChecksToInclude.SelectedIndexChanged -= OnChecksToIncludeSelected;
             this.cboStyleSheetChecksToInclude.SelectedIndexChanged += OnChecksToIncludeSelected;

@@ -22,11 +22,12 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Services
         private readonly IStyleReaderWriterService service;
         private readonly Func<StyleDefinition, Either<Failure, CustomStyleReturnState>> preparer;
 
+        // A setting is stored as its on/off choice's key ("1", "0"), the value StyleGlobalSettingExtensions reads.
         private readonly Dictionary<bool, StyleGlobalSettingValue> globalSettingsFootnotesAndSections =
             new Dictionary<bool, StyleGlobalSettingValue>()
             {
-                {true, new StyleGlobalSettingValue(CheckPreferenceTypes.OnOffStylePreferences.FromValue("On").Value.Value)},
-                {false, new StyleGlobalSettingValue(CheckPreferenceTypes.OnOffStylePreferences.FromValue("Off").Value.Value)}
+                {true, new StyleGlobalSettingValue(CheckPreferenceTypes.OnOffStylePreferences.FromValue("On").Key.Value.ToString())},
+                {false, new StyleGlobalSettingValue(CheckPreferenceTypes.OnOffStylePreferences.FromValue("Off").Key.Value.ToString())}
             };
         
         public SectionsToSkipService(IStyleReaderWriterService service,

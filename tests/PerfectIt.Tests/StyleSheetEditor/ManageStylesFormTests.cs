@@ -63,29 +63,5 @@ namespace PerfectIt.Tests.StyleSheetEditor
                 Assert.False(form.HitError);
             }
         }
-
-        [Fact]
-        public void AlwaysFindRuleAddedInTheEditorIsHeldByTheStyleService()
-        {
-            var house = StyleId.New("House", 1m);
-            var service = new StyleService(new StyleEventSqlLiteRepository(Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db")), StyleCache.Empty);
-            Assert.True(service.ProcessCommand(CreateStyleCommand.New(house, StyleDefinition.Empty.With(Id: house))).IsRight);
-            Assert.True(new AlwaysFindService(service).AddOrUpdate(house, CheckTypes.PreferredSpelling.Id, SearchTerm.New("colour"), Prelude.Some(ReplaceTerm.New("color")), false).IsRight);
-
-            using (var form = new TorvoTor.PerfectIt.StyleSheetEditor.StyleSheetEditor(AppName.New("PerfectIt"), service, new MemoryLoggerService(),
-                WordFeaturesService.New(Features.Empty), Lst<StyleCombiner.Combiner>.Empty, () => { }, house, house, EditorMode.styleFindReplace, () => false, _ => { }))
-            {
-                form.Show();
-                var grid = (DataGridView)form.Controls.Find("gridAlwaysFind", true).Single();
-                grid.CurrentCell = grid.Rows[0].Cells["SearchFor"];
-                form.Controls.Find("txtAlwaysFindSearch", true).Single().Controls.OfType<TextBox>().Single().Text = "grey";
-                ((Button)form.Controls.Find("cmdAlwaysFindNew", true).Single()).PerformClick();
-                grid.Rows.Cast<DataGridViewRow>().Single(r => "grey".Equals(r.Cells["SearchFor"].Value)).Cells["ReplaceWith"].Value = "gray";
-
-                var choices = StyleDefinition.choicesGroup(CheckTypes.PreferredSpelling.Id, StyleChoiceGroup.Empty).Get(service.GetStyle(house).IfNone(StyleDefinition.Empty));
-                Assert.Contains(choices, c => c.SearchTerms.Contains(SearchTerm.New("grey")) && c.ReplaceTerms.Contains(ReplaceTerm.New("gray")));
-                Assert.False(form.HitError);
-            }
-        }
     }
 }

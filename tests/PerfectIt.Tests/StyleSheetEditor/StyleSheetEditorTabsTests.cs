@@ -1,0 +1,128 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using LanguageExt;
+using PerfectIt.Word.Configuration;
+using TorvoTor.Logging.NLog;
+using TorvoTor.PerfectIt.Core.Checks.Configuration;
+using TorvoTor.PerfectIt.DataTypes.Application;
+using TorvoTor.PerfectIt.DataTypes.Checks;
+using TorvoTor.PerfectIt.DataTypes.FeaturePacks;
+using TorvoTor.PerfectIt.DataTypes.Styles;
+using TorvoTor.PerfectIt.DataTypes.Styles.Commands;
+using TorvoTor.PerfectIt.Styles;
+using TorvoTor.PerfectIt.Styles.Database.PerfectIt5;
+using TorvoTor.PerfectIt.Styles.DataTypes.Extensions;
+using TorvoTor.PerfectIt.StyleSheetEditor.DataTypes.Legacy;
+using Xunit;
+using static LanguageExt.Prelude;
+using Editor = TorvoTor.PerfectIt.StyleSheetEditor.StyleSheetEditor;
+
+namespace PerfectIt.Tests.StyleSheetEditor
+{
+    // What is typed in the running style sheet editor's tabs (under Xvfb) lands in the style held by 012's StyleService over SQLite.
+    public class StyleSheetEditorTabsTests
+    {
+        static readonly StyleId House = StyleId.New("House", 1m);
+
+        static StyleService Store(StyleDefinition style, string file = null)
+        {
+            var service = new StyleService(new StyleEventSqlLiteRepository(file ?? Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db")), StyleCache.Empty);
+            Assert.True(service.ProcessCommand(CreateStyleCommand.New(style.Id, style)).IsRight);
+            return service;
+        }
+
+        static Editor Open(StyleService service, EditorMode mode, params CheckType[] checks)
+        {
+            var form = new Editor(AppName.New("PerfectIt"), service, new MemoryLoggerService(), WordFeaturesService.New(Features.Empty.With(Checks: toList(checks))),
+                Lst<StyleCombiner.Combiner>.Empty, () => { }, House, House, mode, () => false, _ => { });
+            form.Show();
+            return form;
+        }
+
+        static T Find<T>(Form form, string name) where T : Control => (T)form.Controls.Find(name, true).Single();
+
+        static DataRow Row(Form form, string grid, Func<DataRow, bool> which) =>
+            ((DataTable)Find<DataGridView>(form, grid).DataSource).Rows.Cast<DataRow>().Single(which);
+
+        static Lst<StyleChoice> Choices(StyleService service, CheckId check) =>
+            service.GetStyle(House).Bind(s => s.Rules.Find(check)).Map(r => r.Choices.Values.SelectMany(c => c).Freeze()).IfNone(Lst<StyleChoice>.Empty);
+
+        [Fact]
+        public void RulesAddedInTheAlwaysFindAndNeverFindTabsAreSavedUnderTheChosenCheck()
+        {
+            var service = Store(StyleDefinition.Empty.With(Id: House));
+            using (var form = Open(service, EditorMode.styleFindReplace, CheckTypes.HyphenationWords, CheckTypes.PreferredSpelling))
+            {
+                Find<ComboBox>(form, "cboAlwaysFindFilter").SelectedIndex = 1;
+                Find<Control>(form, "txtAlwaysFindSearch").Controls.OfType<TextBox>().Single().Text = "grey";
+                Find<Button>(form, "cmdAlwaysFindNew").PerformClick();
+                Row(form, "gridAlwaysFind", r => "grey".Equals(r["SearchFor"]))["ReplaceWith"] = "gray";
+
+                Find<TabControl>(form, "tbsAreas").SelectedTab = Find<TabPage>(form, "tabNeverFind");
+                Find<Button>(form, "cmdNeverFindNew").PerformClick();
+                Row(form, "gridNeverFind", r => "".Equals(r["SearchFor"]))["SearchFor"] = "judgement";
+
+                Assert.Contains(Choices(service, CheckTypes.PreferredSpelling.Id), c => !c.Ignore && c.SearchTerms.Contains(SearchTerm.New("grey")) && c.ReplaceTerms.Contains(ReplaceTerm.New("gray")));
+                Assert.Contains(Choices(service, CheckTypes.HyphenationWords.Id), c => c.Ignore && c.SearchTerms.Contains(SearchTerm.New("judgement")));
+                Assert.False(form.HitError);
+            }
+        }
+
+        [Fact]
+        public void PreferenceChangedInTheSettingsTabIsSaved()
+        {
+            var check = CheckTypes.CapOfHeadings;
+            var optionType = check.Options.Head();
+            var id = StyleUniqueId.New();
+            var option = StyleOption.New(optionType.Key, optionType.Preferences[0].Value.Key, ExceptTerms.Empty, StyleInstructions.Empty,
+                StyleAnnotations.Empty, false, DetailedExplanation.Empty, id);
+            var service = Store(StyleDefinition.Empty.With(Id: House, Rules: Map((check.Id, StyleRules.Empty.With(Options: List(option))))));
+
+            using (var form = Open(service, EditorMode.styleSettings))
+            {
+                Row(form, "settingsGrid", r => id.Equals(r["UniqueId"]))["StyleRulePreferenceId"] = optionType.Preferences[1].Value.Key.Value;
+
+                Assert.Equal(optionType.Preferences[1].Value.Key,
+                    service.GetStyle(House).Bind(s => s.Rules.Find(check.Id)).Bind(r => r.Options.Find(o => o.UniqueId == id)).Map(o => o.Value).IfNone(default(CheckPreferenceTypeKey)));
+            }
+        }
+
+        [Fact]
+        public void CheckTurnedOffInTheChecksToIncludeTabIsSaved()
+        {
+            var check = CheckTypes.PreferredSpelling;
+            var turnOff = check.IncludeCheckPreferences.Last();
+            var service = Store(StyleDefinition.Empty.With(Id: House));
+
+            using (var form = Open(service, EditorMode.styleChecksToInclude, check))
+            {
+                Row(form, "gridChecksInclude", r => r["TestNumber"].ToString() == check.Id.Value)["TestSelected"] = turnOff.Value.Value;
+
+                Assert.Contains(service.GetStyle(House).Bind(s => s.Rules.Find(check.Id)).Map(r => r.FineTuning).IfNone(Lst<StyleFineTuning>.Empty),
+                    f => f.Value.Value == turnOff.Key.ToString());
+                Assert.True(form.IsChecksToIncludeChanged);
+            }
+        }
+
+        [Fact]
+        public void SectionTickedInTheSectionsToSkipTabIsSavedAsItsReadersExpect()
+        {
+            var service = Store(StyleDefinition.Empty.With(Id: House));
+
+            using (var form = Open(service, EditorMode.styleLocationsToSkip))
+            {
+                var footnotes = Row(form, "gridSectionToSkip", r => "_checkFootnotes".Equals(r["Section"]));
+                Assert.True((bool)footnotes["Skip"]);
+                footnotes["Skip"] = false;
+                Row(form, "gridSectionToSkip", r => "_ignoreTables".Equals(r["Section"]))["Skip"] = true;
+
+                var settings = service.GetStyle(House).Map(s => s.GlobalSettings).IfNone(Lst<StyleGlobalSetting>.Empty);
+                Assert.False(settings.GetIgnoreFootnotes());
+                Assert.True(settings.GetIgnoreTables());
+            }
+        }
+    }
+}
