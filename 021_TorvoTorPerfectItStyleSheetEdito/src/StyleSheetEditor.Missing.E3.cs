@@ -231,7 +231,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
 
             var row = rowView.Row;
 
-            delete(CurrentStyle, (CheckId)row.CheckId().ToString(), row.UniqueId(), null)
+            delete(CurrentStyle, RowCheckId(row), row.UniqueId(), null)
                 .Match(
                     result =>
                     {

@@ -238,12 +238,17 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
         private void ChangingWildcards_ColumnChanged(object sender, DataColumnChangeEventArgs e)
         {
             var row = e.Row;
-            var checkId = (CheckId)row.CheckId().ToString();
+            if (string.IsNullOrEmpty(row.SearchFor().ToString()))
+            {
+                return;
+            }
+
+            var checkId = RowCheckId(row);
             var searchTerm = SearchTerm.New(row.SearchFor().ToString());
             var replaceTerm = ReplaceTerm.New(row.ReplaceWith().ToString());
             var uniqueId = row.UniqueId();
-            var instructions = StyleInstructions.New(row.StyleInstructions().ToString());
-            var annotations = StyleAnnotations.New(row.StyleAnnotations().ToString());
+            var instructions = StyleInstructions.New(RowInstructions(row));
+            var annotations = StyleAnnotations.New((row.Table.Columns.Contains("ReportDescription") ? row["ReportDescription"] : row.StyleAnnotations()).ToString());
             this.CursorWait(() => this.SaveWildcardStyle(checkId, searchTerm, replaceTerm, uniqueId, null, instructions, annotations));
         }
 
@@ -294,11 +299,13 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
         /// </summary>
         private static (CheckId, CheckPreferenceTypeKey, string, StyleUniqueId, StyleInstructions) ReadPreferenceRow(DataRow row)
         {
-            return ((CheckId)row.CheckId().ToString(),
-                CheckPreferenceTypeKey.New(Convert.ToInt32(row.PreferenceId())),
-                row.RuleDescription().ToString(),
+            // A style item's row (StyleSheetEditorQuery) holds them in StyleRuleDescription and StyleRulePreferenceId.
+            var legacy = row.Table.Columns.Contains("StyleRuleDescription");
+            return (RowCheckId(row),
+                CheckPreferenceTypeKey.New(Convert.ToInt32(legacy ? row["StyleRulePreferenceId"] : row.PreferenceId())),
+                (legacy ? row["StyleRuleDescription"] : row.RuleDescription()).ToString(),
                 row.UniqueId(),
-                StyleInstructions.New(row.StyleInstructions().ToString()));
+                StyleInstructions.New(RowInstructions(row)));
         }
     }
 }

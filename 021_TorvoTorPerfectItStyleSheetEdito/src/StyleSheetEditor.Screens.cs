@@ -91,10 +91,14 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
             this.cmdSave.Click += ButtonSaveAndExit_Click;
             this.cmdAlwaysFindNew.Click += (s, e) => AddRuleRow(this.gridAlwaysFind, this.cboAlwaysFindFilter, changingAlways_ColumnChanged, this.txtAlwaysFindSearch.Text);
             this.cmdNeverFindNew.Click += (s, e) => AddRuleRow(this.gridNeverFind, this.cboNeverFindFilter, ChangingExclude_ColumnChanged, null);
+            this.cmdWildcardNew.Click += (s, e) => AddRuleRow(this.gridWildcard, this.cboWildcardFilter, ChangingWildcards_ColumnChanged, null);
+            this.cmdAlwaysFindRemove.Click += (s, e) => DeleteAction(this.alwaysFindService.Delete, this.alwaysFindTable, changingAlways_ColumnChanged);
             this.gridAlwaysFind.DefaultValuesNeeded += (s, e) => SetNewRuleRow(e.Row, this.cboAlwaysFindFilter);
             this.gridNeverFind.DefaultValuesNeeded += (s, e) => SetNewRuleRow(e.Row, this.cboNeverFindFilter);
+            this.gridWildcard.DefaultValuesNeeded += (s, e) => SetNewRuleRow(e.Row, this.cboWildcardFilter);
             FillCheckChooser(this.cboAlwaysFindFilter, AvailableChecksHelper.AlwaysFindChecks(this.featuresService));
             FillCheckChooser(this.cboNeverFindFilter, AvailableChecksHelper.NeverFindChecks(this.featuresService));
+            FillCheckChooser(this.cboWildcardFilter, AvailableChecksHelper.WildcardChecks(this.featuresService));
             this.blnLoaded = true;
         }
 
@@ -172,6 +176,14 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
             this.checksToIncludeTable = this.gridChecksInclude.DataSource as DataTable;
             SubscribeColumnChanged(this.checksToIncludeTable, def_StyleValueChanged);
             SubscribeColumnChanged(this.gridSectionToSkip.DataSource as DataTable, OnSectionToSkipChanged);
+            this.prefixesTable = this.gridPhraseToIgnore.DataSource as DataTable;
+            SubscribeColumnChanged(this.prefixesTable, changingPrefixes_ColumnChanged);
+            this.italicsTable = this.gridItalicWords.DataSource as DataTable;
+            SubscribeColumnChanged(this.italicsTable, changingItalics_ColumnChanged);
+            this.sectionsToSkipTable = this.gridSuperScript.DataSource as DataTable;
+            SubscribeColumnChanged(this.sectionsToSkipTable, changingSuperscripts_ColumnChanged);
+            this.superscriptTable = this.gridWildcard.DataSource as DataTable;
+            SubscribeColumnChanged(this.superscriptTable, ChangingWildcards_ColumnChanged);
 
             this.cboStyleSheetChecksToInclude.SelectedIndexChanged -= OnChecksToIncludeSelected;
             this.cboStyleSheetChecksToInclude.SelectedIndexChanged += OnChecksToIncludeSelected;

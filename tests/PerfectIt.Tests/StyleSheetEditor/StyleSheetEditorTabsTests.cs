@@ -51,9 +51,10 @@ namespace PerfectIt.Tests.StyleSheetEditor
             service.GetStyle(House).Bind(s => s.Rules.Find(check)).Map(r => r.Choices.Values.SelectMany(c => c).Freeze()).IfNone(Lst<StyleChoice>.Empty);
 
         [Fact]
-        public void RulesAddedInTheAlwaysFindAndNeverFindTabsAreSavedUnderTheChosenCheck()
+        public void RulesAddedInTheAlwaysFindAndNeverFindTabsAreSavedUnderTheChosenCheckKeptAndRemoved()
         {
-            var service = Store(StyleDefinition.Empty.With(Id: House));
+            var file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");
+            var service = Store(StyleDefinition.Empty.With(Id: House), file);
             using (var form = Open(service, EditorMode.styleFindReplace, CheckTypes.HyphenationWords, CheckTypes.PreferredSpelling))
             {
                 Find<ComboBox>(form, "cboAlwaysFindFilter").SelectedIndex = 1;
@@ -68,6 +69,15 @@ namespace PerfectIt.Tests.StyleSheetEditor
                 Assert.Contains(Choices(service, CheckTypes.PreferredSpelling.Id), c => !c.Ignore && c.SearchTerms.Contains(SearchTerm.New("grey")) && c.ReplaceTerms.Contains(ReplaceTerm.New("gray")));
                 Assert.Contains(Choices(service, CheckTypes.HyphenationWords.Id), c => c.Ignore && c.SearchTerms.Contains(SearchTerm.New("judgement")));
                 Assert.False(form.HitError);
+            }
+            var again = new StyleService(new StyleEventSqlLiteRepository(file), StyleCache.Empty);
+            using (var form = Open(again, EditorMode.styleFindReplace, CheckTypes.HyphenationWords, CheckTypes.PreferredSpelling))
+            {
+                Row(form, "gridNeverFind", r => "judgement".Equals(r["SearchFor"]));
+                var grid = Find<DataGridView>(form, "gridAlwaysFind");
+                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => "grey".Equals(r.Cells["SearchFor"].Value) && "gray".Equals(r.Cells["ReplaceWith"].Value)).Cells["SearchFor"];
+                Find<Button>(form, "cmdAlwaysFindRemove").PerformClick();
+                Assert.DoesNotContain(Choices(again, CheckTypes.PreferredSpelling.Id), c => c.SearchTerms.Contains(SearchTerm.New("grey")));
             }
         }
 
