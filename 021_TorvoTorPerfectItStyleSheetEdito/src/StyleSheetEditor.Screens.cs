@@ -14,6 +14,8 @@ using TorvoTor.PerfectIt.DataTypes.Checks;
 using TorvoTor.PerfectIt.DataTypes.Styles;
 using TorvoTor.PerfectIt.StyleSheetEditor.DataTypes.Legacy;
 using TorvoTor.PerfectIt.StyleSheetEditor.Helpers;
+using TorvoTor.PerfectIt.StyleSheetEditor.Services;
+using TorvoTor.PerfectIt.Styles.Helpers;
 using DataTable = System.Data.DataTable;
 
 namespace TorvoTor.PerfectIt.StyleSheetEditor
@@ -99,6 +101,11 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
             FillCheckChooser(this.cboAlwaysFindFilter, AvailableChecksHelper.AlwaysFindChecks(this.featuresService));
             FillCheckChooser(this.cboNeverFindFilter, AvailableChecksHelper.NeverFindChecks(this.featuresService));
             FillCheckChooser(this.cboWildcardFilter, AvailableChecksHelper.WildcardChecks(this.featuresService));
+            this.descriptionTextbox.Leave += (s, e) => SaveStyleDescription();
+            this.cmdBrowseLogo.Click += OnBrowseLogoClick;
+            this.cmdClearLogo.Click += (s, e) => FetchLogo();
+            this.cmdChecksSelectAll.Click += (s, e) => SetEveryCheckToInclude(preferences => preferences.Head());
+            this.cmdChecksClearAll.Click += (s, e) => SetEveryCheckToInclude(preferences => preferences.Last());
             this.blnLoaded = true;
         }
 
@@ -153,6 +160,31 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
         }
 
         /// <summary>
+        /// Browse chooses the style's logo, which is saved to the style (StyleSheetEditor.9.cs's UploadLogo).
+        /// </summary>
+        private void OnBrowseLogoClick(object sender, EventArgs e)
+        {
+            if (this.dlgOpenLogo.ShowDialog(this) == DialogResult.OK)
+            {
+                this.pLogo.Image = new System.Drawing.Bitmap(this.dlgOpenLogo.FileName);
+                UploadLogo();
+            }
+        }
+
+        /// <summary>
+        /// Select all includes every check listed (its first include preference), Clear all turns each off
+        /// (its last); each row is saved as it changes.
+        /// </summary>
+        private void SetEveryCheckToInclude(Func<Lst<CheckPreferenceType>, CheckPreferenceType> choose)
+        {
+            foreach (var row in this.checksToIncludeTable?.Rows.Cast<DataRow>().ToList() ?? new System.Collections.Generic.List<DataRow>())
+            {
+                CheckTypes.GetById((CheckId)row["TestNumber"].ToString()).Filter(check => !check.IncludeCheckPreferences.IsEmpty)
+                    .IfSome(check => row["TestSelected"] = choose(check.IncludeCheckPreferences).Value.Value);
+            }
+        }
+
+        /// <summary>
         /// A section to skip (a global setting, one row each) is saved as it is ticked.
         /// </summary>
         private void OnSectionToSkipChanged(object sender, DataColumnChangeEventArgs e)
@@ -184,6 +216,14 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
             SubscribeColumnChanged(this.sectionsToSkipTable, changingSuperscripts_ColumnChanged);
             this.superscriptTable = this.gridWildcard.DataSource as DataTable;
             SubscribeColumnChanged(this.superscriptTable, ChangingWildcards_ColumnChanged);
+
+            // The details tab shows the style's description and logo as StyleSheetEditor.9.cs's
+            // DisplayCheckResult does, into the running form's boxes.
+            this.descriptionTextbox = this.txtDescription.Controls.OfType<TextBox>().Single();
+            this.styleIconPictureBox = this.pLogo;
+            this.btnRemoveStyleIcon = this.cmdClearLogo;
+            this.styleService.GetStyleAsEither(CurrentStyle).Bind(style => StyleDetailsService.BuildViewModel(style))
+                .Match(details => DisplayCheckResult(details, null), DisplayFailure);
 
             this.cboStyleSheetChecksToInclude.SelectedIndexChanged -= OnChecksToIncludeSelected;
             this.cboStyleSheetChecksToInclude.SelectedIndexChanged += OnChecksToIncludeSelected;
