@@ -23,6 +23,6 @@ namespace TorvoTor.PerfectIt.Core.Application
         /// <summary>
         /// Gets the perfect it for power point app instance.
         /// </summary>
-        public static readonly App PerfectItForPowerPoint = App.New(AppId.New(new Guid("dc3e37c3-88b8-4606-aaf6-62bc29e63800")), AppName.New("PerfectIt for Word"));
+        public static readonly App PerfectItForPowerPoint = App.New(AppId.New(new Guid("dc3e37c3-88b8-4606-aaf6-62bc29e63800")), AppName.New("PerfectIt for PowerPoint"));
     }
 }

@@ -1,5 +1,5 @@
 // Stand-in for ReactiveUI.Fody.Helpers: the attributes and ToPropertyEx that the view models in 001/src/PowerPoint call.
-// There is no Fody weaving here: a [Reactive] auto-property is a plain property and raises no PropertyChanged.
+// [Reactive] is woven at build by the weaver in stubs/ReactiveUI.Fody: its setter raises PropertyChanged through RaiseAndSetIfChanged.
 // ToPropertyEx works without weaving: each value the observable yields is written to the [ObservableAsProperty]
 // property's backing field (found by reflection) before PropertyChanged is raised for it.
 using System;
