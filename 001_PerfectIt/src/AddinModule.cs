@@ -919,7 +919,7 @@ namespace PerfectIt
             // cannot close while styles are being upgraded or updated. The call is marshalled onto
             // the dispatcher captured in OnRibbonBeforeCreate, so the ribbon must have been
             // created before this runs; on the dispatcher's own thread it runs directly.
-            if (dispatcher.CheckAccess()) e.Cancel = CheckForStyleUpgrade(e); else dispatcher.Invoke(() => e.Cancel = CheckForStyleUpgrade(e));
+            PerfectIt.Shared.ExceptionHandling.ExceptionHelpers.InvokeOnDispatcher(dispatcher, () => e.Cancel = CheckForStyleUpgrade(e));
         }
 
         private bool CheckForStyleUpgrade(ADXHostBeforeActionEventArgs e)
@@ -1504,6 +1504,7 @@ namespace PerfectIt
             this.OnTaskPaneAfterCreate += AddinModule_OnTaskPaneAfterCreate;
             this.OnTaskPaneBeforeShow += AddinModule_OnTaskPaneBeforeShow;
             this.OnRibbonBeforeCreate += new AddinExpress.MSO.ADXRibbonBeforeCreate_EventHandler(this.AddinModule_OnRibbonBeforeCreate);
+            this.OfficeColorSchemeChanged += new AddinExpress.MSO.ADXOfficeColorSchemeChanged_EventHandler(this.AddinModule_OfficeColorSchemeChanged);
         }
 
         #region Initialising routines for startup
