@@ -1,7 +1,8 @@
 // Written new: the designer part of the style sheet editor form (its first commit has no designer for
 // this generation; 040's StyleSheetEditor.Designer.cs names other controls). It creates the controls the
 // form's code declares and uses, in their plainest layout: the tabs of tbsAreas in EditorMode order (the
-// mode is used as the tab index), each control stacked in its tab or group.
+// mode is used as the tab index), each control stacked in its tab or group. The settings tab's general group holds
+// settingsGrid, the grid the first commit's settings code (BindStyleSettings, GetGridForMode) shows the style's options in.
 namespace TorvoTor.PerfectIt.StyleSheetEditor
 {
     public partial class StyleSheetEditor
