@@ -95,9 +95,6 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
             this.cmdNeverFindNew.Click += (s, e) => AddRuleRow(this.gridNeverFind, this.cboNeverFindFilter, ChangingExclude_ColumnChanged, null);
             this.cmdWildcardNew.Click += (s, e) => AddRuleRow(this.gridWildcard, this.cboWildcardFilter, ChangingWildcards_ColumnChanged, null);
             this.cmdAlwaysFindRemove.Click += (s, e) => DeleteAction(this.alwaysFindService.Delete, this.alwaysFindTable, changingAlways_ColumnChanged);
-            this.gridAlwaysFind.DefaultValuesNeeded += (s, e) => SetNewRuleRow(e.Row, this.cboAlwaysFindFilter);
-            this.gridNeverFind.DefaultValuesNeeded += (s, e) => SetNewRuleRow(e.Row, this.cboNeverFindFilter);
-            this.gridWildcard.DefaultValuesNeeded += (s, e) => SetNewRuleRow(e.Row, this.cboWildcardFilter);
             FillCheckChooser(this.cboAlwaysFindFilter, AvailableChecksHelper.AlwaysFindChecks(this.featuresService));
             FillCheckChooser(this.cboNeverFindFilter, AvailableChecksHelper.NeverFindChecks(this.featuresService));
             FillCheckChooser(this.cboWildcardFilter, AvailableChecksHelper.WildcardChecks(this.featuresService));
@@ -122,15 +119,20 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
         }
 
         /// <summary>
-        /// A new rule takes its check from the tab's check chooser (as StyleSheetEditor.2.cs's
-        /// SaveAlwaysFindStyle does) and a new unique id.
+        /// A new rule (the add button's, or one typed into the grid's new row) takes its check from the
+        /// tab's check chooser (as StyleSheetEditor.2.cs's SaveAlwaysFindStyle does) and a new unique id.
         /// </summary>
-        private static void SetNewRuleRow(DataGridViewRow row, ComboBox chooser)
+        private static void SetNewRuleRow(DataTable table, ComboBox chooser)
         {
-            var check = CheckTypes.GetById(chooser.GetSelectedCheckIdAndGroupValue().checkId).IfNone(CheckType.Empty);
-            row.Cells["TestNumber"].Value = (int)check.Id;
-            row.Cells["TestName"].Value = check.DisplayName.Value;
-            row.Cells["UniqueId"].Value = StyleUniqueId.New();
+            table.TableNewRow += (s, e) =>
+            {
+                var check = CheckTypes.GetById(chooser.GetSelectedCheckIdAndGroupValue().checkId).IfNone(CheckType.Empty);
+                e.Row["TestNumber"] = (int)check.Id;
+                e.Row["TestName"] = check.DisplayName.Value;
+                e.Row["UniqueId"] = StyleUniqueId.New();
+                if (table.Columns.Contains("CaseSensitive")) e.Row["CaseSensitive"] = false;
+                if (table.Columns.Contains("IgnoreWord")) e.Row["IgnoreWord"] = true;
+            };
         }
 
         /// <summary>
@@ -148,13 +150,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
             WithoutColumnChangedHandler(table, columnChanged, () =>
             {
                 var row = table.NewRow();
-                var check = CheckTypes.GetById(chooser.GetSelectedCheckIdAndGroupValue().checkId).IfNone(CheckType.Empty);
-                row["TestNumber"] = (int)check.Id;
-                row["TestName"] = check.DisplayName.Value;
-                row["UniqueId"] = StyleUniqueId.New();
                 row["SearchFor"] = term ?? string.Empty;
-                if (table.Columns.Contains("CaseSensitive")) row["CaseSensitive"] = false;
-                if (table.Columns.Contains("IgnoreWord")) row["IgnoreWord"] = true;
                 table.Rows.Add(row);
             });
         }
@@ -216,6 +212,9 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
             SubscribeColumnChanged(this.sectionsToSkipTable, changingSuperscripts_ColumnChanged);
             this.superscriptTable = this.gridWildcard.DataSource as DataTable;
             SubscribeColumnChanged(this.superscriptTable, ChangingWildcards_ColumnChanged);
+            SetNewRuleRow(this.alwaysFindTable, this.cboAlwaysFindFilter);
+            SetNewRuleRow(this.alwaysFindTable2, this.cboNeverFindFilter);
+            SetNewRuleRow(this.superscriptTable, this.cboWildcardFilter);
 
             // The details tab shows the style's description and logo as StyleSheetEditor.9.cs's
             // DisplayCheckResult does, into the running form's boxes.
