@@ -795,6 +795,13 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
             this.chkShowReadOnly.Size = new System.Drawing.Size(280, 24);
             this.grpOptions.Controls.Add(this.chkShowReadOnly);
             this.dlgOpenLogo.Filter = "Images|*.png;*.jpg;*.jpeg;*.bmp;*.gif";
+            // The rows of these grids are the style's settings, checks, sections and options: none is added by hand.
+            this.settingsGrid.AllowUserToAddRows = false;
+            this.gridChecksInclude.AllowUserToAddRows = false;
+            this.gridSectionToSkip.AllowUserToAddRows = false;
+            this.gridPhraseToIgnore.AllowUserToAddRows = false;
+            this.gridItalicWords.AllowUserToAddRows = false;
+            this.gridSuperScript.AllowUserToAddRows = false;
 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(920, 610);
