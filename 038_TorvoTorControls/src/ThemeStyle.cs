@@ -20,6 +20,8 @@ namespace TorvoTor.Controls
 		public static Appearance CheckBox { get; } = new Appearance();
 		public static Appearance LinkLabel { get; } = new Appearance();
 		public static Appearance Static { get; } = new Appearance();
+		/// <summary>The task pane's background: one colour.</summary>
+		public static RegionStyle Region { get; } = new RegionStyle();
 
 		/// <summary>
 		/// DarkGray and Black are the dark themes; Office 2013 and older (major version below 16)
@@ -74,6 +76,13 @@ namespace TorvoTor.Controls
 			Static.BackColor.Set(back, back, back, back);
 			Static.BorderColor.Set(border, border, border, border);
 			Static.TextColor.Set(text, text, text, disabled);
+
+			Region.BackColor = back;
 		}
+	}
+
+	public class RegionStyle
+	{
+		public Color BackColor { get; set; }
 	}
 }

@@ -7,12 +7,6 @@ namespace PerfectIt
         Report
     }
 
-    public enum Scenario
-    {
-        ShowRelatedTaskPane,
-        ActivateRelatedTaskPane
-    }
-
     public enum TrafficLight
     {
         Green,

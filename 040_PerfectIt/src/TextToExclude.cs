@@ -1,11 +1,12 @@
 using TorvoTor.PerfectIt.Core;
-using TorvoTor.PerfectIt.Core.DataTypes.Checks;
-using TorvoTor.PerfectIt.Core.Styles;
-using TorvoTor.PerfectIt.Core.Styles.DataTypes;
-using TorvoTor.PerfectIt.Core.Styles.Helpers;
+using TorvoTor.PerfectIt.DataTypes.Checks;
+using TorvoTor.PerfectIt.DataTypes.Styles;
+using TorvoTor.PerfectIt.Styles;
+using TorvoTor.PerfectIt.Styles.Helpers;
+using TorvoTor.PerfectIt.StyleSheetEditor.Presenters;
 using PerfectIt.Helpers;
-using PerfectIt.Presenters;
 using PerfectIt.Properties;
+using TorvoTor.Controls.Helpers;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -18,8 +19,8 @@ namespace PerfectIt
         /// Reads and writes the exclusion settings of _currentStyle; the dialog stays bound to the
         /// one style it was opened for.
         /// </summary>
-        private readonly IStyleService _styleService;
-        private readonly TextToExcludePresenter _presenter;
+        private readonly IStyleReaderWriterService _styleService;
+        private readonly SkipTextLocationsPresenter _presenter;
         private readonly CheckType _currentCheck;
         private readonly StyleId _currentStyle;
         /// <summary>
@@ -29,13 +30,13 @@ namespace PerfectIt
         /// </summary>
         private readonly Dictionary<string, object> _initialValues;
 
-        public TextToExclude(IStyleService styleService, StyleId currentStyle, CheckType currentCheck)
+        public TextToExclude(IStyleReaderWriterService styleService, StyleId currentStyle, CheckType currentCheck)
         {
             InitializeComponent();
             _styleService = styleService;
             _currentStyle = currentStyle;
             _currentCheck = currentCheck;
-            _presenter = new TextToExcludePresenter(styleService, currentStyle);
+            _presenter = new SkipTextLocationsPresenter(styleService, currentStyle);
             _initialValues = new Dictionary<string, object>();
             // Must run after InitializeComponent, because it assigns into designer-created
             // controls. Each key may be added only once, so it runs once per dialog.
@@ -112,7 +113,7 @@ namespace PerfectIt
             // crash the dialog.
             try
             {
-                Help.TextToExclude();
+                Word.Configuration.SingletonServices.Help.TextToExclude();
             }
             catch (Exception) { }
         }
@@ -156,7 +157,7 @@ namespace PerfectIt
             // Unchanged boxes are skipped, so OK with no edits calls the presenter zero times.
             if (Convert.ToBoolean(_initialValues[key]) != value)
             {
-                _presenter.UpdateSectionToExclude(key, value);
+                _presenter.UpdateSectionToSkip(key, value);
             }
         }
 
@@ -168,7 +169,7 @@ namespace PerfectIt
         {
             if (_initialValues["_styleToIgnore"].ToString() != value)
             {
-                _presenter.UpdateStylesToExclude(styleCB.Text);
+                _presenter.UpdateStylesToSkip(styleCB.Text);
             }
         }
     }

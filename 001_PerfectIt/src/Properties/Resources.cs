@@ -6,5 +6,6 @@ namespace PerfectIt
     {
         internal static string ReportDisplay_CopyReport_Complete__report_copied_to_clipboard_ =>
             "Resources:ReportDisplay_CopyReport_Complete__report_copied_to_clipboard_";
+        internal static string RechecksWarning => "Resources:RechecksWarning";
     }
 }

@@ -96,5 +96,13 @@ namespace PerfectIt.Properties {
                 return ((string)(this["DocsUrl"]));
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("False")]
+        public bool Solriza {
+            get {
+                return ((bool)(this["Solriza"]));
+            }
+        }
     }
 }

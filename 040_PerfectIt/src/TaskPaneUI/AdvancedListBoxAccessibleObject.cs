@@ -2,6 +2,8 @@ using System;
 using System.Windows.Forms;
 
 using TorvoTor.Logging.NLog;
+using PerfectIt.Word.TaskPaneUI;
+using PerfectIt.DataTypes;
 
 namespace PerfectIt.TaskPaneUI
 {
@@ -54,7 +56,7 @@ namespace PerfectIt.TaskPaneUI
 		/// <returns>The help ("Use Up and Down Arrow Keys To Select Items") string associated with the accessible object.</returns>
 		public override string Help
 		{
-			get { return Strings.ErrorItemKeyboardHint; }
+			get { return PerfectIt.Properties.StringResource.use_arrow_keys_to_select; }
 		}
 
 		/// <summary>

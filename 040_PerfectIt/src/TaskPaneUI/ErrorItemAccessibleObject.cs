@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 
 using TorvoTor.Logging.NLog;
+using PerfectIt.DataTypes;
 
 namespace PerfectIt.TaskPaneUI
 {

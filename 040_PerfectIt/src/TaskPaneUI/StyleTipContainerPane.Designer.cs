@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Linq;
 using System.Windows.Forms;
-using TorvoTor.Diagnostics;
 using TorvoTor.Logging.NLog.Tracer.Adapters;
 
 namespace PerfectIt.TaskPaneUI

@@ -27,6 +27,7 @@ namespace AddinExpress.MSO
         Black = 4,
         Gray = 5,
         Light = 6,
+        mdLightGray = 7,
     }
 
     public delegate void ADXEvents_EventHandler(object sender, EventArgs e);

@@ -1,4 +1,5 @@
 // Stand-in for Add-in Express's AddinExpress.Extensions.ADXForm (the Form the task panes derive from),
+// AddinExpress.Extensions.ADXContainerControlWD (the UserControl 040's TaskpaneContainer derives from),
 // AddinExpress.ToolbarControls.ADXWordControlAdapter, and the namespaces AddinExpress.WD.Util/.UI/.Events that the add-in
 // imports without using anything in them.
 using System.ComponentModel;
@@ -8,6 +9,16 @@ namespace AddinExpress.Extensions
 {
     public class ADXForm : Form
     {
+    }
+
+    public class ADXContainerControlWD : UserControl
+    {
+        /// <summary>Overridable, so a derived control can give its own inset.</summary>
+        public new virtual Padding Padding
+        {
+            get => base.Padding;
+            set => base.Padding = value;
+        }
     }
 }
 

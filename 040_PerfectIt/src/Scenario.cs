@@ -1,0 +1,8 @@
+namespace PerfectIt
+{
+    public enum Scenario
+    {
+        ShowRelatedTaskPane,
+        ActivateRelatedTaskPane
+    }
+}
