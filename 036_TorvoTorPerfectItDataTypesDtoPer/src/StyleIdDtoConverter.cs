@@ -49,7 +49,7 @@ internal sealed class StyleIdDtoConverter : JsonConverter
                 }
                 else if (string.Equals(propertyName, "Edition", StringComparison.OrdinalIgnoreCase))
                 {
-                    // A null edition becomes zero rather than keeping the 18.1 default.
+                    // A null edition becomes zero.
                     model.Edition = reader.ReadAsDecimal() ?? 0.0m;
                 }
             }

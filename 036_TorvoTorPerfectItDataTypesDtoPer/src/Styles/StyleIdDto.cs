@@ -15,10 +15,10 @@ namespace TorvoTor.PerfectIt.DataTypes.Dto.PerfectIt5.Styles
         public string? Name { get; set; }
 
         /// <summary>
-        /// Edition equal to the decimal default of zero is left out on write; 18.1 is not zero, so
-        /// it is written.
+        /// Edition equal to the decimal default of zero is left out on write, and a missing edition
+        /// reads back as zero.
         /// </summary>
         [JsonProperty(PropertyName = "Edition", DefaultValueHandling = DefaultValueHandling.Ignore)]
-        public decimal Edition { get; set; } = 18.1m;
+        public decimal Edition { get; set; }
     }
 }

@@ -9,7 +9,9 @@ using LanguageExt;
 using TorvoTor.DataTypes;
 using TorvoTor.PerfectIt.DataTypes.Dto.PerfectIt5.Styles.Events;
 using TorvoTor.PerfectIt.DataTypes.Styles;
+using TorvoTor.PerfectIt.DataTypes.Styles.Commands;
 using TorvoTor.PerfectIt.DataTypes.Styles.Events;
+using TorvoTor.PerfectIt.Styles;
 using TorvoTor.PerfectIt.Styles.Database.PerfectIt4;
 using TorvoTor.PerfectIt.Styles.Database.PerfectIt5;
 using Xunit;
@@ -41,6 +43,18 @@ namespace PerfectIt.Tests.StylesDatabase
                 var data = db.Query<byte[]>("SELECT Data FROM Events").Single();
                 Assert.Equal(style.Id, ((CreatedStyleEvent)JsonConvert.DeserializeObject<StyleEventDto>(Encoding.UTF8.GetString(data)).ToDomain()).StyleId);
             }
+        }
+
+        // A style without an edition (as New or an import makes it) is read back under its own id after a restart.
+        [Fact]
+        public void AStyleWithoutAnEditionIsReadBackByTheNextService()
+        {
+            var path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");
+            var style = StyleDefinition.Empty.With(Id: StyleId.New("House"));
+            Assert.True(new StyleService(new StyleEventSqlLiteRepository(path), StyleCache.Empty).ProcessCommand(StyleCommandCon.CreateStyleCommand(style)).IsRight);
+            var next = new StyleService(new StyleEventSqlLiteRepository(path), StyleCache.Empty);
+            Assert.Equal(style.Id, next.GetStyle(StyleId.New("House")).Map(s => s.Id).IfNone(StyleId.Empty));
+            Assert.True(next.GetStyle(style.Id).Map(s => s.ParentStyleId.IsNone).IfNone(false));
         }
 
         [Fact]

@@ -119,7 +119,7 @@ namespace PerfectIt.Word.Configuration
             var importFrom = Path.Combine(InstallFolder, "StyleSheets");
 
             //  copy the database into the local application data folder
-            copyResource(importFrom, LocalFolder, filename);
+            StyleDbCopied = copyResource(importFrom, LocalFolder, filename);
 
             return new StyleEventSqlLiteRepository(Path.Combine(LocalFolder, filename));
         });
@@ -277,7 +277,7 @@ namespace PerfectIt.Word.Configuration
         public static ISpellingService SpellingService => spellingService.Value;
         public static IStyleRepository StyleRepository => styleRepository.Value;
         /// <summary>
-        /// Only defaults to false here; it is set elsewhere.
+        /// True once the style repository has copied the shipped database on first use.
         /// </summary>
         public static bool StyleDbCopied { get; set; } = false;
 
