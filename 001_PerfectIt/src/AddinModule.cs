@@ -1540,6 +1540,13 @@ namespace PerfectIt
                          this.HostAppSingletonServices.StyleService,
                          this.HostAppSingletonServices.PftImportExportService,
                          styleService => {
+                             // The styles are handed to the ribbon and the pane on the dispatcher's thread, queued
+                             // from this loading thread (BeginInvoke(priority, delegate), which Mono's WindowsBase runs).
+                             this.dispatcher.BeginInvoke(DispatcherPriority.Normal, new Action(() =>
+                                 LoadingService.FinishAutoUpgradeStyles(this.dispatcher, this.HostApp, styleService,
+                                     this.HostAppLicensingServices.LicenseDataModel, this.HostAppSingletonServices.UserPreferencesService,
+                                     this.UpdateStyleDropDown, action => this.CursorWait(action), this.GetRunOnce, this.SetRunOnce,
+                                     this.SetRibbonEditStyleEnabled, this.SetRibbonStyleOptionsEnabled, this.StartPerfectIt)));
                              return Unit.Default;
                          });
                         

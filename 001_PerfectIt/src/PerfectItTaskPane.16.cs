@@ -258,6 +258,9 @@ namespace PerfectIt
                                                                 applicationName, Model.CurrentStyle),
                                                   string.Format("Cannot locate {0}", Model.CurrentStyle));
                                           }
+
+                                          // The ribbon's style list shows the same styles, the current one selected.
+                                          PerfectItRibbon?.UpdateStyleDropDown(x.StyleIds.Map(s => StyleListItem.New(s, false)).Freeze(), StyleListItem.New(Model.CurrentStyle, false));
                                         },
                                         y =>
                                         {
