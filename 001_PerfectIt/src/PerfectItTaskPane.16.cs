@@ -213,6 +213,9 @@ namespace PerfectIt
         {
             Cursor.Current = Cursors.WaitCursor;
 
+            // The current style is the one chosen last (the preferences' default style), as the older FillListOfStyles set it.
+            Model.CurrentStyle = !String.IsNullOrEmpty(PreferencesService.DefaultStyle.ToString()) ? PreferencesService.DefaultStyle : PerfectIt.Word.Configuration.SingletonServices.DefaultMyStyle;
+
             // show loading message while style service is supplying response back.
             _messageWaitForm = new WaitForm(applicationName.Value, "Loading styles");
             _messageWaitForm.Show();
@@ -259,7 +262,8 @@ namespace PerfectIt
                                                   string.Format("Cannot locate {0}", Model.CurrentStyle));
                                           }
 
-                                          // The ribbon's style list shows the same styles, the current one selected.
+                                          // The start screen shows the current style, and the ribbon's style list the same styles, the current one selected.
+                                          RefreshStartScreenImages(Model.CurrentStyle);
                                           PerfectItRibbon?.UpdateStyleDropDown(x.StyleIds.Map(s => StyleListItem.New(s, false)).Freeze(), StyleListItem.New(Model.CurrentStyle, false));
                                         },
                                         y =>

@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using AddinExpress.MSO;
 using OfficeHost;
 using Xunit;
@@ -10,7 +12,7 @@ namespace PerfectIt.Tests.Host
     public class BuiltInStyleTests
     {
         // The style database shipped beside PerfectIt.dll is copied on first use: after start and Launch the ribbon's
-        // style list holds its built-in style and the pane's current style is it.
+        // style list holds its built-in style, the pane's current style is it and the start page's button has its caption.
         [Fact]
         public void AfterLaunchTheRibbonListsTheBuiltInStyleAndThePaneUsesIt()
         {
@@ -28,6 +30,9 @@ namespace PerfectIt.Tests.Host
                 var pane = (PerfectIt.PerfectItTaskPane)session.TaskPane;
                 Assert.Equal("Check Consistency 6.0", pane.Model.CurrentStyle.Name);
                 Assert.True(pane.StyleService.GetStyle(pane.Model.CurrentStyle).Map(s => s.IsBuiltInStyle).IfNone(false));
+                // The start page's big button has its caption (set for a style the licence does not lock).
+                var startPage = typeof(PerfectIt.PerfectItTaskPane).GetProperty("StartPage", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(pane);
+                Assert.Equal("Start", ((Control)startPage.GetType().GetField("BigStartButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(startPage)).Text);
             }
             finally
             {
