@@ -1,7 +1,8 @@
 // Written new: the designer part of the style sheet editor form (its first commit has no designer for
 // this generation; 040's StyleSheetEditor.Designer.cs names other controls). It creates the controls the
 // form's code declares and uses, in their plainest layout: the tabs of tbsAreas in EditorMode order (the
-// mode is used as the tab index), each control stacked in its tab or group.
+// mode is used as the tab index), each control stacked in its tab or group. The settings tab's general group holds
+// settingsGrid, the grid the first commit's settings code (BindStyleSettings, GetGridForMode) shows the style's options in.
 namespace TorvoTor.PerfectIt.StyleSheetEditor
 {
     public partial class StyleSheetEditor
@@ -178,6 +179,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
             this.optCompoundChecks = new System.Windows.Forms.RadioButton();
             this.tabListsNumbersCompounds = new System.Windows.Forms.TabPage();
             this.tabFineTuning = new System.Windows.Forms.TabPage();
+            this.settingsGrid = new System.Windows.Forms.DataGridView();
             this.SuspendLayout();
 
             this.cboStyleSheetName.Name = "cboStyleSheetName";
@@ -478,6 +480,9 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
             this.gridWildcard.Size = new System.Drawing.Size(600, 160);
             this.tabWildcards.Controls.Add(this.gridWildcard);
             this.grpGeneral.Name = "grpGeneral";
+            this.settingsGrid.Name = "settingsGrid";
+            this.settingsGrid.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.grpGeneral.Controls.Add(this.settingsGrid);
             this.grpGeneral.Location = new System.Drawing.Point(8, 8);
             this.grpGeneral.Size = new System.Drawing.Size(600, 160);
             this.tabSettings.Controls.Add(this.grpGeneral);
@@ -790,6 +795,13 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
             this.chkShowReadOnly.Size = new System.Drawing.Size(280, 24);
             this.grpOptions.Controls.Add(this.chkShowReadOnly);
             this.dlgOpenLogo.Filter = "Images|*.png;*.jpg;*.jpeg;*.bmp;*.gif";
+            // The rows of these grids are the style's settings, checks, sections and options: none is added by hand.
+            this.settingsGrid.AllowUserToAddRows = false;
+            this.gridChecksInclude.AllowUserToAddRows = false;
+            this.gridSectionToSkip.AllowUserToAddRows = false;
+            this.gridPhraseToIgnore.AllowUserToAddRows = false;
+            this.gridItalicWords.AllowUserToAddRows = false;
+            this.gridSuperScript.AllowUserToAddRows = false;
 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(920, 610);
