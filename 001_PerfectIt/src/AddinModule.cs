@@ -1340,6 +1340,7 @@ namespace PerfectIt
             this.GroupMultiDoc.Id = "adxRibbonGroup_6d875b9204004fa19bf4c0231cc112d2";
             this.GroupMultiDoc.ImageTransparentColor = System.Drawing.Color.Transparent;
             this.GroupMultiDoc.Ribbons = AddinExpress.MSO.ADXRibbons.msrWordDocument;
+            this.GroupMultiDoc.Visible = false;
             // 
             // multiDocSettingsButton
             // 

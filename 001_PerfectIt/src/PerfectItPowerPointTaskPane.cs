@@ -69,7 +69,7 @@ namespace PerfectIt
 
         public AppModel AppModel => appModel.Value;
 
-        public AddinModule PerfectItRibbon { get; set; }
+        public AddinModule PerfectItRibbon { get; set; } = AddinModule.CurrentInstance;
 
         public IStyleReaderWriterService StyleService => SingletonServices.StyleService;
         public IUserPreferences UserPreferences => SingletonServices.UserPreferencesService;

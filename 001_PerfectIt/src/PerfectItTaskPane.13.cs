@@ -179,7 +179,7 @@ namespace PerfectIt
             // When the style is locked nothing happens; otherwise the legal settings window of the
             // style sheet editor opens.
             LicenseDataHelpers.StyleLockedGuard(LicenseModel, style,
-                () => { }, () => ShowSettingsToolWindow(DialogType.Legal, SettingsTool.StyleSheetEditor));
+                () => ShowSettingsToolWindow(DialogType.Legal, SettingsTool.StyleSheetEditor), () => { });
 
             // Both refreshes run whichever branch the guard took, so images and drop-down reflect
             // any edit made in the settings window.

@@ -151,8 +151,8 @@ namespace PerfectIt
         }
 
         /// <summary>
-        /// Opens the settings window of a tool at the given dialog: the legal settings of the
-        /// style sheet editor.
+        /// Opens the settings window of a tool at the given dialog: the legal settings are the
+        /// style sheet editor's sections to skip, as ManageStyles' "Locations to skip" opens them.
         /// </summary>
         private void ShowSettingsToolWindow(DialogType dialogType, SettingsTool settingsTool)
         {
@@ -160,7 +160,7 @@ namespace PerfectIt
             {
                 case SettingsTool.StyleSheetEditor:
                     ShowStyleSheetEditor(dialogType == DialogType.Legal
-                        ? TorvoTor.PerfectIt.StyleSheetEditor.DataTypes.Legacy.EditorMode.styleSettings
+                        ? TorvoTor.PerfectIt.StyleSheetEditor.DataTypes.Legacy.EditorMode.styleLocationsToSkip
                         : TorvoTor.PerfectIt.StyleSheetEditor.DataTypes.Legacy.EditorMode.Existing);
                     break;
             }

@@ -68,7 +68,7 @@ namespace PerfectIt
         private IssueInfoViewModel issueInfoViewModel = IssueInfoViewModel.Empty;
         private AddinModule module = AddinModule.CurrentInstance;
 
-        public AddinModule PerfectItRibbon { get; set; }
+        public AddinModule PerfectItRibbon { get; set; } = AddinModule.CurrentInstance;
 
         private readonly Dispatcher dispatcher;
 

@@ -75,7 +75,8 @@ namespace PerfectIt.Utilities
             long start = Stopwatch.GetTimestamp();
             try
             {
-               DestroyHandle();
+               // Mono's X11 DestroyWindow takes every window for a control's and throws on this one: there it is released.
+               if (Type.GetType("Mono.Runtime") != null) ReleaseHandle(); else DestroyHandle();
             }
             catch (Exception ex)
             {

@@ -234,6 +234,8 @@ namespace WordHost
 
         public bool ShowHiddenText { get; set; }
 
+        public bool ShowParagraphs { get; set; }
+
         public bool ShowHighlight { get; set; } = true;
 
         public bool ShowBookmarks { get; set; }

@@ -198,8 +198,8 @@ namespace PerfectIt.Shared.ExceptionHandling
                     return Tracer.TraceLeaveT(ExceptionFormResult.Abort);
                 }
                 
-                // A null sender throws here, and the catch below turns that into Abort.
-                string message = BuildErrorInfo(logger, hostApp, documentName, currentStyle, currentCheck, selectionSearch, sender.ToString(), string.Empty);
+                // A null sender (the ribbon's error handler passes none) gives an empty sender line.
+                string message = BuildErrorInfo(logger, hostApp, documentName, currentStyle, currentCheck, selectionSearch, sender?.ToString(), string.Empty);
 
                 logger?.LogCritical(message, exception);
                 

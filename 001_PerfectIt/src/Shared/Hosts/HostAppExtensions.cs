@@ -263,15 +263,16 @@ namespace PerfectIt.Shared.Hosts {
 
         /// <summary>
         /// Returns the first pane whose document name and window handle both match. Names are
-        /// compared after lower-casing and stripping known extensions on both sides, so
-        /// "Report.DOCX" matches "report". Returns null when nothing matches, which callers log.
+        /// compared without their extension, lower-cased and with known extensions stripped on
+        /// both sides, so "Report.DOCX" and "report.txt" match "report". Returns null when nothing
+        /// matches, which callers log.
         /// </summary>
         [CanBeNull]
         private static AddinExpress.WD.ADXWordTaskPane GetRelatedTaskPane([NotNull] this AddinExpress.WD.ADXWordTaskPanesManager taskPanesManager, IntPtr wordWindowHandle, string docName) {
             foreach (AddinExpress.WD.ADXWordTaskPane taskPane in taskPanesManager.TaskPanes()) {
                 if (taskPane is IDocNamedTaskPane docNamedTaskPane) {
                     // DocName() is used as it stands; a null here throws before the name test.
-                    var wdName = docNamedTaskPane.DocName().ToLower().Apply(StripKnownFileExtensions);
+                    var wdName = Path.GetFileNameWithoutExtension(docNamedTaskPane.DocName()).ToLower().Apply(StripKnownFileExtensions);
                     var docNameClean = docName.ToLower().Apply(StripKnownFileExtensions);
                     SingletonServices.Logger.LogDebug("GetRelatedTaskPane checking taskPane " + PerfectIt.Helpers.FileHelper.EscapeFilename(wdName));
 
@@ -294,7 +295,7 @@ namespace PerfectIt.Shared.Hosts {
             string docName) {
             foreach (AddinExpress.PP.ADXPowerPointTaskPane taskPane in taskPanesManager.TaskPanes()) {
                 if (taskPane is IPresentationNamedTaskPane presNamedTaskPane) {
-                    var presName = presNamedTaskPane.PresentationName().ToLower().Apply(StripKnownFileExtensions);
+                    var presName = Path.GetFileNameWithoutExtension(presNamedTaskPane.PresentationName()).ToLower().Apply(StripKnownFileExtensions);
                     var docNameClean = docName.ToLower().Apply(StripKnownFileExtensions);
                     if (presName == docNameClean && taskPane.CurrentPowerPointWindowHandle == ppWindowHandle) {
                         return taskPane;
