@@ -510,10 +510,9 @@ namespace PerfectIt
         /// </summary>
         public async void tableOfAbbreviationsToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // A menu item with no Tag runs the "AllAbb" check set. Otherwise its Tag text names
-            // the checks to run. A sender that is not a ToolStripMenuItem throws a
-            // NullReferenceException here.
-            await TaskListContainer.TurboListChecks(((sender as ToolStripMenuItem).Tag == null ? "AllAbb" : (sender as ToolStripMenuItem).Tag.ToString()), false);
+            // A menu item with no Tag, or the ribbon's button, runs the "AllAbb" check set.
+            // Otherwise the menu item's Tag text names the checks to run.
+            await TaskListContainer.TurboListChecks(((sender as ToolStripMenuItem)?.Tag == null ? "AllAbb" : (sender as ToolStripMenuItem).Tag.ToString()), false);
             // Because this is an async void handler, the task is only marked complete after the
             // checks have been awaited. Any exception is not caught here, so it goes to the
             // synchronization context.

@@ -363,19 +363,19 @@ namespace PerfectIt
 			}
 		}
 
-		// Repeat of reviewTextToolStripMenuItem_Click: the fuller copy in PerfectItTaskPane.ContainerEvents.cs is built; this one stays out.
-#if PIT_REPEAT
 		[TracerAttributes.TraceOn]
 		public async void reviewTextToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			await RunAllTests();
 		}
-#endif
 
 		[TracerAttributes.TraceOn]
 		public async System.Threading.Tasks.Task RunAllTests()
 		{
 			TorvoTor.PerfectIt.DataTypes.Checks.CheckType[] allChecks;
+
+			// The reminder of an unregistered copy comes before the run; its Abort stops it.
+			if (AllowStart() == false) return;
 
 			try
 			{

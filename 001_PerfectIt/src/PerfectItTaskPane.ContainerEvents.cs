@@ -28,6 +28,8 @@ namespace PerfectIt
 			});
 		}
 
+		// Repeat of reviewTextToolStripMenuItem_Click: the copy in PerfectItTaskPane.3.cs, whose RunAllTests the first commit holds whole, is built; this one stays out.
+#if PIT_REPEAT
 		public async void reviewTextToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			// Set the Word application before the inspection runs, so the inspection works on the
@@ -37,5 +39,6 @@ namespace PerfectIt
 			{
 			});
 		}
+#endif
 	}
 }

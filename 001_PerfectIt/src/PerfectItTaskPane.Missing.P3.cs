@@ -7,6 +7,7 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using AddinExpress.WD;
 using TorvoTor.DataTypes;
+using TorvoTor.PerfectIt.Core.Checks.Configuration;
 using TorvoTor.PerfectIt.Core.DataTypes;
 using TorvoTor.PerfectIt.DataTypes.Checks;
 using TorvoTor.PerfectIt.DataTypes.Styles;
@@ -164,12 +165,21 @@ namespace PerfectIt
         /// <summary>
         /// Runs one check of a run of all checks. The check's data is taken when it is called, so
         /// each call runs its own check; its results are kept in the model under the check's id.
+        /// The run of all checks goes on only when the check has ended, the pane's messages being
+        /// handled meanwhile.
         /// </summary>
-        private async void RunOneTest(CheckType check)
+        private void RunOneTest(CheckType check)
         {
             Model.CurrentCheck = check;
 
-            (await RunChecks()).Match(
+            var run = RunChecks();
+            while (!run.IsCompleted)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+
+            run.GetAwaiter().GetResult().Match(
                 Right: s =>
                 {
                     var (gatherData, sections, testData) = s;
@@ -439,6 +449,26 @@ namespace PerfectIt
                 Model.SelectedChecks = active;
             }
 
+            // The run's checks go to the list of their kind, which RunAllTests runs them from: tables
+            // and formatting each have their own list, the others are consistency checks. A list
+            // holding checks has its name as its text.
+            var lists = TaskListContainer;
+            foreach (var list in new[] { lists.ListboxAppearance, lists.ListboxFormatting, lists.ListboxConsistency, lists.ListboxTablesFigures, lists.ListboxUkEnglish, lists.ListboxUsEnglish })
+            {
+                list.Items.Clear();
+                list.Text = string.Empty;
+            }
+
+            Model.CommonCheckData.ItemPos = new int[TorvoTor.PerfectIt.Core.Checks.Configuration.CheckTypes.All.Count];
+            foreach (var check in active)
+            {
+                var list = check.Category == CheckCategories.Tables ? lists.ListboxTablesFigures
+                    : check.Category == CheckCategories.Formats || check.Category == CheckCategories.Lists || check.Category == CheckCategories.HeadingFormatting || check.Category == CheckCategories.ListFormatting ? lists.ListboxFormatting
+                    : lists.ListboxConsistency;
+                list.Items.Add(check);
+                list.Text = list.Name;
+            }
+
             return active.ToArray();
         }
 
@@ -459,9 +489,23 @@ namespace PerfectIt
             }
         }
 
+        /// <summary>
+        /// Readies the run of all checks: the start item reads Restart, the run shows RunCheck's
+        /// wait form, and the document's text as it stands is gathered once for all the checks, as
+        /// RunCheck gathers it.
+        /// </summary>
         private void InitialiseTestbutton()
         {
             TopMenuPanel.startMenuItem.Text = "Restart";
+            if (oWait == null)
+                oWait = new TorvoTor.Controls.Forms.WaitForm("", string.Format("{0} is checking your document", applicationName));
+            RefreshDocText();
+            oDocInfo = new GatherInfo(Model.docTesting, SpellingService, Logger) { progressUpdateService = ProgressUpdateService, WordApp = WordApp.Application, oPrefs = PreferencesService };
+            oDocInfo.UpdateForm += ProgressUpdateService.TrackProgress;
+            (Model.CurrentGatherData, Model.Sections) = oDocInfo.GetDocumentInfo(string.Empty, StyleService.GetStyle(Model.CurrentStyle).IfNone(StyleDefinition.Empty))
+                .Map(x => (TorvoTor.PerfectIt.Core.DataTypes.GatherDataConverters.ToLegacyGatherData(x.Item1), x.Item2))
+                .IfLeft((new GatherData(), SectionsData.Empty));
+            Model.Sections = TorvoTor.PerfectIt.Core.Helpers.SectionsDataExtensions.FillHeaderRanges(Model.Sections, Model.CurrentGatherData.arrExpectedParaTypes);
         }
 
         private void ProConsultant()
@@ -469,9 +513,27 @@ namespace PerfectIt
             Logger.LogInfo($"UI:RunAllTests for {applicationName}");
         }
 
-        private async void ResultsOutput2(object sender, EventArgs e)
+        /// <summary>
+        /// The results of a run of all checks: the locations each check of the run found are added
+        /// up by kind of check and shown in the summary report.
+        /// </summary>
+        private void ResultsOutput2(object sender, EventArgs e)
         {
-            await DisplayResults();
+            iSpellingTotal = iHyphenationTotal = iDefinitionTotal = iCapitalisationTotal = iPunctuationTotal = iLanguageTotal = 0;
+            var lists = TaskListContainer;
+            foreach (var check in new[] { lists.ListboxAppearance, lists.ListboxFormatting, lists.ListboxConsistency, lists.ListboxTablesFigures, lists.ListboxUkEnglish, lists.ListboxUsEnglish }
+                         .SelectMany(list => list.Items.OfType<CheckType>()))
+            {
+                var found = Model.CheckData.TryGetValue(check.Id, out var data) ? data.intCountTotal : 0;
+                if (check.Category == CheckCategories.Hyphenation) iHyphenationTotal += found;
+                else if (check.Category == CheckCategories.Spelling) iSpellingTotal += found;
+                else if (check.Category == CheckCategories.Abbreviations) iDefinitionTotal += found;
+                else if (check.Category == CheckCategories.Capitals) iCapitalisationTotal += found;
+                else if (check.Category == CheckCategories.Comments) iLanguageTotal += found;
+                else iPunctuationTotal += found;
+            }
+
+            ReportButton_Click(sender, e);
         }
 
         /// <summary>

@@ -81,16 +81,6 @@ namespace PerfectIt
         private Task StartMultiCheck() => CycleTestsButton_Click(this, EventArgs.Empty);
 
         /// <summary>
-        /// Reviews the text of the document from the given result on: the current check runs again
-        /// and its results are shown from that point.
-        /// </summary>
-        private async Task InspectExtendedAsync(int startPoint)
-        {
-            Model.PointInFunctionOnScreen = startPoint;
-            await ReExecuteCurrentCheck();
-        }
-
-        /// <summary>
         /// In future the main word is always preferred with this style.
         /// </summary>
         private void AlwaysPreferMenuItemClick(object sender, EventArgs e) => DispatchAndCatch(() =>

@@ -1,5 +1,5 @@
 // Stand-in for Microsoft Word's collections (Characters, Words, Sentences, Paragraphs, Bookmarks,
-// StoryRanges and the empty Fields/Revisions/Comments/Tables): 1-based Item(index), Count, First,
+// StoryRanges, Comments and the empty Fields/Revisions/Tables): 1-based Item(index), Count, First,
 // Last and GetEnumerator, as the wrappers call them by name.
 using System;
 using System.Collections;

@@ -1,5 +1,5 @@
 // Stand-in for Microsoft Word's Documents and Document objects: a document is the text of a plain
-// text file, one paragraph a line, held as paragraphs ending in '\r' and saved back the same way.
+// text file, one paragraph a line (comments marked in it as Comment.cs says), held as paragraphs ending in '\r' and saved back the same way.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -45,7 +45,9 @@ namespace WordHost
             object OpenAndRepair = null, object DocumentDirection = null, object NoEncodingDialog = null, object XMLTransform = null)
         {
             string path = Path.GetFullPath((string)FileName);
-            var doc = new Document(app, path, string.Join("\r", File.ReadAllLines(path)));
+            var comments = new List<(int, int, string, string)>();
+            var doc = new Document(app, path, Comment.Read(string.Join("\r", File.ReadAllLines(path)), comments));
+            Comment.Attach(doc, comments);
             doc.ReadOnly = Units.Flag(ReadOnly, false);
             return Activate(doc);
         }
@@ -79,6 +81,7 @@ namespace WordHost
         private static int untitled;
         internal readonly Story Story;
         internal readonly List<Bookmark> bookmarks = new List<Bookmark>();
+        internal readonly List<Comment> comments = new List<Comment>();
         private readonly Application app;
         internal Window window;
 
@@ -158,7 +161,7 @@ namespace WordHost
 
         public Collection Revisions => new Collection();
 
-        public Collection Comments => new Collection();
+        public Collection Comments => Content.Comments;
 
         public Collection Tables => new Collection();
 

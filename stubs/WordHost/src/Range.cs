@@ -117,7 +117,8 @@ namespace WordHost
 
         public Collection Revisions => new Collection();
 
-        public Collection Comments => new Collection();
+        /// <summary>The comments whose marked text lies in the range, in document order.</summary>
+        public Collection Comments => new Collection(doc.comments.Where(c => c.scope.start >= start && c.scope.end <= end).OrderBy(c => c.scope.start).ToList());
 
         public Collection Tables => new Collection();
 

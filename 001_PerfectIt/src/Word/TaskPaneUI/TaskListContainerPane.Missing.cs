@@ -121,7 +121,8 @@ namespace PerfectIt.Word.TaskPaneUI
 
         /// <summary>
         /// Ticks the checks named (a tile's name, or "AllAbb" for the abbreviation checks) and, when
-        /// asked, clears the others first.
+        /// asked, clears the others first. "AllAbb" then runs the abbreviation checks over the
+        /// document and shows their table, as the pane's reports list does.
         /// </summary>
         internal Task TurboListChecks(string checks, bool clearOthers)
         {
@@ -130,6 +131,8 @@ namespace PerfectIt.Word.TaskPaneUI
             foreach (var box in Checks.Controls.OfType<CheckBox>().Where(b => (b.Tag as string) == checks))
                 box.Checked = true;
             Checks.Visible = true;
+            if (checks == "AllAbb")
+                (FindForm() as PerfectItTaskPane)?.GenerateAbbreviationTable_Click(this, System.EventArgs.Empty);
             return Task.CompletedTask;
         }
 
