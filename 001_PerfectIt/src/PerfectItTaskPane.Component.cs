@@ -296,6 +296,7 @@ namespace PerfectIt
 					taskListContainer = new PerfectIt.Word.TaskPaneUI.TaskListContainerPane();
 					taskListContainer.Dock = System.Windows.Forms.DockStyle.Top;
 					taskListContainer.FixAllButton.LinkClicked += FixAllButton_Click;
+					taskListContainer.AbbreviationTable += AbbreviationChecksTable;
 					taskListContainer.AdditionalTasksListbox.SelectedIndexChanged += AdditionalTasksListbox_SelectedIndexChanged;
 					taskListContainer.ExtraReverseMatchListbox.SelectedIndexChanged += ExtraReverseMatchListbox_SelectedIndexChanged;
 					taskListContainer.ExtraMainMatchListbox.SelectedIndexChanged += ExtraMainMatchListbox_SelectedIndexChanged;

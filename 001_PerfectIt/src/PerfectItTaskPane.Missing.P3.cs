@@ -537,6 +537,18 @@ namespace PerfectIt
         }
 
         /// <summary>
+        /// The abbreviation checks' run (the task list's "AllAbb"): as any run, it passes the licence
+        /// reminder and takes the active document whole, then ends in the table of abbreviations.
+        /// </summary>
+        private void AbbreviationChecksTable(object sender, EventArgs e)
+        {
+            if (AllowStart())
+            {
+                GenerateAbbreviationTable_Click(sender, e);
+            }
+        }
+
+        /// <summary>
         /// Grows the pane to its default size for results, scaled for the DPI.
         /// </summary>
         private void ExpandPanelForResults()

@@ -120,9 +120,15 @@ namespace PerfectIt.Word.TaskPaneUI
         }
 
         /// <summary>
+        /// Raised for the abbreviation checks' run and table; the pane handles it with its table of
+        /// abbreviations command.
+        /// </summary>
+        internal event System.EventHandler AbbreviationTable;
+
+        /// <summary>
         /// Ticks the checks named (a tile's name, or "AllAbb" for the abbreviation checks) and, when
         /// asked, clears the others first. "AllAbb" then runs the abbreviation checks over the
-        /// document and shows their table, as the pane's reports list does.
+        /// document and shows their table, as the pane's reports list does (AbbreviationTable).
         /// </summary>
         internal Task TurboListChecks(string checks, bool clearOthers)
         {
@@ -132,7 +138,7 @@ namespace PerfectIt.Word.TaskPaneUI
                 box.Checked = true;
             Checks.Visible = true;
             if (checks == "AllAbb")
-                (FindForm() as PerfectItTaskPane)?.GenerateAbbreviationTable_Click(this, System.EventArgs.Empty);
+                AbbreviationTable?.Invoke(this, System.EventArgs.Empty);
             return Task.CompletedTask;
         }
 
