@@ -36,8 +36,9 @@ namespace PerfectIt
 
         /// <summary>
         /// The summary of the issues found and the changes applied in a run. Each check's entry of
-        /// the total locations holds the two kinds of changes at 0 and 1 and the locations at 2;
-        /// the fixed entry's 0 and 1 are summed. Checks without locations are left out.
+        /// the total locations holds, as the pane's LogTests stores it, the locations at 0, those
+        /// with a change to make at 1 and the checks with results at 2; the fixed entry's 0 and 1
+        /// are summed. Checks without locations are left out.
         /// </summary>
         public static string LogSummary(AppName applicationName, Dictionary<CheckId, int[]> countTotalLocations, Dictionary<CheckId, int[]> countFixedLocations,
             int wordCount, DateTime startTime, DateTime endTime)
@@ -56,19 +57,19 @@ namespace PerfectIt
             foreach (var entry in countTotalLocations ?? new Dictionary<CheckId, int[]>())
             {
                 var total = entry.Value;
-                if (total == null || total.Length < 3 || total[2] <= 0)
+                if (total == null || total.Length < 3 || total[0] <= 0)
                 {
                     continue;
                 }
 
-                var changes = total[0] + total[1];
+                var changes = total[1];
                 var fixedCount = countFixedLocations != null && countFixedLocations.TryGetValue(entry.Key, out var fix) && fix != null
                     ? fix.Take(2).Sum()
                     : 0;
                 var checkName = CheckTypes.GetById(entry.Key).Map(c => c.DisplayName.Value).IfNone(string.Empty);
 
                 message.Append(Environment.NewLine + checkName + " (" + name + "): " +
-                               total[2] + (total[2] != 1 ? " locations" : " location") + " of which " +
+                               total[0] + (total[0] != 1 ? " locations" : " location") + " of which " +
                                changes + (changes != 1 ? " changes" : " change") + ". " +
                                fixedCount + (fixedCount != 1 ? " changes were" : " change was") + " applied.");
             }

@@ -1,10 +1,13 @@
 using System;
 using System.IO;
+using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using AddinExpress.MSO;
 using OfficeHost;
+using PerfectIt.DataTypes;
 using Xunit;
 
 namespace PerfectIt.Tests.Host
@@ -24,21 +27,31 @@ namespace PerfectIt.Tests.Host
             return session;
         }
 
-        // Clicks a ribbon button and pumps the host's messages until a report window opens (two minutes at most); the window's
-        // text is read and the window closed. A message box or reminder the click opens is answered OK.
-        private static string ClickForReport(HostSession session, string caption)
+        // Clicks a ribbon button and pumps the host's messages until done, two minutes at most. A message box or reminder the
+        // click opens is answered OK; the texts of the message boxes are kept in messages.
+        private static void Click(HostSession session, string caption, Func<bool> done, List<string> messages = null)
         {
             using (var answer = new System.Windows.Forms.Timer { Interval = 500 })
             {
                 answer.Tick += (s, e) =>
                 {
                     foreach (var form in Application.OpenForms.OfType<Form>().Where(f => f.Modal).ToList())
+                    {
+                        messages?.AddRange(form.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
+                            .Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(form)).Where(t => !string.IsNullOrEmpty(t)));
                         form.DialogResult = DialogResult.OK;
+                    }
                 };
                 answer.Start();
                 ((ADXRibbonButton)session.FindControl(caption)).PerformClick();
-                for (var i = 0; i < 1200 && !Application.OpenForms.OfType<ReportDisplay>().Any(); i++) { Application.DoEvents(); HostSession.PumpDispatcher(); Thread.Sleep(100); }
+                for (var i = 0; i < 1200 && !done(); i++) { Application.DoEvents(); HostSession.PumpDispatcher(); Thread.Sleep(100); }
             }
+        }
+
+        // The text of the report window a ribbon button opens; the window is closed.
+        private static string ClickForReport(HostSession session, string caption)
+        {
+            Click(session, caption, () => Application.OpenForms.OfType<ReportDisplay>().Any());
             var shown = Application.OpenForms.OfType<ReportDisplay>().Single();
             var text = shown.Controls.OfType<TextBox>().Single().Text;
             shown.Close();
@@ -84,6 +97,87 @@ namespace PerfectIt.Tests.Host
                 session.TaskPane?.Dispose();
                 session.Shutdown();
             }
+        }
+        // A document with two comments gives the comments report text holding both, with their authors and the words they
+        // mark; the ribbon's command on a document without comments says that there are none.
+        [Fact]
+        public void TheCommentsReportHoldsEachCommentAndItsAuthor()
+        {
+            var session = Open("comments.txt");
+            try
+            {
+                // The command takes the active document and computes the report; the WPF window it is handed to cannot open
+                // under Mono, so the report is read from the same call on the document the command took.
+                var shown = new List<string>();
+                Click(session, "Compile Text in Comments", () => shown.Count > 0, shown);
+                var pane = (PerfectItTaskPane)session.TaskPane;
+                var text = PerfectIt.Reports.TextInCommentsReport.Generate(pane.Model.docTesting);
+                Assert.Contains("Comment 1: Check the month (by Ann Lee) at the point in the text that reads 'March'.", text);
+                Assert.Contains("Comment 2: Who pays for the seeds? (by Tom Baker) at the point in the text that reads 'tools and seeds'.", text);
+                Assert.Contains("The committee met in March to plan", session.DocumentText);
+            }
+            finally
+            {
+                session.TaskPane?.Dispose();
+                session.Shutdown();
+            }
+
+            session = Open("abbreviations.txt");
+            try
+            {
+                var messages = new List<string>();
+                Click(session, "Compile Text in Comments", () => messages.Count > 0, messages);
+                Assert.Contains(messages, m => m.EndsWith(" did not find any comments."));
+            }
+            finally
+            {
+                session.TaskPane?.Dispose();
+                session.Shutdown();
+            }
+        }
+
+        // After Start and two fixes of hyphenation, the reports list logs the check; the summary of changes' text (LogSummary
+        // with the counts and the word count, then the log) lists the check with its two changes applied.
+        [Fact]
+        public void TheSummaryOfChangesListsTheFixesMade()
+        {
+            var session = Open("changes.txt");
+            try
+            {
+                ((ADXRibbonButton)session.FindControl("Launch PerfectIt")).PerformClick();
+                var pane = (PerfectItTaskPane)session.TaskPane;
+                Call(pane, "BigStartButtonClick");
+                var container = typeof(PerfectItTaskPane).GetProperty("TaskListContainer", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(pane);
+                var list = (ListBox)container.GetType().GetField("MainMatchListbox", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(container);
+                for (var row = 0; row < 2; row++)
+                {
+                    var args = (EventArgs)Activator.CreateInstance(typeof(PerfectItTaskPane).Assembly.GetType("PerfectIt.Word.TaskPaneUI.ListBoxButtonEventArgs"));
+                    args.GetType().GetProperty("Index").SetValue(args, row);
+                    args.GetType().GetProperty("Item").SetValue(args, list.Items[row]);
+                    Call(pane, "MoveMatch", list, args);
+                }
+                Assert.DoesNotContain("e-mail", session.DocumentText);
+                typeof(PerfectItTaskPane).GetMethod("ShowReports", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pane, null);
+
+                var words = pane.Model.docTesting.ComputeStatistics(TorvoTor.PerfectIt.Interop.Word.WdStatistic.wdStatisticWords, true);
+                var text = SummaryOfChangesService.LogSummary((TorvoTor.PerfectIt.DataTypes.Application.AppName)typeof(PerfectItTaskPane).GetField("applicationName", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(pane),
+                    pane.Model.CountTotalLocations, pane.Model.CountFixedLocations, words, pane.startTime, pane.endTime) + pane.summaryOfChangesLog;
+                Assert.Contains(": 2 locations of which 1 change. 2 changes were applied.", text);
+                Assert.Contains(": 2 e-mail", text);
+            }
+            finally
+            {
+                session.TaskPane?.Dispose();
+                session.Shutdown();
+            }
+        }
+
+        // Runs a pane method and pumps the host's messages until its task is done, a minute at most.
+        private static void Call(PerfectItTaskPane pane, string name, params object[] args)
+        {
+            var task = (System.Threading.Tasks.Task)typeof(PerfectItTaskPane).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(pane, args);
+            for (var i = 0; i < 600 && !task.IsCompleted; i++) { Application.DoEvents(); HostSession.PumpDispatcher(); Thread.Sleep(100); }
+            Assert.Equal(System.Threading.Tasks.TaskStatus.RanToCompletion, task.Status);
         }
     }
 }
