@@ -28,8 +28,8 @@ namespace PerfectIt.Tests.Host
         }
 
         // Clicks a ribbon button and pumps the host's messages until done, two minutes at most. A message box or reminder the
-        // click opens is answered OK; the texts of the message boxes are kept in messages.
-        private static void Click(HostSession session, string caption, Func<bool> done, List<string> messages = null)
+        // click opens is answered OK (or as asked); the names and texts of the forms answered are kept in messages.
+        private static void Click(HostSession session, string caption, Func<bool> done, List<string> messages = null, DialogResult answerWith = DialogResult.OK)
         {
             using (var answer = new System.Windows.Forms.Timer { Interval = 500 })
             {
@@ -37,9 +37,10 @@ namespace PerfectIt.Tests.Host
                 {
                     foreach (var form in Application.OpenForms.OfType<Form>().Where(f => f.Modal).ToList())
                     {
+                        messages?.Add(form.GetType().Name);
                         messages?.AddRange(form.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
                             .Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(form)).Where(t => !string.IsNullOrEmpty(t)));
-                        form.DialogResult = DialogResult.OK;
+                        form.DialogResult = answerWith;
                     }
                 };
                 answer.Start();
@@ -69,6 +70,25 @@ namespace PerfectIt.Tests.Host
                 var text = ClickForReport(session, "Summary of Possible Errors");
                 Assert.Contains(MessageMaps.CheckTypesHyphenation + "       1\r", text);
                 Assert.Contains(MessageMaps.CheckTypesDefined + "      2\r", text);
+            }
+            finally
+            {
+                session.TaskPane?.Dispose();
+                session.Shutdown();
+            }
+        }
+
+        // The licence reminder of the unregistered copy comes before the summary's run: its Abort stops the run, no report opens.
+        [Fact]
+        public void AnAbortedReminderStopsTheSummaryOfPossibleErrors()
+        {
+            var session = Open("abbreviations.txt");
+            try
+            {
+                var answered = new List<string>();
+                Click(session, "Summary of Possible Errors", () => answered.Count > 0, answered, DialogResult.Abort);
+                Assert.Contains("NagScreen", answered);
+                Assert.Empty(Application.OpenForms.OfType<ReportDisplay>());
             }
             finally
             {
@@ -137,7 +157,8 @@ namespace PerfectIt.Tests.Host
         }
 
         // After Start and two fixes of hyphenation, the reports list logs the check; the summary of changes' text (LogSummary
-        // with the counts and the word count, then the log) lists the check with its two changes applied.
+        // with the counts and the word count, then the log, as SummaryOfChanges_Click builds it for the WPF window that Mono
+        // cannot open) lists the check with its two changes applied.
         [Fact]
         public void TheSummaryOfChangesListsTheFixesMade()
         {
