@@ -459,7 +459,7 @@ namespace PerfectIt
                 list.Text = string.Empty;
             }
 
-            Model.CommonCheckData.ItemPos = new int[TorvoTor.PerfectIt.Core.Checks.Configuration.CheckTypes.All.Count];
+            Model.CommonCheckData.ItemPos = new int[CheckTypes.All.Count];
             foreach (var check in active)
             {
                 var list = check.Category == CheckCategories.Tables ? lists.ListboxTablesFigures
