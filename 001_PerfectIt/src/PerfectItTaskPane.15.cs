@@ -40,8 +40,12 @@ namespace PerfectIt
 		/// <summary>
 		/// Starts the checks.
 		/// </summary>
-		private async Task selectionChanged() {
-			var checkResults = await this.RunChecks();
+		private async Task selectionChanged() => await this.selectionChanged(await this.RunChecks());
+
+		/// <summary>
+		/// Shows the results of a check that has run (SkipButton hands them on through RefreshTaskList).
+		/// </summary>
+		private async Task selectionChanged(Either<Failure, (GatherData, TorvoTor.PerfectIt.DataTypes.Sections.SectionsData, TestData)> checkResults) {
 
 			// Right carries the gathered data, the section data and the check's test data; Left
 			// carries a failure, and only a locked style sheet gets its own handling.

@@ -350,7 +350,7 @@ namespace PerfectIt
         /// <summary>
         /// Run a Consistency Check for Headings
         /// </summary>
-        public async void RunCheck()
+        public async Task RunCheck()
         {
             #region Enter, Hide Screen and Reset Confirmation Box
 

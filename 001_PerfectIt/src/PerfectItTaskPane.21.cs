@@ -115,6 +115,8 @@ namespace PerfectIt
                     // last issue apart.
                     ErrorNavigation.Init(Model.PointInFunctionOnScreen,
                               Model.GetCurrentCheckDataModel().arrResultsCount.GetUpperBound(0));
+                    // The issue shown is the current finding, which Skip, Repeat and Jump remove.
+                    BookmarkFromCache(Model.CurrentCheck, Model.PointInFunctionOnScreen);
 
                     // get error entries out of the document if they have been replaced since it last ran
 

@@ -350,13 +350,10 @@ namespace PerfectIt
 		}
 #endif
 
-		// Repeat of AlternativeRadioButton_CheckedChanged: the fuller copy in PerfectItTaskPane.18.cs is built; this one stays out.
-#if PIT_REPEAT
 		private async void AlternativeRadioButton_CheckedChanged(object sender, EventArgs e)
 		{
 			await RadioButtonClicked();
 		}
-#endif
 
 		private async void JumpToNextCheckToolStripMenuItemClick(object sender, EventArgs e)
 		{

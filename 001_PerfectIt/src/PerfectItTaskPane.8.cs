@@ -115,6 +115,7 @@ namespace PerfectIt
 
                             // show start buttons
                             TopMenuPanel.startMenuItem.Text = "Start";
+                            TaskListContainer.StartButton.Text = PerfectIt.Properties.StringResource.start;
                             TopMenuPanel.neverFindMenuItem.Text = string.Format("Never find…");
                             TopMenuPanel.alwaysPreferMenuItem.Text = string.Format("Always prefer…");
                             TopMenuPanel.alwaysPreferReverseMenuItem.Text = string.Format("Always prefer…");
@@ -247,6 +248,7 @@ namespace PerfectIt
 
                             // Top menu items
                             TopMenuPanel.startMenuItem.Text = "Restart";
+                            TaskListContainer.StartButton.Text = PerfectIt.Properties.StringResource.skip_check_button_text;
                             TopMenuPanel.jumpToNextCheckMenuItem.Enabled = true;
                             TopMenuPanel.repeatCheckMenuItem.Enabled = true;
                             TopMenuPanel.selectMenuItem.Enabled = true;

@@ -303,6 +303,7 @@ namespace PerfectIt
 					taskListContainer.ReverseMatchListbox.SelectedIndexChanged += ReverseMatchListbox_SelectedIndexChanged;
 					taskListContainer.MainShowExtraMatchesCheckbox.CheckedChanged += ExtraMatchesCheckbox_CheckedChanged;
 					taskListContainer.ReverseShowExtraMatchesCheckbox.CheckedChanged += ExtraMatchesCheckbox_CheckedChanged;
+					taskListContainer.StartButton.Click += async (sender, e) => await DispatchAndCatch(startButton);
 
 					//These wire up all the additional button click events
 					taskListContainer.MainMatchListbox.ButtonClick += Listbox_ButtonClick;

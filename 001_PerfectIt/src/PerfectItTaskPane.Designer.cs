@@ -41,32 +41,32 @@ namespace PerfectIt
             // radioAlternativesPunct
             // 
             this.radioAlternativesPunct.Name = "radioAlternativesPunct";
-            this.radioAlternativesPunct.CheckedChanged += new System.EventHandler(this.AlternativeRadioButton_CheckedChanged);
+            this.radioAlternativesPunct.CheckedChanged += new System.EventHandler(this.RadioAlternatives_CheckedChanged);
             // 
             // radioAlternativesCapStyle
             // 
             this.radioAlternativesCapStyle.Name = "radioAlternativesCapStyle";
-            this.radioAlternativesCapStyle.CheckedChanged += new System.EventHandler(this.AlternativeRadioButton_CheckedChanged);
+            this.radioAlternativesCapStyle.CheckedChanged += new System.EventHandler(this.RadioAlternatives_CheckedChanged);
             // 
             // radioAlternativesHyph
             // 
             this.radioAlternativesHyph.Name = "radioAlternativesHyph";
-            this.radioAlternativesHyph.CheckedChanged += new System.EventHandler(this.AlternativeRadioButton_CheckedChanged);
+            this.radioAlternativesHyph.CheckedChanged += new System.EventHandler(this.RadioAlternatives_CheckedChanged);
             // 
             // radioAlternativesNumBullets
             // 
             this.radioAlternativesNumBullets.Name = "radioAlternativesNumBullets";
-            this.radioAlternativesNumBullets.CheckedChanged += new System.EventHandler(this.AlternativeRadioButton_CheckedChanged);
+            this.radioAlternativesNumBullets.CheckedChanged += new System.EventHandler(this.RadioAlternatives_CheckedChanged);
             // 
             // radioAlternativesLists
             // 
             this.radioAlternativesLists.Name = "radioAlternativesLists";
-            this.radioAlternativesLists.CheckedChanged += new System.EventHandler(this.AlternativeRadioButton_CheckedChanged);
+            this.radioAlternativesLists.CheckedChanged += new System.EventHandler(this.RadioAlternatives_CheckedChanged);
             // 
             // radioAlternativesSpacing
             // 
             this.radioAlternativesSpacing.Name = "radioAlternativesSpacing";
-            this.radioAlternativesSpacing.CheckedChanged += new System.EventHandler(this.AlternativeRadioButton_CheckedChanged);
+            this.radioAlternativesSpacing.CheckedChanged += new System.EventHandler(this.RadioAlternatives_CheckedChanged);
             // 
             // StartButton
             // 

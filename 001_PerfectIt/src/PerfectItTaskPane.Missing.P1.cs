@@ -221,29 +221,15 @@ namespace PerfectIt
         }
 
         /// <summary>
-        /// Takes the results of a check that has run into the model and shows them.
+        /// Takes the results of a check that has run into the model and shows them, as
+        /// selectionChanged does for a check it runs itself.
         /// </summary>
         private async Task RefreshTaskList(TestData testing, GatherData dataForGathering, SectionsData sections)
         {
-            Model.Sections = sections;
-            Model.CheckData.AddOrUpdate(testing.TestType.Id, testing.ToCheckDataModel());
-            // The results are found in the document and their fixes made ready, as for a report.
-            var processed = ProcessCheckResultsForReport(dataForGathering, testing);
-            processed.IfLeft(f => Logger.LogError(f.Message));
-
             // The task list records that the check has run and whether that succeeded.
             TaskListContainer.Model.CheckExecuted = true;
-            TaskListContainer.Model.Success = processed.IsRight;
-
-            // Fresh list details for the display, as selectionChanged makes them.
-            oMainListDetails = new MyListBoxProperties();
-            oExtraMainListDetails = new MyListBoxProperties();
-            oReverseListDetails = new MyListBoxProperties();
-            oExtraReverseListDetails = new MyListBoxProperties();
-
-            // A value of -1 means no point in the function is on screen yet.
-            Model.PointInFunctionOnScreen = -1;
-            await DispatchAndCatch(DisplayResults);
+            TaskListContainer.Model.Success = true;
+            await selectionChanged((dataForGathering, sections, testing));
         }
     }
 }

@@ -174,8 +174,7 @@ namespace PerfectIt
         private Task Execute(bool reporting)
         {
             blnReporting = reporting;
-            RunCheck();
-            return Task.CompletedTask;
+            return RunCheck();
         }
 
         /// <summary>

@@ -42,28 +42,27 @@ namespace PerfectIt
         private void SetLabelFromException<T>(Exception exception) => SetLabelFromException(exception);
 
         /// <summary>
-        /// The first check run from the start page: the first chosen check runs and its rows are
-        /// shown; a failure goes back to the start page with its message, and with no check chosen
-        /// the run is finished. The model calls this through its RunFirstTest.
+        /// The run started from the start page: the checks run through startButton, as the Start
+        /// button's, until one finds something, whose rows are shown; a run that finds nothing ends
+        /// in the finalization tasks, and with no check chosen the run is finished. The model calls
+        /// this through its RunFirstTest.
         /// </summary>
         private async Task<ResultPage> RunFirstCheck()
         {
             if (Model.SelectedChecks.Count == 0)
                 return new ResultPage.Finish(new ResultPage.FinishResults(false, Enumerable.Empty<ErrorItem>()));
 
-            Model.CurrentCheck = Model.SelectedChecks.First();
-            // The run checks the active document, the whole of it, as Cleanup's run does, with RunCheck's wait form.
-            if (oWait == null)
-                oWait = new WaitForm("", string.Format("{0} is checking your document", applicationName));
+            // The run checks the active document, the whole of it, as Cleanup's run does.
             Model.docTesting = WordApp.Application.ActiveDocument;
             Model.docRange = Model.docTesting.Range();
-            RefreshDocText();
-            var result = await RunChecks();
-            if (result.IsLeft)
-                return new ResultPage.Error(result.Match(Right: _ => string.Empty, Left: f => f.Message));
+            Model.CurrentCheck = TorvoTor.PerfectIt.DataTypes.Checks.CheckType.Empty;
+            Model.cycleAllTests = false;
+            await startButton();
 
-            var (gatherData, sections, testData) = result.Match(Right: s => s, Left: _ => default);
-            await RefreshTaskList(testData, gatherData, sections);
+            if (currentView == CurrentViews.Start)
+                return new ResultPage.Error(issueInfoViewModel.DescriptionOfIssue);
+            if (Model.CurrentCheck == TorvoTor.PerfectIt.Core.Checks.Configuration.CheckTypes.AdditionalTasks)
+                return new ResultPage.Finish(new ResultPage.FinishResults(true, Enumerable.Empty<ErrorItem>()));
             var rows = TaskListContainer.MainMatchListbox.Items.OfType<ErrorItem>().ToList();
             return new ResultPage.Valid(new ResultPage.CheckResults(new ResultPage.Matches(rows)));
         }

@@ -3349,6 +3349,10 @@ namespace PerfectIt
             CheckDataModel checkDataModel, int[] arrExpected, SectionsData oSections, bool selectionSearch, bool includeEditorialCommentsRegex,
             string regexPattern, string docText)
         {
+            // A check that found nothing has nothing to locate.
+            if (checkDataModel.arrResultsString == null || checkDataModel.arrResultsCount == null)
+                return checkDataModel;
+
             const int maxMatches = 500;
             int groups = checkDataModel.arrResultsString.GetUpperBound(0) + 1;
             var arrMainStringsUCase = new string[groups];

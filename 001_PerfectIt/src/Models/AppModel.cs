@@ -157,9 +157,9 @@ namespace PerfectIt.Models
         public Func<Task<ResultPage>> RunFirstTest { get; set; }
 
         /// <summary>
-        /// Moves from the start view to the tasks view, once the first check has results.
+        /// Moves from the start view to the check's tasks, its results, once the first check has them.
         /// </summary>
-        public void StartToTasks() => CurrentView = CurrentViews.Tasks;
+        public void StartToTasks() => CurrentView = CurrentViews.CheckResults;
 
         private static LoggerAdapter logger = LogManagerAdapter.GetLogger(typeof(AppModel<TDocument, TRange>));
     }

@@ -5,8 +5,8 @@ using System.Windows.Forms;
 namespace TorvoTor.Controls.Helpers
 {
 	/// <summary>
-	/// Modal confirmation: the message, an optional logo, a "stop showing" check box and OK /
-	/// Cancel. StopShowingCheckbox tells the caller whether the box was ticked.
+	/// Modal confirmation: the message under its title, an optional logo, a "stop showing" check box
+	/// and OK / Cancel. StopShowingCheckbox tells the caller whether the box was ticked.
 	/// </summary>
 	public class ConfirmBox : Form
 	{
@@ -16,7 +16,7 @@ namespace TorvoTor.Controls.Helpers
 		private readonly Button cancelButton;
 		private readonly PictureBox logo;
 
-		public ConfirmBox(string message, bool flowLogo = false, string chkStopShowingText = "Do not show this again", bool stopShowingChecked = false, string okText = "OK")
+		public ConfirmBox(string message, bool flowLogo = false, string title = "Confirm", bool stopShowingChecked = false, string okText = "OK", string chkStopShowingText = "Do not show this again")
 		{
 			SuspendLayout();
 			logo = new PictureBox
@@ -66,7 +66,7 @@ namespace TorvoTor.Controls.Helpers
 			MinimizeBox = false;
 			ShowInTaskbar = false;
 			StartPosition = FormStartPosition.CenterParent;
-			Text = "Confirm";
+			Text = title;
 			ResumeLayout(false);
 		}
 
