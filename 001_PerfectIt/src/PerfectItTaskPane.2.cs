@@ -321,7 +321,7 @@ namespace PerfectIt
 
         /// <summary>
         /// Logs the check that just finished before advancing. Once the style has no next check,
-        /// CurrentCheck is left unchanged.
+        /// CurrentCheck becomes Empty, which ends the run: SkipButton goes on to the finalization tasks.
         /// </summary>
         private void SetNextCheck()
         {
@@ -333,7 +333,7 @@ namespace PerfectIt
 
             TorvoTor.PerfectIt.Styles.Helpers.ChecksToIncludeHelper.GetChecksToIncludeFromStyle(StyleService, Model.CurrentStyle, FeaturesService.Features.Checks)
                 .GetNextCheck(Model.CurrentCheck)
-                .IfSome(x => PrepareModelToRunCheck(x));
+                .Match(x => PrepareModelToRunCheck(x), () => { Model.CurrentCheck = CheckType.Empty; return Unit.Default; });
         }
 
         private Unit PrepareModelToRunCheck(CheckType checkType)

@@ -307,10 +307,12 @@ namespace PerfectIt
 
 			// The top-list data is read before the click handler runs, and is then used to verify
 			// the bookmark text for this list.
-			var (_, arrAllMatchRanges, _, _, structMyListBoxProperties) =
+			var (_, arrAllMatchRanges, _, arrTextFromRanges, structMyListBoxProperties) =
 				NameOfTopListbox();
 			await ReverseListBoxClicked();
-			CheckBookmarkTextExists(TaskListContainer.ReverseMatchListbox, Model.GetCurrentCheckDataModel().arrResultsString,
+			// Each location is compared with the text it had when found (as EnableButtons does), not
+			// with the check's result columns.
+			CheckBookmarkTextExists(TaskListContainer.ReverseMatchListbox, arrTextFromRanges,
 				arrAllMatchRanges, structMyListBoxProperties);
 		}
 
@@ -335,10 +337,12 @@ namespace PerfectIt
 				TaskListContainer.MainMatchListbox.SelectedIndex = 0;
 			}
 
-			var (_, arrAllMatchRanges, _, _, structMyListBoxProperties) =
+			var (_, arrAllMatchRanges, _, arrTextFromRanges, structMyListBoxProperties) =
 				NameOfTopListbox();
 			await MainListBoxClicked();
-			CheckBookmarkTextExists(TaskListContainer.MainMatchListbox, Model.GetCurrentCheckDataModel().arrResultsString,
+			// Each location is compared with the text it had when found (as EnableButtons does), not
+			// with the check's result columns.
+			CheckBookmarkTextExists(TaskListContainer.MainMatchListbox, arrTextFromRanges,
 				arrAllMatchRanges, structMyListBoxProperties);
 		}
 

@@ -61,10 +61,14 @@ namespace TorvoTor.PerfectIt.Core.Checks
 
             var numeralForms = numerals.Distinct().ToList();
             var spelledForms = spelled.Distinct(StringComparer.OrdinalIgnoreCase).ToList();
+            // Laid out as Fix and SearchFunctions read a numbers result: column 4 of the strings holds
+            // the numbers rule (numbers up to HighestSpelledNumber are spelled out, so a numeral found
+            // is offered its word), column 5 of the counts is read with the two counts.
             arrString = new string[1, 6];
-            arrInt = new int[1, 4];
+            arrInt = new int[1, 6];
             arrString[0, 0] = string.Join("|", numeralForms);
             arrString[0, 1] = string.Join("|", spelledForms);
+            arrString[0, 4] = "<less_than_or_equal_to>" + HighestSpelledNumber;
             arrInt[0, 0] = numerals.Count;
             arrInt[0, 1] = spelled.Count;
 

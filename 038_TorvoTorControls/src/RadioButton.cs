@@ -32,10 +32,11 @@ namespace TorvoTor.Controls
 
 		protected override void OnClick(EventArgs e)
 		{
-			bool wasChecked = Checked;
+			// Checked before the Click handlers run, as a WinForms radio button is, so they read
+			// the choice made; the CheckBox base's toggle after them is undone.
+			CheckState = CheckState.Checked;
 			base.OnClick(e);
-			if (wasChecked)
-				CheckState = CheckState.Checked;
+			CheckState = CheckState.Checked;
 		}
 
 		protected override void OnCheckedChanged(EventArgs e)
