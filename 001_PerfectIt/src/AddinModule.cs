@@ -1340,6 +1340,7 @@ namespace PerfectIt
             this.GroupMultiDoc.Id = "adxRibbonGroup_6d875b9204004fa19bf4c0231cc112d2";
             this.GroupMultiDoc.ImageTransparentColor = System.Drawing.Color.Transparent;
             this.GroupMultiDoc.Ribbons = AddinExpress.MSO.ADXRibbons.msrWordDocument;
+            this.GroupMultiDoc.Visible = false;
             // 
             // multiDocSettingsButton
             // 
@@ -1540,6 +1541,13 @@ namespace PerfectIt
                          this.HostAppSingletonServices.StyleService,
                          this.HostAppSingletonServices.PftImportExportService,
                          styleService => {
+                             // The styles are handed to the ribbon and the pane on the dispatcher's thread, queued
+                             // from this loading thread (BeginInvoke(priority, delegate), which Mono's WindowsBase runs).
+                             this.dispatcher.BeginInvoke(DispatcherPriority.Normal, new Action(() =>
+                                 LoadingService.FinishAutoUpgradeStyles(this.dispatcher, this.HostApp, styleService,
+                                     this.HostAppLicensingServices.LicenseDataModel, this.HostAppSingletonServices.UserPreferencesService,
+                                     this.UpdateStyleDropDown, action => this.CursorWait(action), this.GetRunOnce, this.SetRunOnce,
+                                     this.SetRibbonEditStyleEnabled, this.SetRibbonStyleOptionsEnabled, this.StartPerfectIt)));
                              return Unit.Default;
                          });
                         
