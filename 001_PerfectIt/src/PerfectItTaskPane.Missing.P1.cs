@@ -46,10 +46,10 @@ namespace PerfectIt
         private CancellationTokenSource _stylesCancellation = new CancellationTokenSource();
 
         /// <summary>
-        /// The current style as last read by RunCheck; None until it has been read, so the
-        /// first run rebuilds the style cache.
+        /// The current style as last read by RunCheck; None once a run could not read it, so the
+        /// next run rebuilds the style cache first ("if Cache needs to be rebuilt").
         /// </summary>
-        private Option<StyleDefinition> checkStyleExists;
+        private Option<StyleDefinition> checkStyleExists = StyleDefinition.Empty;
 
         /// <summary>
         /// Whether RunCheck reads the document text again before checking.

@@ -114,8 +114,8 @@ namespace PerfectIt
         private bool DisableKeyboardShortcutOutsideTaskPane() => !ContainsFocus;
 
         /// <summary>
-        /// Hides the navigation buttons while a check runs again; MakeScreen shows them with the
-        /// next view.
+        /// Hides the navigation buttons while a check runs again; ReExecuteCurrentCheck shows them
+        /// again once it has run (MakeScreen, with a view of its own).
         /// </summary>
         private void HideNavigationButtons() => ErrorNavigation.Visible = false;
 
@@ -130,6 +130,7 @@ namespace PerfectIt
             TaskListContainer.Model.Success = false;
             PrepareModelToRunCheck(Model.CurrentCheck);
             await SkipButton();
+            ErrorNavigation.Visible = true;
 
             var arrResultsCount = Model.GetCurrentCheckDataModel().arrResultsCount;
             return arrResultsCount != null && arrResultsCount.GetLength(0) > 0;

@@ -18,17 +18,20 @@ namespace PerfectIt.Tests.Host
     {
         private const BindingFlags Members = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
 
-        // Faults of three checks: hyphenation (e-mail/email), numbers (5/five), an open bracket.
+        // Faults of three checks: hyphenation (e-mail/email), numbers (5/five), an open bracket; and two spaces.
         private const string Faults =
             "Annual report\n" +
             "Members may send questions by e-mail to the secretary. Please email the committee.\n" +
-            "We planted 5 trees and five shrubs.\n" +
+            "We planted 5 trees and five  shrubs.\n" +
             "The garden (near the river is open.\n";
 
         private static void Pump(Func<bool> done)
         {
             for (var i = 0; i < 600 && !done(); i++) { Application.DoEvents(); HostSession.PumpDispatcher(); Thread.Sleep(100); }
         }
+
+        // The texts of the message boxes answered.
+        private static readonly System.Collections.Generic.List<string> Boxes = new System.Collections.Generic.List<string>();
 
         // Starts the host on the faults, launches the pane and runs Start; message boxes the run shows (the many-skips alert) are answered.
         private static void Run(Action<PerfectItTaskPane, HostSession> steps)
@@ -40,7 +43,10 @@ namespace PerfectIt.Tests.Host
             answer.Tick += (sender, e) =>
             {
                 foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    Boxes.Add((string)box.GetType().GetField("msgbox_text", Members).GetValue(box));
                     box.DialogResult = DialogResult.OK;
+                }
             };
             try
             {
@@ -70,7 +76,8 @@ namespace PerfectIt.Tests.Host
         private static string Rows(ListBox list) => string.Join("|", list.Items.Cast<ErrorItem>().Select(r => r.BoldText + ":" + r.ShowText));
 
         // Start stops on hyphenation with the wait form gone; the bottom Skip button moves on to the numbers check, then to the
-        // open bracket, each with its location listed and selected in Word, and after the last the finalization tasks are listed.
+        // open bracket, each with its location listed and selected in Word; after the last the finalization tasks are listed, and
+        // "two spaces to one" changes the document and reports its count.
         [Fact]
         public void SkipStopsOnEachCheckThatFindsSomethingInTurnThenTheFinalizationTasks()
         {
@@ -86,16 +93,27 @@ namespace PerfectIt.Tests.Host
                 var stops = new[] { (CheckName: "HyphenationWords", Found: "e-mail"), ("NumCharacters", "5"), ("OpenBrackets", "(near the river is") };
                 foreach (var (checkName, found) in stops)
                 {
+                    Pump(() => pane.Model.CurrentCheck.ToString().EndsWith(checkName) && main.Items.Count > 0 && !wait.Visible);
                     Assert.EndsWith(checkName, pane.Model.CurrentCheck.ToString());
                     Assert.Equal(found, main.Items.Cast<ErrorItem>().First().BoldText);
                     Assert.Equal(found, Selected());
-                    var before = pane.Model.CurrentCheck;
                     skip.PerformClick();
-                    Pump(() => pane.Model.CurrentCheck != before && !wait.Visible);
                 }
 
+                Pump(() => pane.Model.CurrentCheck == TorvoTor.PerfectIt.Core.Checks.Configuration.CheckTypes.AdditionalTasks);
                 Assert.Equal(TorvoTor.PerfectIt.Core.Checks.Configuration.CheckTypes.AdditionalTasks, pane.Model.CurrentCheck);
-                Assert.NotEmpty(Part<ListBox>(container, "AdditionalTasksListbox").Items);
+
+                // The task "two spaces to one", by its row's button: the document has one space there and the count is reported.
+                var tasks = Part<ListBox>(container, "AdditionalTasksListbox");
+                var row = tasks.Items.Cast<ErrorItem>().Single(r => r.OnClick?.Method.Name == "TwoSpacesToOne_Click");
+                var args = (EventArgs)Activator.CreateInstance(typeof(PerfectItTaskPane).Assembly.GetType("PerfectIt.Word.TaskPaneUI.ListBoxButtonEventArgs"));
+                args.GetType().GetProperty("Index").SetValue(args, tasks.Items.IndexOf(row));
+                args.GetType().GetProperty("Item").SetValue(args, row);
+                Boxes.Clear();
+                var go = (Task)typeof(PerfectItTaskPane).GetMethod("MoveMatch", Members).Invoke(pane, new object[] { tasks, args });
+                Pump(() => go.IsCompleted);
+                Assert.Contains("five shrubs", (string)((dynamic)session.Application).ActiveDocument.Range().Text);
+                Assert.Contains(Boxes, b => b.EndsWith("changed 1 location."));
             });
         }
 
