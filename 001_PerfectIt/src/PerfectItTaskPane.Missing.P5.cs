@@ -84,7 +84,9 @@ namespace PerfectIt
         /// </summary>
         private void AlwaysPreferMenuItemClick(object sender, EventArgs e) => DispatchAndCatch(() =>
         {
+            styleState = null;
             GetReversePrefWord();
+            ShowStyleReturnStateBalloonDialog(styleState);
             customizationMenuDialogNotification?.Invoke();
         });
 
@@ -93,16 +95,25 @@ namespace PerfectIt
         /// </summary>
         private void AlwaysPreferReverseMenuItemClick(object sender, EventArgs e) => DispatchAndCatch(() =>
         {
+            styleState = null;
             GetReversePrefWordUsage();
+            ShowStyleReturnStateBalloonDialog(styleState);
             customizationMenuDialogNotification?.Invoke();
         });
 
         /// <summary>
-        /// Tells the user when adapting the style created a custom style or changed an existing one;
-        /// nothing is shown when the style did not change.
+        /// Tells the user when adapting the style created a custom style or changed an existing one,
+        /// and goes on with that style (ChooseStyleFromList, as the older pane's ApplyStyleSelection
+        /// did); nothing is shown when the style did not change.
         /// </summary>
         private void ShowStyleReturnStateBalloonDialog(CustomStyleReturnState styleState)
         {
+            if (styleState is NewCustomStyle || styleState is ExistingCustomStyle)
+            {
+                ChooseStyleFromList(styleState.GetStyle().Id);
+                UpdateCurrentStyle(Model.CurrentStyle);
+            }
+
             if (styleState is NewCustomStyle)
                 TorvoTor.Controls.Helpers.DialogHelper.ShowBalloon(TopMenuPanel,
                     TextResourceExtensions.Format(TextResource.CustomStyleCreatedText, new[] { styleState.GetStyle().Id.Name }),

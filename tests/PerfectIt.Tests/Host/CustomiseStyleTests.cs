@@ -1,0 +1,69 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using AddinExpress.MSO;
+using OfficeHost;
+using PerfectIt.DataTypes;
+using TorvoTor.PerfectIt.DataTypes.Styles;
+using Xunit;
+
+namespace PerfectIt.Tests.Host
+{
+    public class CustomiseStyleTests
+    {
+        private const BindingFlags Members = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+
+        private static void Pump(Func<bool> done)
+        {
+            for (var i = 0; i < 600 && !done(); i++) { Application.DoEvents(); HostSession.PumpDispatcher(); Thread.Sleep(100); }
+        }
+
+        // J9: "Never find" on a result of the built-in style makes the style's custom copy, adds the term found there as a
+        // never-find choice of the check and goes on with the copy as the current style.
+        [Fact]
+        public void NeverFindOnAResultAddsTheTermToTheCustomCopyOfTheStyle()
+        {
+            var document = Path.GetTempFileName();
+            File.WriteAllText(document, "Our partners at the RHS sent seeds.\nThe Royal Horticultural Society (RHS) offered a workshop.\n");
+            var session = HostSession.Start(document, powerPoint: false);
+            PerfectItTaskPane pane = null;
+            var builtIn = StyleId.New("Check Consistency 6.0");
+            try
+            {
+                Assert.True(session.WaitForLoading(TimeSpan.FromMinutes(2)));
+                ((ADXRibbonButton)session.FindControl("Launch PerfectIt")).PerformClick();
+                HostSession.PumpDispatcher();
+                pane = (PerfectItTaskPane)session.TaskPane;
+                var start = (Task)typeof(PerfectItTaskPane).GetMethod("BigStartButtonClick", Members).Invoke(pane, null);
+                Pump(() => start.IsCompleted);
+                var container = typeof(PerfectItTaskPane).GetProperty("TaskListContainer", Members).GetValue(pane);
+                var main = (ListBox)container.GetType().GetField("MainMatchListbox", Members).GetValue(container);
+                Pump(() => main.Items.Count > 0);
+                Assert.Equal("RHS", main.Items.Cast<ErrorItem>().First().BoldText);
+                Assert.Equal(builtIn, pane.Model.CurrentStyle);
+                var check = pane.Model.CurrentCheck.Id;
+
+                typeof(PerfectItTaskPane).GetMethod("NeverFindMenuItemClick", Members).Invoke(pane, new object[] { null, EventArgs.Empty });
+                Pump(() => pane.Model.CurrentStyle != builtIn);
+
+                Assert.NotEqual(builtIn, pane.Model.CurrentStyle);
+                var choices = pane.StyleService.GetStyle(pane.Model.CurrentStyle).Bind(s => s.Rules.Find(check)).Map(r => r.Choices.FlattenValues().ToList()).IfNone(() => null);
+                var choice = Assert.Single(choices);
+                Assert.True(choice.Ignore);
+                Assert.Equal("RHS", choice.SearchTerms.Single().Value);
+            }
+            finally
+            {
+                // The built-in style is current again for the tests after this one.
+                if (pane != null) typeof(PerfectItTaskPane).GetMethod("UpdateCurrentStyle", Members).Invoke(pane, new object[] { builtIn });
+                session.TaskPane?.Dispose();
+                session.Shutdown();
+                File.Delete(document);
+            }
+        }
+    }
+}
