@@ -552,6 +552,8 @@ namespace PerfectIt
             }
         }
 
+        // Repeat of DisplayPrevious: the copy in PerfectItTaskPane.xaml.cs is built (it redraws through DisplayResults, as Next does; this one fills only the older text boxes); this one stays out.
+#if PIT_REPEAT
         /// <summary>
         /// Steps back to the previous displayable result. When none is left, it goes back to the
         /// start through the forward path.
@@ -723,6 +725,7 @@ namespace PerfectIt
 
             ((WordApp.TaskPanesCollection.CurrentTaskPaneInstance as PerfectItTaskPane)?.Model as AppModel<Document, Range>).PointInFunctionOnScreen = PointInFunctionOnScreen;
         }
+#endif
 
         #endregion
         #region Methods

@@ -64,8 +64,6 @@ using MessageBox = System.Windows.MessageBox;
 			return result;
 		}
 
-		// Repeat of DisplayPrevious: the fuller copy in PerfectItTaskPane.4.cs is built; this one stays out.
-#if PIT_REPEAT
 		/// <summary>
 		/// Moves back to the previous point in the function in which the document cursor resides
 		/// and displays it. Nothing happens when the first point is on screen.
@@ -86,7 +84,6 @@ using MessageBox = System.Windows.MessageBox;
 
 			return;
 		}
-#endif
 
 		#endregion
 	}

@@ -34,10 +34,10 @@ namespace PerfectIt.Tests.Host
         private static readonly System.Collections.Generic.List<string> Boxes = new System.Collections.Generic.List<string>();
 
         // Starts the host on the faults, launches the pane and runs Start; message boxes the run shows (the many-skips alert) are answered.
-        private static void Run(Action<PerfectItTaskPane, HostSession> steps)
+        private static void Run(Action<PerfectItTaskPane, HostSession> steps, string text = Faults)
         {
             var document = Path.GetTempFileName();
-            File.WriteAllText(document, Faults);
+            File.WriteAllText(document, text);
             var session = HostSession.Start(document, powerPoint: false);
             var answer = new System.Windows.Forms.Timer { Interval = 200 };
             answer.Tick += (sender, e) =>
@@ -142,6 +142,26 @@ namespace PerfectIt.Tests.Host
                 Assert.Equal("e-mail:…send questions by ", Rows(main));
                 Assert.DoesNotContain("Changed", Rows(main) + Rows(reverse));
             });
+        }
+
+        // On hyphenation with two issues (e-mail/email, co-operate/cooperate) Next shows the second, and Back the first again:
+        // its location listed and selected in Word.
+        [Fact]
+        public void BackAfterNextShowsTheFirstIssueAgainInTheListAndInWord()
+        {
+            Run((pane, session) =>
+            {
+                var main = Part<ListBox>(Container(pane), "MainMatchListbox");
+                var navigation = typeof(PerfectItTaskPane).GetProperty("ErrorNavigation", Members).GetValue(pane);
+                var first = Rows(main);
+                Part<Button>(navigation, "buttonNext").PerformClick();
+                Pump(() => Rows(main) != first);
+                Assert.NotEqual(first, Rows(main));
+                Part<Button>(navigation, "buttonBack").PerformClick();
+                Pump(() => Rows(main) == first);
+                Assert.Equal(first, Rows(main));
+                Assert.Equal("e-mail", (string)((dynamic)session.Application).Selection.Text);
+            }, Faults + "We co-operate and cooperate.\n");
         }
     }
 }
