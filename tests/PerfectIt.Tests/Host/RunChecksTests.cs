@@ -163,5 +163,21 @@ namespace PerfectIt.Tests.Host
                 Assert.Equal("e-mail", (string)((dynamic)session.Application).Selection.Text);
             }, Faults + "We co-operate and cooperate.\n");
         }
+
+        // The Checks menu's Select Check runs the check chosen there: its locations are listed.
+        [Fact]
+        public void SelectCheckRunsTheChosenCheck()
+        {
+            Run((pane, session) =>
+            {
+                var main = Part<ListBox>(Container(pane), "MainMatchListbox");
+                var top = typeof(PerfectItTaskPane).GetProperty("TopMenuPanel", Members).GetValue(pane);
+                var menu = Part<ToolStripMenuItem>(top, "selectMenuItem");
+                menu.DropDownItems.Cast<ToolStripItem>().First(x => x.Name.EndsWith("NumCharacters")).PerformClick();
+                Pump(() => pane.Model.CurrentCheck.ToString().EndsWith("NumCharacters") && main.Items.Count > 0);
+                Assert.EndsWith("NumCharacters", pane.Model.CurrentCheck.ToString());
+                Assert.Equal("5", main.Items.Cast<ErrorItem>().First().BoldText);
+            });
+        }
     }
 }
