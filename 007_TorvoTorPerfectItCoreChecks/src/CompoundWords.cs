@@ -174,9 +174,9 @@ namespace TorvoTor.PerfectIt.Core.Checks
         private string ReturnTypeSeparator(int currOption)
         {
             // Settings rows are zero-based while options start at 1, so option n reads row n-1,
-            // column 3. An absent or empty Settings table falls back to "^", which means no
-            // preference.
-            return StyleData != null && StyleData.Settings != null && StyleData.Settings.GetLength(0) > 0 ? StyleData.Settings.ElementAtOrDefault(currOption - 1, 3) : "^";
+            // column 1 (the setting, as ConvertStylesStringArray writes it). An absent or empty
+            // Settings table falls back to "^", which means no preference.
+            return StyleData != null && StyleData.Settings != null && StyleData.Settings.GetLength(0) > 0 ? StyleData.Settings.ElementAtOrDefault(currOption - 1, 1) : "^";
         }
 
         /// <summary>

@@ -131,5 +131,13 @@ namespace PerfectIt.Tests.Checks
         {
             Assert.Equal(new[] { "WordsInSentencesOnlyIE", "SentencesAndHeadingsTitles" }, new PunctuationSigns().BespokeStyleDescriptions(CheckId.IntlSpelling));
         }
+
+        // With no compound rules in the style, both forms of a compass pair (hyphen, en dash) are counted in one row.
+        [Fact]
+        public void CompoundWordsCountsBothFormsOfACompassPair()
+        {
+            var (_, _, found) = new CompoundWords { InputText = "The east-west road.\rThe east\u2013west line.\r", StyleData = new StyleResults() }.GetInitialList();
+            Assert.Equal(new[] { 1, 1, 1 }, new[] { found[0, 0], found[0, 1], found[0, 2] });
+        }
     }
 }
