@@ -189,7 +189,7 @@ namespace PerfectIt
 						// The style values are read from the first column of the style results at
 						// the current point. The returned state drives the balloon and the
 						// dropdown refresh below.
-						styleState = presenter.AddNeverFindChoice(Model.CurrentCheck.Id, TorvoTor.PerfectIt.DataTypes.Styles.SearchTerm.New(Model.StyleResult.ResultsString[Model.PointInFunctionOnScreen, 0]))
+						styleState = presenter.AddNeverFindChoice(TorvoTor.PerfectIt.Styles.DataTypes.Extensions.StyleDefinitionExtensions.convertCheckTypeForLockedAbbrevChecks(Model.CurrentCheck).Id, TorvoTor.PerfectIt.DataTypes.Styles.SearchTerm.New(Model.StyleResult.ResultsString[Model.PointInFunctionOnScreen, 0]))
 							.Match(state => state, failure => { DealWithAlwaysPreferCustomizationMenuFailure(failure); return null; });
 					});
 					break;

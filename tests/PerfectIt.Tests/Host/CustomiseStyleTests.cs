@@ -9,6 +9,7 @@ using AddinExpress.MSO;
 using OfficeHost;
 using PerfectIt.DataTypes;
 using TorvoTor.PerfectIt.DataTypes.Styles;
+using TorvoTor.PerfectIt.Styles.DataTypes.Extensions;
 using Xunit;
 
 namespace PerfectIt.Tests.Host
@@ -45,16 +46,17 @@ namespace PerfectIt.Tests.Host
                 Pump(() => main.Items.Count > 0);
                 Assert.Equal("RHS", main.Items.Cast<ErrorItem>().First().BoldText);
                 Assert.Equal(builtIn, pane.Model.CurrentStyle);
-                var check = pane.Model.CurrentCheck.Id;
+                var check = pane.Model.CurrentCheck;
 
                 typeof(PerfectItTaskPane).GetMethod("NeverFindMenuItemClick", Members).Invoke(pane, new object[] { null, EventArgs.Empty });
                 Pump(() => pane.Model.CurrentStyle != builtIn);
 
                 Assert.NotEqual(builtIn, pane.Model.CurrentStyle);
-                var choices = pane.StyleService.GetStyle(pane.Model.CurrentStyle).Bind(s => s.Rules.Find(check)).Map(r => r.Choices.FlattenValues().ToList()).IfNone(() => null);
+                var choices = pane.StyleService.GetStyle(pane.Model.CurrentStyle).Bind(s => s.GetStyleRulesForCheck(check)).Map(r => r.Choices.FlattenValues().ToList()).IfNone(() => null);
                 var choice = Assert.Single(choices);
                 Assert.True(choice.Ignore);
                 Assert.Equal("RHS", choice.SearchTerms.Single().Value);
+
             }
             finally
             {

@@ -52,7 +52,7 @@ namespace TorvoTor.PerfectIt.Styles.DataTypes.Extensions
 			return x;
 		}
 
-		internal static CheckType convertCheckTypeForLockedAbbrevChecks(this CheckType x)
+		public static CheckType convertCheckTypeForLockedAbbrevChecks(this CheckType x)
 		{
 			// Any check type not listed here is returned unchanged.
 			if (x == CheckTypes.AbbrevUsedBeforeDefinition ||
