@@ -74,6 +74,9 @@ namespace PerfectIt.Shared.ExceptionHandling
 
         public static void MarshalThrough(Dispatcher dispatcher, Control control)
         {
+            // Mono's Control.Invoke runs the work on the calling thread while the control's window is being made (a pane
+            // at its first show), so the window is made here, on the dispatcher's thread, before other threads reach it.
+            _ = control.Handle;
             DispatcherControls.Remove(dispatcher);
             DispatcherControls.Add(dispatcher, control);
         }
