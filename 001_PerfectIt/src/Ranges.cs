@@ -3341,7 +3341,7 @@ namespace PerfectIt
         /// <summary>
         /// Locates the results of a check in the document. Each hit of the check's regex in the
         /// document text is found in the document and kept in the main, reverse or extra ranges of
-        /// its group (column 0 of the results is a group's main text, column 1 its reverse), at
+        /// its group (column 0 of the results is a group's main text, column 1 its reverse; 2 and 3 for compound words), at
         /// most 500 a group, and the counts are made again from the hits found. The groups are
         /// then packed by SlideArraysAlong.
         /// </summary>
@@ -3359,10 +3359,12 @@ namespace PerfectIt
             var arrReverseStringsUCase = new string[groups];
             var reverseExists = false;
             var iCountDelimited = 0;
+            // Compound words keep their two forms in columns 2 and 3, as its WrapOldResult reads them.
+            var textColumn = checkType == CheckTypes.CompoundWords ? 2 : 0;
             for (var i = 0; i < groups; i++)
             {
-                arrMainStringsUCase[i] = checkDataModel.arrResultsString[i, 0]?.ToUpper();
-                arrReverseStringsUCase[i] = checkDataModel.arrResultsString[i, 1]?.ToUpper();
+                arrMainStringsUCase[i] = checkDataModel.arrResultsString[i, textColumn]?.ToUpper();
+                arrReverseStringsUCase[i] = checkDataModel.arrResultsString[i, textColumn + 1]?.ToUpper();
                 reverseExists |= !string.IsNullOrEmpty(arrReverseStringsUCase[i]);
                 if (arrMainStringsUCase[i]?.Contains("|") == true) iCountDelimited++;
                 checkDataModel.arrResultsCount[i, 0] = 0;
@@ -3375,6 +3377,9 @@ namespace PerfectIt
             checkDataModel.arrExtraReverseRanges = new Range[groups, maxMatches];
             checkDataModel.arrExtraCountResults = new int[groups, 2];
 
+            // A pattern the check leaves open as a list ending in "|" is completed as GetRegexString completes it.
+            if (regexPattern.EndsWith("|"))
+                regexPattern = SearchFunctions.GetRegexString(checkType, reverseExists, checkDataModel.arrResultsString, null, 0, regexPattern).regexPattern;
             var basesearch = new Regex(regexPattern);
             var oMatches = basesearch.Matches(docText);
             UpdateForm?.Invoke(0, oMatches.Count, 100);

@@ -707,8 +707,11 @@ namespace TorvoTor.PerfectIt.Core.Checks
                         if (!string.IsNullOrEmpty(regexPattern))
                         {
                             // The incoming pattern's last character is dropped before wrapping.
-                            // For example, "cat|dog|" becomes "^(cat|dog)$".
-                            if ((int)checkType.Id == (int)CheckTypes.CompoundWords.Id || (int)checkType.Id == (int)CheckTypes.NumCharacters.Id ||
+                            // For example, "cat|dog|" becomes "^(cat|dog)$"; compound words,
+                            // found within the text, become "\b(cat|dog)\b".
+                            if ((int)checkType.Id == (int)CheckTypes.CompoundWords.Id)
+                            { regexPattern = @"\b(" + regexPattern.Substring(0, regexPattern.Length - 1) + @")\b"; }
+                            else if ((int)checkType.Id == (int)CheckTypes.NumCharacters.Id ||
                                 (int)checkType.Id == (int)CheckTypes.CapWithinANoList.Id || (int)checkType.Id == (int)CheckTypes.BulletCapWithinAList.Id ||
                                 (int)checkType.Id == (int)CheckTypes.CapOfHeadings.Id)
                             { regexPattern = "^(" + regexPattern.Substring(0, regexPattern.Length - 1) + @")$"; }

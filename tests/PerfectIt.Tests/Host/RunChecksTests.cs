@@ -179,5 +179,23 @@ namespace PerfectIt.Tests.Host
                 Assert.Equal("5", main.Items.Cast<ErrorItem>().First().BoldText);
             });
         }
+
+        // Select Check's compound words on a compass pair written with an en dash and with a hyphen: the en dash form is listed
+        // and selected in Word, the hyphen form is the other option's location.
+        [Fact]
+        public void CompoundWordsListsBothFormsOfACompassPair()
+        {
+            Run((pane, session) =>
+            {
+                var main = Part<ListBox>(Container(pane), "MainMatchListbox");
+                var top = typeof(PerfectItTaskPane).GetProperty("TopMenuPanel", Members).GetValue(pane);
+                var menu = Part<ToolStripMenuItem>(top, "selectMenuItem");
+                menu.DropDownItems.Cast<ToolStripItem>().First(x => x.Name.EndsWith("CompoundWords")).PerformClick();
+                Pump(() => pane.Model.CurrentCheck.ToString().EndsWith("CompoundWords") && main.Items.Count > 0 && Rows(main).StartsWith("east"));
+                Assert.Equal("east\u2013west", main.Items.Cast<ErrorItem>().Single().BoldText);
+                Assert.Equal("east-west", Part<ListBox>(Container(pane), "ReverseMatchListbox").Items.Cast<ErrorItem>().Single().BoldText);
+                Assert.Equal("east\u2013west", (string)((dynamic)session.Application).Selection.Text);
+            }, Faults + "The east-west road is long.\nThe east\u2013west line is short.\n");
+        }
     }
 }
