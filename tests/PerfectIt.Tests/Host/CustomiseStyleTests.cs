@@ -24,7 +24,7 @@ namespace PerfectIt.Tests.Host
         }
 
         // J9: "Never find" on a result of the built-in style makes the style's custom copy, adds the term found there as a
-        // never-find choice of the check and goes on with the copy as the current style.
+        // never-find choice of the check and goes on with the copy as the current style; the next run no longer finds the term.
         [Fact]
         public void NeverFindOnAResultAddsTheTermToTheCustomCopyOfTheStyle()
         {
@@ -33,6 +33,7 @@ namespace PerfectIt.Tests.Host
             var session = HostSession.Start(document, powerPoint: false);
             PerfectItTaskPane pane = null;
             var builtIn = StyleId.New("Check Consistency 6.0");
+            var answer = new System.Windows.Forms.Timer { Interval = 200 };
             try
             {
                 Assert.True(session.WaitForLoading(TimeSpan.FromMinutes(2)));
@@ -57,10 +58,21 @@ namespace PerfectIt.Tests.Host
                 Assert.True(choice.Ignore);
                 Assert.Equal("RHS", choice.SearchTerms.Single().Value);
 
+                // The next run (Exit, Launch, Start) on the copy no longer finds the term; a message box it shows is answered.
+                answer.Tick += (sender, e) => Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList().ForEach(f => f.DialogResult = DialogResult.OK);
+                answer.Start();
+                typeof(PerfectItTaskPane).GetMethod("ExitMenuItemClick", Members).Invoke(pane, new object[] { null, EventArgs.Empty });
+                ((ADXRibbonButton)session.FindControl("Launch PerfectIt")).PerformClick();
+                HostSession.PumpDispatcher();
+                var again = (Task)typeof(PerfectItTaskPane).GetMethod("BigStartButtonClick", Members).Invoke(pane, null);
+                Pump(() => again.IsCompleted);
+                Assert.Equal(TaskStatus.RanToCompletion, again.Status);
+                Assert.DoesNotContain("RHS", main.Items.Cast<ErrorItem>().Select(i => i.BoldText.Trim(' ', '(', ')')));
             }
             finally
             {
                 // The built-in style is current again for the tests after this one.
+                answer.Dispose();
                 if (pane != null) typeof(PerfectItTaskPane).GetMethod("UpdateCurrentStyle", Members).Invoke(pane, new object[] { builtIn });
                 session.TaskPane?.Dispose();
                 session.Shutdown();

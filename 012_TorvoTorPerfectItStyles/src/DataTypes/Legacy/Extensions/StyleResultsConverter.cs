@@ -55,7 +55,7 @@ namespace TorvoTor.PerfectIt.Styles.DataTypes.Legacy.Extensions
                     results.BespokeExists = rules.BespokeExists(checkType) || resourceMatches.BespokeExists;
                     // This is plain string concatenation. The extra matches from related checks
                     // are appended after this check's own excluded terms, so that text needs to
-                    // begin on a new line to keep the one-term-per-line layout.
+                    // begin with a '¬' to keep the terms apart.
                     results.Exclude = results.Exclude + resourceMatches.ExtraMatches;
                     results.PrefixesToAdd = resourceMatches.PrefixesToAdd;
                     results.RemoveHardCoding = resourceMatches.RemoveMatches;
@@ -101,14 +101,13 @@ namespace TorvoTor.PerfectIt.Styles.DataTypes.Legacy.Extensions
         /// Static extension method to create the exclude string.
         /// </summary>
         /// <param name="rules">The rules of the check.</param>
-        /// <returns>The excluded terms, one per line.</returns>
+        /// <returns>The excluded terms, each after a '¬', as the checks split them.</returns>
         public static string CreateExclude(this StyleRules rules)
         {
             string[] exclude = rules.QueryExclude();
-            // The leading "\r\n" is always added, so an empty exclude list still gives "\r\n", and
-            // the first term always sits on its own line. For the terms " a", "b " the result is
-            // "\r\na\r\nb".
-            return "\r\n" + string.Join("\r\n", exclude.Select(x => x.Trim()));
+            // The leading '¬' is always added, so an empty exclude list still gives "¬". For the
+            // terms " a", "b " the result is "¬a¬b" (StyleResultsExtensions.GetExcludeTerms).
+            return "¬" + string.Join("¬", exclude.Select(x => x.Trim()));
         }
 
         /// <summary>
