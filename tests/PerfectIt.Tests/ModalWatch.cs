@@ -1,0 +1,60 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit.Sdk;
+
+[assembly: PerfectIt.Tests.ModalWatch]
+
+namespace PerfectIt.Tests
+{
+    // The run's safety net: a modal form (a message box, the error form) that is still open a minute after it was first seen
+    // has nothing left to answer it, so it is cancelled on its own thread and named on stderr with the test running, which
+    // then goes on (and fails) instead of hanging the run; a test still running after ten minutes is named there too.
+    [AttributeUsage(AttributeTargets.Assembly)]
+    public sealed class ModalWatch : BeforeAfterTestAttribute
+    {
+        private static string test;
+        private static DateTime started;
+        private static bool named;
+        private static readonly Dictionary<Form, DateTime> Seen = new Dictionary<Form, DateTime>();
+        private static readonly System.Threading.Timer Watch = new System.Threading.Timer(_ => Check(), null, 5000, 5000);
+
+        public override void Before(MethodInfo methodUnderTest)
+        {
+            test = methodUnderTest.DeclaringType?.FullName + "." + methodUnderTest.Name;
+            started = DateTime.UtcNow;
+            named = false;
+            GC.KeepAlive(Watch);
+        }
+
+        private static void Check()
+        {
+            lock (Seen)
+            {
+                var now = DateTime.UtcNow;
+                if (!named && now - started > TimeSpan.FromMinutes(10))
+                {
+                    named = true;
+                    Console.Error.WriteLine($"[ModalWatch] {test} is still running after 10 minutes");
+                }
+                List<Form> modal;
+                try { modal = Application.OpenForms.Cast<Form>().Where(f => f.Modal && !f.IsDisposed).ToList(); }
+                catch (InvalidOperationException) { return; } // the forms changed meanwhile: the next pass looks again
+                foreach (var form in Seen.Keys.Except(modal).ToList()) Seen.Remove(form);
+                foreach (var form in modal)
+                {
+                    if (!Seen.ContainsKey(form)) Seen[form] = now;
+                    else if (now - Seen[form] > TimeSpan.FromMinutes(1))
+                    {
+                        Console.Error.WriteLine($"[ModalWatch] {test}: {form.GetType().FullName} \"{form.Text}\" was left open, cancelled");
+                        Seen[form] = now;
+                        try { form.BeginInvoke(new Action(() => form.DialogResult = DialogResult.Cancel)); }
+                        catch (Exception e) { Console.Error.WriteLine($"[ModalWatch] could not cancel it: {e.Message}"); }
+                    }
+                }
+            }
+        }
+    }
+}
