@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit.Sdk;
 
@@ -19,40 +20,43 @@ namespace PerfectIt.Tests
         private static DateTime started;
         private static bool named;
         private static readonly Dictionary<Form, DateTime> Seen = new Dictionary<Form, DateTime>();
-        private static readonly System.Threading.Timer Watch = new System.Threading.Timer(_ => Check(), null, 5000, 5000);
+        static ModalWatch() => new Thread(() =>
+        {
+            while (true)
+            {
+                Thread.Sleep(5000);
+                try { Check(); }
+                catch (Exception) { } // the forms changed meanwhile: the next pass looks again
+            }
+        }) { IsBackground = true }.Start();
 
         public override void Before(MethodInfo methodUnderTest)
         {
             test = methodUnderTest.DeclaringType?.FullName + "." + methodUnderTest.Name;
             started = DateTime.UtcNow;
             named = false;
-            GC.KeepAlive(Watch);
         }
 
         private static void Check()
         {
-            lock (Seen)
+            var now = DateTime.UtcNow;
+            if (!named && now - started > TimeSpan.FromMinutes(10))
             {
-                var now = DateTime.UtcNow;
-                if (!named && now - started > TimeSpan.FromMinutes(10))
+                named = true;
+                Console.Error.WriteLine($"[ModalWatch] {test} is still running after 10 minutes");
+            }
+            var modal = Application.OpenForms.Cast<Form>().Where(f => f.Modal && !f.IsDisposed).ToList();
+            foreach (var form in Seen.Keys.Except(modal).ToList()) Seen.Remove(form);
+            foreach (var form in modal)
+            {
+                if (!Seen.ContainsKey(form)) Seen[form] = now;
+                else if (now - Seen[form] > TimeSpan.FromMinutes(1))
                 {
-                    named = true;
-                    Console.Error.WriteLine($"[ModalWatch] {test} is still running after 10 minutes");
-                }
-                List<Form> modal;
-                try { modal = Application.OpenForms.Cast<Form>().Where(f => f.Modal && !f.IsDisposed).ToList(); }
-                catch (InvalidOperationException) { return; } // the forms changed meanwhile: the next pass looks again
-                foreach (var form in Seen.Keys.Except(modal).ToList()) Seen.Remove(form);
-                foreach (var form in modal)
-                {
-                    if (!Seen.ContainsKey(form)) Seen[form] = now;
-                    else if (now - Seen[form] > TimeSpan.FromMinutes(1))
-                    {
-                        Console.Error.WriteLine($"[ModalWatch] {test}: {form.GetType().FullName} \"{form.Text}\" was left open, cancelled");
-                        Seen[form] = now;
-                        try { form.BeginInvoke(new Action(() => form.DialogResult = DialogResult.Cancel)); }
-                        catch (Exception e) { Console.Error.WriteLine($"[ModalWatch] could not cancel it: {e.Message}"); }
-                    }
+                    var text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(form);
+                    Console.Error.WriteLine($"[ModalWatch] {test}: {form.GetType().FullName} \"{form.Text}\" {text} was left open, cancelled");
+                    Seen[form] = now;
+                    try { form.BeginInvoke(new Action(() => form.DialogResult = DialogResult.Cancel)); }
+                    catch (Exception e) { Console.Error.WriteLine($"[ModalWatch] could not cancel it: {e.Message}"); }
                 }
             }
         }
