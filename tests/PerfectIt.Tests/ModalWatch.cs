@@ -12,13 +12,15 @@ namespace PerfectIt.Tests
 {
     // The run's safety net: a modal form (a message box, the error form) that is still open a minute after it was first seen
     // has nothing left to answer it, so it is cancelled on its own thread and named on stderr with the test running, which
-    // then goes on (and fails) instead of hanging the run; a test still running after ten minutes is named there too.
+    // then goes on (and fails) instead of hanging the run; a test still running after ten minutes is named there too, and so
+    // is a test that runs on another thread than the tests before it.
     [AttributeUsage(AttributeTargets.Assembly)]
     public sealed class ModalWatch : BeforeAfterTestAttribute
     {
         private static string test;
         private static DateTime started;
         private static bool named;
+        private static int thread;
         private static readonly Dictionary<Form, DateTime> Seen = new Dictionary<Form, DateTime>();
         static ModalWatch() => new Thread(() =>
         {
@@ -33,6 +35,9 @@ namespace PerfectIt.Tests
         public override void Before(MethodInfo methodUnderTest)
         {
             test = methodUnderTest.DeclaringType?.FullName + "." + methodUnderTest.Name;
+            if (thread != 0 && thread != Thread.CurrentThread.ManagedThreadId)
+                Console.Error.WriteLine($"[ModalWatch] {test} runs on thread {Thread.CurrentThread.ManagedThreadId}, the tests before on {thread}, whose windows and synchronization context no longer get their messages");
+            thread = Thread.CurrentThread.ManagedThreadId;
             started = DateTime.UtcNow;
             named = false;
         }
