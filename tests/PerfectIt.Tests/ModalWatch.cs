@@ -13,7 +13,7 @@ namespace PerfectIt.Tests
     // The run's safety net: a modal form (a message box, the error form) that is still open a minute after it was first seen
     // has nothing left to answer it, so it is cancelled on its own thread and named on stderr with the test running, which
     // then goes on (and fails) instead of hanging the run; a test still running after ten minutes is named there too, and so
-    // is a test that runs on another thread than the tests before it.
+    // is a test that leaves an async void running.
     [AttributeUsage(AttributeTargets.Assembly)]
     public sealed class ModalWatch : BeforeAfterTestAttribute
     {
@@ -35,11 +35,17 @@ namespace PerfectIt.Tests
         public override void Before(MethodInfo methodUnderTest)
         {
             test = methodUnderTest.DeclaringType?.FullName + "." + methodUnderTest.Name;
-            if (thread != 0 && thread != Thread.CurrentThread.ManagedThreadId)
-                Console.Error.WriteLine($"[ModalWatch] {test} runs on thread {Thread.CurrentThread.ManagedThreadId}, the tests before on {thread}, whose windows and synchronization context no longer get their messages");
             thread = Thread.CurrentThread.ManagedThreadId;
             started = DateTime.UtcNow;
             named = false;
+        }
+
+        // xunit waits for an async void the test started that has not ended; it goes on on another thread, and the tests after
+        // it too, while the windows made so far (WinForms' synchronization context posts to the first) get no more messages.
+        public override void After(MethodInfo methodUnderTest)
+        {
+            if (Thread.CurrentThread.ManagedThreadId != thread)
+                Console.Error.WriteLine($"[ModalWatch] {test} left an async void running: the tests after it run on thread {Thread.CurrentThread.ManagedThreadId}, not {thread}");
         }
 
         private static void Check()
