@@ -24,11 +24,14 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
         /// <summary>
         /// Runs the follow-up of a save once the editor stands on the style the save returned: a
         /// save into a built-in style comes back as a new custom style, which becomes the current
-        /// style before the follow-up touches its tables.
+        /// style before the follow-up touches its tables, and is announced (as UpdateCurrentStyle does) so
+        /// the pane goes on with the style that holds the change.
         /// </summary>
         private void HandleReturnState(CustomStyleReturnState returnState, Action then)
         {
+            var changed = CurrentStyle != returnState.GetStyleId();
             CurrentStyle = returnState.GetStyleId();
+            if (changed) RaiseStyleNameChanged();
             then();
         }
 
