@@ -3368,7 +3368,9 @@ namespace PerfectIt
                 reverseExists |= !string.IsNullOrEmpty(arrReverseStringsUCase[i]);
                 if (arrMainStringsUCase[i]?.Contains("|") == true) iCountDelimited++;
                 checkDataModel.arrResultsCount[i, 0] = 0;
-                checkDataModel.arrResultsCount[i, 1] = 0;
+                // Abbreviation used before its definition locates only the first use (AcroFilter) and keeps in column 1
+                // the check's count of uses before the definition, which its pass rule reads.
+                if (checkType != CheckTypes.AbbrevUsedBeforeDefinition) checkDataModel.arrResultsCount[i, 1] = 0;
             }
 
             checkDataModel.arrMainMatches = new Range[groups, maxMatches];

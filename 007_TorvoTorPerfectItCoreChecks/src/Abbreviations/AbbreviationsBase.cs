@@ -171,8 +171,8 @@ namespace TorvoTor.PerfectIt.Core.Checks.Abbreviations
                             Regex.Escape(definition) + "|" + Regex.Escape(matches[row, 3])));
                         break;
                     case 25 when uses.Any(i => i < siteIndex):
-                        rows.Add((new[] { definition + StringLookups.ABBREVIATION_TERM_SEPARATOR + acronym, null, acronym, acronym, definition },
-                            new[] { uses.Count(i => i < siteIndex) + 1, 0 }, acronymPattern + "|" + Regex.Escape(site)));
+                        rows.Add((new[] { acronym, null, definition, acronym, definition },
+                            new[] { uses.Count(i => i < siteIndex) + 1, uses.Count(i => i < siteIndex) }, acronymPattern + "|" + Regex.Escape(site)));
                         break;
                     case 27 when Convert.ToInt32(matches[row, 5]) > 1:
                         rows.Add((new[] { site, acronym, definition, null, matches[row, 4] }, new[] { Convert.ToInt32(matches[row, 5]), 0 },

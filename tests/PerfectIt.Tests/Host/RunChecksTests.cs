@@ -197,5 +197,23 @@ namespace PerfectIt.Tests.Host
                 Assert.Equal("east\u2013west", (string)((dynamic)session.Application).Selection.Text);
             }, Faults + "The east-west road is long.\nThe east\u2013west line is short.\n");
         }
+
+        // Select Check's abbreviation used before its definition lists the use before the definition, selected in Word.
+        [Fact]
+        public void AbbreviationUsedBeforeItsDefinitionListsTheEarlyUse()
+        {
+            Run((pane, session) =>
+            {
+                var main = Part<ListBox>(Container(pane), "MainMatchListbox");
+                var top = typeof(PerfectItTaskPane).GetProperty("TopMenuPanel", Members).GetValue(pane);
+                var menu = Part<ToolStripMenuItem>(top, "selectMenuItem");
+                menu.DropDownItems.OfType<ToolStripMenuItem>().SelectMany(x => x.DropDownItems.OfType<ToolStripMenuItem>()).First(x => x.Name.EndsWith("AbbrevUsedBeforeDefinition")).PerformClick();
+                Pump(() => pane.Model.CurrentCheck.ToString().EndsWith("AbbrevUsedBeforeDefinition") && main.Items.Count > 0);
+                Assert.Equal("WHO", main.Items.Cast<ErrorItem>().First().BoldText);
+                var selection = ((dynamic)session.Application).Selection;
+                Assert.Equal("WHO", (string)selection.Text);
+                Assert.True((int)selection.Start < ((string)((dynamic)session.Application).ActiveDocument.Range().Text).IndexOf("World Health"));
+            }, Faults + "The WHO sent advice.\nThe World Health Organization (WHO) met in March.\nThe WHO met again.\n");
+        }
     }
 }
