@@ -3388,6 +3388,16 @@ namespace PerfectIt
             checkDataModel = SearchRange(applicationName, DocTesting.Content, currentStyle, checkType, checkDataModel, reverseExists, false, false, false,
                 oMatches, false, oSections, string.Empty, arrExpected, basesearch, iCountDelimited, arrMainStringsUCase, arrReverseStringsUCase,
                 regexPattern, selectionSearch, includeEditorialCommentsRegex);
+            // Abbreviation used before its definition lists after its use the definition ("Term (ABBR)" or "ABBR (Term)"), the
+            // last row, which its fix (Fix, the pane) turns into the abbreviation as the use turns into the definition.
+            for (var i = 0; checkType == CheckTypes.AbbrevUsedBeforeDefinition && i < groups; i++)
+            {
+                if (checkDataModel.arrResultsCount[i, 0] == 0) continue;
+                var site = DocTesting.Range(checkDataModel.arrMainMatches[i, 0].End, DocTesting.Content.End);
+                string term = checkDataModel.arrResultsString[i, 2], abbreviation = checkDataModel.arrResultsString[i, 0];
+                if (site.Find.Execute(term + " (" + abbreviation + ")") || site.Find.Execute(abbreviation + " (" + term + ")"))
+                    checkDataModel.arrMainMatches[i, checkDataModel.arrResultsCount[i, 0]++] = site;
+            }
 
             var iCountMatches = 0;
             return SlideArraysAlong(checkDataModel, ref iCountMatches, reverseExists);

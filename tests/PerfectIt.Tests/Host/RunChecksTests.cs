@@ -198,7 +198,8 @@ namespace PerfectIt.Tests.Host
             }, Faults + "The east-west road is long.\nThe east\u2013west line is short.\n");
         }
 
-        // Select Check's abbreviation used before its definition lists the use before the definition, selected in Word.
+        // Select Check's abbreviation used before its definition lists the use before the definition, selected in Word, then the
+        // definition; the rows' buttons move the definition to the use.
         [Fact]
         public void AbbreviationUsedBeforeItsDefinitionListsTheEarlyUse()
         {
@@ -213,6 +214,19 @@ namespace PerfectIt.Tests.Host
                 var selection = ((dynamic)session.Application).Selection;
                 Assert.Equal("WHO", (string)selection.Text);
                 Assert.True((int)selection.Start < ((string)((dynamic)session.Application).ActiveDocument.Range().Text).IndexOf("World Health"));
+
+                // The rows' buttons fix it: the use takes the definition (in the style's order, the first commit's
+                // separators) and the definition, listed last, becomes the abbreviation.
+                for (var i = 0; i < main.Items.Count; i++)
+                {
+                    var args = (EventArgs)Activator.CreateInstance(typeof(PerfectItTaskPane).Assembly.GetType("PerfectIt.Word.TaskPaneUI.ListBoxButtonEventArgs"));
+                    args.GetType().GetProperty("Index").SetValue(args, i);
+                    args.GetType().GetProperty("Item").SetValue(args, main.Items[i]);
+                    var go = (Task)typeof(PerfectItTaskPane).GetMethod("MoveMatch", Members).Invoke(pane, new object[] { main, args });
+                    Pump(() => go.IsCompleted);
+                }
+                string text = ((dynamic)session.Application).ActiveDocument.Range().Text;
+                Assert.Contains("The WHO<separator>World Health Organization<terminator> sent advice.\rThe WHO met in March.", text);
             }, Faults + "The WHO sent advice.\nThe World Health Organization (WHO) met in March.\nThe WHO met again.\n");
         }
     }
