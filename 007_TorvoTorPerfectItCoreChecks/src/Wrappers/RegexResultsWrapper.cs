@@ -47,6 +47,13 @@ namespace TorvoTor.PerfectIt.Core.Checks.Wrappers
         myArrResultsCount,
         testResult.RegexPattern);
 
+      // A complete pattern (not an open list ending in "|") is searched as the check gives it, as
+      // GetRangeArrays searches it; GetRegexString completes only the open lists.
+      if (sOk && !string.IsNullOrEmpty(testResult.RegexPattern) && !testResult.RegexPattern.EndsWith("|"))
+      {
+        sRequiredPattern = testResult.RegexPattern;
+      }
+
       if (!sOk)
       {
         return issues;

@@ -55,6 +55,33 @@ namespace PerfectIt.Tests.PowerPoint
             Assert.Equal("We send email daily.", SlideText(host, 1, 1));
         }
 
+        private static IssueModel RunSingle(TorvoTor.PerfectIt.DataTypes.Checks.CheckType checkType, string text)
+        {
+            var (_, presentation) = Open(text);
+            var features = PowerPointFeaturesService.New(PowerPointFeatures.CoreFeatures.Features);
+            return GatherCheckRunnerPowerPointService.RunImpl(PowerPointGather.RunGather,
+                    (s, c, d, a) => PowerPointCheckRunner.RunCheckImpl(new MemoryLoggerService(), new Speller(), features, s, c, d, a),
+                    (i, d) => RangesMapperBuilder.Build(presentation, presentation.BuildCache(Seq<TorvoTor.PerfectIt.Interop.PowerPoint.TextRange>.Empty)).MapRangesToLocations(i, d),
+                    StyleDefinition.Empty, checkType, presentation, new AppModel { PresentationTesting = presentation })
+                .IfLeft(f => throw new System.Exception(f.Message)).Single();
+        }
+
+        // The numbers check's complete pattern is searched as it stands (cut by one character, it threw).
+        [Fact]
+        public void RunCheck_NumbersLocatesTheNumeralAndTheWord()
+        {
+            var issue = RunSingle(CheckTypes.NumCharacters, "We have 5 cats.\n\nWe have five dogs.");
+            Assert.Equal(("5", "five"), (issue.MainLocations.Single().OriginalText, issue.ReverseLocations.Single().OriginalText));
+        }
+
+        // An abbreviation check's pattern is searched within the slides' text (rebuilt as "^(...)$", it located nothing).
+        [Fact]
+        public void RunCheck_AbbreviationDefinedTwiceLocatesBothDefinitions()
+        {
+            var issue = RunSingle(CheckTypes.AbbrevDefinedTwice, "The World Health Organization (WHO) met.\n\nThe World Health Organization (WHO) agreed.");
+            Assert.Equal(new[] { "World Health Organization (WHO)", "World Health Organization (WHO)" }, issue.MainLocations.Select(l => l.OriginalText));
+        }
+
         // The gather turns every text shape's paragraphs into the draft's paragraphs, in slide order;
         // the body placeholder's bulleted paragraphs are classified as bullets, the title as a normal paragraph.
         [Fact]
