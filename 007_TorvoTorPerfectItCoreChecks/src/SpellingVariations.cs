@@ -1338,10 +1338,10 @@ namespace TorvoTor.PerfectIt.Core.Checks
                                         }
                                     }
 
-                                    // Style-driven and type-14 pairs set flag 3 and fill the
-                                    // missing fields from the row. The break then stops the scan
-                                    // at this row.
-                                    if (arrFoundTypes[i] == 14 || defaultPref[arrFoundTypes[i]] != 0)
+                                    // Style rows ("9999"), style-driven and type-14 pairs set
+                                    // flag 3 and fill the missing fields from the row. The break
+                                    // then stops the scan at this row.
+                                    if (arrFoundTypes[i] == 14 || defaultPref[arrFoundTypes[i]] != 0 || arrTextFound[i, 3] == "9999")
                                     {
                                         arrInt[i, 3] = 1;
                                         if (string.IsNullOrEmpty(arrString[i, 3]))

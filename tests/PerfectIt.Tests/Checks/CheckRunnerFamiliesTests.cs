@@ -5,9 +5,12 @@ using TorvoTor.PerfectIt.Core.Checks.Configuration;
 using TorvoTor.PerfectIt.Core.DataTypes;
 using TorvoTor.PerfectIt.Core.Services;
 using TorvoTor.PerfectIt.DataTypes.Checks;
+using TorvoTor.PerfectIt.DataTypes.Styles;
+using TorvoTor.PerfectIt.Styles.DataTypes.Extensions;
 using TorvoTor.PerfectIt.Styles.Legacy.DataTypes;
 using TorvoTor.Spelling;
 using Xunit;
+using static LanguageExt.Prelude;
 using static PerfectIt.Tests.Core.GatherConversionTests;
 
 namespace PerfectIt.Tests.Checks
@@ -47,6 +50,18 @@ namespace PerfectIt.Tests.Checks
             var result = Run(CheckTypes.IntlSpelling, null, style, new[] { "", "The organisation met.", "The organization left." });
             Assert.Equal("organisation", result.arrResultsString[0, 0]);
             Assert.Equal(1, result.arrResultsCount[0, 0]);
+        }
+
+        // J16: an always-find rule saved under the international spelling check, read from the style by 012's converter,
+        // is reported as a style row: flagged (count column 3), with the rule's replacement as the other form.
+        [Fact]
+        public void AlwaysFindRuleOfTheStyleIsReportedWithItsReplacement()
+        {
+            var rule = StyleChoice.New(List(SearchTerm.New("colour")), List(ReplaceTerm.New("color")), StyleInstructions.Empty, false, false, ExceptTerms.Empty, false, StyleAnnotations.Empty, false, DetailedExplanation.Empty, StyleUniqueId.New());
+            var style = StyleDefinition.Empty.With(Id: StyleId.New("House", 1m), Rules: Map((CheckTypes.IntlSpelling.Id, StyleRules.Empty.With(Choices: Map((StyleChoiceGroup.Empty, List(rule)))))));
+            var result = Run(CheckTypes.IntlSpelling, null, style.GetStyleResultsForCheck(CheckTypes.IntlSpelling).IfNone(() => null), new[] { "", "The colour was bright." });
+            Assert.Equal(new[] { "colour", "color" }, new[] { result.arrResultsString[0, 0], result.arrResultsString[0, 3] });
+            Assert.Equal(1, result.arrResultsCount[0, 3]);
         }
 
         [Fact]
