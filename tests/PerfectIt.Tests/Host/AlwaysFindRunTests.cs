@@ -3,7 +3,6 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using AddinExpress.MSO;
@@ -21,11 +20,6 @@ namespace PerfectIt.Tests.Host
     public class AlwaysFindRunTests
     {
         private const BindingFlags Members = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
-
-        private static void Pump(Func<bool> done)
-        {
-            for (var i = 0; i < 600 && !done(); i++) { Application.DoEvents(); HostSession.PumpDispatcher(); Thread.Sleep(100); }
-        }
 
         private static T Find<T>(Form form, string name) where T : Control => (T)form.Controls.Find(name, true).Single();
 
@@ -84,10 +78,10 @@ namespace PerfectIt.Tests.Host
                 Assert.Equal(edited, pane.Model.CurrentStyle);
 
                 var start = (Task)typeof(PerfectItTaskPane).GetMethod("BigStartButtonClick", Members).Invoke(pane, null);
-                Pump(() => start.IsCompleted);
+                RunChecksTests.Pump(() => start.IsCompleted);
                 var container = typeof(PerfectItTaskPane).GetProperty("TaskListContainer", Members).GetValue(pane);
                 var main = (ListBox)container.GetType().GetField("MainMatchListbox", Members).GetValue(container);
-                Pump(() => pane.Model.CurrentCheck == CheckTypes.PreferredSpelling && main.Items.Count > 0);
+                RunChecksTests.Pump(() => pane.Model.CurrentCheck == CheckTypes.PreferredSpelling && main.Items.Count > 0);
 
                 Assert.Equal(CheckTypes.PreferredSpelling, pane.Model.CurrentCheck);
                 Assert.Equal("greige", main.Items.Cast<ErrorItem>().First().BoldText);

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using AddinExpress.MSO;
@@ -17,11 +16,6 @@ namespace PerfectIt.Tests.Host
     public class CustomiseStyleTests
     {
         private const BindingFlags Members = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
-
-        private static void Pump(Func<bool> done)
-        {
-            for (var i = 0; i < 600 && !done(); i++) { Application.DoEvents(); HostSession.PumpDispatcher(); Thread.Sleep(100); }
-        }
 
         // J9: "Never find" on a result of the built-in style makes the style's custom copy, adds the term found there as a
         // never-find choice of the check and goes on with the copy as the current style; the next run no longer finds the term.
@@ -41,16 +35,16 @@ namespace PerfectIt.Tests.Host
                 HostSession.PumpDispatcher();
                 pane = (PerfectItTaskPane)session.TaskPane;
                 var start = (Task)typeof(PerfectItTaskPane).GetMethod("BigStartButtonClick", Members).Invoke(pane, null);
-                Pump(() => start.IsCompleted);
+                RunChecksTests.Pump(() => start.IsCompleted);
                 var container = typeof(PerfectItTaskPane).GetProperty("TaskListContainer", Members).GetValue(pane);
                 var main = (ListBox)container.GetType().GetField("MainMatchListbox", Members).GetValue(container);
-                Pump(() => main.Items.Count > 0);
+                RunChecksTests.Pump(() => main.Items.Count > 0);
                 Assert.Equal("RHS", main.Items.Cast<ErrorItem>().First().BoldText);
                 Assert.Equal(builtIn, pane.Model.CurrentStyle);
                 var check = pane.Model.CurrentCheck;
 
                 typeof(PerfectItTaskPane).GetMethod("NeverFindMenuItemClick", Members).Invoke(pane, new object[] { null, EventArgs.Empty });
-                Pump(() => pane.Model.CurrentStyle != builtIn);
+                RunChecksTests.Pump(() => pane.Model.CurrentStyle != builtIn);
 
                 Assert.NotEqual(builtIn, pane.Model.CurrentStyle);
                 var choices = pane.StyleService.GetStyle(pane.Model.CurrentStyle).Bind(s => s.GetStyleRulesForCheck(check)).Map(r => r.Choices.FlattenValues().ToList()).IfNone(() => null);
@@ -65,7 +59,7 @@ namespace PerfectIt.Tests.Host
                 ((ADXRibbonButton)session.FindControl("Launch PerfectIt")).PerformClick();
                 HostSession.PumpDispatcher();
                 var again = (Task)typeof(PerfectItTaskPane).GetMethod("BigStartButtonClick", Members).Invoke(pane, null);
-                Pump(() => again.IsCompleted);
+                RunChecksTests.Pump(() => again.IsCompleted);
                 Assert.Equal(TaskStatus.RanToCompletion, again.Status);
                 Assert.DoesNotContain("RHS", main.Items.Cast<ErrorItem>().Select(i => i.BoldText.Trim(' ', '(', ')')));
             }

@@ -25,7 +25,8 @@ namespace PerfectIt.Tests.Host
             "We planted 5 trees and five  shrubs.\n" +
             "The garden (near the river is open.\n";
 
-        private static void Pump(Func<bool> done)
+        // Runs the window messages and the dispatcher until done, at most a minute.
+        internal static void Pump(Func<bool> done)
         {
             for (var i = 0; i < 600 && !done(); i++) { Application.DoEvents(); HostSession.PumpDispatcher(); Thread.Sleep(100); }
         }
