@@ -15,6 +15,9 @@ if [ "${1:-}" = "test" ]; then
   [ -f tests/PerfectIt.Tests/bin/results.xml ] && python3 - <<'PY'
 import xml.etree.ElementTree as ET
 a = ET.parse('tests/PerfectIt.Tests/bin/results.xml').getroot().find('assembly')
+for t in a.iter('test'):
+    if t.get('result') == 'Fail':
+        print('FAILED', t.get('name'), t.findtext('failure/message'), t.findtext('failure/stack-trace'), sep='\n')
 print(f"{a.get('passed')} passed, {a.get('failed')} failed, {a.get('skipped')} skipped")
 PY
   exit $rc
