@@ -42,15 +42,16 @@ namespace PerfectIt.Tests.Host
                 Assert.Equal("RHS", main.Items.Cast<ErrorItem>().First().BoldText);
                 Assert.Equal(builtIn, pane.Model.CurrentStyle);
                 var check = pane.Model.CurrentCheck;
+                // The data folder may hold the custom copy from an earlier run already: count the rule per style before.
+                Func<StyleId, int> neverFindRhs = id => pane.StyleService.GetStyle(id).Bind(s => s.GetStyleRulesForCheck(check))
+                    .Map(r => r.Choices.FlattenValues().Count(c => c.Ignore && c.SearchTerms.Select(t => t.Value).SequenceEqual(new[] { "RHS" }))).IfNone(0);
+                var before = pane.StyleService.GetAvailableStyles().Select(id => (id.Name, Count: neverFindRhs(id))).ToList();
 
                 typeof(PerfectItTaskPane).GetMethod("NeverFindMenuItemClick", Members).Invoke(pane, new object[] { null, EventArgs.Empty });
                 RunChecksTests.Pump(() => pane.Model.CurrentStyle != builtIn);
 
                 Assert.NotEqual(builtIn, pane.Model.CurrentStyle);
-                var choices = pane.StyleService.GetStyle(pane.Model.CurrentStyle).Bind(s => s.GetStyleRulesForCheck(check)).Map(r => r.Choices.FlattenValues().ToList()).IfNone(() => null);
-                var choice = Assert.Single(choices);
-                Assert.True(choice.Ignore);
-                Assert.Equal("RHS", choice.SearchTerms.Single().Value);
+                Assert.Equal(before.Where(b => b.Name == pane.Model.CurrentStyle.Name).Sum(b => b.Count) + 1, neverFindRhs(pane.Model.CurrentStyle));
 
                 // The next run (Exit, Launch, Start) on the copy no longer finds the term; a message box it shows is answered.
                 answer.Tick += (sender, e) => Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList().ForEach(f => f.DialogResult = DialogResult.OK);
