@@ -454,7 +454,7 @@ public partial class PerfectItTaskPane : ADXWordTaskPane, IDocNamedTaskPane
                 default:
                 {
                     // actions handled by PerfectItoptions
-                    if (TaskListContainer.CurrentlyShowingTabName == ((TaskListContainerPane)System.Windows.Forms.Control.FromHandle(this.Handle).Parent).AdditionalTasksTabName && PreferencesService.ShowTips && e.alt && e.vkCode == 49 /* alt + 1*/)
+                    if (TaskListContainer.CurrentlyShowingTabName == TaskListContainer.AdditionalTasksTabName && PreferencesService.ShowTips && e.alt && e.vkCode == 49 /* alt + 1*/)
                     {
                         new PreferencesLoad().ShowTips(this);
                         returnResult = true;
@@ -480,7 +480,7 @@ public partial class PerfectItTaskPane : ADXWordTaskPane, IDocNamedTaskPane
                             // Focus is read from the parent TaskListContainerPane's ActiveControl.
                             // A pane without a handle is treated as unfocused.
                             if ( this.Handle != IntPtr.Zero )
-                                thisFocus = ((TaskListContainerPane)Control.FromHandle(this.Handle).Parent).ActiveControl;
+                                thisFocus = TaskListContainer.ActiveControl;
 
                             // if this is null, we haven't got focus and we might just be out to lunch, thus we shouldn't process
                             if (thisFocus == null)

@@ -189,8 +189,12 @@ namespace OfficeHost
             return !cancelled;
         }
 
-        /// <summary>The user switches Office's theme.</summary>
-        public void ChangeTheme(OfficeColorScheme theme) => Module?.RaiseOfficeColorSchemeChanged(theme);
+        /// <summary>The user switches Office's theme: the module's event, then Office repaints its windows, the task pane's too.</summary>
+        public void ChangeTheme(OfficeColorScheme theme)
+        {
+            Module?.RaiseOfficeColorSchemeChanged(theme);
+            TaskPane?.Refresh();
+        }
 
         /// <summary>What Office does when it closes: the module's shut-down event.</summary>
         public void Shutdown() => Module?.RaiseAddinBeginShutdown();

@@ -42,6 +42,10 @@ namespace PerfectIt.Tests.Host
                 Assert.True(((PerfectItTaskPane)session.TaskPane).blnKeyBoardMode);
                 session.PressKey(Keys.Escape);
                 Assert.False(((PerfectItTaskPane)session.TaskPane).blnKeyBoardMode);
+                // A key the pane cannot take (nothing of it has the focus) ends the mode too.
+                session.PressKey(Keys.F6);
+                session.PressKey(Keys.Down);
+                Assert.False(((PerfectItTaskPane)session.TaskPane).blnKeyBoardMode);
             }
             finally
             {
@@ -67,7 +71,7 @@ namespace PerfectIt.Tests.Host
             }
         }
 
-        // A theme switch reaches the module's handler: the owner-drawn controls take the theme's colours.
+        // A theme switch reaches the module's handler: the owner-drawn controls take the theme's colours and the pane is repainted.
         [Fact]
         public void ThemeChangeRecoloursThePane()
         {
@@ -77,9 +81,13 @@ namespace PerfectIt.Tests.Host
                 session.ChangeTheme(OfficeColorScheme.Black);
                 Assert.Equal(OfficeTheme.Black, ThemeStyle.Theme);
                 var dark = ThemeStyle.TaskList.BackColor.Normal;
+                var painted = false;
+                session.TaskPane.Paint += (s, e) => painted = true;
                 session.ChangeTheme(OfficeColorScheme.White);
+                Application.DoEvents();
                 Assert.Equal(OfficeTheme.White, ThemeStyle.Theme);
                 Assert.NotEqual(dark, ThemeStyle.TaskList.BackColor.Normal);
+                Assert.True(painted);
             }
             finally
             {
