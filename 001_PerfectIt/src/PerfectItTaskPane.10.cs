@@ -76,10 +76,10 @@ namespace PerfectIt
                 // so a cancel stops the whole operation rather than only the first pass.
                 if (oWild.CancelClicked == false && trailingSpaces == true)
                 {
-                    // " +^13" matches one or more spaces followed by a paragraph mark and puts
+                    // " {1,}^13" matches one or more spaces followed by a paragraph mark and puts
                     // back "^p", so only the spaces go and the paragraph break stays. Its count is
                     // added to the first pass, giving one total for the message.
-                    iLocations = iLocations + oWild.ReplaceWild(" +^13", @"^p");
+                    iLocations = iLocations + oWild.ReplaceWild(" {1,}^13", @"^p");
                 }
             });
 

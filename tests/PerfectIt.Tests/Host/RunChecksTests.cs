@@ -18,12 +18,12 @@ namespace PerfectIt.Tests.Host
     {
         private const BindingFlags Members = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
 
-        // Faults of three checks: hyphenation (e-mail/email), numbers (5/five), an open bracket; and two spaces.
+        // Faults of three checks: hyphenation (e-mail/email), numbers (5/five), an open bracket; two spaces and a space at a paragraph's end.
         private const string Faults =
             "Annual report\n" +
             "Members may send questions by e-mail to the secretary. Please email the committee.\n" +
             "We planted 5 trees and five  shrubs.\n" +
-            "The garden (near the river is open.\n";
+            "The garden (near the river is open. \n";
 
         // Runs the window messages and the dispatcher until done, at most a minute.
         internal static void Pump(Func<bool> done)
@@ -78,7 +78,7 @@ namespace PerfectIt.Tests.Host
 
         // Start stops on hyphenation with the wait form gone; the bottom Skip button moves on to the numbers check, then to the
         // open bracket, each with its location listed and selected in Word; after the last the finalization tasks are listed, and
-        // "two spaces to one" changes the document and reports its count.
+        // "two spaces to one" and "spaces at the ends of paragraphs" change the document and report their counts.
         [Fact]
         public void SkipStopsOnEachCheckThatFindsSomethingInTurnThenTheFinalizationTasks()
         {
@@ -104,17 +104,21 @@ namespace PerfectIt.Tests.Host
                 Pump(() => pane.Model.CurrentCheck == TorvoTor.PerfectIt.Core.Checks.Configuration.CheckTypes.AdditionalTasks);
                 Assert.Equal(TorvoTor.PerfectIt.Core.Checks.Configuration.CheckTypes.AdditionalTasks, pane.Model.CurrentCheck);
 
-                // The task "two spaces to one", by its row's button: the document has one space there and the count is reported.
+                // The tasks "two spaces to one" and "spaces at the ends of paragraphs", by their rows' buttons: the document has
+                // one space there and none at the paragraph's end, and each count is reported.
                 var tasks = Part<ListBox>(container, "AdditionalTasksListbox");
-                var row = tasks.Items.Cast<ErrorItem>().Single(r => r.OnClick?.Method.Name == "TwoSpacesToOne_Click");
-                var args = (EventArgs)Activator.CreateInstance(typeof(PerfectItTaskPane).Assembly.GetType("PerfectIt.Word.TaskPaneUI.ListBoxButtonEventArgs"));
-                args.GetType().GetProperty("Index").SetValue(args, tasks.Items.IndexOf(row));
-                args.GetType().GetProperty("Item").SetValue(args, row);
-                Boxes.Clear();
-                var go = (Task)typeof(PerfectItTaskPane).GetMethod("MoveMatch", Members).Invoke(pane, new object[] { tasks, args });
-                Pump(() => go.IsCompleted);
-                Assert.Contains("five shrubs", (string)((dynamic)session.Application).ActiveDocument.Range().Text);
-                Assert.Contains(Boxes, b => b.EndsWith("changed 1 location."));
+                foreach (var (task, changed) in new[] { ("TwoSpacesToOne_Click", "five shrubs"), ("RemoveSpacesAtEndOfParagraphs_Click", "is open.\r") })
+                {
+                    var row = tasks.Items.Cast<ErrorItem>().Single(r => r.OnClick?.Method.Name == task);
+                    var args = (EventArgs)Activator.CreateInstance(typeof(PerfectItTaskPane).Assembly.GetType("PerfectIt.Word.TaskPaneUI.ListBoxButtonEventArgs"));
+                    args.GetType().GetProperty("Index").SetValue(args, tasks.Items.IndexOf(row));
+                    args.GetType().GetProperty("Item").SetValue(args, row);
+                    Boxes.Clear();
+                    var go = (Task)typeof(PerfectItTaskPane).GetMethod("MoveMatch", Members).Invoke(pane, new object[] { tasks, args });
+                    Pump(() => go.IsCompleted);
+                    Assert.Contains(changed, (string)((dynamic)session.Application).ActiveDocument.Range().Text);
+                    Assert.Contains(Boxes, b => b.EndsWith("changed 1 location."));
+                }
             });
         }
 
