@@ -103,6 +103,7 @@ namespace PerfectIt.Tests.Host
 
                 Pump(() => pane.Model.CurrentCheck == TorvoTor.PerfectIt.Core.Checks.Configuration.CheckTypes.AdditionalTasks);
                 Assert.Equal(TorvoTor.PerfectIt.Core.Checks.Configuration.CheckTypes.AdditionalTasks, pane.Model.CurrentCheck);
+                Assert.False(skip.Visible);
 
                 // The tasks "two spaces to one" and "spaces at the ends of paragraphs", by their rows' buttons: the document has
                 // one space there and none at the paragraph's end, and each count is reported.

@@ -225,8 +225,11 @@ namespace PerfectIt.Word.TaskPaneUI
 
             Controls.AddRange(new Control[] { ListboxAppearance, ListboxFormatting, ListboxConsistency, ListboxTablesFigures, UKEnglishGroupbox, USEnglishGroupbox,
                 IndentationGroupBox, IDOReportsButton, MainReplaceTextbox, ReverseReplaceTextbox, ExtraMainReplaceTextbox, ExtraReverseReplaceTextbox, FilterEditBox,
-                IndicatorsHolder, AdditionalTasksHolder, TaskPane, InternetSearch, FillHolder, Checks, StartButton,
+                IndicatorsHolder, AdditionalTasksHolder, TaskPane, InternetSearch, FillHolder, Checks,
                 ext_ucControl, ext_ucMainError, ext_ucMainMatch, ext_ucReverseMatch, ext_ucMainReverse, ext_ucMiscProperties, ucBespokeFilter, ucConsistent, ucPageEnd, FindReplaceControl });
+            // Skip belongs with the results' bottom row, which the finalization tasks and reports hide (MakeScreen).
+            BottomPanel.Controls.Add(StartButton);
+            BottomPanel.Height += StartButton.Height;
         }
     }
 }
