@@ -538,12 +538,14 @@ namespace PerfectIt
 
         /// <summary>
         /// The abbreviation checks' run (the task list's "AllAbb"): as any run, it passes the licence
-        /// reminder and takes the active document whole, then ends in the table of abbreviations.
+        /// reminder and takes the active document whole, then ends in the table of abbreviations,
+        /// which hides the run's wait form (made here, as RunCheck makes it, when no run came before).
         /// </summary>
         private void AbbreviationChecksTable(object sender, EventArgs e)
         {
             if (AllowStart())
             {
+                oWait ??= new TorvoTor.Controls.Forms.WaitForm("", string.Format("{0} is checking your document", applicationName));
                 GenerateAbbreviationTable_Click(sender, e);
             }
         }

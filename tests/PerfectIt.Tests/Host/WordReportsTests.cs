@@ -50,9 +50,9 @@ namespace PerfectIt.Tests.Host
         }
 
         // The text of the report window a ribbon button opens; the window is closed.
-        private static string ClickForReport(HostSession session, string caption)
+        private static string ClickForReport(HostSession session, string caption, List<string> messages = null)
         {
-            Click(session, caption, () => Application.OpenForms.OfType<ReportDisplay>().Any());
+            Click(session, caption, () => Application.OpenForms.OfType<ReportDisplay>().Any(), messages);
             var shown = Application.OpenForms.OfType<ReportDisplay>().Single();
             var text = shown.Controls.OfType<TextBox>().Single().Text;
             shown.Close();
@@ -98,14 +98,16 @@ namespace PerfectIt.Tests.Host
         }
 
         // The ribbon's Table of Abbreviations launches the pane, runs the abbreviation checks and shows their table: WHO and
-        // RHS with their definitions, NATO among those without.
+        // RHS with their definitions, NATO among those without; with no run before it, no error form follows the table.
         [Fact]
         public void TableOfAbbreviationsFromTheRibbonShowsTheDocumentsAbbreviations()
         {
             var session = Open("abbreviations.txt");
             try
             {
-                var text = ClickForReport(session, "Table of Abbreviations");
+                var answered = new List<string>();
+                var text = ClickForReport(session, "Table of Abbreviations", answered);
+                Assert.DoesNotContain("ExceptionForm", answered);
                 Assert.Contains("RHS\tRoyal Horticultural Society", text);
                 Assert.Contains("WHO\tWorld Health Organization", text);
                 Assert.Contains(PerfectIt.Properties.StringResource.abbreviations_used_could_not_find_def, text);
