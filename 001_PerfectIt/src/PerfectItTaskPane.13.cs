@@ -39,7 +39,8 @@ namespace PerfectIt
             {
                 // Preferences and the model are both updated so the renamed style stays selected
                 // now and at the next start.
-                PreferencesService.CurrentStyle = c.NewStyleId;
+                // UpdateCurrentStyle sets the default style too, which the next start reads (FillListOfStyles).
+                UpdateCurrentStyle(c.NewStyleId);
                 Model.CurrentStyle = c.NewStyleId;
             });
         }

@@ -77,7 +77,8 @@ namespace TorvoTor.PerfectIt.Core.Checks.Hyphenation
         {
             var text = InputText ?? string.Empty;
             var rows = new List<Tuple<string, string, int, int, int, string, string>>();
-            var bespokeForms = new HashSet<string>();
+            // A pair with either form among the style's never-find terms (its Exclude) is not reported.
+            var bespokeForms = new HashSet<string>(StyleData.GetExcludeTerms().Select(term => term.ToLower()));
             var findReplace = StyleData?.FindReplace;
             for (var i = 0; findReplace != null && i <= findReplace.GetUpperBound(0); i++)
             {

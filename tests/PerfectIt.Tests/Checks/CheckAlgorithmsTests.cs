@@ -54,6 +54,10 @@ namespace PerfectIt.Tests.Checks
         }
 
         [Fact]
+        public void HyphenationLeavesOutAPairWithANeverFindTermOfTheStyle() =>
+            Assert.Equal(string.Empty, Hyphenation(CheckTypes.HyphenationWords, "Send an e-mail or an email.", new StyleResults { Exclude = "¬E-mail" }));
+
+        [Fact]
         public void ProperNounsOneLetterApartAreReportedRarerFirst()
         {
             var check = new LevenshteinDistance(CheckTypes.ConfusedWords) { InputText = "We met Johnson today, and later Johnson left, then Jonson came." };
