@@ -114,7 +114,9 @@ namespace PerfectIt
         /// <param name="e">The EventArgs.</param>
         private void dropdownSelectStyle_SelectedIndexChanged (object sender, EventArgs e)
         {
-            var current = StartPage?.dropdownSelectStyle?.SelectedItem as StyleListItem;
+            // The list is bound to the style ids (PopulateStyleNames); an item is taken as its style's list item.
+            var selected = StartPage?.dropdownSelectStyle?.SelectedItem;
+            var current = selected is StyleId styleId ? StyleListItem.New(styleId, false) : selected as StyleListItem;
             // An empty or null selection leaves the model's style as is, but the ribbon is still
             // notified and the preferences and images are refreshed from the model.
             if (current != null && current != StyleListItem.Empty)

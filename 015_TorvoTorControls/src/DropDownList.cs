@@ -80,12 +80,13 @@ namespace TorvoTor.Controls
         }
 
         /// <summary>
-        /// The items the list is bound to; null unbinds it (written new: the Word task pane binds its style list).
+        /// The items the list is bound to; null unbinds it (written new: the Word task pane binds its style list). The popup
+        /// list sits in no form, so it gets its own binding context, without which a bound list holds no item.
         /// </summary>
         public object DataSource
         {
             get { return popupListBox.DataSource; }
-            set { popupListBox.DataSource = value; }
+            set { popupListBox.BindingContext = popupListBox.BindingContext ?? new BindingContext(); popupListBox.DataSource = value; }
         }
 
         /// <summary>

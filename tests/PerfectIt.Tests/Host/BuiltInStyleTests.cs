@@ -12,7 +12,8 @@ namespace PerfectIt.Tests.Host
     public class BuiltInStyleTests
     {
         // The style database shipped beside PerfectIt.dll is copied on first use: after start and Launch the ribbon's
-        // style list holds its built-in style, the pane's current style is it and the start page's button has its caption.
+        // style list holds its built-in style, the pane's current style is it and the start page's button has its caption
+        // and its list the style.
         [Fact]
         public void AfterLaunchTheRibbonListsTheBuiltInStyleAndThePaneUsesIt()
         {
@@ -33,6 +34,13 @@ namespace PerfectIt.Tests.Host
                 // The start page's big button has its caption (set for a style the licence does not lock).
                 var startPage = typeof(PerfectIt.PerfectItTaskPane).GetProperty("StartPage", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(pane);
                 Assert.Equal("Start", ((Control)startPage.GetType().GetField("BigStartButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(startPage)).Text);
+                // Its style list holds the built-in style (so it opens).
+                var list = (TorvoTor.Controls.DropDownList)startPage.GetType().GetField("dropdownSelectStyle", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(startPage);
+                Assert.Contains("Check Consistency 6.0", list.Items.Cast<TorvoTor.PerfectIt.DataTypes.Styles.StyleId>().Select(i => i.Name));
+                // Choosing it there (the list's popup sets its text) keeps it current and selected on the ribbon.
+                list.Text = string.Empty;
+                list.Text = "Check Consistency 6.0";
+                Assert.Equal("Check Consistency 6.0", pane.Model.CurrentStyle.Name);
             }
             finally
             {
