@@ -115,6 +115,8 @@ namespace PerfectIt.Tests.StyleSheetEditor
                     f => f.Value.Value == turnOff.Key.ToString());
                 Assert.True(form.IsChecksToIncludeChanged);
             }
+            using (var form = Open(service, EditorMode.styleChecksToInclude, check))
+                Assert.Equal(turnOff.Value.Value, Row(form, "gridChecksInclude", r => r["TestNumber"].ToString() == check.Id.Value)["TestSelected"]);
         }
 
         [Fact]

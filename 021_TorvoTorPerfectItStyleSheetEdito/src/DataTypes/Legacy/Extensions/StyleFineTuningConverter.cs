@@ -25,7 +25,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.DataTypes.Legacy.Extensions
             {
                 StyleFineTuning toConvert = fineTuning;
                 // The result is None only when the check id matches no check type; every
-                // fine-tuning item lands in the "Fine-tuning" section with no order.
+                // fine-tuning item lands in the "Check by check" section with no order.
                 return CheckTypes
                     .GetById(checkId)
                     .Map(m => StyleItemViewModel.Empty.With(
@@ -37,7 +37,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.DataTypes.Legacy.Extensions
                         TestName: m.DisplayName.Value,
                         TestNumber: (int)m.Id,
                         ReportDescription: toConvert.Annotations.Value,
-                        SectionToDisplay: "Fine-tuning",
+                        SectionToDisplay: "Check by check",
                         Hidden: toConvert.Hidden));
             }
         }
