@@ -99,6 +99,12 @@ public class SettingsService
                                                                .IfLeft(returnedStyle);
             }
 
+            // The settings grid shows the style as FetchStyleItems gives it, with the options its
+            // transforms add (the skip-abbreviations ones too); a check missing from the stored
+            // rules (a new style, or a built-in style's custom copy) is looked up there.
+            if (!returnedStyle.Rules.Find(checkId).IsSome)
+                returnedStyle = StyleSheetEditorPresenterUtilities.FetchStyleItems(StyleService, returnedStyle.Id).Match(m => m.StyleDef, _ => returnedStyle);
+
             // Number-spelling options write two commands, the selected option and its paired
             // alternate, so both limits change together. Any other option writes a single command.
             return returnedStyle.Rules

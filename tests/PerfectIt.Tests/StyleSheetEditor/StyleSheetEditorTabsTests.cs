@@ -89,15 +89,21 @@ namespace PerfectIt.Tests.StyleSheetEditor
             var id = StyleUniqueId.New();
             var option = StyleOption.New(optionType.Key, optionType.Preferences[0].Value.Key, ExceptTerms.Empty, StyleInstructions.Empty,
                 StyleAnnotations.Empty, false, DetailedExplanation.Empty, id);
-            var service = Store(StyleDefinition.Empty.With(Id: House, Rules: Map((check.Id, StyleRules.Empty.With(Options: List(option))))));
+            var file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");
+            var service = Store(StyleDefinition.Empty.With(Id: House, Rules: Map((check.Id, StyleRules.Empty.With(Options: List(option))))), file);
+            // A row of a check the style holds no rule for (one the editor's transforms show, as on a new style).
+            Func<DataRow, bool> shownOnly = r => CheckTypes.AbbrevInTwoForms.Id.Value.Equals($"{r["TestNumber"]}") && "AbbrevWithoutDefinitionsInTables".Equals(r["StyleRuleDescription"]);
 
             using (var form = Open(service, EditorMode.styleSettings))
             {
                 Row(form, "settingsGrid", r => id.Equals(r["UniqueId"]))["StyleRulePreferenceId"] = optionType.Preferences[1].Value.Key.Value;
+                Row(form, "settingsGrid", shownOnly)["StyleRulePreferenceId"] = 1;
 
                 Assert.Equal(optionType.Preferences[1].Value.Key,
                     service.GetStyle(House).Bind(s => s.Rules.Find(check.Id)).Bind(r => r.Options.Find(o => o.UniqueId == id)).Map(o => o.Value).IfNone(default(CheckPreferenceTypeKey)));
             }
+            using (var form = Open(new StyleService(new StyleEventSqlLiteRepository(file), StyleCache.Empty), EditorMode.styleSettings))
+                Assert.Equal(1, Convert.ToInt32(Row(form, "settingsGrid", shownOnly)["StyleRulePreferenceId"]));
         }
 
         [Fact]
