@@ -102,10 +102,10 @@ namespace TorvoTor.PerfectIt.Styles.Helpers
                     checkType =>
                     {
                         var value = x.Value.Value;
-                        var includePref = CheckPreferenceTypeExtensions.FromValue(checkType.IncludeCheckPreferences, "").Value;
-                        // A fine-tuning whose value equals the key of the check's include
-                        // preference (parsed from an empty string) leaves the check out; any other
-                        // value keeps it.
+                        var includePref = CheckPreferenceTypeExtensions.FromValue(checkType.IncludeCheckPreferences, TorvoTor.PerfectIt.Core.Checks.CheckResource.OnOffStylePreferencesSelector_TurnOffThisCheck).Value;
+                        // A fine-tuning whose value equals the key of the check's turn-off
+                        // preference (what the editor's checks-to-include tab stores) leaves the
+                        // check out; any other value keeps it.
                         return value != includePref.Key.ToString();
                     },
                     () => true

@@ -123,6 +123,8 @@ namespace PerfectIt.Tests.StyleSheetEditor
             }
             using (var form = Open(service, EditorMode.styleChecksToInclude, check))
                 Assert.Equal(turnOff.Value.Value, Row(form, "gridChecksInclude", r => r["TestNumber"].ToString() == check.Id.Value)["TestSelected"]);
+            // The run's checks (the pane's start reads them so) leave it out.
+            Assert.DoesNotContain(check, TorvoTor.PerfectIt.Styles.Helpers.ChecksToIncludeHelper.GetChecksToIncludeFromStyle(service, House, CheckTypes.All));
         }
 
         [Fact]
