@@ -46,8 +46,7 @@ namespace PerfectIt.Tests.Host
                 copies = pane.StyleService.GetAvailableStyles(showHiddenStyles: true).Concat(pane.StyleService.GetUnavailableStyles(showHiddenStyles: true)).ToArray();
 
                 // The editor is modal: a timer types the rule (again if the first save only switched to an existing
-                // custom copy) and closes it; any modal form still open after 60 s is closed.
-                var ticks = 0;
+                // custom copy) and closes it (a modal form left open is ModalWatch's to cancel).
                 using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
                 {
                     timer.Tick += (s, e) =>
@@ -69,7 +68,6 @@ namespace PerfectIt.Tests.Host
                             form.Close();
                             timer.Start();
                         }
-                        else if (++ticks > 600) foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) f.Close();
                     };
                     timer.Start();
                     session.Module.Guarded(((ADXRibbonButton)session.FindControl("Edit Current Style")).PerformClick);
