@@ -57,10 +57,16 @@ namespace TorvoTor.Licensing.Core
         }
 
         public LicenseData ReadInstalledLicense() =>
-            Guarded(nameof(ReadInstalledLicense), () => _registryRepository.ReadLicense(), null);
+            Verified(Guarded(nameof(ReadInstalledLicense), () => _registryRepository.ReadLicense(), null));
 
         public LicenseData ReadStoredLicense() =>
-            Guarded(nameof(ReadStoredLicense), () => _registryRepository.ReadLicense() ?? _fileRepository.ReadLicense(), null);
+            Verified(Guarded(nameof(ReadStoredLicense), () => _registryRepository.ReadLicense() ?? _fileRepository.ReadLicense(), null));
+
+        /// <summary>
+        /// Callers take a stored licence as one that activation verified, so one that fails
+        /// verification is handed on as no licence and unlocks nothing.
+        /// </summary>
+        private LicenseData Verified(LicenseData license) => license != null && VerifyLicense(license) ? license : null;
 
         public Option<TrialExpiryData> ReadStoredTrial() =>
             Guarded(nameof(ReadStoredTrial), () => _registryRepository.ReadTrial(), Option<TrialExpiryData>.None);

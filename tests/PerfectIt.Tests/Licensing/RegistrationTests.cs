@@ -75,21 +75,25 @@ namespace PerfectIt.Tests.Licensing
             Assert.False(trial.IsWordTrialMissing());
         }
 
+        // A licence written into the registry outside activation (made up, with the Word style lock) would unlock the
+        // paid "Format It!" checks; the core hands it on as no licence, so the copy keeps an unregistered copy's checks.
         [Fact]
-        public void StoredLicenseKeepsItsLocksButAnUnprovenKeyIsRefused()
+        public void StoredLicenseThatFailsVerificationLeavesTheFeaturesOfAnUnregisteredCopy()
         {
-            var registration = NewRegistration();
-            registration.InstallLicense(new LicenseData
+            var madeUp = new LicenseData
             {
-                Name = "Ann", Email = "ann@example.org", Key = "ABCD-1234", LicenseVersion = LicenseVersion.Timed,
-                LicenseProperties = new TimedLicenseProperties { ProductLock = ProductLocks.PerfectItForPowerPoint }
-            });
+                Name = "Ann", Email = "ann@example.org", Key = "ABCD-1234", LicenseVersion = LicenseVersion.V6,
+                LicenseProperties = new TimedLicenseProperties { StyleLock = StyleLocks.MicrosoftOfficeWord, ProductLock = ProductLocks.PerfectItForPowerPoint }
+            };
+            Store.WriteLicense(madeUp);
+            var registration = NewRegistration();
 
-            var stored = registration.ReadInstalledLicense();
-            Assert.Equal("ABCD-1234", stored.Key);
-            Assert.True(new LicenseModel { CurrentLicense = stored }.HasPowerPointProductLock());
-            Assert.False(registration.VerifyLicense(stored));
+            Assert.NotEmpty(global::PerfectIt.Helpers.FeatureProcessor.GetCustomChecks(Store.ReadLicense()));
+            Assert.Null(registration.ReadStoredLicense());
+            Assert.Null(registration.ReadInstalledLicense());
+            Assert.Empty(global::PerfectIt.Helpers.FeatureProcessor.GetCustomChecks(registration.ReadStoredLicense()));
             Assert.False(registration.VerifyLicense(null));
+            Assert.False(registration.HitError);
         }
 
         [Fact]
@@ -98,7 +102,7 @@ namespace PerfectIt.Tests.Licensing
             new FileLicenseStorageRepository(log, dir).WriteLicense(new LicenseData { Name = "Ann", Key = "K" });
             var registration = NewRegistration();
             Assert.Null(registration.ReadInstalledLicense());
-            Assert.Equal("K", registration.ReadStoredLicense().Key);
+            Assert.Null(registration.ReadStoredLicense());
             Assert.False(registration.HitError);
 
             File.WriteAllText(Path.Combine(dir, "License.json"), "{");
