@@ -171,10 +171,24 @@ namespace TorvoTor.Controls.Utilities
 		[DllImport("kernel32.dll", CharSet = CharSet.Ansi)]
 		public static extern IntPtr GetProcAddress(IntPtr hModule, string procName);
 
+		/// <summary>
+		/// Where user32 is missing (Mono) the message goes to the window's control after the message being handled,
+		/// through the control's message queue (BeginInvoke), as a posted message does; false when the window has no control.
+		/// </summary>
 		public static bool PostMessage(IntPtr hWnd, uint msg, IntPtr wParam, IntPtr lParam)
 		{
 			try { return PostMessageNative(hWnd, msg, wParam, lParam); }
-			catch (Exception e) when (e is EntryPointNotFoundException || e is DllNotFoundException) { return false; }
+			catch (Exception e) when (e is EntryPointNotFoundException || e is DllNotFoundException)
+			{
+				var control = Control.FromHandle(hWnd);
+				if (control == null) return false;
+				control.BeginInvoke((Action)(() =>
+				{
+					var message = Message.Create(hWnd, (int)msg, wParam, lParam);
+					control.WindowTarget.OnMessage(ref message);
+				}));
+				return true;
+			}
 		}
 
 		public static IntPtr SendMessage(IntPtr hWnd, uint msg, IntPtr wParam, IntPtr lParam)

@@ -41,6 +41,21 @@ namespace PerfectIt.Tests.Host
                 list.Text = string.Empty;
                 list.Text = "Check Consistency 6.0";
                 Assert.Equal("Check Consistency 6.0", pane.Model.CurrentStyle.Name);
+                // Pressed, the list opens; a click on its item chooses it and closes it; pressed again, it opens again.
+                var popup = (ListBox)typeof(TorvoTor.Controls.DropDownList).GetField("popupListBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(list);
+                var press = typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance);
+                var chosen = 0;
+                list.SelectedIndexChanged += (s, e) => chosen++;
+                for (var i = 1; i <= 2; i++)
+                {
+                    press.Invoke(list, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 2, 2, 0) });
+                    Assert.True(((PerfectIt.CustomControls.PopupListBox)popup).PopupWindow.Visible, "opening " + i);
+                    popup.SelectedIndex = popup.Items.Cast<TorvoTor.PerfectIt.DataTypes.Styles.StyleId>().ToList().FindIndex(s => s.Name == "Check Consistency 6.0");
+                    press.Invoke(popup, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 2, 2, 0) });
+                    Application.DoEvents();
+                    Assert.Equal(i, chosen);
+                    Assert.Equal("Check Consistency 6.0", pane.Model.CurrentStyle.Name);
+                }
             }
             finally
             {
