@@ -183,8 +183,10 @@ namespace TorvoTor.Controls
         protected override void Dispose(bool disposing)
         {
             // The item list is cleared before the base dispose runs, whatever the value of
-            // disposing.
+            // disposing. The popup is no child control: it goes with the list, on the list's
+            // thread, not later from the finalizer's.
             Items.Clear();
+            if (disposing) popupListBox.Dispose();
             base.Dispose(disposing);
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -42,6 +43,25 @@ namespace PerfectIt.Tests.Host
             {
                 session.TaskPane?.Dispose();
                 session.Shutdown();
+            }
+        }
+
+        // Closing the host's window with the pane open takes the start page list's popup (no child control) with it, on the
+        // window's thread: left to its finalizer, it was disposed on that thread and ended the program in an exception.
+        [Fact]
+        public void ClosingTheHostWindowWithThePaneOpenDisposesTheStartPageListsPopup()
+        {
+            var sample = Path.Combine(Path.GetDirectoryName(typeof(OfficeHostTests).Assembly.Location), "../../../../samples/sample.txt");
+            IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(All(k)));
+            using (var window = new HostWindow(sample, powerPoint: false))
+            {
+                window.Show();
+                for (var i = 0; i < 600 && !All(window).Any(c => c.Text == "Launch PerfectIt"); i++) { Application.DoEvents(); Thread.Sleep(100); }
+                ((Button)All(window).First(c => c.Text == "Launch PerfectIt")).PerformClick();
+                var list = All(window).OfType<TorvoTor.Controls.DropDownList>().First(c => c.Name == "dropdownSelectStyle");
+                var popup = (Control)typeof(TorvoTor.Controls.DropDownList).GetField("popupListBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(list);
+                window.Close();
+                Assert.True(popup.IsDisposed);
             }
         }
     }
