@@ -615,8 +615,9 @@ namespace PerfectIt
             dispatcher = Dispatcher.CurrentDispatcher;
             PerfectIt.Shared.ExceptionHandling.ExceptionHelpers.MarshalThrough(dispatcher, this);
 
-            // Only events that carry a style id are passed on to the ribbon dropdown.
-            Listen<RxSelectedStyleIdChangedEventArgs>()
+            // Only events that carry a style id are passed on to the ribbon dropdown. The view model
+            // sends them to every listener, so they are listened to globally.
+            Listen<RxSelectedStyleIdChangedEventArgs>(true)
                 .Where(e => e.SelectedStyleId.IsSome)
                 .Subscribe(x => x.SelectedStyleId.IfSome(s => PerfectItRibbon?.ProcessStyleDropDownCommand(
                     choice: RibbonFunctions.StyleDropDownCommandTypes.Selected,
