@@ -139,10 +139,17 @@ namespace PerfectIt
         }
 
         /// <summary>
-        /// Runs the current check alone and shows its results.
+        /// Runs the current check alone and shows its results: the check's results screen first, as
+        /// RunCheck makes it before a run (also when chosen on the reports or tasks screen), and the
+        /// run controls RunTest turned off are on again once the check has run.
         /// </summary>
         private Task<Either<Failure, Unit>> RunSingleCheck() =>
-            DispatchAndCatch(async () => { await ReExecuteCurrentCheck(); });
+            DispatchAndCatch(async () =>
+            {
+                MakeScreen(CurrentViews.CheckResults);
+                await ReExecuteCurrentCheck();
+                EnableTestRunControls();
+            });
 
         /// <summary>
         /// Runs the check type held in PftCheckType and shows its issues.

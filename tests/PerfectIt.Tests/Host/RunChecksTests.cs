@@ -186,6 +186,32 @@ namespace PerfectIt.Tests.Host
             });
         }
 
+        // Select Check chosen on the reports screen shows the check's results screen: its locations listed, Next (no longer
+        // Exit), Repeat Check and Jump to Next Check usable.
+        [Fact]
+        public void SelectCheckFromTheReportsScreenShowsTheChecksResults()
+        {
+            Run((pane, session) =>
+            {
+                var main = Part<ListBox>(Container(pane), "MainMatchListbox");
+                var top = typeof(PerfectItTaskPane).GetProperty("TopMenuPanel", Members).GetValue(pane);
+                var menu = Part<ToolStripMenuItem>(top, "selectMenuItem");
+                menu.DropDownItems.Cast<ToolStripItem>().First(x => x.Name.EndsWith("Reports")).PerformClick();
+                Pump(() => pane.Model.CurrentView == CurrentViews.Reports);
+                Assert.Equal(CurrentViews.Reports, pane.Model.CurrentView);
+
+                menu.DropDownItems.Cast<ToolStripItem>().First(x => x.Name.EndsWith("NumCharacters")).PerformClick();
+                Pump(() => pane.Model.CurrentCheck.ToString().EndsWith("NumCharacters") && main.Items.Count > 0 && main.Visible);
+                Assert.Equal("5", main.Items.Cast<ErrorItem>().First().BoldText);
+                Assert.Equal(CurrentViews.CheckResults, pane.Model.CurrentView);
+                var navigation = (Control)typeof(PerfectItTaskPane).GetProperty("ErrorNavigation", Members).GetValue(pane);
+                Assert.True(navigation.Enabled);
+                Assert.Equal("Next", Part<Button>(navigation, "buttonNext").Text);
+                Assert.True(Part<ToolStripMenuItem>(top, "repeatCheckMenuItem").Enabled);
+                Assert.True(Part<ToolStripMenuItem>(top, "jumpToNextCheckMenuItem").Enabled);
+            });
+        }
+
         // Select Check's compound words on a compass pair written with an en dash and with a hyphen: the en dash form is listed
         // and selected in Word, the hyphen form is the other option's location.
         [Fact]
