@@ -1,6 +1,7 @@
 // Written new: the alert the Word task pane raises as the user skips checks (PerfectItTaskPane.6.cs: startButton);
-// the first commit does not hold it. The pane counts skips and sets the count to 4 when an extra-match list is
-// clicked, so the next skip reaches the alert.
+// the first commit does not hold it. The pane counts skips and sets the count to 4 whenever a row of a match list is
+// selected (the user has engaged); as the pane's learning balloon (DisplayResults), the alert comes when the count
+// reaches exactly 3, so once a row has been selected it is not shown.
 using System.Windows.Forms;
 using TorvoTor.Controls.Helpers;
 using TorvoTor.Logging;
@@ -11,7 +12,7 @@ namespace PerfectIt
     public static class AlertHelpers
     {
         /// <summary>The number of skips at which the alert is shown, once.</summary>
-        private const int ManySkips = 5;
+        private const int ManySkips = 3;
 
         public static void ShowAlertWhenSkippingManyChecks(Control owner, ILoggerService logger, AppName applicationName, int countTotalSkipClicks)
         {
