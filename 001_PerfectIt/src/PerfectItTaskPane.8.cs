@@ -245,6 +245,8 @@ namespace PerfectIt
                             TaskListContainer.MainShowExtraMatchesCheckbox.Visible = false;
                             TaskListContainer.ReverseShowExtraMatchesCheckbox.Visible = false;
                             TaskListContainer.BottomPanel.Visible = true;
+                            // The reports button the summary run shows (RunAllTests) is the reports screen's.
+                            TaskListContainer.IDOReportsButton.Visible = false;
 
                             // Top menu items
                             TopMenuPanel.startMenuItem.Text = "Restart";

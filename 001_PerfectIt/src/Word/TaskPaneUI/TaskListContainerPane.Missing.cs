@@ -193,7 +193,9 @@ namespace PerfectIt.Word.TaskPaneUI
             ExtraReverseReplaceTextbox = new TextBox { Name = nameof(ExtraReverseReplaceTextbox), Dock = DockStyle.Top, Visible = false };
             FilterEditBox = new TextBox { Name = nameof(FilterEditBox), Dock = DockStyle.Top, Visible = false };
 
-            IndicatorsHolder = new Panel { Name = nameof(IndicatorsHolder), Dock = DockStyle.Top, Visible = false };
+            // The eight boxes are there for the keyboard code, which names them: the panel takes a few pixels, so the match list
+            // below keeps its room.
+            IndicatorsHolder = new Panel { Name = nameof(IndicatorsHolder), Dock = DockStyle.Top, Height = 4, Visible = false };
             MinQuoteMarkLengthTextbox = new TextBox { Name = nameof(MinQuoteMarkLengthTextbox), Dock = DockStyle.Top };
             MaxQuoteMarkLengthTextbox = new TextBox { Name = nameof(MaxQuoteMarkLengthTextbox), Dock = DockStyle.Top };
             MinBracesTextbox = new TextBox { Name = nameof(MinBracesTextbox), Dock = DockStyle.Top };
