@@ -458,7 +458,7 @@ namespace PerfectIt
 
       void Action()
       {
-        ReportDisplay reportDisplay = new ReportDisplay(reportText, "Summary Report");
+        ReportDisplay reportDisplay = new ReportDisplay(reportText.Replace("\r", "\r\n"), "Summary Report");
         reportDisplay.Show();
       }
 

@@ -60,7 +60,7 @@ namespace PerfectIt.Tests.Host
         }
 
         // The ribbon's Summary of Possible Errors launches the pane, runs the chosen checks over the document in one pass and
-        // shows the summary report with the locations found per kind of check.
+        // shows the summary report with the locations found per kind of check, one line each.
         [Fact]
         public void SummaryOfPossibleErrorsFromTheRibbonShowsTheCountsPerKindOfCheck()
         {
@@ -68,8 +68,8 @@ namespace PerfectIt.Tests.Host
             try
             {
                 var text = ClickForReport(session, "Summary of Possible Errors");
-                Assert.Contains(MessageMaps.CheckTypesHyphenation + "       1\r", text);
-                Assert.Contains(MessageMaps.CheckTypesDefined + "      2\r", text);
+                Assert.Contains(MessageMaps.CheckTypesHyphenation + "       1\r\n", text);
+                Assert.Contains(MessageMaps.CheckTypesDefined + "      2\r\n", text);
             }
             finally
             {
