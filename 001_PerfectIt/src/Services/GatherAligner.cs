@@ -152,8 +152,9 @@ namespace PerfectIt.Services
                     EndPoint: TextPosition.New(document?.Range()?.End ?? 0)
                 );
 
-                // Create a new Quote Finder
-                var finder = new QuoteFinder(word, document, currentStyle, selectionSearch);
+                // Create a new Quote Finder: the Word generation's, whose quote marks are Word wildcard sets (this
+                // namespace's QuoteFinder hands Word's Find .NET regular expressions, which it does not take)
+                var finder = new PerfectIt.Word.Services.QuoteFinder(word, document, currentStyle, selectionSearch);
 
                 // 1-based indexing, slot 0 is blank
                 VstoAlignments = VstoAlignments.Add(ParagraphAlignment.Blank());
