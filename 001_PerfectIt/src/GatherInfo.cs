@@ -78,12 +78,20 @@ namespace PerfectIt
                 var gatherData = NewGatherData(length);
                 gatherData.arrExpectedParaTypes[0] = ParagraphTypes.intExpectedBlankPara;
                 gatherData.arrParagraphStrings[0] = string.Empty;
+                // The first commit's string gather marks the headers its key words name (CheckKeyWords), the references
+                // header among them, from which PrepareReferences finds the references.
+                var headers = new GatherFromStringData { arrExpectedPara = gatherData.arrExpectedParaTypes, arrDocumentParas = gatherData.arrParagraphStrings,
+                    arrStrFirstWordsSplit = new string[length], arrCountWordsPerPara = new int[length] };
+                var conditions = TorvoTor.PerfectIt.Core.Gather.GatherParagraphs.FromByteConditions(new int[length, 21]).WithNumberInTable(gatherData.arrBlnNumbersInTable);
+                int abbreviationHeader = 0, glossary = 0, referencesHeader = 0, secondReferencesHeader = 0;
                 for (int i = 1; i < length; i++)
                 {
                     var para = paragraphs[i - 1];
                     string text = TextAdjuster.CleanUpParaText(para.Range.Text, false);
                     SetParagraphStrings(gatherData, i, text);
                     gatherData.arrExpectedParaTypes[i] = ExpectedTypeOf(para, text);
+                    GatherFromString.CheckForAbbreviationHeaders(GatherFromString.GetFirstWords(headers, i), conditions, i,
+                        ref abbreviationHeader, ref glossary, ref referencesHeader, ref secondReferencesHeader);
                     gatherData.arrIntRangeCountWords[i] = gatherData.WordCountInEachParaFromSplit[i];
                     gatherData.NodeIsParagraph[i] = true;
                     UpdateForm?.Invoke(1);
