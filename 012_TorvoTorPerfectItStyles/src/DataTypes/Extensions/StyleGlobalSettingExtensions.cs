@@ -109,10 +109,10 @@ namespace TorvoTor.PerfectIt.Styles.DataTypes.Extensions
     /// </summary>
     public static string GetStyleToIgnore(this Lst<StyleGlobalSetting> globalSettings) => globalSettings.ConvertSettingToString(GlobalSettingsKeys.SectionToExclude, null);
     /// <summary>
-    /// Editing is allowed unless the setting is present and not "1", so a missing setting means not
-    /// read-only.
+    /// Read-only when the setting holds the read-only preference of ReadOnlyStylePreferences (entry 1, as its writers
+    /// store it); the editing preference (entry 0) or a missing setting means not read-only.
     /// </summary>
-    public static bool GetReadOnly(this Lst<StyleGlobalSetting> globalSettings) => !globalSettings.ConvertSettingToBoolean(GlobalSettingsKeys.AllowStyleEditing, true);
+    public static bool GetReadOnly(this Lst<StyleGlobalSetting> globalSettings) => globalSettings.ConvertSettingToString(GlobalSettingsKeys.AllowStyleEditing) == CheckPreferenceTypes.ReadOnlyStylePreferences[1].Value.Value;
     public static bool GetHiddenStyle(this Lst<StyleGlobalSetting> globalSettings) => globalSettings.ConvertSettingToBoolean(GlobalSettingsKeys.HiddenStyle);
     /// <summary>
     /// Looks up by the key registered for HiddenStyle in GlobalSettingsStyleOptions rather than by
