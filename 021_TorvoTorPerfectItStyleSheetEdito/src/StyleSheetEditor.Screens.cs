@@ -173,7 +173,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
         /// </summary>
         private void SetEveryCheckToInclude(Func<Lst<CheckPreferenceType>, CheckPreferenceType> choose)
         {
-            foreach (var row in this.checksToIncludeTable?.Rows.Cast<DataRow>().ToList() ?? new System.Collections.Generic.List<DataRow>())
+            foreach (var row in this.checksToIncludeTable?.DefaultView.Cast<DataRowView>().Select(view => view.Row).ToList() ?? new System.Collections.Generic.List<DataRow>())
             {
                 CheckTypes.GetById((CheckId)row["TestNumber"].ToString()).Filter(check => !check.IncludeCheckPreferences.IsEmpty)
                     .IfSome(check => row["TestSelected"] = choose(check.IncludeCheckPreferences).Value.Value);
