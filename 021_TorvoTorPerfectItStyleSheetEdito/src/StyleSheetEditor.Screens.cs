@@ -226,6 +226,37 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
 
             this.cboStyleSheetChecksToInclude.SelectedIndexChanged -= OnChecksToIncludeSelected;
             this.cboStyleSheetChecksToInclude.SelectedIndexChanged += OnChecksToIncludeSelected;
+            SetIncludeChooser(this.gridChecksInclude);
+        }
+
+        /// <summary>
+        /// A check's include choice (TestSelected, the preference's text) is chosen in its cell among the
+        /// check's include preferences, as the tab's choosers list theirs, rather than typed.
+        /// </summary>
+        private void SetIncludeChooser(DataGridView grid)
+        {
+            if (grid.Columns["TestSelected"] is DataGridViewTextBoxColumn typed)
+            {
+                var index = typed.Index;
+                grid.Columns.RemoveAt(index);
+                grid.Columns.Insert(index, new DataGridViewComboBoxColumn { Name = typed.Name, DataPropertyName = typed.DataPropertyName, HeaderText = typed.HeaderText });
+            }
+
+            grid.DataBindingComplete -= OnChecksIncludeBound;
+            grid.DataBindingComplete += OnChecksIncludeBound;
+            OnChecksIncludeBound(grid, null);
+        }
+
+        private void OnChecksIncludeBound(object sender, DataGridViewBindingCompleteEventArgs e)
+        {
+            foreach (DataGridViewRow row in ((DataGridView)sender).Rows)
+            {
+                if (row.Cells["TestSelected"] is DataGridViewComboBoxCell cell && cell.Items.Count == 0)
+                {
+                    CheckTypes.GetById((CheckId)$"{row.Cells["TestNumber"].Value}")
+                        .IfSome(check => cell.Items.AddRange(Enumerable.ToArray(check.IncludeCheckPreferences.Map(preference => (object)preference.Value.Value))));
+                }
+            }
         }
 
         private void OnChecksToIncludeSelected(object sender, EventArgs e)

@@ -128,6 +128,32 @@ namespace PerfectIt.Tests.StyleSheetEditor
         }
 
         [Fact]
+        public void CheckTurnedOffByChoosingItsIncludePreferenceIsSavedAndSelectAllKeepsToTheListedChecks()
+        {
+            CheckType check = CheckTypes.PreferredSpelling, other = CheckTypes.HyphenationWords;
+            var turnOff = check.IncludeCheckPreferences.Last();
+            var service = Store(StyleDefinition.Empty.With(Id: House));
+
+            using (var form = Open(service, EditorMode.styleChecksToInclude, check, other))
+            {
+                var grid = Find<DataGridView>(form, "gridChecksInclude");
+                var cell = (DataGridViewComboBoxCell)grid.Rows.Cast<DataGridViewRow>().Single(r => $"{r.Cells["TestNumber"].Value}" == check.Id.Value).Cells["TestSelected"];
+                Assert.Equal(check.IncludeCheckPreferences.Map(p => p.Value.Value), cell.Items.Cast<string>());
+                grid.CurrentCell = cell;
+                grid.BeginEdit(true);
+                ((ComboBox)grid.EditingControl).SelectedItem = turnOff.Value.Value;
+                grid.EndEdit();
+                Assert.Contains(service.GetStyle(House).Bind(s => s.Rules.Find(check.Id)).Map(r => r.FineTuning).IfNone(Lst<StyleFineTuning>.Empty),
+                    f => f.Value.Value == turnOff.Key.ToString());
+
+                // Narrowed to the other check, Select all includes that check only.
+                Find<ComboBox>(form, "cboStyleSheetChecksToInclude").SelectedValue = other.Id.Value;
+                Find<Button>(form, "cmdChecksSelectAll").PerformClick();
+                Assert.Equal(turnOff.Value.Value, Row(form, "gridChecksInclude", r => r["TestNumber"].ToString() == check.Id.Value)["TestSelected"]);
+            }
+        }
+
+        [Fact]
         public void SectionTickedInTheSectionsToSkipTabIsSavedAsItsReadersExpect()
         {
             var service = Store(StyleDefinition.Empty.With(Id: House));
