@@ -563,8 +563,8 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
         }
 
         /// <summary>
-        /// Context for never-find edits: writes the saved choice or state for one check into the
-        /// never-find table.
+        /// Context for never-find edits: after a saved choice the never-find grid shows the style again;
+        /// a returned state refreshes the screens.
         /// </summary>
         private sealed class ChoiceEditor
         {
@@ -576,12 +576,22 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
 
             public Action<CustomStyleReturnState> ReturnStateAction;
 
+            /// <summary>
+            /// The screens are filled from the style once the grid has finished with the edit: an edit
+            /// ended by moving on to the grid's new row adds blank rows to the table and loses the edited
+            /// value there, so that pending row is given up first.
+            /// </summary>
             internal void HandleStyleChoice(StyleChoice m)
             {
-                this.Editor.WithoutColumnChangedHandler(this.Editor.alwaysFindTable2, new DataColumnChangeEventHandler(this.Editor.ChangingExclude_ColumnChanged), delegate ()
+                this.Editor.BeginInvoke(new Action(() =>
                 {
-                    this.Editor.SelectStyleRow(this.Editor.alwaysFindTable2, this.Check, m);
-                });
+                    if (this.Editor.IsDisposed) return;
+                    ((CurrencyManager)this.Editor.gridNeverFind.BindingContext[this.Editor.gridNeverFind.DataSource]).CancelCurrentEdit();
+                    this.Editor.WithoutColumnChangedHandler(this.Editor.alwaysFindTable2, new DataColumnChangeEventHandler(this.Editor.ChangingExclude_ColumnChanged), delegate ()
+                    {
+                        this.Editor.PopulateScreens(this.Editor.CurrentStyle, string.Empty);
+                    });
+                }));
             }
 
             internal void HandleReturnState(CustomStyleReturnState m)

@@ -73,7 +73,17 @@ namespace PerfectIt.Tests.StyleSheetEditor
             var again = new StyleService(new StyleEventSqlLiteRepository(file), StyleCache.Empty);
             using (var form = Open(again, EditorMode.styleFindReplace, CheckTypes.HyphenationWords, CheckTypes.PreferredSpelling))
             {
-                Row(form, "gridNeverFind", r => "judgement".Equals(r["SearchFor"]));
+                // Edited in the never-find grid, ended by Enter (the grid moves on to its new row), the grid shows what the style holds.
+                var neverFind = Find<DataGridView>(form, "gridNeverFind");
+                Find<TabControl>(form, "tbsAreas").SelectedTab = Find<TabPage>(form, "tabNeverFind");
+                neverFind.CurrentCell = neverFind.Rows.Cast<DataGridViewRow>().Single(r => "judgement".Equals(r.Cells["SearchFor"].Value)).Cells["SearchFor"];
+                neverFind.BeginEdit(true);
+                neverFind.EditingControl.Text = "judgment";
+                typeof(DataGridView).GetMethod("ProcessDialogKey", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(neverFind, new object[] { Keys.Enter });
+                Application.DoEvents();
+                Assert.Equal(new[] { "judgment" }, neverFind.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["SearchFor"].Value));
+                Assert.Contains(Choices(again, CheckTypes.HyphenationWords.Id), c => c.Ignore && c.SearchTerms.Contains(SearchTerm.New("judgment")));
+                Find<TabControl>(form, "tbsAreas").SelectedTab = Find<TabPage>(form, "tabAlwaysFind");
                 var grid = Find<DataGridView>(form, "gridAlwaysFind");
                 grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => "grey".Equals(r.Cells["SearchFor"].Value) && "gray".Equals(r.Cells["ReplaceWith"].Value)).Cells["SearchFor"];
                 Find<Button>(form, "cmdAlwaysFindRemove").PerformClick();
