@@ -9,6 +9,8 @@ using OfficeHost;
 using PerfectIt.DataTypes;
 using TorvoTor.PerfectIt.DataTypes.Styles;
 using TorvoTor.PerfectIt.Styles.DataTypes.Extensions;
+using TorvoTor.PerfectIt.StyleSheetEditor;
+using TorvoTor.PerfectIt.StyleSheetEditor.Dialogs;
 using Xunit;
 
 namespace PerfectIt.Tests.Host
@@ -72,6 +74,65 @@ namespace PerfectIt.Tests.Host
                 session.TaskPane?.Dispose();
                 session.Shutdown();
                 File.Delete(document);
+            }
+        }
+
+        // J15: a style made with Manage Styles' New becomes the current style and is editable: the ribbon's Edit Current Style
+        // opens the editor on it, and a section ticked there is saved to it.
+        [Fact]
+        public void StyleMadeWithNewOpensWithEditCurrentStyleAndItsEditIsSaved()
+        {
+            var session = HostSession.Start(Path.Combine(Path.GetDirectoryName(typeof(CustomiseStyleTests).Assembly.Location), "../../../../samples/sample.txt"), powerPoint: false);
+            PerfectItTaskPane pane = null;
+            // A new name each run: the data folder may hold styles from earlier runs.
+            var mine = StyleId.New("Mine" + new string(Guid.NewGuid().ToString("N").Where(char.IsLetter).Take(6).ToArray()), 0m);
+            bool newClicked = false, editedMine = false;
+            try
+            {
+                Assert.True(session.WaitForLoading(TimeSpan.FromMinutes(2)));
+                ((ADXRibbonButton)session.FindControl("Launch PerfectIt")).PerformClick();
+                HostSession.PumpDispatcher();
+                pane = (PerfectItTaskPane)session.TaskPane;
+                using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
+                {
+                    // The user clicks New, names the style and closes Manage Styles; in the editor ticks a section to skip.
+                    timer.Tick += (sender, e) =>
+                    {
+                        foreach (var dialog in Application.OpenForms.OfType<NewStyleDialog>().Where(f => f.Visible).ToList())
+                        {
+                            dialog.Controls.OfType<TextBox>().Single().Text = mine.Name;
+                            dialog.DialogResult = DialogResult.OK;
+                        }
+                        foreach (var manage in Application.OpenForms.OfType<ManageStyles>().Where(f => f.Visible).ToList())
+                        {
+                            if (!newClicked) manage.BeginInvoke(new Action(((Button)manage.Controls.Find("btnNewStyle", true).Single()).PerformClick));
+                            else if (manage.Controls.Find("cbStyles", true).Single().Text == mine.Name) manage.DialogResult = DialogResult.OK;
+                            newClicked = true;
+                        }
+                        foreach (var editor in Application.OpenForms.OfType<TorvoTor.PerfectIt.StyleSheetEditor.StyleSheetEditor>().Where(f => f.Visible).ToList())
+                        {
+                            editedMine = editor.CurrentStyle == mine;
+                            var sections = (System.Data.DataTable)((DataGridView)editor.Controls.Find("gridSectionToSkip", true).Single()).DataSource;
+                            sections.Rows.Cast<System.Data.DataRow>().Single(r => "_ignoreTables".Equals(r["Section"]))["Skip"] = true;
+                            editor.Close();
+                        }
+                    };
+                    timer.Start();
+                    session.Module.Guarded(((ADXRibbonButton)session.FindControl("Manage Styles")).PerformClick);
+                    Assert.Equal(mine, pane.Model.CurrentStyle);
+                    Assert.True(session.FindControl("Edit Current Style").Enabled);
+                    session.Module.Guarded(((ADXRibbonButton)session.FindControl("Edit Current Style")).PerformClick);
+                }
+
+                Assert.True(editedMine);
+                Assert.True(pane.StyleService.GetStyle(mine).Map(style => style.GlobalSettings.GetIgnoreTables()).IfNone(false));
+            }
+            finally
+            {
+                // The built-in style is current again for the tests after this one.
+                if (pane != null) typeof(PerfectItTaskPane).GetMethod("UpdateCurrentStyle", Members).Invoke(pane, new object[] { StyleId.New("Check Consistency 6.0") });
+                session.TaskPane?.Dispose();
+                session.Shutdown();
             }
         }
     }

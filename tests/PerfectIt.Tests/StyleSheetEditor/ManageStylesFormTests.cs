@@ -16,8 +16,6 @@ using TorvoTor.PerfectIt.Styles;
 using TorvoTor.PerfectIt.Styles.Database.PerfectIt5;
 using TorvoTor.PerfectIt.StyleSheetEditor;
 using TorvoTor.PerfectIt.StyleSheetEditor.DataTypes;
-using TorvoTor.PerfectIt.StyleSheetEditor.Dialogs;
-using TorvoTor.PerfectIt.Styles.DataTypes.Extensions;
 using TorvoTor.PerfectIt.StyleSheetEditor.DataTypes.Legacy;
 using TorvoTor.PerfectIt.StyleSheetEditor.Services;
 using Xunit;
@@ -44,49 +42,6 @@ namespace PerfectIt.Tests.StyleSheetEditor
                 var styles = (ComboBox)form.Controls.Find("cbStyles", true).Single();
                 Assert.Equal(2, styles.Items.Count);
                 Assert.Equal(house, ((StyleListItem)styles.SelectedItem).StyleId);
-                Assert.False(form.HitError);
-            }
-        }
-
-        // J15: a style made with New is editable: Details and Sections to Skip are on, and an edit in the editor Details opens is saved.
-        [Fact]
-        public void StyleMadeWithNewOpensInTheEditorAndItsEditIsSaved()
-        {
-            var house = StyleId.New("House", 1m);
-            var service = new StyleService(new StyleEventSqlLiteRepository(Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db")), StyleCache.Empty);
-            Assert.True(service.ProcessCommand(CreateStyleCommand.New(house, StyleDefinition.Empty.With(Id: house))).IsRight);
-            var files = new StyleImportExportService(Enumerable.Empty<IStyleSerializer>(), null, Lst<StyleImportExportService.StyleTransform>.Empty);
-            var mine = StyleId.New("Mine", 0m);
-
-            using (var form = new ManageStyles(AppName.New("PerfectIt"), service, new MemoryLoggerService(), WordFeaturesService.New(Features.Empty),
-                StyleLocks.None, () => { }, CheckTypes.PreferredSpelling, house, house, () => false, _ => { }, files, files,
-                Lst<StyleCombiner.Combiner>.Empty, () => Task.CompletedTask, _ => { }, () => { }, (s, a) => a(), false))
-            using (var timer = new Timer { Interval = 100 })
-            {
-                form.Show();
-                // The user names the new style, then in the editor ticks a section to skip and closes it.
-                timer.Tick += (s, e) =>
-                {
-                    foreach (var dialog in Application.OpenForms.OfType<NewStyleDialog>().Where(f => f.Visible).ToList())
-                    {
-                        dialog.Controls.OfType<TextBox>().Single().Text = mine.Name;
-                        dialog.DialogResult = DialogResult.OK;
-                    }
-                    foreach (var editor in Application.OpenForms.OfType<TorvoTor.PerfectIt.StyleSheetEditor.StyleSheetEditor>().Where(f => f.Visible).ToList())
-                    {
-                        var table = (System.Data.DataTable)((DataGridView)editor.Controls.Find("gridSectionToSkip", true).Single()).DataSource;
-                        table.Rows.Cast<System.Data.DataRow>().Single(r => "_ignoreTables".Equals(r["Section"]))["Skip"] = true;
-                        editor.Close();
-                    }
-                };
-                timer.Start();
-                ((Button)form.Controls.Find("btnNewStyle", true).Single()).PerformClick();
-                Assert.Equal(mine.Name, ((StyleListItem)((ComboBox)form.Controls.Find("cbStyles", true).Single()).SelectedItem).StyleId.Name);
-                Assert.True(form.Controls.Find("btnLocationsToSkip", true).Single().Enabled);
-                var details = (Button)form.Controls.Find("btnStyleDetails", true).Single();
-                Assert.True(details.Enabled);
-                details.PerformClick();
-                Assert.True(service.GetStyle(mine).Map(m => m.GlobalSettings.GetIgnoreTables()).IfNone(false));
                 Assert.False(form.HitError);
             }
         }
