@@ -73,7 +73,17 @@ namespace PerfectIt.Tests.StyleSheetEditor
             var again = new StyleService(new StyleEventSqlLiteRepository(file), StyleCache.Empty);
             using (var form = Open(again, EditorMode.styleFindReplace, CheckTypes.HyphenationWords, CheckTypes.PreferredSpelling))
             {
-                Row(form, "gridNeverFind", r => "judgement".Equals(r["SearchFor"]));
+                // Edited in the never-find grid, ended by Enter (the grid moves on to its new row), the grid shows what the style holds.
+                var neverFind = Find<DataGridView>(form, "gridNeverFind");
+                Find<TabControl>(form, "tbsAreas").SelectedTab = Find<TabPage>(form, "tabNeverFind");
+                neverFind.CurrentCell = neverFind.Rows.Cast<DataGridViewRow>().Single(r => "judgement".Equals(r.Cells["SearchFor"].Value)).Cells["SearchFor"];
+                neverFind.BeginEdit(true);
+                neverFind.EditingControl.Text = "judgment";
+                typeof(DataGridView).GetMethod("ProcessDialogKey", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(neverFind, new object[] { Keys.Enter });
+                Application.DoEvents();
+                Assert.Equal(new[] { "judgment" }, neverFind.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["SearchFor"].Value));
+                Assert.Contains(Choices(again, CheckTypes.HyphenationWords.Id), c => c.Ignore && c.SearchTerms.Contains(SearchTerm.New("judgment")));
+                Find<TabControl>(form, "tbsAreas").SelectedTab = Find<TabPage>(form, "tabAlwaysFind");
                 var grid = Find<DataGridView>(form, "gridAlwaysFind");
                 grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => "grey".Equals(r.Cells["SearchFor"].Value) && "gray".Equals(r.Cells["ReplaceWith"].Value)).Cells["SearchFor"];
                 Find<Button>(form, "cmdAlwaysFindRemove").PerformClick();
@@ -125,6 +135,32 @@ namespace PerfectIt.Tests.StyleSheetEditor
                 Assert.Equal(turnOff.Value.Value, Row(form, "gridChecksInclude", r => r["TestNumber"].ToString() == check.Id.Value)["TestSelected"]);
             // The run's checks (the pane's start reads them so) leave it out.
             Assert.DoesNotContain(check, TorvoTor.PerfectIt.Styles.Helpers.ChecksToIncludeHelper.GetChecksToIncludeFromStyle(service, House, CheckTypes.All));
+        }
+
+        [Fact]
+        public void CheckTurnedOffByChoosingItsIncludePreferenceIsSavedAndSelectAllKeepsToTheListedChecks()
+        {
+            CheckType check = CheckTypes.PreferredSpelling, other = CheckTypes.HyphenationWords;
+            var turnOff = check.IncludeCheckPreferences.Last();
+            var service = Store(StyleDefinition.Empty.With(Id: House));
+
+            using (var form = Open(service, EditorMode.styleChecksToInclude, check, other))
+            {
+                var grid = Find<DataGridView>(form, "gridChecksInclude");
+                var cell = (DataGridViewComboBoxCell)grid.Rows.Cast<DataGridViewRow>().Single(r => $"{r.Cells["TestNumber"].Value}" == check.Id.Value).Cells["TestSelected"];
+                Assert.Equal(check.IncludeCheckPreferences.Map(p => p.Value.Value), cell.Items.Cast<string>());
+                grid.CurrentCell = cell;
+                grid.BeginEdit(true);
+                ((ComboBox)grid.EditingControl).SelectedItem = turnOff.Value.Value;
+                grid.EndEdit();
+                Assert.Contains(service.GetStyle(House).Bind(s => s.Rules.Find(check.Id)).Map(r => r.FineTuning).IfNone(Lst<StyleFineTuning>.Empty),
+                    f => f.Value.Value == turnOff.Key.ToString());
+
+                // Narrowed to the other check, Select all includes that check only.
+                Find<ComboBox>(form, "cboStyleSheetChecksToInclude").SelectedValue = other.Id.Value;
+                Find<Button>(form, "cmdChecksSelectAll").PerformClick();
+                Assert.Equal(turnOff.Value.Value, Row(form, "gridChecksInclude", r => r["TestNumber"].ToString() == check.Id.Value)["TestSelected"]);
+            }
         }
 
         [Fact]
