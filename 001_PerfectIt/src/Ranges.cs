@@ -3388,6 +3388,23 @@ namespace PerfectIt
             checkDataModel = SearchRange(applicationName, DocTesting.Content, currentStyle, checkType, checkDataModel, reverseExists, false, false, false,
                 oMatches, false, oSections, string.Empty, arrExpected, basesearch, iCountDelimited, arrMainStringsUCase, arrReverseStringsUCase,
                 regexPattern, selectionSearch, includeEditorialCommentsRegex);
+            // Capitalisation of phrases keeps its two forms apart by case alone ("Annual General Meeting", "annual general
+            // meeting"), which GetGroup, comparing in upper case, files both under the first: a location written as the
+            // second form is the group's reverse.
+            for (var i = 0; checkType == CheckTypes.CapOfPhrases && i < groups; i++)
+            {
+                var main = 0;
+                for (var k = 0; k < checkDataModel.arrResultsCount[i, 0]; k++)
+                {
+                    var site = checkDataModel.arrMainMatches[i, k];
+                    checkDataModel.arrMainMatches[i, k] = null;
+                    if (site.Text == checkDataModel.arrResultsString[i, 1])
+                        checkDataModel.arrReverseRanges[i, checkDataModel.arrResultsCount[i, 1]++] = site;
+                    else checkDataModel.arrMainMatches[i, main++] = site;
+                }
+                checkDataModel.arrResultsCount[i, 0] = main;
+            }
+
             // Abbreviation used before its definition lists after its use the definition ("Term (ABBR)" or "ABBR (Term)"), the
             // last row, which its fix (Fix, the pane) turns into the abbreviation as the use turns into the definition.
             for (var i = 0; checkType == CheckTypes.AbbrevUsedBeforeDefinition && i < groups; i++)

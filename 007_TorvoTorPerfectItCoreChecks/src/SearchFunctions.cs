@@ -1118,7 +1118,7 @@ namespace TorvoTor.PerfectIt.Core.Checks
                     string end = @"[.?!¿¡]+";
                     if (blnReturnParagraph)
                     {
-                        end = @"[\r\g]+";
+                        end = @"[\r\f]+";
                     }
 
                     for (int i = 1; i <= 2; i++)
