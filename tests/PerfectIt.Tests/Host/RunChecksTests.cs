@@ -35,7 +35,7 @@ namespace PerfectIt.Tests.Host
         private static readonly System.Collections.Generic.List<string> Boxes = new System.Collections.Generic.List<string>();
 
         // Starts the host on the faults, launches the pane and runs Start; message boxes the run shows (the many-skips alert) are answered.
-        private static void Run(Action<PerfectItTaskPane, HostSession> steps, string text = Faults)
+        private static void Run(Action<PerfectItTaskPane, HostSession> steps, string text = Faults, Action<PerfectItTaskPane> before = null)
         {
             var document = Path.GetTempFileName();
             File.WriteAllText(document, text);
@@ -55,6 +55,7 @@ namespace PerfectIt.Tests.Host
                 ((ADXRibbonButton)session.FindControl("Launch PerfectIt")).PerformClick();
                 HostSession.PumpDispatcher();
                 var pane = (PerfectItTaskPane)session.TaskPane;
+                before?.Invoke(pane);
                 answer.Start();
                 var start = (Task)typeof(PerfectItTaskPane).GetMethod("BigStartButtonClick", Members).Invoke(pane, null);
                 Pump(() => start.IsCompleted);
@@ -234,6 +235,41 @@ namespace PerfectIt.Tests.Host
                 string text = ((dynamic)session.Application).ActiveDocument.Range().Text;
                 Assert.Contains("The WHO<separator>World Health Organization<terminator> sent advice.\rThe WHO met in March.", text);
             }, Faults + "The WHO sent advice.\nThe World Health Organization (WHO) met in March.\nThe WHO met again.\n");
+        }
+
+        // Start stops on a spelling variant (the first commit's word lists are not shipped: the style's always-find row under
+        // the international spelling check names it), a phrase capitalised two ways and an abbreviation without a definition,
+        // each with its location listed.
+        [Fact]
+        public void StartStopsOnTheSpellingVariantTheCapitalisedPhraseAndTheUndefinedAbbreviation()
+        {
+            var house = TorvoTor.PerfectIt.DataTypes.Styles.StyleId.New("Run " + Guid.NewGuid().ToString("N"), 1m);
+            var stops = new System.Collections.Generic.List<string>();
+            Run((pane, session) =>
+            {
+                var main = Part<ListBox>(Container(pane), "MainMatchListbox");
+                var wait = (Form)typeof(PerfectItTaskPane).GetField("oWait", Members).GetValue(pane);
+                try
+                {
+                    while (pane.Model.CurrentCheck != TorvoTor.PerfectIt.Core.Checks.Configuration.CheckTypes.AdditionalTasks && stops.Count < 10)
+                    {
+                        Pump(() => (main.Items.Count > 0 && !wait.Visible) || pane.Model.CurrentCheck == TorvoTor.PerfectIt.Core.Checks.Configuration.CheckTypes.AdditionalTasks);
+                        if (main.Items.Count > 0) stops.Add(pane.Model.CurrentCheck + "=" + Rows(main));
+                        Part<Button>(Container(pane), "StartButton").PerformClick();
+                    }
+                }
+                finally { pane.StyleService.ProcessCommand(new TorvoTor.PerfectIt.DataTypes.Styles.Commands.DeleteStyleCommand(house)); }
+                Assert.Contains(stops, x => x.Contains("IntlSpelling=colour:"));
+                Assert.Contains(stops, x => x.Contains("CapOfPhrases=Annual General Meeting:"));
+                Assert.Contains(stops, x => x.Contains("AbbrevWithoutDefinitions=") && x.Contains("NATO"));
+            }, "Annual report\nThe members held the Annual General Meeting in the hall.\nMembers voted at the annual general meeting last year.\n" +
+               "The colour of the roses was red. The color of the tulips was yellow.\nNATO sent a letter.\n", pane =>
+            {
+                pane.StyleService.ProcessCommand(TorvoTor.PerfectIt.DataTypes.Styles.Commands.CreateStyleCommand.New(house, TorvoTor.PerfectIt.DataTypes.Styles.StyleDefinition.Empty.With(Id: house)));
+                new TorvoTor.PerfectIt.StyleSheetEditor.Services.AlwaysFindService(pane.StyleService).AddOrUpdate(house, TorvoTor.PerfectIt.Core.Checks.Configuration.CheckTypes.IntlSpelling.Id,
+                    TorvoTor.PerfectIt.DataTypes.Styles.SearchTerm.New("colour"), LanguageExt.Prelude.Some(TorvoTor.PerfectIt.DataTypes.Styles.ReplaceTerm.New("color")), false);
+                pane.Model.CurrentStyle = house;
+            });
         }
     }
 }

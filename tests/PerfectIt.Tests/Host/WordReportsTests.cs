@@ -69,7 +69,7 @@ namespace PerfectIt.Tests.Host
             {
                 var text = ClickForReport(session, "Summary of Possible Errors");
                 Assert.Contains(MessageMaps.CheckTypesHyphenation + "       1\r", text);
-                Assert.Contains(MessageMaps.CheckTypesDefined + "      2\r", text);
+                Assert.Contains(MessageMaps.CheckTypesDefined + "      3\r", text);
             }
             finally
             {
