@@ -1,5 +1,6 @@
 // Stand-in for Microsoft Word's Documents and Document objects: a document is the text of a plain
-// text file, one paragraph a line (comments marked in it as Comment.cs says), held as paragraphs ending in '\r' and saved back the same way.
+// text file, one paragraph a line (comments marked in it as Comment.cs says, list paragraphs as ListFormat in Formatting.cs
+// says), held as paragraphs ending in '\r' and saved back the same way.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -48,6 +49,7 @@ namespace WordHost
             var comments = new List<(int, int, string, string)>();
             var doc = new Document(app, path, Comment.Read(string.Join("\r", File.ReadAllLines(path)), comments));
             Comment.Attach(doc, comments);
+            ListFormat.Attach(doc);
             doc.ReadOnly = Units.Flag(ReadOnly, false);
             return Activate(doc);
         }
@@ -209,8 +211,8 @@ namespace WordHost
         /// <summary>Writes the text back to its file, one paragraph a line.</summary>
         public void Save()
         {
-            string text = Story.Text;
-            File.WriteAllText(FullName, text.Substring(0, text.Length - 1).Replace("\r", Environment.NewLine) + Environment.NewLine);
+            var lines = Paragraphs.items.Cast<Paragraph>().Select(p => (p.Range.ListFormat.ListString + " ").TrimStart() + p.Range.Text.TrimEnd('\r'));
+            File.WriteAllText(FullName, string.Join(Environment.NewLine, lines) + Environment.NewLine);
             Saved = true;
         }
 

@@ -1,7 +1,9 @@
 // Stand-in for Microsoft Word's Font, ParagraphFormat, Style, Borders and Shading objects. A Font
-// reads and writes the per-character formatting of its range; a mixed value reads as wdUndefined.
+// reads and writes the per-character formatting of its range; a mixed value reads as wdUndefined. A ListFormat
+// gives the list label a line of the text file opens with ("\u2022 " or "1. "), which is not in the paragraph's text.
 using System;
 using System.Collections.Generic;
+using System.Text.RegularExpressions;
 
 namespace WordHost
 {
@@ -103,12 +105,39 @@ namespace WordHost
         public Shading Shading => new Shading();
     }
 
-    /// <summary>Plain text paragraphs carry no list numbering (wdListNoNumbering = 0).</summary>
+    /// <summary>
+    /// A line of the text file that starts with "• " or a number and a full stop ("1. ") is a list paragraph: on
+    /// opening the marker and its space leave the paragraph's text, as Word keeps a list label out of it, and the marker
+    /// is kept with the paragraph's characters as its ListString (saving writes it back); other paragraphs carry no list
+    /// numbering (wdListNoNumbering = 0).
+    /// </summary>
     public class ListFormat
     {
-        public int ListType => 0;
+        private static readonly Regex Marker = new Regex(@"^(\u2022|\d+\.) ");
+        private readonly Range range;
 
-        public string ListString => "";
+        internal ListFormat(Range range)
+        {
+            this.range = range;
+        }
+
+        /// <summary>Takes each list paragraph's marker out of its text and keeps it as the paragraph's ListString.</summary>
+        internal static void Attach(Document doc)
+        {
+            foreach (Paragraph para in doc.Paragraphs)
+            {
+                var r = para.Range;
+                var m = Marker.Match(r.Text);
+                if (!m.Success) continue;
+                doc.Story.Replace(r.start, r.start + m.Length, "");
+                doc.Story.SetFormat(r.start, r.end, "ListString", m.Groups[1].Value);
+            }
+        }
+
+        /// <summary>wdListBullet = 2, wdListSimpleNumbering = 3.</summary>
+        public int ListType => ListString.Length == 0 ? 0 : char.IsDigit(ListString[0]) ? 3 : 2;
+
+        public string ListString => range.doc.Story.GetFormat(range.start, range.start, "ListString") as string ?? "";
 
         public int ListLevelNumber { get; set; } = 1;
 

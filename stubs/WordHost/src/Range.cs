@@ -101,7 +101,7 @@ namespace WordHost
             set { }
         }
 
-        public ListFormat ListFormat => new ListFormat();
+        public ListFormat ListFormat => new ListFormat(this);
 
         public Characters Characters => new Characters(Units(WordHost.Units.Character));
 
