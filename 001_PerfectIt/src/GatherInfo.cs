@@ -174,7 +174,10 @@ namespace PerfectIt
             return gatherData;
         }
 
-        /// <summary>Reads each paragraph's list label (the bullet or number) and its end punctuation.</summary>
+        /// <summary>
+        /// Reads each paragraph's list label (the bullet or number), the label's class (the first commit's
+        /// fnClassifyListType, by which the list checks tell one list from the next) and its end punctuation.
+        /// </summary>
         public GatherData getDocumentInfoBullets(GatherData gatherData, CheckType checkType)
         {
             gatherData = getDocumentStrings(gatherData);
@@ -182,10 +185,12 @@ namespace PerfectIt
             int length = gatherData.arrParagraphStrings.Length;
             gatherData.arrStrFirstForBullets = new string[length];
             gatherData.arrParaPunctuationCode = new int[length];
+            gatherData.arrLngTypeOfCharacter = new int[length];
             for (int i = 1; i < length && i <= paragraphs.Count; i++)
             {
                 gatherData.arrStrFirstForBullets[i] = ListStringOf(paragraphs[i - 1]);
-                gatherData.arrParaPunctuationCode[i] = PunctuationCodeOf(gatherData.arrParagraphStrings[i]);
+                gatherData.arrLngTypeOfCharacter[i] = GatherMethods.fnClassifyListType(gatherData.arrStrFirstForBullets[i]);
+                gatherData.arrParaPunctuationCode[i] = TextAdjuster.GetGatherPunctuationCode(gatherData.arrParagraphStrings[i]);
             }
 
             return gatherData;
@@ -195,7 +200,7 @@ namespace PerfectIt
         public GatherData getDocumentInfoTables(GatherData gatherData)
         {
             gatherData = getDocumentInfoTableHeaders(gatherData);
-            gatherData.arrParaPunctuationCode = gatherData.arrParagraphStrings.Select(PunctuationCodeOf).ToArray();
+            gatherData.arrParaPunctuationCode = gatherData.arrParagraphStrings.Select(TextAdjuster.GetGatherPunctuationCode).ToArray();
             return gatherData;
         }
 
@@ -299,24 +304,6 @@ namespace PerfectIt
             catch (Exception)
             {
                 return string.Empty;
-            }
-        }
-
-        /// <summary>0 no end punctuation, 1 a full stop, 2 a colon, 3 a semicolon, 4 a comma, 5 other.</summary>
-        private static int PunctuationCodeOf(string text)
-        {
-            text = (text ?? string.Empty).TrimEnd();
-            if (text.Length == 0)
-                return 0;
-            switch (text[text.Length - 1])
-            {
-                case '.': return 1;
-                case ':': return 2;
-                case ';': return 3;
-                case ',': return 4;
-                case '?':
-                case '!': return 5;
-                default: return 0;
             }
         }
 
