@@ -3343,7 +3343,7 @@ namespace PerfectIt
         /// document text is found in the document and kept in the main, reverse or extra ranges of
         /// its group (column 0 of the results is a group's main text, column 1 its reverse; 2 and 3 for compound words), at
         /// most 500 a group, and the counts are made again from the hits found. The groups are
-        /// then packed by SlideArraysAlong.
+        /// then packed by SlideArraysAlong. The list checks' rows are paragraphs, located by LocateListItems.
         /// </summary>
         public CheckDataModel GetRangeArrays(AppName applicationName, StyleId currentStyle, CheckType checkType, CommonCheckDataModel commonCheckData,
             CheckDataModel checkDataModel, int[] arrExpected, SectionsData oSections, bool selectionSearch, bool includeEditorialCommentsRegex,
@@ -3352,6 +3352,9 @@ namespace PerfectIt
             // A check that found nothing has nothing to locate.
             if (checkDataModel.arrResultsString == null || checkDataModel.arrResultsCount == null)
                 return checkDataModel;
+            if (checkType == CheckTypes.BulletPuncWithinAList || checkType == CheckTypes.PuncWithinANoList ||
+                checkType == CheckTypes.BulletCapWithinAList || checkType == CheckTypes.CapWithinANoList)
+                return LocateListItems(checkDataModel);
 
             const int maxMatches = 500;
             int groups = checkDataModel.arrResultsString.GetUpperBound(0) + 1;
@@ -3418,6 +3421,53 @@ namespace PerfectIt
 
             var iCountMatches = 0;
             return SlideArraysAlong(checkDataModel, ref iCountMatches, reverseExists);
+        }
+
+        /// <summary>
+        /// The list checks return a row a paragraph: its list in count column 0, the item's and the list's codes in 1 and
+        /// 2, the classic rows Fix reads (arrCountResultsClassic). Each list becomes a group whose main locations are its
+        /// items coded unlike the list and whose reverse are the rest, as Fix counts them, with the list in column 2.
+        /// </summary>
+        private CheckDataModel LocateListItems(CheckDataModel checkDataModel)
+        {
+            var classic = checkDataModel.arrResultsCount;
+            var paragraphRows = checkDataModel.arrResultsString;
+            var lists = Enumerable.Range(0, classic.GetLength(0)).Select(p => classic[p, 0]).Where(g => g > 0).Distinct().ToList();
+            checkDataModel.arrCountResultsClassic = classic;
+            checkDataModel.arrResultsCount = new int[lists.Count, classic.GetLength(1)];
+            checkDataModel.arrResultsString = new string[lists.Count, paragraphRows.GetLength(1)];
+            checkDataModel.arrMainMatches = new Range[lists.Count, classic.GetLength(0)];
+            checkDataModel.arrReverseRanges = new Range[lists.Count, classic.GetLength(0)];
+            checkDataModel.arrExtraMainMatches = new Range[lists.Count, 1];
+            checkDataModel.arrExtraReverseRanges = new Range[lists.Count, 1];
+            checkDataModel.arrExtraCountResults = new int[lists.Count, 2];
+            var counts = checkDataModel.arrResultsCount;
+            var paragraphs = Math.Min(classic.GetLength(0) - 1, DocTesting.Paragraphs.Count);
+            for (var i = 0; i < lists.Count; i++)
+            {
+                counts[i, 2] = lists[i];
+                for (var p = 1; p <= paragraphs; p++)
+                {
+                    if (classic[p, 0] != lists[i]) continue;
+                    // The item's text, without its paragraph mark.
+                    var item = DocTesting.Paragraphs[p].Range;
+                    item.MoveEnd(WdUnits.wdCharacter, -1);
+                    if (classic[p, 1] == classic[p, 2])
+                    {
+                        checkDataModel.arrReverseRanges[i, counts[i, 1]++] = item;
+                        continue;
+                    }
+                    if (counts[i, 0] == 0)
+                    {
+                        for (var k = 0; k < paragraphRows.GetLength(1); k++) checkDataModel.arrResultsString[i, k] = paragraphRows[p, k];
+                        counts[i, 4] = classic.GetLength(1) > 4 ? classic[p, 4] : 0;
+                    }
+                    checkDataModel.arrMainMatches[i, counts[i, 0]++] = item;
+                }
+            }
+
+            var iCountMatches = 0;
+            return SlideArraysAlong(checkDataModel, ref iCountMatches, true);
         }
 
         /// <summary>

@@ -264,10 +264,11 @@ namespace PerfectIt.Tests.Host
         }
 
         // Start stops on a spelling variant (the first commit's word lists are not shipped: the style's always-find row under
-        // the international spelling check names it), a phrase capitalised two ways and an abbreviation without a definition,
-        // each with its location listed.
+        // the international spelling check names it), a phrase capitalised two ways, an abbreviation without a definition and
+        // a list whose items end unlike the rest (the check takes the full stop: "Gloves;" and "Seeds" are listed), each with
+        // its locations listed.
         [Fact]
-        public void StartStopsOnTheSpellingVariantTheCapitalisedPhraseAndTheUndefinedAbbreviation()
+        public void StartStopsOnTheSpellingVariantTheCapitalisedPhraseTheUndefinedAbbreviationAndTheList()
         {
             var house = TorvoTor.PerfectIt.DataTypes.Styles.StyleId.New("Run " + Guid.NewGuid().ToString("N"), 1m);
             var stops = new System.Collections.Generic.List<string>();
@@ -288,8 +289,10 @@ namespace PerfectIt.Tests.Host
                 Assert.Contains(stops, x => x.Contains("IntlSpelling=colour:"));
                 Assert.Contains(stops, x => x.Contains("CapOfPhrases=Annual General Meeting:"));
                 Assert.Contains(stops, x => x.Contains("AbbrevWithoutDefinitions=") && x.Contains("NATO"));
+                Assert.Contains(stops, x => x.EndsWith("BulletPuncWithinAList=Gloves;:|Seeds:"));
             }, "Annual report\nThe members held the Annual General Meeting in the hall.\nMembers voted at the annual general meeting last year.\n" +
-               "The colour of the roses was red. The color of the tulips was yellow.\nNATO sent a letter.\n", pane =>
+               "The colour of the roses was red. The color of the tulips was yellow.\nNATO sent a letter.\n" +
+               "Take these to the garden:\n\u2022 Gloves;\n\u2022 Water.\n\u2022 Seeds\nThe garden opens at noon.\n", pane =>
             {
                 pane.StyleService.ProcessCommand(TorvoTor.PerfectIt.DataTypes.Styles.Commands.CreateStyleCommand.New(house, TorvoTor.PerfectIt.DataTypes.Styles.StyleDefinition.Empty.With(Id: house)));
                 new TorvoTor.PerfectIt.StyleSheetEditor.Services.AlwaysFindService(pane.StyleService).AddOrUpdate(house, TorvoTor.PerfectIt.Core.Checks.Configuration.CheckTypes.IntlSpelling.Id,
