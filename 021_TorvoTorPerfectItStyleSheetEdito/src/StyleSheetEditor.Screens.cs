@@ -231,7 +231,9 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
 
         /// <summary>
         /// A check's include choice (TestSelected, the preference's text) is chosen in its cell among the
-        /// check's include preferences, as the tab's choosers list theirs, rather than typed.
+        /// check's include preferences, as the tab's choosers list theirs, rather than typed. Mono's grid remakes its
+        /// rows (the list narrowed or widened, a row added) with no DataBindingComplete, so a cell is also filled as its
+        /// edit begins, before the drop-down takes the cell's items.
         /// </summary>
         private void SetIncludeChooser(DataGridView grid)
         {
@@ -244,10 +246,12 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
 
             grid.DataBindingComplete -= OnChecksIncludeBound;
             grid.DataBindingComplete += OnChecksIncludeBound;
+            grid.CellBeginEdit -= OnChecksIncludeBound;
+            grid.CellBeginEdit += OnChecksIncludeBound;
             OnChecksIncludeBound(grid, null);
         }
 
-        private void OnChecksIncludeBound(object sender, DataGridViewBindingCompleteEventArgs e)
+        private void OnChecksIncludeBound(object sender, EventArgs e)
         {
             foreach (DataGridViewRow row in ((DataGridView)sender).Rows)
             {

@@ -164,6 +164,21 @@ namespace PerfectIt.Tests.StyleSheetEditor
         }
 
         [Fact]
+        public void IncludeCellOfTheListNarrowedToACheckDropsDownTheChecksPreferences()
+        {
+            CheckType check = CheckTypes.PreferredSpelling, other = CheckTypes.HyphenationWords;
+            using (var form = Open(Store(StyleDefinition.Empty.With(Id: House)), EditorMode.styleChecksToInclude, check, other))
+            {
+                // Narrowing remakes the grid's rows; the user then opens the check's include cell.
+                var grid = Find<DataGridView>(form, "gridChecksInclude");
+                Find<ComboBox>(form, "cboStyleSheetChecksToInclude").SelectedValue = check.Id.Value;
+                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => $"{r.Cells["TestNumber"].Value}" == check.Id.Value).Cells["TestSelected"];
+                grid.BeginEdit(true);
+                Assert.Equal(check.IncludeCheckPreferences.Map(p => p.Value.Value), ((ComboBox)grid.EditingControl).Items.Cast<string>());
+            }
+        }
+
+        [Fact]
         public void SectionTickedInTheSectionsToSkipTabIsSavedAsItsReadersExpect()
         {
             var service = Store(StyleDefinition.Empty.With(Id: House));
