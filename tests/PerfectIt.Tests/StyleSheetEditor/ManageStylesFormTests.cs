@@ -3,7 +3,9 @@ using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using AddinExpress.MSO;
 using LanguageExt;
+using OfficeHost;
 using PerfectIt.Word.Configuration;
 using TorvoTor.Licensing.DataTypes;
 using TorvoTor.Logging.NLog;
@@ -17,6 +19,7 @@ using TorvoTor.PerfectIt.Styles.Database.PerfectIt5;
 using TorvoTor.PerfectIt.StyleSheetEditor;
 using TorvoTor.PerfectIt.StyleSheetEditor.DataTypes;
 using TorvoTor.PerfectIt.StyleSheetEditor.DataTypes.Legacy;
+using TorvoTor.PerfectIt.StyleSheetEditor.Dialogs;
 using TorvoTor.PerfectIt.StyleSheetEditor.Services;
 using Xunit;
 
@@ -61,6 +64,55 @@ namespace PerfectIt.Tests.StyleSheetEditor
                 var grid = (DataGridView)form.Controls.Find("gridAlwaysFind", true).Single();
                 Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => r.Cells.Cast<DataGridViewCell>().Any(c => "colour".Equals(c.Value)));
                 Assert.False(form.HitError);
+            }
+        }
+
+        // J15 through the host: a style made with Manage Styles' New and deleted (Yes) is hidden, so it leaves the available
+        // styles and the ribbon's style list. A new name each run: the data folder may hold styles from earlier runs.
+        [Fact]
+        public void DeletedStyleLeavesTheAvailableStylesAndTheRibbonList()
+        {
+            var session = HostSession.Start(Path.Combine(Path.GetDirectoryName(typeof(ManageStylesFormTests).Assembly.Location), "../../../../samples/sample.txt"), powerPoint: false);
+            var name = "Pond" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var step = 0;
+            try
+            {
+                Assert.True(session.WaitForLoading(TimeSpan.FromMinutes(2)));
+                ((ADXRibbonButton)session.FindControl("Launch PerfectIt")).PerformClick();
+                HostSession.PumpDispatcher();
+                using (var timer = new Timer { Interval = 200 })
+                {
+                    // New, named; once it is chosen, Delete, answered Yes; once it is gone from the chooser, OK.
+                    timer.Tick += (sender, e) =>
+                    {
+                        foreach (var dialog in Application.OpenForms.OfType<NewStyleDialog>().Where(f => f.Visible).ToList())
+                        {
+                            dialog.Controls.OfType<TextBox>().Single().Text = name;
+                            dialog.DialogResult = DialogResult.OK;
+                        }
+                        foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Name == "MessageBoxForm").ToList())
+                            box.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes")?.PerformClick();
+                        foreach (var manage in Application.OpenForms.OfType<ManageStyles>().Where(f => f.Visible).ToList())
+                        {
+                            var chosen = manage.Controls.Find("cbStyles", true).Single().Text;
+                            var button = step == 0 ? "btnNewStyle" : step == 1 && chosen == name ? "btnDelete" : null;
+                            if (button != null) { step++; manage.BeginInvoke(new Action(((Button)manage.Controls.Find(button, true).Single()).PerformClick)); }
+                            else if (step == 2 && chosen != name) manage.DialogResult = DialogResult.OK;
+                        }
+                    };
+                    timer.Start();
+                    session.Module.Guarded(((ADXRibbonButton)session.FindControl("Manage Styles")).PerformClick);
+                }
+
+                var service = ((PerfectIt.PerfectItTaskPane)session.TaskPane).StyleService;
+                Assert.Contains(service.GetAvailableStyles(StyleLocks.None, true, true), s => s.Name.StartsWith(name + ":"));
+                Assert.DoesNotContain(service.GetAvailableStyles(StyleLocks.None, false, true), s => s.Name.StartsWith(name));
+                Assert.DoesNotContain(((ADXRibbonDropDown)session.FindControl("Current Style")).Items.Cast<ADXRibbonItem>(), i => i.Caption.StartsWith(name));
+            }
+            finally
+            {
+                session.TaskPane?.Dispose();
+                session.Shutdown();
             }
         }
     }

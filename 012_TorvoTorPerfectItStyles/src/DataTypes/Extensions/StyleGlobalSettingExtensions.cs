@@ -113,7 +113,11 @@ namespace TorvoTor.PerfectIt.Styles.DataTypes.Extensions
     /// store it); the editing preference (entry 0) or a missing setting means not read-only.
     /// </summary>
     public static bool GetReadOnly(this Lst<StyleGlobalSetting> globalSettings) => globalSettings.ConvertSettingToString(GlobalSettingsKeys.AllowStyleEditing) == CheckPreferenceTypes.ReadOnlyStylePreferences[1].Value.Value;
-    public static bool GetHiddenStyle(this Lst<StyleGlobalSetting> globalSettings) => globalSettings.ConvertSettingToBoolean(GlobalSettingsKeys.HiddenStyle);
+    /// <summary>
+    /// Hidden when the setting holds the "on" preference of OnOffStylePreferences (entry 1, as ManageStylesService.DeleteStyle
+    /// stores it); "off" or a missing setting means shown.
+    /// </summary>
+    public static bool GetHiddenStyle(this Lst<StyleGlobalSetting> globalSettings) => globalSettings.ConvertSettingToString(GlobalSettingsKeys.HiddenStyle) == CheckPreferenceTypes.OnOffStylePreferences[1].Value.Value;
     /// <summary>
     /// Looks up by the key registered for HiddenStyle in GlobalSettingsStyleOptions rather than by
     /// HiddenStyle itself.
