@@ -3388,8 +3388,10 @@ namespace PerfectIt
             var basesearch = new Regex(regexPattern);
             var oMatches = basesearch.Matches(docText);
             UpdateForm?.Invoke(0, oMatches.Count, 100);
-            checkDataModel = SearchRange(applicationName, DocTesting.Content, currentStyle, checkType, checkDataModel, reverseExists, false, false, false,
-                oMatches, false, oSections, string.Empty, arrExpected, basesearch, iCountDelimited, arrMainStringsUCase, arrReverseStringsUCase,
+            // Each check's own case matching, word-boundary tests and apostrophe-or-s allowance, as RegexResultsWrapper joins them.
+            var (checkBefore, checkAfter, allowApostropheOrS) = SearchFunctions.BeforeAndAfter(checkType, selectionSearch);
+            checkDataModel = SearchRange(applicationName, DocTesting.Content, currentStyle, checkType, checkDataModel, reverseExists, checkType.CaseSensitive(), checkBefore, checkAfter,
+                oMatches, allowApostropheOrS, oSections, string.Empty, arrExpected, basesearch, iCountDelimited, arrMainStringsUCase, arrReverseStringsUCase,
                 regexPattern, selectionSearch, includeEditorialCommentsRegex);
             // Capitalisation of phrases keeps its two forms apart by case alone ("Annual General Meeting", "annual general
             // meeting"), which GetGroup, comparing in upper case, files both under the first: a location written as the
