@@ -213,6 +213,25 @@ namespace PerfectIt.Tests.Host
             });
         }
 
+        // Fix on the numbers check's row changes the "5" of "planted 5 roses", not the end of "2005" before it.
+        [Fact]
+        public void FixOnTheNumbersCheckLeavesTheYearAsItIs()
+        {
+            Run((pane, session) =>
+            {
+                var main = Part<ListBox>(Container(pane), "MainMatchListbox");
+                var top = typeof(PerfectItTaskPane).GetProperty("TopMenuPanel", Members).GetValue(pane);
+                Part<ToolStripMenuItem>(top, "selectMenuItem").DropDownItems.Cast<ToolStripItem>().First(x => x.Name.EndsWith("NumCharacters")).PerformClick();
+                Pump(() => pane.Model.CurrentCheck.ToString().EndsWith("NumCharacters") && main.Items.Count > 0);
+                var args = (EventArgs)Activator.CreateInstance(typeof(PerfectItTaskPane).Assembly.GetType("PerfectIt.Word.TaskPaneUI.ListBoxButtonEventArgs"));
+                args.GetType().GetProperty("Index").SetValue(args, 0);
+                args.GetType().GetProperty("Item").SetValue(args, main.Items[0]);
+                var go = (Task)typeof(PerfectItTaskPane).GetMethod("MoveMatch", Members).Invoke(pane, new object[] { main, args });
+                Pump(() => go.IsCompleted);
+                Assert.Contains("In 2005 we planted five roses", (string)((dynamic)session.Application).ActiveDocument.Range().Text);
+            }, "Annual report\nIn 2005 we planted 5 roses and five tulips.\n");
+        }
+
         // Select Check's compound words on a compass pair written with an en dash and with a hyphen: the en dash form is listed
         // and selected in Word, the hyphen form is the other option's location.
         [Fact]
