@@ -164,8 +164,9 @@ namespace PerfectIt
 
         /// <summary>
         /// Runs one check of a run of all checks. The check's data is taken when it is called, so
-        /// each call runs its own check; its results are kept in the model under the check's id.
-        /// The run of all checks goes on only when the check has ended, the pane's messages being
+        /// each call runs its own check; its results are kept in the model under the check's id and
+        /// the data the checks share (acronym list and definitions, sentences, hyphen matches) goes on
+        /// to the next check, as in the pane's run (selectionChanged). The run of all checks goes on only when the check has ended, the pane's messages being
         /// handled meanwhile.
         /// </summary>
         private void RunOneTest(CheckType check)
@@ -186,6 +187,9 @@ namespace PerfectIt
 
                     Model.CurrentGatherData = gatherData;
                     Model.Sections = sections;
+                    var itemPos = Model.CommonCheckData.ItemPos;
+                    Model.CommonCheckData = testData.ToCommonCheckDataModel();
+                    Model.CommonCheckData.ItemPos = itemPos;
                     Model.CheckData.AddOrUpdate(testData.TestType.Id, testData.ToCheckDataModel());
                 },
                 Left: f => Logger.LogError($"Error trying to run test: {f.Message}"));
