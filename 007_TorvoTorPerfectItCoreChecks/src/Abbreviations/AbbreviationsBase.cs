@@ -188,8 +188,14 @@ namespace TorvoTor.PerfectIt.Core.Checks.Abbreviations
                 }
             }
 
+            // No row: the check's results are CheckRunner's empty ones, not the acronyms in two forms
+            // GetInitialList may have left in the arrays.
             if (rows.Count == 0)
+            {
+                arrString = new string[1, 1];
+                arrInt = new int[2, 2];
                 return string.Empty;
+            }
 
             arrString = new string[rows.Count, 6];
             arrInt = new int[rows.Count, 3];
