@@ -81,11 +81,12 @@ namespace TorvoTor.PerfectIt.Styles.Repositories
         [NoReturnTrace]
         public Either<Failure, StyleCache> RebuildCache([NoTrace] StyleCache defaultCache)
         {
-            // Deleting the stored styles comes first, so the read that follows sees only what the
-            // store rebuilds. If the delete fails, nothing is read or saved, and that failure is
-            // returned.
+            // Deleting the stored styles comes first; the styles are then rebuilt by replaying the
+            // stored events over defaultCache, and saved. If the delete fails, nothing is read or
+            // saved, and that failure is returned.
             return _deleteStyles()
-                  .Bind(x => GetStyles(defaultCache))
+                  .Bind(x => _readAllEvents())
+                  .Bind(defaultCache.Process)
                   .Bind(x => _saveStyles(x.Styles)
                     .Map(styles => x));
         }

@@ -57,6 +57,21 @@ namespace PerfectIt.Tests.StylesDatabase
             Assert.True(next.GetStyle(style.Id).Map(s => s.ParentStyleId.IsNone).IfNone(false));
         }
 
+        // Upgrade's RebuildCache replays the stored events: the shipped built-in style and a renamed, edited style come back.
+        [Fact]
+        public void RebuildCacheKeepsEveryStyleWithItsEdits()
+        {
+            var path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");
+            File.Copy(Path.Combine(Path.GetDirectoryName(typeof(StyleService).Assembly.Location), "StyleSheets", "PerfectIt.Styles.sdb"), path);
+            var service = new StyleService(new StyleEventSqlLiteRepository(path), StyleCache.Empty);
+            service.ProcessCommand(StyleCommandCon.CreateStyleCommand(StyleDefinition.Empty.With(Id: StyleId.New("House"))));
+            service.ProcessCommand(StyleCommandCon.UpdateStyleCommand(StyleId.New("House"), StyleId.New("Home"), StyleDescription.New("Ours"), None, None, None, None, None, None));
+            Assert.True(service.RebuildCache().IsRight);
+            var next = new StyleService(new StyleEventSqlLiteRepository(path), StyleCache.Empty);
+            Assert.Equal("Check Consistency 6.0,Home", string.Join(",", next.GetAvailableStyles().Map(s => s.Name).OrderBy(n => n)));
+            Assert.Equal("Ours", next.GetStyle(StyleId.New("Home")).Map(s => s.Description.Value).IfNone(""));
+        }
+
         [Fact]
         public void SavingAgainReplacesChangedStylesAndDropsRemovedOnes()
         {
