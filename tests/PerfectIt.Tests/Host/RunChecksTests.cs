@@ -77,6 +77,16 @@ namespace PerfectIt.Tests.Host
 
         private static string Rows(ListBox list) => string.Join("|", list.Items.Cast<ErrorItem>().Select(r => r.BoldText + ":" + r.ShowText));
 
+        // A row's button, as the list raises it: MoveMatch with the row's index and item, to its end.
+        private static void PressRowButton(PerfectItTaskPane pane, ListBox list, int index)
+        {
+            var args = (EventArgs)Activator.CreateInstance(typeof(PerfectItTaskPane).Assembly.GetType("PerfectIt.Word.TaskPaneUI.ListBoxButtonEventArgs"));
+            args.GetType().GetProperty("Index").SetValue(args, index);
+            args.GetType().GetProperty("Item").SetValue(args, list.Items[index]);
+            var go = (Task)typeof(PerfectItTaskPane).GetMethod("MoveMatch", Members).Invoke(pane, new object[] { list, args });
+            Pump(() => go.IsCompleted);
+        }
+
         // Start stops on hyphenation with the wait form gone; the bottom Skip button moves on to the numbers check, then to the
         // open bracket, each with its location listed and selected in Word; after the last the finalization tasks are listed, and
         // "two spaces to one" and "spaces at the ends of paragraphs" change the document and report their counts.
@@ -112,12 +122,8 @@ namespace PerfectIt.Tests.Host
                 foreach (var (task, changed) in new[] { ("TwoSpacesToOne_Click", "five shrubs"), ("RemoveSpacesAtEndOfParagraphs_Click", "is open.\r") })
                 {
                     var row = tasks.Items.Cast<ErrorItem>().Single(r => r.OnClick?.Method.Name == task);
-                    var args = (EventArgs)Activator.CreateInstance(typeof(PerfectItTaskPane).Assembly.GetType("PerfectIt.Word.TaskPaneUI.ListBoxButtonEventArgs"));
-                    args.GetType().GetProperty("Index").SetValue(args, tasks.Items.IndexOf(row));
-                    args.GetType().GetProperty("Item").SetValue(args, row);
                     Boxes.Clear();
-                    var go = (Task)typeof(PerfectItTaskPane).GetMethod("MoveMatch", Members).Invoke(pane, new object[] { tasks, args });
-                    Pump(() => go.IsCompleted);
+                    PressRowButton(pane, tasks, tasks.Items.IndexOf(row));
                     Assert.Contains(changed, (string)((dynamic)session.Application).ActiveDocument.Range().Text);
                     Assert.Contains(Boxes, b => b.EndsWith("changed 1 location."));
                 }
@@ -223,11 +229,7 @@ namespace PerfectIt.Tests.Host
                 var top = typeof(PerfectItTaskPane).GetProperty("TopMenuPanel", Members).GetValue(pane);
                 Part<ToolStripMenuItem>(top, "selectMenuItem").DropDownItems.Cast<ToolStripItem>().First(x => x.Name.EndsWith("NumCharacters")).PerformClick();
                 Pump(() => pane.Model.CurrentCheck.ToString().EndsWith("NumCharacters") && main.Items.Count > 0);
-                var args = (EventArgs)Activator.CreateInstance(typeof(PerfectItTaskPane).Assembly.GetType("PerfectIt.Word.TaskPaneUI.ListBoxButtonEventArgs"));
-                args.GetType().GetProperty("Index").SetValue(args, 0);
-                args.GetType().GetProperty("Item").SetValue(args, main.Items[0]);
-                var go = (Task)typeof(PerfectItTaskPane).GetMethod("MoveMatch", Members).Invoke(pane, new object[] { main, args });
-                Pump(() => go.IsCompleted);
+                PressRowButton(pane, main, 0);
                 Assert.Contains("In 2005 we planted five roses", (string)((dynamic)session.Application).ActiveDocument.Range().Text);
             }, "Annual report\nIn 2005 we planted 5 roses and five tulips.\n");
         }
@@ -270,13 +272,7 @@ namespace PerfectIt.Tests.Host
                 // The rows' buttons fix it: the use takes the definition (in the style's order, the first commit's
                 // separators) and the definition, listed last, becomes the abbreviation.
                 for (var i = 0; i < main.Items.Count; i++)
-                {
-                    var args = (EventArgs)Activator.CreateInstance(typeof(PerfectItTaskPane).Assembly.GetType("PerfectIt.Word.TaskPaneUI.ListBoxButtonEventArgs"));
-                    args.GetType().GetProperty("Index").SetValue(args, i);
-                    args.GetType().GetProperty("Item").SetValue(args, main.Items[i]);
-                    var go = (Task)typeof(PerfectItTaskPane).GetMethod("MoveMatch", Members).Invoke(pane, new object[] { main, args });
-                    Pump(() => go.IsCompleted);
-                }
+                    PressRowButton(pane, main, i);
                 string text = ((dynamic)session.Application).ActiveDocument.Range().Text;
                 Assert.Contains("The WHO<separator>World Health Organization<terminator> sent advice.\rThe WHO met in March.", text);
             }, Faults + "The WHO sent advice.\nThe World Health Organization (WHO) met in March.\nThe WHO met again.\n");
