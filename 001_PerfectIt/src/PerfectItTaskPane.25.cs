@@ -151,19 +151,19 @@ namespace PerfectIt
                             // Writes one "0|" per skipped check (three here, two and one below).
                             // This keeps the multi-document error record aligned with the check
                             // order.
-                            if (MultiDocSettings.TestType == MultiDoc.MultiDocTestType.Error) strDatabase += "0|0|0|";
+                            if (Settings.Default.MultiDoc && MultiDocSettings.TestType == MultiDoc.MultiDocTestType.Error) strDatabase += "0|0|0|";
                         }
 						else if (Model.CurrentCheck == CheckTypes.TablePunc) // No tables found. Skip other table checks.
 						{
 							Model.CurrentCheck = CheckTypes.CapInTbls;
 							strMessage = "No tables found. Skipping tests...";
-                            if (MultiDocSettings.TestType == MultiDoc.MultiDocTestType.Error) strDatabase += "0|";
+                            if (Settings.Default.MultiDoc && MultiDocSettings.TestType == MultiDoc.MultiDocTestType.Error) strDatabase += "0|";
                         }
 						else if (Model.CurrentCheck == CheckTypes.TableTitlesConsistency)
 						{
 							Model.CurrentCheck = CheckTypes.TableTitlesMissing;
 							strMessage = "No tables/boxes/figures found. Skipping tests...";
-                            if (MultiDocSettings.TestType == MultiDoc.MultiDocTestType.Error) strDatabase += "0|0|";
+                            if (Settings.Default.MultiDoc && MultiDocSettings.TestType == MultiDoc.MultiDocTestType.Error) strDatabase += "0|0|";
                         }
 
                         issueInfoViewModel = issueInfoViewModel.With(
