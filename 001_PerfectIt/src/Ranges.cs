@@ -3382,7 +3382,9 @@ namespace PerfectIt
             checkDataModel.arrExtraReverseRanges = new Range[groups, maxMatches];
             checkDataModel.arrExtraCountResults = new int[groups, 2];
 
-            // A pattern the check leaves open as a list ending in "|" is completed as GetRegexString completes it.
+            // A pattern the check leaves open as a list ending in "|" is completed as GetRegexString completes it; one
+            // that starts with "|" (the acronyms' "|NASA|Nasa") loses that bar, as CreateRegexPattern strips it.
+            if (regexPattern.StartsWith("|")) regexPattern = regexPattern.Substring(1);
             if (regexPattern.EndsWith("|"))
                 regexPattern = SearchFunctions.GetRegexString(checkType, reverseExists, checkDataModel.arrResultsString, null, 0, regexPattern).regexPattern;
             var basesearch = new Regex(regexPattern);
@@ -3395,8 +3397,9 @@ namespace PerfectIt
                 regexPattern, selectionSearch, includeEditorialCommentsRegex);
             // Capitalisation of phrases keeps its two forms apart by case alone ("Annual General Meeting", "annual general
             // meeting"), which GetGroup, comparing in upper case, files both under the first: a location written as the
-            // second form is the group's reverse.
-            for (var i = 0; checkType == CheckTypes.CapOfPhrases && i < groups; i++)
+            // second form is the group's reverse. Abbreviation in two forms likewise ("Nasa", "NASA"), whose texts
+            // SetUpGroupArrays and GetTester keep in their own case.
+            for (var i = 0; (checkType == CheckTypes.CapOfPhrases || checkType == CheckTypes.AbbrevInTwoForms) && i < groups; i++)
             {
                 var main = 0;
                 for (var k = 0; k < checkDataModel.arrResultsCount[i, 0]; k++)

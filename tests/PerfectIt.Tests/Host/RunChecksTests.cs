@@ -278,6 +278,24 @@ namespace PerfectIt.Tests.Host
             }, Faults + "The WHO sent advice.\nThe World Health Organization (WHO) met in March.\nThe WHO met again.\n");
         }
 
+        // Start on an abbreviation written "NASA" and "Nasa" stops on abbreviation in two forms, the two forms its options and
+        // the "Nasa" lines its rows; a row's button writes that line's "Nasa" as "NASA".
+        [Fact]
+        public void StartStopsOnAnAbbreviationInTwoFormsAndFixWritesTheOtherForm()
+        {
+            Run((pane, session) =>
+            {
+                var main = Part<ListBox>(Container(pane), "MainMatchListbox");
+                Pump(() => main.Items.Count > 0);
+                Assert.EndsWith("AbbrevInTwoForms", pane.Model.CurrentCheck.ToString());
+                Assert.Equal("NASA/Nasa", pane.FixContainer.PreferredRadioButton.Text + "/" + pane.FixContainer.AlternativeRadioButton.Text);
+                Assert.Equal("Nasa:|Nasa:", Rows(main));
+                PressRowButton(pane, main, 0);
+                Assert.Contains("NASA replied in May.\rA second note came from NASA in June.\rNasa will", (string)((dynamic)session.Application).ActiveDocument.Range().Text);
+            }, "NASA sent a letter to the club.\nThe club wrote back to NASA about the roses.\nNasa replied in May.\n" +
+               "A second note came from NASA in June.\nNasa will visit in July.\n");
+        }
+
         // Start stops on a spelling variant (the first commit's word lists are not shipped: the style's always-find row under
         // the international spelling check names it), a phrase capitalised two ways, an abbreviation without a definition and
         // a list whose items end unlike the rest (the check takes the full stop: "Gloves;" and "Seeds" are listed), each with
