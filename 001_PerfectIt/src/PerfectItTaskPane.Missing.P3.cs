@@ -164,8 +164,8 @@ namespace PerfectIt
 
         /// <summary>
         /// Runs one check of a run of all checks. The check's data is taken when it is called, so
-        /// each call runs its own check; its results are kept in the model under the check's id and
-        /// the data the checks share (acronym list and definitions, sentences, hyphen matches) goes on
+        /// each call runs its own check; its results are located in the document (ProcessCheckResultsForReport) and kept
+        /// in the model under the check's id, and the data the checks share (acronym list and definitions, sentences, hyphen matches) goes on
         /// to the next check, as in the pane's run (selectionChanged). The run of all checks goes on only when the check has ended, the pane's messages being
         /// handled meanwhile.
         /// </summary>
@@ -185,12 +185,12 @@ namespace PerfectIt
                 {
                     var (gatherData, sections, testData) = s;
 
-                    Model.CurrentGatherData = gatherData;
                     Model.Sections = sections;
                     var itemPos = Model.CommonCheckData.ItemPos;
-                    Model.CommonCheckData = testData.ToCommonCheckDataModel();
-                    Model.CommonCheckData.ItemPos = itemPos;
                     Model.CheckData.AddOrUpdate(testData.TestType.Id, testData.ToCheckDataModel());
+                    // Located as the pane's run locates them, before they are counted; a failure is logged there.
+                    ProcessCheckResultsForReport(gatherData, testData);
+                    Model.CommonCheckData.ItemPos = itemPos;
                 },
                 Left: f => Logger.LogError($"Error trying to run test: {f.Message}"));
         }
