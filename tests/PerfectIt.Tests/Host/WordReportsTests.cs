@@ -78,6 +78,31 @@ namespace PerfectIt.Tests.Host
             }
         }
 
+        // Start through a list whose semicolon items end with a full stop (no stop; no table, so it passes "No tables found" and
+        // "No tables/boxes/figures found"), then the ribbon's summary button (captioned "Summary of Changes" on the finalization
+        // tasks) runs the Summary of Possible Errors: it counts what the run locates, so no Punctuation line, and the
+        // single-document run adds no multi-document "0|".
+        [Fact]
+        public void TheSummaryAfterStartCountsOnlyLocatedIssuesAndNoSkippedChecks()
+        {
+            var session = Open("list.txt");
+            try
+            {
+                ((ADXRibbonButton)session.FindControl("Launch PerfectIt")).PerformClick();
+                var pane = (PerfectItTaskPane)session.TaskPane;
+                Call(pane, "BigStartButtonClick");
+                Assert.Equal(TorvoTor.PerfectIt.Core.Checks.Configuration.CheckTypes.AdditionalTasks, pane.Model.CurrentCheck);
+                var text = ClickForReport(session, "Summary of Changes");
+                Assert.DoesNotContain(MessageMaps.CheckTypesPunctuation, text);
+                Assert.DoesNotContain("0|", text);
+            }
+            finally
+            {
+                session.TaskPane?.Dispose();
+                session.Shutdown();
+            }
+        }
+
         // The licence reminder of the unregistered copy comes before the summary's run: its Abort stops the run, no report opens.
         [Fact]
         public void AnAbortedReminderStopsTheSummaryOfPossibleErrors()
