@@ -51,7 +51,8 @@ namespace TorvoTor.PerfectIt.Core.Checks.Wrappers
       // GetRangeArrays searches it; GetRegexString completes only the open lists.
       if (sOk && !string.IsNullOrEmpty(testResult.RegexPattern) && !testResult.RegexPattern.EndsWith("|"))
       {
-        sRequiredPattern = testResult.RegexPattern;
+        // A leading "|" (the acronyms' "|NASA|Nasa") is dropped, as CreateRegexPattern drops it.
+        sRequiredPattern = testResult.RegexPattern.StartsWith("|") ? testResult.RegexPattern.Substring(1) : testResult.RegexPattern;
       }
 
       if (!sOk)
@@ -175,6 +176,14 @@ namespace TorvoTor.PerfectIt.Core.Checks.Wrappers
             objectTextUCase,
             myArrResultsCount,
             ref searchType);
+        }
+
+        // Abbreviation in two forms keeps its two forms apart by exact text, as GetRangeArrays does:
+        // the group compares in upper case, so a match written as the other form is the reverse.
+        if (testResult.TestType == CheckTypes.AbbrevInTwoForms && searchType == LocationTypes.Main &&
+            objectText == issues[itemResult].ReverseTextFound)
+        {
+          searchType = LocationTypes.Reverse;
         }
 
         // For international spelling, a row whose third column is 14 forces both boundary checks;

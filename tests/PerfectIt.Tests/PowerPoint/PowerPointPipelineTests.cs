@@ -82,6 +82,15 @@ namespace PerfectIt.Tests.PowerPoint
             Assert.Equal(new[] { "World Health Organization (WHO)", "World Health Organization (WHO)" }, issue.MainLocations.Select(l => l.OriginalText));
         }
 
+        // Abbreviation in two forms' "|NASA|Nasa" is searched without its leading bar, and its two forms are kept apart by exact text.
+        [Fact]
+        public void RunCheck_AbbreviationInTwoFormsLocatesEachForm()
+        {
+            var issue = RunSingle(CheckTypes.AbbrevInTwoForms, "NASA wrote.\n\nNasa replied.\n\nNASA came.\n\nNasa left.\n\nNASA stayed.");
+            Assert.Equal(new[] { ("Nasa", "NASA"), ("Nasa", "NASA") }, issue.MainLocations.Select(l => (l.OriginalText, l.FixText)));
+            Assert.Equal(new[] { "NASA", "NASA", "NASA" }, issue.ReverseLocations.Select(l => l.OriginalText));
+        }
+
         // The gather turns every text shape's paragraphs into the draft's paragraphs, in slide order;
         // the body placeholder's bulleted paragraphs are classified as bullets, the title as a normal paragraph.
         [Fact]
