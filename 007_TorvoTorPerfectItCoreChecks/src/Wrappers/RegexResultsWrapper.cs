@@ -49,9 +49,9 @@ namespace TorvoTor.PerfectIt.Core.Checks.Wrappers
 
       // A complete pattern (not an open list ending in "|") is searched as the check gives it, as
       // GetRangeArrays searches it; GetRegexString completes only the open lists.
-      if (sOk && !string.IsNullOrEmpty(testResult.RegexPattern) && !testResult.RegexPattern.EndsWith("|"))
+      if (!string.IsNullOrEmpty(testResult.RegexPattern) && !testResult.RegexPattern.EndsWith("|"))
       {
-        sRequiredPattern = testResult.RegexPattern;
+        (sOk, sRequiredPattern) = (true, testResult.RegexPattern);
       }
 
       if (!sOk)
@@ -59,8 +59,8 @@ namespace TorvoTor.PerfectIt.Core.Checks.Wrappers
         return issues;
       }
 
-      var oRegEx = new Regex(sRequiredPattern, RegexOptions.IgnoreCase);
       var bCaseSensitive = testResult.TestType.CaseSensitive();
+      var oRegEx = new Regex(sRequiredPattern, bCaseSensitive ? RegexOptions.None : RegexOptions.IgnoreCase);
 
       // Ids 21 and 29 rebuild the regex without IgnoreCase so matching is case sensitive; id 35
       // always searches in both directions.

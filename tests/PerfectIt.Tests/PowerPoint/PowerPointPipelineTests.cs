@@ -82,6 +82,22 @@ namespace PerfectIt.Tests.PowerPoint
             Assert.Equal(new[] { "World Health Organization (WHO)", "World Health Organization (WHO)" }, issue.MainLocations.Select(l => l.OriginalText));
         }
 
+        // Abbreviation without definition and used only once search their own complete patterns (for which GetRegexString
+        // builds none, so nothing was located); used before its definition matches case (it located the word "who").
+        [Fact]
+        public void RunCheck_AbbreviationChecksLocateTheirOwnPatterns_MatchingCase()
+        {
+            const string text = "Everyone who joined got a note by e-mail.\n\nIn 2005 the club had 15 members.\n\nThe WHO sent a note about the roses.\n\n" +
+                "We planted 5 roses and five tulips near the gate.\n\nMembers should email the secretary.\n\n" +
+                "The club agreed to co-operate with the school, and we cooperate.\n\nNATO sent a letter. The letter from NATO came late.\n\n" +
+                "The club held the Annual General Meeting in May. The annual general meeting was short.\n\n" +
+                "The World Health Organization (WHO) sent advice. The WHO advice was shared.\n\nNASA wrote. Nasa replied. NASA came. Nasa left. NASA stayed.\n\n" +
+                "We organise the colour show and organize the color fair.\n\nWe re-use pots and reuse trays.";
+            Assert.Equal(new[] { "NASA", "NATO" }, RunSingle(CheckTypes.AbbrevWithoutDefinitions, text).MainLocations.Select(l => l.OriginalText));
+            Assert.Equal(new[] { "WHO", " (WHO)", "WHO" }, RunSingle(CheckTypes.AbbrevUsedOnlyOnce, text).MainLocations.Select(l => l.OriginalText));
+            Assert.All(RunSingle(CheckTypes.AbbrevUsedBeforeDefinition, text).MainLocations, l => Assert.Equal("WHO", l.OriginalText));
+        }
+
         // The gather turns every text shape's paragraphs into the draft's paragraphs, in slide order;
         // the body placeholder's bulleted paragraphs are classified as bullets, the title as a normal paragraph.
         [Fact]
