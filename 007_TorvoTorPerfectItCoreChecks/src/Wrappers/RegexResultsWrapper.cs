@@ -49,10 +49,10 @@ namespace TorvoTor.PerfectIt.Core.Checks.Wrappers
 
       // A complete pattern (not an open list ending in "|") is searched as the check gives it, as
       // GetRangeArrays searches it; GetRegexString completes only the open lists.
-      if (sOk && !string.IsNullOrEmpty(testResult.RegexPattern) && !testResult.RegexPattern.EndsWith("|"))
+      if (!string.IsNullOrEmpty(testResult.RegexPattern) && !testResult.RegexPattern.EndsWith("|"))
       {
         // A leading "|" (the acronyms' "|NASA|Nasa") is dropped, as CreateRegexPattern drops it.
-        sRequiredPattern = testResult.RegexPattern.StartsWith("|") ? testResult.RegexPattern.Substring(1) : testResult.RegexPattern;
+        (sOk, sRequiredPattern) = (true, testResult.RegexPattern.StartsWith("|") ? testResult.RegexPattern.Substring(1) : testResult.RegexPattern);
       }
 
       if (!sOk)
@@ -60,8 +60,8 @@ namespace TorvoTor.PerfectIt.Core.Checks.Wrappers
         return issues;
       }
 
-      var oRegEx = new Regex(sRequiredPattern, RegexOptions.IgnoreCase);
       var bCaseSensitive = testResult.TestType.CaseSensitive();
+      var oRegEx = new Regex(sRequiredPattern, bCaseSensitive ? RegexOptions.None : RegexOptions.IgnoreCase);
 
       // Ids 21 and 29 rebuild the regex without IgnoreCase so matching is case sensitive; id 35
       // always searches in both directions.
