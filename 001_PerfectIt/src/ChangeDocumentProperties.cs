@@ -64,8 +64,13 @@ namespace PerfectIt
             try
             {
                 // Codes are indexed by the programUsed value, so only iCE, AutoFix and Cleanup
-                // have a code. Other (3) would fall outside the array.
+                // have a code. Other (3) has no code, so nothing is written for it.
                 string[] programCodes = new string[3] { "CE", "AF", "CU" };
+                if ((int)programUsed >= programCodes.Length)
+                {
+                    traceLogger.TraceLeave("AddComment()", null, startTimestamp, Stopwatch.GetTimestamp(), null, null);
+                    return;
+                }
                 string existingComments = GetComments();
                 string newComment = string.Empty;
                 if (string.IsNullOrEmpty(existingComments))
