@@ -2057,6 +2057,7 @@ namespace PerfectIt
             this.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Hide;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Cleanup";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.AutoFix_FormClosing);
             this.groupBox2.ResumeLayout(false);
             this.groupBox2.PerformLayout();
             this.groupBox1.ResumeLayout(false);
