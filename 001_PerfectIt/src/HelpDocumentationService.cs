@@ -183,10 +183,10 @@ namespace PerfectIt
                 case CheckTypeId.SuperscriptSubscript                : return SuperscriptSubscript;
 
                 case CheckTypeId.BulletListsBeginningWithUppercase   :
-                case CheckTypeId.BulletListsBeginningWithLowercase   : return BulletListPunctuation;
+                case CheckTypeId.BulletListsBeginningWithLowercase   : return BulletListCapitalization;
 
                 case CheckTypeId.BulletListsAllEndWithFullstop       :
-                case CheckTypeId.BulletListsAllEndWithoutFullstop    : return BulletListCapitalization;
+                case CheckTypeId.BulletListsAllEndWithoutFullstop    : return BulletListPunctuation;
 
                 case CheckTypeId.ParagraphAndTableCellPunctuation    : return PunctuationInTables;
 
