@@ -87,7 +87,7 @@ namespace PerfectIt
                             docTesting.Versions[1].Delete();
                         }
                         catch 
-                        {}
+                        { break; }
                     }
                     while (docTesting.Versions.Count > 0);
                 }
