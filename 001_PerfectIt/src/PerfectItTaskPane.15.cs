@@ -136,6 +136,7 @@ namespace PerfectIt
 								//Terminating error
 								if (bo_Error) {
 									this.ShowErrorFormAndContinue(this.Logger.ToText(), true, async () => await this.ContinueToNextCheck());
+									return;
 								}
 							}
 
