@@ -377,15 +377,15 @@ namespace PerfectIt
             string message = "Initializing PerfectIt.";
 
             oWait.AddInstruction(message);
-            // This blocks the UI thread, polling once a second until the style service reports
-            // Ready. There is no timeout, so if the status never reaches Ready the method never
-            // gets past this loop.
+            // This polls once a second, without blocking the UI thread, until the style service
+            // reports Ready. There is no timeout, so if the status never reaches Ready the method
+            // never gets past this loop.
             while (PerfectIt.Shared.Helpers.Styles.StyleUpgradeHelper.Status !=
                   PerfectIt.Shared.Helpers.Styles.StyleUpgradeHelper.StyleServiceStatus.Ready)
             {
                 message = PerfectIt.Shared.Helpers.Styles.StyleUpgradeHelper.GetMessage(PerfectIt.Shared.Helpers.Styles.StyleUpgradeHelper.Status, message);
                 oWait.AddInstruction(message);
-                Thread.Sleep(1000);
+                await Task.Delay(1000);
             }
 
             //Re-populate the Cache while the Waitform is still up, if Cache needs to be rebuilt
