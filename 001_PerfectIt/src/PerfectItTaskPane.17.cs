@@ -337,12 +337,15 @@ namespace PerfectIt
 
           string docType = Model.docTesting?.Name;
           // The preferences name is the document name without its extension.
-          // Model.docTesting?.Name can be null, and SafeSubstring is then called on null.
-          docType = docType.SafeSubstring(0, docType.LastIndexOf("."));
+          // Model.docTesting?.Name can be null, and preferences are then not saved for this file.
+          if (docType != null)
+          {
+            docType = docType.SafeSubstring(0, docType.LastIndexOf("."));
 
-          MultiDocWriter.AddPreferences(
-              DefinitionPreferences.FromProSettings(PreferencesService, Model.GetCurrentCheckDataModel().StyleResults?.TextSectionPreferences))
-            .Save(docType, $"{PreferencesService.CurrentStyle}");
+            MultiDocWriter.AddPreferences(
+                DefinitionPreferences.FromProSettings(PreferencesService, Model.GetCurrentCheckDataModel().StyleResults?.TextSectionPreferences))
+              .Save(docType, $"{PreferencesService.CurrentStyle}");
+          }
 
           try
           {
@@ -469,7 +472,7 @@ namespace PerfectIt
     /// Collects comment locations from terms, regexes, abbreviations and prefixes, then shows them
     /// grouped by report item.
     /// </summary>
-    private void ClickCommentsReportButton(object sender, EventArgs e)
+    private async void ClickCommentsReportButton(object sender, EventArgs e)
     {
 
       Dictionary<ReportItem, List<string>> reportDictionary = new Dictionary<ReportItem, List<string>>();
@@ -508,10 +511,9 @@ namespace PerfectIt
 
       try
       {
-        // CheckOriginalCommentAsync is not awaited. The dictionary may still be empty or filling
-        // while the report is built below, and the catch only sees exceptions thrown before its
-        // first await.
-        CheckOriginalCommentAsync(reportDictionary).FireAndForget();
+        // CheckOriginalCommentAsync is awaited so the dictionary is filled before the report is
+        // built below.
+        await CheckOriginalCommentAsync(reportDictionary);
       }
       catch (Exception)
       {
