@@ -27,7 +27,7 @@ namespace PerfectIt
         {
             
             // Raised for the whole run and lowered only after MaybeHighlightNext. An exception
-            // escaping the loop, for example from a null range on Fix, leaves it raised.
+            // escaping the loop leaves it raised.
             fixRunning = true;
 
             // Get the name of the current Listbox
@@ -454,8 +454,8 @@ namespace PerfectIt
                         // When the text is unchanged and the check isn't formatting-only, the fix
                         // counts as failed. The exceptions are Wildcards whose replacement
                         // contains "¦", and StylePoints ordinals rows where only formatting
-                        // changed. This reads rng.Text, so a null range throws here.
-                        if (rng.Text != null && strOriginalRangeText == rng.Text && Model.CurrentCheck != CheckTypes.Italics && Model.CurrentCheck != CheckTypes.Superscript && Model.CurrentCheck != HeadingsWithModifiedFormat.CheckType)
+                        // changed. A null range skips this comparison.
+                        if (rng?.Text != null && strOriginalRangeText == rng.Text && Model.CurrentCheck != CheckTypes.Italics && Model.CurrentCheck != CheckTypes.Superscript && Model.CurrentCheck != HeadingsWithModifiedFormat.CheckType)
                         {
                             if (Model.CurrentCheck == CheckTypes.Wildcards)
                             {
