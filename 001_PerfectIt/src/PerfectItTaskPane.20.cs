@@ -70,6 +70,7 @@ public partial class PerfectItTaskPane : IDocNamedTaskPane
             var display = new Display(options,
                                       checkResult with { AllFailures = combinedFailures },
                                       checkResult.Failures);
+            this.Model.CurrentDisplay.Set(display);
             PlayChildSoundForBigStartButtonClick();
             // Indexing [0] throws when nothing is displayed. DispatchAndCatch turns that into a
             // failure shown on the label.
