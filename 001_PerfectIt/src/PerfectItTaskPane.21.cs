@@ -340,6 +340,7 @@ namespace PerfectIt
                                     // arrMainMatches' bound before use.
                                     if (i + 1 <=
                                         Model.GetCurrentCheckDataModel().arrMainMatches.GetUpperBound(1) &&
+                                        Model.GetCurrentCheckDataModel().arrMainMatches[Model.PointInFunctionOnScreen, i + 1] != null &&
                                         !string.IsNullOrEmpty(Model.GetCurrentCheckDataModel().arrMainMatches[
                                                 Model.PointInFunctionOnScreen, i + 1].Text) &&
                                         Model.GetCurrentCheckDataModel().arrMainMatches[Model.PointInFunctionOnScreen, i] !=
@@ -592,6 +593,7 @@ namespace PerfectIt
                                 else oExtraReverseListDetails.arrListBoxActualText[Model.PointInFunctionOnScreen, j] = text;
                             }
                             else if (Model.CurrentCheck == CheckTypes.Wildcards && (y == 0) && (j - 1 < maxCount) &&
+                                (j + 1) <= Model.GetCurrentCheckDataModel().arrReverseRanges.GetUpperBound(1) &&
                                 Model.GetCurrentCheckDataModel().arrReverseRanges[Model.PointInFunctionOnScreen, j + 1] !=
                                 null &&
                                 Model.GetCurrentCheckDataModel().arrReverseRanges[Model.PointInFunctionOnScreen, j + 1].Text
