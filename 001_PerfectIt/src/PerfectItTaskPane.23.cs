@@ -33,7 +33,7 @@ namespace PerfectIt
             // under test.
             if (Model.GetCurrentCheckDataModel().arrResultsCount != null)
             {
-                if (Model.GetCurrentCheckDataModel().arrResultsCount.GetUpperBound(0) > -1)
+                if (Model.GetCurrentCheckDataModel().arrResultsCount.GetUpperBound(0) >= -1)
                 {
                     string countString = " (";
 
