@@ -376,6 +376,12 @@ namespace PerfectIt
                 if (alternateExpressionMatched)
                     continue;
 
+                // Populate extra list for the row reached, in place of the previous row's.
+                TaskListContainer.ExtraMainMatchListbox.Items.Clear();
+                TaskListContainer.ExtraReverseMatchListbox.Items.Clear();
+                FillInExtraMainMatchesList();
+                FillInExtraReverseMatchesList();
+
                 // THE LAST THINGS TO DO OUT OF LOOP IS SET THE VARIOUS TEXT BOXES TO SOMETHING, WHETHER A RESULT OR NOT
                 TaskListContainer.ucPageEnd.NextBookmarkName = "";
 
