@@ -75,7 +75,7 @@ namespace PerfectIt.PowerPoint.DataTypes
 			Func<ViewPrintPreview, PresentationViewType> ViewPrintPreview = null,
 			Func<ViewThumbnails, PresentationViewType> ViewThumbnails = null,
 			Func<ViewMasterThumbnails, PresentationViewType> ViewMasterThumbnails = null) =>
-		Match(
+		Match<PresentationViewType>(
 			ViewSlide: _0 => ViewSlide == null ? this : ViewSlide(_0),
 			ViewSlideMaster: _1 => ViewSlideMaster == null ? this : ViewSlideMaster(_1),
 			ViewNotesPage: _2 => ViewNotesPage == null ? this : ViewNotesPage(_2),
