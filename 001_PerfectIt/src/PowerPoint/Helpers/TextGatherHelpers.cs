@@ -30,6 +30,11 @@ namespace PerfectIt.PowerPoint.Helpers
                 var runs = CreateSeqRuns(para)
                     .RemoveSuperscript();
 
+                if (runs.IsEmpty)
+                {
+                    return punctuationCode;
+                }
+
                 var actuallyCheck = true;
 
                 var runText = runs.Last().Text.TrimEnd();
@@ -126,7 +131,7 @@ namespace PerfectIt.PowerPoint.Helpers
                 {
                     if (runs[i].Text.HasAnyText())
                     {
-                        runText = textRange.Runs().Text + runText;
+                        runText = runs[i].Text + runText;
                         break;
                     }
                 }
