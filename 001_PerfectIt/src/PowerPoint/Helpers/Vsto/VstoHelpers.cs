@@ -92,7 +92,7 @@ namespace PerfectIt.PowerPoint.Helpers.Vsto
         {
             if (!currentShape.HasTable) return shapes;
 
-            var tableShapes = shape.GetTableShapesWithText();
+            var tableShapes = currentShape.Shape.GetTableShapesWithText();
             if (tableShapes.Count <= 0) return shapes;
 
             foreach (var tableShape in tableShapes)
@@ -240,7 +240,7 @@ namespace PerfectIt.PowerPoint.Helpers.Vsto
             {
                 T d => (Option<R>)(R)Activator.CreateInstance(typeof(R), d!),
                 null => Option<R>.None,
-                _ => Ancestor<R, T>(ParentOf(parent))
+                _ => Ancestor<R, T>(Optional(parent))
             };
         }
 
