@@ -63,6 +63,7 @@ namespace PerfectIt.PowerPoint.Hosts
                 }
                 catch (Exception)
                 {
+                    throw;
                 }
 
             }
@@ -216,10 +217,9 @@ namespace PerfectIt.PowerPoint.Hosts
                                 startPerfectIt();
                                 // Replays the same command after start-up. The selected style is
                                 // not passed on and goes as null.
-                                ppApp.RunDependsOnPerfectIt(showWaitCursor, getRunOnce, setRunOnce, setRibbonEditStyleEnabled, setRibbonStyleOptionsEnabled, startPerfectIt, sender,
-                                    ribbonCommand, null);
-
                                 setRunOnce(true);
+                                RunDependsOnPerfectIt(ppApp, showWaitCursor, getRunOnce, setRunOnce, setRibbonEditStyleEnabled, setRibbonStyleOptionsEnabled, startPerfectIt, sender,
+                                    ribbonCommand, null);
                             }
                             break;
                     }      
