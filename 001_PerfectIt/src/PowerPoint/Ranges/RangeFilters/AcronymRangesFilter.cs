@@ -47,7 +47,7 @@ namespace PerfectIt.PowerPoint.Ranges.RangeFilters
 						// after the hit also counts as a word boundary.
 						if (  rangeLength == rng.Length                                     ||
 							  rng.EndsInApostropheAndS()                                    ||
-							  (rng.Length > rangeLength && rng[rangeLength].IsWhiteSpace()))
+							  (rng.Length > rangeLength && (rng[rangeLength].IsWhiteSpace() || ",.:)]}".IndexOf(rng[rangeLength]) >= 0)))
 						{
 							filteredRanges = filteredRanges.Add(range);
 						}
