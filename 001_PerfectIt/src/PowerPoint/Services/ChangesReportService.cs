@@ -102,15 +102,15 @@ namespace PerfectIt.PowerPoint.Services
                                                                                          LocationModel location,
                                                                                          Func<LocationModel, int> getRangeStartFunc)
         {
-            // When the location is marked Changed, every entry in the list matches and is given
-            // Changed, whatever its text or position. Any other status updates only entries with
+            // When the location is marked Changed, entries with the same text are given Changed,
+            // whatever their position. Any other status updates only entries with
             // the same text, a non-null range and a start position equal to data.StartPosition.
             return reportDataList
                 .Filter(data => (IsMatch(location, data)
                                  && location.Range != null
                                  && getRangeStartFunc.Invoke(location) == data.StartPosition
                                  && location.FixStatus != FixStatusTypes.Changed)
-                                || location.FixStatus == FixStatusTypes.Changed)
+                                || (IsMatch(location, data) && location.FixStatus == FixStatusTypes.Changed))
                 .Map(d => ApplyFixStatus(d, location));
         }
 
@@ -391,7 +391,8 @@ namespace PerfectIt.PowerPoint.Services
                             BuildSpellingVariationsParasWithNoPreferredOption(reportDataReverse, listForIssue);
                         break;
                     case {} when check == NumCharacters:
-                        line = BuildNumbersInSentencesParasWithNoPreferredOption(listForIssue, reportDataReverse,
+                        line = BuildNumbersInSentencesParasWithNoPreferredOption(listForIssue,
+                                                                                 reportDataReverse.Where(x => x.Issue == listForIssue.Key),
                                                                                  listForIssue.Key.ResultSummary);
                         break;
                     case {} when check == BulletCapWithinAList || check == CapWithinANoList:
@@ -403,12 +404,12 @@ namespace PerfectIt.PowerPoint.Services
                         break;
                     case {} when check == BulletPuncWithinAList || check == PuncWithinANoList:
                         line =
-                            BuildNumberedAndBulletListPuncParasWithNoPreferredOption(reportDataReverse,
+                            BuildNumberedAndBulletListPuncParasWithNoPreferredOption(reportDataReverse.Where(x => x.Issue == listForIssue.Key),
                                                                                      listForIssue, listSingular,
                                                                                      listPlural);
                         break;
                     case {} when check == TorvoTor.PerfectIt.Core.Checks.Ellipses.CheckType:
-                        line = BuildEllipsesParasWithNoPreferredOption(reportDataReverse, listForIssue);
+                        line = BuildEllipsesParasWithNoPreferredOption(reportDataReverse.Where(x => x.Issue == listForIssue.Key), listForIssue);
                         break;
                     default:
                         line = string.Empty;
