@@ -246,7 +246,7 @@ namespace PerfectIt.PowerPoint.Services
 			if (locationText != string.Empty && rangeText != string.Empty && location != null)
 			{
 				// The stored start is trusted only while it is still the first occurrence of the
-				// text; otherwise the occurrence nearest the stored start is used, and (0, 0) if
+				// text; otherwise the occurrence nearest the stored start is used, and (-1, -1) if
 				// none is found.
 				if (location.LocationRangePosition.Item1 == rangeText?.IndexOf(locationText))
 				{
@@ -257,7 +257,7 @@ namespace PerfectIt.PowerPoint.Services
 				else
 				{
 					var startPositionMatch = rangeText.GetClosestStartIndex(locationText, location.LocationRangePosition.Item1);
-					(start, end) = startPositionMatch.Match(start => (start, start + locationText.Length - 1), () => (0, 0));
+					(start, end) = startPositionMatch.Match(start => (start, start + locationText.Length - 1), () => (-1, -1));
 				}
 
 				return (start, end);
@@ -398,7 +398,7 @@ namespace PerfectIt.PowerPoint.Services
 			if (location.Range is not null && location.Range.Text.IsNotBlank())
 			{
 				var range = location.Range.GetTextRange();
-				var position = GetStartAndEndPosition(location, range.Text, location.FixText);
+				var position = range is not null ? GetStartAndEndPosition(location, range.Text, location.FixText) : (-1, -1);
 				if (position.Item1 > -1 && position.Item2 > -1)
 				{
 					var rangeText = location.Range.Text;
