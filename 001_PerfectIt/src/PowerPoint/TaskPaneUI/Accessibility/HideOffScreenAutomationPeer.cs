@@ -34,6 +34,10 @@ namespace PerfectIt.PowerPoint.TaskPaneUI.Accessibility
         {
             // determines all the child elements and store them in a list. 
             List<AutomationPeer> children = base.GetChildrenCore();
+            if (children == null)
+            {
+                return null;
+            }
             List<AutomationPeer> result = new List<AutomationPeer>();
             foreach (AutomationPeer item in children)
             {
