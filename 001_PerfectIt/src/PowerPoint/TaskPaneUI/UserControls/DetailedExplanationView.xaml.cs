@@ -68,12 +68,15 @@ namespace PerfectIt.PowerPoint.TaskPaneUI.UserControls
 
         private async Task<ParsedDetailedExplanation> NavigateToContent(ParsedDetailedExplanation explanation)
         {
-            // A new environment is created on every change of DetailedExplanation, with user data
+            // An environment is created only while the control has no CoreWebView2, with user data
             // under LocalApplicationData rather than beside the add-in.
-            var webView2Environment = await Microsoft.Web.WebView2.Core.CoreWebView2Environment.CreateAsync(null, CacheFolderPath);
-            // Reuses the control's CoreWebView2 once it exists; NavigateToString below needs it
-            // initialised first.
-            await MainWebView.EnsureCoreWebView2Async(webView2Environment);
+            if (MainWebView.CoreWebView2 == null)
+            {
+                var webView2Environment = await Microsoft.Web.WebView2.Core.CoreWebView2Environment.CreateAsync(null, CacheFolderPath);
+                // Reuses the control's CoreWebView2 once it exists; NavigateToString below needs it
+                // initialised first.
+                await MainWebView.EnsureCoreWebView2Async(webView2Environment);
+            }
             // Theme brushes are read on each navigation, so the page follows the current colour
             // theme when the explanation changes.
             var cssStyle = explanation.CssStyle.UpdateCssForTheme(
