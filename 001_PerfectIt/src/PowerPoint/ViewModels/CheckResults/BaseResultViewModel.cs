@@ -202,7 +202,8 @@ namespace PerfectIt.PowerPoint.ViewModels.CheckResults
 
                 MessageBus
                     .Listen<KeyboardShortcutEventArgs>(AppModel.AppInstanceGuid)
-                    .Subscribe(args => ShortcutPressed(args.Shortcut));
+                    .Subscribe(args => ShortcutPressed(args.Shortcut))
+                    .DisposeWith(d);
             });
 
 
@@ -214,7 +215,7 @@ namespace PerfectIt.PowerPoint.ViewModels.CheckResults
             switch (shortcut)
             {
                 case ShortcutType.FixAll:
-                    FixAllCommand.Execute().Subscribe();
+                    Observable.Return(Unit.Default).InvokeCommand(FixAllCommand);
                     break;
                 case ShortcutType.Fix:
                     // The Fix shortcut acts only while the button shows fix, and the Undo shortcut
@@ -329,12 +330,12 @@ namespace PerfectIt.PowerPoint.ViewModels.CheckResults
 
         private async Task FixAllImpl()
         {
-            // The button text is the state: fix all runs FixAll and switches to undo all, and the
-            // reverse. Any other text does nothing.
+            // The button text is the state: fix all runs FixAll and recomputes the label from the
+            // issue, and undo all runs UndoAll and switches to fix all. Any other text does nothing.
             if (FixAllText == StringResource.fix_all)
             {
                 await FixAll();
-                FixAllText = StringResource.undo_all;
+                OnFixAllTextChanged();
             }
             else if (FixAllText == StringResource.undo_all)
             {
@@ -348,7 +349,8 @@ namespace PerfectIt.PowerPoint.ViewModels.CheckResults
             await Locations
                 .Where(x => x.Location.FixStatus == FixStatusTypes.None && LocationService.ShowFixButton(x.Location))
                 .ToObservable()
-                .Do(x => x.FixOrUndoCommand.Execute().Subscribe());
+                .Do(x => x.FixOrUndoCommand.Execute().Subscribe())
+                .DefaultIfEmpty();
 
             // The label is recomputed from the issue rather than assumed, since some locations may
             // not have been fixable.
@@ -360,7 +362,8 @@ namespace PerfectIt.PowerPoint.ViewModels.CheckResults
             await Locations
                 .Where(x => x.Location.FixStatus == FixStatusTypes.Fixed && LocationService.ShowFixButton(x.Location))
                 .ToObservable()
-                .Do(x => x.FixOrUndoCommand.Execute().Subscribe());
+                .Do(x => x.FixOrUndoCommand.Execute().Subscribe())
+                .DefaultIfEmpty();
 
             await GetFixAllTextCommand.Execute();
         }
