@@ -125,7 +125,8 @@ namespace PerfectIt.PowerPoint.ViewModels
                 // Observe the Active view type changed events
                 // and if the user is on a Slide Master view type then restart the check
                 MessageBus.Listen<PresentationViewTypeChangedEventArgs>(AppModel.AppInstanceGuid)
-                    .Subscribe(e => IsSlideMasterViewType(e.ViewType));
+                    .Subscribe(e => IsSlideMasterViewType(e.ViewType))
+                    .DisposeWith(d);
             });
             
             // Check to see whether plugin has been registered and needs updating to reflect such.
