@@ -88,7 +88,7 @@ namespace PerfectIt.PowerPoint.ViewModels.UserControls
             Location = location;
             FixStatus = location.FixStatus;
             // Baseline used later to detect whether the range was edited by hand between fixes.
-            OriginalRangeText = location.Range.Text;
+            OriginalRangeText = location.Range?.Text;
             CheckType = checkType;
             PageType = pageType;
             AppModel = appModel;
