@@ -260,7 +260,7 @@ namespace PerfectIt
                                                         {
 
 
-                                                            for (var j = 0; j < checkDataModel.arrResultsCount[0, j]; j++)
+                                                            for (var j = 0; j < checkDataModel.arrResultsCount[0, 0]; j++)
                                                             {
                                                                 if (rng.Start > checkDataModel.arrMainMatches[0, j].Start)
                                                                 {
