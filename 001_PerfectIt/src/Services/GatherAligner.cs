@@ -307,6 +307,7 @@ namespace PerfectIt.Services
                     gatherData.arrRowNumber[i] = Enumerable.ElementAtOrDefault(this.gatherData.arrRowNumber, originalIndex);
                     gatherData.arrPlaceInTable[i] = Enumerable.ElementAtOrDefault(this.gatherData.arrPlaceInTable, originalIndex);
                     gatherData.arrBlnColouredCell[i] = Enumerable.ElementAtOrDefault(this.gatherData.arrBlnColouredCell, originalIndex);
+                    gatherData.arrBlnNumbersInTable[i] = Enumerable.ElementAtOrDefault(this.gatherData.arrBlnNumbersInTable, originalIndex);
                     gatherData.arrSimpleHeadingCase[i] = Enumerable.ElementAtOrDefault(this.gatherData.arrSimpleHeadingCase, originalIndex);
                 }
 
