@@ -206,7 +206,8 @@ namespace PerfectIt.Services
 
                     // This is a quick .NET regex pre-check on the plain text, so the Word Find
                     // calls are skipped for paragraphs with no possible opening quote.
-                    if (!Regex.IsMatch(paragraphText, quoteRegexes.Start))
+                    if (!Regex.IsMatch(paragraphText, quoteRegexes.Start.Replace(@"(^|[\s\[\(']|“)(([‹]))([^$()\[\]{}\/\-0-9]+[^\s\.,\?\!,;:""\)\]])", string.Empty)) &&
+                        !(quoteRegexes.StartDoubleArabic.IsNotEmpty() && paragraphText.Contains(quoteRegexes.StartDoubleArabic)))
                     {
                         return quotedRanges;
                     }
@@ -319,6 +320,7 @@ namespace PerfectIt.Services
                                              Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing,
                                              Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing))
                                 {
+                                    paragraph.SetRange(wordApp.Selection.Start, wordApp.Selection.End);
                                     start = paragraph.Start;
                                 }
                             }
@@ -402,6 +404,7 @@ namespace PerfectIt.Services
                                                  Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing,
                                                  Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing))
                                     {
+                                        paragraph.SetRange(wordApp.Selection.Start, wordApp.Selection.End);
                                         end = paragraph.Start;
                                     }
                                 }
@@ -426,7 +429,8 @@ namespace PerfectIt.Services
                         }
                         catch (COMException ex)
                         {
-                            System.Diagnostics.Debugger.Break();
+                            Logger.Error(ex);
+                            break;
                         }
                     }
 
