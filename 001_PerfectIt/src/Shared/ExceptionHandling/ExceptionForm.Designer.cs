@@ -86,7 +86,7 @@ namespace PerfectIt.Shared.ExceptionHandling
                 {
                     var size = 400;
                     il -= size;
-                    err = "Line info: " + err.Substring(il, 430) + " " + err;
+                    err = "Line info: " + err.Substring(il, Math.Min(430, err.Length - il)) + " " + err;
                 }
                 
                 // trim the rest down to suit remaining buffer
