@@ -36,7 +36,7 @@ namespace PerfectIt.Shared.Helpers.Styles
         /// </summary>
         static Either<Failure, StyleDefinition> BackupStyle(StyleDefinition style, string backupPath)
         {
-            if (!Directory.Exists(backupPath))
+            if (!string.IsNullOrEmpty(backupPath) && !Directory.Exists(backupPath))
             {
                 Directory.CreateDirectory(backupPath);
             }
