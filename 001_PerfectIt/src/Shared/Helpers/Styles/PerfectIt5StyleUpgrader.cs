@@ -57,7 +57,7 @@ namespace PerfectIt.Shared.Helpers.Styles {
         private static Either<Failure, StyleDefinition> BackupStyle(StyleDefinition style, string backupPath) {
             // Creates the backup folder on first use, so the folder only appears when a custom
             // style actually exists.
-            if (!Directory.Exists(backupPath)) {
+            if (!string.IsNullOrEmpty(backupPath) && !Directory.Exists(backupPath)) {
                 Directory.CreateDirectory(backupPath);
             }
             return PerfectIt5BackupStyleTransform.BackupStyle(style, backupPath);
