@@ -332,12 +332,12 @@ namespace PerfectIt.Shared.Hosts {
         [NotNull]
         private static Unit HideAllTaskPaneExceptDocumentName([NotNull] this AddinExpress.WD.ADXWordTaskPanesManager wdTaskPanesManager, IntPtr currentWordWindowHandle,
             string docName) =>
-            wdTaskPanesManager.TaskPanes().Map(taskPane => taskPane.HideIfNamedTaskPane(currentWordWindowHandle, docName)).HeadOrNone().IfNone(Unit.Default);
+            wdTaskPanesManager.TaskPanes().Map(taskPane => taskPane.HideIfNamedTaskPane(currentWordWindowHandle, docName)).ToList().HeadOrNone().IfNone(Unit.Default);
 
         [NotNull]
         private static Unit HideAllTaskPaneExceptDocumentName([NotNull] this AddinExpress.PP.ADXPowerPointTaskPanesManager ppTaskPanesManager,
             IntPtr currentPowerPointWindowHandle, string docName) =>
-            ppTaskPanesManager.TaskPanes().Map(taskPane => taskPane.HideIfNamedTaskPane(currentPowerPointWindowHandle, docName)).HeadOrNone().IfNone(Unit.Default);
+            ppTaskPanesManager.TaskPanes().Map(taskPane => taskPane.HideIfNamedTaskPane(currentPowerPointWindowHandle, docName)).ToList().HeadOrNone().IfNone(Unit.Default);
 
         [NotNull]
         public static Unit RunDependsOnPerfectIt(this HostApp host, [NotNull] Func<Action, Unit> showWaitCursor,
