@@ -234,7 +234,11 @@ namespace PerfectIt.Shared.Preferences
                 // No stored check list means the defaults are written back to the file; Write also
                 // serialises the current lists, so the stored string is set afterwards.
                 if (string.IsNullOrEmpty(StoredCheckPreferences))
+                {
+                    if (!string.IsNullOrEmpty(StoredCheckPreferencesForPP))
+                        FillSelectedChecksForPPFromConfigurationString();
                     Write();
+                }
                 else
                     FillSelectedChecksFromConfigurationString();
 
