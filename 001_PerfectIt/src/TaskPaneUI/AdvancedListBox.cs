@@ -299,9 +299,9 @@ namespace PerfectIt.TaskPaneUI
 					int length = showText.Length;
 					double num5 = (double)length / num4;
 					int num6 = (int)num5;
-					// This assumes the estimate is at least 3; the cut then moves back to the last
+					// An estimate below 3 leaves no text; the cut then moves back to the last
 					// space only if one lies beyond position 10.
-					showText = showText.Substring(0, num6 - 3);
+					showText = showText.Substring(0, Math.Max(0, num6 - 3));
 					int num7 = showText.LastIndexOf(' ');
 					if (num7 > 10)
 					{
