@@ -185,7 +185,7 @@ namespace PerfectIt.TaskPaneUI
             this.toolsResetItem.Name = "toolsResetItem";
             this.toolsResetItem.Padding = new System.Windows.Forms.Padding(0, 2, 0, 2);
             this.toolsResetItem.Size = new System.Drawing.Size(176, 26);
-            this.toolsResetItem.Text = "Issue finder options...";
+            this.toolsResetItem.Text = "Reset";
             // 
             // toolsOtherItem
             // 
