@@ -63,7 +63,7 @@ namespace PerfectIt
             ).MapAsync(checkResult =>
             {
                 var (cleanupData, _, checkedTestData, checkedGatherData) = checkResult;
-                return (checkedGatherData, cleanupData, checkedTestData);
+                return (cleanupData, checkedGatherData, checkedTestData);
             });
         }
 
