@@ -100,10 +100,17 @@ namespace PerfectIt.Utilities
             {
                // Force runs every queued callback, including those whose message is still pending;
                // that later message finds no matching ID and does nothing.
-               foreach (AsyncProc ap in asyncCallBacks)
+               List<AsyncProc> pending;
+               lock (lockObject)
+                  pending = new List<AsyncProc>(asyncCallBacks);
+               foreach (AsyncProc ap in pending)
+               {
+                  lock (lockObject)
+                     if (!asyncCallBacks.Remove(ap))
+                        continue;
                   if (ap != null)
                      ap.Action(ap.Param);
-               asyncCallBacks.Clear();
+               }
             }
             catch (Exception ex)
             {
@@ -119,13 +126,16 @@ namespace PerfectIt.Utilities
         private void ExecuteCallback(int id)
         {
             // IDs that are missing, already run or already cleared by Force are ignored.
-            var proc = asyncCallBacks.FirstOrDefault(ap => ap.ID == id);
+            AsyncProc proc;
+            lock (lockObject)
+               proc = asyncCallBacks.FirstOrDefault(ap => ap.ID == id);
             if (proc != null)
             {
                 // The entry is removed only after its callback returns, so if the callback throws
                 // it stays queued and Force would run it again.
                 proc.Action(proc.Param);
-                asyncCallBacks.Remove(proc);
+                lock (lockObject)
+                    asyncCallBacks.Remove(proc);
             }
         }
 
