@@ -284,6 +284,7 @@ namespace PerfectIt
 														arrMainMatches[i, n].End == arrMainMatches[j, m].End)
 													{
 														int removeNumber = m;
+														incrementNumber = j;
 														// Default is to remove from row j. If j's range is
 														// longer, row i's range at n is removed instead, so
 														// the longer match survives.
@@ -338,7 +339,7 @@ namespace PerfectIt
 				bool bYesFoot = false;
 				// Both the slide step and copying its arrays back are skipped for cleanup runs and
 				// for the check whose Id is zero.
-				if (FunctionChooser.Id != CheckId.New(0) && FunctionChooser != CheckTypes.Cleanup)
+				if (FunctionChooser != null && FunctionChooser.Id != CheckId.New(0) && FunctionChooser != CheckTypes.Cleanup)
 				{
 					var checkDataModel = new CheckDataModel
 					{
@@ -539,12 +540,13 @@ namespace PerfectIt
 							{
 								// "fontsize" is checked before the plain "font" prefix, because
 								// "fontsize12" also starts with "font". The size text must parse
-								// as an int.
+								// as a number.
 								if (arrStyle[i].Length > 8 && arrStyle[i].Substring(0, 8) == "fontsize")
 								{
 									string strSize = arrStyle[i].Substring(8, arrStyle[i].Length - 8);
-									int fontSize = Convert.ToInt32(strSize);
-									fontRange.Font.Size = fontSize;
+									float fontSize = Convert.ToSingle(strSize);
+									if (fontSize != 9999999)
+										fontRange.Font.Size = fontSize;
 								}
 								else
 								{
@@ -1055,16 +1057,18 @@ namespace PerfectIt
 					RunCleanTest(rng, chooseClean, ref iLocations);
 
 					// Linked stories are walked at most about 30 extra times as a guard.
-					// RunCleanTest receives the same rng each time.
+					// RunCleanTest receives each linked story in turn.
 					int countSlides = 0;
-					while (rng.NextStoryRange != null)
+					Range nextStory = rng.NextStoryRange;
+					while (nextStory != null)
 					{
 						++countSlides;
-						RunCleanTest(rng, chooseClean, ref iLocations);
+						RunCleanTest(nextStory, chooseClean, ref iLocations);
 						if (countSlides > 30)
 						{
 							break;
 						}
+						nextStory = nextStory.NextStoryRange;
 					}
 				}
 
@@ -1236,7 +1240,7 @@ namespace PerfectIt
 		//RemoveBookmarksLoop
 		public void RemoveBookmarksLoop(Range rngStory)
 		{
-			foreach (Bookmark myBookmark in rngStory.Bookmarks)
+			foreach (Bookmark myBookmark in rngStory.Bookmarks.Cast<Bookmark>().ToList())
 			{
 				myBookmark.Delete();
 				++arrCountResults[iCleanupItem, 3];
@@ -1246,7 +1250,7 @@ namespace PerfectIt
 		//ChangeAutoTextToPlainTextInWordFieldsLoop
 		public void ChangeAutoTextToPlainTextInWordFieldsLoop(Range rng)
 		{
-			foreach (Field singleField in rng.Fields)
+			foreach (Field singleField in rng.Fields.Cast<Field>().Reverse().ToList())
 			{
 				// Unlinks every field except hyperlinks, replacing each field with its current
 				// result text.
