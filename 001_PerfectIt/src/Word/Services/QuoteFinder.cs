@@ -232,6 +232,7 @@ public class QuoteFinder
           }
           else if (quotes.openGuillemet.IsNotEmpty() && WordApp.Selection.Find.Execute(quotes.openGuillemet))
           {
+            paragraph.SetRange(WordApp.Selection.Start, WordApp.Selection.End);
             intOpen = paragraph.Start;
           }
         }
@@ -298,6 +299,7 @@ public class QuoteFinder
             }
             else if (quotes.closeGuillemet.IsNotEmpty() && WordApp.Selection.Find.Execute(quotes.closeGuillemet))
             {
+              paragraph.SetRange(WordApp.Selection.Start, WordApp.Selection.End);
               intClose = paragraph.Start;
             }
           }
@@ -311,9 +313,9 @@ public class QuoteFinder
         if (intOpen > 0 && intClose > 0)
         {
           listOfPotentialQuotes.Add(doctesting.Range(intOpen, intClose));
-          // The next round starts just after this opening mark. After a successful Find, paragraph
+          // The next round starts just after this closing mark. After a successful Find, paragraph
           // has shrunk to the closing mark, so it has to be widened again here.
-          paragraph.SetRange(intOpen + 1, sections.ParagraphRanges[paragraphKey].End.ValueUnsafe().Value);
+          paragraph.SetRange(intClose + 1, sections.ParagraphRanges[paragraphKey].End.ValueUnsafe().Value);
         }
         else
         {
@@ -324,7 +326,10 @@ public class QuoteFinder
       {
         // Breaks into an attached debugger and otherwise carries on with the next round. Without a
         // debugger the COM error is swallowed.
-        System.Diagnostics.Debugger.Break();
+        if (System.Diagnostics.Debugger.IsAttached)
+        {
+          System.Diagnostics.Debugger.Break();
+        }
       }
     }
 
