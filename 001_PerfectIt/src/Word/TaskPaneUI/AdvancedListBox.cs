@@ -243,7 +243,7 @@ namespace PerfectIt.Word.TaskPaneUI
 					var length = showText.Length;
 					var realLength = (double)length / factor;
 					int displayLength = (int)realLength;
-					showText = showText.Substring(0, displayLength - 3);
+					showText = showText.Substring(0, Math.Max(0, displayLength - 3));
 					var lastSpaceIndex = showText.LastIndexOf(' ');
 					if (lastSpaceIndex > 10)
 					{
