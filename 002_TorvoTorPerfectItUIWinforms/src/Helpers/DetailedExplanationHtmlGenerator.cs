@@ -63,10 +63,10 @@ namespace TorvoTor.PerfectIt.UI.Winforms.Helpers
                 // Assumes a "{" exists whenever a "}" does; otherwise IndexOf returns -1 and
                 // Substring throws.
                 string firstCssStyle = cssStyle.Substring(0, cssStyle.IndexOf("{"));
-                int lastCurlyBracket = cssStyle.LastIndexOf("}");
                 int lastKeyBracket = cssStyle.LastIndexOf("{");
-                // Takes the text from the last "}" up to the last "{"; a "{" that follows the
-                // final "}" is needed, or the length goes negative and Substring throws.
+                int lastCurlyBracket = Math.Max(0, cssStyle.LastIndexOf("}", lastKeyBracket));
+                // Takes the text from the "}" before the last "{" up to that "{" (or from the
+                // start when no "}" precedes it).
                 string secondCssStyle = cssStyle.Substring(lastCurlyBracket, lastKeyBracket - lastCurlyBracket );
 
                 // The first segment is preferred when both segments match the title.
@@ -90,8 +90,8 @@ namespace TorvoTor.PerfectIt.UI.Winforms.Helpers
         {
             // Matches only when the title and the CSS segment both mention the same variety;
             // comparison is lowercase, so case is ignored.
-            return (styleTitle.ToLower().Contains(ukConstString) && cssStyle.ToLower().Contains(ukConstString))
-                   || (styleTitle.ToLower().Contains(usConstString) && cssStyle.ToLower().Contains(usConstString));
+            return styleTitle != null && (styleTitle.ToLower().Contains(ukConstString) && cssStyle.ToLower().Contains(ukConstString)
+                   || (styleTitle.ToLower().Contains(usConstString) && cssStyle.ToLower().Contains(usConstString)));
         }
 
 
