@@ -48,6 +48,18 @@ namespace TorvoTor.Utilities.Regex
             {
                 var destinationSpan = resultBuffer.AsSpan();
                 var length = BuildRegexOrDuet(unordered, string.Empty, tldc, ref destinationSpan, 0);
+                // Leaves held by the root follow the children's alternation, with a separator only
+                // when both are present.
+                if (tldc.GetLeaves().Count > 0)
+                {
+                    if (length > 0)
+                    {
+                        length = BuildTokens.OrSymbol.AsSpan().WriteContents(length, ref destinationSpan);
+                    }
+
+                    length = BuildPossibleAllocations(unordered, 0, tldc, ref destinationSpan, length);
+                }
+
                 // A trailing separator is written only when something was produced, so an empty
                 // trie gives an empty result.
                 if (length > 0)
