@@ -58,7 +58,8 @@ namespace TorvoTor.PerfectIt.Styles.Serialization.Csv.Extensions
         /// </summary>
         public static Option<CsvStyleItemDto> ToCsvStyleItem(this StyleCustomCheck customCheck)
         {
-            Option<CheckType> checkType = ToCheckType(customCheck);
+            Option<CheckId> parentId = customCheck.ParentCheck;
+            Option<CheckType> checkType = CheckTypes.GetById(parentId.IfNone(CheckId.New(0)));
 
             return checkType.Map(type => new CsvStyleItemDto
             {
