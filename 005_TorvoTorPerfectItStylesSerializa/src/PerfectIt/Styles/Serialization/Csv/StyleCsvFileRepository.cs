@@ -38,10 +38,10 @@ namespace PerfectIt.Styles.Serialization.Csv
         {
             var path = PathToFile(StyleFolderPath, filename);
 
-            // Both branches return the style, so a failed write is not reported to the caller.
+            // A failed write is raised to the caller as an IOException.
             CsvStyleSerializer.WriteStyle(style, path)
                 .Match(a => style,
-                _ => style);
+                f => { throw new IOException("StyleCsvFileRepository - SaveStyle - " + f); });
         }
 
         private static Either<Failure, StyleDefinition> GuardAgainstNotAlreadyInRepository(StyleDefinition style)
