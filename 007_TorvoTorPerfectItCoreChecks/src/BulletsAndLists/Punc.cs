@@ -71,7 +71,7 @@ namespace TorvoTor.PerfectIt.Core.Checks.BulletsAndLists
                     strFix = arrStdPunc[textResult.ReverseFixCode];
                 }
 
-                var punctEndings = Regex.Matches(oldWord, @"[^\s\S]$", RegexOptions.IgnoreCase);
+                var punctEndings = Regex.Matches(oldWord, @"\p{P}$", RegexOptions.IgnoreCase);
 
                 if (punctEndings.Count == 1)
                 {
@@ -87,7 +87,7 @@ namespace TorvoTor.PerfectIt.Core.Checks.BulletsAndLists
                             strFix = inLoopPunctSumbol.Groups[0].Value + strFix;
                         }
                     }
-                    strFix = Regex.Replace(oldWord, @"[^\s\S]$", strFix, RegexOptions.IgnoreCase);
+                    strFix = Regex.Replace(oldWord, @"\p{P}$", strFix, RegexOptions.IgnoreCase);
                 }
 
                 else if(punctEndings.Count > 1)
