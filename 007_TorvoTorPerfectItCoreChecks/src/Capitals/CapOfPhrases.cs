@@ -152,8 +152,8 @@ namespace TorvoTor.PerfectIt.Core.Checks.Capitals
                 base.WrapOldResult(newResult, oldResult, oldArrayIndex);
                 // The uppercase forms are taken after the base call has filled MainTextFound and
                 // ReverseTextFound.
-                newResult.MainTextFoundUCase = TorvoTor.PerfectIt.Core.Helpers.CaseConverters.PreserveCase(newResult.MainTextFound);
-                newResult.ReverseTextFoundUCase = TorvoTor.PerfectIt.Core.Helpers.CaseConverters.PreserveCase(newResult.ReverseTextFound);
+                newResult.MainTextFoundUCase = newResult.MainTextFound?.ToUpper();
+                newResult.ReverseTextFoundUCase = newResult.ReverseTextFound?.ToUpper();
                 // Runs after the uppercase forms are set and before the internal phrase fields are
                 // copied.
                 GetMostLowercaseVersion(newResult, true);
