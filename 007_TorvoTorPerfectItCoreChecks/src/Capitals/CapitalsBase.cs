@@ -223,7 +223,7 @@ namespace TorvoTor.PerfectIt.Core.Checks.Capitals
                                         break;
                                     }
                                     var strOneWord = strToCheck.Substring(iPointWhereStart - i - 2, 1).ToUpper();
-                                    if (chrChar.IsLowercase() || chrChar.IsUppercase())
+                                    if (strOneWord[0].IsLowercase() || strOneWord[0].IsUppercase())
                                     {
                                         strOneWord = strOneWord + Convert.ToString(chrChar);
                                         // Two letters before the bracket that form a Roman
