@@ -705,11 +705,11 @@ namespace TorvoTor.PerfectIt.Core.Checks
         }
 
         /// <summary>
-        /// A passed-test array that is null or too short gives ElementAtOrDefault false, so this
-        /// returns false.
+        /// A passed-test array that is null, or too short for ElementAtOrDefault to find item 23,
+        /// makes this return false.
         /// </summary>
         private static bool UsesStoredAcroSentences(TestData testData) => 
             (testData.CheckRunType == CheckRunTypes.MultipleFile || testData.cycleAllTests) &&
-            testData.arrTestsPassed.ElementAtOrDefault(23);
+            testData.arrTestsPassed != null && testData.arrTestsPassed.ElementAtOrDefault(23);
     }
 }
