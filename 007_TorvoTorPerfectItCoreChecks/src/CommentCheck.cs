@@ -340,9 +340,9 @@ namespace TorvoTor.PerfectIt.Core.Checks
                                             {
                                                 var intHonIndex = thisUpperWord.IndexOf("HON");
                                                 // When "HON" starts the match, the character before
-                                                // it is read from the text. This assumes the hit
-                                                // does not start at index 0.
-                                                var chrBefore = intHonIndex > 0 ? thisWord[intHonIndex - 1] : InputText[intStart - 1];
+                                                // it is read from the text. A hit at index 0 has no
+                                                // character before it and is treated as a space.
+                                                var chrBefore = intHonIndex > 0 ? thisWord[intHonIndex - 1] : intStart > 0 ? InputText[intStart - 1] : ' ';
                                                 // A foreign letter directly before "HON" means it
                                                 // sits inside a non-English word, so the match is
                                                 // ignored.
