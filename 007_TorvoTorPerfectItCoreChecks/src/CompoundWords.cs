@@ -83,7 +83,7 @@ namespace TorvoTor.PerfectIt.Core.Checks
 
                 // Columns 0 and 1 count the two competing forms, column 2 records the option type,
                 // and column 3 holds a bespoke fix code. When this code sets column 3, the value
-                // is the setting character run through Convert.ToInt32.
+                // is 3 for combined, 1 for hyphenated and 2 for split.
                 var arrResultsCount = new int[(int) CompoundTypes.Prefix + termCount + 1, 4];
 
                 // loop through each of the option types
@@ -325,9 +325,8 @@ namespace TorvoTor.PerfectIt.Core.Checks
                     {
                         if (setupText == "+") // combined
                         {
-                            // Convert.ToInt32 parses the setting character into the bespoke fix
-                            // code held in column 3.
-                            arrResultsCount[optionIndex, 3] = Convert.ToInt32(setupText);
+                            // The combined setting maps to bespoke fix code 3, held in column 3.
+                            arrResultsCount[optionIndex, 3] = 3;
 
                             arrIDs[optionIndex, 5] = AddBespokeDataIdsForCombinedOrSplitSomethings(styleResults.Settings.ElementAtOrDefault(isRowIndexChecked, 2), arrResultsCount[optionIndex, 3], optionIndex, GetPrefixString(arrTerms, optionIndex - (int) CompoundTypes.Prefix));
 
@@ -335,7 +334,7 @@ namespace TorvoTor.PerfectIt.Core.Checks
                         }
                         else if (setupText == "-" || setupText == " ")
                         {
-                            arrResultsCount[optionIndex, 3] = Convert.ToInt32(setupText);
+                            arrResultsCount[optionIndex, 3] = setupText == "-" ? 1 : 2;
 
                             arrIDs[optionIndex, 5] = AddBespokeDataIdsForCombinedOrSplitSomethings(styleResults.Settings.ElementAtOrDefault(isRowIndexChecked, 2), arrResultsCount[optionIndex, 3], optionIndex, GetPrefixString(arrTerms, optionIndex - (int) CompoundTypes.Prefix));
 
