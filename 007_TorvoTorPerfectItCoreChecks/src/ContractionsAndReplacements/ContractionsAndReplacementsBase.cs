@@ -235,7 +235,7 @@ namespace TorvoTor.PerfectIt.Core.Checks.ContractionsAndReplacements
                 }
                 else
                 {
-                    return Log.TraceLeave(null, $"{textResult.MainTextFound} should be used instead of {textResult.ReverseTextFound}");
+                    return Log.TraceLeave(null, $"{textResult.ReverseTextFound} should be used instead of {textResult.MainTextFound}");
                 }
             }
             catch (Exception ex)
