@@ -274,7 +274,7 @@ namespace TorvoTor.PerfectIt.Core.Checks
         {
           if (issue.ClassificationOfType == 1)
           {
-            issue.DefaultTopOptionButtonText = EllipsesStyles.EllipsisNonBreakingSpace + Resources.EllipsisSuggestedFixes;
+            issue.DefaultTopOptionButtonText = string.Format(Resources.EllipsisSuggestedFixes, EllipsesStyles.EllipsisNonBreakingSpace);
             // The bottom button text is cleared, so only one option is offered for a preference
             // result.
             issue.DefaultBottomOptionButtonText = string.Empty;
@@ -629,8 +629,8 @@ namespace TorvoTor.PerfectIt.Core.Checks
       var lineBreakBeforeStart = start - 1 >= 0 && sentence.Length > start - 1 ? sentence[start - 1].IsLineBreakCharacter() : false;
       var lineBreakAfterEnd = end + 1 < sentence.Length ? sentence[end + 1].IsLineBreakCharacter() : false;
 
-      // The front is cut before the back, and the back is cut with the end index taken before the
-      // front was removed.
+      // The front is cut before the back, and the back is cut with the end index shifted by the
+      // amount removed from the front.
       if (lineBreakBeforeStart && start > -1)
       {
         sentence = sentence.Substring(start);
@@ -638,7 +638,7 @@ namespace TorvoTor.PerfectIt.Core.Checks
 
       if (lineBreakAfterEnd && end > -1)
       {
-        sentence = sentence.Substring(0, end);
+        sentence = sentence.Substring(0, lineBreakBeforeStart && start > -1 ? end - start : end);
       }
 
       // This only applies when nothing but the ellipsis is left and the line break was on exactly
