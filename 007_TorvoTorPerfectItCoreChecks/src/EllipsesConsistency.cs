@@ -138,12 +138,13 @@ namespace TorvoTor.PerfectIt.Core.Checks
         private static Seq<string> RemoveBracketedEllipsesWithPeriod(this Seq<string> i, string s)
         {
             // A period is inserted into the bracketed style at position 2 or just after the symbol
-            // (2 + s.Length). This builds the bracketed form with an extra period before or after
-            // it. With the ellipsis character s.Length is 1, so the period goes in at index 3.
+            // (2 + the length of the ellipsis character). This builds the bracketed form with an
+            // extra period before or after it. The template holds the ellipsis character, so the
+            // period goes in at index 3.
             var ellipsesStyleThreePeriodsOpenBracketNBSBefore = EllipsesStyles.EllipsisSymbolInsideSquareBracketsStyle.Insert(2, '.'.ToString());
-            var ellipsesStyleThreePeriodsOpenBracketNBSAfter = EllipsesStyles.EllipsisSymbolInsideSquareBracketsStyle.Insert(2 + s.Length, '.'.ToString());
+            var ellipsesStyleThreePeriodsOpenBracketNBSAfter = EllipsesStyles.EllipsisSymbolInsideSquareBracketsStyle.Insert(2 + '…'.ToString().Length, '.'.ToString());
             var ellipsesStyleThreePeriodsOpenParenthesesNBSBefore = EllipsesStyles.EllipsisSymbolInsideParenthesesStyle.Insert(2, '.'.ToString());
-            var ellipsesStyleThreePeriodsOpenParenthesesNBSAfter = EllipsesStyles.EllipsisSymbolInsideParenthesesStyle.Insert(2 + s.Length, '.'.ToString());
+            var ellipsesStyleThreePeriodsOpenParenthesesNBSAfter = EllipsesStyles.EllipsisSymbolInsideParenthesesStyle.Insert(2 + '…'.ToString().Length, '.'.ToString());
 
             // The substitution runs after the insertion, so the insert positions are counted on
             // the template that still holds the ellipsis character.
@@ -284,7 +285,7 @@ namespace TorvoTor.PerfectIt.Core.Checks
             var threePeriods = EllipsesStyles.ThreePeriods;
             return i.Where(s => (s.DoesNotContain($"{'\u00A0'}") && s.DoesNotContain($"{threePeriods}{' '}") && s.Contains($"{' '}{threePeriods}"))
                 || s.Contains($"{' '}.{' '}{threePeriods}")
-                || s.Contains($"{' '}{threePeriods}")
+                || s.Contains($"{' '}.{threePeriods}")
                 || (s.Contains($"{' '}{threePeriods}{' '}.") && s.DoesNotContain($"{' '}.{' '}")));
         }
 
