@@ -56,7 +56,7 @@ namespace TorvoTor.PerfectIt.Core.Checks.Helpers
             var seeMoreLinkContents = GetRegexMatches(detailedExplanation, "(<a.*?/a>)");
             var seeMoreSpanContents = GetRegexMatches(detailedExplanation, "(<span.*?/span>)");
 
-            return (seeMoreLinkContents, authority, detailedExplanation, seeMoreSpanContents);
+            return (seeMoreSpanContents, seeMoreLinkContents, detailedExplanation, authority);
         }
 
         /// <summary>
@@ -113,7 +113,7 @@ namespace TorvoTor.PerfectIt.Core.Checks.Helpers
 
                 for (int i = 0; i < matches.Count; i++)
                 {
-                    string match = matches[i].Groups[0].Value;
+                    string match = matches[i].Groups[1].Value;
                     stringBuilder.Append(match);
 
                     if (i + 1 != matches.Count)
