@@ -13,14 +13,14 @@ namespace TorvoTor.PerfectIt.Core.Checks.Helpers
         private static readonly LoggerAdapter Log = Tracer.GetLogger(typeof(MainOrReverseHelpers));
 
         /// <summary>
-        /// The stored setting decides only when the description names the
-        /// "Just_use_reverse_if_no_percentage" option and a setting was found; otherwise the
+        /// The stored setting decides only when a setting was found for the description; it
+        /// selects reverse when it equals "Just_use_reverse_if_no_percentage". Otherwise the
         /// caller's reverseExists value is returned.
         /// </summary>
         public static bool DoesReverseExistForNumbersInSentences(this string[,] settings, string descriptionOfAnswers, bool reverseExists)
         {
             var optionReverseString = GetReverseSettingsFromDescription(descriptionOfAnswers, settings);
-            if (descriptionOfAnswers != null && descriptionOfAnswers.Contains("Just_use_reverse_if_no_percentage") && optionReverseString.IsSome)
+            if (descriptionOfAnswers != null && optionReverseString.IsSome)
                 return optionReverseString == "Just_use_reverse_if_no_percentage";
             return reverseExists;
         }
