@@ -131,7 +131,7 @@ namespace TorvoTor.PerfectIt.Core.Checks
             // Style exclusions are upper-cased so they can be compared with upper-cased words. Any
             // delimiter followed by a caret is folded into a plain delimiter, so both spellings of
             // an entry act the same.
-            if (string.IsNullOrEmpty(StyleData.Exclude) == false)
+            if (StyleData != null && string.IsNullOrEmpty(StyleData.Exclude) == false)
             {
                 exclude = exclude + StyleData.Exclude.ToUpper();
                 exclude = exclude.Replace((Constants.Delimiter + Constants.Caret).ToUpper(), Constants.Delimiter);
@@ -307,7 +307,7 @@ namespace TorvoTor.PerfectIt.Core.Checks
             {
                 pascalSettings[j, 0] = splitWords[j];
             }
-            splitWords = pascal.Split(';');
+            splitWords = pascal.Split(',');
             string[] pascalWords = new string[splitWords.Length];
             for (int j = 0; j < splitWords.Length; j++)
             {
@@ -727,7 +727,7 @@ namespace TorvoTor.PerfectIt.Core.Checks
                                     // Adds the spelling to the recorded list so the same proposed
                                     // spelling is never added twice.
                                     exclusions = exclusions + Constants.Delimiter + spellingString + MessageText.GetMessageText(Intl.Spelling.IntlSpelling.GetInitialList_Exclusions_Closing);
-                                    if (variantCount == possibleResults.Length)
+                                    if (variantCount == possibleResults.GetLength(0))
                                     {
                                         // Grows the table by 1000 rows, keeping existing rows.
                                         possibleResults = MultiArrayAdjuster.GrowMultiDStringArray(possibleResults, 1000, 0);
@@ -746,8 +746,8 @@ namespace TorvoTor.PerfectIt.Core.Checks
             totalOfAll = -1;
             string[] spell;
             string[] spellingWords;
-            // Without a house style the arrays hold exactly the variants found. With one they are
-            // fixed at 3000 so find/replace and style rows can be appended after the variants.
+            // Without a house style the arrays hold exactly the variants found. With one they hold
+            // at least 3000 rows so find/replace and style rows can be appended after the variants.
             if (bespokeSettingsExist == false)
             {
                 spell = new string[variantCount];
@@ -756,12 +756,12 @@ namespace TorvoTor.PerfectIt.Core.Checks
             else
             {
                 totalOfAll = StyleData.FindReplace.GetUpperBound(0);
-                spell = new string[3000];
-                spellingWords = new string[3000];
+                spell = new string[Math.Max(3000, variantCount + totalOfAll + 1)];
+                spellingWords = new string[Math.Max(3000, variantCount + totalOfAll + 1)];
             }
             initRegex = String.Empty;
             int[] spellingInt;
-            spellingInt = new int[3000];
+            spellingInt = new int[Math.Max(3000, spellingWords.Length)];
             for (int j = 0; j < variantCount; j++)
             {
                 if (string.IsNullOrEmpty(possibleResults[j, 3]) == false)
@@ -1082,6 +1082,16 @@ namespace TorvoTor.PerfectIt.Core.Checks
                                                     // find/replace rows. They carry class 14 and the
                                                     // bespoke marker, with the converted word in column
                                                     // 1.
+                                                    if (variantCount + totalOfAll + 1 >= spellingWords.Length)
+                                                    {
+                                                        Array.Resize(ref spellingWords, spellingWords.Length + 1000);
+                                                        Array.Resize(ref spellingInt, spellingWords.Length);
+                                                        Array.Resize(ref spell, spellingWords.Length);
+                                                    }
+                                                    if (variantCount + totalOfAll + 1 > possibleResults.GetUpperBound(0))
+                                                    {
+                                                        possibleResults = MultiArrayAdjuster.GrowMultiDStringArray(possibleResults, 1000, 0);
+                                                    }
                                                     totalOfAll = totalOfAll + 1;
                                                     spellingWords[variantCount + totalOfAll] = testWord;
                                                     possibleResults[variantCount + totalOfAll, 0] = testWord;
