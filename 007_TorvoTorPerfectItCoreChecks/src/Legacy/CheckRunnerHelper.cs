@@ -51,7 +51,7 @@ namespace TorvoTor.PerfectIt.Core.Checks.Legacy
                         // Any pairing that holds keeps the locations from being reset.
                         if ((testId == CheckTypes.AbbrevUsedBeforeDefinition.Id && abbrevUsedBeforeDefinition)
                             || (testId == CheckTypes.AbbrevDefinedTwice.Id && abbrevDefinedTwice)
-                            || (testId == CheckTypes.AbbrevNotUsed.Id && abbrevDefinedTwice)
+                            || (testId == CheckTypes.AbbrevNotUsed.Id && abbrevNever)
                             || (testId == CheckTypes.AbbrevUsedOnlyOnce.Id && abbrevNever))
                         {
                             returnResult = false;
