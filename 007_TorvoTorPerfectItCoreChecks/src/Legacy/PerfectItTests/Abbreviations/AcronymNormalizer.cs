@@ -79,11 +79,12 @@ namespace TorvoTor.PerfectIt.Core.Checks.Legacy.PerfectItTests.Abbreviations
                     return RemoveQuotedCharactersAndMakeSingle(ampersandTerminated);
                 }
 
-                // A bare trailing quote, straight or curly, is dropped: "CEOs'" would already go
-                // to the "s" case, but "ABC'" becomes "ABC".
+                // A bare trailing quote, straight or curly, is dropped: "CEOs'" then goes on as in
+                // the "s" case, and "ABC'" becomes "ABC".
                 case '\'': 
                 case '’':
-                    return ampersandTerminated.Substring(0, ampersandTerminated.Length - 1); // Trim the quote
+                    var quoteTrimmed = ampersandTerminated.Substring(0, ampersandTerminated.Length - 1); // Trim the quote
+                    return quoteTrimmed.EndsWith("s") ? RemoveQuotedCharactersAndMakeSingle(quoteTrimmed) : quoteTrimmed;
 
                 default: // No quote to remove, just return the original string
                     return ampersandTerminated;
