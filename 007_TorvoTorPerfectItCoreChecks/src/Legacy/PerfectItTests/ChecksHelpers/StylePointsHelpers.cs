@@ -208,9 +208,9 @@ private static readonly TorvoTor.Logging.NLog.Tracer.Adapters.LoggerAdapter Log 
                 {
                     int commaLocation = result.IndexOf(',');
                     // result.Length - commaLocation == 4 means exactly three characters follow the
-                    // first comma, as in "1,234" (length 5, comma at 1). With no comma IndexOf is
-                    // -1, so a three-character term like "123" also matches and is skipped.
-                    if (result.Length - commaLocation == 4)
+                    // first comma, as in "1,234" (length 5, comma at 1). A term with no comma is
+                    // not skipped here.
+                    if (commaLocation > -1 && result.Length - commaLocation == 4)
                         return false;
                 }
                 else if (fixCodePreferences[(int)StyleTypes.ThousandSeparator] == 4)
@@ -237,7 +237,7 @@ private static readonly TorvoTor.Logging.NLog.Tracer.Adapters.LoggerAdapter Log 
                 yearsLow = Convert.ToInt32(fineTuning.YearsToSkip.Substring(0, fineTuning.YearsToSkip.IndexOf(j.fj(-709440540))).Trim());
                 // The upper bound is everything after the first separator, which is assumed to be
                 // one character long because of the + 1.
-                yearsHigh = Convert.ToInt32(fineTuning.YearsToSkip.Substring(fineTuning.YearsToSkip.IndexOf(j.fj(-709440540)) + 1, fineTuning.YearsToSkip.Length() - fineTuning.YearsToSkip.IndexOf(j.fj(-709440540)) - 1).Trim());
+                yearsHigh = Convert.ToInt32(fineTuning.YearsToSkip.Substring(fineTuning.YearsToSkip.IndexOf(j.fj(-709440540)) + 1, fineTuning.YearsToSkip.Length - fineTuning.YearsToSkip.IndexOf(j.fj(-709440540)) - 1).Trim());
             }
 
             // Group separators, no-break spaces and periods are all removed so the digits can be
@@ -252,10 +252,10 @@ private static readonly TorvoTor.Logging.NLog.Tracer.Adapters.LoggerAdapter Log 
                 // Periods were removed just above, so this test is always true here.
                 if (resultAsNumber.IndexOf('.') == -1)
                 {
-                    // Convert.ToInt32 throws when the joined digits go past int range, for example
-                    // a long run of separated groups.
-                    int resultCheckInRange = Convert.ToInt32(resultAsNumber);
-                    if (resultCheckInRange >= yearsLow && resultCheckInRange <= yearsHigh)
+                    // When the joined digits go past int range, for example a long run of
+                    // separated groups, the value cannot fall in the years range.
+                    int resultCheckInRange;
+                    if (int.TryParse(resultAsNumber, out resultCheckInRange) && resultCheckInRange >= yearsLow && resultCheckInRange <= yearsHigh)
                         return false;
 
                     if (resultAsNumber.Substring(0, 1) == j.fj(-709457902))
