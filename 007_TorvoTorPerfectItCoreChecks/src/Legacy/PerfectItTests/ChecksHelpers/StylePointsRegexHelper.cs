@@ -50,8 +50,9 @@ namespace TorvoTor.PerfectIt.Core.Checks.Legacy.PerfectItTests.ChecksHelpers
         }
 
         /// <summary>
-        /// Returns false for a null or empty pattern. For other style checks it is a plain
-        /// substring test of "|" plus the escaped term, so the first branch of a pattern is never
+        /// Returns false for a null or empty pattern. For other style checks it is a substring
+        /// test of "|" plus the escaped term and its boundary, ending at a '|' or the end of the
+        /// pattern, so the first branch of a pattern is never
         /// found; GetNewPatternToCheck puts the first term after "(^|\s)", not after a '|'.
         /// </summary>
         public static bool PatternContainsMatch(this string regPattern, string searchItem, int stylePointCheck)
@@ -108,7 +109,7 @@ namespace TorvoTor.PerfectIt.Core.Checks.Legacy.PerfectItTests.ChecksHelpers
                 }
 
                 // searchItem must not be null here; a null term throws before the lookup.
-                bool __trace_result = regPattern.IndexOf("|" + searchItem.MakeSafeForRegex()) > -1;
+                bool __trace_result = (regPattern + "|").IndexOf("|" + searchItem.MakeSafeForRegex() + SearchFunctions.AddExtraBoundary(searchItem) + "|") > -1;
 
                 //LOGGING
                 logArgNames = new string[] { null };
@@ -243,9 +244,9 @@ namespace TorvoTor.PerfectIt.Core.Checks.Legacy.PerfectItTests.ChecksHelpers
             {
                 if (shouldIgnoreCase[i] == anyCase)
                 {
-                    // IsNotEmpty has to be checked first: Substring(0, 2) throws on a string
-                    // shorter than two characters.
-                    if (regexPatternBuilder[i].IsNotEmpty() && regexPatternBuilder[i].Substring(0, 2) == @"\b")
+                    // IsNotEmpty is checked first so that empty entries are skipped; StartsWith
+                    // also handles strings shorter than two characters.
+                    if (regexPatternBuilder[i].IsNotEmpty() && regexPatternBuilder[i].StartsWith(@"\b", StringComparison.Ordinal))
                         regexBoundary = GetCombinedBoundaryPatterns(regexPatternBuilder, regexBoundary, i);
                     else if (regexPatternBuilder[i].IsNotEmpty())
                         regexNonBoundary = GetCombinedNonBoundaryPatterns(regexPatternBuilder, regexNonBoundary, i);
