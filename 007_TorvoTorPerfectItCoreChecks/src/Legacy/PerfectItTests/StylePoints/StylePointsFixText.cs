@@ -222,7 +222,7 @@ namespace TorvoTor.PerfectIt.Core.Checks.Legacy.PerfectItTests.StylePoints
             // With a five-digit threshold, four-digit numbers carry no separator. A four-character
             // result, or a five-character one holding a comma or non-breaking space, such as
             // "1,234", is stripped to "1234". Full stops are stripped as well.
-            if (minimumDigits == 5 && (result.Length == 4 || result.Length == 5 && (result.Contains(',') || result.Contains('\u00A0'))))
+            if (minimumDigits == 5 && (result.Length == 4 || result.Length == 5 && (result.Contains(',') || result.Contains('.') || result.Contains('\u00A0'))))
             {
                 result = result.Replace(',', string.Empty).Replace('.', string.Empty).Replace('\u00A0', string.Empty);
             }
