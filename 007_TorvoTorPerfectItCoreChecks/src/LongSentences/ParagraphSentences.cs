@@ -107,6 +107,7 @@ namespace TorvoTor.PerfectIt.Core.Checks.LongSentences
                             }
 
                             arrSentencesText[j] = tempSentence.Trim();
+                            arrLengthSentences[j] = arrSentencesText[j].Split().Length;
                             j = j + 1;
                             lastMatch = index;
                         }
@@ -189,9 +190,8 @@ namespace TorvoTor.PerfectIt.Core.Checks.LongSentences
                 _paragraph = @"." + _paragraph;
                 // Each match is an underscore and up to two characters, then the separator and a
                 // quote mark, then the shortest run up to a quote mark followed by the separator,
-                // then an underscore and one or two characters. Group 3 captures only the
-                // separator, so returnType always gets a string made of that single control
-                // character.
+                // then an underscore and one or two characters. The quote marks passed to
+                // returnType are taken from group 2 and group 6, without the separator.
                 string strQuotes = @"_(.{1,2})?((" + sq + @")[“’‘’‘”«»""'])" + @"((.*?)+?)" + @"([“”’‘‘’”«»""']" + sq + @")" + @"(_.{1,2})";
                 MatchCollection matchQuotes = Regex.Matches(_paragraph, strQuotes);
                 var quotesCount = matchQuotes.Count;
@@ -220,7 +220,7 @@ namespace TorvoTor.PerfectIt.Core.Checks.LongSentences
                             // The + 1 offsets the period that was added at the front of the
                             // paragraph.
                             start = mQuotes.Index + 1;
-                            stringQuote1 = mQuotes.Groups[3].Value;
+                            stringQuote1 = mQuotes.Groups[2].Value.Substring(1);
                             quote1 = returnType(stringQuote1);
                         }
                     }
@@ -228,7 +228,7 @@ namespace TorvoTor.PerfectIt.Core.Checks.LongSentences
                     {
                         if (!string.IsNullOrEmpty(mQuotes.Groups[4].Value))
                         {
-                            stringQuote2 = mQuotes.Groups[5].Value;
+                            stringQuote2 = mQuotes.Groups[6].Value.Substring(0, 1);
                             quote2 = returnType(stringQuote2);
 
                             if (quote1 == quote2)
