@@ -390,7 +390,9 @@ namespace TorvoTor.PerfectIt.Core.Checks
                     newResult.DefaultTopOptionButtonText = strReveseLower;
                     break;
                 }
-                // OriginalText must not be empty, or Substring throws.
+                // Empty OriginalText is skipped, since Substring would throw.
+                if (string.IsNullOrEmpty(i.OriginalText))
+                    continue;
                 var strText = i.OriginalText.Substring(i.OriginalText.Length - 1, 1);
                 if (strText.ToLower() == strText)  //might still end in punctuation, but lower case
                 {
@@ -409,6 +411,8 @@ namespace TorvoTor.PerfectIt.Core.Checks
                         newResult.DefaultBottomOptionButtonText = strMainLower;
                         break;
                     }
+                    if (string.IsNullOrEmpty(i.OriginalText))
+                        continue;
                     var strText = i.OriginalText.Substring(i.OriginalText.Length - 1, 1);
                     if (strText.ToLower() == strText)  //might still end in punctuation, but lower case
                     {
