@@ -89,7 +89,7 @@ namespace TorvoTor.PerfectIt.Core.Checks.Tables
                                          @"((Table[ ]{0,}[0-9]{0,}\.[A-Za-z0-9]{1,}\.[A-Za-z0-9]{1,})|(Table[ ]{0,}[0-9]{0,}\.[A-Za-z0-9]{1,})|(Table[ ]{1,}[\.]{0,1}[^A-Za-z0-9])|" +
                                          @"(" + strCaptionWords + ")" + RegularExpressionBuilder.WhitespaceTabNonBreakingSpace + "*" + "([0-9]{1,})" + RegularExpressionBuilder.PuntuationExceptFullStop + "[^0-9a-zA-Z]{1,}" +
                                          @"|(" + strCaptionWords + @"[ ]{0,}[0-9]{0,}\.[A-Za-z0-9]{1,}\.[A-Za-z0-9]{1,})|(Annex[ ]{0,}[0-9]{0,}\.[A-Za-z0-9]{1,})|(Annex[ ]{1,}[\.]{0,1}[^A-Za-z0-9])|" +
-                                         @"(Annex[ ]*([\.]{0,1}[0-9]{1,}))" + RegularExpressionBuilder.PuntuationExceptFullStop + "[^0-9a-zA-Z]{1,}";
+                                         @"(Annex[ ]*([\.]{0,1}[0-9]{1,}))" + RegularExpressionBuilder.PuntuationExceptFullStop + "[^0-9a-zA-Z]{1,})";
 
                         foreach (Match match in Regex.Matches(strText, strPattern, RegexOptions.IgnoreCase))
                         {
