@@ -825,9 +825,9 @@ namespace TorvoTor.PerfectIt.Core.Checks
                             objBullets.OnProgressUpdated += RaiseUpdateForm;
                             var blnList = GatherData.arrExpectedParaTypes.TransformToTestSpecificParagraphs(_spellingService, Data.TestType);
                             // The non-short-circuit | binds tighter than &&, so the whole
-                            // condition reduces to ListPunctuation with no cached phrases in
-                            // capitals. For any other check this block is skipped.
-                            if (Data.TestType.Id == CheckId.ListPunctuation |
+                            // condition is BulletsPunctuation or ListPunctuation with no cached
+                            // phrases in capitals. For any other check this block is skipped.
+                            if (Data.TestType.Id == CheckId.BulletsPunctuation |
                                 Data.TestType.Id == CheckId.ListPunctuation &&
                                 string.IsNullOrEmpty(Data.strPhrasesInCaps))
                             {
