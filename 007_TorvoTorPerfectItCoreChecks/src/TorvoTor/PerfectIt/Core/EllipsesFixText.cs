@@ -406,7 +406,7 @@ namespace TorvoTor.PerfectIt.Core
 
         private static string GetEllipsis( string sRevString )
         {
-            return sRevString.Contains( EllipsesStyles.ThreePeriods ) ? EllipsesStyles.ThreePeriods : '…'.ToString();
+            return !sRevString.Contains( '…' ) && sRevString.Contains( EllipsesStyles.ThreePeriods ) ? EllipsesStyles.ThreePeriods : '…'.ToString();
         }
 
         private static string GetCorrectedSingleEllipsis( string fixString, string ellipsis, int ellipsisIndex, string reverseLocationText )
