@@ -58,7 +58,7 @@ namespace TorvoTor.PerfectIt.Core.Checks
 
             // The two end characters are matched literally, so the range covers only the middle.
             // For a 6-letter word at 0.2, the distance is 1 and the range is 3 to 5.
-            this.minCharacterCount = this.iLength - 2 - this.levDistNumber;
+            this.minCharacterCount = Math.Max(0, this.iLength - 2 - this.levDistNumber);
             this.maxCharacterCount = this.iLength - 2 + this.levDistNumber;
 
             string countResult = Convert.ToString(this.minCharacterCount)
@@ -67,7 +67,7 @@ namespace TorvoTor.PerfectIt.Core.Checks
 
 
             this.searchPattern = this.firstCharacter
-                + emptyString.Replace(@"{min,max}", countResult + @"}");
+                + "." + emptyString.Replace(@"min,max", countResult);
 
             // The last character may be a regex metacharacter, so it is escaped before being
             // appended.
