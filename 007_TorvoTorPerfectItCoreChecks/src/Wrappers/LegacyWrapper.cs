@@ -23,10 +23,11 @@ namespace TorvoTor.PerfectIt.Core.Checks.Wrappers
         {
             var resultsArrays = data.TransformToTextResultCollection();
 
-            // An empty or null collection is returned as a success unchanged, so no fix data is
+            // An empty or null collection is returned as an empty success, so no fix data is
             // built for it.
             if (resultsArrays == null || !resultsArrays.Any())
             {
+                if (resultsArrays == null) return Right<IEnumerable<Issue>>(Enumerable.Empty<Issue>());
                 return Right<IEnumerable<Issue>>(resultsArrays);
             }
 
