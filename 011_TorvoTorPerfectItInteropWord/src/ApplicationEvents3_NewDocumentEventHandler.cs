@@ -57,7 +57,9 @@ namespace TorvoTor.PerfectIt.Interop.Word
                     null,
                     value,
                     null);
-                if (returnObject != null)
+                if (returnObject is System.Delegate[])
+                    return System.Delegate.Combine((System.Delegate[])returnObject);
+                else if (returnObject != null)
                     return (System.Delegate)returnObject;
                 else
                     return null;
