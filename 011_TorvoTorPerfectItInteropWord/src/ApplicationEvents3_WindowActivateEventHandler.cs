@@ -57,6 +57,8 @@ namespace TorvoTor.PerfectIt.Interop.Word
                     null,
                     value,
                     null);
+                if (returnObject is System.Delegate[])
+                    return System.Delegate.Combine((System.Delegate[])returnObject);
                 if (returnObject != null)
                     return (System.Delegate)returnObject;
                 else
