@@ -58,7 +58,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
                     value,
                     null);
                 if (returnObject != null)
-                    return (System.Delegate)returnObject;
+                    return System.Delegate.Combine((System.Delegate[])returnObject);
                 else
                     return null;
             }
