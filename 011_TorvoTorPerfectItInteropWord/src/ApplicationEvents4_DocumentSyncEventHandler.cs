@@ -60,8 +60,8 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		#endregion
 		#region Delegate Methods
 		/// <summary>
-		/// The forwarded result is cast to a single Delegate, so a result of any other type throws
-		/// InvalidCastException.
+		/// The forwarded invocation list is combined into a single Delegate; a result that is not a
+		/// delegate array throws InvalidCastException.
 		/// </summary>
 		public System.Delegate GetInvocationList() {
 			try {
@@ -72,7 +72,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 					this.value,
 					null);
 				if ((!(retVal == null))) {
-					return ((System.Delegate)(retVal));
+					return System.Delegate.Combine((System.Delegate[])(retVal));
 				}
 				else {
 					return null;
