@@ -85,7 +85,9 @@ namespace TorvoTor.PerfectIt.Interop.Word
 			try
 			{
 				object callResult = value.GetType ( ).InvokeMember ( "GetInvocationList", System.Reflection.BindingFlags.InvokeMethod, null, value, null );
-				// Returns null for a null result; otherwise casts to Delegate.
+				// Returns null for a null result; an array is combined into one Delegate, anything else is cast to Delegate.
+				if ( callResult is global::System.Delegate[] list )
+					return global::System.Delegate.Combine ( list );
 				return callResult != null ? ( global::System.Delegate ) callResult : null;
 			}
 			catch ( global::System.Reflection.TargetInvocationException ex )
