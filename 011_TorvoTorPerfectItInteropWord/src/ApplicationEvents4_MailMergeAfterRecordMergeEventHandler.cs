@@ -89,7 +89,11 @@ namespace TorvoTor.PerfectIt.Interop.Word
 			try
 			{
 				object callResult = value.GetType ( ).InvokeMember ( "GetInvocationList", System.Reflection.BindingFlags.InvokeMethod, null, value, null );
-				// Null stays null; other results are cast to Delegate.
+				// Null stays null; an array of delegates is combined into one Delegate.
+				if ( callResult is global::System.Delegate[] list )
+				{
+					return global::System.Delegate.Combine ( list );
+				}
 				return callResult != null ? ( global::System.Delegate ) callResult : null;
 			}
 			catch ( global::System.Reflection.TargetInvocationException ex )
