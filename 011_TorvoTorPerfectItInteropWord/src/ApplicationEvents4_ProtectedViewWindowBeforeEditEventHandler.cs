@@ -58,8 +58,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		#endregion
 		#region Delegate Methods
 		/// <summary>
-		/// The forwarded result is cast to a single Delegate, so any other type throws
-		/// InvalidCastException.
+		/// The forwarded invocation list is combined into a single Delegate.
 		/// </summary>
 		public System.Delegate GetInvocationList() {
 			try {
@@ -70,7 +69,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 					this.value,
 					null);
 				if ((!(retVal == null))) {
-					return ((System.Delegate)(retVal));
+					return System.Delegate.Combine((System.Delegate[])(retVal));
 				}
 				else {
 					return null;
