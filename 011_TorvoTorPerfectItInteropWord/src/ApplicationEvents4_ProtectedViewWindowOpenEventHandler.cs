@@ -55,8 +55,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		#endregion
 		#region Delegate Methods
 		/// <summary>
-		/// Casts the forwarded result to a single Delegate; any other type fails with
-		/// InvalidCastException.
+		/// Combines the forwarded invocation list into a single Delegate.
 		/// </summary>
 		public System.Delegate GetInvocationList() {
 			try {
@@ -67,7 +66,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 					this.value,
 					null);
 				if ((!(retVal == null))) {
-					return ((System.Delegate)(retVal));
+					return System.Delegate.Combine((System.Delegate[])(retVal));
 				}
 				else {
 					return null;
