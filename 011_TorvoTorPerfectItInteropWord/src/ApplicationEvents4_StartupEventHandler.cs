@@ -75,7 +75,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
                 tempObject = value.GetType().InvokeMember("GetInvocationList", System.Reflection.BindingFlags.InvokeMethod, null, value, null);
                 if (tempObject != null)
                 {
-                    return ((System.Delegate)(tempObject));
+                    return System.Delegate.Combine((System.Delegate[])(tempObject));
                 }
                 else
                 {
