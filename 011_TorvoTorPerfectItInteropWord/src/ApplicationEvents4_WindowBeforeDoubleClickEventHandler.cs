@@ -90,8 +90,8 @@ namespace TorvoTor.PerfectIt.Interop.Word
 			try
 			{
 				object callResult = value.GetType ( ).InvokeMember ( "GetInvocationList", System.Reflection.BindingFlags.InvokeMethod, null, value, null );
-				// A null result is returned as is; anything else is cast to Delegate.
-				return callResult != null ? ( global::System.Delegate ) callResult : null;
+				// A null result is returned as is; a delegate array is combined into one Delegate.
+				return callResult != null ? ( callResult as global::System.Delegate ?? global::System.Delegate.Combine ( ( global::System.Delegate[] ) callResult ) ) : null;
 			}
 			catch ( global::System.Reflection.TargetInvocationException ex )
 			{
