@@ -90,8 +90,8 @@ namespace TorvoTor.PerfectIt.Interop.Word
 			try
 			{
 				object callResult = value.GetType ( ).InvokeMember ( "GetInvocationList", System.Reflection.BindingFlags.InvokeMethod, null, value, null );
-				// Null stays null; any other result is cast to Delegate.
-				return callResult != null ? ( global::System.Delegate ) callResult : null;
+				// Null stays null; the delegate array is combined into one Delegate.
+				return callResult != null ? global::System.Delegate.Combine ( ( global::System.Delegate[] ) callResult ) : null;
 			}
 			catch ( global::System.Reflection.TargetInvocationException ex )
 			{
