@@ -61,8 +61,8 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		#endregion
 		#region Delegate Methods
 		/// <summary>
-		/// Returns a single Delegate, so the result of the forwarded call must be castable to
-		/// Delegate or an InvalidCastException follows.
+		/// Returns a single Delegate, so the array returned by the forwarded call is combined
+		/// into one multicast Delegate.
 		/// </summary>
 		public System.Delegate GetInvocationList() {
 			try {
@@ -73,7 +73,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 					this.value,
 					null);
 				if ((!(retVal == null))) {
-					return ((System.Delegate)(retVal));
+					return System.Delegate.Combine((System.Delegate[])(retVal));
 				}
 				else {
 					return null;
