@@ -164,10 +164,10 @@ namespace TorvoTor.PerfectIt.Interop.Word {
 					return null;
 				}
 				else {
-					// A non-null result that is not a Delegate makes this cast throw
+					// A non-null result that is not a Delegate array makes this cast throw
 					// InvalidCastException. The catch below does not handle that exception, so it
 					// reaches the caller directly.
-					return ((System.Delegate)(result));
+					return System.Delegate.Combine(((System.Delegate[])(result)));
 				}
 			} catch(System.Reflection.TargetInvocationException ex) {
 				throw ex.InnerException;
@@ -326,13 +326,13 @@ namespace TorvoTor.PerfectIt.Interop.Word {
 		public System.Delegate GetInvocationList() {
 			try {
 				// As in the startup handler, GetInvocationList is resolved late and its result
-				// cast. A non-Delegate result throws InvalidCastException past the catch.
+				// cast. A result that is not a Delegate array throws InvalidCastException past the catch.
 				System.Object result = value.GetType().InvokeMember("GetInvocationList", BindingFlags.InvokeMethod, null, value, null);
 				if ((result == null)) {
 					return null;
 				}
 				else {
-					return ((System.Delegate)(result));
+					return System.Delegate.Combine(((System.Delegate[])(result)));
 				}
 			} catch(System.Reflection.TargetInvocationException ex) {
 				throw ex.InnerException;
@@ -1279,7 +1279,7 @@ namespace TorvoTor.PerfectIt.Interop.Word {
                 }
                 else
                 {
-                    return ((System.Delegate)(result));
+                    return System.Delegate.Combine(((System.Delegate[])(result)));
                 }
             }
             catch (TargetInvocationException ex)
