@@ -367,7 +367,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 
     /// <summary>
     /// Colour wrapper whose named values are packed ints. Several names share a number, for example
-    /// the Gray and Grey spellings, Navy and NavyBlue, and DarkCyan and LightCyan. Because equality
+    /// the Gray and Grey spellings, and Navy and NavyBlue. Because equality
     /// uses the value alone, colours with the same number cannot be told apart after wrapping.
     /// </summary>
     public class XlRgbColor : System.IEquatable<XlRgbColor>
@@ -453,10 +453,10 @@ namespace TorvoTor.PerfectIt.Interop.Word
         public static readonly int xlLightBlue = 15128749;
         public static readonly int xlLightCoral = 8421616;
         /// <summary>
-        /// xlLightCyan has the same number as xlDarkCyan (9145088), so the two compare equal once
-        /// wrapped.
+        /// xlLightCyan is 16777184 (0xFFFFE0): full blue and green with red at 224, distinct from
+        /// xlDarkCyan (9145088).
         /// </summary>
-        public static readonly int xlLightCyan = 9145088;
+        public static readonly int xlLightCyan = 16777184;
         public static readonly int xlLightGoldenrodYellow = 13826810;
         public static readonly int xlLightGray = 13882323;
         public static readonly int xlLightGreen = 9498256;
