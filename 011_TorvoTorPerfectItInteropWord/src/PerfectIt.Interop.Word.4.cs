@@ -67,7 +67,7 @@ namespace TorvoTor.PerfectIt.Interop.Word {
         public System.Delegate GetInvocationList() {
             try {
                 object obj = this.value.GetType().InvokeMember("GetInvocationList", BindingFlags.InvokeMethod, null, this.value, null);
-                return obj != null ? (System.Delegate)obj : null;
+                return obj != null ? (obj is System.Delegate[] ? System.Delegate.Combine((System.Delegate[])obj) : (System.Delegate)obj) : null;
             } catch (TargetInvocationException e) {
                 throw e.InnerException;
             }
@@ -170,7 +170,7 @@ namespace TorvoTor.PerfectIt.Interop.Word {
         public System.Delegate GetInvocationList() {
             try {
                 object obj = this.value.GetType().InvokeMember("GetInvocationList", BindingFlags.InvokeMethod, null, this.value, null);
-                return obj != null ? (System.Delegate)obj : null;
+                return obj != null ? (obj is System.Delegate[] ? System.Delegate.Combine((System.Delegate[])obj) : (System.Delegate)obj) : null;
             } catch (TargetInvocationException e) {
                 throw e.InnerException;
             }
@@ -259,7 +259,7 @@ namespace TorvoTor.PerfectIt.Interop.Word {
         public System.Delegate GetInvocationList() {
             try {
                 object obj = this.value.GetType().InvokeMember("GetInvocationList", BindingFlags.InvokeMethod, null, this.value, null);
-                return obj != null ? (System.Delegate)obj : null;
+                return obj != null ? (obj is System.Delegate[] ? System.Delegate.Combine((System.Delegate[])obj) : (System.Delegate)obj) : null;
             } catch (TargetInvocationException e) {
                 throw e.InnerException;
             }
@@ -347,7 +347,7 @@ namespace TorvoTor.PerfectIt.Interop.Word {
         public System.Delegate GetInvocationList() {
             try {
                 object obj = this.value.GetType().InvokeMember("GetInvocationList", BindingFlags.InvokeMethod, null, this.value, null);
-                return obj != null ? (System.Delegate)obj : null;
+                return obj != null ? (obj is System.Delegate[] ? System.Delegate.Combine((System.Delegate[])obj) : (System.Delegate)obj) : null;
             } catch (TargetInvocationException e) {
                 throw e.InnerException;
             }
@@ -437,7 +437,7 @@ namespace TorvoTor.PerfectIt.Interop.Word {
         public System.Delegate GetInvocationList() {
             try {
                 object obj = this.value.GetType().InvokeMember("GetInvocationList", BindingFlags.InvokeMethod, null, this.value, null);
-                return obj != null ? (System.Delegate)obj : null;
+                return obj != null ? (obj is System.Delegate[] ? System.Delegate.Combine((System.Delegate[])obj) : (System.Delegate)obj) : null;
             } catch (TargetInvocationException e) {
                 throw e.InnerException;
             }
@@ -526,7 +526,7 @@ namespace TorvoTor.PerfectIt.Interop.Word {
         public System.Delegate GetInvocationList() {
             try {
                 object obj = this.value.GetType().InvokeMember("GetInvocationList", BindingFlags.InvokeMethod, null, this.value, null);
-                return obj != null ? (System.Delegate)obj : null;
+                return obj != null ? (obj is System.Delegate[] ? System.Delegate.Combine((System.Delegate[])obj) : (System.Delegate)obj) : null;
             } catch (TargetInvocationException e) {
                 throw e.InnerException;
             }
