@@ -397,17 +397,16 @@ namespace TorvoTor.PerfectIt.Interop.Word {
         }
         
         /// <summary>
-        /// The result is returned only when it converts to Delegate. The reference is handed back
-        /// as is.
+        /// The returned invocation list is combined into a single Delegate before it is handed
+        /// back.
         /// </summary>
         public System.Delegate GetInvocationList() {
             try {
                 object returnItem = this.value.GetType().InvokeMember("GetInvocationList", System.Reflection.BindingFlags.InvokeMethod, null, this.value, null);
                 if ((returnItem != null)) {
-                    // The cast is a reference cast. Any non-null result that is not a Delegate
-                    // throws InvalidCastException outside the try, and it is not rethrown as an
-                    // inner error.
-                    return ((System.Delegate)(returnItem));
+                    // The invocation list comes back as an array of delegates, which Combine
+                    // joins into one delegate.
+                    return System.Delegate.Combine((System.Delegate[])(returnItem));
                 }
                 else {
                     return null;
@@ -541,7 +540,7 @@ namespace TorvoTor.PerfectIt.Interop.Word {
             try {
                 object returnItem = this.value.GetType().InvokeMember("GetInvocationList", System.Reflection.BindingFlags.InvokeMethod, null, this.value, null);
                 if ((returnItem != null)) {
-                    return ((System.Delegate)(returnItem));
+                    return System.Delegate.Combine((System.Delegate[])(returnItem));
                 }
                 else {
                     return null;
