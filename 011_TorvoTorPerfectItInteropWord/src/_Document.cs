@@ -98,12 +98,13 @@ namespace TorvoTor.PerfectIt.Interop.Word
 					null,
 					null);
 
-				// A non-null result that is not a Delegate makes this cast throw
+				// A non-null result that is not a Delegate or Delegate array makes this cast throw
 				// InvalidCastException. That exception is not unwrapped because it is raised here,
 				// not inside the handler.
 				if (retVal != null)
 				{
-					return (global::System.Delegate)retVal;
+					global::System.Delegate[] list = retVal as global::System.Delegate[];
+					return list != null ? global::System.Delegate.Combine(list) : (global::System.Delegate)retVal;
 				}
 				else
 				{
@@ -346,11 +347,12 @@ namespace TorvoTor.PerfectIt.Interop.Word
 					null,
 					null,
 					null);
-				// The same cast rule applies: a non-Delegate result throws InvalidCastException
-				// outside the handler.
+				// The same cast rule applies: a result that is neither a Delegate nor a Delegate array
+				// throws InvalidCastException outside the handler.
 				if (retVal != null)
 				{
-					return (global::System.Delegate)retVal;
+					global::System.Delegate[] list = retVal as global::System.Delegate[];
+					return list != null ? global::System.Delegate.Combine(list) : (global::System.Delegate)retVal;
 				}
 				return null;
 			}
