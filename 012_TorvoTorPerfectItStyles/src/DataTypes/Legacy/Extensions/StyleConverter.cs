@@ -115,11 +115,11 @@ namespace TorvoTor.PerfectIt.Styles.DataTypes.Legacy.Extensions
 
         public static (CheckId, StyleRules) ToStyleRules(this IGrouping<CheckId, StyleItem> styleItemsGroup)
         {
-            // A group key that matches no known check type is stored under check 0, so several
-            // unknown groups can share that key.
+            // A group key that matches no known check type is stored under its own key, so
+            // unknown groups stay apart.
             var checkId = CheckTypes.All.Find(x => x.Id == styleItemsGroup.Key).Match(
                 x => x.Id,
-                () => CheckId.New(0));
+                () => styleItemsGroup.Key);
             return (checkId, styleItemsGroup.AsEnumerable().ToStyleRules(checkId));
         }
 
