@@ -562,10 +562,10 @@ namespace TorvoTor.PerfectIt.Styles.DataTypes.Legacy.Extensions
         private static ExtraCustomization Compound(StyleRules y)
         {
             // Compound starts from the excluded terms of the related check. It then adds each
-            // find-and-replace row's search and replace strings as two separate lines, so both
+            // find-and-replace row's search and replace strings as two separate terms, so both
             // forms are excluded in the parent check. It never reports bespoke rules itself.
-            string prefix = "\r\n";
-            string exclude = y.CreateExclude();
+            string prefix = "¬";
+            string exclude = y.CreateExclude() + prefix;
             // The rows are queried with the CompoundWords check type, so that check's trimming
             // setting applies whatever the related check is.
             foreach (var rule in y.QueryFindAndReplace(CheckTypes.CompoundWords))
