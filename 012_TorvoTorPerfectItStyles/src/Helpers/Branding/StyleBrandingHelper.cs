@@ -16,7 +16,7 @@ namespace TorvoTor.PerfectIt.Styles.Helpers.Branding
         /// </summary>
         public static Option<BrandingImage> GetProprietaryBrandingImage(this StyleDefinition style) =>
             style.GetBrandingImage()
-                 .Bind(x => style.IsProprietaryBranding ? Option<BrandingImage>.None : Some(x));
+                 .Bind(x => style.IsProprietaryBranding ? Some(x) : Option<BrandingImage>.None);
 
         /// <summary>
         /// Retrieve the branding for a style.
