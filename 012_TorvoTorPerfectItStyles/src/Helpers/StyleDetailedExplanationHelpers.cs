@@ -174,14 +174,14 @@ namespace TorvoTor.PerfectIt.Styles.Helpers
 
         public static bool IsBlankUriToken(this Uri value)
         {
-            // AbsoluteUri normalises the host to lower case, so this comparison against mixed-case
-            // text is never true.
-            return value.AbsoluteUri == "http://LabelBlankToken";
+            // AbsoluteUri normalises the host to lower case, so the token text is normalised the
+            // same way before comparing.
+            return value.AbsoluteUri == new Uri("http://LabelBlankToken").AbsoluteUri;
         }
 
         public static bool IsExitUriToken(this Uri value)
         {
-            return value.AbsoluteUri == "http://LabelExitToken";
+            return value.AbsoluteUri == new Uri("http://LabelExitToken").AbsoluteUri;
         }
     }
 }
