@@ -128,8 +128,8 @@ namespace TorvoTor.PerfectIt.Styles.Helpers
             if (exceptList == StyleInstructions.Empty) return (Seq<ExceptTerm>.Empty, remainder);
 
             // Splitting on quotes leaves the quoted terms with the separators between them; empty
-            // pieces and pieces whose trimmed text equals the literal " ~ " are dropped.
-            var items = exceptList.Value.Split('"').Where(item => item.IsNotEmpty() && item.Trim() != " ~ ");
+            // pieces and pieces whose trimmed text equals the literal "~" are dropped.
+            var items = exceptList.Value.Split('"').Where(item => item.IsNotEmpty() && item.Trim() != "~");
 
             return (items.Map(NewType<ExceptTerm, string>.New), remainder);
         }
