@@ -73,12 +73,15 @@ namespace TorvoTor.PerfectIt.Styles
 
         private static Option<StyleCommand> BuildStyleCommandIfChanged(StyleDefinition x, StyleDefinition y)
         {
-            // Branding, images and ParentStyleId are left out of this check, so a change to only
-            // those fields gives no update.
+            // Every field sent in the update is compared, so a change to any of them gives an update.
             if (x.Id == y.Id &&
                 x.Description == y.Description &&
                 x.ParentStyle == y.ParentStyle &&
-                x.IsBuiltInStyle == y.IsBuiltInStyle)
+                x.ParentStyleId == y.ParentStyleId &&
+                x.IsBuiltInStyle == y.IsBuiltInStyle &&
+                x.BrandingImage == y.BrandingImage &&
+                x.PoweredByImage == y.PoweredByImage &&
+                x.IsProprietaryBranding == y.IsProprietaryBranding)
             {
                 return None;
             }
@@ -286,11 +289,11 @@ namespace TorvoTor.PerfectIt.Styles
         private static (Option<StyleGlobalSetting>, Option<StyleCommand>) CreateCommands(StyleId x, StyleGlobalSetting y,
             StyleGlobalSetting z)
         {
-            // Equal settings on both sides need neither a setting nor a command.
+            // Equal settings on both sides keep the child setting and need no command.
             if (y == z)
             {
                 // Present in both
-                return (None, None);
+                return (z, None);
             }
             
             // Combined 
