@@ -157,17 +157,17 @@ namespace TorvoTor.PerfectIt.Styles.Subtractor
             if (styleGlobalSettingCss.IsSome && styleGlobalSettingCssOld != null)
             {
                 var styleGlobalSettingCssValue = GetUniqueCSSIds(x, y);
-                // Only the body of the first "selector { body }" block left after removing
-                // inherited ids is kept; with none, the value becomes empty.
-                var styleGlobalSettingCssValueFirst = GetTwoValuesFromString(styleGlobalSettingCssValue).FirstOrDefault()?.Value ?? string.Empty;
+                // All CSS left after removing inherited blocks is kept; with none, the value
+                // becomes empty.
+                var styleGlobalSettingCssValueFirst = styleGlobalSettingCssValue ?? string.Empty;
                 globalSettingsChanges = globalSettingsChanges.Find(x => x.Key == GlobalSettingsKeys.DetailedExplanationCSS).Match(styleGlobalSetting =>
                 {
                     styleGlobalSetting = styleGlobalSetting.With(value: StyleGlobalSettingValue.New(styleGlobalSettingCssValueFirst));
-                    // A non-empty trimmed CSS replaces the whole change list with that one
-                    // setting, so any other differing global settings are dropped; an empty one
-                    // just removes the CSS setting from the list.
+                    // A non-empty trimmed CSS replaces the CSS setting in the change list, keeping
+                    // any other differing global settings; an empty one just removes the CSS
+                    // setting from the list.
                     globalSettingsChanges = StringExtensions.IsNotEmpty(styleGlobalSetting.Value.ToString())
-                        ? List(styleGlobalSetting)
+                        ? styleGlobalSettingCss.Match(setting => globalSettingsChanges.Remove(setting).Add(styleGlobalSetting), () => globalSettingsChanges)
                         : styleGlobalSettingCss.Match(setting => globalSettingsChanges = globalSettingsChanges.Remove(setting), () => globalSettingsChanges);
                     return globalSettingsChanges;
                 }, () => globalSettingsChanges);
@@ -181,13 +181,14 @@ namespace TorvoTor.PerfectIt.Styles.Subtractor
         {
             var styleGlobalSettingCss = x.GlobalSettings.SingleOrDefault(x => x.Key == GlobalSettingsKeys.DetailedExplanationCSS).Value?.ToString();
             var styleGlobalSettingCssOld = y.GlobalSettings.SingleOrDefault(gs => gs.Key == GlobalSettingsKeys.DetailedExplanationCSS).Value?.ToString();
-            // Splitting on "." and adding the dot back turns ".a{..}.b{..}" into ".a{..}" and
-            // ".b{..}", but a dot inside a rule body also starts a new piece.
-            List<string> valueArrayOld = styleGlobalSettingCss.Split(new[] { @"." }, System.StringSplitOptions.RemoveEmptyEntries)
-                .Select(x => @"."+ x).ToList();
-            // A piece is treated as inherited when it contains the parent's entire CSS text as a
-            // substring.
-            var oldIds = valueArrayOld.Where(id => id.Contains(styleGlobalSettingCssOld)).ToList();
+            // Splitting after each "}" turns ".a{..}.b{..}" into ".a{..}" and ".b{..}", keeping
+            // each block whole so rejoining the pieces gives back the original text.
+            List<string> valueArrayOld = Regex.Split(styleGlobalSettingCss, @"(?<=\})").Where(piece => piece.Length > 0)
+                .ToList();
+            // A piece is treated as inherited when it matches one of the parent's blocks, ignoring
+            // surrounding whitespace.
+            var parentBlocks = Regex.Split(styleGlobalSettingCssOld, @"(?<=\})").Select(piece => piece.Trim()).Where(piece => piece.Length > 0).ToList();
+            var oldIds = valueArrayOld.Where(id => parentBlocks.Contains(id.Trim())).ToList();
             return String.Join(string.Empty, valueArrayOld.Except(oldIds));
         }
 
