@@ -164,7 +164,7 @@ namespace TorvoTor.PerfectIt.Styles.Subtractor
             if (detailedExplanationCSSToApplyToChildStyle.IsSome && originalDetailedExplanationCSSSetting != null)
             {
                 var originalValueWithoutAnyMatchedChangedRules = GetDetailedExplanationCSSWithoutParentValue(childStyle, parentStyle);
-                var newValue = ParseFromEncoded(originalValueWithoutAnyMatchedChangedRules).FirstOrDefault().suffix;
+                var newValue = originalValueWithoutAnyMatchedChangedRules;
 
                 globalSettingsChangesMap = globalSettingsChangesMap
                     .Find(x => x.Key == GlobalSettingsKeys.DetailedExplanationCSS)
@@ -174,7 +174,7 @@ namespace TorvoTor.PerfectIt.Styles.Subtractor
                             setting = setting.With(Value: StyleGlobalSettingValue.New(newValue));
                             if (setting.Value.ToString().IsNotEmpty())
                             {
-                                return List(setting);
+                                return globalSettingsChangesMap.Map(g => g.Key == GlobalSettingsKeys.DetailedExplanationCSS ? setting : g);
                             }
 
                             // An empty rewritten value drops the CSS setting from the changes, so
