@@ -351,7 +351,7 @@ namespace TorvoTor.PerfectIt.Gather.Components
                             {
                                 var regillus = new Regex(@"^(Source|Note)?s?(\(s\))? ?(\:|\()? ?(see|from)? ?" +
                                                          regAlternativeTableTitles + @" (below|b\u0435low|abov◄|now|give|follow|on|to\scolum|in\sthe|place\sof)" +
-                                                         regAlternativeTableTitles + @" above",
+                                                         "|" + regAlternativeTableTitles + @" above",
                                     RegexOptions.IgnoreCase);
                                 var illusto = regillus.Matches(gatherData.arrParagraphStrings[paraCountGatherTable]);
 
