@@ -8,7 +8,7 @@ namespace TorvoTor.PerfectIt.Gather.Extensions
             // Arrays of five or fewer entries always return zero.
             if (text.GetLength(0) > 5)
             {
-                for (int index = 0; index < text.GetUpperBound(0); index++)
+                for (int index = 0; index <= text.GetUpperBound(0); index++)
                 {
                     // Add one to cover the space between the words
                     retVal += text[index].Length + 1;
