@@ -20,6 +20,9 @@ namespace TorvoTor.Controls.DPIHelpers
         [DllImport("gdi32.dll")]
         public static extern int GetDeviceCaps(IntPtr hdc, int nIndex);
 
+        [DllImport("user32.dll", EntryPoint = "ReleaseDC")]
+        private static extern int ReleaseScreenDc(IntPtr hWnd, IntPtr hDC);
+
         /// <summary>
         /// A DC for IntPtr.Zero covers the whole screen, so the result is the system-wide
         /// horizontal DPI, not a per-monitor value.
@@ -29,6 +32,7 @@ namespace TorvoTor.Controls.DPIHelpers
             IntPtr desktopDc = IntPtr.Zero;
             desktopDc = DPIHelpers.WindowsExternal.GetDC(desktopDc);
             int DPI = DPIHelpers.WindowsExternal.GetDeviceCaps(desktopDc, 88); // 88 = LOGPIXELSX
+            ReleaseScreenDc(IntPtr.Zero, desktopDc);
 
             return DPI;
         }
