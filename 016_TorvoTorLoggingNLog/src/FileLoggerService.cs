@@ -43,7 +43,7 @@ namespace TorvoTor.Logging.NLog
                 // The original timestamp travels as text in the "hh ... tt" 12-hour form, for
                 // example "2020-01-05 03:04:05.006 PM", and the destination level comes from the
                 // stored level name.
-                LogWriter.Log(transferToNLogLoggerService.LogInstance, typeof(NLogLoggerServiceBase), item.Level.ToLogLevel(), item.Category, item.Level, item.Message, item.Timestamp.ToString("yyyy-MM-dd hh:mm:ss.fff tt"));
+                LogWriter.Log(transferToNLogLoggerService.LogInstance, typeof(NLogLoggerServiceBase), item.Level.ToLogLevel(), item.Category, item.Level, item.Message, item.Timestamp.ToString("yyyy-MM-dd hh:mm:ss.fff tt", System.Globalization.CultureInfo.InvariantCulture));
             }
 
             return true;
