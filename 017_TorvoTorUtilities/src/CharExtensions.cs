@@ -36,7 +36,7 @@ namespace TorvoTor.Utilities
 
       // Index based indexing on characters doesn't work with extended characters (UTF-16 characters > 65,535)
       // Hence the use of .IndexOf.
-      return lowerCase.IndexOf(value) >= 0;
+      return foreignUpperCase.IndexOf(value) >= 0;
     }
 
     public static bool IsLowercase(this char value)
@@ -45,7 +45,7 @@ namespace TorvoTor.Utilities
 
       // Index based indexing on characters doesn't work with extended characters (UTF-16 characters > 65,535)
       // Hence the use of .Contains.
-      return upperCase.Contains(value);
+      return foreignLowerCase.Contains(value);
     }
 
     public static bool IsUppercaseLowercaseOrNumeric(this char value)
