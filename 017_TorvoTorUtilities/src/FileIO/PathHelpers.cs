@@ -16,7 +16,7 @@ namespace TorvoTor.Utilities.FileIO
         /// </summary>
         /// <param name="path">The path to a file on disk</param>
         /// <returns>A file stream handle on success, or a Error on failure.  This function to throw an exception if the file doesn't exist.</returns>
-        public static Either<Failure, FileStream> Load(this FilePath path) => File.Open(path, FileMode.Open);
+        public static Either<Failure, FileStream> Load(this FilePath path) => File.Open(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
 
         /// <summary>
         /// Traverse a given directory and create a sequence of FilePath objects that represent the files contained in the directory
