@@ -49,7 +49,7 @@ namespace TorvoTor.Utilities
             if (x <= 0 && term.Length > x && term[x] != '{')
                 return -1;
 
-            int newvar = term.Slice(x).IndexOfMatching('{', '}');
+            int newvar = x < term.Length && term[x] == '{' ? term.Slice(x).IndexOfMatching('{', '}') : -1;
             // A missing {...} group adds nothing. Otherwise the position moves just past the
             // closing brace.
             x = x + (newvar < 0 ? 0 : newvar + 1);
@@ -85,9 +85,10 @@ namespace TorvoTor.Utilities
                     // startIndex is relative to copyIndex. It gives the length of the plain run
                     // before the next backslash.
                     term.Slice(copyIndex, startIndex).ToUpperInvariant(returnval.Slice(copyIndex, startIndex));
-                    term.Slice(copyIndex + startIndex, 2).CopyTo(returnval.Slice(copyIndex + startIndex, 2));
+                    int escLen = Math.Min(2, term.Length - (copyIndex + startIndex));
+                    term.Slice(copyIndex + startIndex, escLen).CopyTo(returnval.Slice(copyIndex + startIndex, escLen));
 
-                    copyIndex += startIndex + 2;
+                    copyIndex += startIndex + escLen;
                     startIndex = term.Slice(copyIndex).IndexOf('\\');
                 }
 
