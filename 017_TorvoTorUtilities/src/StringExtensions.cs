@@ -126,6 +126,8 @@ namespace TorvoTor.Utilities
                 length += startIndex;
                 // then set the startIndex to 0
                 startIndex = 0;
+                if (length <= 0)
+                    return string.Empty;
             }
 
             // the length may overflow past the end of the string, in which case it is cut back to the end of the string
@@ -165,15 +167,20 @@ namespace TorvoTor.Utilities
             {
                 startIndex = 0;
                 // take off whatever amount we preOverflowed from the length
-                length -= underFlow;
-                preOverflow = underFlow;
+                preOverflow = Math.Min(underFlow, length);
+                length -= preOverflow;
             }
 
             // do case where the length goes well past the end of the string, so the postOverflow is how much extra space we need to append to the end
             // of the substring
             int overFlow = startIndex + length - value.Length;
-            // When the start is past the end, overFlow is larger than the length that remains and
-            // the length turns negative, so Substring throws.
+            // When the start is past the end, overFlow is larger than the length that remains, so
+            // the whole length is padded and the start is moved to the end of the string.
+            if (overFlow > length)
+            {
+                overFlow = length;
+                startIndex = value.Length;
+            }
             if (overFlow > 0)
             {
                 // we still need to take the overFlow amount off the length so we don't exceed the strings length when we come to substring out
