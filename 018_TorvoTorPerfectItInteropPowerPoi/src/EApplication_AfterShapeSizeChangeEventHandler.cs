@@ -95,10 +95,10 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
 					value,
 					null);
 				// A null result stays null instead of being cast; a non-null result that is not a
-				// Delegate throws InvalidCastException here.
+				// Delegate array throws InvalidCastException here.
 				if (ret != null)
 				{
-					return (System.Delegate)ret;
+					return System.Delegate.Combine((System.Delegate[])ret);
 				}
 				else
 				{
