@@ -68,6 +68,10 @@ try
 object result = this.value.GetType().InvokeMember("GetInvocationList",BindingFlags.InvokeMethod,null,this.value,null);
 if (result != null)
 {
+if (result is System.Delegate[])
+{
+return System.Delegate.Combine((System.Delegate[])result);
+}
 return (System.Delegate)result;
 }
 else
