@@ -74,7 +74,8 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
 
 				if (objResult != null)
 				{
-					return (System.Delegate)objResult;
+					System.Delegate[] list = objResult as System.Delegate[];
+					return list != null ? System.Delegate.Combine(list) : (System.Delegate)objResult;
 				}
 				return null;
 			}
