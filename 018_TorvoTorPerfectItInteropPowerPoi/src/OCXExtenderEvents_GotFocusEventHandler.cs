@@ -53,9 +53,9 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
          try
          {
             var result = value.GetType().InvokeMember("GetInvocationList", System.Reflection.BindingFlags.InvokeMethod, null, value, null);
-            // Null stays null, but a non-null result must itself be a Delegate, so an array of
-            // delegates throws InvalidCastException here.
-            return result != null ? (Delegate)result : null;
+            // Null stays null; an array of delegates is combined into one delegate whose
+            // invocation list holds the same entries.
+            return result is Delegate[] list ? Delegate.Combine(list) : (Delegate)result;
          }
          catch (System.Reflection.TargetInvocationException ex)
          {
