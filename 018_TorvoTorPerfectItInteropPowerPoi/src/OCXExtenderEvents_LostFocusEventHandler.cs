@@ -53,8 +53,10 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
          try
          {
             var result = value.GetType().InvokeMember("GetInvocationList", System.Reflection.BindingFlags.InvokeMethod, null, value, null);
-            // Null stays null, but a non-null result must itself be a Delegate, so an array of
-            // delegates throws InvalidCastException here.
+            // Null stays null; an array of delegates is combined into one delegate, and any other
+            // non-null result must itself be a Delegate.
+            if (result is Delegate[] list)
+               return Delegate.Combine(list);
             return result != null ? (Delegate)result : null;
          }
          catch (System.Reflection.TargetInvocationException ex)
