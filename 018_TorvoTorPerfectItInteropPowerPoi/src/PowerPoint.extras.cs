@@ -61,8 +61,8 @@ public class EApplication_PresentationBeforeCloseEventHandler
     }
     public System.Delegate GetInvocationList()
     {
-        // The wrapped object's result is passed through, and null stays null.
-        try { Object res = this.value.GetType().InvokeMember("GetInvocationList", System.Reflection.BindingFlags.InvokeMethod, null, this.value, null); if(res != null) return (System.Delegate)res; return null; }
+        // The wrapped object's invocation list is combined back into one delegate, and null stays null.
+        try { Object res = this.value.GetType().InvokeMember("GetInvocationList", System.Reflection.BindingFlags.InvokeMethod, null, this.value, null); if(res != null) return System.Delegate.Combine((System.Delegate[])res); return null; }
         catch (System.Reflection.TargetInvocationException ex) { throw ex.InnerException; }
     }
     public Object DynamicInvoke([In, MarshalAs( UnmanagedType.Struct)] Object args)
