@@ -322,7 +322,7 @@ namespace TorvoTor.PerfectIt.AsposeSupport
                 }
 
                 string[,] arrCopyNodesNow;
-                arrCopyNodesNow = new string[arrCountResults.GetUpperBound(0) + 1, innerCount + 1];
+                arrCopyNodesNow = new string[Math.Max(arrCountResults.GetUpperBound(0), arrStringResults.GetUpperBound(0)) + 1, innerCount + 1];
                 for (int i = 0; i <= arrStringResults.GetUpperBound(0); i++)
                 {
                     if (!(string.IsNullOrEmpty(arrStringResults[i, 0])))
