@@ -41,11 +41,11 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Helpers
                 }
 
                 // Escaping runs before the values are joined into the Select filter. Without it a
-                // quote or wildcard in user text would break or widen the expression. Null values
+                // quote in user text would break the expression. Null values
                 // stay null and join as empty text.
-                checkOrGroup = checkOrGroup?.EscapeQueryCharacterValues();
-                textToFind = textToFind?.EscapeQueryCharacterValues();
-                textToReplace = textToReplace?.EscapeQueryCharacterValues();
+                checkOrGroup = checkOrGroup?.Replace("'", "''");
+                textToFind = textToFind?.Replace("'", "''");
+                textToReplace = textToReplace?.Replace("'", "''");
 
                 // For these two checks a row is identified by its ReplaceWith value. For all other
                 // checks it is identified by SearchFor. In both cases the row must also be in the
