@@ -190,7 +190,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Helpers
                                 // comparison is against a single character, so it never matches.
                                 if (!string.IsNullOrEmpty(findWord))
                                 {
-                                    char firstFindChar = findWord.First();
+                                    char firstFindChar = mFindWord.FirstOrDefault();
 
                                     if (firstFindChar.IsEnglishLetter() 
                                         || firstFindChar.IsForeignLetter() 
