@@ -47,7 +47,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Presenters
           // a Left.
           Func<StyleCommand, Either<Failure, StyleChoice>> func = command => 
             styleService.ProcessCommand(command).Map(
-              v => FindChoice(v, checkId, uniqueId).ThrowIfNone(new StyleChoiceNotFoundException(uniqueId)));
+              v => FindSavedChoice(styleDefinition, v, checkId, uniqueId).ThrowIfNone(new StyleChoiceNotFoundException(uniqueId)));
 
           var request = new StyleChoiceRequest(checkId, textToFind, textToReplace, caseSensitiveFind, styleNotes,
             additionalNotes, ignore);
@@ -59,6 +59,17 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Presenters
             () => CreateCommand(styleDefinition, request))
             .Bind(func);
         });
+    }
+
+    private Option<StyleChoice> FindSavedChoice(StyleDefinition before, StyleDefinition after, CheckId checkId,
+      StyleUniqueId uniqueId)
+    {
+      var found = FindChoice(after, checkId, uniqueId);
+      if (found.IsSome)
+        return found;
+      return after.Rules.Find(checkId)
+        .Bind(styleRules => styleRules.Choices.Find(StyleChoiceGroup.Empty))
+        .Bind(choices => choices.Find(choice => FindChoice(before, checkId, choice.UniqueId).IsNone));
     }
 
     private Option<StyleChoice> FindChoice(StyleDefinition styleDefinition, CheckId checkId, StyleUniqueId uniqueId)
