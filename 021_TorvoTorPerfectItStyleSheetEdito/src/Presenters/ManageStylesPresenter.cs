@@ -46,7 +46,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Presenters {
 
         public Either<Failure, StyleDefinition> ImportStyle(StyleId styleId, string filename) {
             Func<Either<Failure, StyleDefinition>, StyleCommand, Either<Failure, StyleDefinition>> action =
-                (m, s) => this._styleService.ProcessCommand(s);
+                (m, s) => m.Bind(_ => this._styleService.ProcessCommand(s));
 
             return from imported in this._styleImportExportService.ImportStyle(filename)
 
