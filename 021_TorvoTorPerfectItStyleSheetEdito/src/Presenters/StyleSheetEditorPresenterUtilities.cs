@@ -38,7 +38,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Presenters
 		{
 			if ((checkId == CheckTypes.WarningWords.Id) || (checkId == CheckTypes.EditorialComments.Id))
 			{
-				if (String.IsNullOrWhiteSpace(textToReplace))
+				if (!String.IsNullOrWhiteSpace(textToReplace))
 				{
 					return checkId;
 				}
@@ -68,10 +68,10 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Presenters
 		/// </summary>
 		public static Either<Failure, Unit> CheckInvalidSearchTerm(CheckId checkId, String textToFind)
 		{
-			// if not cap of phrases or confused words, then check that it is not blank
+			// for cap of phrases or confused words, check that it is not blank
 			if ((checkId == CheckTypes.CapOfPhrases.Id) || (checkId == CheckTypes.ConfusedWords.Id))
 			{
-				if (String.IsNullOrWhiteSpace(textToFind))
+				if (!String.IsNullOrWhiteSpace(textToFind))
 				{
 					return Unit.Default;
 				}
