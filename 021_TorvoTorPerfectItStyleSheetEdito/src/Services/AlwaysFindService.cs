@@ -109,7 +109,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Services
 				StyleInstructions instructions, StyleAnnotations annotations)
 			{
 				var choice1 = choice.With(List(searchTerm), replaceTerm.Match(f => List(f), () => Lst<ReplaceTerm>.Empty), instructions, caseSensitiveFind, false, Annotations: annotations);
-				if (!SameTerms(choice, searchTerm, replaceTerm, caseSensitiveFind))
+				if (SameTerms(choice, searchTerm, replaceTerm, caseSensitiveFind))
 				{
 					return StyleCommandCon.UpdateStyleChoiceCommand(styleId, checkId, group, choice1);
 				}
@@ -120,8 +120,8 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Services
 			}
 
 			bool SameTerms(StyleChoice styleChoice, SearchTerm searchTerm, Option<ReplaceTerm> replaceTerm, bool caseSensitiveFind) =>
-				styleChoice.SearchTerms.Contains(searchTerm) ||
-				(!replaceTerm.Match(replaceTerm1 => styleChoice.ReplaceTerms.Contains(replaceTerm1), () => false) ||
+				styleChoice.SearchTerms.Contains(searchTerm) &&
+				(replaceTerm.Match(replaceTerm1 => styleChoice.ReplaceTerms.Contains(replaceTerm1), () => false) &&
 				 (styleChoice.CaseSensitiveFind == caseSensitiveFind));
 
 			Either<Failure, StyleCommand> CreateCommandForCustomStyle
