@@ -255,9 +255,9 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Services
             // The key is rebuilt as "[key..." so it can be matched against stored custom option
             // keys through PrefixHelper.IsPrefixValuesSame.
             var preferenceId = "[" + preferenceKey + "...";
-            // The pattern has no {0} placeholder, so any bracketed text in the menu text matches
-            // and the first preference in list order is taken.
-            var preference = GetPreference(@"\[(.*?)\]", preferences, preferredPreference);
+            // Each preference value is placed in the bracket pattern, so the preference named in
+            // brackets in the menu text is taken; the text is lower-cased to match the values.
+            var preference = GetPreference(@"\[{0}\]", preferences, preferredPreference.ToLower());
             return (preferenceId, CheckPreferenceTypeExtensions.FromValue(preferences, preference));
         }
 
