@@ -77,7 +77,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Services
 				// filter rather than a lone parenthesis.
 				if (hasCheckFilter && sb.Length > 0)
 				{
-					sb.Append(')');
+					sb.Append("))");
 				}
 
 				result = sb.ToString().Trim();
