@@ -650,8 +650,8 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
 
             try
             {
-                // Only the success branch does work. On an error payload the screens are left as
-                // they were, and HitError is not updated.
+                // Only the success branch fills the screens. On an error payload the screens are left as
+                // they were, and HitError is set.
                 StyleSheetEditorPresenterUtilities.FetchStyleItems(styleService, currentStyle, default).Match(
 styleItemsValues =>
 {
@@ -832,6 +832,7 @@ styleItemsValues =>
 },
 errPayload =>
 {
+    this.HitError = true;
 },
 null);
             }
