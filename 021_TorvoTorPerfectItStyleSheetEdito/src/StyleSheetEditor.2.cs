@@ -194,6 +194,11 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
             {
                 var selectedRow = wildcardGrid.SelectedRow();
 
+                if (selectedRow == null)
+                {
+                    return;
+                }
+
                 var checkId = (CheckId) selectedRow.CheckId().ToValue();
                 var styleUniqueId = GuidHelper.Parse(selectedRow.UniqueId().ToValue()).Match(StyleUniqueId.New, StyleUniqueId.Empty);
                 var styleInstructions = new StyleInstructions(selectedRow.StyleInstructions().ToValue());
@@ -243,7 +248,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
                 checkType = CheckTypes.GetByDisplayName(row.CheckName().ToString()).IfNone(CheckType.Empty);
 
                 if (checkType.DisplayName.Value.ToLower() == checkComboBox.Text.ToLower()
-                    && row.RuleDescription(null).ToString().ToLower() == context.DescriptionItem.Text.ToLower())
+                    && row.RuleDescription(null).ToString().ToLower() == context.DescriptionItem?.Text.ToLower())
                 {
                     matchedRow = row;
                     break;
