@@ -106,6 +106,8 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
             DataRow oldRecord = null;
 
             var customComboBoxItemInt = comboBoxChecks4.SelectedItem as CustomComboBoxItemInt;
+            if (customComboBoxItemInt == null)
+                return;
             var preferenceSelected = WhatCheckPreferenceIsThis();
 
             var checkType = CheckType.Empty;
@@ -118,8 +120,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
 
                 // A row matches only when both the check's display name and the rule description
                 // equal the typed text and the chosen combo item, ignoring case; the first match
-                // wins. If the combo has no selected item, customComboBoxItemInt is null and this
-                // comparison throws.
+                // wins.
                 if ((checkType.DisplayName.Value.ToLower() == findingRules.Text.ToLower()) &&
                     (datarow.RuleDescription().ToString().ToLower() == customComboBoxItemInt.Text.ToLower()))
                 {
@@ -414,7 +415,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
                                   // The grid selection is cleared for each option found, so after
                                   // the loop only the row for the last matched option stays
                                   // selected.
-                                  dataGridViewResults.SelectedRows.Clear();
+                                  dataGridViewResults.ClearSelection();
                                   x.Selected = true;
                               });
             }
