@@ -215,13 +215,13 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
 			string text = this.bya.Text;
 			foreach (System.Windows.Forms.DataGridViewRow row in this.ccd.Rows)
 			{
-				// The text is wrapped only when it has no "|" and is still unwrapped. After the
-				// first pass it contains "[", but a single-value entry is never re-wrapped because
-				// "[" has no "|". The wrapping is still only tested inside the loop, so an empty
-				// grid returns null without touching the text.
+				// The text is wrapped only when it has no "|". It is rebuilt from the input box
+				// on every pass, so a single-value entry is wrapped exactly once. The wrapping is
+				// still only tested inside the loop, so an empty grid returns null without
+				// touching the text.
 				if (text.IndexOf("|") == -1)
 				{
-					text = "[" + text.Trim() + "]";
+					text = "[" + this.bya.Text.Trim() + "]";
 				}
 				if (PerfectIt.StyleSheetEditor.Helpers.PrefixHelper.IsPrefixValuesSame(DataGridViewExtensions.ToValue(DataGridViewExtensions.RuleDescription(row)), text))
 				{
