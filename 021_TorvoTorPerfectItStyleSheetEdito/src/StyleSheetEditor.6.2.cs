@@ -412,10 +412,10 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
                     InferChecksListInfoBox = cboCurrentChecks.Text;
                     try
                     {
-                        // The checks combo text is overwritten with the row's check id, which is
-                        // then read as an integer. A value that is not a number throws, the catch
-                        // swallows it, and the case-sensitive controls keep their previous state.
-                        var id = Convert.ToInt32(cboCurrentChecks.Text =
+                        // The row's check id is read as an integer. A value that is not a number
+                        // throws, the catch swallows it, and the case-sensitive controls keep their
+                        // previous state.
+                        var id = Convert.ToInt32(
                             grdExpressions.Rows[rowIndex].CheckId().ToValue());
 
                         if (StyleSheetEditMode != EditorMode.styleExcludeWords)
@@ -603,10 +603,12 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
                 checkType == CheckTypes.Cleanup)
             {
                 // Only these four checks map the chosen description to an option key. For these
-                // checks the selected item must be a CustomComboBoxItemInt, or reading
-                // selectedIndex.Value throws.
-                var optionType = CheckOptionTypeExtensions.FromKey(checkType.Options, CheckOptionTypeKey.New(selectedIndex.Value));
-                AssignValuesToRadioBoxControls(Lst<CheckOptionType>.Empty, optionType.Preferences);
+                // checks nothing is applied unless the selected item is a CustomComboBoxItemInt.
+                if (selectedIndex is not null)
+                {
+                    var optionType = CheckOptionTypeExtensions.FromKey(checkType.Options, CheckOptionTypeKey.New(selectedIndex.Value));
+                    AssignValuesToRadioBoxControls(Lst<CheckOptionType>.Empty, optionType.Preferences);
+                }
             }
         }
 
