@@ -109,7 +109,7 @@ namespace PerfectIt
             }
             catch
             {
-              ;
+              break;
             }
           }
           while (docTesting.Versions.Count > 0);
