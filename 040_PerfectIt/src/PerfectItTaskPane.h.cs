@@ -25,7 +25,7 @@ namespace PerfectIt
             // later recalculation.
             if (Model.GetCurrentCheckDataModel().arrResultsCount != null)
             {
-                if (Model.GetCurrentCheckDataModel().arrResultsCount.GetUpperBound(0) > -1)
+                if (Model.GetCurrentCheckDataModel().arrResultsCount.GetUpperBound(0) >= -1)
                 {
                     string resultText = ResourceStrings.GetString(384316020);
                     for (int firstIndex = 0; firstIndex <= Model.GetCurrentCheckDataModel().arrResultsCount.GetUpperBound(0); firstIndex++)
