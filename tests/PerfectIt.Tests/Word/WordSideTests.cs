@@ -57,5 +57,19 @@ namespace PerfectIt.Tests.Word
             });
             Assert.Equal((true, 21, false), found);
         }
+
+        // A program without a code of its own (Other) leaves the Comments property as it is and
+        // does not fail.
+        [Fact]
+        public void AddCommentForAProgramWithoutACodeLeavesTheCommentsProperty()
+        {
+            var comments = WithDocument(new[] { "Text." }, doc =>
+            {
+                new ChangeDocumentProperties(doc, ChangeDocumentProperties.SelectProgram.AutoFix).AddComment();
+                new ChangeDocumentProperties(doc, ChangeDocumentProperties.SelectProgram.Other).AddComment();
+                return Comments(doc);
+            });
+            Assert.Equal("AF", comments);
+        }
     }
 }
