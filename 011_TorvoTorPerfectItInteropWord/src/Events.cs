@@ -484,7 +484,7 @@ namespace TorvoTor.PerfectIt.Interop.Word {
 					return null;
 				}
 				else {
-					return ((System.Delegate)(result));
+					return System.Delegate.Combine(((System.Delegate[])(result)));
 				}
 			} catch(System.Reflection.TargetInvocationException ex) {
 				throw ex.InnerException;
@@ -639,7 +639,7 @@ namespace TorvoTor.PerfectIt.Interop.Word {
 					return null;
 				}
 				else {
-					return ((System.Delegate)(result));
+					return System.Delegate.Combine(((System.Delegate[])(result)));
 				}
 			} catch(System.Reflection.TargetInvocationException ex) {
 				throw ex.InnerException;
@@ -794,7 +794,7 @@ namespace TorvoTor.PerfectIt.Interop.Word {
 					return null;
 				}
 				else {
-					return ((System.Delegate)(result));
+					return System.Delegate.Combine(((System.Delegate[])(result)));
 				}
 			} catch(System.Reflection.TargetInvocationException ex) {
 				throw ex.InnerException;
@@ -947,7 +947,7 @@ namespace TorvoTor.PerfectIt.Interop.Word {
 					return null;
 				}
 				else {
-					return ((System.Delegate)(result));
+					return System.Delegate.Combine(((System.Delegate[])(result)));
 				}
 			} catch(System.Reflection.TargetInvocationException ex) {
 				throw ex.InnerException;
@@ -1106,7 +1106,7 @@ namespace TorvoTor.PerfectIt.Interop.Word {
 					return null;
 				}
 				else {
-					return ((System.Delegate)(result));
+					return System.Delegate.Combine(((System.Delegate[])(result)));
 				}
 			} catch(System.Reflection.TargetInvocationException ex) {
 				throw ex.InnerException;
