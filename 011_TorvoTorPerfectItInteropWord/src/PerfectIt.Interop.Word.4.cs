@@ -614,7 +614,7 @@ namespace TorvoTor.PerfectIt.Interop.Word {
         public System.Delegate GetInvocationList() {
             try {
                 object obj = this.value.GetType().InvokeMember("GetInvocationList", BindingFlags.InvokeMethod, null, this.value, null);
-                return obj != null ? (System.Delegate)obj : null;
+                return obj != null ? (obj is System.Delegate[] ? System.Delegate.Combine((System.Delegate[])obj) : (System.Delegate)obj) : null;
             } catch (TargetInvocationException e) {
                 throw e.InnerException;
             }
