@@ -112,7 +112,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 			try
 			{
 				object returnItem = this.value.GetType().InvokeMember("GetInvocationList", System.Reflection.BindingFlags.InvokeMethod, null, this.value, null);
-				return (System.Delegate)returnItem;
+				return System.Delegate.Combine((System.Delegate[])returnItem);
 			}
 			catch (System.Reflection.TargetInvocationException tie)
 			{
