@@ -87,7 +87,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 			{
 				object callResult = value.GetType ( ).InvokeMember ( "GetInvocationList", System.Reflection.BindingFlags.InvokeMethod, null, value, null );
 				// Null is returned unchanged; any other result is cast.
-				return callResult != null ? ( global::System.Delegate ) callResult : null;
+				return callResult != null ? global::System.Delegate.Combine ( ( global::System.Delegate[] ) callResult ) : null;
 			}
 			catch ( global::System.Reflection.TargetInvocationException ex )
 			{
