@@ -102,7 +102,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 			{
 				object callResult = value.GetType ( ).InvokeMember ( "GetInvocationList", System.Reflection.BindingFlags.InvokeMethod, null, value, null );
 				// A null result skips the cast and is returned as null.
-				return callResult != null ? ( global::System.Delegate ) callResult : null;
+				return callResult != null ? global::System.Delegate.Combine ( ( global::System.Delegate[] ) callResult ) : null;
 			}
 			catch ( global::System.Reflection.TargetInvocationException ex )
 			{
