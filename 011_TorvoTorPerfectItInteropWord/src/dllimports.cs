@@ -61,7 +61,7 @@ public class ApplicationEvents2_WindowActivateEventHandler
         {
             // A null argument array asks reflection for a member that takes no parameters.
             var ret_val = value.GetType().InvokeMember("GetInvocationList", global::System.Reflection.BindingFlags.InvokeMethod, null, value, null);
-            if (ret_val != null) return (global::System.Delegate)ret_val;
+            if (ret_val != null) return global::System.Delegate.Combine((global::System.Delegate[])ret_val);
             return null;
         }
         catch (global::System.Reflection.TargetInvocationException ex) { throw ex.InnerException; }
@@ -161,7 +161,7 @@ public class ApplicationEvents2_WindowDeactivateEventHandler
         try
         {
             var ret_val = value.GetType().InvokeMember("GetInvocationList", global::System.Reflection.BindingFlags.InvokeMethod, null, value, null);
-            if (ret_val != null) return (global::System.Delegate)ret_val;
+            if (ret_val != null) return global::System.Delegate.Combine((global::System.Delegate[])ret_val);
             return null;
         }
         catch (global::System.Reflection.TargetInvocationException ex) { throw ex.InnerException; }
@@ -244,7 +244,7 @@ public class ApplicationEvents2_WindowSelectionChangeEventHandler
         try
         {
             var ret_val = value.GetType().InvokeMember("GetInvocationList", global::System.Reflection.BindingFlags.InvokeMethod, null, value, null);
-            if (ret_val != null) return (global::System.Delegate)ret_val;
+            if (ret_val != null) return global::System.Delegate.Combine((global::System.Delegate[])ret_val);
             return null;
         }
         catch (global::System.Reflection.TargetInvocationException ex) { throw ex.InnerException; }
@@ -327,7 +327,7 @@ public class ApplicationEvents2_WindowBeforeRightClickEventHandler
         try
         {
             var ret_val = value.GetType().InvokeMember("GetInvocationList", global::System.Reflection.BindingFlags.InvokeMethod, null, value, null);
-            if (ret_val != null) return (global::System.Delegate)ret_val;
+            if (ret_val != null) return global::System.Delegate.Combine((global::System.Delegate[])ret_val);
             return null;
         }
         catch (global::System.Reflection.TargetInvocationException ex) { throw ex.InnerException; }
@@ -410,7 +410,7 @@ public class ApplicationEvents2_WindowBeforeDoubleClickEventHandler
         try
         {
             var ret_val = value.GetType().InvokeMember("GetInvocationList", global::System.Reflection.BindingFlags.InvokeMethod, null, value, null);
-            if (ret_val != null) return (global::System.Delegate)ret_val;
+            if (ret_val != null) return global::System.Delegate.Combine((global::System.Delegate[])ret_val);
             return null;
         }
         catch (global::System.Reflection.TargetInvocationException ex) { throw ex.InnerException; }
@@ -503,7 +503,7 @@ public class ApplicationEvents3_StartupEventHandler
         try
         {
             var ret_val = value.GetType().InvokeMember("GetInvocationList", global::System.Reflection.BindingFlags.InvokeMethod, null, value, null);
-            if (ret_val != null) return (global::System.Delegate)ret_val;
+            if (ret_val != null) return global::System.Delegate.Combine((global::System.Delegate[])ret_val);
             return null;
         }
         catch (global::System.Reflection.TargetInvocationException ex) { throw ex.InnerException; }
@@ -584,7 +584,7 @@ public class ApplicationEvents3_QuitEventHandler
         try
         {
             var ret_val = value.GetType().InvokeMember("GetInvocationList", global::System.Reflection.BindingFlags.InvokeMethod, null, value, null);
-            if (ret_val != null) return (global::System.Delegate)ret_val;
+            if (ret_val != null) return global::System.Delegate.Combine((global::System.Delegate[])ret_val);
             return null;
         }
         catch (global::System.Reflection.TargetInvocationException ex) { throw ex.InnerException; }
@@ -665,7 +665,7 @@ public class ApplicationEvents3_DocumentChangeEventHandler{
         try
         {
             var ret_val = value.GetType().InvokeMember("GetInvocationList", global::System.Reflection.BindingFlags.InvokeMethod, null, value, null);
-            if (ret_val != null) return (global::System.Delegate)ret_val;
+            if (ret_val != null) return global::System.Delegate.Combine((global::System.Delegate[])ret_val);
             return null;
         }
         catch (global::System.Reflection.TargetInvocationException ex) { throw ex.InnerException; }
