@@ -88,7 +88,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 			{
 				// The cast runs on whatever the target returned. A result of another type throws
 				// InvalidCastException here, not inside the target.
-				return (Delegate)result;
+				return Delegate.Combine((Delegate[])result);
 			}
 			return null;
 		}
@@ -241,7 +241,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 			}
 			if (result != null)
 			{
-				return (Delegate)result;
+				return Delegate.Combine((Delegate[])result);
 			}
 			return null;
 		}
@@ -388,7 +388,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 			}
 			if (result != null)
 			{
-				return (Delegate)result;
+				return Delegate.Combine((Delegate[])result);
 			}
 			return null;
 		}
