@@ -58,8 +58,8 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		#endregion
 		#region Delegate Methods
 		/// <summary>
-		/// A forwarded result of a type other than Delegate throws InvalidCastException at the
-		/// cast.
+		/// The forwarded delegate array is combined into one Delegate; a result of another type
+		/// throws InvalidCastException at the cast.
 		/// </summary>
 		public System.Delegate GetInvocationList() {
 			try {
@@ -70,7 +70,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 					this.value,
 					null);
 				if ((!(retVal == null))) {
-					return ((System.Delegate)(retVal));
+					return System.Delegate.Combine((System.Delegate[])(retVal));
 				}
 				else {
 					return null;
