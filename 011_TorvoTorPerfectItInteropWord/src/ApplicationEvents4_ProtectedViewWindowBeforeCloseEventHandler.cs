@@ -64,7 +64,8 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		#endregion
 		#region Delegate Methods
 		/// <summary>
-		/// A forwarded result that is not a Delegate throws InvalidCastException at the cast.
+		/// The forwarded delegate array is combined into one Delegate; a result that is not a
+		/// Delegate array throws InvalidCastException at the cast.
 		/// </summary>
 		public System.Delegate GetInvocationList() {
 			try {
@@ -75,7 +76,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 					this.value,
 					null);
 				if ((!(retVal == null))) {
-					return ((System.Delegate)(retVal));
+					return System.Delegate.Combine((System.Delegate[])(retVal));
 				}
 				else {
 					return null;
