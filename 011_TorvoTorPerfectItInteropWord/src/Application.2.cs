@@ -69,8 +69,8 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		}
 
 		/// <summary>
-		/// Forwarded by name to the wrapped object. The result is cast to Delegate, so a result of
-		/// any other type throws InvalidCastException here.
+		/// Forwarded by name to the wrapped object. The delegate array it returns is combined into
+		/// one Delegate; a result of any other type throws InvalidCastException here.
 		/// </summary>
 		public System.Delegate GetInvocationList()
 		{
@@ -82,7 +82,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 				{
 					return null;
 				}
-				return (System.Delegate)obj;
+				return System.Delegate.Combine((System.Delegate[])obj);
 			}
 			catch (System.Reflection.TargetInvocationException ex)
 			{
@@ -229,14 +229,14 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		{
 			try
 			{
-				// The cast to Delegate throws InvalidCastException if the result has a different
+				// The cast to Delegate[] throws InvalidCastException if the result has a different
 				// type.
 				object obj = value.GetType().InvokeMember("GetInvocationList", System.Reflection.BindingFlags.InvokeMethod, null, value, null);
 				if (obj == null)
 				{
 					return null;
 				}
-				return (System.Delegate)obj;
+				return System.Delegate.Combine((System.Delegate[])obj);
 			}
 			catch (System.Reflection.TargetInvocationException ex)
 			{
@@ -369,14 +369,14 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		{
 			try
 			{
-				// The cast to Delegate throws InvalidCastException if the result has a different
+				// The cast to Delegate[] throws InvalidCastException if the result has a different
 				// type.
 				object obj = value.GetType().InvokeMember("GetInvocationList", System.Reflection.BindingFlags.InvokeMethod, null, value, null);
 				if (obj == null)
 				{
 					return null;
 				}
-				return (System.Delegate)obj;
+				return System.Delegate.Combine((System.Delegate[])obj);
 			}
 			catch (System.Reflection.TargetInvocationException ex)
 			{
@@ -508,14 +508,14 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		{
 			try
 			{
-				// The cast to Delegate throws InvalidCastException if the result has a different
+				// The cast to Delegate[] throws InvalidCastException if the result has a different
 				// type.
 				object obj = value.GetType().InvokeMember("GetInvocationList", System.Reflection.BindingFlags.InvokeMethod, null, value, null);
 				if (obj == null)
 				{
 					return null;
 				}
-				return (System.Delegate)obj;
+				return System.Delegate.Combine((System.Delegate[])obj);
 			}
 			catch (System.Reflection.TargetInvocationException ex)
 			{
@@ -647,14 +647,14 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		{
 			try
 			{
-				// The cast to Delegate throws InvalidCastException if the result has a different
+				// The cast to Delegate[] throws InvalidCastException if the result has a different
 				// type.
 				object obj = value.GetType().InvokeMember("GetInvocationList", System.Reflection.BindingFlags.InvokeMethod, null, value, null);
 				if (obj == null)
 				{
 					return null;
 				}
-				return (System.Delegate)obj;
+				return System.Delegate.Combine((System.Delegate[])obj);
 			}
 			catch (System.Reflection.TargetInvocationException ex)
 			{
@@ -785,14 +785,14 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		{
 			try
 			{
-				// The cast to Delegate throws InvalidCastException if the result has a different
+				// The cast to Delegate[] throws InvalidCastException if the result has a different
 				// type.
 				object obj = value.GetType().InvokeMember("GetInvocationList", System.Reflection.BindingFlags.InvokeMethod, null, value, null);
 				if (obj == null)
 				{
 					return null;
 				}
-				return (System.Delegate)obj;
+				return System.Delegate.Combine((System.Delegate[])obj);
 			}
 			catch (System.Reflection.TargetInvocationException ex)
 			{
@@ -928,14 +928,14 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		{
 			try
 			{
-				// The cast to Delegate throws InvalidCastException if the result has a different
+				// The cast to Delegate[] throws InvalidCastException if the result has a different
 				// type.
 				object obj = value.GetType().InvokeMember("GetInvocationList", System.Reflection.BindingFlags.InvokeMethod, null, value, null);
 				if (obj == null)
 				{
 					return null;
 				}
-				return (System.Delegate)obj;
+				return System.Delegate.Combine((System.Delegate[])obj);
 			}
 			catch (System.Reflection.TargetInvocationException ex)
 			{
