@@ -133,5 +133,15 @@ namespace PerfectIt.Tests.Interop
             Assert.Equal(true, host.Args[3]);
             Assert.Null(host.Args[1]);
         }
+
+        [Fact]
+        public void EventHandlerInvocationList_GivesOneDelegateCallingEveryHandler()
+        {
+            var calls = new List<string>();
+            Action first = () => calls.Add("first"), second = () => calls.Add("second");
+            var handler = new WordWrappers.ApplicationEvents3_DocumentBeforeSaveEventHandler(first + second);
+            handler.GetInvocationList().DynamicInvoke();
+            Assert.Equal(new[] { "first", "second" }, calls);
+        }
     }
 }
