@@ -39,7 +39,7 @@ namespace TorvoTor.Logging.NLog
             {
                 // Each stored string is one rendered log line that LogItem.Parse has to read back.
                 LogItem item = LogItem.Parse(logLine);
-                LogWriter.Log(transferToNLogLoggerService.LogInstance, typeof(NLogLoggerServiceBase), item.Level.ToLogLevel(), item.Category, item.Level, item.Message, item.Timestamp.ToString("yyyy-MM-dd hh:mm:ss.fff tt"));
+                LogWriter.Log(transferToNLogLoggerService.LogInstance, typeof(NLogLoggerServiceBase), item.Level.ToLogLevel(), item.Category, item.Level, item.Message, item.Timestamp.ToString("yyyy-MM-dd hh:mm:ss.fff tt", System.Globalization.CultureInfo.InvariantCulture));
             }
 
             return true;
