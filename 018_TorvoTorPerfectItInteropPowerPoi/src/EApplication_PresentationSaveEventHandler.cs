@@ -73,7 +73,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
 
 				if (objResult != null)
 				{
-					return (System.Delegate)objResult;
+					return System.Delegate.Combine((System.Delegate[])objResult);
 				}
 				return null;
 			}
