@@ -64,7 +64,7 @@ try
 object result = this.value.GetType().InvokeMember("GetInvocationList",BindingFlags.InvokeMethod,null,this.value,null);
 if (result != null)
 {
-return (System.Delegate)result;
+return System.Delegate.Combine((System.Delegate[])result);
 }
 else
 {
