@@ -98,7 +98,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
                 // A null result skips the cast and comes back as null.
                 if (result != null)
                 {
-                    return (System.Delegate)result;
+                    return System.Delegate.Combine((System.Delegate[])result);
                 }
                 else
                 {
@@ -281,7 +281,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
                 System.Object result = value.GetType().InvokeMember("GetInvocationList", System.Reflection.BindingFlags.InvokeMethod, null, value, null);
                 if (result != null)
                 {
-                    return (System.Delegate)result;
+                    return System.Delegate.Combine((System.Delegate[])result);
                 }
                 else
                 {
@@ -445,7 +445,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
                 System.Object result = value.GetType().InvokeMember("GetInvocationList", System.Reflection.BindingFlags.InvokeMethod, null, value, null);
                 if (result != null)
                 {
-                    return (System.Delegate)result;
+                    return System.Delegate.Combine((System.Delegate[])result);
                 }
                 else
                 {
@@ -607,7 +607,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
                 System.Object result = value.GetType().InvokeMember("GetInvocationList", System.Reflection.BindingFlags.InvokeMethod, null, value, null);
                 if (result != null)
                 {
-                    return (System.Delegate)result;
+                    return System.Delegate.Combine((System.Delegate[])result);
                 }
                 else
                 {
@@ -769,7 +769,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
                 System.Object result = value.GetType().InvokeMember("GetInvocationList", System.Reflection.BindingFlags.InvokeMethod, null, value, null);
                 if (result != null)
                 {
-                    return (System.Delegate)result;
+                    return System.Delegate.Combine((System.Delegate[])result);
                 }
                 else
                 {
@@ -933,7 +933,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
                 System.Object result = value.GetType().InvokeMember("GetInvocationList", System.Reflection.BindingFlags.InvokeMethod, null, value, null);
                 if (result != null)
                 {
-                    return (System.Delegate)result;
+                    return System.Delegate.Combine((System.Delegate[])result);
                 }
                 else
                 {
@@ -1096,7 +1096,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
                 System.Object result = value.GetType().InvokeMember("GetInvocationList", System.Reflection.BindingFlags.InvokeMethod, null, value, null);
                 if (result != null)
                 {
-                    return (System.Delegate)result;
+                    return System.Delegate.Combine((System.Delegate[])result);
                 }
                 else
                 {
@@ -1260,7 +1260,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
                 System.Object result = value.GetType().InvokeMember("GetInvocationList", System.Reflection.BindingFlags.InvokeMethod, null, value, null);
                 if (result != null)
                 {
-                    return (System.Delegate)result;
+                    return System.Delegate.Combine((System.Delegate[])result);
                 }
                 else
                 {
