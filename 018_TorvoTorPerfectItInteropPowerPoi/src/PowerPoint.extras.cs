@@ -133,7 +133,7 @@ public class EApplication_ProtectedViewWindowOpenEventHandler
     }
     public System.Delegate GetInvocationList()
     {
-        try { Object res = this.value.GetType().InvokeMember("GetInvocationList", System.Reflection.BindingFlags.InvokeMethod, null, this.value, null); if(res != null) return (System.Delegate)res; return null; }
+        try { Object res = this.value.GetType().InvokeMember("GetInvocationList", System.Reflection.BindingFlags.InvokeMethod, null, this.value, null); if(res != null) return System.Delegate.Combine((System.Delegate[])res); return null; }
         catch (System.Reflection.TargetInvocationException ex) { throw ex.InnerException; }
     }
     public Object DynamicInvoke([In, MarshalAs( UnmanagedType.Struct)] Object args)
@@ -198,7 +198,7 @@ public class EApplication_ProtectedViewWindowBeforeEditEventHandler
     }
     public System.Delegate GetInvocationList()
     {
-        try { Object res = this.value.GetType().InvokeMember("GetInvocationList", System.Reflection.BindingFlags.InvokeMethod, null, this.value, null); if(res != null) return (System.Delegate)res; return null; }
+        try { Object res = this.value.GetType().InvokeMember("GetInvocationList", System.Reflection.BindingFlags.InvokeMethod, null, this.value, null); if(res != null) return System.Delegate.Combine((System.Delegate[])res); return null; }
         catch (System.Reflection.TargetInvocationException ex) { throw ex.InnerException; }
     }
     public Object DynamicInvoke([In, MarshalAs( UnmanagedType.Struct)] Object args)
@@ -267,7 +267,7 @@ public class EApplication_ProtectedViewWindowBeforeCloseEventHandler
     }
     public System.Delegate GetInvocationList()
     {
-        try { Object res = this.value.GetType().InvokeMember("GetInvocationList", System.Reflection.BindingFlags.InvokeMethod, null, this.value, null); if(res != null) return (System.Delegate)res; return null; }
+        try { Object res = this.value.GetType().InvokeMember("GetInvocationList", System.Reflection.BindingFlags.InvokeMethod, null, this.value, null); if(res != null) return System.Delegate.Combine((System.Delegate[])res); return null; }
         catch (System.Reflection.TargetInvocationException ex) { throw ex.InnerException; }
     }
     public Object DynamicInvoke([In, MarshalAs( UnmanagedType.Struct)] Object args)
@@ -330,7 +330,7 @@ public class EApplication_ProtectedViewWindowActivateEventHandler
     }
     public System.Delegate GetInvocationList()
     {
-        try { Object res = this.value.GetType().InvokeMember("GetInvocationList", System.Reflection.BindingFlags.InvokeMethod, null, this.value, null); if(res != null) return (System.Delegate)res; return null; }
+        try { Object res = this.value.GetType().InvokeMember("GetInvocationList", System.Reflection.BindingFlags.InvokeMethod, null, this.value, null); if(res != null) return System.Delegate.Combine((System.Delegate[])res); return null; }
         catch (System.Reflection.TargetInvocationException ex) { throw ex.InnerException; }
     }
     public Object DynamicInvoke([In, MarshalAs( UnmanagedType.Struct)] Object args)
@@ -394,7 +394,7 @@ public class EApplication_ProtectedViewWindowDeactivateEventHandler
     }
     public System.Delegate GetInvocationList()
     {
-        try { Object res = this.value.GetType().InvokeMember("GetInvocationList", System.Reflection.BindingFlags.InvokeMethod, null, this.value, null); if(res != null) return (System.Delegate)res; return null; }
+        try { Object res = this.value.GetType().InvokeMember("GetInvocationList", System.Reflection.BindingFlags.InvokeMethod, null, this.value, null); if(res != null) return System.Delegate.Combine((System.Delegate[])res); return null; }
         catch (System.Reflection.TargetInvocationException ex) { throw ex.InnerException; }
     }
     public Object DynamicInvoke([In, MarshalAs( UnmanagedType.Struct)] Object args)
@@ -458,7 +458,7 @@ public class EApplication_PresentationCloseFinalEventHandler
     }
     public System.Delegate GetInvocationList()
     {
-        try { Object res = this.value.GetType().InvokeMember("GetInvocationList", System.Reflection.BindingFlags.InvokeMethod, null, this.value, null); if(res != null) return (System.Delegate)res; return null; }
+        try { Object res = this.value.GetType().InvokeMember("GetInvocationList", System.Reflection.BindingFlags.InvokeMethod, null, this.value, null); if(res != null) return System.Delegate.Combine((System.Delegate[])res); return null; }
         catch (System.Reflection.TargetInvocationException ex) { throw ex.InnerException; }
     }
     public Object DynamicInvoke([In, MarshalAs( UnmanagedType.Struct)] Object args)
@@ -527,7 +527,7 @@ public class EApplication_AfterDragDropOnSlideEventHandler
     }
     public System.Delegate GetInvocationList()
     {
-        try { Object res = this.value.GetType().InvokeMember("GetInvocationList", System.Reflection.BindingFlags.InvokeMethod, null, this.value, null); if(res != null) return (System.Delegate)res; return null; }
+        try { Object res = this.value.GetType().InvokeMember("GetInvocationList", System.Reflection.BindingFlags.InvokeMethod, null, this.value, null); if(res != null) return System.Delegate.Combine((System.Delegate[])res); return null; }
         catch (System.Reflection.TargetInvocationException ex) { throw ex.InnerException; }
     }
     public Object DynamicInvoke([In, MarshalAs( UnmanagedType.Struct)] Object args)
