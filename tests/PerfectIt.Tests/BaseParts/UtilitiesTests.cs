@@ -37,5 +37,14 @@ namespace PerfectIt.Tests.BaseParts
             Assert.True(result.IsLeft);
             Assert.Equal("boom", seen?.Message);
         }
+
+        [Fact]
+        public void LowerCaseLettersAreNotUpperCaseAndForeignLettersKeepTheirCase()
+        {
+            Assert.False('a'.IsUppercase());
+            Assert.True('\u00C9'.IsUppercase());
+            Assert.True('\u00E9'.IsLowercase());
+            Assert.False('\u00E9'.IsUppercase());
+        }
     }
 }

@@ -99,5 +99,17 @@ namespace PerfectIt.Tests.Styles
             Assert.True(StyleUpgrader.Upgrade(() => Prelude.Left<Failure, IEnumerable<LegacyStyle>>(Failure.New("no styles")), new[] { renameOld }, new[] { seeNew }).IsLeft);
             Assert.Empty(calls);
         }
+
+        [Fact]
+        public void UpgradeKeepsALegacyStyleWhoseItemsBelongToTwoUnknownChecks()
+        {
+            var old = new LegacyStyle { Name = "Old", Version = 1m };
+            old.Items.Add(new TorvoTor.PerfectIt.Styles.Legacy.DataTypes.StyleItem { TestNumber = 900, UniqueId = 1 });
+            old.Items.Add(new TorvoTor.PerfectIt.Styles.Legacy.DataTypes.StyleItem { TestNumber = 901, UniqueId = 2 });
+
+            var upgraded = StyleUpgrader.ConvertToStyleDefinition(old);
+
+            Assert.True(upgraded.IsRight);
+        }
     }
 }

@@ -17,5 +17,13 @@ namespace PerfectIt.Tests.Styles
             Assert.Empty(terms.ExceptBefore);
             Assert.Equal(new[] { "b" }, terms.ExceptAfter.Select(t => t.Value));
         }
+
+        [Fact]
+        public void TermsJoinedByATildeAreEachKeptWithoutTheTilde()
+        {
+            var (_, terms) = StyleInstructionsExceptTermsHelpers.Extract(StyleInstructions.New("Use X -except for \"a\" ~ \"b\""));
+
+            Assert.Equal(new[] { "a", "b" }, terms.ExceptFor.Select(t => t.Value));
+        }
     }
 }
