@@ -117,5 +117,34 @@ namespace PerfectIt.Tests.StyleSheetEditor
             Assert.True(choices.Find(c => c.SearchTerms.Head().Value == "judgement").Map(c => c.Ignore).IfNone(false));
             Assert.False(choices.Find(c => c.SearchTerms.Head().Value == "colour").Map(c => c.Ignore).IfNone(true));
         }
+
+        [Fact]
+        public void AlwaysFindPresenterReturnsTheNewlyAddedRule()
+        {
+            var service = Store(StyleDefinition.Empty.With(Id: House));
+            var check = CheckTypes.PreferredSpelling.Id;
+
+            var added = new AlwaysFindStyleSheetEditorPresenter(service, House)
+                .AddOrUpdate(check, SearchTerm.New("colour"), ReplaceTerm.New("color"), false);
+
+            Assert.Equal("colour", added.Map(c => c.SearchTerms.Head().Value).IfLeft(string.Empty));
+            Assert.Equal(Choices(service, House, check).Single().UniqueId, added.Map(c => c.UniqueId).IfLeft(StyleUniqueId.Empty));
+        }
+
+        [Fact]
+        public void RuleWithAPercentSignIsFoundForUpdate()
+        {
+            var table = new System.Data.DataTable();
+            foreach (var column in new[] { "CheckOrGroup", "SearchFor", "ReplaceWith", "UniqueId" })
+                table.Columns.Add(column);
+            var id = Guid.NewGuid().ToString();
+            table.Rows.Add("Preferred spelling", "50%", "50 per cent", id);
+
+            var (buttonText, uniqueId) = TorvoTor.PerfectIt.StyleSheetEditor.Helpers.StyleSheetEditorDataTableHelper.GetButtonAndRowUniqueId(
+                table, CheckTypes.PreferredSpelling.Id, "Preferred spelling", "50%", "50 per cent");
+
+            Assert.Equal("Update", buttonText);
+            Assert.Equal(StyleUniqueId.New(id), uniqueId.IfNone(StyleUniqueId.Empty));
+        }
     }
 }
