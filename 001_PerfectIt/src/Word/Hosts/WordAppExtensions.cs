@@ -173,17 +173,15 @@ namespace PerfectIt.Word.Hosts
                             if (!getRunOnce())
                             {
                                 startPerfectIt();
+                                // Set before re-entering, so a pane that is still not visible
+                                // cannot start the checker again.
+                                setRunOnce(true);
                                 // Re-enters after starting so the same command is delivered to the
-                                // newly opened pane; getRunOnce is still false during this nested
-                                // call, so a pane that is still not visible could start the
-                                // checker again.
+                                // newly opened pane.
                                 RunDependsOnPerfectIt(wdApp, showWaitCursor, getRunOnce, setRunOnce,
                                     setRibbonEditStyleEnabled, setRibbonStyleOptionsEnabled, startPerfectIt,
                                     sender,
                                     ribbonCommand);
-                                // Set after the nested call, so a nested start that throws is
-                                // caught before the flag is set.
-                                setRunOnce(true);
                             }
 
 
