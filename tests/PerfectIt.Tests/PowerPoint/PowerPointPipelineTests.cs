@@ -148,5 +148,32 @@ namespace PerfectIt.Tests.PowerPoint
             Assert.Equal(("We send e-mail daily.", FixStatusTypes.None), (SlideText(host, 1, 2), location.FixStatus));
             Assert.Empty(messages);
         }
+
+        // Fixing a location whose original text is no longer in its range warns of a manual change and leaves the slide alone.
+        [Fact]
+        public void Fix_WhenTheOriginalTextWasEditedAway_WarnsAndLeavesTheSlide()
+        {
+            var (host, presentation) = Open("Mail plan\nWe send e-mail daily.");
+            var found = presentation.Find(presentation.BuildCache(Seq<TorvoTor.PerfectIt.Interop.PowerPoint.TextRange>.Empty), Prelude.List("e-mail")).Single();
+            var location = new LocationModel { Range = PerfectItTextRange.New(found), OriginalText = "e-mail", FixText = "email" };
+            PerfectItTextRange.New(found).Text = "electronic mail";
+            var messages = new System.Collections.Generic.List<string>();
+
+            LocationService.Fix(location, messages.Add, _ => null, true);
+            Assert.Equal(("We send electronic mail daily.", FixStatusTypes.Changed), (SlideText(host, 1, 2), location.FixStatus));
+            Assert.Single(messages);
+        }
+
+        // A location edited by hand marks only its own report entry as changed.
+        [Fact]
+        public void ReportFixStatus_ForAChangedLocation_MarksOnlyItsOwnEntry()
+        {
+            var mail = new PerfectIt.PowerPoint.Reports.ChangesReportDataItem { Check = CheckTypes.HyphenationWords, OriginalText = "e-mail", FixText = "email", LocationRangePosition = (8, 13), FixStatus = FixStatusTypes.None };
+            var colour = new PerfectIt.PowerPoint.Reports.ChangesReportDataItem { Check = CheckTypes.PreferredSpelling, OriginalText = "colour", FixText = "color", LocationRangePosition = (20, 25), FixStatus = FixStatusTypes.None };
+            var location = new LocationModel { OriginalText = "e-mail", FixText = "email", LocationRangePosition = (8, 13), FixStatus = FixStatusTypes.Changed };
+
+            ChangesReportService.ReportFixStatusForLocation(Prelude.List(mail, colour), location, _ => 0);
+            Assert.Equal((FixStatusTypes.Changed, FixStatusTypes.None), (mail.FixStatus, colour.FixStatus));
+        }
     }
 }

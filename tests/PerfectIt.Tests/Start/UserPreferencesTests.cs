@@ -60,5 +60,18 @@ namespace PerfectIt.Tests.Start
             Assert.False(preferences.FastMode);
             Assert.True(preferences.JumpError);
         }
+
+        // A user who cleared every Word check keeps the PowerPoint checks the file holds.
+        [Fact]
+        public void ClearedWordChecksKeepTheStoredPowerPointChecks()
+        {
+            Directory.CreateDirectory(folder);
+            File.WriteAllLines(Path.Combine(folder, "PerfectIt.cfg"),
+                new[] { "[Checks]", "[ChecksForPP]" + CheckTypes.PreferredSpelling.Id });
+
+            var preferences = New();
+            preferences.Read();
+            Assert.Equal(new[] { CheckTypes.PreferredSpelling }, preferences.SelectedChecksForPP);
+        }
     }
 }
