@@ -96,5 +96,13 @@ namespace PerfectIt.Tests.Checks
             Assert.Equal("N.A.S.A.'s", new AbbreviationsInTwoForms().GetFixString(null, LocationTypes.Main, null, issue, "NASA's", 0));
             Assert.Equal("NASA", new AbbreviationsInTwoForms().GetFixString(null, LocationTypes.Reverse, null, issue, "n.a.s.a.", 0));
         }
+
+        // A list item that already ends in a mark has that mark replaced by the list's sign (7, semicolons), not kept before it.
+        [Fact]
+        public void ListItemPunctuationFixReplacesTheItemsOwnMark()
+        {
+            var issue = new Issue { FixCode = 7 };
+            Assert.Equal("plums" + new PunctuationSigns().PunctuationSymbols(true)[7], new TorvoTor.PerfectIt.Core.Checks.BulletsAndLists.Punc(CheckTypes.BulletPuncWithinAList).GetFixString(null, LocationTypes.Main, null, issue, "plums.", 0));
+        }
     }
 }
