@@ -120,5 +120,15 @@ namespace PerfectIt.Tests.Checks
             Assert.True(failed.HitError);
             Assert.Contains("during Start Test", failed.ErrorLog);
         }
+
+        // A house style that wants compass compounds combined ("+") runs the check (the setting's sign was parsed as a number
+        // and the check failed) and gives its findings the combine fix code (3).
+        [Fact]
+        public void CompoundWordsRunWithAHouseStyleSettingOfCombined()
+        {
+            var style = new StyleResults { BespokeExists = true, Settings = new[,] { { "1|//", "+", "", "", "", "", "" } }, FindReplace = new string[0, 8] };
+            var result = Run(CheckTypes.CompoundWords, null, style, new[] { "", "The east-west road was closed." });
+            Assert.Equal(3, result.arrResultsCount[0, 3]);
+        }
     }
 }
