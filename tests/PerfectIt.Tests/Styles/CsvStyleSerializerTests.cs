@@ -85,5 +85,16 @@ namespace PerfectIt.Tests.Styles
             Assert.All(items, i => Assert.True(Guid.TryParse(i.UniqueId, out _)));
             Assert.Equal(("Toggle", "Custom"), (items[2].StyleRuleType.ToString(), items[2].AlternativeStyleOption));
         }
+
+        // A custom check is written under its parent check's name, so reading the row back finds the parent again.
+        [Fact]
+        public void CustomCheckIsExportedUnderItsParentAndReadBack()
+        {
+            var check = StyleCustomCheck.New(Guid.NewGuid(), CheckName.New("House words"), CustomCheckDescription.New("Words we avoid"),
+                CheckTypes.PreferredSpelling.Id, StyleAnnotations.Empty, false, StyleUniqueId.New());
+            var row = TorvoTor.PerfectIt.Styles.Serialization.Csv.Extensions.StyleCustomChecksCsvConverter.ToCsvStyleItem(check).IfNone(() => throw new Exception("not exported"));
+            var read = TorvoTor.PerfectIt.Styles.Serialization.Csv.Extensions.StyleCustomChecksCsvConverter.ToStyleCustomCheck(row).IfNone(() => throw new Exception("not read"));
+            Assert.Equal((check.CheckId, check.Name, check.ParentCheck), (read.CheckId, read.Name, read.ParentCheck));
+        }
     }
 }
