@@ -42,12 +42,12 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Presenters
       return styleService.GetStyleAsEither(styleId)
         .Bind(styleDefinition =>
         {
-          // Runs the command, then looks the choice up again in the resulting definition; if it
-          // cannot be found there, StyleChoiceNotFoundException is thrown rather than returned as
-          // a Left.
+          // Runs the command, then looks the choice up again in the resulting definition, a new
+          // choice by the id it was created with; if it cannot be found there,
+          // StyleChoiceNotFoundException is thrown rather than returned as a Left.
           Func<StyleCommand, Either<Failure, StyleChoice>> func = command => 
             styleService.ProcessCommand(command).Map(
-              v => FindSavedChoice(styleDefinition, v, checkId, uniqueId).ThrowIfNone(new StyleChoiceNotFoundException(uniqueId)));
+              v => FindChoice(v, checkId, command is CreateStyleChoiceCommand create ? create.Choice.UniqueId : uniqueId).ThrowIfNone(new StyleChoiceNotFoundException(uniqueId)));
 
           var request = new StyleChoiceRequest(checkId, textToFind, textToReplace, caseSensitiveFind, styleNotes,
             additionalNotes, ignore);
@@ -59,17 +59,6 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Presenters
             () => CreateCommand(styleDefinition, request))
             .Bind(func);
         });
-    }
-
-    private Option<StyleChoice> FindSavedChoice(StyleDefinition before, StyleDefinition after, CheckId checkId,
-      StyleUniqueId uniqueId)
-    {
-      var found = FindChoice(after, checkId, uniqueId);
-      if (found.IsSome)
-        return found;
-      return after.Rules.Find(checkId)
-        .Bind(styleRules => styleRules.Choices.Find(StyleChoiceGroup.Empty))
-        .Bind(choices => choices.Find(choice => FindChoice(before, checkId, choice.UniqueId).IsNone));
     }
 
     private Option<StyleChoice> FindChoice(StyleDefinition styleDefinition, CheckId checkId, StyleUniqueId uniqueId)
