@@ -139,9 +139,9 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
         /// <param name="e">The event parameter.</param>
         private void TxtHidden_T_onTextChanged(object sender, System.EventArgs e)
         {
-            // This checks the exclude word box, not the box that raised the event, so focus moves
-            // whenever that other box lacks focus.
-            if (!this.txtExcludeWord_From.Focused)
+            // This checks the box that raised the event, so focus moves only when that box lacks
+            // focus.
+            if (!(sender is Control hiddenToBox && hiddenToBox.Focused))
             {
                 this.txtSearch.Focus();
             }
