@@ -212,10 +212,10 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
             internal void LoadRowAttributes(DataRow row)
             {
                 DataRowContext context = new DataRowContext { Owner = this, Row = row };
-                Prelude.Try<object>(context.SearchForRow);
-                Prelude.Try<object>(context.ReplaceInRow);
-                Prelude.Try<object>(context.ApplyInstructions);
-                Prelude.Try<object>(context.ApplyAnnotations);
+                Prelude.Try<object>(context.SearchForRow).Try();
+                Prelude.Try<object>(context.ReplaceInRow).Try();
+                Prelude.Try<object>(context.ApplyInstructions).Try();
+                Prelude.Try<object>(context.ApplyAnnotations).Try();
             }
         }
 
