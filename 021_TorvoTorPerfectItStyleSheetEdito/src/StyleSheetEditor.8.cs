@@ -637,8 +637,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
 					.UpgradeParentStyle(
 						styleService,
 						(parentStyle, style, styleId) => UpgradeStyleDefinition(parentStyle, style, styleId, newStyleId),
-						StyleDetailsModel.Style)
-					.Map(definition => definition.IncrementEdition());
+						StyleDetailsModel.Style);
 				upgradedStyle
 					.Bind(definition => SaveUpgradedStyle(definition, newStyleId))
 					.Match(service => OnStyleUpgraded(service, newStyleId), ShowFailure);
