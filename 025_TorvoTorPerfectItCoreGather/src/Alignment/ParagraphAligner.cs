@@ -29,6 +29,8 @@ namespace TorvoTor.PerfectIt.Core.Gather.Alignment
         public LanguageExt.Seq<ParagraphAlignment> Align(LanguageExt.Seq<ParagraphAlignment> aspose, LanguageExt.Seq<ParagraphAlignment> vsto)
         {
             asposeStyles = aspose;
+            alignedStyles = default(LanguageExt.Seq<ParagraphAlignment>);
+            asposeIndex = 0;
             var vsTOStyles =  vsto;
             var comparison = DiffUtil.Diff(asposeStyles, vsTOStyles, new DiffOption<ParagraphAlignment>{EqualityComparer = new PrimaryParagraphComparer(), Limit = 1000});
 
