@@ -99,7 +99,7 @@ namespace TorvoTor.PerfectIt.Core.Gather.Dynamic
         [NotNull, ItemNotNull]
         internal static IEnumerable<(string, ParagraphKey)> ParseParagraphs([NotNull] string text)
         {
-            return text.Split('\r', '\u0007')
+            return text.Split('\r')
                 .Zip(Enumerable.Range(1, int.MaxValue).Select(x => ParagraphKey.New(x)));
         }
 
