@@ -44,14 +44,14 @@ namespace TorvoTor.PerfectIt.Core.Gather
 
 			var matchCollectionAllTheResults = System.Text.RegularExpressions.Regex.Matches(docText, strGlossaryDetailsKeyWordsRegex, System.Text.RegularExpressions.RegexOptions.IgnoreCase);
 
-			strGlossaryDetailsKeyWords = "¬" + strGlossaryDetailsKeyWords.ToLower() + "¬";
-			strGlossaryDetailsKeySentences = "¬" + strGlossaryDetailsKeySentences.ToLower() + "¬";
+			strGlossaryDetailsKeyWords = "¬" + strGlossaryDetailsKeyWords.ToLower().Replace('|', '¬') + "¬";
+			strGlossaryDetailsKeySentences = "¬" + strGlossaryDetailsKeySentences.ToLower().Replace('|', '¬') + "¬";
 			var markPoints = 0;
 			var listOfKeyWords = "¬";
 
 			foreach (Match item in matchCollectionAllTheResults)
 			{
-				var strText = item.Value.ToLower();
+				var strText = item.Value.ToLower().TrimEnd('¬').Trim();
 				// A match that is exactly one of the key sentences decides the result at once;
 				// matches carrying a number or prefix fail the exact lookup and fall through.
 				if (strGlossaryDetailsKeySentences.IndexOf("¬" + strText + "¬") > -1)
@@ -376,7 +376,7 @@ namespace TorvoTor.PerfectIt.Core.Gather
 				}
 				// Replace removes every copy of the paragraph text anywhere in the document, not
 				// only the one at this index.
-				strToRemove = strToRemove.Replace(arrParagraphStrings[i], string.Empty);
+				strToRemove = string.IsNullOrEmpty(arrParagraphStrings[i]) ? strToRemove : strToRemove.Replace(arrParagraphStrings[i], string.Empty);
 				// Removed paragraphs are returned joined with '¬', each followed by one.
 				strRemovedText += arrParagraphStrings[i] + "¬";
 			}
