@@ -143,7 +143,7 @@ namespace TorvoTor.PerfectIt.Core.Gather
 					}
 					lngPresentLevel += lngIncrement;
 				}
-				else if (((lngEndOfRange == arrGraphicsRanges[lngPresentLevel]) && lngCounter + 1 <= arrParaFigures.GetLength(0)))
+				else if (((lngEndOfRange == arrGraphicsRanges[lngPresentLevel]) && lngCounter + 1 < arrParaFigures.GetLength(0)))
 				{
 					arrParaFigures[lngCounter + 1] = 30;
 					lngPresentLevel += 1;
@@ -2676,7 +2676,7 @@ namespace TorvoTor.PerfectIt.Core.Gather
 					}
 				}
 
-				var arrNumberChecker = new int[lngCountHeader + 1];
+				var arrNumberChecker = new int[intNumberofParagraphs + 1];
 				var lngNumberTrackerCount = 0;
 				var strNumbersAddressed = ",";
 				// Collects once each header number, or styled type of 100 or more, that appears on
@@ -3017,9 +3017,9 @@ namespace TorvoTor.PerfectIt.Core.Gather
 
 										for (int K = 1; K <= 25; K++)
 										{
-											// Indexes 14, 7 and 17 here are paragraph positions,
-											// not type codes.
-											if (arrExpectedType[L + K] == arrExpectedType[L + 1] || arrExpectedType[L + K] == arrExpectedType[14] || arrExpectedType[L + K] == arrExpectedType[7])
+											// Index 17 here is a paragraph position, not a type
+											// code.
+											if (arrExpectedType[L + K] == arrExpectedType[L + 1] || arrExpectedType[L + K] == 14 || arrExpectedType[L + K] == 7)
 											{
 												if (arrByteConditions[L + K, 5] != arrByteConditions[L + 1, 5])
 												{
@@ -3149,7 +3149,7 @@ namespace TorvoTor.PerfectIt.Core.Gather
 									// empty last part and gives 3. The depth is then joined with
 									// the type into one key.
 									arrSubHeaderNumberChecker[L] = strAA.GetUpperBound(0) - lngChangeFormatA + 2;
-									arrSubHeaderNumberChecker[L] = Convert.ToInt32(arrSubHeaderNumberChecker[L] + "," + Convert.ToString(arrExpectedType[L]));
+									arrSubHeaderNumberChecker[L] = Convert.ToInt32(arrSubHeaderNumberChecker[L] + Convert.ToString(arrExpectedType[L]));
 									if (arrSubHeaderChecker[arrExpectedType[L]] == 0)
 									{
 										arrSubHeaderChecker[arrExpectedType[L]] = arrSubHeaderNumberChecker[L];
@@ -3158,7 +3158,7 @@ namespace TorvoTor.PerfectIt.Core.Gather
 								else
 								{
 									arrSubHeaderNumberChecker[L] = 1;
-									arrSubHeaderNumberChecker[L] = Convert.ToInt32(arrSubHeaderNumberChecker[L] + "," + Convert.ToString(arrExpectedType[L]));
+									arrSubHeaderNumberChecker[L] = Convert.ToInt32(arrSubHeaderNumberChecker[L] + Convert.ToString(arrExpectedType[L]));
 									if (arrSubHeaderChecker[arrExpectedType[L]] == 0)
 									{
 										arrSubHeaderChecker[arrExpectedType[L]] = arrSubHeaderNumberChecker[L];
@@ -3168,7 +3168,7 @@ namespace TorvoTor.PerfectIt.Core.Gather
 							else
 							{
 								arrSubHeaderNumberChecker[L] = 1;
-								arrSubHeaderNumberChecker[L] = Convert.ToInt32(arrSubHeaderNumberChecker[L] + "," + Convert.ToString(arrExpectedType[L]));
+								arrSubHeaderNumberChecker[L] = Convert.ToInt32(arrSubHeaderNumberChecker[L] + Convert.ToString(arrExpectedType[L]));
 								if (arrSubHeaderChecker[arrExpectedType[L]] == 0)
 								{
 									arrSubHeaderChecker[arrExpectedType[L]] = arrSubHeaderNumberChecker[L];
@@ -3362,9 +3362,8 @@ namespace TorvoTor.PerfectIt.Core.Gather
 					{
 						if (arrByteConditions[L, 6] == 10 || arrByteConditions[L, 6] == 6 || arrByteConditions[L, 6] == 7)
 						{
-							var testA = intNumberofParagraphs;
-							// testA is the last paragraph index, so this tests the last paragraph,
-							// not L.
+							var testA = L;
+							// testA is the current paragraph index, so this tests paragraph L.
 							if (arrByteConditions[testA, 14] == 0 || arrByteConditions[testA, 14] == 5 || arrByteConditions[testA, 14] == 11)
 							{
 								arrExpectedType[L] = intHighestVal + 1;
@@ -3440,6 +3439,7 @@ namespace TorvoTor.PerfectIt.Core.Gather
 			try
 			{
 				var blnAbove = false;
+				var blnCheckNextConditionAtStart = blnCheckNextCondition;
 				var strListOfTitles = Core.DataTypes.GlobalVars.TableWords.fnTableTitles;
 				var strUserTitle = "," + strListOfTitles.ToUpper() + ",";
 				// Each insert (table, figure or box) not yet titled looks up to two paragraphs
@@ -3451,6 +3451,7 @@ namespace TorvoTor.PerfectIt.Core.Gather
 					{
 						var lngType = arrBoxTableOrFigureNumber[L];
 						var lngStart = arrTopAndBottomOfInserts[L, 1];
+						blnCheckNextCondition = blnCheckNextConditionAtStart;
 						for (int K = lngStart - 2; K <= lngStart + 2; K++)
 						{
 							if (arrExpectedType[K] >= 100)
@@ -3517,7 +3518,7 @@ namespace TorvoTor.PerfectIt.Core.Gather
 											if (arrByteConditions[K, 2] != 0)
 											{
 												// blnCheckNextCondition is cleared for the rest of
-												// the call once a caption candidate is numbered or
+												// this insert once a caption candidate is numbered or
 												// lies inside a table or border.
 												blnCheckNextCondition = false;
 											}
