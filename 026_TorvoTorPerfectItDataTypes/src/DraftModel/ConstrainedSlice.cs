@@ -42,7 +42,7 @@ namespace TorvoTor.PerfectIt.DataTypes.DraftModel
 		public static Either<Failure, ConstrainedSlice<TMarker>> New(TextSlice slice)
 		{
 			var markers = slice.Chunks.Map(a => TextChunkOptics.metadataItem<TMarker>().Get(a)).Distinct();
-			return markers.Apply(a => a.SingleOrDefault().IsSome)
+			return markers.Apply(a => a.Count() == 1 && a.Single().IsSome)
 				? new ConstrainedSlice<TMarker>(slice)
 				: Failure.New($"Cannot create a {nameof(ConstrainedSlice<TMarker>)} from a {nameof(TextSlice)} because the latter has multiple values for the constraining marker {TextChunkOptics.metadataItem<TMarker>()}");
 		}
@@ -82,7 +82,7 @@ namespace TorvoTor.PerfectIt.DataTypes.DraftModel
 		/// </summary>
 		public static Optional<ConstrainedSlice<TMarker>, T> metadataItem<T>() =>
 			Optional<ConstrainedSlice<TMarker>, T>.New(
-				a => a.Chunks.Map(b => b.Metadata.Get<T>()).Distinct().SingleOrDefault(),
+				a => a.Chunks.Map(b => b.Metadata.Get<T>()).Distinct().Apply(c => c.Count() == 1 ? c.Single() : Option<T>.None),
 				a => b => ConstrainedSlice<TMarker>.FromChunks(b.Chunks.Map(c => TextChunkOptics.metadataItem<T>().Set(c, a))));
 
 		/// <summary>
