@@ -6,10 +6,10 @@ using Newtonsoft.Json;
 namespace TorvoTor.PerfectIt.DataTypes.DraftModel
 {
     /// <summary>
-    /// Serialized through the string converter typed for TextChunkText rather than this type, so
+    /// Serialized through the converter typed for this type and its bool value, so
     /// the JSON shape follows that converter.
     /// </summary>
-    [JsonConverter(typeof(JsonStringConverter<TextChunkText>))]
+    [JsonConverter(typeof(JsonNewTypeConverter<ContainsHyperlinks, bool>))]
     public class ContainsHyperlinks : NewType<ContainsHyperlinks, bool>
     {
         public ContainsHyperlinks(bool value) : base(value) { }
