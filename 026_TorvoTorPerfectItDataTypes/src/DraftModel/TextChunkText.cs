@@ -43,8 +43,11 @@ namespace TorvoTor.PerfectIt.DataTypes.DraftModel
         /// </summary>
         public static Optional<Seq<TextChunk>, T> metadata<T>() =>
             Optional<Seq<TextChunk>, T>.New(
-                a => a.Map(b => b.Metadata.Get<T>()).Distinct().SingleOrDefault(),
+                a => singleOrDefault(a.Map(b => b.Metadata.Get<T>()).Distinct()),
                 b => a => a.Map(c => ((Optional<TextChunk, TextChunk, T, T>)TextChunkOptics.metadataItem<T>()).Set(c, b))
             );
+
+        private static U singleOrDefault<U>(Seq<U> values) =>
+            values.Count == 1 ? values.Head : default(U);
     }
 }
