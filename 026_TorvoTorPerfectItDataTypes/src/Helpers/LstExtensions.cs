@@ -26,7 +26,9 @@ namespace TorvoTor.PerfectIt.DataTypes.Helpers
             // already matched key counts as new. Matched results hold b's items.
             return b.Fold((hash, Seq<T>.Empty, Seq<T>.Empty), (state, t) => FoldByKey(state, keyFunc(t), t))
                 .Apply(result => (
-                    result.Item1.Values.OrderBy(t => t).Freeze(),
+                    (typeof(IComparable<T>).IsAssignableFrom(typeof(T)) || typeof(IComparable).IsAssignableFrom(typeof(T))
+                        ? (IEnumerable<T>)result.Item1.Values.OrderBy(t => t)
+                        : a.Filter(t => result.Item1.ContainsKey(keyFunc(t)))).Freeze(),
                     result.Item2.Freeze(),
                     result.Item3.Freeze()));
         }
