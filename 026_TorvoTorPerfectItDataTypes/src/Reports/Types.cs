@@ -8,6 +8,7 @@ using LanguageExt.ClassInstances.Pred;
 using LanguageExt.TypeClasses;
 using Newtonsoft.Json;
 using System.Runtime.Serialization;
+using Const = LanguageExt.ClassInstances.Const;
 
 namespace TorvoTor.PerfectIt.DataTypes.Reports
 {
