@@ -12,7 +12,7 @@ namespace TorvoTor.PerfectIt.DataTypes.Sections
 {
     [System.SerializableAttribute()]
     [TorvoTor.PerfectIt.DataTypes.SourceGenerators.Utilities.ChecksumHash]
-    public sealed class SectionsData: System.IEquatable<SectionsData>, System.IComparable<SectionsData>, System.IComparable
+    public sealed class SectionsData: System.IEquatable<SectionsData>, System.IComparable<SectionsData>, System.IComparable, System.Runtime.Serialization.ISerializable
     {
         public readonly TextPosition StartPoint;
         public readonly TextPosition EndPoint;
