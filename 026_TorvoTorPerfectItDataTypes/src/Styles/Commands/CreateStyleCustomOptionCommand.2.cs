@@ -134,7 +134,7 @@ namespace TorvoTor.PerfectIt.DataTypes.Styles.Commands
       // Keys must match the ones read by the deserialization constructor ("StyleId", "CheckId",
       // "CustomOption"). Renaming any of them breaks reading data written before the change.
       info.AddValue("StyleId", StyleId);
-      info.AddValue("CheckId", (int)CheckId);
+      info.AddValue("CheckId", CheckId);
       info.AddValue("CustomOption", CustomOption);
     }
     #endregion
