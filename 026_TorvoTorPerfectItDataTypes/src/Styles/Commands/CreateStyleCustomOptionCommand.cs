@@ -95,8 +95,8 @@ namespace TorvoTor.PerfectIt.DataTypes.Styles.Commands
             // Each key here must stay identical to the one the deserialization constructor reads
             // for the same field.
             info.AddValue(nameof(StyleId), StyleId);
-            // CheckId is written through its conversion to int, not as the CheckId object itself.
-            info.AddValue(nameof(CheckId), (int)CheckId);
+            // CheckId is written as the CheckId object itself, matching the type read back.
+            info.AddValue(nameof(CheckId), CheckId);
             info.AddValue(nameof(CustomOption), CustomOption);
         }
 
