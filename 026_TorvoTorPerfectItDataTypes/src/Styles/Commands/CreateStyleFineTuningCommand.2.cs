@@ -315,7 +315,7 @@ namespace TorvoTor.PerfectIt.DataTypes.Styles.Commands
         {
             // Key names must match those read by the private serialization constructor.
             info.AddValue(nameof(StyleId), StyleId);
-            info.AddValue(nameof(CheckId), (int)CheckId);
+            info.AddValue(nameof(CheckId), CheckId);
             info.AddValue(nameof(FineTuning), FineTuning);
         }
 
