@@ -67,7 +67,7 @@ namespace TorvoTor.PerfectIt.DataTypes.Styles.Commands
 		public void GetObjectData(SerializationInfo info, StreamingContext context)
 		{
 			info.AddValue("StyleId", this.StyleId);
-			info.AddValue("CheckId", (int)this.CheckId);
+			info.AddValue("CheckId", this.CheckId);
 			info.AddValue("Option", this.Option);
 		}
 
