@@ -85,7 +85,7 @@ namespace TorvoTor.PerfectIt.DataTypes.Styles.Commands
             // Keys are the field names and must match the names read back by the private
             // deserialisation constructor.
             info.AddValue(nameof(StyleId), StyleId);
-            info.AddValue(nameof(CheckId), (int)CheckId);
+            info.AddValue(nameof(CheckId), CheckId);
             info.AddValue(nameof(Group), Group);
             info.AddValue(nameof(Choice), Choice);
         }
