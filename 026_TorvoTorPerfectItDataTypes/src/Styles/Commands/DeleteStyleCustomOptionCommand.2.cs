@@ -92,7 +92,7 @@ namespace TorvoTor.PerfectIt.DataTypes.Styles.Commands
 		{
 			// Renaming any key here needs the same rename in the serialization constructor.
 			info.AddValue("StyleId", StyleId);
-			info.AddValue("CheckId", (int)CheckId);
+			info.AddValue("CheckId", CheckId);
 			info.AddValue("CustomOption", CustomOption);
 		}
 
