@@ -114,7 +114,7 @@ namespace TorvoTor.PerfectIt.DataTypes.Styles.Commands
             // The key names are shared with the deserialising constructor, so renaming one side
             // alone breaks round trips.
             info.AddValue("StyleId", this.StyleId);
-            info.AddValue("CheckId", (int)this.CheckId);
+            info.AddValue("CheckId", this.CheckId);
             info.AddValue("CustomOption", this.CustomOption);
         }
 
