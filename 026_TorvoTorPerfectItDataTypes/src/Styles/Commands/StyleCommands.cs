@@ -274,7 +274,7 @@ namespace TorvoTor.PerfectIt.DataTypes.Styles.Commands
 			// The whole object is buffered first, so the discriminant can be found even though
 			// WriteJson puts it after every other property.
 			var jO = JObject.Load(reader);
-			var discriminant = jO?["discriminant"]?.ToObject(typeof(StyleCommandType)) + "CreateStyleCommand";
+			var discriminant = (string)jO?["discriminant"];
 
 			// The concrete command is built by the StyleCommandCon factory matching the
 			// discriminant, fed from the loaded object's properties.
