@@ -86,7 +86,7 @@ namespace TorvoTor.PerfectIt.DataTypes.Styles.Commands
     
     public void GetObjectData(SerializationInfo info, StreamingContext context) {
         info.AddValue(nameof(StyleId), this.StyleId);
-        info.AddValue(nameof(CheckId), (Int32)CheckId);
+        info.AddValue(nameof(CheckId), this.CheckId);
         info.AddValue(nameof(Group), this.Group);
         info.AddValue(nameof(Choice), this.Choice);
     }
