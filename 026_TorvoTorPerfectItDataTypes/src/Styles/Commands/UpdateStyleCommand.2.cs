@@ -211,7 +211,7 @@ namespace TorvoTor.PerfectIt.DataTypes.Styles.Commands
         /// An object that is not a StyleCommand becomes null here, and this command then sorts
         /// after it (result 1).
         /// </summary>
-        public override int CompareTo(object obj) => CompareTo(obj as UpdateStyleCommand);        
+        public override int CompareTo(object obj) => CompareTo(obj as StyleCommand);        
 
         public override int CompareTo(StyleCommand obj)
         {
