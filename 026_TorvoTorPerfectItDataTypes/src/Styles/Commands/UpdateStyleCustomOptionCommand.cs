@@ -70,9 +70,8 @@ namespace TorvoTor.PerfectIt.DataTypes.Styles.Commands {
 
 		public void GetObjectData(SerializationInfo info, StreamingContext context) {
 			info.AddValue("StyleId", StyleId);
-			// CheckId is written in its int form, while StyleId and CustomOption are written as
-			// objects.
-			info.AddValue("CheckId", (int)CheckId);
+			// CheckId is written as an object, like StyleId and CustomOption.
+			info.AddValue("CheckId", CheckId);
 			info.AddValue("CustomOption", CustomOption);
 		}
 
