@@ -83,7 +83,7 @@ namespace TorvoTor.PerfectIt.DataTypes.Styles.Commands
 		public void GetObjectData(SerializationInfo info, StreamingContext context)
 		{
 			info.AddValue(nameof(StyleId), StyleId);
-			info.AddValue(nameof(CheckId), (int)CheckId);
+			info.AddValue(nameof(CheckId), CheckId);
 			info.AddValue(nameof(Group), Group);
 			info.AddValue(nameof(Choice), Choice);
 		}
