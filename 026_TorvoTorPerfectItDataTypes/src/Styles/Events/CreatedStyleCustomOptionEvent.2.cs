@@ -86,7 +86,7 @@ namespace TorvoTor.PerfectIt.DataTypes.Styles.Events
         {
             info.AddValue("eventId", EventId);
             info.AddValue("styleId", StyleId);
-            info.AddValue("checkId", (int)CheckId);
+            info.AddValue("checkId", CheckId);
             info.AddValue("customOption", CustomOption);
             info.AddValue("timeStamp", TimeStamp);
         }
