@@ -112,7 +112,7 @@ namespace TorvoTor.PerfectIt.DataTypes.Styles.Events
 			// The keys written here are the ones the deserialization constructor reads back.
 			info.AddValue("EventId", EventId);
 			info.AddValue("Style", this.StyleId);
-			info.AddValue("Check", (int)CheckId);
+			info.AddValue("Check", this.CheckId);
 			info.AddValue("CustomOption", CustomOption);
 			info.AddValue("TimeStamp", TimeStamp);
 		}
