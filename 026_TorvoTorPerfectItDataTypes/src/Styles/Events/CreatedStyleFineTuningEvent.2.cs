@@ -106,7 +106,7 @@ namespace TorvoTor.PerfectIt.DataTypes.Styles.Events
         {
             info.AddValue(nameof(EventId), (object)EventId);
             info.AddValue(nameof(StyleId), (object)StyleId);
-            info.AddValue(nameof(CheckId), (int)CheckId);
+            info.AddValue(nameof(CheckId), (object)CheckId);
             info.AddValue(nameof(FineTuning), (object)FineTuning);
             info.AddValue(nameof(TimeStamp), TimeStamp);
         }
