@@ -108,7 +108,7 @@ namespace TorvoTor.PerfectIt.DataTypes.Styles.Events
         {
             info.AddValue(nameof(EventId), EventId);
             info.AddValue(Pretty.Property(static (CreatedStyleOptionEvent a) => a.StyleId), StyleId);
-            info.AddValue(Pretty.Property(static (CreatedStyleOptionEvent a) => a.CheckId), (int)CheckId);
+            info.AddValue(Pretty.Property(static (CreatedStyleOptionEvent a) => a.CheckId), CheckId);
             info.AddValue(Pretty.Property(static (CreatedStyleOptionEvent a) => a.Option), Option);
             info.AddValue(nameof(TimeStamp), TimeStamp);
         }
