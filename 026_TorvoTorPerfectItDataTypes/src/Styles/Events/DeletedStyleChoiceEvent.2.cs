@@ -90,7 +90,7 @@ namespace TorvoTor.PerfectIt.DataTypes.Styles.Events
             info.AddValue(nameof(StyleId), StyleId);
             // Each key is the field's nameof, so renaming a field changes the stored key and data
             // written under the old name no longer loads.
-            info.AddValue(nameof(CheckId), (int)CheckId);
+            info.AddValue(nameof(CheckId), CheckId);
             info.AddValue(nameof(Group), Group);
             info.AddValue(nameof(Choice), Choice);
             info.AddValue(nameof(TimeStamp), TimeStamp);
