@@ -152,7 +152,7 @@ public void GetObjectData(System.Runtime.Serialization.SerializationInfo info, S
 {
     info.AddValue("EventId", EventId);
     info.AddValue("StyleId", StyleId);
-    info.AddValue("CheckId", (int)CheckId);
+    info.AddValue("CheckId", CheckId);
     info.AddValue("Group", Group);
     info.AddValue("Choice", Choice);
     info.AddValue("TimeStamp", TimeStamp);
