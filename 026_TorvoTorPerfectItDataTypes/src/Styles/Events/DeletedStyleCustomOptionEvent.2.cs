@@ -82,7 +82,7 @@ namespace TorvoTor.PerfectIt.DataTypes.Styles.Events
 
             info.AddValue("EventId", EventId);
             info.AddValue("StyleId", StyleId);
-            info.AddValue("CheckId", (int)CheckId);
+            info.AddValue("CheckId", CheckId);
             info.AddValue("CustomOption", CustomOption);
             info.AddValue("TimeStamp", TimeStamp);
 
