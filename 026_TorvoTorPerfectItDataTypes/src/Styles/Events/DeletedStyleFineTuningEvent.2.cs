@@ -133,7 +133,7 @@ namespace TorvoTor.PerfectIt.DataTypes.Styles.Events
         {
             info.AddValue("i518944"     , EventId);
             info.AddValue("i518946"     , StyleId);
-            info.AddValue("i518928"     , (int)CheckId);
+            info.AddValue("i518928"     , CheckId);
             info.AddValue("i518593"     , FineTuning);
             info.AddValue("i518939"     , TimeStamp);
         }
