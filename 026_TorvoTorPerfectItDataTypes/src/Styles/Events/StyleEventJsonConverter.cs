@@ -83,10 +83,15 @@ namespace TorvoTor.PerfectIt.DataTypes.Styles.Events
             reader.FloatParseHandling = FloatParseHandling.Decimal;
 
             var jsonObject = JObject.Load(reader);
-            var typePropertyValue = jsonObject?["type"]?.ToObject(typeof(StyleEventType));
-            // Adds "Event" to the type value, so a type such as CreatedStyle names the factory
-            // method CreatedStyleEvent. If "type" is missing, the result is just "Event".
-            var discriminator = typePropertyValue + "Event";
+            var typeToken = jsonObject?["type"];
+            var typeName = typeToken?.Type == JTokenType.String ? (string)typeToken : null;
+            // A class name as written by WriteJson already ends in "Event" and names the factory
+            // method directly. Otherwise adds "Event" to the type value, so a type such as
+            // CreatedStyle names the factory method CreatedStyleEvent. If "type" is missing, the
+            // result is just "Event".
+            var discriminator = typeName != null && typeName.EndsWith("Event", StringComparison.Ordinal)
+                ? typeName
+                : typeToken?.ToObject(typeof(StyleEventType)) + "Event";
             return JsonConverterHelpers.InvokeUnionConstructor(jsonObject, typeof(StyleEventCon), discriminator);
         }
 
