@@ -122,7 +122,7 @@ namespace TorvoTor.PerfectIt.DataTypes.Styles.Events
         {
             info.AddValue(nameof(EventId), EventId);
             info.AddValue(nameof(StyleId), StyleId);
-            info.AddValue(nameof(CheckId), (int) CheckId);
+            info.AddValue(nameof(CheckId), CheckId);
             info.AddValue(nameof(Group), Group);
             info.AddValue(nameof(Choice), Choice);
             info.AddValue(nameof(TimeStamp), TimeStamp);
