@@ -295,9 +295,9 @@ namespace TorvoTor.PerfectIt.DataTypes.Styles.Events
 
         public override int CompareTo(object obj)
         {
-            // Anything that is not an UpdatedStyleEvent, including null, compares as smaller than
-            // this instance.
-            return obj is UpdatedStyleEvent objT ? CompareTo(objT) : 1;
+            // Other style events are ordered as in CompareTo(StyleEvent). Anything else, including
+            // null, compares as smaller than this instance.
+            return obj is UpdatedStyleEvent objT ? CompareTo(objT) : obj is StyleEvent se ? CompareTo(se) : 1;
         }
 
         /// <summary>
