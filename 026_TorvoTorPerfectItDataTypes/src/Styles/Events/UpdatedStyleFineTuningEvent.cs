@@ -116,7 +116,7 @@ public void GetObjectData(SerializationInfo info, StreamingContext context)
 {
     info.AddValue(nameof(EventId), EventId);
     info.AddValue(nameof(StyleId), StyleId);
-    info.AddValue(nameof(CheckId), (Int32)CheckId);
+    info.AddValue(nameof(CheckId), CheckId);
     info.AddValue(nameof(FineTuning), FineTuning);
     info.AddValue(nameof(TimeStamp), TimeStamp);
 }
