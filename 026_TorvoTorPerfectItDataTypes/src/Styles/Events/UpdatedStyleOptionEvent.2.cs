@@ -109,7 +109,7 @@ namespace TorvoTor.PerfectIt.DataTypes.Styles.Events
     {
       info.AddValue("EventId", EventId);
       info.AddValue("StyleId", StyleId);
-      info.AddValue("CheckId", (int)CheckId);
+      info.AddValue("CheckId", CheckId);
       info.AddValue("Option", Option);
       info.AddValue("TimeStamp", TimeStamp);
     }
