@@ -123,7 +123,7 @@ namespace TorvoTor.PerfectIt.DataTypes.Styles.Events
         {
             info.AddValue(nameof(EventId), EventId);
             info.AddValue(nameof(StyleId), StyleId);
-            info.AddValue(nameof(CheckId), (int)CheckId);
+            info.AddValue(nameof(CheckId), CheckId);
             info.AddValue(nameof(Option), Option);
             info.AddValue(nameof(TimeStamp), TimeStamp);
         }
