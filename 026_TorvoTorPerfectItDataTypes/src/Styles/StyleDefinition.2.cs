@@ -158,10 +158,11 @@ namespace TorvoTor.PerfectIt.DataTypes.Styles
 
         /// <summary>
         /// Serialization constructor; it passes straight to the Record base, which fills the
-        /// fields. The lazy checksum is not set here.
+        /// fields. The lazy checksum is then set up here.
         /// </summary>
         private StyleDefinition(SerializationInfo info, StreamingContext context) : base(info, context)
         {
+            lazyChecksum = new Lazy<StyleChecksum>(() => StyleChecksum.New(this));
         }
 
         /// <summary>
