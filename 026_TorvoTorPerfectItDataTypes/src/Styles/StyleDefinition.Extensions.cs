@@ -54,7 +54,7 @@ namespace TorvoTor.PerfectIt.DataTypes.Styles
             StyleDefinition
                 .choices(checkId)
                 .Update(
-                    a => ((IEnumerable<Lst<StyleChoice>>)a.Find(choiceGroup))
+                    a => a.Find(choiceGroup).IsNone ? a : ((IEnumerable<Lst<StyleChoice>>)a.Find(choiceGroup))
                         .Bind(b =>
                         {
                             // Lst is immutable, so the shortened list has to be reassigned;
