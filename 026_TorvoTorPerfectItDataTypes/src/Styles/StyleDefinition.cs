@@ -124,6 +124,7 @@ namespace TorvoTor.PerfectIt.DataTypes.Styles
         private StyleDefinition(SerializationInfo info, StreamingContext _)
             : base(info, _)
         {
+            lazyChecksum = new Lazy<StyleChecksum>(() => StyleChecksum.New(this));
         }
 
         /// <summary>
