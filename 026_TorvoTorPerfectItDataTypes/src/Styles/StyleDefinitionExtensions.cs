@@ -42,6 +42,10 @@ namespace TorvoTor.PerfectIt.DataTypes.Styles
             StyleDefinition.choices(checkId).Update(a =>
             {
                 var result = a;
+                if (!result.ContainsKey(choiceGroup))
+                {
+                    return result;
+                }
                 // Find gives an Option; treating it as a sequence makes the Bind body run only
                 // when the group is present, and the body's result becomes the new map.
                 return ((IEnumerable<Lst<StyleChoice>>)result.Find(choiceGroup)).Bind(g =>
