@@ -34,7 +34,7 @@ namespace TorvoTor.PerfectIt.DataTypes.Styles
                     Name = name.Substring(0, name.Length - edition.Length - 1);
                     // The edition is parsed with the current culture, so the "." in "2.1" may not
                     // match the local decimal separator.
-                    edition = edition.Replace("_", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
+                    edition = edition.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
                     // Text that fails to parse as a decimal falls back to edition 0 rather than
                     // throwing.
                     Edition = parseDecimal(edition).IfNone(0.0m);
