@@ -60,9 +60,9 @@ namespace TorvoTor.PerfectIt.Styles.Database.PerfectIt4
         {
             try
             {
-                // ReadLines is lazy, but ToSeq is expected to force the reading inside the try, so
-                // file and decryption errors become a Failure here.
-                return File.ReadLines(filepath).Map(EventFromString).ToSeq(); // Triggers Exception if file doesn't exist.
+                // ReadLines is lazy, so ToArray forces the reading inside the try, and file and
+                // decryption errors become a Failure here.
+                return File.ReadLines(filepath).Map(EventFromString).ToArray().ToSeq(); // Triggers Exception if file doesn't exist.
             }
             catch (Exception e)
             {
@@ -192,14 +192,17 @@ namespace TorvoTor.PerfectIt.Styles.Database.PerfectIt4
         #region SerialiseStyles
 
         /// <summary>
-        /// Static, so one pending delayed write is shared by every repository instance, whatever
-        /// file each one targets.
+        /// Holds the most recently scheduled delayed write; pending writes are tracked per file in
+        /// serialiseCancellationTokens.
         /// </summary>
         private static CancellationTokenSource serialiseCancellationToken;
 
+        private static readonly Dictionary<string, CancellationTokenSource> serialiseCancellationTokens = new Dictionary<string, CancellationTokenSource>();
+        private static readonly object serialiseLock = new object();
+
         /// <summary>
-        /// Debounces style saves: each call cancels the pending write and schedules a new one, so
-        /// only the last call within the delay is written. With a delay of 500, calls at 0, 200 and
+        /// Debounces style saves: each call cancels the pending write for the same file and schedules
+        /// a new one, so only the last call within the delay is written. With a delay of 500, calls at 0, 200 and
         /// 400 ms produce one write at about 900 ms.
         /// </summary>
         private static Either<Failure, Map<StyleId, StyleDefinition>> SerialiseStyles(string filepath, int delay, Map<StyleId, StyleDefinition> styles)
@@ -207,16 +210,23 @@ namespace TorvoTor.PerfectIt.Styles.Database.PerfectIt4
             var filepathCopy = filepath;
             var stylesCopy = styles;
 
-            if (serialiseCancellationToken != null && !serialiseCancellationToken.IsCancellationRequested)
+            CancellationToken token;
+            var key = filepath ?? string.Empty;
+            lock (serialiseLock)
             {
-                serialiseCancellationToken.Cancel();
-            }
+                if (serialiseCancellationTokens.TryGetValue(key, out var pending) && !pending.IsCancellationRequested)
+                {
+                    pending.Cancel();
+                }
 
-            serialiseCancellationToken = new CancellationTokenSource();
+                serialiseCancellationToken = new CancellationTokenSource();
+                serialiseCancellationTokens[key] = serialiseCancellationToken;
+                token = serialiseCancellationToken.Token;
+            }
 
             // The continuation runs even when the delay is cancelled, so the status check below is
             // what stops a superseded write from running.
-            System.Threading.Tasks.Task.Delay(delay, serialiseCancellationToken.Token).ContinueWith(_ =>
+            System.Threading.Tasks.Task.Delay(delay, token).ContinueWith(_ =>
             {
                 if (_.IsCanceled || _.IsFaulted)
                 {
