@@ -72,9 +72,9 @@ namespace TorvoTor.PerfectIt.Styles.Serialization.Xml
 
         private static string CombinePaths(string first, string second)
         {
-            // A name without a backslash gets one appended, so "a.pft" under "C:\\s" becomes
-            // "C:\\s\\a.pft\\".
-            second = second.Contains("\\") ? second : $"{second}\\";
+            // A trailing backslash on the name is dropped, so "a.pft" under "C:\\s" becomes
+            // "C:\\s\\a.pft".
+            second = second.TrimEnd('\\');
 
             return $"{first}\\{second}";
         }
