@@ -16,14 +16,14 @@ namespace TorvoTor.PerfectIt.Core
         /// IsUpperCaseForeign and IsLowerCaseForeign test them. The two strings are only searched
         /// for membership, so their order and length need not match.
         /// </summary>
-        private readonly static string sUpperCaseForeignChars = "ÁÀȦÂÄǍĂĀÃÅĄǠǺǞȀȂÆǼǢƁĆĊĈČÇȻƇǱǄÉÈĖÊËĚĔĒĘȨɆȄȆƎƏѢҊƑǴĠĜǦĞƓǤĤȞĦÍÌÎÏǏĬĪĨĮȈȊƖĲĴɈǨĶƘĹĿĽĻȽŁLJǈŃǸŇÑŅŉƝȠǊŊÓÒȮÔÖǑŎŌÕǪŐØȰȪǾȬǬȌȎƠƢŒɊЙРґҔŔŘŖɌȐȒŚŜŠŞȘŤŢƬƮȚȾŦÚÙÛǓŬŪŨŮŲŰǗǛǙǕȔȖƯҮѮҰѲѰѴѶüŴÝŶŸȲɎƳ";
+        private readonly static string sUpperCaseForeignChars = "ÁÀȦÂÄǍĂĀÃÅĄǠǺǞȀȂÆǼǢƁĆĊĈČÇȻƇǱǄÉÈĖÊËĚĔĒĘȨɆȄȆƎƏѢҊƑǴĠĜǦĞƓǤĤȞĦÍÌÎÏǏĬĪĨĮȈȊƖĲĴɈǨĶƘĹĿĽĻȽŁLJǈŃǸŇÑŅŉƝȠǊŊÓÒȮÔÖǑŎŌÕǪŐØȰȪǾȬǬȌȎƠƢŒɊЙРґҔŔŘŖɌȐȒŚŜŠŞȘŤŢƬƮȚȾŦÚÙÛǓŬŪŨŮŲŰǗǛǙǕȔȖƯҮѮҰѲѰѴѶÜŴÝŶŸȲɎƳ";
         private readonly static string sLowerCaseForeignChars = "áàȧâäǎăāãåąǡǻǟȁȃæǽǣƀćċĉčçȼƈǳǆéèėêëěĕēęȩɇȅȇǝəѣҋᶘƒǵġĝǧğꞡɠǥĥȟħıíìîïǐĭīĩįȉȋɨĳĵǰɉǩķƙĺŀľļƚƛłǉńǹňñņʼnƞǌŋóòȯôöǒŏōõǫőøȱȫǿȭǭȍȏơƣœɋꟹޢрґҕɼŕřŗɍȑȓśŝšşșťţƭƫțȶŧúùûǔŭūũůųűǘǜǚǖȕȗưүѯұѳѱѵѷŵýŷÿȳɏƴ"; 
         /// <summary>
         /// The letter lists are the foreign lists themselves. IsUppercase and IsLowercase consult
         /// them only for code points past the ASCII letter ranges.
         /// </summary>
         private readonly static string sUpperCaseLetterChars = sUpperCaseForeignChars;
-        private readonly static string sLowerCaseLetterChars = sLowerCaseForeignChars;
+        private readonly static string sLowerCaseLetterChars = sLowerCaseForeignChars.Contains("ü") ? sLowerCaseForeignChars : sLowerCaseForeignChars + "ü";
 
         public static bool IsBelow32(this char value)
         {
@@ -265,7 +265,7 @@ namespace TorvoTor.PerfectIt.Core
 
         /// <summary>
         /// Keep this table and ToForeignLower mirrored. Every pair here appears reversed there, so
-        /// ToForeignLower(ToUpperForeign(c)) returns c for each listed letter. The compiler rejects
+        /// ToForeignLower(ToUpperForeign(c)) returns c for each listed letter but 'ƫ'. The compiler rejects
         /// duplicate case labels, so a mirrored pair of tables stays one-to-one.
         /// </summary>
         public static char ToUpperForeign(this char value)
@@ -322,7 +322,7 @@ namespace TorvoTor.PerfectIt.Core
                 case 'ĝ': return 'Ĝ';
                 case 'ǧ': return 'Ǧ';
                 case 'ğ': return 'Ğ';
-                case 'ģ': return 'Ɠ';
+                case 'ģ': return 'Ģ';
                 case 'ǥ': return 'Ǥ';
                 case 'ĥ': return 'Ĥ';
                 case 'ȟ': return 'Ȟ';
@@ -395,7 +395,7 @@ namespace TorvoTor.PerfectIt.Core
                 case 'š': return 'Š';
                 case 'ş': return 'Ş';
                 case 'ș': return 'Ș';
-                case 'ť': return 'Ⱦ';
+                case 'ť': return 'Ť';
                 case 'ţ': return 'Ţ';
                 case 'ƭ': return 'Ƭ';
                 case 'ƫ': return 'Ť';
@@ -567,7 +567,7 @@ namespace TorvoTor.PerfectIt.Core
                 case 'Ⱦ': return 'ť';
                 case 'Ţ': return 'ţ';
                 case 'Ƭ': return 'ƭ';
-                case 'Ť': return 'ƫ';
+                case 'Ť': return 'ť';
                 case 'Ț': return 'ț';
                 case 'Ʈ': return 'ȶ';
                 case 'Ŧ': return 'ŧ';
