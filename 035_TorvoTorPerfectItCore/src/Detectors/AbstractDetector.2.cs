@@ -425,10 +425,11 @@ namespace TorvoTor.PerfectIt.Core.Detectors
         {
             var countOfTextBlocksSeenAfterAbstract = 0;
 
-            // Counting starts at the section header itself and stops once a header is reached or
+            // Counting starts after the section header and stops once a header is reached or
             // more than four paragraphs have been counted. The TakeWhile is evaluated only for its
             // side effect on the counter.
             data.SkipWhile(d => d.Paragraph != (Option<TextBlockMarker>)sectionHeader)
+                .Skip(1)
                 .TakeWhile(tuple =>
                 {
                     var textBlockType = tuple.HeaderSlice.TextBlockType();
