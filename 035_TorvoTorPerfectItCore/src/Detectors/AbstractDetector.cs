@@ -348,6 +348,7 @@ namespace TorvoTor.PerfectIt.Core.Detectors
             // The counter is updated inside the predicate. Count() only forces evaluation, and its
             // result is discarded.
             slices.SkipWhile(item => item.marker != heading)
+                  .Skip(1)
                   .TakeWhile(item =>
                   {
                       var textBlockType = item.slice.TextBlockType();
@@ -377,7 +378,7 @@ namespace TorvoTor.PerfectIt.Core.Detectors
                 // The flag is set on a listed heading and carries forward through the non-header
                 // blocks after it, until the next header.
                 var isAbstract = state.Item2 && !item.slice.TextBlockType().IsHeader() || headings.Any(heading => item.marker == heading);
-                return (state.Item1.Add((item.marker, item.slice.WithIsAbstract(isAbstract))), isAbstract);
+                return (state.Item1.Add((item.marker, item.slice.WithIsAbstract(isAbstract || item.slice.IsAbstract()))), isAbstract);
             }).Item1;
         }
 
