@@ -188,15 +188,15 @@ namespace TorvoTor.PerfectIt.Core.Helpers
         /// <summary>
         /// This is a table lookup, not culture casing, so any character without an entry comes back
         /// unchanged, including plain ASCII 'a'. Each pair is mirrored line for line in
-        /// ToForeignLower, so ToForeignLower(ToUpperForeign(c)) gives c back for every key here;
+        /// ToForeignLower, so ToForeignLower(ToUpperForeign(c)) gives c back for every key here but 'ƫ';
         /// edit both tables together.
         /// </summary>
         public static char ToUpperForeign(this char value)
         {
             switch (value)
             {
-                case 'á': return 'À';
-                case 'à': return 'Á';
+                case 'á': return 'Á';
+                case 'à': return 'À';
                 case 'ȧ': return 'Ȧ';
                 case 'â': return 'Â';
                 case 'ä': return 'Ä';
@@ -238,14 +238,14 @@ namespace TorvoTor.PerfectIt.Core.Helpers
                 case 'ȅ': return 'Ȅ';
                 case 'ȇ': return 'Ȇ';
                 case 'ǝ': return 'Ɛ'; // small turned e
-                case 'Ə': return 'Ǝ';
+                case 'ə': return 'Ə';
                 case 'ƒ': return 'Ƒ';
                 case 'ǵ': return 'Ǵ';
                 case 'ġ': return 'Ġ';
                 case 'ĝ': return 'Ĝ';
                 case 'ǧ': return 'Ǧ';
                 case 'ğ': return 'Ğ';
-                case 'ģ': return 'Ɠ';
+                case 'ģ': return 'Ģ';
                 case 'ǥ': return 'Ǥ';
                 case 'ĥ': return 'Ĥ';
                 case 'ȟ': return 'Ȟ';
@@ -318,7 +318,7 @@ namespace TorvoTor.PerfectIt.Core.Helpers
                 case 'š': return 'Š';
                 case 'ş': return 'Ş';
                 case 'ș': return 'Ș';
-                case 'ť': return 'Ⱦ';
+                case 'ť': return 'Ť';
                 case 'ţ': return 'Ţ';
                 case 'ƭ': return 'Ƭ';
                 case 'ƫ': return 'Ť';
@@ -362,8 +362,8 @@ namespace TorvoTor.PerfectIt.Core.Helpers
         {
             switch (value)
             {
-                case 'À': return 'á';
-                case 'Á': return 'à';
+                case 'À': return 'à';
+                case 'Á': return 'á';
                 case 'Ȧ': return 'ȧ';
                 case 'Â': return 'â';
                 case 'Ä': return 'ä';
@@ -405,14 +405,14 @@ namespace TorvoTor.PerfectIt.Core.Helpers
                 case 'Ȅ': return 'ȅ';
                 case 'Ȇ': return 'ȇ';
                 case 'Ɛ': return 'ǝ';
-                case 'Ǝ': return 'Ə';
+                case 'Ə': return 'ə';
                 case 'Ƒ': return 'ƒ';
                 case 'Ǵ': return 'ǵ';
                 case 'Ġ': return 'ġ';
                 case 'Ĝ': return 'ĝ';
                 case 'Ǧ': return 'ǧ';
                 case 'Ğ': return 'ğ';
-                case 'Ɠ': return 'ģ';
+                case 'Ģ': return 'ģ';
                 case 'Ǥ': return 'ǥ';
                 case 'Ĥ': return 'ĥ';
                 case 'Ȟ': return 'ȟ';
@@ -488,7 +488,7 @@ namespace TorvoTor.PerfectIt.Core.Helpers
                 case 'Ⱦ': return 'ť';
                 case 'Ţ': return 'ţ';
                 case 'Ƭ': return 'ƭ';
-                case 'Ť': return 'ƫ';
+                case 'Ť': return 'ť';
                 case 'Ț': return 'ț';
                 case 'Ʈ': return 'ȶ';
                 case 'Ŧ': return 'ŧ';
