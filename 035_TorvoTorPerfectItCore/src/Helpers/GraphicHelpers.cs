@@ -30,10 +30,9 @@ namespace TorvoTor.PerfectIt.Core.Helpers
 
         public static Bitmap ToBitmap(this Seq<byte> bytes)
         {
-            using (var stream = new MemoryStream(bytes.ToArray()))
-            {
-                return new Bitmap(stream);
-            }
+            // The bitmap reads from its stream for its whole lifetime, so the stream stays open.
+            var stream = new MemoryStream(bytes.ToArray());
+            return new Bitmap(stream);
         }
 
         public static Seq<byte> ToSeq(this Bitmap bitmap)
