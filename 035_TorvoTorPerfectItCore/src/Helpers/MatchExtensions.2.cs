@@ -18,6 +18,6 @@ public static class MatchExtensions
 	public static String ConvertWordToUnicode(Match m)
 	{
 		var newValue = m.Value.Replace("\\a", string.Empty);
-		return "U+" + newValue;
+		return "U+" + Convert.ToInt32(newValue).ToString("X4");
 	}
 }
