@@ -16,7 +16,7 @@ namespace TorvoTor.PerfectIt.Core.Helpers
         {
             var plausibleUnicode = m.Value.Replace("&#", string.Empty);
 
-            return @"\u" + plausibleUnicode;
+            return @"\u" + Convert.ToInt32(plausibleUnicode).ToString("X4");
         }
     }
 }
