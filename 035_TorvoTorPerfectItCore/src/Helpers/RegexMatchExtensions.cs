@@ -55,7 +55,15 @@ namespace TorvoTor.PerfectIt.Core.Helpers
                     var anglesRemoved = angles.TrimEnd(')').TrimStart('(');
                     // Each alternative is retried case-insensitively and contributes at most its
                     // first match.
-                    var key = new Regex($@"({anglesRemoved})", RegexOptions.IgnoreCase);
+                    Regex key;
+                    try
+                    {
+                        key = new Regex($@"({anglesRemoved})", RegexOptions.IgnoreCase);
+                    }
+                    catch (ArgumentException)
+                    {
+                        continue;
+                    }
                     var match3 = key.Match(text);
                     if (match3.Success)
                     {
