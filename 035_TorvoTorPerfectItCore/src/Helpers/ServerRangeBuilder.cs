@@ -359,8 +359,8 @@ namespace TorvoTor.PerfectIt.Core.Helpers
 			
 			if (!string.IsNullOrEmpty(beforeText))
 			{
-				// Set to the length of the kept before text, not to a paragraph index.
-				this.expandedStartIndex = beforeText.Length;
+				// Set to the paragraph index where the kept before text starts.
+				this.expandedStartIndex = this.rangeStartIndex - beforeText.Length;
 			}
 			else
 			{
@@ -382,8 +382,10 @@ namespace TorvoTor.PerfectIt.Core.Helpers
 		{
 			// The index moves by the full count even when fewer paragraph characters exist,
 			// because filler spaces make up the rest.
+			int offset = Math.Max(this.expandedEndIndex - this.rangeEndIndex, 0);
+			string afterText = this.GetAfterAnswerText(offset + charactersToExtend, false);
 			this.expandedEndIndex = this.expandedEndIndex + charactersToExtend;
-			this.expandedRangeText = this.expandedRangeText + this.GetAfterAnswerText(charactersToExtend);
+			this.expandedRangeText = this.expandedRangeText + afterText.Substring(Math.Min(offset, afterText.Length)).PadLeft(charactersToExtend);
             return this.expandedRangeText;
 		}
 
@@ -409,8 +411,9 @@ namespace TorvoTor.PerfectIt.Core.Helpers
 		{
 			// Filler spaces can make the start index go negative when extending past the paragraph
 			// start.
+			int offset = Math.Max(this.rangeStartIndex - this.expandedStartIndex, 0);
 			this.expandedStartIndex = this.expandedStartIndex - charactersToExtend;
-			this.expandedRangeText = this.GetBeforeAnswerText(charactersToExtend) + this.expandedRangeText;
+			this.expandedRangeText = this.GetBeforeAnswerText(offset + charactersToExtend).Substring(0, charactersToExtend) + this.expandedRangeText;
             return this.expandedRangeText;
 		}
 
