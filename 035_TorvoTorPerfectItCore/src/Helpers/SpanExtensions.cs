@@ -54,7 +54,9 @@ namespace TorvoTor.PerfectIt.Core.Helpers
             if (i <= 0 && term.Length > i && term[i] != '{')
                 return -1;
 
-            int finderIndex = term.Slice(i).IndexOfMatching('{', '}');
+            int finderIndex = i < term.Length && term[i] == '{'
+                ? term.Slice(i).IndexOfMatching('{', '}')
+                : -1;
             i += finderIndex < 0
                 ? 0
                 : finderIndex + 1;
@@ -89,10 +91,11 @@ namespace TorvoTor.PerfectIt.Core.Helpers
                 {
                     // index is relative to prev, so it doubles as the length of the unescaped run.
                     term.Slice(prev, index).ToUpperInvariant(t.Slice(prev, index));
-                    term.Slice(prev + index, 2).CopyTo(t.Slice(prev + index, 2));
+                    var escLen = Math.Min(2, term.Length - prev - index);
+                    term.Slice(prev + index, escLen).CopyTo(t.Slice(prev + index, escLen));
 
                     // Skips the backslash and the escaped character.
-                    prev += index + 2;
+                    prev += index + escLen;
                     index = term.Slice(prev).IndexOf('\\');
                 }
 
