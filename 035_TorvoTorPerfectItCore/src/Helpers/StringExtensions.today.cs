@@ -189,7 +189,7 @@ namespace TorvoTor.PerfectIt.Core.Helpers
 
         /// <summary>
         /// Requires a single bracketed word such as "(a)". Any space after removing brackets
-        /// rejects it. The last-character test uses the untrimmed length.
+        /// rejects it. The last-character test uses the trimmed length.
         /// </summary>
         public static bool IsTextWrappedInBrackets(this string value)
         {
@@ -198,7 +198,7 @@ namespace TorvoTor.PerfectIt.Core.Helpers
             if (value.RemoveAllBrackets().Trim().Contains(" "))
                 return false;
             return value.Trim()[0].IsOpeningBracket() && value.Trim()[1].IsLetter() &&
-                value.Trim()[value.Length - 1].IsClosingBracket();
+                value.Trim()[value.Trim().Length - 1].IsClosingBracket();
         }
 
         public static bool IsNumberWrappedInBrackets(this string value)
@@ -621,7 +621,7 @@ namespace TorvoTor.PerfectIt.Core.Helpers
 
                         var charOfWord2 = value[value.Length - 1];
                         int val2 = Convert.ToInt32(charOfWord2);
-                        if (!charOfWord2.IsForeignLetter() && (val2 < 65 || val > 123))
+                        if (!charOfWord2.IsForeignLetter() && (val2 < 65 || val2 > 123))
                         {
                             strValueWithOutPrecedingOrSucceedingRubbish = strValueWithOutPrecedingOrSucceedingRubbish.Substring(0, strValueWithOutPrecedingOrSucceedingRubbish.Length - 1);
                             val = Convert.ToInt32(Convert.ToChar(strValueWithOutPrecedingOrSucceedingRubbish.Substring(0, 1)));
@@ -2137,11 +2137,11 @@ namespace TorvoTor.PerfectIt.Core.Helpers
             }
 
             string singleEllipsisCharacter = '\u2026'.ToString();
-            string twoThreeorFourUnderscores = "[_]{2,4}";
+            string twoThreeorFourUnderscores = "__";
             string ellipsisConsistingOfThreeDots = "... ";
-            string newEllipsisWithSpaceAfterOnLines = "\\. \\. \\. ";
+            string newEllipsisWithSpaceAfterOnLines = ". . . ";
             string ellipsisConsistingOfFourDots = "… ";
-            string newEllipsisWithSpaceAfterOnLinesAlt = "\\.\\. \\.\\.";
+            string newEllipsisWithSpaceAfterOnLinesAlt = ".. ..";
 
             // When no ellipsis form is present, every non-breaking space is replaced at once and
             // no ranges are built.
