@@ -24,7 +24,7 @@ namespace TorvoTor.PerfectIt.Core
             var blnAppliesToSection = true;
 
             //First check section / fields against document start / end points
-            if (iStartOfRange < StartPoint | iEndOfRange > EndPoint && EndPoint != 0)
+            if (iStartOfRange < StartPoint | (iEndOfRange > EndPoint && EndPoint != 0))
             {
                 blnAppliesToSection = false;
             }
