@@ -2198,7 +2198,7 @@ namespace TorvoTor.PerfectIt.Core.Services
 			try
 			{
 				result = false;
-				// Fixed-width windows of 3, 4 and 6 characters hold the preceding word plus its
+				// Fixed-width windows sized to each listed word hold the preceding word plus its
 				// separating space, trimmed, for each length of listed word.
 				var word = this.rangeBuilder.GetBeforeAnswerText(3, true).ToLower().Trim();
 				if (",to,a,an,the,".IndexOf("," + word + ",") > -1)
@@ -2208,14 +2208,14 @@ namespace TorvoTor.PerfectIt.Core.Services
 				else
 				{
 					word = this.rangeBuilder.GetBeforeAnswerText(4, true).ToLower().Trim();
-					if (",into,onto,via,for,".IndexOf("," + word + ",") > -1)
+					if (",the,via,for,".IndexOf("," + word + ",") > -1 || ",into,onto,".IndexOf("," + this.rangeBuilder.GetBeforeAnswerText(5, true).ToLower().Trim() + ",") > -1)
 					{
 						result = true;
 					}
 					else
 					{
-						word = this.rangeBuilder.GetBeforeAnswerText(6, true).ToLower().Trim();
-						if (",reference to,preceding,within,".IndexOf("," + word + ",") > -1)
+						word = this.rangeBuilder.GetBeforeAnswerText(7, true).ToLower().Trim();
+						if (",within,".IndexOf("," + word + ",") > -1 || ",preceding,".IndexOf("," + this.rangeBuilder.GetBeforeAnswerText(10, true).ToLower().Trim() + ",") > -1 || ",reference to,".IndexOf("," + this.rangeBuilder.GetBeforeAnswerText(13, true).ToLower().Trim() + ",") > -1)
 						{
 							result = true;
 						}
