@@ -753,6 +753,7 @@ namespace TorvoTor.PerfectIt.Core.Services
 
         // The retry takes a window one character wider. The trim below lets a single space between
         // term and match pass.
+        rangeStore.ReduceStart(exceptAfter.Value.Length);
         rangeStore.ExpandStart(exceptAfter.Value.Length + 1);
         var compareTest1 = GetTextToCheckBefore(rangeStore.expandedRangeText, checkId, exceptAfter.Value);
         if (compareTest1.Trim() == exceptAfterTest)
@@ -790,6 +791,7 @@ namespace TorvoTor.PerfectIt.Core.Services
           continue;
         }
 
+        rangeStore.ReduceEnd(exceptBefore.Value.Length);
         rangeStore.ExpandEnd(exceptBefore.Value.Length + 1);
         var compareTest3 = GetTextToCheckAfter(rangeStore.expandedRangeText, checkId, exceptBefore.Value);
         if (compareTest3.Trim() == datum)
@@ -1504,22 +1506,22 @@ namespace TorvoTor.PerfectIt.Core.Services
 
     public bool DoesWordBeforeSuggestANoun()
     {
-      var test = rangeStore.GetBeforeAnswerText(3).ToLower().Trim();
+      var test = rangeStore.GetBeforeAnswerText(3).ToUpper().Trim();
       if (@"A,ALL,ANY,AN,AND,A,AN,EACH,EVERY,FOR,OF,OR,THE,THIS,THAT,THESE,THOSE,WITH,".IndexOf(
         CharNumbers.Comma_44 + test + CharNumbers.Comma_44) > -1)
       {
         return true;
       }
 
-      test = rangeStore.GetBeforeAnswerText(4).ToLower().Trim();
-      if (@"A,AN,EACH,EVERY,FOR,THIS,THAT,THESE,THOSE,".IndexOf(CharNumbers.Comma_44 + test + CharNumbers.Comma_44) >
+      test = rangeStore.GetBeforeAnswerText(4).ToUpper().Trim();
+      if (@"A,AN,EACH,EVERY,FOR,THE,THIS,THAT,THESE,THOSE,".IndexOf(CharNumbers.Comma_44 + test + CharNumbers.Comma_44) >
           -1)
       {
         return true;
       }
 
-      test = rangeStore.GetBeforeAnswerText(6).ToLower().Trim();
-      return @"AN,FOR,WITH,THIS,THOSE".IndexOf(CharNumbers.Comma_44 + test + CharNumbers.Comma_44) > -1;
+      test = rangeStore.GetBeforeAnswerText(6).ToUpper().Trim();
+      return @",AN,EACH,FOR,WITH,THIS,THOSE,".IndexOf(CharNumbers.Comma_44 + test + CharNumbers.Comma_44) > -1;
     }
 
     /// <summary>
