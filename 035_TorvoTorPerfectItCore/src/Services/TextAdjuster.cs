@@ -394,7 +394,7 @@ namespace TorvoTor.PerfectIt.Core.Services
 
         value = value.Replace("docx", "doc");
         value = value.Replace('Z', 'S'); //American changed, but UK different for 'ise'/'ize'
-        value = value.Replace("O", "U");
+        value = value.Replace("OU", "O");
         value = value.Replace('-', ' ');
         value = value.Replace("OE", "E");
         value = value.Replace("’", "'");
@@ -662,10 +662,10 @@ namespace TorvoTor.PerfectIt.Core.Services
         // The fold carries a pair: the finished pieces and the text still pending. A piece that is
         // empty, or that ends in '.' and has no space (such as "J."), is held back and put in
         // front of the next piece. For example, ["J.", " Smith went."] becomes "J. Smith went.".
-        // The empty trailing piece from SplitAndIncludeDelimiter is held here and is never
-        // emitted.
+        // Text still pending at the end, such as a final one-word sentence, is emitted unless it
+        // is blank, so the empty trailing piece from SplitAndIncludeDelimiter is not emitted.
         var output = value.Fold((LanguageExt.Seq<string>.Empty, string.Empty), (a, b) =>
-          IsFollowedBySentenceText(b) ? (a.Item1, a.Item2 + b) : (a.Item1.Add(a.Item2 + b), string.Empty)).Map(a => a.Item1);
+          IsFollowedBySentenceText(b) ? (a.Item1, a.Item2 + b) : (a.Item1.Add(a.Item2 + b), string.Empty)).Map(a => string.IsNullOrWhiteSpace(a.Item2) ? a.Item1 : a.Item1.Add(a.Item2));
 
         logger.TraceLeave("value: {0}", output, logWatch);
         return output;
@@ -1326,7 +1326,7 @@ namespace TorvoTor.PerfectIt.Core.Services
         }
         if (position > 0)
         {
-          var output = splits[0].Substring(0, position - 1);
+          var output = splits[0].Substring(0, position);
           logger.TraceLeave("splits: {0}", output, logWatch);
           return output;
         }
@@ -1500,14 +1500,14 @@ namespace TorvoTor.PerfectIt.Core.Services
             int lCh = Convert.ToInt32(value[lPos]);
 
             // Scans backwards past spaces, control characters and the no-break space.
-            if (lCh > 0x21 && lCh != 0xA0) // CHAR_UPPER_NON_BREAKING_SPACE
+            if (lCh > 0x20 && lCh != 0xA0) // CHAR_UPPER_NON_BREAKING_SPACE
             {
               if ((lCh >= 0x41 && lCh <= 0x5A) | (lCh >= 0x61 && lCh <= 0x7A) | (lCh >= 0x30 && lCh <= 0x39))
               {
-                // A letter or digit ends the scan with code 0, except for a trailing 'd' or 'r'
+                // A letter or digit ends the scan with code 0, except for a trailing 'd' or 'e'
                 // that follows ’ within the last six characters. For example, "we’d" gives 8 and
                 // "they’re" gives 10.
-                if (lCh == 0x64 | lCh == 0x72)
+                if (lCh == 0x64 | lCh == 0x65)
                 {
                   string strTemp = value.Trim();
                   if (strTemp.Length >= 6) strTemp = strTemp.Substring(strTemp.Length - 6, 6);
