@@ -28,8 +28,8 @@ internal sealed class StyleIdDtoConverter : JsonConverter
             }
 
             var model = new StyleIdDto();
-            // Reads property by property until the closing brace; unknown property names are
-            // skipped without reading their values.
+            // Reads property by property until the closing brace; unknown properties are
+            // skipped together with their values.
             while (reader.Read())
             {
                 if (reader.TokenType == JsonToken.EndObject)
@@ -51,6 +51,10 @@ internal sealed class StyleIdDtoConverter : JsonConverter
                 {
                     // A null edition becomes zero.
                     model.Edition = reader.ReadAsDecimal() ?? 0.0m;
+                }
+                else
+                {
+                    reader.Skip();
                 }
             }
 
