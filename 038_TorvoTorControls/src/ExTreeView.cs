@@ -177,6 +177,7 @@ namespace TorvoTor.Controls
                 // Space toggles the plain check of the selected node; OnAfterCheck then updates
                 // its ancestors, but its descendants are not changed.
                 SelectedNode.Checked = !SelectedNode.Checked;
+                e.SuppressKeyPress = true;
             }
         }
 
