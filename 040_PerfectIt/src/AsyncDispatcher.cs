@@ -73,23 +73,31 @@ namespace PerfectIt
         {
             // Runs the pending callbacks in the order they were posted. Their messages still
             // arrive later, but they no longer find an entry, so nothing runs twice.
-            foreach(AsyncResult res in _async_results)
+            AsyncResult[] pending;
+            lock (sync_lock)
+            {
+                pending = _async_results.ToArray();
+                _async_results.Clear();
+            }
+            foreach(AsyncResult res in pending)
             {
                 if (res != null) res.callback()(res.param());
             }
-            _async_results.Clear();
         }
 
         private void InvokeAndDelete(int index)
         {
             int index_copy = index;
-            AsyncResult res_copy = _async_results.FirstOrDefault((AsyncResult ar) => { return ar.index() == index_copy; } );
+            AsyncResult res_copy;
+            lock (sync_lock)
+                res_copy = _async_results.FirstOrDefault((AsyncResult ar) => { return ar.index() == index_copy; } );
             if (res_copy != null)
             {
                 // The entry is removed only after the callback returns, so if the callback throws,
                 // the entry stays in the list.
                 res_copy.callback()(res_copy.param());
-                _async_results.Remove(res_copy);
+                lock (sync_lock)
+                    _async_results.Remove(res_copy);
             }
         }
         protected override void WndProc(ref Message m)
