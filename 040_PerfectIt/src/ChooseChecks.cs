@@ -269,7 +269,7 @@ namespace PerfectIt
         /// <param name="e"></param>
         private void OnNodeMouseHover(object sender, TreeNodeMouseHoverEventArgs e)
         {
-            var test = e.Node.ToString();
+            var test = e.Node.Text;
 
             // Nodes that are not checks, such as category headers, fall back to the selection
             // summary text.
@@ -339,7 +339,7 @@ namespace PerfectIt
         {
             // The current all-ticked state is read before anything changes. The label is refreshed
             // afterwards so it matches the new state.
-            TreeViewExtensions.SetAllChecked(chooseTests, TreeViewExtensions.IsAllChecked(chooseTests));
+            TreeViewExtensions.SetAllChecked(chooseTests, !TreeViewExtensions.IsAllChecked(chooseTests));
             InitialiseForwardButton();
         }
 
@@ -450,7 +450,7 @@ namespace PerfectIt
             _cmdContinue.TabIndex = 9;
             _cmdContinue.Text = @"Continue...";
             _cmdContinue.UseVisualStyleBackColor = true;
-            _cmdContinue.Click += cmdSettings_Click;
+            _cmdContinue.Click += OnSelectionButtonClick;
             // 
             // cmdSettings
             // 
@@ -462,7 +462,7 @@ namespace PerfectIt
             cmdSettings.TabIndex = 8;
             cmdSettings.Text = @"Settings...";
             cmdSettings.UseVisualStyleBackColor = true;
-            cmdSettings.Click += OnCancelButtonClick;
+            cmdSettings.Click += cmdSettings_Click;
             // 
             // _cmdCancel
             // 
@@ -474,7 +474,7 @@ namespace PerfectIt
             _cmdCancel.TabIndex = 7;
             _cmdCancel.Text = @"Cancel";
             _cmdCancel.UseVisualStyleBackColor = true;
-            _cmdCancel.Click += OnSelectionButtonClick;
+            _cmdCancel.Click += OnCancelButtonClick;
             // 
             // ChooseChecks
             // 
