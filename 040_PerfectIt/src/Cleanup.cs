@@ -1285,7 +1285,7 @@ namespace PerfectIt
             // name shown in the combo box, must match for the form to count as unchanged.
             if (results != asdOptions)
             {
-                var preparer = new StyleCustomizationPreparer(this.styleService, e.Id);
+                var preparer = new StyleCustomizationPreparer(this.styleService, StyleId.New(StyleListHelper.MyStyleName));
                 var result = preparer.Prepare(e);
                 return result.Map(prepared => (prepared.Item1, true));
             }
@@ -1310,7 +1310,7 @@ namespace PerfectIt
             {
                 if (DialogHelper.IsYesOrOK(form.ShowDialog(WinAPI.GetOwnerWindow())))
                 {
-                    var ruleMap = e.Item1.Rules;
+                    var ruleMap = styleService.GetStyle(this.model.CurrentStyle).Match(s => s.Rules, () => e.Item1.Rules);
                     var spec = ruleMap.Find(CheckTypes.Cleanup.Id);
                     PopulateCheckboxes(AsdOptionsMap(spec));
 
