@@ -11,9 +11,9 @@ namespace TorvoTor.Controls.Utilities
     {
         #region Delegates
 
-        private delegate int DGGetWindowDpiAwareContext(IntPtr hwnd);
-        private delegate int DGGetThreadDpiAwareContext();
-        private delegate int DGSetThreadDpiAwareContext(int newContext);
+        private delegate IntPtr DGGetWindowDpiAwareContext(IntPtr hwnd);
+        private delegate IntPtr DGGetThreadDpiAwareContext();
+        private delegate IntPtr DGSetThreadDpiAwareContext(IntPtr newContext);
         private delegate int DGGetDpiForWindow(IntPtr hwnd);
         private delegate int DGGetDpiForMonitor(IntPtr hMonitor, int dpiType, out int dpiX, out int dpiY);
         private delegate int DGGetDpiForSystem();
@@ -156,9 +156,9 @@ namespace TorvoTor.Controls.Utilities
             // is skipped when the thread already uses the wanted context.
             if (IsSupported && context != 0)
             {
-                int currentScopeContext = _getThreadDpiAwareContextDelegate();
+                int currentScopeContext = unchecked((int)_getThreadDpiAwareContextDelegate().ToInt64());
                 if (currentScopeContext != context)
-                    _setThreadDpiAwareContextDelegate(context);
+                    _setThreadDpiAwareContextDelegate(new IntPtr(context));
             }
         }
 
@@ -171,7 +171,7 @@ namespace TorvoTor.Controls.Utilities
         {
             // The -1 fallback is the same number as DPIAwarenessContext.UnAware, so callers cannot
             // tell "unsupported" apart from an unaware window.
-            return (_getWindowDpiAwareContextDelegate != null ? _getWindowDpiAwareContextDelegate(hwnd) : -1);
+            return (_getWindowDpiAwareContextDelegate != null ? unchecked((int)_getWindowDpiAwareContextDelegate(hwnd).ToInt64()) : -1);
         }
 
         /// <summary>
@@ -180,7 +180,7 @@ namespace TorvoTor.Controls.Utilities
         /// <returns>Value of one of the <see cref="DPIAwareness"/> enumeration. -1 if call is not supported</returns>
         public static int GetThreadDpiAwarenessContext()
         {
-            return (_getThreadDpiAwareContextDelegate != null ? _getThreadDpiAwareContextDelegate() : -1);
+            return (_getThreadDpiAwareContextDelegate != null ? unchecked((int)_getThreadDpiAwareContextDelegate().ToInt64()) : -1);
         }
 
         /// <summary>
@@ -192,7 +192,7 @@ namespace TorvoTor.Controls.Utilities
         {
             // 0 is the invalid context, so a result of 0 can be passed to RestoreThreadDPIContext
             // without effect.
-            return (_setThreadDpiAwareContextDelegate !=null ? _setThreadDpiAwareContextDelegate(newContext) : 0);
+            return (_setThreadDpiAwareContextDelegate !=null ? unchecked((int)_setThreadDpiAwareContextDelegate(new IntPtr(newContext)).ToInt64()) : 0);
         }
 
         /// <summary>
@@ -265,12 +265,12 @@ namespace TorvoTor.Controls.Utilities
             int oldThreadDPIContext = -1;
             if (IsSupported)
             {
-                oldThreadDPIContext = _getThreadDpiAwareContextDelegate();
-                int newThreadDPIContext = _getWindowDpiAwareContextDelegate(contextWindow);
+                oldThreadDPIContext = unchecked((int)_getThreadDpiAwareContextDelegate().ToInt64());
+                int newThreadDPIContext = unchecked((int)_getWindowDpiAwareContextDelegate(contextWindow).ToInt64());
                 // The thread context is changed only when it differs from the window's, to avoid a
                 // needless switch.
                 if (oldThreadDPIContext != newThreadDPIContext)
-                    _setThreadDpiAwareContextDelegate(newThreadDPIContext);
+                    _setThreadDpiAwareContextDelegate(new IntPtr(newThreadDPIContext));
             }
             return oldThreadDPIContext;
         }
