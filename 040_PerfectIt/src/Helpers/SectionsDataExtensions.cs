@@ -107,11 +107,11 @@ namespace PerfectIt.Helpers {
                             if (lenBuf > 6)
                                 StartExtIndex = 6;
                         }
-                        else if (lenBuf >= 4 && xx.Substring(0, 4) == "PIBMED") {
+                        else if (lenBuf >= 6 && xx.Substring(0, 6) == "PIBMED") {
                             endPy = bm.End;
 
-                            if (lenBuf > 4)
-                                StartExtIndex = 4;
+                            if (lenBuf > 6)
+                                StartExtIndex = 6;
                         }
 
                         // With no suffix to parse, the bookmark is recorded under key 0.
