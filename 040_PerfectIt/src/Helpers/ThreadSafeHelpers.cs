@@ -67,15 +67,15 @@ namespace PerfectIt.Helpers
 
         public static void SetValue(this Control container, Control ctrl, int value)
         {
-            // The value goes to Text, which is a string property. Whether an int can be set there
-            // depends on PropertyInfo.SetValue, which does no conversion.
-            container.SetProperty(ctrl, nameof(ctrl.Text), value);
+            // The value goes to the control's int Value property (a progress bar's), as in 038's
+            // ThreadSafeHelpers; a control without one is left unchanged.
+            container.SetProperty(ctrl, "Value", value);
         }
 
         public static int GetValue(this Control container, Control ctrl)
         {
-            // This reads Text as int. The cast from a string value fails at run time.
-            return container.GetProperty<int>(ctrl, nameof(ctrl.Text));
+            // This reads the int Value property; a control without one gives 0.
+            return container.GetProperty<int>(ctrl, "Value");
         }
 
         public static void SetMenuItemProperty<T>(this Control container, ToolStripMenuItem item, string name, T value)
