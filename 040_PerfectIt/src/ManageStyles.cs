@@ -623,7 +623,7 @@ namespace PerfectIt
 		this.buttonExport.TabIndex = 6;
 		this.buttonExport.Text = "&Export...";
 		this.buttonExport.UseVisualStyleBackColor = true;
-		this.buttonExport.Click += new System.EventHandler(this.buttonImport_Click);
+		this.buttonExport.Click += new System.EventHandler(this.buttonExport_Click);
 		// 
 		// buttonImport
 		// 
@@ -634,7 +634,7 @@ namespace PerfectIt
 		this.buttonImport.TabIndex = 5;
 		this.buttonImport.Text = "&Import...";
 		this.buttonImport.UseVisualStyleBackColor = true;
-		this.buttonImport.Click += new System.EventHandler(this.buttonExport_Click);
+		this.buttonImport.Click += new System.EventHandler(this.buttonImport_Click);
 		// 
 		// buttonSupportCentre
 		// 
