@@ -107,8 +107,11 @@ namespace PerfectIt.MultiDoc
                 // folding.
                 int startIndex = gatherData.DocumentText.IndexOf(paragraphText, searchFrom, StringComparison.Ordinal);
                 // EndIndex is exclusive: it is one past the last character of the paragraph.
-                int endIndex = startIndex + paragraphText.Length;
-                searchFrom = endIndex;
+                int endIndex = startIndex < 0 ? -1 : startIndex + paragraphText.Length;
+                if (startIndex >= 0)
+                {
+                    searchFrom = endIndex;
+                }
                 // The per-paragraph arrays may be null or shorter than the paragraph array.
                 // Missing entries give a null first word, a word count of 0, and the expected type
                 // whose value is 0.
