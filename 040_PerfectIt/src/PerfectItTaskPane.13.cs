@@ -240,8 +240,15 @@ namespace PerfectIt
                 // and run again. Otherwise the chain of checks stops here.
                 if ((int)this.Model.CurrentCheck.Id < 57)
                 {
-                    this.MoveToNextCheck();
-                    await this.RunCheckAsync();
+                    try
+                    {
+                        this.MoveToNextCheck();
+                        await this.RunCheckAsync();
+                    }
+                    catch (Exception retryEx)
+                    {
+                        this.ReportException(retryEx, sender, true);
+                    }
                 }
             }
         }
