@@ -302,7 +302,8 @@ namespace PerfectIt
 									else if (intLoopLooper + 1 < Model.GetCurrentCheckDataModel().arrResultsCount[Model.PointInFunctionOnScreen, 0]
 									         && intLoopLooper + 1 <= Model.GetCurrentCheckDataModel().arrMainMatches.GetUpperBound(1))
 									{
-										if (!string.IsNullOrEmpty(Model.GetCurrentCheckDataModel().arrMainMatches[
+										if (Model.GetCurrentCheckDataModel().arrMainMatches[Model.PointInFunctionOnScreen, intLoopLooper + 1] != null &&
+										    !string.IsNullOrEmpty(Model.GetCurrentCheckDataModel().arrMainMatches[
 											         Model.PointInFunctionOnScreen, intLoopLooper + 1].Text) &&
 										    Model.GetCurrentCheckDataModel().arrMainMatches[Model.PointInFunctionOnScreen, intLoopLooper] != null &&
 										    Model.GetCurrentCheckDataModel().arrReverseRanges != null)
@@ -551,6 +552,7 @@ namespace PerfectIt
 									strCheckText = null;
 								}
 								else if (Model.CurrentCheck == CheckTypes.Wildcards && intOuterLoopLooper == 0 && intLoopLooper - 1 < intInnerBoundary
+								         && intLoopLooper + 1 <= Model.GetCurrentCheckDataModel().arrReverseRanges.GetUpperBound(1)
 								         && Model.GetCurrentCheckDataModel().arrReverseRanges[Model.PointInFunctionOnScreen, intLoopLooper + 1] != null
 								         && !string.IsNullOrEmpty(Model.GetCurrentCheckDataModel().arrReverseRanges[Model.PointInFunctionOnScreen, intLoopLooper + 1].Text))
 									reverseListBoxProperties.arrListBoxActualText[Model.PointInFunctionOnScreen, intLoopLooper] = "-";
