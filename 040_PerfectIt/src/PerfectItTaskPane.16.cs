@@ -36,9 +36,9 @@ namespace PerfectIt
         {
             bool noIssues = true;
             bool noFailures = true;
-            // GetUpperBound(1) is the highest valid column index, so a row test of "<" leaves the
-            // last row unscanned; with an upper bound of 4 the loop reads rows 0 to 3.
-            for (int row = 0; row < listBoxProperties.arrListBoxCurrentText.GetUpperBound(1); row++)
+            // GetUpperBound(1) is the highest valid column index, so the row test of "<=" reaches
+            // the last row; with an upper bound of 4 the loop reads rows 0 to 4.
+            for (int row = 0; row <= listBoxProperties.arrListBoxCurrentText.GetUpperBound(1); row++)
             {
                 // Rows are read from the row of the array picked by Model.PointInFunctionOnScreen;
                 // an empty or null entry is passed over and cannot clear either flag.
