@@ -115,6 +115,8 @@ namespace PerfectIt
 
         private async void OnCustomiseStyleClicked(object x, EventArgs y)
         {
+            try
+            {
             var neverFindActions = new NeverFindActions();
             neverFindActions.pane = this;
 
@@ -156,6 +158,11 @@ customizationPreparer);
             ThreadSafeHelpers.SetMenuItemEnabled(this, topMenu.alwaysPreferMenuItem, false);
             ThreadSafeHelpers.SetMenuItemEnabled(this, topMenu.neverFindMenuItem, false);
             ThreadSafeHelpers.SetMenuItemEnabled(this, topMenu.customiseStyleMenuItem, false);
+            }
+            catch (Exception e)
+            {
+                ReportException(e, x, true);
+            }
         }
 
         private async void OnRestartCheckClicked(object x, EventArgs y)
