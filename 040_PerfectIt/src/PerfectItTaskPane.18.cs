@@ -88,9 +88,9 @@ namespace PerfectIt
               {
                 // Trims from the end first. Each MoveEnd shortens r.Text, so the index is taken
                 // from the current length on every pass.
-                for (int j = 0; j < r.Text.Length; j++)
+                for (int j = 0; r.Text.Length > 0; j++)
                 {
-                  string sT = r.Text.Substring(r.Text.Length - j - 1, 1);
+                  string sT = r.Text.Substring(r.Text.Length - 1, 1);
                   if (sT.First().IsBelow32())
                   {
                     r.MoveEnd(Word.WdUnits.wdCharacter, -1);
@@ -122,13 +122,13 @@ namespace PerfectIt
 
           // Captured after trimming; after the fix it is compared with r.Text to decide whether
           // anything changed.
-          string orginalText = r.Text;
+          string orginalText = r?.Text;
 
           #region Fix
 
           if (action == FixButtonAction.Fix || action == FixButtonAction.FixAll)
           {
-            var doFix = true;
+            var doFix = r != null;
             if (!string.IsNullOrEmpty(orginalText))
             {
               // Text containing character 5, a single or four-space run, or a lone control
@@ -393,7 +393,8 @@ namespace PerfectIt
                 }
               }
             }
-            if (r.Text == null)
+            if (r == null) errorInFind = true;
+            else if (r.Text == null)
             {
             }
             else if (orginalText == r.Text)
