@@ -163,10 +163,9 @@ namespace PerfectIt
                         {
                             mainTotal += currentCheck.arrResultsCount[index, 0];
                         }
-                        // mainTotal is cumulative, so every row from the first one with a nonzero
-                        // main count onward is counted. For example, main counts 0, 2, 0 give a
-                        // location count of 2, not 1.
-                        if (mainTotal > 0) 
+                        // Only rows with a nonzero main count are counted. For example, main
+                        // counts 0, 2, 0 give a location count of 1.
+                        if (currentCheck.arrResultsCount[index, 0] > 0)
                             ++locationCount;
                     }
 
