@@ -221,6 +221,7 @@ public void MakeScreen(CurrentViews view = CurrentViews.Unknown)
                     GetErrorNavigationPane().btnReports.Click -= OnDocumentCloseAsync;
                     GetErrorNavigationPane().btnReports.Click -= OnTasksClicked;
                     GetErrorNavigationPane().btnReports.Click += OnDocumentCloseAsync;
+                    GetErrorNavigationPane().btnReports.Enabled = true;
                     GetErrorNavigationPane().btnTasks.Visible = !hideSecondaryButtons;
                     SetMatchButtonCaption(ResourceStrings.GetString(384345051));
                     BuildMainMenu(GetTopMenu().MainMenuItem, GetCurrentCheckInfoPane().GetTreeView());
