@@ -466,6 +466,7 @@ namespace PerfectIt
             }
             finally
             {
+                wordApp.ScreenUpdating = true;
                 Cursor.Current = Cursors.Default;
             }
         }
