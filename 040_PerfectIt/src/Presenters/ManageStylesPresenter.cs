@@ -121,10 +121,9 @@ namespace PerfectIt.Presenters
                                                       string comments = string.Format(CheckStringProvider.GetString(StringKey.DefaultStyleComment),
                                                                                 Guid.NewGuid(), updatedStyle.Id);
 
-                                                      // This passes the definition read before the hidden
-                                                      // flag was set, not the style returned by the first
-                                                      // modify.
-                                                      var updateStyleCommand = _styleService.NewUpdateStyleCommand(updatedStyle,
+                                                      // This passes the style returned by the first modify,
+                                                      // which carries the hidden flag.
+                                                      var updateStyleCommand = _styleService.NewUpdateStyleCommand(style,
                                                                                 comments);
 
                                                       result = _styleService.ModifyStyle(updateStyleCommand);
