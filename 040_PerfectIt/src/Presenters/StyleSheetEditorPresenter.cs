@@ -156,11 +156,9 @@ namespace PerfectIt.Presenters
                 }
 
                 var command = _service.NewDeleteStyleChoiceCommand(_styleId, checkId, uniqueId);
-                // Whatever ModifyStyle returns is discarded, so the input id comes back as success
-                // unless the call throws.
-                _service.ModifyStyle(command);
-
-                return uniqueId;
+                // A failure from ModifyStyle is passed back; otherwise the input id comes back as
+                // success.
+                return _service.ModifyStyle(command).Map(style => uniqueId);
             }
             catch (Exception e)
             {
@@ -303,9 +301,10 @@ namespace PerfectIt.Presenters
             if (string.IsNullOrWhiteSpace(ignoreWord))
                 return new Failure(Resources.Editor.StyleSheetEditorPresenter_IgnoreWordCannotBeBlank, FailureType.Error);
 
-            // FirstOrDefault gives null for an unknown uniqueId, and the dereference of
-            // CaseSensitiveFind in the next call would then throw.
+            // FirstOrDefault gives null for an unknown uniqueId, which is returned as a failure.
             var existingChoices = GetStyleChoices(checkId).FirstOrDefault(x => x.UniqueId == uniqueId);
+            if (existingChoices == null)
+                return new Failure(Resources.Editor.StyleSheetEditorPresenter_ModifyChoiceFailed + uniqueId);
 
             // As in UpdateChoice, the ignore word is placed in one list and the find text in the
             // other, and the two lists are then passed to the update command in the opposite
