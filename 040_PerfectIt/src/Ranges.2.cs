@@ -1853,7 +1853,7 @@ namespace PerfectIt
                                                                 {
                                                                     strCharsCT = rng.Text.Substring(0, 5);
 
-                                                                    if (strCharsCT == " and " || strCharsCT == " or ")
+                                                                    if (strCharsCT == " and " || strCharsCT.Substring(0, 4) == " or ")
                                                                     {
                                                                         // iStartCT holds the position of the last comma
                                                                         // seen. A conjunction whose start is that comma plus
@@ -1987,7 +1987,7 @@ namespace PerfectIt
                                                                 // No Oxford comma preferred - find ', and ', or ', or '
                                                                 if (strCharsCT.Substring(0, 1) == ",")
                                                                 {
-                                                                    if (strCharsCT == ", and" || strCharsCT == ", or ")
+                                                                    if (strCharsCT.Substring(0, 5) == ", and" || strCharsCT.Substring(0, 5) == ", or ")
                                                                     {
                                                                         rng.SetRange(rng.Start, rng.Start + 5);
 
