@@ -61,7 +61,7 @@ namespace PerfectIt
                                     checkData.arrExtraMainMatches[i, b] = checkData.arrExtraMainMatches[x, b].Duplicate;
                                 }
                             }
-                            if (blnReverseExists)
+                            if (blnReverseExists && checkData.arrExtraCountResults.GetUpperBound(0) > 0)
                             {
                                 for (var c = 0; c < checkData.arrExtraCountResults[x, 1]; c++)
                                 {
