@@ -836,10 +836,10 @@ namespace PerfectIt
                             // are taken and scanning continues. One of ! , . : ; ? or the ellipsis
                             // character (8230) is taken and scanning stops. Anything else stops
                             // scanning without being taken.
-                            while (k <= 3) // WHEN PERIODS IN LIST
+                            while (k <= 3 && strEntered.Length - lngMatchedCharacters > 0) // WHEN PERIODS IN LIST
                             {
                                 var blnExitOut = false;
-                                switch (Convert.ToInt32(Convert.ToChar(strEntered.Substring(strEntered.Length - lngMatchedCharacters, 1))))
+                                switch (Convert.ToInt32(Convert.ToChar(strEntered.Substring(strEntered.Length - lngMatchedCharacters - 1, 1))))
                                 {
                                     case 32:
                                         lngMatchedCharacters++;
@@ -893,9 +893,11 @@ namespace PerfectIt
                         var blnBelow32 = strLast.First().IsBelow32();
                         if (blnBelow32)
                         {
-                            // Replace changes every occurrence of the second-to-last word's text,
-                            // not just the last one.
-                            strToUse = rngSelected.Text.Replace(rngSelected.Words[rngSelected.Words.Count - 1].Text, rngSelected.Words[rngSelected.Words.Count - 1].Text + strPunctuationAfter);
+                            // Only the last occurrence of the second-to-last word's text is
+                            // followed by the punctuation.
+                            var strPrevWord = rngSelected.Words[rngSelected.Words.Count - 1].Text;
+                            var intPrevPos = rngSelected.Text.LastIndexOf(strPrevWord);
+                            strToUse = intPrevPos > -1 ? rngSelected.Text.Insert(intPrevPos + strPrevWord.Length, strPunctuationAfter) : rngSelected.Text + strPunctuationAfter;
                         }
                         else
                         {
