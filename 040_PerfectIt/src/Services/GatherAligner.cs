@@ -316,6 +316,8 @@ namespace PerfectIt.Services
 
                     updated.arrFigurePoints[i] =
                         gatherData.arrFigurePoints.ElementAtOrDefault(index);
+                    updated.arrBlnNumbersInTable[i] =
+                        gatherData.arrBlnNumbersInTable.ElementAtOrDefault(index);
                     updated.arrLngInABorder[i] =
                         gatherData.arrLngInABorder.ElementAtOrDefault(index);
                     updated.arrBorderColour[i] =
