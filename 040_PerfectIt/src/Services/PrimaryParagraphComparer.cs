@@ -76,12 +76,12 @@ namespace PerfectIt.Services
         }
 
         /// <summary>
-        /// The word count goes into the hash, so 10 and 11 words usually land in different buckets
-        /// even though Equals accepts them as a pair.
+        /// The word count stays out of the hash, so 10 and 11 words land in the same bucket
+        /// as Equals accepts them as a pair.
         /// </summary>
         public int GetHashCode(ParagraphAlignment obj)
         {
-            return 17 + obj.wordsPerParagraph.GetHashCode() * 23 + obj.firstWord.Trim().ToUpper().GetHashCode() * 31;
+            return 17 + StringComparer.CurrentCultureIgnoreCase.GetHashCode(obj.firstWord.Trim()) * 31;
         }
     }
 }
