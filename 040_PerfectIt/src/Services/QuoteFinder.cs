@@ -177,8 +177,17 @@ namespace PerfectIt.Services
                 // Cheap .NET regex pre-check on the plain text before any slower COM Find is run.
                 // Word wildcard syntax is passed to Regex here, so some patterns may not match as
                 // they do in Word.
-                var m = Regex.Match(paragraphText, _searchTerms.tk); //ignore if this sentence doesn't contain quotes
-                if (m.Success)
+                bool hasQuotes;
+                try
+                {
+                    hasQuotes = Regex.Match(paragraphText, _searchTerms.tk).Success; //ignore if this sentence doesn't contain quotes
+                }
+                catch (ArgumentException)
+                {
+                    // Word-only wildcard syntax that Regex cannot read is left to Word's Find.
+                    hasQuotes = true;
+                }
+                if (hasQuotes)
                 {
                     // Clear search parameters in paragraph Find
                     paragraph.Find.MatchAlefHamza = false;
@@ -384,9 +393,10 @@ namespace PerfectIt.Services
                         catch (
                             System.Runtime.InteropServices.COMException)
                         {
-                            // Breaks into an attached debugger on a COM failure and otherwise
-                            // continues with the next pass.
-                            System.Diagnostics.Debugger.Break();
+                            // Breaks into an attached debugger on a COM failure and then
+                            // stops searching this paragraph.
+                            if (System.Diagnostics.Debugger.IsAttached) System.Diagnostics.Debugger.Break();
+                            break;
                         }
                     }
 
