@@ -231,9 +231,9 @@ namespace PerfectIt
                 DataRow row = ebq.Rows[e.RowIndex];
                 string matchValue = row[aa.nq(1132446541)].ToString();
                 string returnValue = row[aa.nq(1132446557)].ToString();
-                // Throws when the cell holds anything other than "True" or "False", including an
-                // empty string.
-                bool matchAnywhere = Convert.ToBoolean(row["MatchAnyWhere"].ToString());
+                // An empty cell counts as false; any other value than "True" or "False" throws.
+                string anywhereValue = row["MatchAnyWhere"].ToString();
+                bool matchAnywhere = !string.IsNullOrEmpty(anywhereValue) && Convert.ToBoolean(anywhereValue);
                 FormExtension.CursorWait(this, new Action(() => ehy(row, matchValue, returnValue, matchAnywhere)));
             }
         }
@@ -765,8 +765,8 @@ namespace PerfectIt
 
                     try
                     {
-                        // This assigns the test ID to the filter's text as well as to strTestID.
-                        string strTestID = ebf.Text = egu().Rows[rowno_Selected].Cells["TestID"].Value.ToString();
+                        // This reads the test ID of the selected row into strTestID.
+                        string strTestID = egu().Rows[rowno_Selected].Cells["TestID"].Value.ToString();
 
                         Int32 iTest = Convert.ToInt32(strTestID);
                         // Only tests 8 and 6 show the match-anywhere option. An empty cell leaves
