@@ -65,8 +65,8 @@ namespace PerfectIt
         {
             // First() throws on an empty sequence, so the saved choice must carry at least one
             // replace term and one search term. Only the first of each is shown in the row.
-            rowToSave[SupscriptSearchColumnName] = e.ReplaceTerms.First();
-            rowToSave[AnalyseColumnName] = e.SearchTerms.First();
+            rowToSave[SupscriptSearchColumnName] = e.SearchTerms.First();
+            rowToSave[AnalyseColumnName] = e.ReplaceTerms.First();
             EnableCommandButton(ebi);
         }
 
