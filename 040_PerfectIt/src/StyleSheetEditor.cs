@@ -231,7 +231,8 @@ namespace PerfectIt
             // The probe test takes the mode of the current loop pass, so TestBespoke is judged per
             // mode rather than by the mode of the test being edited.
             objTestX.Data.EditMode = (EditorMode) iCount;
-            if (objTestX.TestBespoke(Properties.Settings.Default.Solriza))
+            if (objTestX.TestBespoke(Properties.Settings.Default.Solriza) &&
+              !cmbCheckType.Items.Contains(objTestX.Data.TestType.DisplayName))
             {
               cmbCheckType.Items.Add(objTestX.Data.TestType.DisplayName);
             }
@@ -239,7 +240,8 @@ namespace PerfectIt
 
           // "All" is added as a list entry, and PopulateGrids and ShowData treat it the same as an
           // empty selection, meaning no filter. Renaming it in one place breaks that match.
-          cmbCheckType.Items.Add("All");
+          if (!cmbCheckType.Items.Contains("All"))
+            cmbCheckType.Items.Add("All");
         }
 
         if (!(btnAdd == null))
