@@ -19,6 +19,10 @@ public class IndicatorsPane : UserControl
 
 	private uint removeVisibleMsg;
 
+	private bool leftShown = true;
+
+	private bool rightShown = true;
+
 	private IContainer components;
 
 	private Panel errorPanel;
@@ -73,6 +77,7 @@ public class IndicatorsPane : UserControl
 			// Reading Handle creates the window if it does not exist yet.
 			WinAPI.PostMessage(Handle, removeVisibleMsg, IntPtr.Zero, IntPtr.Zero);
 		}
+		leftShown = value;
 		errorPanel.Visible = value;
 	}
 
@@ -91,6 +96,7 @@ public class IndicatorsPane : UserControl
 		{
 			WinAPI.PostMessage(Handle, removeVisibleMsg, IntPtr.Zero, IntPtr.Zero);
 		}
+		rightShown = value;
 		notificationPanel.Visible = value;
 	}
 
@@ -101,7 +107,7 @@ public class IndicatorsPane : UserControl
 		{
 			// Runs after the posted message arrives, so a Set call that showed the other panel in
 			// the meantime keeps the pane visible.
-			Visible = errorPanel.Visible || notificationPanel.Visible;
+			Visible = leftShown || rightShown;
 		}
 	}
 
