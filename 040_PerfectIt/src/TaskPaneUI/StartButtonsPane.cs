@@ -21,7 +21,7 @@ namespace PerfectIt.TaskPaneUI
 
         /// <summary>
         /// Chooses the initial logo set from IsSolriza(). In the wide-image case the other logo is
-        /// cleared, and visibility keeps its designer defaults.
+        /// cleared and the company logo is hidden.
         /// </summary>
         public StartButtonsPane(IFeaturesService featuresService)
         {
@@ -40,6 +40,7 @@ namespace PerfectIt.TaskPaneUI
 
                     if (featuresService.IsSolriza())
                     {
+                        _pictureBoxCompanyLogo.Visible = false;
                         _pictureBoxAffinityLogo.Image = null;
                         _pictureBoxNI.Image = DpiImages2.CreateWideImages().GetImage(Utils.DPI);
                     }
