@@ -193,7 +193,7 @@ namespace PerfectIt.TaskPaneUI
 			this.ThirdDropDownThirdItem.Name = "editChangeHistory";
 			this.ThirdDropDownThirdItem.Padding = new System.Windows.Forms.Padding(0, 2, 0, 2);
 			this.ThirdDropDownThirdItem.Size = new System.Drawing.Size(176, 26);
-			this.ThirdDropDownThirdItem.Text = "Find results";
+			this.ThirdDropDownThirdItem.Text = "Change history";
 			// 
 			// editFileTools
 			// 
