@@ -126,6 +126,8 @@ namespace PerfectIt.TaskPaneUI
 					// The thread sleeps for the delay, then posts the show message instead of
 					// calling Show itself, because controls must be touched only on their own
 					// thread.
+					if (!IsHandleCreated)
+						CreateHandle();
 					var t = new Thread(state =>
 					                   {
 					                   	Thread.Sleep((int)state);
