@@ -103,7 +103,10 @@ namespace PerfectIt.Utilities
             {
                 // Runs every queued callback synchronously in insertion order, ignoring delays;
                 // messages still in flight later find no matching ID in LoadProc and do nothing.
-                foreach (AsyncProc asyncProc in _procs)
+                AsyncProc[] procs;
+                lock (_locker)
+                    procs = _procs.ToArray();
+                foreach (AsyncProc asyncProc in procs)
                 {
                     if (asyncProc is null)
                     {
@@ -113,9 +116,10 @@ namespace PerfectIt.Utilities
                     asyncProc.Action(asyncProc.Param);
                 }
 
-                // An exception from a callback skips this Clear, so callbacks that already ran
+                // An exception from a callback skips this removal, so callbacks that already ran
                 // stay queued and run again when their message arrives.
-                _procs.Clear();
+                lock (_locker)
+                    _procs.RemoveAll(procs.Contains);
             }
             catch (Exception exception)
             {
@@ -131,13 +135,16 @@ namespace PerfectIt.Utilities
         {
             // IDs wrap back to 1, so after wrap-around the first entry with a matching ID wins; a
             // missing ID (already forced) is a silent no-op.
-            AsyncProc asyncProc = _procs.FirstOrDefault(e => e.ID == id)!;
+            AsyncProc asyncProc;
+            lock (_locker)
+                asyncProc = _procs.FirstOrDefault(e => e.ID == id)!;
             if (asyncProc is not null)
             {
                 asyncProc.Action(asyncProc.Param);
                 // Removed only after the callback returns, so a throwing callback stays in the
                 // list.
-                _procs.Remove(asyncProc);
+                lock (_locker)
+                    _procs.Remove(asyncProc);
             }
         }
 
