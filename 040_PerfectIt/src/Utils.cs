@@ -89,9 +89,9 @@ namespace PerfectIt
         /// <returns></returns>
         public static Control GetParent(Control cl, Type parentType)
         {
-            // Returns cl itself once its type derives from parentType; the exact type does not
-            // match. With no such ancestor, the topmost control is returned rather than null.
-            if (cl.Parent == null || cl.GetType().IsSubclassOf(parentType)) return cl;
+            // Returns cl itself once its type is parentType or derives from it. With no such
+            // ancestor, the topmost control is returned rather than null.
+            if (cl.Parent == null || cl.GetType() == parentType || cl.GetType().IsSubclassOf(parentType)) return cl;
             else return GetParent(cl.Parent, parentType);
         }
 
