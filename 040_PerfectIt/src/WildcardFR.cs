@@ -278,11 +278,11 @@ namespace PerfectIt
                                     strToCheckInner = string.Copy ( oStyle.FindReplace[k, 0] );
                                     if (strToCheckOuter != strToCheckInner)
                                     {
-                                        // A row whose pattern text holds the outer pattern as a
+                                        // A later row whose pattern text holds the outer pattern as a
                                         // substring is swapped with the outer row. For example, if
                                         // "ab" sits in row 0 and "xaby" in row 3, the two rows
                                         // change places, so "xaby" is searched before "ab".
-                                        if (strToCheckInner.IndexOf ( strToCheckOuter ) > -1)
+                                        if (strToCheckInner.IndexOf ( strToCheckOuter ) > -1 && k > j)
                                         {
                                             int ll;
                                             // Every column of the row is swapped, not only the
@@ -472,6 +472,7 @@ namespace PerfectIt
                                                             {
                                                                 int tempP;
                                                                 tempP = p;
+                                                                q = n;
                                                                 // When the match in row n is longer than the one in
                                                                 // row, the entry in row is cleared instead, so the
                                                                 // longer match always survives.
@@ -675,10 +676,9 @@ namespace PerfectIt
                                 fontRange.set_Style ( ref markup4 );
                             break;
                             // Options that match no case are read by prefix: "Style<name>",
-                            // "FontSize<n>" or "Font<name>". Any other option shorter than five
-                            // characters makes Substring throw.
+                            // "FontSize<n>" or "Font<name>". Any other option is ignored.
                             default:
-                                if (arrOptions[i].Substring ( 0, 5 ) == "Style")
+                                if (arrOptions[i].StartsWith ( "Style", StringComparison.Ordinal ))
                             {
                                 string checkStyle;
                                 checkStyle = arrOptions[i].Substring ( 5, arrOptions[i].Length - 5 );
@@ -687,7 +687,7 @@ namespace PerfectIt
                                     fontRange.set_Style ( ref styleMarkup );
                             }
                             else
-                                    if (arrOptions[i].Substring ( 0, 4 ) == "Font")
+                                    if (arrOptions[i].StartsWith ( "Font", StringComparison.Ordinal ))
                             {
                                 // FontSize must be checked before the plain Font prefix, because
                                 // "FontSize" also begins with "Font". The size must be an integer,
@@ -894,21 +894,22 @@ namespace PerfectIt
                 string startChar;
                 startChar = string.Empty;
                 // Heading and title styles are matched by their localised English or German names
-                // and mapped to single digit codes. Any other style is written as "Style<name>¦".
+                // and mapped to the heading options of ChangeRange. Titles and any other style are
+                // written as "Style<name>¦".
                 if (useStyle.IndexOf ( "Heading 1" ) > -1)
-                    startChar = "1";
+                    startChar = "Heading1¦";
                 else
                     if (useStyle.IndexOf ( "Title" ) > -1 || useStyle.IndexOf ( "Titel" ) > -1)
-                    startChar = "7";
+                    startChar = "Style" + useStyle + "¦";
                 else
                         if (useStyle.IndexOf ( "Heading 2" ) > -1 || useStyle.IndexOf ( "Überschrift 2" ) > -1)
-                    startChar = "2";
+                    startChar = "Heading2¦";
                 else
                             if (useStyle.IndexOf ( "Heading 3" ) > -1 || useStyle.IndexOf ( "Überschrift 3" ) > -1)
-                    startChar = "3";
+                    startChar = "Heading3¦";
                 else
                                 if (useStyle.IndexOf ( "Heading 4" ) > -1 || useStyle.IndexOf ( "Überschrift 4" ) > -1)
-                    startChar = "4";
+                    startChar = "Heading4¦";
                 else
 
                 startChar = "Style" + useStyle + "¦";
@@ -1524,8 +1525,8 @@ namespace PerfectIt
         long startTicks = Stopwatch.GetTimestamp ();
         try
         {
-            oStyle.FindReplace[cleanupIndex, 0] = @"([0-9]%)";
-            oStyle.FindReplace[cleanupIndex, 1] = @"\1";
+            oStyle.FindReplace[cleanupIndex, 0] = @"([0-9])([  ]{1,})(%)";
+            oStyle.FindReplace[cleanupIndex, 1] = @"\1\3";
         }
         catch (Exception exception)
         {
@@ -1952,12 +1953,15 @@ namespace PerfectIt
                     RunCleanTest ( tRanges, chooseClean, ref iLocations );
                     int i;
                     i = 0;
-                    // NextStoryRange is never assigned to tRanges; the cap of 31 extra calls is
-                    // what stops this loop for stories that have a following range.
-                    while (tRanges.NextStoryRange != null)
+                    // Each linked story range is processed in turn; the cap of 31 extra calls
+                    // still bounds this loop.
+                    Range nextRange;
+                    nextRange = tRanges.NextStoryRange;
+                    while (nextRange != null)
                     {
                         i++;
-                        RunCleanTest ( tRanges, chooseClean, ref iLocations );
+                        RunCleanTest ( nextRange, chooseClean, ref iLocations );
+                        nextRange = nextRange.NextStoryRange;
                         if (i > 30)
                             break;
                     }
@@ -2968,7 +2972,7 @@ namespace PerfectIt
                             {
                                 if ((int)rng.Characters[k].HighlightColorIndex == checkColour)
                                 {
-                                    rng.HighlightColorIndex = WdColorIndex.wdAuto;
+                                    rng.Characters[k].HighlightColorIndex = WdColorIndex.wdAuto;
                                     changAdded = true;
                                 }
                             }
@@ -3020,7 +3024,7 @@ namespace PerfectIt
                                 {
                                     if ((int)rng.Characters[k].HighlightColorIndex == checkColour)
                                     {
-                                        rng.HighlightColorIndex = WdColorIndex.wdAuto;
+                                        rng.Characters[k].HighlightColorIndex = WdColorIndex.wdAuto;
                                         changAdded = true;
                                     }
                                 }
