@@ -117,7 +117,7 @@ namespace TorvoTor.PerfectIt.Core.Styles.Combiners
 			=> new StyleCustomCheck(a.CheckId, a.Name, a.Description, a.ParentCheck, a.Notes, a.Hidden, StyleUniqueId.New(z.GetNextUID()));
 
 		private static StyleChoice WithUID(this StyleChoice a, StyleDefinition z)
-			=> new StyleChoice(a.SearchTerms, a.ReplaceTerms, a.Comment, a.CaseSensitiveFind, a.CaseSensitiveFind, a.Ignore, a.Notes, a.Hidden, StyleUniqueId.New(z.GetNextUID()));
+			=> new StyleChoice(a.SearchTerms, a.ReplaceTerms, a.Comment, a.CaseSensitiveFind, a.CaseSensitiveReplace, a.Ignore, a.Notes, a.Hidden, StyleUniqueId.New(z.GetNextUID()));
 
 		private static StyleOption WithUID(this StyleOption a, StyleDefinition z)
 			=> new StyleOption(a.Key, a.Value, a.Comment, a.Notes, a.Hidden, StyleUniqueId.New(z.GetNextUID()));
