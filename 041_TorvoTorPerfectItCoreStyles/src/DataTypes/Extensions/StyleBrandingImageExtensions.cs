@@ -24,7 +24,10 @@ namespace TorvoTor.PerfectIt.Core.Styles.DataTypes.Extensions
             return Prelude.Try(() => {
                 using (MemoryStream memoryStream = new MemoryStream(brandingImage.Value.ToArray()))
                 {
-                    return new Bitmap(memoryStream);
+                    using (Bitmap decoded = new Bitmap(memoryStream))
+                    {
+                        return new Bitmap(decoded);
+                    }
                 }
             })
             .Match(image => Option<Bitmap>.Some(image), ex => Option<Bitmap>.None);
