@@ -85,7 +85,7 @@ namespace TorvoTor.PerfectIt.Core.Styles.DataTypes.Extensions
                         IgnoreWord = item.IgnoreWord,
                         MatchCase = item.CaseSensitive,
                         TrackWhenRead = item.TrackWhenRead,
-                        MatchDiacritics = item.CaseSensitive,
+                        MatchDiacritics = item.MatchDiacritics,
                         WordComment = item.WordComment
                     }).ToList();
             }
