@@ -74,7 +74,7 @@ namespace TorvoTor.PerfectIt.Core.Styles.DataTypes.Extensions
         /// </summary>
         public static CheckResultsInclusion GetCheckResultsInclusion (this StyleDefinition style, CheckType checkType)
         {
-            return style.Rules.GetCheckInclusion(checkType);
+            return style.Rules.GetCheckInclusion(checkType.ResolveToLegacy ());
         }
 
         /// <summary>
