@@ -133,7 +133,8 @@ namespace TorvoTor.PerfectIt.Core.Styles.DataTypes.Legacy.Extensions
                 var checkType = CheckTypes.All.Find(c => c.StyleItemTestId.Contains(styleItem.TestNumber));
                 return checkType.Match(ct => ct.CheckId, () => CheckId.Empty);
             }
-            return CheckId.New(styleItem.TestNumber);
+            return CheckTypes.All.Find(ct => ct.CheckId == CheckId.New(styleItem.TestNumber) || ct.StyleItemTestId.Contains(styleItem.TestNumber))
+                .Match(ct => ct.CheckId, () => CheckId.Empty);
         }
 
         public static (CheckId checkId, StyleRules styleRules) ToStyleRules(this IGrouping<CheckId, StyleItem> styleItemsGroup)
