@@ -15,7 +15,7 @@ namespace TorvoTor.PerfectIt.Core.Styles.DataTypes
         public readonly decimal Edition;
 
         /// <summary>
-        /// Parses "Name 12.3" style input: a trailing space plus 2 to 4 digits, a dot and one digit
+        /// Parses "Name 12.3" style input: a trailing space or hyphen plus 2 to 4 digits, a dot and one digit
         /// is taken as the edition. Blank or null input gives an empty name with edition 0.
         /// </summary>
         public StyleId(string name)
@@ -27,13 +27,13 @@ namespace TorvoTor.PerfectIt.Core.Styles.DataTypes
             }
             else
             {
-                var editionRegex = new Regex(@"\s(\d{2,4}\.\d)$");
+                var editionRegex = new Regex(@"[\s-](\d{2,4}\.\d)$");
                 var editionMatches = editionRegex.Matches(name);
                 if (editionMatches.Count > 0)
                 {
                     var matchedEdition = editionMatches[editionMatches.Count - 1];
                     var editionPart = matchedEdition.Groups[1].Value;
-                    // Drops the edition text and the space before it, e.g. "House Style 2019.1"
+                    // Drops the edition text and the separator before it, e.g. "House Style 2019.1"
                     // gives Name "House Style" and Edition 2019.1.
                     Name = name.Substring(0, name.Length - editionPart.Length - 1);
                     // Invariant culture so the dot parses as the decimal separator under any
@@ -67,7 +67,7 @@ namespace TorvoTor.PerfectIt.Core.Styles.DataTypes
         {
             if (Edition > 0)
             {
-                return $"{Name}-{Edition}";
+                return $"{Name}-{Edition.ToString(CultureInfo.InvariantCulture)}";
             }
             else
             {
