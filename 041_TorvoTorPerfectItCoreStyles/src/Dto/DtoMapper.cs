@@ -20,7 +20,7 @@ namespace TorvoTor.PerfectIt.Core.Styles.Dto
                 // The configuration is built on the first read and reused by every later read.
                 if (mapper == null)
                 {
-                    var mapperConfig = new MapperConfiguration(a => ConfigureCommon(a));                    
+                    var mapperConfig = new MapperConfiguration(a => { ConfigureCommon(a); ConfigureCoreToAddIn(a); });
                     mapper = mapperConfig.CreateMapper();
                 }
                 return mapper;
@@ -106,6 +106,7 @@ namespace TorvoTor.PerfectIt.Core.Styles.Dto
             a.CreateMap<Style, Dto.TorroTra.TorroTraStyleDto>();
             a.CreateMap<Style, Dto.Universal.UniversalStyleDto>();
             a.CreateMap<Style, Dto.Csv.CsvStyleItemDto>();
+            a.CreateMap<Style, Dto.Csv.CsvStyleDto>();
             // Data holds the whole definition serialized, alongside the Name and Edition copied
             // out of it.
             a.CreateMap<StyleDefinition, PerfectIt4StyleDto>()
