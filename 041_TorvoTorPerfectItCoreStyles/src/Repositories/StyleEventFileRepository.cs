@@ -95,6 +95,7 @@ namespace TorvoTor.PerfectIt.Core.Styles.Repositories
                 // never reaches the returned Either.
                 Action<object> action = obj =>
                                 {
+                                    token.WaitHandle.WaitOne(delay);
                                     token.ThrowIfCancellationRequested();
                                     var st = (Map<StyleId, StyleDefinition>)obj;
                                     var entries = JsonConvert.SerializeObject(st.Values);
