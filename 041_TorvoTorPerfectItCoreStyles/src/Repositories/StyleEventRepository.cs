@@ -86,9 +86,9 @@ namespace TorvoTor.PerfectIt.Core.Styles.Repositories
             Either<Failure, StyleCache> exp;
             try
             {
-                // The save replaces the stored log, so wrapping one event stores a log of just
-                // that event. Callers that want the full history should pass cache.EventLog.
-                exp = SaveStyles(new Seq<StyleEvent>(new[] { evt }), cache);
+                // The save replaces the stored log, so the full log held by the cache is stored,
+                // keeping the stored history in step with the returned cache.
+                exp = SaveStyles(cache.EventLog, cache);
             }
             catch (Exception e)
             {
