@@ -59,9 +59,9 @@ namespace TorvoTor.PerfectIt.Core.Styles
         }
 
         /// <summary>
-        /// Only Id, Description, ParentStyle and IsBuiltInStyle decide whether any update is
-        /// produced. If these four match, a difference in ParentStyleId, the images or
-        /// IsProprietaryBranding alone yields None.
+        /// A difference in Id, Description, ParentStyle, ParentStyleId, IsBuiltInStyle, the
+        /// images or IsProprietaryBranding produces an update. If all of these match, the result
+        /// is None.
         /// </summary>
         private static Option<StyleCommand> CalculateParentChanges(StyleDefinition parent, StyleDefinition child)
         {
@@ -69,7 +69,11 @@ namespace TorvoTor.PerfectIt.Core.Styles
                 child.Id == parent.Id &&
                 child.Description == parent.Description &&
                 child.ParentStyle == parent.ParentStyle &&
-                child.IsBuiltInStyle == parent.IsBuiltInStyle
+                child.IsBuiltInStyle == parent.IsBuiltInStyle &&
+                child.ParentStyleId == parent.ParentStyleId &&
+                child.BrandingImage == parent.BrandingImage &&
+                child.PoweredByImage == parent.PoweredByImage &&
+                child.IsProprietaryBranding == parent.IsProprietaryBranding
                     ? Option<StyleCommand>.None
                     : Some((StyleCommand) new UpdateStyleCommand(child.Id,
                                                                  child.Id != parent.Id
