@@ -286,6 +286,7 @@ namespace TorvoTor.PerfectIt.Core.Styles
                     {
                         return result;
                     }
+                    patchFiles.Remove(filename);
                     filename = getExpectedPatchName(styleService);
                 }
 
