@@ -138,7 +138,7 @@ namespace TorvoTor.PerfectIt.Core.Styles.Transforms
             new StyleCustomCheck(setting.CheckId, setting.Name, setting.Description, setting.ParentCheck, setting.Notes, setting.Hidden, StyleUniqueId.New(style.GetNextUID()));
 
         private static StyleChoice Transform(this StyleChoice choice, StyleDefinition style) =>
-            new StyleChoice(choice.SearchTerms, choice.ReplaceTerms, choice.Comment, choice.CaseSensitiveFind, choice.CaseSensitiveFind, choice.Ignore, choice.Notes, choice.Hidden, StyleUniqueId.New(style.GetNextUID()));
+            new StyleChoice(choice.SearchTerms, choice.ReplaceTerms, choice.Comment, choice.CaseSensitiveFind, choice.CaseSensitiveReplace, choice.Ignore, choice.Notes, choice.Hidden, StyleUniqueId.New(style.GetNextUID()));
 
         private static StyleOption Transform(this StyleOption option, StyleDefinition style) =>
             new StyleOption(option.Key, option.Value, option.Comment, option.Notes, option.Hidden, StyleUniqueId.New(style.GetNextUID()));
