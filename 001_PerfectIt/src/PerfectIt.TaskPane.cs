@@ -153,6 +153,8 @@ namespace PerfectIt
         /// </summary>
         private async void NeverFindMenuItemClick(object sender, EventArgs e)
 		{
+			try
+			{
 			// The presenter is built before the check type is known, but only the default branch
 			// uses it.
 			var presenter = new CustomizationMenuService(StyleService, Model.CurrentStyle, new StyleCustomizationPreparer(StyleService, SingletonServices.DefaultMyStyle).Prepare);
@@ -210,6 +212,11 @@ namespace PerfectIt
 			ThreadSafeHelpers.SetMenuItemEnabled(this, topMenuPanel.alwaysPreferMenuItem, false);
 			ThreadSafeHelpers.SetMenuItemEnabled(this, topMenuPanel.alwaysPreferReverseMenuItem, false);
 			ThreadSafeHelpers.SetMenuItemEnabled(this, topMenuPanel.neverFindMenuItem, false);
+			}
+			catch (Exception exception)
+			{
+				ShowErrorFormAndContinue(exception, sender, true, () => { });
+			}
 		}
 
         // Repeat of NextButton_Click: the fuller copy in PerfectItTaskPane.4.cs is built; this one stays out.
