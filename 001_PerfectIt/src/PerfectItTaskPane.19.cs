@@ -96,9 +96,9 @@ namespace PerfectIt
                                     // a time from the end. The loop stops at the first printable
                                     // character. Text is read again on every pass because MoveEnd
                                     // shrinks it.
-                                    for (int a = 0; a < rng.Text.Length; a++)
+                                    for (int a = 0; rng.Text.Length > 0; a++)
                                     {
-                                        var strJ = rng.Text.Substring(rng.Text.Length - a - 1, 1);
+                                        var strJ = rng.Text.Substring(rng.Text.Length - 1, 1);
                                         if (strJ.First().IsBelow32())
                                             rng.MoveEnd(TorvoTor.PerfectIt.Interop.Word.WdUnits.wdCharacter, -1);
                                         else { break; }
