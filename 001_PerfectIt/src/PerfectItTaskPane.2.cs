@@ -251,9 +251,9 @@ namespace PerfectIt
                             intTotalLocations += testData.arrResultsCount[i, 0];
                         }
 
-                        // intTotalLocations is cumulative, so once any row has hits, every later
-                        // row is also counted. For example, row counts of 0, 3, 0 give 2, not 1.
-                        if (intTotalLocations > 0)
+                        // Only rows with hits are counted. For example, row counts of 0, 3, 0
+                        // give 1.
+                        if (testData.arrResultsCount[i, 0] > 0)
                             intTotalChecksWithResults++;
                     }
 
