@@ -1000,7 +1000,7 @@ namespace PerfectIt
                             // style is used unchanged and nothing is written.
                             if (ruleTable != currentValue)
                             {
-                                var customStylePresenter = new StyleCustomizationPreparer(this.styleService, style.Id);
+                                var customStylePresenter = new StyleCustomizationPreparer(this.styleService, StyleId.New(PerfectIt.Helpers.StyleListHelper.MyStyleName));
                                 var prepareResult = customStylePresenter.Prepare(style);
                                 // The style returned here can have a different Id from the one
                                 // selected. The Id check after the run depends on that.
