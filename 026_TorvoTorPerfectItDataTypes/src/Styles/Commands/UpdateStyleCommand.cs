@@ -231,14 +231,11 @@ namespace TorvoTor.PerfectIt.DataTypes.Styles.Commands
             obj is UpdateStyleCommand y && Equals(y);
 
         /// <summary>
-        /// Any object that is not an UpdateStyleCommand gives 1, including null and other
-        /// StyleCommand kinds. This differs from the Tag-based order used by the StyleCommand
-        /// overload.
+        /// Other StyleCommand kinds are ordered as in the StyleCommand overload. Anything else,
+        /// including null, gives 1.
         /// </summary>
         public override int CompareTo(object obj) =>
-            obj is UpdateStyleCommand y
-                ? CompareTo(y)
-                : 1;
+            CompareTo(obj as StyleCommand);
         /// <summary>
         /// Another command kind is ordered by Tag alone, so field values never matter across kinds.
         /// For example, against a kind whose Tag is 5 this returns 2.CompareTo(5), which is
