@@ -179,13 +179,11 @@ namespace TorvoTor.PerfectIt.DataTypes.Styles.Events
             obj is UpdatedStyleEvent y && Equals(y);
 
         /// <summary>
-        /// Anything that is not an UpdatedStyleEvent, null included, compares as less than this,
-        /// whatever its kind.
+        /// Other StyleEvent kinds are ordered as in the StyleEvent overload. Anything else, null
+        /// included, compares as less than this.
         /// </summary>
         public override int CompareTo(object obj) =>
-            obj is UpdatedStyleEvent y
-                ? CompareTo(y)
-                : 1;
+            CompareTo(obj as StyleEvent);
 
         /// <summary>
         /// Events of different kinds are ordered by Tag alone. Events of this kind compare field by
