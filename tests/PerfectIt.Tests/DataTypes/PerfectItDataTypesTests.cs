@@ -6,6 +6,7 @@ using TorvoTor.PerfectIt.DataTypes.Documents;
 using TorvoTor.PerfectIt.DataTypes.Sections;
 using TorvoTor.PerfectIt.DataTypes.Styles;
 using TorvoTor.PerfectIt.DataTypes.Styles.Commands;
+using TorvoTor.PerfectIt.DataTypes.Styles.Events;
 using Xunit;
 
 namespace PerfectIt.Tests.DataTypes
@@ -63,6 +64,13 @@ namespace PerfectIt.Tests.DataTypes
             ParagraphType header = ParagraphTypeCon.Header(HeaderTypeCon.ReferenceHeader());
             Assert.Equal(header, JsonConvert.DeserializeObject<ParagraphType>(JsonConvert.SerializeObject(header)));
             Assert.NotEqual(header, JsonConvert.DeserializeObject<ParagraphType>(JsonConvert.SerializeObject(ParagraphTypeCon.Blank())));
+        }
+
+        [Fact]
+        public void StyleEventSurvivesJson()
+        {
+            var published = StyleEventCon.PublishedStyleEvent(Custom, StyleId.New("House", 2.0m), 2.1m, new DateTime(2024, 5, 1, 0, 0, 0, DateTimeKind.Utc));
+            Assert.Equal(published, JsonConvert.DeserializeObject<StyleEvent>(JsonConvert.SerializeObject(published)));
         }
 
         [Fact]
