@@ -4917,10 +4917,10 @@ namespace PerfectIt
                     {
                         if (selectedText.Length - matchingChars > 0)
                         {
-                            for (var i = 1; i <= 3; i++)
+                            for (var i = 1; i <= 3 && selectedText.Length - matchingChars > 0; i++)
                             {
                                 var stopLooking = false;
-                                switch (Convert.ToInt32(Convert.ToChar(selectedText.Substring(selectedText.Length - matchingChars, 1))))
+                                switch (Convert.ToInt32(Convert.ToChar(selectedText.Substring(selectedText.Length - matchingChars - 1, 1))))
                                 {
                                     case 32:
                                         matchingChars++;
@@ -4959,7 +4959,13 @@ namespace PerfectIt
                     {
                         // When the last word is a single control character, the punctuation goes
                         // after the word before it, so it stays ahead of the paragraph mark.
-                        if (lastWord.First().IsBelow32()) strReturn = rngSelected.Text.Replace(rngSelected.Words[rngSelected.Words.Count - 1].Text, rngSelected.Words[rngSelected.Words.Count - 1].Text + strPunctuationAfter);
+                        if (lastWord.First().IsBelow32())
+                        {
+                            // Only the last occurrence of the word before it is followed by the punctuation.
+                            var prevWord = rngSelected.Words[rngSelected.Words.Count - 1].Text;
+                            var prevPos = rngSelected.Text.LastIndexOf(prevWord);
+                            strReturn = prevPos > -1 ? rngSelected.Text.Insert(prevPos + prevWord.Length, strPunctuationAfter) : rngSelected.Text + strPunctuationAfter;
+                        }
                         else strReturn = rngSelected.Text + strPunctuationAfter;
                     }
                 }
