@@ -44,11 +44,11 @@ public static class GatherInfoExtensions
                 continue;
             }
 
-            // If a paragraph is not found, paraIndex is -1 and end becomes its length minus one;
-            // the next search starts from there.
+            // A paragraph that is not found gets -1 for both indices, and the next search still
+            // starts after the last paragraph found.
             int paraIndex = gatherData.DocumentText.IndexOf(paragraph, start, StringComparison.Ordinal);
-            int end = paraIndex + paragraph.Length;
-            start = end;
+            int end = paraIndex < 0 ? -1 : paraIndex + paragraph.Length;
+            if (paraIndex >= 0) start = end;
 
             paragraphInfos.Add(new ParagraphInfo()
             {
