@@ -6,6 +6,8 @@ namespace PerfectIt.Word.TaskPaneUI
     {
         #region Fields
         uint msgID;
+        // What the setters last asked for; a panel's Visible reads false while the pane's parent is hidden.
+        bool keyboardShown = true, changesShown = true;
         System.ComponentModel.IContainer components;
 
         private System.Windows.Forms.Panel panel1;
@@ -59,6 +61,7 @@ namespace PerfectIt.Word.TaskPaneUI
                     TorvoTor.Controls.Utilities.WinAPI.PostMessage(Handle, msgID, System.IntPtr.Zero,
                         System.IntPtr.Zero);
 
+                keyboardShown = value;
                 this.panel1.Visible = value;
             }
         }
@@ -73,6 +76,7 @@ namespace PerfectIt.Word.TaskPaneUI
                 else
                     TorvoTor.Controls.Utilities.WinAPI.PostMessage(Handle, msgID, System.IntPtr.Zero, System.IntPtr.Zero);
                 
+                changesShown = value;
                 this.panel2.Visible = value;
 
             }
@@ -86,7 +90,7 @@ namespace PerfectIt.Word.TaskPaneUI
             base.WndProc(ref m);
 
             if (m.Msg == this.msgID)
-                Visible = panel1.Visible || panel2.Visible;
+                Visible = keyboardShown || changesShown;
         }
         #endregion
 
