@@ -132,6 +132,7 @@ namespace PerfectIt.Word.TaskPaneUI
             // The worker thread sleeps for the delay and then posts the message, so the caller is
             // not blocked and Show never runs off the UI thread. thisHandle is read only when the
             // thread wakes, so the handle must exist by then.
+            if (!IsHandleCreated) CreateHandle();
             new Thread((param) =>
             {
               Thread.Sleep((int)param);
