@@ -1545,7 +1545,7 @@ namespace PerfectIt
 							{
 								if ((int)rng.Characters[i4].HighlightColorIndex == fontColorInt)
 								{
-									rng.HighlightColorIndex = WdColorIndex.wdNoHighlight;
+									rng.Characters[i4].HighlightColorIndex = WdColorIndex.wdNoHighlight;
 									bHighlightFound = true;
 								}
 							}
@@ -1592,7 +1592,7 @@ namespace PerfectIt
 								{
 									if ((int)rng.Characters[k].HighlightColorIndex == fontColorInt)
 									{
-										rng.HighlightColorIndex = WdColorIndex.wdNoHighlight;
+										rng.Characters[k].HighlightColorIndex = WdColorIndex.wdNoHighlight;
 										bHighlightFound = true;
 									}
 								}
