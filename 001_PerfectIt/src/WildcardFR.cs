@@ -528,15 +528,15 @@ namespace PerfectIt
 							fontRange.PredefinedStyle = styleName;
 							break;
 						default:
-							// A token that matches no other case must be at least 5 characters
-							// long for "style" and 4 for "font", otherwise Substring throws.
-							if (arrStyle[i].Substring(0, 5) == "style")
+							// A token that matches no other case is read by its "style" or "font"
+							// prefix; any other token is ignored.
+							if (arrStyle[i].StartsWith("style", StringComparison.Ordinal))
 							{
 								string strStyle = arrStyle[i].Substring(5, arrStyle[i].Length - 5);
 								styleName = strStyle;
 								fontRange.PredefinedStyle = styleName;
 							}
-							else if (arrStyle[i].Substring(0, 4) == "font")
+							else if (arrStyle[i].StartsWith("font", StringComparison.Ordinal))
 							{
 								// "fontsize" is checked before the plain "font" prefix, because
 								// "fontsize12" also starts with "font". The size text must parse
