@@ -140,15 +140,16 @@ namespace PerfectIt
 
         // Unlike DeleteProperties, this COM reference is never released here.
         myDocumentProperties = docTesting.CustomDocumentProperties as DocumentProperties;
-        foreach (DocumentProperty currentProperty in myDocumentProperties)
+        // Custom properties are deleted, last first, since the collection shifts after each delete.
+        for (int i = myDocumentProperties.Count; i >= 1; i--)
         {
           try
           {
-            currentProperty.Value = null;
+            myDocumentProperties[i].Delete();
           }
-          catch
+          catch (Exception ex)
           {
-            ;
+            Logger.TraceThrow(ex);
           }
 
         }
