@@ -113,12 +113,13 @@ namespace PerfectIt
             {
                 MSO.DocumentProperties x = null;
                 x = docTesting.CustomDocumentProperties as MSO.DocumentProperties;
-                foreach (MSO.DocumentProperty xx in x)
+                // Custom properties are deleted, last first, since the collection shifts after each delete.
+                for (int i = x.Count; i >= 1; i--)
                 {
                     try
-                    { xx.Value = null; }
-                    catch
-                    { }
+                    { x[i].Delete(); }
+                    catch (Exception ex)
+                    { tracer.Error(ex); }
                 }
             }
             catch (Exception ex_135)

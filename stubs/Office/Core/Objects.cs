@@ -207,12 +207,14 @@ namespace Microsoft.Office.Core
     public interface DocumentProperties : IEnumerable
     {
         DocumentProperty this[object Index] { get; }
+        int Count { get; }
     }
 
     public interface DocumentProperty
     {
         string Name { get; }
         object Value { get; set; }
+        void Delete();
     }
 
     public enum XlChartType

@@ -244,8 +244,18 @@ namespace WordHost
 
         internal DocumentProperties(params string[] names)
         {
-            items = names.Select(n => new DocumentProperty(n)).ToList();
+            items = names.Select(n => new DocumentProperty(n, this)).ToList();
         }
+
+        /// <summary>Adds a custom property, as Office's Add(Name, LinkToContent, Type, Value) does.</summary>
+        public Microsoft.Office.Core.DocumentProperty Add(string Name, bool LinkToContent, object Type = null, object Value = null, object LinkSource = null)
+        {
+            var property = new DocumentProperty(Name, this) { Value = Value };
+            items.Add(property);
+            return property;
+        }
+
+        internal void Remove(DocumentProperty property) => items.Remove(property);
 
         public int Count => items.Count;
 
@@ -259,13 +269,18 @@ namespace WordHost
 
     public class DocumentProperty : Microsoft.Office.Core.DocumentProperty
     {
-        internal DocumentProperty(string name)
+        private readonly DocumentProperties owner;
+
+        internal DocumentProperty(string name, DocumentProperties owner)
         {
             Name = name;
+            this.owner = owner;
         }
 
         public string Name { get; }
 
         public object Value { get; set; }
+
+        public void Delete() => owner.Remove(this);
     }
 }
