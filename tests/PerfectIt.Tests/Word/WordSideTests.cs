@@ -71,5 +71,20 @@ namespace PerfectIt.Tests.Word
             });
             Assert.Equal("AF", comments);
         }
+
+        // Removing the document properties deletes the custom ones, not only their values.
+        [Fact]
+        public void DeleteCustomPropertiesRemovesThem()
+        {
+            var left = WithDocument(new[] { "Text." }, doc =>
+            {
+                var custom = (WordHost.DocumentProperties)doc.CustomDocumentProperties;
+                custom.Add("Client", false, null, "Acme");
+                custom.Add("Matter", false, null, "42");
+                new MetaData(doc).DeleteCustomProperties();
+                return custom.Count;
+            });
+            Assert.Equal(0, left);
+        }
     }
 }
