@@ -86,5 +86,14 @@ namespace PerfectIt.Tests.Word
             });
             Assert.Equal(0, left);
         }
+
+        // A paragraph not found in the text covers nothing and the search goes on after the last one found.
+        [Fact]
+        public void AParagraphNotFoundDoesNotMoveTheSearchBack()
+        {
+            var data = new TorvoTor.PerfectIt.Core.DataTypes.GatherData { DocumentText = "x y x", arrParagraphStrings = new[] { "x", "y", "q", "x" } };
+            var starts = PerfectIt.MultiDoc.GatherInfoExtensions.TransformToDraftData(data).ParagraphInfo.ConvertAll(p => p.StartIndex);
+            Assert.Equal(new[] { 0, 2, -1, 4 }, starts);
+        }
     }
 }
