@@ -26,5 +26,23 @@ namespace PerfectIt.Tests.WordTaskPane
                 Assert.Equal((400, true), (table.Height, container.AutoScroll));
             }
         }
+
+        // A hidden container whose window is not made yet still shows when asked to show later.
+        [Fact]
+        public void ShowAsyncShowsAHiddenContainerWithoutAHandle()
+        {
+            using (var container = new VerticalContainer())
+            {
+                container.Visible = false;
+                container.ShowAsync(0);
+                var until = System.DateTime.Now.AddSeconds(5);
+                while (!container.Visible && System.DateTime.Now < until)
+                {
+                    System.Windows.Forms.Application.DoEvents();
+                    System.Threading.Thread.Sleep(20);
+                }
+                Assert.True(container.Visible);
+            }
+        }
     }
 }
