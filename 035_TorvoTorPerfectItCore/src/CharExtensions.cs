@@ -315,7 +315,7 @@ namespace TorvoTor.PerfectIt.Core
                 case 'ȅ': return 'Ȅ';
                 case 'ȇ': return 'Ȇ';
                 case 'ǝ': return 'Ɛ';
-                case 'Ə': return 'Ǝ';
+                case 'ə': return 'Ə';
                 case 'ƒ': return 'Ƒ';
                 case 'ǵ': return 'Ǵ';
                 case 'ġ': return 'Ġ';
@@ -484,14 +484,14 @@ namespace TorvoTor.PerfectIt.Core
                 case 'Ȅ': return 'ȅ';
                 case 'Ȇ': return 'ȇ';
                 case 'Ɛ': return 'ǝ';
-                case 'Ǝ': return 'Ə';
+                case 'Ə': return 'ə';
                 case 'Ƒ': return 'ƒ';
                 case 'Ǵ': return 'ǵ';
                 case 'Ġ': return 'ġ';
                 case 'Ĝ': return 'ĝ';
                 case 'Ǧ': return 'ǧ';
                 case 'Ğ': return 'ğ';
-                case 'Ɠ': return 'ģ';
+                case 'Ģ': return 'ģ';
                 case 'Ǥ': return 'ǥ';
                 case 'Ĥ': return 'ĥ';
                 case 'Ȟ': return 'ȟ';
