@@ -462,7 +462,7 @@ namespace TorvoTor.PerfectIt.Core.Detectors
                 var isAbstract = data.Seen && HeaderTypeHelper.IsHeader(slice.HeaderSlice.TextBlockType()) is false
                                  || sectionHeaders.Any(marker => (Option<TextBlockMarker>)marker == slice.Paragraph);
 
-                return (data.Value.Add((slice.Paragraph, slice.HeaderSlice.WithIsAbstract(isAbstract))), isAbstract);
+                return (data.Value.Add((slice.Paragraph, slice.HeaderSlice.WithIsAbstract(isAbstract || slice.HeaderSlice.IsAbstract()))), isAbstract);
             }).Value;
 
         private static bool AnonHeadingThatIndicatesAbstractHasEnded(this ConstrainedSlice<TextBlockMarker> headerSlice)
