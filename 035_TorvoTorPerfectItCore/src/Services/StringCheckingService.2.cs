@@ -943,6 +943,7 @@ namespace TorvoTor.PerfectIt.Core.Services
 						}
 
 						//test if single word (i.e. not ending with a space) is in start of range, but is not the beginning of the word
+						this.rangeBuilder.ReduceStart(termExpression.Value.Length);
 						this.rangeBuilder.ExpandStart(termExpression.Value.Length + 1);
 						if (GetTextToCheckBefore(rangeBuilder.expandedRangeText, checkId, termExpression.Value).Trim() == term)
 						{
@@ -989,6 +990,7 @@ namespace TorvoTor.PerfectIt.Core.Services
 						}
 
 						//test if single word (i.e. not starting with a space) is in end of range, but is not the end of the word
+						this.rangeBuilder.ReduceEnd(termExpression.Value.Length);
 						this.rangeBuilder.ExpandEnd(termExpression.Value.Length + 1);
 						if (GetTextToCheckAfter(rangeBuilder.expandedRangeText, checkId, termExpression.Value).Trim() == term)
 						{
