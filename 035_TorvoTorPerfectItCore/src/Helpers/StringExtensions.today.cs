@@ -206,7 +206,7 @@ namespace TorvoTor.PerfectIt.Core.Helpers
             if (string.IsNullOrEmpty(value))
                 return false;
             return value.Trim()[0].IsOpeningBracket() && value.Trim()[1].IsNumeric() &&
-                value.Trim()[value.Length - 1].IsClosingBracket();
+                value.Trim()[value.Trim().Length - 1].IsClosingBracket();
         }
 
         public static string RemoveAllBrackets(this string input)
