@@ -38,5 +38,11 @@ namespace PerfectIt.Tests.Core
             Assert.False(At("mail bob@site.com", "site").InAUrlOrEmail());
             Assert.False(At("a plain word", "word").InAUrlOrEmail());
         }
+
+        [Fact]
+        public void AnExceptAfterTermOneSpaceBeforeTheMatchExcludesIt()
+        {
+            Assert.True(At("a foo cat", "cat").InExceptForText("-except after \"foo\"", 1));
+        }
     }
 }
