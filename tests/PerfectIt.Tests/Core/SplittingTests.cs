@@ -23,6 +23,12 @@ namespace PerfectIt.Tests.Core
         }
 
         [Fact]
+        public void AParagraphEndingInAnExclamationMarkGetsItsOwnCode()
+        {
+            Assert.Equal(4, TextAdjuster.GetGatherPunctuationCode("Stop it!"));
+        }
+
+        [Fact]
         public void TextSplitsIntoParagraphsAtMarksAndLineBreaks()
         {
             Assert.Equal(new[] { "One", "Two", "Three four", "Five" }, GatherFromString.SplitTextToParagraphs("One\rTwo\vThree\u00ACfour\r\vFive"));
