@@ -44,5 +44,13 @@ namespace PerfectIt.Tests.Core
         {
             Assert.True(At("a foo cat", "cat").InExceptForText("-except after \"foo\"", 1));
         }
+
+        [Fact]
+        public void UWithDiaeresisIsCasedLikeOtherLetters()
+        {
+            Assert.True(TorvoTor.PerfectIt.Core.CharExtensions.IsUppercase('Ü'));
+            Assert.False(TorvoTor.PerfectIt.Core.CharExtensions.IsUppercase('ü'));
+            Assert.True(TorvoTor.PerfectIt.Core.CharExtensions.IsLowercase('ü'));
+        }
     }
 }
