@@ -223,12 +223,12 @@ namespace TorvoTor.PerfectIt.DataTypes.DraftModel
     {
         /// <summary>
         /// Get produces a value only when every chunk gives the same Get&lt;T&gt; result; with two
-        /// or more distinct results, or with no chunks, the outcome depends on SingleOrDefault. Set
+        /// or more distinct results, or with no chunks, it gives no value. Set
         /// writes the value into every chunk.
         /// </summary>
         public static Optional<Seq<TextChunk>, T> metadata<T>() =>
             Optional<Seq<TextChunk>, T>.New(
-                chunks => chunks.Map(chunk => chunk.Metadata.Get<T>()).Distinct().SingleOrDefault(),
+                chunks => chunks.Map(chunk => chunk.Metadata.Get<T>()).Distinct().Apply(values => values.Count == 1 ? values.Head : Option<T>.None),
                 value => chunks => chunks.Map(chunk => TextChunkOptics.metadataItem<T>().Set(chunk, value)));
     }
 }
