@@ -259,8 +259,8 @@ namespace TorvoTor.PerfectIt.Styles
 
             // Each applied patch changes the built-in styles and so their checksum, so the next
             // file name is recomputed after every step; patches therefore chain from one checksum
-            // to the next, and the loop ends when no file matches the current checksum. A patch
-            // that leaves the checksum unchanged would be read again on every pass.
+            // to the next, and the loop ends when no file matches the current checksum. An applied
+            // patch leaves the list, so one that keeps the checksum unchanged is not read again.
             while(patchesInFolder.Contains(nextPatch))
             {
                 var result = 
@@ -273,6 +273,7 @@ namespace TorvoTor.PerfectIt.Styles
                     return result;
                 }
 
+                patchesInFolder.Remove(nextPatch);
                 nextPatch = CreatePatchFilename(styleService);
             }
 
