@@ -74,6 +74,13 @@ namespace PerfectIt.Tests.DataTypes
         }
 
         [Fact]
+        public void ContainsHyperlinksFlagSurvivesJson()
+        {
+            var flag = TorvoTor.PerfectIt.DataTypes.DraftModel.ContainsHyperlinks.New(true);
+            Assert.Equal(flag, JsonConvert.DeserializeObject<TorvoTor.PerfectIt.DataTypes.DraftModel.ContainsHyperlinks>(JsonConvert.SerializeObject(flag)));
+        }
+
+        [Fact]
         public void ExceptTermsAreTakenOutOfTheInstructions()
         {
             var (instructions, terms) = StyleInstructions.New("Use X -except for \"a\", \"b\" -except after \"c\"").ExtractExceptTerms();
