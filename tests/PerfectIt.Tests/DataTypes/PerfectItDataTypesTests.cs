@@ -81,6 +81,21 @@ namespace PerfectIt.Tests.DataTypes
         }
 
         [Fact]
+        public void StyleIdEditionIsReadUnderACommaDecimalCulture()
+        {
+            var culture = System.Globalization.CultureInfo.CurrentCulture;
+            try
+            {
+                System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+                Assert.Equal(2.1m, StyleId.New("House_2.1").Edition);
+            }
+            finally
+            {
+                System.Globalization.CultureInfo.CurrentCulture = culture;
+            }
+        }
+
+        [Fact]
         public void ExceptTermsAreTakenOutOfTheInstructions()
         {
             var (instructions, terms) = StyleInstructions.New("Use X -except for \"a\", \"b\" -except after \"c\"").ExtractExceptTerms();
