@@ -96,6 +96,16 @@ namespace PerfectIt.Tests.DataTypes
         }
 
         [Fact]
+        public void RemovingAChoiceFromAnAbsentGroupKeepsTheOtherGroups()
+        {
+            var group = StyleChoiceGroup.New(StyleChoiceGroupName.New("Spelling"), StyleChoiceGroupDescription.Empty);
+            var choice = StyleChoice.Empty.With(Hidden: true);
+            var rules = StyleRules.Empty.With(Choices: Prelude.Map((group, Prelude.List(choice))));
+            var style = StyleDefinition.Empty.With(Rules: Prelude.Map((CheckId.New(7), rules)));
+            Assert.Equal(style, style.RemoveChoice(CheckId.New(7), StyleChoiceGroup.Empty, choice));
+        }
+
+        [Fact]
         public void ExceptTermsAreTakenOutOfTheInstructions()
         {
             var (instructions, terms) = StyleInstructions.New("Use X -except for \"a\", \"b\" -except after \"c\"").ExtractExceptTerms();
