@@ -23,6 +23,10 @@ namespace PerfectIt.Tests.StylesSerialization
             Assert.Equal("House Style-2019.1", id.ToString());
         }
 
+        [Fact]
+        public void StyleIdIsReadBackFromItsOwnText() =>
+            Assert.Equal(new CoreStyleId("House Style", 2019.1m), new CoreStyleId(new CoreStyleId("House Style", 2019.1m).ToString()));
+
         [Theory]
         [InlineData("House Style 12", "House Style 12")]
         [InlineData("   ", "")]
