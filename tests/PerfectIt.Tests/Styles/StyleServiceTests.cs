@@ -31,5 +31,16 @@ namespace PerfectIt.Tests.Styles
             Assert.True(Open().ProcessCommands(new StyleCommand[] { DeleteStyleCommand.New(id) }).IsRight);
             Assert.True(Open().GetStyle(id).IsNone);
         }
+
+        [Fact]
+        public void APatchThatLeavesTheStylesUnchangedIsAppliedOnce()
+        {
+            var dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            Directory.CreateDirectory(dir);
+            var service = new StyleService(new StyleEventSqlLiteRepository(Path.Combine(dir, "styles.db")), StyleCache.Empty);
+            File.WriteAllText(Path.Combine(dir, service.GetBuiltInStylesPatchChecksum() + ".patch"), "");
+            var run = System.Threading.Tasks.Task.Run(() => StylePatcher.ApplyPatchesInDirectory(service, dir).IsRight);
+            Assert.True(run.Wait(TimeSpan.FromSeconds(30)) && run.Result);
+        }
     }
 }
