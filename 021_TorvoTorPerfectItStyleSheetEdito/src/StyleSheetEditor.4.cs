@@ -199,9 +199,9 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
           upgradeContext.Combine,
           StyleDetailsModel.Style);
 
-      // The edition is bumped only when the parent upgrade succeeds; a failure passes unchanged to
-      // ShowFailure.
-      var updatedStyle = updatedParent.Map(x => x.IncrementEdition());
+      // The combined style already carries the new edition's id, the one AddStyle saves and Refresh
+      // shows; a failure passes unchanged to ShowFailure.
+      var updatedStyle = updatedParent;
 
       updatedStyle.Bind(upgradeContext.AddStyle).Match(
                 upgradeContext.Refresh,
