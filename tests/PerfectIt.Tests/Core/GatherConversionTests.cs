@@ -56,6 +56,13 @@ namespace PerfectIt.Tests.Core
             Assert.Equal(new[] { 17, 7 }, removed.arrExpectedParaTypes.Take(2));
         }
 
+        [Fact]
+        public void AParagraphAddedAfterATableCellIsKeyedAsTheAdjusterCountsIt()
+        {
+            // A cell ends in \r\u0007; paragraphs are counted at carriage returns only, as the adjuster splits them.
+            Assert.Equal(Added.New(Seq(ParagraphKey.New(3))), DiffAssessor.AssessChanges("Cell\r\u0007End", "Cell\r\u0007End\rNew"));
+        }
+
         private static (int, int) Bounds(SectionsData s, int key) =>
             s.ParagraphRanges.Find(ParagraphKey.New(key)).Map(b => (b.Start.Map(a => a.Value).IfNone(-1), b.End.Map(a => a.Value).IfNone(-1))).IfNone((-1, -1));
 
