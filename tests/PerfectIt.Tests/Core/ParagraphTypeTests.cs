@@ -51,6 +51,13 @@ namespace PerfectIt.Tests.Core
         }
 
         [Fact]
+        public void AGraphicEndingWithTheLastParagraphLeavesTheFiguresArrayInBounds()
+        {
+            int level = 0;
+            Assert.False(GatherMethods.addToGraphicsArray(new[] { 5 }, new int[3], 5, ref level, 2));
+        }
+
+        [Fact]
         public void BlankTableAndListTypesAreTold()
         {
             Assert.True(ParagraphTypes.IsBlank((int)ParagraphTypes.ExpectedType.AlignerInserted));
