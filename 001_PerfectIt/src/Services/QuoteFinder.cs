@@ -204,9 +204,11 @@ namespace PerfectIt.Services
                         return quotedRanges;
                     }
 
+                    var squoteStart = quoteRegexes.Start.Replace(@"(^|[\s\[\(']|“)(([‹]))([^$()\[\]{}\/\-0-9]+[^\s\.,\?\!,;:""\)\]])", string.Empty);
+
                     // This is a quick .NET regex pre-check on the plain text, so the Word Find
                     // calls are skipped for paragraphs with no possible opening quote.
-                    if (!Regex.IsMatch(paragraphText, quoteRegexes.Start.Replace(@"(^|[\s\[\(']|“)(([‹]))([^$()\[\]{}\/\-0-9]+[^\s\.,\?\!,;:""\)\]])", string.Empty)) &&
+                    if (!Regex.IsMatch(paragraphText, squoteStart) &&
                         !(quoteRegexes.StartDoubleArabic.IsNotEmpty() && paragraphText.Contains(quoteRegexes.StartDoubleArabic)))
                     {
                         return quotedRanges;
@@ -254,8 +256,6 @@ namespace PerfectIt.Services
                         {
                             var start = 0;
                             var end = 0;
-
-                            var squoteStart = quoteRegexes.Start.Replace(@"(^|[\s\[\(']|“)(([‹]))([^$()\[\]{}\/\-0-9]+[^\s\.,\?\!,;:""\)\]])", string.Empty);
 
                             if (!isSelectionSearch)
                             {
