@@ -96,7 +96,7 @@ namespace PerfectIt
                                     // a time from the end. The loop stops at the first printable
                                     // character. Text is read again on every pass because MoveEnd
                                     // shrinks it.
-                                    for (int a = 0; rng.Text.Length > 0; a++)
+                                    while (rng.Text.Length > 0)
                                     {
                                         var strJ = rng.Text.Substring(rng.Text.Length - 1, 1);
                                         if (strJ.First().IsBelow32())

@@ -88,7 +88,7 @@ namespace PerfectIt
               {
                 // Trims from the end first. Each MoveEnd shortens r.Text, so the index is taken
                 // from the current length on every pass.
-                for (int j = 0; r.Text.Length > 0; j++)
+                while (r.Text.Length > 0)
                 {
                   string sT = r.Text.Substring(r.Text.Length - 1, 1);
                   if (sT.First().IsBelow32())
