@@ -27,8 +27,7 @@ namespace TorvoTor.PerfectIt.Core.Checks.Wrappers
             // built for it.
             if (resultsArrays == null || !resultsArrays.Any())
             {
-                if (resultsArrays == null) return Right<IEnumerable<Issue>>(Enumerable.Empty<Issue>());
-                return Right<IEnumerable<Issue>>(resultsArrays);
+                return Right<IEnumerable<Issue>>(resultsArrays ?? Enumerable.Empty<Issue>());
             }
 
             var fixData = new FixData { DraftData = draftData };
