@@ -52,7 +52,7 @@ namespace PerfectIt.Tests.Checks
             Assert.Equal(1, result.arrResultsCount[0, 0]);
         }
 
-        // J16: an always-find rule saved under the international spelling check, read from the style by 012's converter,
+        // An always-find rule saved under the international spelling check, read from the style by 012's converter,
         // is reported as a style row: flagged (count column 3), with the rule's replacement as the other form.
         [Fact]
         public void AlwaysFindRuleOfTheStyleIsReportedWithItsReplacement()

@@ -23,7 +23,7 @@ namespace PerfectIt.Tests.Host
 
         private static T Find<T>(Form form, string name) where T : Control => (T)form.Controls.Find(name, true).Single();
 
-        // J16: on the built-in style, Edit Current Style's always-find tab saves a term and its replacement under the
+        // On the built-in style, Edit Current Style's always-find tab saves a term and its replacement under the
         // preferred spelling check (in the style's custom copy, which the pane takes as its current style, also at the next start); the next Start
         // stops on the term with the replacement as its fix.
         [Fact]

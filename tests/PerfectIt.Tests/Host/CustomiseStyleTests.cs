@@ -19,7 +19,7 @@ namespace PerfectIt.Tests.Host
     {
         private const BindingFlags Members = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
 
-        // J9: "Never find" on a result of the built-in style makes the style's custom copy, adds the term found there as a
+        // "Never find" on a result of the built-in style makes the style's custom copy, adds the term found there as a
         // never-find choice of the check and goes on with the copy as the current style; the next run no longer finds the term.
         [Fact]
         public void NeverFindOnAResultAddsTheTermToTheCustomCopyOfTheStyle()
@@ -77,7 +77,7 @@ namespace PerfectIt.Tests.Host
             }
         }
 
-        // J15: a style made with Manage Styles' New becomes the current style and is editable: the ribbon's Edit Current Style
+        // A style made with Manage Styles' New becomes the current style and is editable: the ribbon's Edit Current Style
         // opens the editor on it, and a section ticked there is saved to it.
         [Fact]
         public void StyleMadeWithNewOpensWithEditCurrentStyleAndItsEditIsSaved()

@@ -46,14 +46,14 @@ namespace PerfectIt.Tests.Host
             }
         }
 
-        // J15: the pane is found for a .txt document, so the ribbon's Manage Styles opens ManageStyles.
+        // The pane is found for a .txt document, so the ribbon's Manage Styles opens ManageStyles.
         [Fact]
         public void ManageStylesOpensFromTheRibbonOnATxtDocument()
         {
             Assert.NotNull(ClickAndRead<TorvoTor.PerfectIt.StyleSheetEditor.ManageStyles>("Manage Styles", f => f.Text));
         }
 
-        // J17: on the current (unlocked) style, Sections to Skip opens the style sheet editor on its sections to skip.
+        // On the current (unlocked) style, Sections to Skip opens the style sheet editor on its sections to skip.
         [Fact]
         public void SectionsToSkipOpensTheEditorOnItsSectionsToSkip()
         {
@@ -62,7 +62,7 @@ namespace PerfectIt.Tests.Host
             Assert.Equal("tabSectionsToSkip", tab);
         }
 
-        // J21: About shows the unregistered trial copy's licence details.
+        // About shows the unregistered trial copy's licence details.
         [Fact]
         public void AboutShowsTheUnregisteredTrial()
         {
@@ -71,7 +71,7 @@ namespace PerfectIt.Tests.Host
             Assert.Equal("Licensed to: Unregistered|License type:Trial Version", text);
         }
 
-        // J23: the MultiDoc group is hidden on an unregistered copy, from start-up and after Launch.
+        // The MultiDoc group is hidden on an unregistered copy, from start-up and after Launch.
         [Fact]
         public void TheMultiDocGroupIsHiddenWhileUnregistered()
         {

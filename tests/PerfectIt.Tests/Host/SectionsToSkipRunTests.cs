@@ -14,7 +14,7 @@ using Xunit;
 
 namespace PerfectIt.Tests.Host
 {
-    // J17: a section ticked in Sections to Skip is left out of the rows of the next run; unticked, it is listed again.
+    // A section ticked in Sections to Skip is left out of the rows of the next run; unticked, it is listed again.
     public class SectionsToSkipRunTests
     {
         private const BindingFlags Members = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;

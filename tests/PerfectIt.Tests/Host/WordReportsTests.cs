@@ -12,7 +12,7 @@ using Xunit;
 
 namespace PerfectIt.Tests.Host
 {
-    // The Word reports from the ribbon (J11, J12) and the texts of the comments report and the summary of changes (J13, J14).
+    // The Word reports from the ribbon and the texts of the comments report and the summary of changes.
     public class WordReportsTests
     {
         // Opens a copy of a test document in the host; the add-in is loaded, the pane not yet launched.

@@ -67,7 +67,7 @@ namespace PerfectIt.Tests.StyleSheetEditor
             }
         }
 
-        // J15 through the host: a style made with Manage Styles' New and deleted (Yes) is hidden, so it leaves the available
+        // Through the host: a style made with Manage Styles' New and deleted (Yes) is hidden, so it leaves the available
         // styles and the ribbon's style list. A new name each run: the data folder may hold styles from earlier runs.
         [Fact]
         public void DeletedStyleLeavesTheAvailableStylesAndTheRibbonList()
