@@ -219,7 +219,7 @@ namespace PerfectIt
 			}
 		}
 
-        // Repeat of NextButton_Click: the fuller copy in PerfectItTaskPane.4.cs is built; this one stays out.
+        // Repeat of NextButton_Click: the fuller copy in PerfectItTaskPane.ResultProcessing.cs is built; this one stays out.
 #if PIT_REPEAT
         /// <summary> Allows user to select menu selection in When what if and
         /// calculate runs next section automatically
@@ -349,7 +349,7 @@ namespace PerfectIt
 
 
 
-		// Repeat of RepeatCheckToolStripMenuItemClick: the fuller copy in PerfectItTaskPane.6.cs is built; this one stays out.
+		// Repeat of RepeatCheckToolStripMenuItemClick: the fuller copy in PerfectItTaskPane.MatchListEvents.cs is built; this one stays out.
 #if PIT_REPEAT
 		private async void RepeatCheckToolStripMenuItemClick(object sender, EventArgs e)
 		{

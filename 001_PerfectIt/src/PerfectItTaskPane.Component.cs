@@ -278,7 +278,7 @@ namespace PerfectIt
 			CheckDetailsHolder.ShowDetailedExplanation();
 		}
 
-		// Repeat of DetailedExplanation_BrowserNavigating: the fuller copy in PerfectItTaskPane.20.cs is built; this one stays out.
+		// Repeat of DetailedExplanation_BrowserNavigating: the fuller copy in PerfectItTaskPane.AsyncDispatch.cs is built; this one stays out.
 #if PIT_REPEAT
 		private async void DetailedExplanation_BrowserNavigating(object sender, System.Windows.Forms.WebBrowserNavigatingEventArgs e)
 		{
@@ -363,12 +363,12 @@ namespace PerfectIt
 		private void ShowFinalizationTasks_Click(object sender, EventArgs e) => DispatchAndCatch(ShowFinalizationTasks);
 		private void ShowReports_Click(object sender, EventArgs e) => DispatchAndCatch(ShowReports);
 
-		// Repeat of SelectTestItem_Click: the fuller copy in PerfectItTaskPane.24.cs is built; this one stays out.
+		// Repeat of SelectTestItem_Click: the fuller copy in PerfectItTaskPane.RunTest.cs is built; this one stays out.
 #if PIT_REPEAT
 		private async void SelectTestItem_Click(object sender, EventArgs e) => await TestSelectedEventHandler(sender, e);
 #endif
 
-		// Repeat of RunTest: the fuller copy in PerfectItTaskPane.24.cs is built; this one stays out.
+		// Repeat of RunTest: the fuller copy in PerfectItTaskPane.RunTest.cs is built; this one stays out.
 #if PIT_REPEAT
 		private async Task<LanguageExt.Either<TorvoTor.DataTypes.Failure, LanguageExt.Unit>> RunTest(String testName)
 		{
@@ -376,7 +376,7 @@ namespace PerfectIt
 		}
 #endif
 		
-		// Repeat of BigStartButton_Click: the fuller copy in PerfectItTaskPane.20.cs is built; this one stays out.
+		// Repeat of BigStartButton_Click: the fuller copy in PerfectItTaskPane.AsyncDispatch.cs is built; this one stays out.
 #if PIT_REPEAT
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private async void BigStartButton_Click(object sender, EventArgs e) => await BigStartButtonClick();

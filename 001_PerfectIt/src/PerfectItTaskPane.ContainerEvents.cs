@@ -28,7 +28,7 @@ namespace PerfectIt
 			});
 		}
 
-		// Repeat of reviewTextToolStripMenuItem_Click: the copy in PerfectItTaskPane.3.cs, whose RunAllTests the first commit holds whole, is built; this one stays out.
+		// Repeat of reviewTextToolStripMenuItem_Click: the copy in PerfectItTaskPane.RunAllTestsAndFixArrays.cs, whose RunAllTests the first commit holds whole, is built; this one stays out.
 #if PIT_REPEAT
 		public async void reviewTextToolStripMenuItem_Click(object sender, EventArgs e)
 		{

@@ -1,4 +1,4 @@
-// Written new: the members of WildcardFR that the Word task pane's clean-up commands call (PerfectItTaskPane.10.cs:
+// Written new: the members of WildcardFR that the Word task pane's clean-up commands call (PerfectItTaskPane.CleanUpAndReportTasks.cs:
 // multiple spaces, hidden text, spaces before punctuation); the first commit does not hold them. Each returns the
 // number of locations it changed.
 using TorvoTor.PerfectIt.Interop.Word;

@@ -1,4 +1,4 @@
-// Written new: the dynamic test of the multi-document run (PerfectItTaskPane.17.cs: CycleTestsButton_Click in
+// Written new: the dynamic test of the multi-document run (PerfectItTaskPane.FixTestAndReportButtons.cs: CycleTestsButton_Click in
 // MultiDocTestType.Dynamic); the first commit does not hold it. It opens each document, edits it the way the
 // dynamic tests do (DocumentModifier: a paragraph inserted, then removed again) and reports, per document, the
 // selected checks as tested and an error when the document's text does not come back as it was.

@@ -1,4 +1,4 @@
-// Written new: DistinctBy, which the Word task pane calls on the style ids (PerfectItTaskPane.16.cs) and .NET Framework
+// Written new: DistinctBy, which the Word task pane calls on the style ids (PerfectItTaskPane.StyleListAndRunCheck.cs) and .NET Framework
 // does not have; the first commit does not hold it.
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// Written new: FireAndForget, which the Word task pane calls on a task it does not await (PerfectItTaskPane.17.cs);
+// Written new: FireAndForget, which the Word task pane calls on a task it does not await (PerfectItTaskPane.FixTestAndReportButtons.cs);
 // the first commit does not hold it.
 using System.Threading.Tasks;
 

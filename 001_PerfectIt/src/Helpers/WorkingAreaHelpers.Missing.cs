@@ -1,5 +1,5 @@
 // Written new: the members of WorkingAreaHelpers that the Word task pane's start/skip button calls
-// (PerfectItTaskPane.6.cs: startButton); the first commit does not hold them.
+// (PerfectItTaskPane.MatchListEvents.cs: startButton); the first commit does not hold them.
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using PerfectIt.Models;

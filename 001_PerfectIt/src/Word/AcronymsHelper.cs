@@ -1,4 +1,4 @@
-// Written new: what the Word task pane does with a generated table of abbreviations (PerfectItTaskPane.7.cs:
+// Written new: what the Word task pane does with a generated table of abbreviations (PerfectItTaskPane.KeyboardAndDocText.cs:
 // GenerateAbbreviationTable); the first commit does not hold it. The table is shown in the add-in's report window.
 using PerfectIt.Properties;
 

@@ -1,4 +1,4 @@
-// Written new: the alert the Word task pane raises as the user skips checks (PerfectItTaskPane.6.cs: startButton);
+// Written new: the alert the Word task pane raises as the user skips checks (PerfectItTaskPane.MatchListEvents.cs: startButton);
 // the first commit does not hold it. The pane counts skips and sets the count to 4 whenever a row of a match list is
 // selected (the user has engaged); as the pane's learning balloon (DisplayResults), the alert comes when the count
 // reaches exactly 3, so once a row has been selected it is not shown.

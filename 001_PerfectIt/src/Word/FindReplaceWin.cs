@@ -1,5 +1,5 @@
 // Written new: the report window the Word task pane opens for the summary of changes and the text-in-comments report
-// (PerfectItTaskPane.10.cs); the first commit does not hold it. It shows the report text in named tab pages.
+// (PerfectItTaskPane.CleanUpAndReportTasks.cs); the first commit does not hold it. It shows the report text in named tab pages.
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;

@@ -1,5 +1,5 @@
-// Written new: the replay of the result database the Word task pane builds (PerfectItTaskPane.23.cs writes one
-// "N (a,b:c,...)" field per check into strDatabase, PerfectItTaskPane.2.2.cs replays them); the first commit does not
+// Written new: the replay of the result database the Word task pane builds (PerfectItTaskPane.BuildDatabase.cs writes one
+// "N (a,b:c,...)" field per check into strDatabase, PerfectItTaskPane.FixDatabase.cs replays them); the first commit does not
 // hold it. Run reads each check's field and tells, through SetFinish, how many checks and results it replayed.
 using System;
 using System.Linq;

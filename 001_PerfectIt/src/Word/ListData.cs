@@ -1,5 +1,5 @@
 // Written new: the gathered locations of the current check's results, as the Word task pane reads them to name the
-// bookmark of the next result (PerfectItTaskPane.4.cs: ListData.NextBookmarkName); the first commit does not hold it.
+// bookmark of the next result (PerfectItTaskPane.ResultProcessing.cs: ListData.NextBookmarkName); the first commit does not hold it.
 namespace PerfectIt
 {
     public class ListData

@@ -1,4 +1,4 @@
-// Written new: the styles a trial check's server call sends back (PerfectItTaskPane.14.cs: DoTrialCheckHandler), in
+// Written new: the styles a trial check's server call sends back (PerfectItTaskPane.SyncHandlers.cs: DoTrialCheckHandler), in
 // PerfectIt 5's form; the first commit does not hold the type.
 using System.Collections.Generic;
 using TorvoTor.PerfectIt.DataTypes.Styles;

@@ -1,5 +1,5 @@
 // Written new: the keyboard tips the Word task pane shows on Alt+1 in its additional-tasks tab when the ShowTips
-// preference is on (PerfectItTaskPane.7.cs); the first commit does not hold it. The tips name the keys that the
+// preference is on (PerfectItTaskPane.KeyboardAndDocText.cs); the first commit does not hold it. The tips name the keys that the
 // pane's keyboard handler takes there.
 using TorvoTor.Controls.Helpers;
 

@@ -1,4 +1,4 @@
-// Written new: the key test the Word task pane's keyboard hook makes (PerfectItTaskPane.7.cs); the first commit does
+// Written new: the key test the Word task pane's keyboard hook makes (PerfectItTaskPane.KeyboardAndDocText.cs); the first commit does
 // not hold it.
 namespace PerfectIt
 {

@@ -1,4 +1,4 @@
-// Written new: Word's save dialog as the Word task pane calls it (PerfectItTaskPane.14.cs: PerfectIt.WD.ShowSaveDocumentDialog());
+// Written new: Word's save dialog as the Word task pane calls it (PerfectItTaskPane.SyncHandlers.cs: PerfectIt.WD.ShowSaveDocumentDialog());
 // the first commit does not hold it.
 using System.Windows.Forms;
 using Word = TorvoTor.PerfectIt.Interop.Word;

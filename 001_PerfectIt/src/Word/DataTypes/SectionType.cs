@@ -1,4 +1,4 @@
-// Written new: the section types the paragraph-style check can be told to ignore (PerfectItTaskPane.16.cs sets
+// Written new: the section types the paragraph-style check can be told to ignore (PerfectItTaskPane.StyleListAndRunCheck.cs sets
 // Model.ParaStyleCheckInfo.SectionTypes from the options' "all unchecked" value); the first commit does not hold them.
 using System;
 

@@ -1,5 +1,5 @@
 // Written new: the findings of the term, pattern, abbreviation and prefix checks that the Word task pane's comments
-// report marks in the document (PerfectItTaskPane.17.cs: CommentLocations); the first commit does not hold them.
+// report marks in the document (PerfectItTaskPane.FixTestAndReportButtons.cs: CommentLocations); the first commit does not hold them.
 // Each holds what was looked for and where it was found; CommentLocations puts a Word comment on each location.
 using System.Collections.Generic;
 using Word = TorvoTor.PerfectIt.Interop.Word;

@@ -1,5 +1,5 @@
 // Written new: the check-type labels and the line format of the Word task pane's summary and comments reports
-// (PerfectItTaskPane.17.cs); the first commit does not hold them. The texts are written from their keys.
+// (PerfectItTaskPane.FixTestAndReportButtons.cs); the first commit does not hold them. The texts are written from their keys.
 namespace PerfectIt
 {
     public static class MessageMaps

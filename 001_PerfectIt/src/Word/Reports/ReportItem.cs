@@ -1,4 +1,4 @@
-// Written new: the key of the Word task pane's comments report (PerfectItTaskPane.17.cs), one per commented finding;
+// Written new: the key of the Word task pane's comments report (PerfectItTaskPane.FixTestAndReportButtons.cs), one per commented finding;
 // the first commit does not hold it. A struct, so two items with the same type, location and description are one key.
 namespace PerfectIt
 {

@@ -1,5 +1,5 @@
 // Written new: the names of the current style and the style it is built on, as the Word task pane's start screen
-// shows them (PerfectItTaskPane.13.cs: RefreshStartScreenImages); the first commit does not hold it.
+// shows them (PerfectItTaskPane.RibbonAndBalloonTips.cs: RefreshStartScreenImages); the first commit does not hold it.
 using LanguageExt;
 using TorvoTor.PerfectIt.DataTypes.Styles;
 

@@ -1,4 +1,4 @@
-// Written new: what the Word task pane's start screen shows of the current style's images (PerfectItTaskPane.13.cs:
+// Written new: what the Word task pane's start screen shows of the current style's images (PerfectItTaskPane.RibbonAndBalloonTips.cs:
 // RefreshStartScreenImages); the first commit does not hold it.
 using TorvoTor.PerfectIt.DataTypes.Styles;
 

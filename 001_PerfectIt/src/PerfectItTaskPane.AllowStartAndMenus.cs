@@ -313,7 +313,7 @@ namespace PerfectIt
 			ChooseChecks(sender);
 		}
 
-		// Repeat of FillListOfStyles: the fuller copy in PerfectItTaskPane.16.cs is built; this one stays out.
+		// Repeat of FillListOfStyles: the fuller copy in PerfectItTaskPane.StyleListAndRunCheck.cs is built; this one stays out.
 #if PIT_REPEAT
 		public void FillListOfStyles(bool restoreFromTextfile = false)
 		{

@@ -28,7 +28,7 @@ namespace PerfectIt
 
     public partial class PerfectItTaskPane : ADXWordTaskPane, IDocNamedTaskPane
     {
-        // Repeat of ReverseMatchListbox_SelectedIndexChanged: the fuller copy in PerfectItTaskPane.6.cs is built; this one stays out.
+        // Repeat of ReverseMatchListbox_SelectedIndexChanged: the fuller copy in PerfectItTaskPane.MatchListEvents.cs is built; this one stays out.
 #if PIT_REPEAT
         /// <summary>
         /// The empty continuation means a failure while showing reverse matches has no follow-up
@@ -40,7 +40,7 @@ namespace PerfectIt
         }
 #endif
 
-        // Repeat of RunAllTests: the fuller copy in PerfectItTaskPane.3.cs is built; this one stays out.
+        // Repeat of RunAllTests: the fuller copy in PerfectItTaskPane.RunAllTestsAndFixArrays.cs is built; this one stays out.
 #if PIT_REPEAT
         [Trace]
         private async Task RunAllTests()
@@ -209,7 +209,7 @@ namespace PerfectIt
             await RunTest(sender.ToString());
         }
 
-        // Repeat of ShowMainMatches: the fuller copy in PerfectItTaskPane.6.cs is built; this one stays out.
+        // Repeat of ShowMainMatches: the fuller copy in PerfectItTaskPane.MatchListEvents.cs is built; this one stays out.
 #if PIT_REPEAT
         [Trace]
         private async Task ShowMainMatches()
@@ -229,7 +229,7 @@ namespace PerfectIt
         }
 #endif
 
-        // Repeat of ShowReverseMatches: the fuller copy in PerfectItTaskPane.6.cs is built; this one stays out.
+        // Repeat of ShowReverseMatches: the fuller copy in PerfectItTaskPane.MatchListEvents.cs is built; this one stays out.
 #if PIT_REPEAT
         [Trace]
         private async Task ShowReverseMatches()

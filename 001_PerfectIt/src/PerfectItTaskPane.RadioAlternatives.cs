@@ -74,7 +74,7 @@ namespace PerfectIt
 		/// CheckedChanged on both the button being cleared and the one being set, so this can run
 		/// twice per switch; both runs read the same current state rather than the sender.
 		/// </summary>
-		// Its first-commit name, AlternativeRadioButton_CheckedChanged, stays with the fix container's Option 2 handler (.6.cs).
+		// Its first-commit name, AlternativeRadioButton_CheckedChanged, stays with the fix container's Option 2 handler (.MatchListEvents.cs).
 		private async void RadioAlternatives_CheckedChanged(object sender, EventArgs e)
 		{
 			// async void is required by the event signature, so the work goes through

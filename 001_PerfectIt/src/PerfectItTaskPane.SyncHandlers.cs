@@ -219,14 +219,14 @@ namespace PerfectIt
             PerfectIt.Shared.ExceptionHandling.ExceptionHelpers.TryDispatcherInvoke(
                 (ex) => ShowErrorFormAndContinue(ex, this, false, () => { }), dispatcher, process);
 
-        // Repeat of DispatchAndCatch: the fuller copy in PerfectItTaskPane.20.cs is built; this one stays out.
+        // Repeat of DispatchAndCatch: the fuller copy in PerfectItTaskPane.AsyncDispatch.cs is built; this one stays out.
 #if PIT_REPEAT
         private async Task<Either<TorvoTor.DataTypes.Failure, Unit>> DispatchAndCatch(Func<Task> process) =>
             await PerfectIt.Shared.ExceptionHandling.ExceptionHelpers.TryDispatcherInvokeAsync(
                 (ex) => ShowErrorFormAndContinue(ex, this, false, () => { }), dispatcher, process);
 #endif
 
-        // Repeat of DispatchAndCatch: the fuller copy in PerfectItTaskPane.20.cs is built; this one stays out.
+        // Repeat of DispatchAndCatch: the fuller copy in PerfectItTaskPane.AsyncDispatch.cs is built; this one stays out.
 #if PIT_REPEAT
         private async Task<Either<TorvoTor.DataTypes.Failure, T>> DispatchAndCatch<T>(Func<Task<T>> process) =>
             await PerfectIt.Shared.ExceptionHandling.ExceptionHelpers.TryDispatcherInvokeAsync(

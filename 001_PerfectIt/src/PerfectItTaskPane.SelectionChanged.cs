@@ -252,7 +252,7 @@ namespace PerfectIt
 				});
 		}
 
-		// Repeat of startButton: the fuller copy in PerfectItTaskPane.6.cs is built; this one stays out.
+		// Repeat of startButton: the fuller copy in PerfectItTaskPane.MatchListEvents.cs is built; this one stays out.
 #if PIT_REPEAT
 		/// <summary>
 		/// Queues the checks to run.

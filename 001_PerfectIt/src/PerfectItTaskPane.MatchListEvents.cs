@@ -157,7 +157,7 @@ namespace PerfectIt
 			if (!fixRunning) CheckBookmarkTextExists(listbox, arrResultsString, arrAllMatchRanges, structMyListBoxProperties);
 		}
 		
-		// Repeat of MainMatchListbox_SelectedIndexChanged: the fuller copy in PerfectItTaskPane.4.2.cs is built; this one stays out.
+		// Repeat of MainMatchListbox_SelectedIndexChanged: the fuller copy in PerfectItTaskPane.MainListBoxClicked.cs is built; this one stays out.
 #if PIT_REPEAT
 		private async void MainMatchListbox_SelectedIndexChanged(object sender, EventArgs e)
 		{
@@ -387,7 +387,7 @@ namespace PerfectIt
 			await ReExecuteCurrentCheck();
 		}
 
-		// Repeat of StartMenuItemClick: the fuller copy in PerfectItTaskPane.25.cs is built; this one stays out.
+		// Repeat of StartMenuItemClick: the fuller copy in PerfectItTaskPane.SkipButton.cs is built; this one stays out.
 #if PIT_REPEAT
 		private async void StartMenuItemClick(object sender, EventArgs e)
 		{

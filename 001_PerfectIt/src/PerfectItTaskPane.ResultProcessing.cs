@@ -275,7 +275,7 @@ namespace PerfectIt
             }
         }
 
-        // Repeat of DisplayResults: the fuller copy in PerfectItTaskPane.21.cs is built; this one stays out.
+        // Repeat of DisplayResults: the fuller copy in PerfectItTaskPane.DisplayResults.cs is built; this one stays out.
 #if PIT_REPEAT
         private async Task DisplayResults()
         {

@@ -28,7 +28,7 @@ public partial class PerfectItTaskPane : IDocNamedTaskPane
         await this.BigStartButtonClick();
     }
 
-    // Repeat of BackButton_Click: the copy in PerfectItTaskPane.4.cs is built (this one stands on a Display model and cache the first commit does not hold); this one stays out.
+    // Repeat of BackButton_Click: the copy in PerfectItTaskPane.ResultProcessing.cs is built (this one stands on a Display model and cache the first commit does not hold); this one stays out.
 #if PIT_REPEAT
     private async void BackButton_Click(object? sender, EventArgs e)
     {
@@ -123,7 +123,7 @@ public partial class PerfectItTaskPane : IDocNamedTaskPane
         return result;
     }
 
-    // Repeat of DispatchAndCatchWithContinue: the fuller copy in PerfectItTaskPane.14.cs is built; this one stays out.
+    // Repeat of DispatchAndCatchWithContinue: the fuller copy in PerfectItTaskPane.SyncHandlers.cs is built; this one stays out.
 #if PIT_REPEAT
     /// <summary>
     /// This has the same dispatch and catch as DispatchAndCatch, and afterwards always refreshes
@@ -136,7 +136,7 @@ public partial class PerfectItTaskPane : IDocNamedTaskPane
     }
 #endif
 
-    // Repeat of DispatchAndCatchWithContinue: the fuller copy in PerfectItTaskPane.14.cs is built; this one stays out.
+    // Repeat of DispatchAndCatchWithContinue: the fuller copy in PerfectItTaskPane.SyncHandlers.cs is built; this one stays out.
 #if PIT_REPEAT
     public async Task<Either<TorvoTor.DataTypes.Failure, T>> DispatchAndCatchWithContinue<T>(Func<Task<T>> process)
     {

@@ -45,7 +45,7 @@ namespace PerfectIt
             await DispatchAndCatchWithContinue(async () => await FixAll(), () => { });
         }
 
-        // Repeat of JumpToNextCheckToolStripMenuItemClick: the fuller copy in PerfectItTaskPane.6.cs is built; this one stays out.
+        // Repeat of JumpToNextCheckToolStripMenuItemClick: the fuller copy in PerfectItTaskPane.MatchListEvents.cs is built; this one stays out.
 #if PIT_REPEAT
         /// <summary>
         /// Also called directly from the J shortcut in KeyDownMessage, so it must not depend on
@@ -57,7 +57,7 @@ namespace PerfectIt
         }
 #endif
 
-        // Repeat of KeyDownMessage: the fuller copy in PerfectItTaskPane.7.cs is built; this one stays out.
+        // Repeat of KeyDownMessage: the fuller copy in PerfectItTaskPane.KeyboardAndDocText.cs is built; this one stays out.
 #if PIT_REPEAT
         /// <inheritdoc />
         /// <summary>
