@@ -1,4 +1,4 @@
-// Written new: the column names StyleSheetEditor.5.2.cs filters its tables on.
+// Written new: the column names StyleSheetEditor.ControlEvents.cs filters its tables on.
 namespace TorvoTor.PerfectIt.StyleSheetEditor
 {
     public static class ColumnNames

@@ -1,4 +1,4 @@
-// Written new (missing from the first commit): the message table StyleSheetEditor.3.2.cs reads. Its
+// Written new (missing from the first commit): the message table StyleSheetEditor.LiveSearch.cs reads. Its
 // texts are not in the first commit, so each member is a placeholder made from its key.
 namespace TorvoTor.PerfectIt.StyleSheetEditor
 {

@@ -1,8 +1,8 @@
 // Written new (missing from the first commit): the layout and binding steps the style sheet editor's
-// constructor and PopulateScreens (StyleSheetEditor.12.cs) call, written from those calls; and the wiring of
+// constructor and PopulateScreens (StyleSheetEditor.Constructor.cs) call, written from those calls; and the wiring of
 // the running form's controls to the members of the form's other generations that serve them: each grid's
 // table is the one those members write back into, with the column-changed handler they expect, so an edited
-// row is saved through StyleSheetEditor.3.cs's Save* members; Save is .5.2.cs's save and exit.
+// row is saved through StyleSheetEditor.RuleSaves.cs's Save* members; Save is .ControlEvents.cs's save and exit.
 using System;
 using System.Data;
 using System.Linq;
@@ -120,7 +120,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
 
         /// <summary>
         /// A new rule (the add button's, or one typed into the grid's new row) takes its check from the
-        /// tab's check chooser (as StyleSheetEditor.2.cs's SaveAlwaysFindStyle does) and a new unique id.
+        /// tab's check chooser (as StyleSheetEditor.ClickHandlers.cs's SaveAlwaysFindStyle does) and a new unique id.
         /// </summary>
         private static void SetNewRuleRow(DataTable table, ComboBox chooser)
         {
@@ -156,7 +156,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
         }
 
         /// <summary>
-        /// Browse chooses the style's logo, which is saved to the style (StyleSheetEditor.9.cs's UploadLogo).
+        /// Browse chooses the style's logo, which is saved to the style (StyleSheetEditor.RowActions.cs's UploadLogo).
         /// </summary>
         private void OnBrowseLogoClick(object sender, EventArgs e)
         {
@@ -216,7 +216,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
             SetNewRuleRow(this.alwaysFindTable2, this.cboNeverFindFilter);
             SetNewRuleRow(this.superscriptTable, this.cboWildcardFilter);
 
-            // The details tab shows the style's description and logo as StyleSheetEditor.9.cs's
+            // The details tab shows the style's description and logo as StyleSheetEditor.RowActions.cs's
             // DisplayCheckResult does, into the running form's boxes.
             this.descriptionTextbox = this.txtDescription.Controls.OfType<TextBox>().Single();
             this.styleIconPictureBox = this.pLogo;

@@ -33,7 +33,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
             newCheckPreferences.Map(CreateComboItem).ToList().ForEach(AddCheckItem);
         }
 
-        // Repeat of FillChecksListDropDown: the copy in StyleSheetEditor.2.2.cs is built; this one stays out.
+        // Repeat of FillChecksListDropDown: the copy in StyleSheetEditor.FillSections.cs is built; this one stays out.
 #if PIT_REPEAT
         public void FillChecksListDropDown(ComboBox dropDownOfTests, EditorMode editorMode, string nameOfSelectedCheck = "")
         {

@@ -1,4 +1,4 @@
-// Written new (missing from the first commit): the factory StyleSheetEditor.3.2.cs calls to save the
+// Written new (missing from the first commit): the factory StyleSheetEditor.LiveSearch.cs calls to save the
 // preference and instructions of an included check, written from those calls.
 using System;
 using LanguageExt;

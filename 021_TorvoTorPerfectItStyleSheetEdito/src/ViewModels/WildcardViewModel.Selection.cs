@@ -1,4 +1,4 @@
-// Written new: the parts of the selected check item that StyleSheetEditor.9.cs reads by name.
+// Written new: the parts of the selected check item that StyleSheetEditor.RowActions.cs reads by name.
 #nullable enable
 
 namespace TorvoTor.PerfectIt.StyleSheetEditor.ViewModels

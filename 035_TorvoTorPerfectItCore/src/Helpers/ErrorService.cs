@@ -1,5 +1,5 @@
 // Written new (missing from the first commit): the error display the style sheet editor calls
-// (StyleSheetEditor.4.2.cs), written from those calls.
+// (StyleSheetEditor.OptionUpdates.cs), written from those calls.
 using System.Windows.Forms;
 using TorvoTor.DataTypes;
 

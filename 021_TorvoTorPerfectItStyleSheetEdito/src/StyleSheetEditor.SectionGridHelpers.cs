@@ -18,7 +18,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
 
     public partial class StyleSheetEditor : Form
     {
-        #region Controls of the generation in StyleSheetEditor.2.cs
+        #region Controls of the generation in StyleSheetEditor.ClickHandlers.cs
 
         private System.Windows.Forms.CheckBox autoSaveCheckBox;
         private System.Windows.Forms.CheckBox checkFootnotesBox;
@@ -56,7 +56,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
 
         #endregion
 
-        #region Controls of the generation in StyleSheetEditor.2.2.cs
+        #region Controls of the generation in StyleSheetEditor.FillSections.cs
 
         private ComboBox comboBoxShowTrinaryStylePreferences;
         private ComboBox comboBoxAlwaysFindChecks;
@@ -348,7 +348,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
             ToggleSelectAllAndSelectNone(comboBoxWildcard.Text);
         }
 
-        #region Saves of the rows edited in the grids of StyleSheetEditor.2.2.cs
+        #region Saves of the rows edited in the grids of StyleSheetEditor.FillSections.cs
 
         private void ValidationHelper_dtToFindReplace_ColumnChanged(object sender, DataColumnChangeEventArgs e)
         {
@@ -429,7 +429,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
 
         #endregion
 
-        #region Saves run by the handlers of StyleSheetEditor.2.cs
+        #region Saves run by the handlers of StyleSheetEditor.ClickHandlers.cs
 
         /// <summary>
         /// Saves an always-find rule from the edit boxes for the selected row.

@@ -202,7 +202,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
         }
 
         // An edited cell saves its row to the style, through the save of the row's area
-        // (StyleSheetEditor.3.cs), which writes the result back into the same table.
+        // (StyleSheetEditor.RuleSaves.cs), which writes the result back into the same table.
         private void changingAlways_ColumnChanged(object sender, DataColumnChangeEventArgs e)
         {
             var row = e.Row;

@@ -40,14 +40,14 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
             DialogHelper.ShowBox(this, failure.Message, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
-        // Tables of the generation of .6/.7 (filled by its Bind methods).
+        // Tables of the generation of .BinderClasses/.HandlerClasses (filled by its Bind methods).
         private DataTable italicsTable;
 
         private DataTable prefixesTable;
 
         private DataTable sectionsToSkipTable;
 
-        // Controls of the generation of .6.2 (one grid for the rules of every list, a checks combo per section).
+        // Controls of the generation of .GridEvents (one grid for the rules of every list, a checks combo per section).
         private ComboBox cboCurrentChecks;
 
         private ComboBox cboAlwaysSuggestChoice;

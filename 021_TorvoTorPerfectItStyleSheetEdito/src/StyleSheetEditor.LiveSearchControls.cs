@@ -1,5 +1,5 @@
 // Written new: members of the style sheet editor that its pieces call and the first commit does not hold
-// (those of StyleSheetEditor.3.cs, .3.2.cs, .4.cs and .4.2.cs).
+// (those of StyleSheetEditor.RuleSaves.cs, .LiveSearch.cs, .TextBoxSearch.cs and .OptionUpdates.cs).
 namespace TorvoTor.PerfectIt.StyleSheetEditor
 {
     using System;
@@ -39,7 +39,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
             SetComponentData(returnState);
         }
 
-        #region Members of StyleSheetEditor.3.2.cs
+        #region Members of StyleSheetEditor.LiveSearch.cs
 
         private DataGridView dataGridViewResults;
 
@@ -251,7 +251,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
 
         #endregion
 
-        #region Members of StyleSheetEditor.4.2.cs
+        #region Members of StyleSheetEditor.OptionUpdates.cs
 
         private DataTable byi;
 

@@ -1,6 +1,6 @@
 // Written new: members of the style sheet editor that its pieces call and the first commit does not hold
-// (those of StyleSheetEditor.5.cs, .5.2.cs and .9.cs). Controls of those generations are plain fields,
-// not laid out: the built generation (.12) is the one that runs.
+// (those of StyleSheetEditor.Callbacks.cs, .ControlEvents.cs and .RowActions.cs). Controls of those generations are plain fields,
+// not laid out: the built generation (.Constructor) is the one that runs.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -58,7 +58,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
         // first commit sets it: while it is empty, fetching by it fails as a style that does not exist.
         private StyleId legacyId = StyleId.Empty;
 
-        // Controls of the generation in StyleSheetEditor.5.2.cs.
+        // Controls of the generation in StyleSheetEditor.ControlEvents.cs.
         private ComboBox caa;
         private ComboBox cas;
         private ComboBox cax;
@@ -85,7 +85,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
         /// </summary>
         private string bym;
 
-        // The services of StyleSheetEditor.5.2.cs and .5/.9 are the built form's own.
+        // The services of StyleSheetEditor.ControlEvents.cs and .Callbacks/.RowActions are the built form's own.
         private IStyleReaderWriterService styleReaderWriterService => styleService;
         private IStyleReaderWriterService bxm => styleService;
         private SectionsToSkipService bzt => sectionsToSkipService;
@@ -430,7 +430,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
 
         #endregion
 
-        #region Preferences and options (StyleSheetEditor.5.cs and .5.2.cs)
+        #region Preferences and options (StyleSheetEditor.Callbacks.cs and .ControlEvents.cs)
 
         private CustomComboBoxItemInt GetSelectedValueType() => checkOptionDropdown.SelectedItem as CustomComboBoxItemInt;
 

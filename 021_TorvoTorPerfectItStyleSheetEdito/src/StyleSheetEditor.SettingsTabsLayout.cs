@@ -39,7 +39,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
 		private Button btnCreate;
 		private Button btnCancel;
 		private Button btnSave;
-		// Repeat of tabSettings: the copy in StyleSheetEditor.12.cs is built; this one stays out.
+		// Repeat of tabSettings: the copy in StyleSheetEditor.Constructor.cs is built; this one stays out.
 #if PIT_REPEAT
 		private TabControl tabSettings;
 #endif

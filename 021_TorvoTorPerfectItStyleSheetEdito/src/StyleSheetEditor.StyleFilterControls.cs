@@ -1,6 +1,6 @@
 // Written new: members of the style sheet editor that its pieces call and the first commit does not hold
-// (controls and helpers of the generations in StyleSheetEditor.7.cs and StyleSheetEditor.7.2.cs, and the context
-// objects of the save callbacks in StyleSheetEditor.3.cs and StyleSheetEditor.7.cs).
+// (controls and helpers of the generations in StyleSheetEditor.HandlerClasses.cs and StyleSheetEditor.TabEvents.cs, and the context
+// objects of the save callbacks in StyleSheetEditor.RuleSaves.cs and StyleSheetEditor.HandlerClasses.cs).
 namespace TorvoTor.PerfectIt.StyleSheetEditor
 {
     using System;
@@ -21,7 +21,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
 
     public partial class StyleSheetEditor : Form
     {
-        // Controls of the generation in StyleSheetEditor.cs and StyleSheetEditor.7.cs (always-find,
+        // Controls of the generation in StyleSheetEditor.cs and StyleSheetEditor.HandlerClasses.cs (always-find,
         // never-find and wildcard entry boxes).
         private TextBox alwaysFindReplaceTextBox;
         private TextBox alwaysFindTextBox;
@@ -29,7 +29,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
         private TextBox prefixTextBox;
         private TextBox prefixNoteTextBox;
 
-        // Controls of the generation in StyleSheetEditor.7.2.cs (one tab per editor mode, a check
+        // Controls of the generation in StyleSheetEditor.TabEvents.cs (one tab per editor mode, a check
         // drop-down and a search box over the grids).
         private TabControl tcStyleFilter;
         private ComboBox cbxSelectMode;

@@ -219,7 +219,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
         MessageBoxIcon.Asterisk);
     }
 
-    // Repeat of Dispose: the copy in StyleSheetEditor.7.2.cs is built; this one stays out.
+    // Repeat of Dispose: the copy in StyleSheetEditor.TabEvents.cs is built; this one stays out.
 #if PIT_REPEAT
     protected override void Dispose(bool disposing)
     {
