@@ -1,75 +1,86 @@
-using TorvoTor.PerfectIt.DataTypes.Styles;
 using System;
-using System.Collections.Generic;
+using System.Linq;
 using System.Text.RegularExpressions;
+using TorvoTor.PerfectIt.DataTypes.Styles;
+using LanguageExt;
+using static LanguageExt.Prelude;
 
 namespace TorvoTor.PerfectIt.Styles.Comparers
 {
-  public static class StyleRuleComparer
-  {
-    /// <summary>
-    /// Terms are trimmed first, so surrounding spaces never make two lists differ.
-    /// </summary>
-    public static bool MatchSearchTerms(StyleChoice root, StyleChoice additional) =>
-      StyleRuleComparer.MatchTerms(root.SearchTerms.Map(term => term.Value.Trim()), additional.SearchTerms.Map(term => term.Value.Trim()));
+	public static class StyleRuleComparer
+	{
+		public static Boolean MatchSearchTerms(StyleChoice root, StyleChoice additional) =>
+			MatchTermLists(root.SearchTerms.Map(x => x.Value.Trim()),
+			               additional.SearchTerms.Map(x => x.Value.Trim()));
 
-    public static bool MatchReplaceTerms(StyleChoice root, StyleChoice additional) =>
-      StyleRuleComparer.MatchTerms(root.ReplaceTerms.Map(term => term.Value.Trim()), additional.ReplaceTerms.Map(term => term.Value.Trim()));
+		public static Boolean MatchReplaceTerms(StyleChoice root, StyleChoice additional) =>
+			MatchTermLists(root.ReplaceTerms.Map(x => x.Value.Trim()),
+			               additional.ReplaceTerms.Map(x => x.Value.Trim()));
 
-    /// <summary>
-    /// Order and count must match; case is ignored. ["Colour", "Grey"] matches ["colour", "grey"]
-    /// but not ["grey", "colour"].
-    /// </summary>
-    private static bool MatchTerms(
-      LanguageExt.Lst<string> rootTerms,
-      LanguageExt.Lst<string> additionalTerms) =>
-      ListExtensions.SequenceEqual(rootTerms, (IEnumerable<string>) additionalTerms, (IEqualityComparer<string>) StringComparer.OrdinalIgnoreCase);
+		/// <summary>
+		/// The lists must match element by element in the same order, ignoring case. A different
+		/// order or length means no match.
+		/// </summary>
+		static Boolean MatchTermLists(Lst<string> x, Lst<string> y) =>
+			System.Linq.Enumerable.SequenceEqual<string>(x, (System.Collections.Generic.IEnumerable<string>) y, StringComparer.OrdinalIgnoreCase);
 
-    public static bool MatchStyleOptionKeys(StyleOption root, StyleOption additional) =>
-      root.Key == additional.Key;
+		public static Boolean MatchStyleOptionKeys(StyleOption root, StyleOption additional) =>
+			root.Key == additional.Key;
 
-    public static bool MatchStyleCustomOptions(
-      StyleCustomOption root,
-      StyleCustomOption additional) =>
-      string.Equals(StyleRuleComparer.PrepareCustomOptionKey(root), StyleRuleComparer.PrepareCustomOptionKey(additional), StringComparison.OrdinalIgnoreCase);
+		public static Boolean MatchStyleCustomOptions(StyleCustomOption root, StyleCustomOption additional) =>
+			PrepareCustomOptionKey(root)
+				.Equals(PrepareCustomOptionKey(additional), StringComparison.OrdinalIgnoreCase);
 
-    public static bool MatchStyleCustomOptionsKeys(
-      StyleCustomOption root,
-      StyleCustomOption additional) =>
-      string.Equals(StyleRuleComparer.PrepareCustomOptionKey(root), StyleRuleComparer.PrepareCustomOptionKey(additional), StringComparison.OrdinalIgnoreCase);
+		public static Boolean MatchStyleCustomOptionsKeys(StyleCustomOption root, StyleCustomOption additional) =>
+			PrepareCustomOptionKey(root)
+				.Equals(PrepareCustomOptionKey(additional), StringComparison.OrdinalIgnoreCase);
 
-    public static bool MatchGlobalSettings(StyleGlobalSetting root, StyleGlobalSetting additional) =>
-      root.Key == additional.Key;
+		public static Boolean MatchGlobalSettings(StyleGlobalSetting root, StyleGlobalSetting additional) =>
+			root.Key == additional.Key;
 
-    /// <summary>
-    /// Only ASCII letters survive, so " e-mail 2 " becomes "email". An empty result matches any
-    /// other empty result.
-    /// </summary>
-    public static string PrepareCustomOptionKey(StyleCustomOption customOption)
-    {
-      Func<string, string> trim = x => x.Trim();
-      Func<string, string> removePipes = x => Regex.Replace(x, "\\|", string.Empty);
-      Func<string, string> removeNonLetters = x => Regex.Replace(x, "[^a-zA-Z]", "");
-      string key = trim(customOption.Key.Value);
-      key = removeNonLetters(key);
-      key = key.Contains("|") ? removePipes(key) : key;
-      return key;
-    }
+		/// <summary>
+		/// Normalises a custom option key so that qualified and unqualified forms compare equal. "
+		/// PunctuationStyle.Comma " becomes "StyleComma". "A.B.Key" becomes "Key", because the
+		/// greedy pattern removes everything up to the last dot.
+		/// </summary>
+		public static String PrepareCustomOptionKey(StyleCustomOption customOption)
+		{
+			Func<String, String> stringTrim = x => x.Trim();
+			Func<String, String> stringRemove = x => Regex.Replace(x, @".+\.", String.Empty);
+			Func<String, String> stringStrip = x => Regex.Replace(x, @"PunctuationStyle\.", "Style");
+			String value = stringTrim(customOption.Key.Value);
+			value = stringStrip(value);
+			value = value.Contains(".") ? stringRemove(value) : value;
+			return value;
+		}
 
-    public static bool MatchStyleFineTuning(StyleFineTuning root, StyleFineTuning additional) =>
-      root.Key == additional.Key;
+		public static Boolean MatchStyleFineTuning(StyleFineTuning root, StyleFineTuning additional) =>
+			root.Key == additional.Key;
 
-    /// <summary>
-    /// Additional entries that have a root counterpart under matchFunc.
-    /// </summary>
-    public static LanguageExt.Lst<T> GetChanges<T>(LanguageExt.Lst<T> root, LanguageExt.Lst<T> additional, Func<T, T, bool> matchFunc) =>
-      additional.Filter(x => root.Find(y => matchFunc(y, x)).IsSome);
+		/// <summary>
+		/// Returns the additional items that have a match in root. GetMissing returns the ones that
+		/// do not. Order follows the additional list.
+		/// </summary>
+		public static Lst<T> GetChanges<T>(this Lst<T> root, Lst<T> additional, Func<T, T, Boolean> matchFunc) =>
+			additional.Filter(x => root.Find(y => matchFunc(y, x)).IsSome);
 
-    /// <summary>
-    /// Additional entries with no root counterpart; with an empty root, this is every additional
-    /// entry.
-    /// </summary>
-    public static LanguageExt.Lst<T> GetMissing<T>(LanguageExt.Lst<T> root, LanguageExt.Lst<T> additional, Func<T, T, bool> matchFunc) =>
-      additional.Filter(x => root.Find(y => matchFunc(y, x)).IsNone);
-  }
+		public static Lst<T> GetMissing<T>(this Lst<T> root, Lst<T> additional, Func<T, T, Boolean> matchFunc) =>
+			additional.Filter(x => root.Find(y => matchFunc(y, x)).IsNone);
+	}
+
+	public class UniqueIdComparer<T> : System.Collections.Generic.IEqualityComparer<T>
+	{
+		/// <summary>
+		/// The UniqueId is resolved at run time, so T must expose a UniqueId member or a binder
+		/// exception follows. Two nulls compare equal.
+		/// </summary>
+		public Boolean Equals(T x, T y) =>
+			((dynamic)x)?.UniqueId == ((dynamic)y)?.UniqueId;
+
+		/// <summary>
+		/// A null object gives a null hash, which unboxes to Int32 and throws.
+		/// </summary>
+		public Int32 GetHashCode(T obj) =>
+			((dynamic)obj)?.UniqueId.GetHashCode();
+	}
 }

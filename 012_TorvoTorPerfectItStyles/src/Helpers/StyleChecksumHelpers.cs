@@ -1,265 +1,213 @@
+using TorvoTor.Logging.NLog.Tracer.Adapters;
 using TorvoTor.PerfectIt.DataTypes.Styles;
 using TorvoTor.PerfectIt.DataTypes.Styles.Events;
 using LanguageExt;
-using System;
-using System.Diagnostics;
-using System.Linq;
+using TorvoTor.PerfectIt.Styles.DataTypes;
+using static LanguageExt.Prelude;
 
 namespace TorvoTor.PerfectIt.Styles.Helpers
 {
-    /// <summary>
-    /// Helper methods for style checksums.
-    /// </summary>
     public static partial class StyleChecksumHelpers
     {
-        /// <summary>
-        /// Every helper in this class writes its enter and leave trace entries through this one
-        /// logger.
-        /// </summary>
-        private static Logging.NLog.Tracer.Adapters.LoggerAdapter Log = Logging.NLog.Tracer.Adapters.LogManagerAdapter.GetLogger(typeof(StyleChecksumHelpers));
+        private static LoggerAdapter Logger = LogManagerAdapter.GetLogger(typeof(StyleChecksumHelpers));
 
         /// <summary>
-        /// The `=&gt;` makes this a computed property, so every read builds a new array, list and
-        /// Map. Nothing is cached between calls, and each public lookup pays for the whole table.
-        /// Each row gives the StyleId, then the processor for that style's events, then one or more
-        /// checksums. The Fold uses Map.Add, which throws ArgumentException when a key is already
-        /// present. Two rows sharing a StyleId would therefore make every read of this property
-        /// throw, and every helper below would log that exception and rethrow it. The Map keeps its
-        /// entries sorted by key, so where a row sits in this array has no effect on which entry a
-        /// search reaches first.
+        /// This is a LanguageExt Map, which is immutable and ordered by key. Callers get their own
+        /// value and cannot change the table seen by later reads.
         /// </summary>
-        public static Map<StyleId, DataTypes.StyleBuildData> BuiltInStyles => new DataTypes.StyleBuildData[]
+        public static Map<StyleId, StyleBuildData> BuiltInStyles
         {
-            new DataTypes.StyleBuildData(StyleId.New(-1811126035), StyleEventBuilder.Process, StyleChecksum.New(-1811125502), StyleChecksum.New(-1811125453), StyleChecksum.New(-1811125396)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811125347), StyleEventBuilder.Process, StyleChecksum.New(-1811125319), StyleChecksum.New(-1811125270), StyleChecksum.New(-1811125733), StyleChecksum.New(-1811125708)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811125659), StyleEventBuilder.Process, StyleChecksum.New(-1811125631), StyleChecksum.New(-1811125582), StyleChecksum.New(-1811125533), StyleChecksum.New(-1811122916)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811122867), StyleEventBuilder.Process, StyleChecksum.New(-1811122857), StyleChecksum.New(-1811122816), StyleChecksum.New(-1811122767), StyleChecksum.New(-1811122718), StyleChecksum.New(-1811123181), StyleChecksum.New(-1811123124), StyleChecksum.New(-1811123075)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811123026), StyleEventBuilder.Process, StyleChecksum.New(-1811123024), StyleChecksum.New(-1811122975), StyleChecksum.New(-1811122414), StyleChecksum.New(-1811122365), StyleChecksum.New(-1811122308), StyleChecksum.New(-1811122259), StyleChecksum.New(-1811122210)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811122673), StyleEventBuilder.Process, StyleChecksum.New(-1811122647), StyleChecksum.New(-1811122598), StyleChecksum.New(-1811122549), StyleChecksum.New(-1811122524), StyleChecksum.New(-1811122475), StyleChecksum.New(-1811123962), StyleChecksum.New(-1811123913)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811123872), StyleEventBuilder.Process, StyleChecksum.New(-1811123828), StyleChecksum.New(-1811123779), StyleChecksum.New(-1811123730), StyleChecksum.New(-1811124193), StyleChecksum.New(-1811124152), StyleChecksum.New(-1811124103), StyleChecksum.New(-1811124054)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811124005), StyleEventBuilder.Process, StyleChecksum.New(-1811123971), StyleChecksum.New(-1811123410), StyleChecksum.New(-1811123361), StyleChecksum.New(-1811123320), StyleChecksum.New(-1811123271), StyleChecksum.New(-1811123222), StyleChecksum.New(-1811123685)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811123660), StyleEventBuilder.Process, StyleChecksum.New(-1811123627), StyleChecksum.New(-1811123578), StyleChecksum.New(-1811123529), StyleChecksum.New(-1811123488), StyleChecksum.New(-1811120879), StyleChecksum.New(-1811120830), StyleChecksum.New(-1811120781)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811120724), StyleEventBuilder.Process, StyleChecksum.New(-1811120691), StyleChecksum.New(-1811120642), StyleChecksum.New(-1811121105), StyleChecksum.New(-1811121064), StyleChecksum.New(-1811121015), StyleChecksum.New(-1811120966), StyleChecksum.New(-1811120917)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811120380), StyleEventBuilder.Process, StyleChecksum.New(-1811120344), StyleChecksum.New(-1811120295), StyleChecksum.New(-1811120246), StyleChecksum.New(-1811120197), StyleChecksum.New(-1811120172), StyleChecksum.New(-1811120635), StyleChecksum.New(-1811120586)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811120537), StyleEventBuilder.Process, StyleChecksum.New(-1811120512), StyleChecksum.New(-1811120463), StyleChecksum.New(-1811120414), StyleChecksum.New(-1811121901), StyleChecksum.New(-1811121844), StyleChecksum.New(-1811121795), StyleChecksum.New(-1811121746)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811121697), StyleEventBuilder.Process, StyleChecksum.New(-1811121669), StyleChecksum.New(-1811122156), StyleChecksum.New(-1811122107), StyleChecksum.New(-1811122058), StyleChecksum.New(-1811122009)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811121968), StyleEventBuilder.Process, StyleChecksum.New(-1811121926), StyleChecksum.New(-1811121365), StyleChecksum.New(-1811121340), StyleChecksum.New(-1811121291), StyleChecksum.New(-1811121242)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811121193), StyleEventBuilder.Process, StyleChecksum.New(-1811121159), StyleChecksum.New(-1811121622), StyleChecksum.New(-1811121573), StyleChecksum.New(-1811121548), StyleChecksum.New(-1811121499)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811121450), StyleEventBuilder.Process, StyleChecksum.New(-1811121424), StyleChecksum.New(-1811135199), StyleChecksum.New(-1811135150), StyleChecksum.New(-1811135101), StyleChecksum.New(-1811135044)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811134995), StyleEventBuilder.Process, StyleChecksum.New(-1811135479), StyleChecksum.New(-1811135430), StyleChecksum.New(-1811135381), StyleChecksum.New(-1811135356), StyleChecksum.New(-1811135307)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811135258), StyleEventBuilder.Process, StyleChecksum.New(-1811134713), StyleChecksum.New(-1811134672), StyleChecksum.New(-1811134623), StyleChecksum.New(-1811134574), StyleChecksum.New(-1811134525)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811134468), StyleEventBuilder.Process, StyleChecksum.New(-1811134947), StyleChecksum.New(-1811134898), StyleChecksum.New(-1811134849), StyleChecksum.New(-1811134808), StyleChecksum.New(-1811134759)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811136246), StyleEventBuilder.Process, StyleChecksum.New(-1811136226), StyleChecksum.New(-1811136177), StyleChecksum.New(-1811136136), StyleChecksum.New(-1811136087), StyleChecksum.New(-1811136038)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811136501), StyleEventBuilder.Process, StyleChecksum.New(-1811136481), StyleChecksum.New(-1811136440), StyleChecksum.New(-1811136391), StyleChecksum.New(-1811136342), StyleChecksum.New(-1811136293)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811136268), StyleEventBuilder.Process, StyleChecksum.New(-1811135698), StyleChecksum.New(-1811135649), StyleChecksum.New(-1811135608), StyleChecksum.New(-1811135559), StyleChecksum.New(-1811135510)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811135973), StyleEventBuilder.Process, StyleChecksum.New(-1811135964), StyleChecksum.New(-1811135915), StyleChecksum.New(-1811135866), StyleChecksum.New(-1811135817), StyleChecksum.New(-1811135776), StyleChecksum.New(-1811133167)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811133118), StyleEventBuilder.Process, StyleChecksum.New(-1811133100), StyleChecksum.New(-1811133051), StyleChecksum.New(-1811133002), StyleChecksum.New(-1811132953), StyleChecksum.New(-1811133424), StyleChecksum.New(-1811133375)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811133326), StyleEventBuilder.Process, StyleChecksum.New(-1811133293), StyleChecksum.New(-1811133236), StyleChecksum.New(-1811133187), StyleChecksum.New(-1811132626), StyleChecksum.New(-1811132577), StyleChecksum.New(-1811132536)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811132487), StyleEventBuilder.Process, StyleChecksum.New(-1811132454), StyleChecksum.New(-1811132917), StyleChecksum.New(-1811132892), StyleChecksum.New(-1811132843), StyleChecksum.New(-1811132794), StyleChecksum.New(-1811132745)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811132704), StyleEventBuilder.Process, StyleChecksum.New(-1811132684), StyleChecksum.New(-1811134171), StyleChecksum.New(-1811134122), StyleChecksum.New(-1811134073), StyleChecksum.New(-1811134032), StyleChecksum.New(-1811133983)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811134446), StyleEventBuilder.Process, StyleChecksum.New(-1811134426), StyleChecksum.New(-1811134377), StyleChecksum.New(-1811134336), StyleChecksum.New(-1811134287), StyleChecksum.New(-1811134238), StyleChecksum.New(-1811133677)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811133620), StyleEventBuilder.Process, StyleChecksum.New(-1811133594), StyleChecksum.New(-1811133545), StyleChecksum.New(-1811133504), StyleChecksum.New(-1811133455), StyleChecksum.New(-1811133918), StyleChecksum.New(-1811133869)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811133812), StyleEventBuilder.Process, StyleChecksum.New(-1811133779), StyleChecksum.New(-1811133730), StyleChecksum.New(-1811131121), StyleChecksum.New(-1811131080), StyleChecksum.New(-1811131031), StyleChecksum.New(-1811130982), StyleChecksum.New(-1811130933)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811130908), StyleEventBuilder.Process, StyleChecksum.New(-1811131392), StyleChecksum.New(-1811131343), StyleChecksum.New(-1811131294), StyleChecksum.New(-1811131245), StyleChecksum.New(-1811131188), StyleChecksum.New(-1811131139)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811130578), StyleEventBuilder.Process, StyleChecksum.New(-1811130576), StyleChecksum.New(-1811130527), StyleChecksum.New(-1811130478), StyleChecksum.New(-1811130429), StyleChecksum.New(-1811130372), StyleChecksum.New(-1811130835)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811130786), StyleEventBuilder.Process, StyleChecksum.New(-1811130784), StyleChecksum.New(-1811130735), StyleChecksum.New(-1811130686), StyleChecksum.New(-1811130637), StyleChecksum.New(-1811132116), StyleChecksum.New(-1811132067)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811132018), StyleEventBuilder.Process, StyleChecksum.New(-1811131992), StyleChecksum.New(-1811131943), StyleChecksum.New(-1811132406), StyleChecksum.New(-1811132357), StyleChecksum.New(-1811132332), StyleChecksum.New(-1811132283)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811132234), StyleEventBuilder.Process, StyleChecksum.New(-1811132206), StyleChecksum.New(-1811131645), StyleChecksum.New(-1811131588), StyleChecksum.New(-1811131539), StyleChecksum.New(-1811131490), StyleChecksum.New(-1811131441)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811131400), StyleEventBuilder.Process, StyleChecksum.New(-1811131879), StyleChecksum.New(-1811131830), StyleChecksum.New(-1811131781), StyleChecksum.New(-1811131756), StyleChecksum.New(-1811131707), StyleChecksum.New(-1811131658)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811129049), StyleEventBuilder.Process, StyleChecksum.New(-1811129024), StyleChecksum.New(-1811128975), StyleChecksum.New(-1811128926), StyleChecksum.New(-1811128877), StyleChecksum.New(-1811129332), StyleChecksum.New(-1811129283)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811129234), StyleEventBuilder.Process, StyleChecksum.New(-1811129230), StyleChecksum.New(-1811129181), StyleChecksum.New(-1811129124), StyleChecksum.New(-1811128563), StyleChecksum.New(-1811128514), StyleChecksum.New(-1811128465)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811128424), StyleEventBuilder.Process, StyleChecksum.New(-1811128404), StyleChecksum.New(-1811128355), StyleChecksum.New(-1811128818), StyleChecksum.New(-1811128769), StyleChecksum.New(-1811128728), StyleChecksum.New(-1811128679), StyleChecksum.New(-1811128630)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811128581), StyleEventBuilder.Process, StyleChecksum.New(-1811130083), StyleChecksum.New(-1811130034), StyleChecksum.New(-1811129985), StyleChecksum.New(-1811129944), StyleChecksum.New(-1811129895), StyleChecksum.New(-1811130358)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811130309), StyleEventBuilder.Process, StyleChecksum.New(-1811130300), StyleChecksum.New(-1811130251), StyleChecksum.New(-1811130202), StyleChecksum.New(-1811130153), StyleChecksum.New(-1811129600), StyleChecksum.New(-1811129551), StyleChecksum.New(-1811129502)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811129453), StyleEventBuilder.Process, StyleChecksum.New(-1811129409), StyleChecksum.New(-1811129368)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811129831), StyleEventBuilder.Process, StyleChecksum.New(-1811129821), StyleChecksum.New(-1811129764)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811129715), StyleEventBuilder.Process, StyleChecksum.New(-1811129705), StyleChecksum.New(-1811129664), StyleChecksum.New(-1811129615)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811143390), StyleEventBuilder.Process, StyleChecksum.New(-1811143348), StyleChecksum.New(-1811143299)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811143250), StyleEventBuilder.Process, StyleChecksum.New(-1811143222), StyleChecksum.New(-1811143173)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811143660), StyleEventBuilder.Process, StyleChecksum.New(-1811143627), StyleChecksum.New(-1811143578), StyleChecksum.New(-1811143529)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811143488), StyleEventBuilder.Process, StyleChecksum.New(-1811143455), StyleChecksum.New(-1811142894)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811142845), StyleEventBuilder.Process, StyleChecksum.New(-1811142825), StyleChecksum.New(-1811142784)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811142735), StyleEventBuilder.Process, StyleChecksum.New(-1811142715), StyleChecksum.New(-1811142666)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811143129), StyleEventBuilder.Process, StyleChecksum.New(-1811143079), StyleChecksum.New(-1811143030)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811142981), StyleEventBuilder.Process, StyleChecksum.New(-1811142972), StyleChecksum.New(-1811142923), StyleChecksum.New(-1811144410)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811144361), StyleEventBuilder.Process, StyleChecksum.New(-1811144332), StyleChecksum.New(-1811144283), StyleChecksum.New(-1811144234), StyleChecksum.New(-1811144697)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811144656), StyleEventBuilder.Process, StyleChecksum.New(-1811144619)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811144570), StyleEventBuilder.Process, StyleChecksum.New(-1811144517)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811144492), StyleEventBuilder.Process, StyleChecksum.New(-1811144459)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811143898), StyleEventBuilder.ProcessV2, StyleChecksum.New(-1811143845)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811143820), StyleEventBuilder.ProcessV2, StyleChecksum.New(-1811143792)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811143743), StyleEventBuilder.ProcessV2, StyleChecksum.New(-1811143709)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811144164), StyleEventBuilder.ProcessV2, StyleChecksum.New(-1811144136)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811144087), StyleEventBuilder.ProcessV2, StyleChecksum.New(-1811144077)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811144020), StyleEventBuilder.ProcessV2, StyleChecksum.New(-1811144010)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811143961), StyleEventBuilder.ProcessV2, StyleChecksum.New(-1811141376)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811141327), StyleEventBuilder.ProcessV2, StyleChecksum.New(-1811141307)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811141258), StyleEventBuilder.ProcessV2, StyleChecksum.New(-1811141225)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811141184), StyleEventBuilder.ProcessV2, StyleChecksum.New(-1811141164)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811141627), StyleEventBuilder.ProcessV2, StyleChecksum.New(-1811141569)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811141528), StyleEventBuilder.ProcessV2, StyleChecksum.New(-1811141495)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811141446), StyleEventBuilder.ProcessV2, StyleChecksum.New(-1811141409)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811140856), StyleEventBuilder.ProcessV2, StyleChecksum.New(-1811140842)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811140793), StyleEventBuilder.ProcessV2, StyleChecksum.New(-1811140768)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811140719), StyleEventBuilder.ProcessV2, StyleChecksum.New(-1811140686)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811140637), StyleEventBuilder.ProcessV2, StyleChecksum.New(-1811141108)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811141059), StyleEventBuilder.ProcessV2, StyleChecksum.New(-1811141029)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811141004), StyleEventBuilder.ProcessV2, StyleChecksum.New(-1811140951)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811140902), StyleEventBuilder.ProcessV2, StyleChecksum.New(-1811140869)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811142380), StyleEventBuilder.ProcessV2, StyleChecksum.New(-1811142350)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811142301), StyleEventBuilder.ProcessV2, StyleChecksum.New(-1811142260)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811142211), StyleEventBuilder.ProcessV2, StyleChecksum.New(-1811142207)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811142158), StyleEventBuilder.ProcessV2, StyleChecksum.New(-1811142626)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811142577), StyleEventBuilder.ProcessV2, StyleChecksum.New(-1811142551)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811142502), StyleEventBuilder.ProcessV2, StyleChecksum.New(-1811142490)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811142441), StyleEventBuilder.ProcessV2, StyleChecksum.New(-1811142407)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811141846), StyleEventBuilder.ProcessV2, StyleChecksum.New(-1811141828)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811141779), StyleEventBuilder.ProcessV2, StyleChecksum.New(-1811141746)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811141697), StyleEventBuilder.ProcessV2, StyleChecksum.New(-1811141693)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811141636), StyleEventBuilder.ProcessV2, StyleChecksum.New(-1811142115)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811142066), StyleEventBuilder.ProcessV2, StyleChecksum.New(-1811142062)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811142013), StyleEventBuilder.ProcessV2, StyleChecksum.New(-1811141979)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811141930), StyleEventBuilder.ProcessV2, StyleChecksum.New(-1811141897)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811139296), StyleEventBuilder.ProcessV2, StyleChecksum.New(-1811139259)),
-            new DataTypes.StyleBuildData(StyleId.New(-1811139210), StyleEventBuilder.ProcessV2, StyleChecksum.New(-1811139172)),
-        }.ToList().Fold(Map<StyleId, DataTypes.StyleBuildData>.Empty, (x, y) => x.Add(y.Id, y));
+            get
+            {
+                // The table is rebuilt on every read of this property: each string is decoded
+                // again and a new map is folded, so nothing is cached between calls. A caller that
+                // needs it more than once in the same operation should read it once into a local,
+                // as GetStyleProcessor does.
+                return
+                     List(
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570911965)), StyleEventBuilder.Process, StyleChecksum.New(ResourceStringDecoder.GetString(-570912564)), StyleChecksum.New(ResourceStringDecoder.GetString(-570912515)), StyleChecksum.New(ResourceStringDecoder.GetString(-570912606))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570912685)), StyleEventBuilder.Process, StyleChecksum.New(ResourceStringDecoder.GetString(-570912649)), StyleChecksum.New(ResourceStringDecoder.GetString(-570912732)), StyleChecksum.New(ResourceStringDecoder.GetString(-570912299)), StyleChecksum.New(ResourceStringDecoder.GetString(-570912262))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570912341)), StyleEventBuilder.Process, StyleChecksum.New(ResourceStringDecoder.GetString(-570912433)), StyleChecksum.New(ResourceStringDecoder.GetString(-570912388)), StyleChecksum.New(ResourceStringDecoder.GetString(-570912467)), StyleChecksum.New(ResourceStringDecoder.GetString(-570913070))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570913149)), StyleEventBuilder.Process, StyleChecksum.New(ResourceStringDecoder.GetString(-570913127)), StyleChecksum.New(ResourceStringDecoder.GetString(-570913202)), StyleChecksum.New(ResourceStringDecoder.GetString(-570913153)), StyleChecksum.New(ResourceStringDecoder.GetString(-570913236)), StyleChecksum.New(ResourceStringDecoder.GetString(-570912803)), StyleChecksum.New(ResourceStringDecoder.GetString(-570912894)), StyleChecksum.New(ResourceStringDecoder.GetString(-570912845))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570912928)), StyleEventBuilder.Process, StyleChecksum.New(ResourceStringDecoder.GetString(-570912898)), StyleChecksum.New(ResourceStringDecoder.GetString(-570912977)), StyleChecksum.New(ResourceStringDecoder.GetString(-570913572)), StyleChecksum.New(ResourceStringDecoder.GetString(-570913651)), StyleChecksum.New(ResourceStringDecoder.GetString(-570913614)), StyleChecksum.New(ResourceStringDecoder.GetString(-570913693)), StyleChecksum.New(ResourceStringDecoder.GetString(-570913776))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570913343)), StyleEventBuilder.Process, StyleChecksum.New(ResourceStringDecoder.GetString(-570913305)), StyleChecksum.New(ResourceStringDecoder.GetString(-570913388)), StyleChecksum.New(ResourceStringDecoder.GetString(-570913467)), StyleChecksum.New(ResourceStringDecoder.GetString(-570913430)), StyleChecksum.New(ResourceStringDecoder.GetString(-570913509)), StyleChecksum.New(ResourceStringDecoder.GetString(-570914104)), StyleChecksum.New(ResourceStringDecoder.GetString(-570914055))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570914130)), StyleEventBuilder.Process, StyleChecksum.New(ResourceStringDecoder.GetString(-570914238)), StyleChecksum.New(ResourceStringDecoder.GetString(-570914189)), StyleChecksum.New(ResourceStringDecoder.GetString(-570914272)), StyleChecksum.New(ResourceStringDecoder.GetString(-570913839)), StyleChecksum.New(ResourceStringDecoder.GetString(-570913914)), StyleChecksum.New(ResourceStringDecoder.GetString(-570913865)), StyleChecksum.New(ResourceStringDecoder.GetString(-570913948))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570914027)), StyleEventBuilder.Process, StyleChecksum.New(ResourceStringDecoder.GetString(-570913997)), StyleChecksum.New(ResourceStringDecoder.GetString(-570914592)), StyleChecksum.New(ResourceStringDecoder.GetString(-570914671)), StyleChecksum.New(ResourceStringDecoder.GetString(-570914746)), StyleChecksum.New(ResourceStringDecoder.GetString(-570914697)), StyleChecksum.New(ResourceStringDecoder.GetString(-570914780)), StyleChecksum.New(ResourceStringDecoder.GetString(-570914347))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570914310)), StyleEventBuilder.Process, StyleChecksum.New(ResourceStringDecoder.GetString(-570914405)), StyleChecksum.New(ResourceStringDecoder.GetString(-570914488)), StyleChecksum.New(ResourceStringDecoder.GetString(-570914439)), StyleChecksum.New(ResourceStringDecoder.GetString(-570914514)), StyleChecksum.New(ResourceStringDecoder.GetString(-570915105)), StyleChecksum.New(ResourceStringDecoder.GetString(-570915188)), StyleChecksum.New(ResourceStringDecoder.GetString(-570915139))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570915230)), StyleEventBuilder.Process, StyleChecksum.New(ResourceStringDecoder.GetString(-570915325)), StyleChecksum.New(ResourceStringDecoder.GetString(-570915280)), StyleChecksum.New(ResourceStringDecoder.GetString(-570914847)), StyleChecksum.New(ResourceStringDecoder.GetString(-570914922)), StyleChecksum.New(ResourceStringDecoder.GetString(-570915001)), StyleChecksum.New(ResourceStringDecoder.GetString(-570914956)), StyleChecksum.New(ResourceStringDecoder.GetString(-570915035))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570915638)), StyleEventBuilder.Process, StyleChecksum.New(ResourceStringDecoder.GetString(-570915610)), StyleChecksum.New(ResourceStringDecoder.GetString(-570915689)), StyleChecksum.New(ResourceStringDecoder.GetString(-570915772)), StyleChecksum.New(ResourceStringDecoder.GetString(-570915723)), StyleChecksum.New(ResourceStringDecoder.GetString(-570915814)), StyleChecksum.New(ResourceStringDecoder.GetString(-570915381)), StyleChecksum.New(ResourceStringDecoder.GetString(-570915336))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570915415)), StyleEventBuilder.Process, StyleChecksum.New(ResourceStringDecoder.GetString(-570915506)), StyleChecksum.New(ResourceStringDecoder.GetString(-570915457)), StyleChecksum.New(ResourceStringDecoder.GetString(-570915540)), StyleChecksum.New(ResourceStringDecoder.GetString(-570916131)), StyleChecksum.New(ResourceStringDecoder.GetString(-570916222)), StyleChecksum.New(ResourceStringDecoder.GetString(-570916173)), StyleChecksum.New(ResourceStringDecoder.GetString(-570916256))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570916335)), StyleEventBuilder.Process, StyleChecksum.New(ResourceStringDecoder.GetString(-570916299)), StyleChecksum.New(ResourceStringDecoder.GetString(-570915878)), StyleChecksum.New(ResourceStringDecoder.GetString(-570915957)), StyleChecksum.New(ResourceStringDecoder.GetString(-570915912)), StyleChecksum.New(ResourceStringDecoder.GetString(-570915991))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570916066)), StyleEventBuilder.Process, StyleChecksum.New(ResourceStringDecoder.GetString(-570916044)), StyleChecksum.New(ResourceStringDecoder.GetString(-570916635)), StyleChecksum.New(ResourceStringDecoder.GetString(-570916726)), StyleChecksum.New(ResourceStringDecoder.GetString(-570916677)), StyleChecksum.New(ResourceStringDecoder.GetString(-570916760))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570916839)), StyleEventBuilder.Process, StyleChecksum.New(ResourceStringDecoder.GetString(-570916809)), StyleChecksum.New(ResourceStringDecoder.GetString(-570916380)), StyleChecksum.New(ResourceStringDecoder.GetString(-570916459)), StyleChecksum.New(ResourceStringDecoder.GetString(-570916422)), StyleChecksum.New(ResourceStringDecoder.GetString(-570916501))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570916584)), StyleEventBuilder.Process, StyleChecksum.New(ResourceStringDecoder.GetString(-570916546)), StyleChecksum.New(ResourceStringDecoder.GetString(-570900753)), StyleChecksum.New(ResourceStringDecoder.GetString(-570900836)), StyleChecksum.New(ResourceStringDecoder.GetString(-570900915)), StyleChecksum.New(ResourceStringDecoder.GetString(-570900878))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570900957)), StyleEventBuilder.Process, StyleChecksum.New(ResourceStringDecoder.GetString(-570900537)), StyleChecksum.New(ResourceStringDecoder.GetString(-570900492)), StyleChecksum.New(ResourceStringDecoder.GetString(-570900571)), StyleChecksum.New(ResourceStringDecoder.GetString(-570900662)), StyleChecksum.New(ResourceStringDecoder.GetString(-570900613))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570900696)), StyleEventBuilder.Process, StyleChecksum.New(ResourceStringDecoder.GetString(-570901303)), StyleChecksum.New(ResourceStringDecoder.GetString(-570901250)), StyleChecksum.New(ResourceStringDecoder.GetString(-570901329)), StyleChecksum.New(ResourceStringDecoder.GetString(-570901412)), StyleChecksum.New(ResourceStringDecoder.GetString(-570901491))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570901454)), StyleEventBuilder.Process, StyleChecksum.New(ResourceStringDecoder.GetString(-570901037)), StyleChecksum.New(ResourceStringDecoder.GetString(-570901120)), StyleChecksum.New(ResourceStringDecoder.GetString(-570901071)), StyleChecksum.New(ResourceStringDecoder.GetString(-570901146)), StyleChecksum.New(ResourceStringDecoder.GetString(-570901225))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570901820)), StyleEventBuilder.Process, StyleChecksum.New(ResourceStringDecoder.GetString(-570901808)), StyleChecksum.New(ResourceStringDecoder.GetString(-570901887)), StyleChecksum.New(ResourceStringDecoder.GetString(-570901834)), StyleChecksum.New(ResourceStringDecoder.GetString(-570901913)), StyleChecksum.New(ResourceStringDecoder.GetString(-570901996))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570901563)), StyleEventBuilder.Process, StyleChecksum.New(ResourceStringDecoder.GetString(-570901551)), StyleChecksum.New(ResourceStringDecoder.GetString(-570901626)), StyleChecksum.New(ResourceStringDecoder.GetString(-570901577)), StyleChecksum.New(ResourceStringDecoder.GetString(-570901660)), StyleChecksum.New(ResourceStringDecoder.GetString(-570901739))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570901702)), StyleEventBuilder.Process, StyleChecksum.New(ResourceStringDecoder.GetString(-570902304)), StyleChecksum.New(ResourceStringDecoder.GetString(-570902383)), StyleChecksum.New(ResourceStringDecoder.GetString(-570902458)), StyleChecksum.New(ResourceStringDecoder.GetString(-570902409)), StyleChecksum.New(ResourceStringDecoder.GetString(-570902492))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570902059)), StyleEventBuilder.Process, StyleChecksum.New(ResourceStringDecoder.GetString(-570902038)), StyleChecksum.New(ResourceStringDecoder.GetString(-570902117)), StyleChecksum.New(ResourceStringDecoder.GetString(-570902200)), StyleChecksum.New(ResourceStringDecoder.GetString(-570902151)), StyleChecksum.New(ResourceStringDecoder.GetString(-570902226)), StyleChecksum.New(ResourceStringDecoder.GetString(-570902817))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570902900)), StyleEventBuilder.Process, StyleChecksum.New(ResourceStringDecoder.GetString(-570902886)), StyleChecksum.New(ResourceStringDecoder.GetString(-570902965)), StyleChecksum.New(ResourceStringDecoder.GetString(-570902920)), StyleChecksum.New(ResourceStringDecoder.GetString(-570902999)), StyleChecksum.New(ResourceStringDecoder.GetString(-570902562)), StyleChecksum.New(ResourceStringDecoder.GetString(-570902641))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570902596)), StyleEventBuilder.Process, StyleChecksum.New(ResourceStringDecoder.GetString(-570902691)), StyleChecksum.New(ResourceStringDecoder.GetString(-570902782)), StyleChecksum.New(ResourceStringDecoder.GetString(-570902733)), StyleChecksum.New(ResourceStringDecoder.GetString(-570903328)), StyleChecksum.New(ResourceStringDecoder.GetString(-570903407)), StyleChecksum.New(ResourceStringDecoder.GetString(-570903482))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570903433)), StyleEventBuilder.Process, StyleChecksum.New(ResourceStringDecoder.GetString(-570903532)), StyleChecksum.New(ResourceStringDecoder.GetString(-570903099)), StyleChecksum.New(ResourceStringDecoder.GetString(-570903062)), StyleChecksum.New(ResourceStringDecoder.GetString(-570903141)), StyleChecksum.New(ResourceStringDecoder.GetString(-570903224)), StyleChecksum.New(ResourceStringDecoder.GetString(-570903175))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570903250)), StyleEventBuilder.Process, StyleChecksum.New(ResourceStringDecoder.GetString(-570903238)), StyleChecksum.New(ResourceStringDecoder.GetString(-570903829)), StyleChecksum.New(ResourceStringDecoder.GetString(-570903912)), StyleChecksum.New(ResourceStringDecoder.GetString(-570903991)), StyleChecksum.New(ResourceStringDecoder.GetString(-570903938)), StyleChecksum.New(ResourceStringDecoder.GetString(-570904017))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570903588)), StyleEventBuilder.Process, StyleChecksum.New(ResourceStringDecoder.GetString(-570903576)), StyleChecksum.New(ResourceStringDecoder.GetString(-570903655)), StyleChecksum.New(ResourceStringDecoder.GetString(-570903730)), StyleChecksum.New(ResourceStringDecoder.GetString(-570903681)), StyleChecksum.New(ResourceStringDecoder.GetString(-570903764)), StyleChecksum.New(ResourceStringDecoder.GetString(-570904355))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570904446)), StyleEventBuilder.Process, StyleChecksum.New(ResourceStringDecoder.GetString(-570904408)), StyleChecksum.New(ResourceStringDecoder.GetString(-570904487)), StyleChecksum.New(ResourceStringDecoder.GetString(-570904562)), StyleChecksum.New(ResourceStringDecoder.GetString(-570904513)), StyleChecksum.New(ResourceStringDecoder.GetString(-570904084)), StyleChecksum.New(ResourceStringDecoder.GetString(-570904163))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570904254)), StyleEventBuilder.Process, StyleChecksum.New(ResourceStringDecoder.GetString(-570904221)), StyleChecksum.New(ResourceStringDecoder.GetString(-570904304)), StyleChecksum.New(ResourceStringDecoder.GetString(-570904895)), StyleChecksum.New(ResourceStringDecoder.GetString(-570904842)), StyleChecksum.New(ResourceStringDecoder.GetString(-570904921)), StyleChecksum.New(ResourceStringDecoder.GetString(-570905004)), StyleChecksum.New(ResourceStringDecoder.GetString(-570905083))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570905046)), StyleEventBuilder.Process, StyleChecksum.New(ResourceStringDecoder.GetString(-570904626)), StyleChecksum.New(ResourceStringDecoder.GetString(-570904577)), StyleChecksum.New(ResourceStringDecoder.GetString(-570904660)), StyleChecksum.New(ResourceStringDecoder.GetString(-570904739)), StyleChecksum.New(ResourceStringDecoder.GetString(-570904830)), StyleChecksum.New(ResourceStringDecoder.GetString(-570904781))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570905376)), StyleEventBuilder.Process, StyleChecksum.New(ResourceStringDecoder.GetString(-570905346)), StyleChecksum.New(ResourceStringDecoder.GetString(-570905425)), StyleChecksum.New(ResourceStringDecoder.GetString(-570905508)), StyleChecksum.New(ResourceStringDecoder.GetString(-570905587)), StyleChecksum.New(ResourceStringDecoder.GetString(-570905550)), StyleChecksum.New(ResourceStringDecoder.GetString(-570905117))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570905200)), StyleEventBuilder.Process, StyleChecksum.New(ResourceStringDecoder.GetString(-570905170)), StyleChecksum.New(ResourceStringDecoder.GetString(-570905249)), StyleChecksum.New(ResourceStringDecoder.GetString(-570905332)), StyleChecksum.New(ResourceStringDecoder.GetString(-570905283)), StyleChecksum.New(ResourceStringDecoder.GetString(-570905886)), StyleChecksum.New(ResourceStringDecoder.GetString(-570905965))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570906048)), StyleEventBuilder.Process, StyleChecksum.New(ResourceStringDecoder.GetString(-570906010)), StyleChecksum.New(ResourceStringDecoder.GetString(-570906089)), StyleChecksum.New(ResourceStringDecoder.GetString(-570905660)), StyleChecksum.New(ResourceStringDecoder.GetString(-570905611)), StyleChecksum.New(ResourceStringDecoder.GetString(-570905702)), StyleChecksum.New(ResourceStringDecoder.GetString(-570905781))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570905736)), StyleEventBuilder.Process, StyleChecksum.New(ResourceStringDecoder.GetString(-570905828)), StyleChecksum.New(ResourceStringDecoder.GetString(-570906419)), StyleChecksum.New(ResourceStringDecoder.GetString(-570906382)), StyleChecksum.New(ResourceStringDecoder.GetString(-570906461)), StyleChecksum.New(ResourceStringDecoder.GetString(-570906544)), StyleChecksum.New(ResourceStringDecoder.GetString(-570906623))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570906570)), StyleEventBuilder.Process, StyleChecksum.New(ResourceStringDecoder.GetString(-570906153)), StyleChecksum.New(ResourceStringDecoder.GetString(-570906236)), StyleChecksum.New(ResourceStringDecoder.GetString(-570906187)), StyleChecksum.New(ResourceStringDecoder.GetString(-570906278)), StyleChecksum.New(ResourceStringDecoder.GetString(-570906357)), StyleChecksum.New(ResourceStringDecoder.GetString(-570906312))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570906903)), StyleEventBuilder.Process, StyleChecksum.New(ResourceStringDecoder.GetString(-570906994)), StyleChecksum.New(ResourceStringDecoder.GetString(-570906945)), StyleChecksum.New(ResourceStringDecoder.GetString(-570907028)), StyleChecksum.New(ResourceStringDecoder.GetString(-570907107)), StyleChecksum.New(ResourceStringDecoder.GetString(-570906686)), StyleChecksum.New(ResourceStringDecoder.GetString(-570906637))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570906720)), StyleEventBuilder.Process, StyleChecksum.New(ResourceStringDecoder.GetString(-570906692)), StyleChecksum.New(ResourceStringDecoder.GetString(-570906771)), StyleChecksum.New(ResourceStringDecoder.GetString(-570906862)), StyleChecksum.New(ResourceStringDecoder.GetString(-570907453)), StyleChecksum.New(ResourceStringDecoder.GetString(-570907408)), StyleChecksum.New(ResourceStringDecoder.GetString(-570907487))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570907562)), StyleEventBuilder.Process, StyleChecksum.New(ResourceStringDecoder.GetString(-570907550)), StyleChecksum.New(ResourceStringDecoder.GetString(-570907629)), StyleChecksum.New(ResourceStringDecoder.GetString(-570907200)), StyleChecksum.New(ResourceStringDecoder.GetString(-570907151)), StyleChecksum.New(ResourceStringDecoder.GetString(-570907226)), StyleChecksum.New(ResourceStringDecoder.GetString(-570907305)), StyleChecksum.New(ResourceStringDecoder.GetString(-570907388))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570907339)), StyleEventBuilder.Process, StyleChecksum.New(ResourceStringDecoder.GetString(-570907949)), StyleChecksum.New(ResourceStringDecoder.GetString(-570908032)), StyleChecksum.New(ResourceStringDecoder.GetString(-570907983)), StyleChecksum.New(ResourceStringDecoder.GetString(-570908058)), StyleChecksum.New(ResourceStringDecoder.GetString(-570908137)), StyleChecksum.New(ResourceStringDecoder.GetString(-570907708))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570907659)), StyleEventBuilder.Process, StyleChecksum.New(ResourceStringDecoder.GetString(-570907766)), StyleChecksum.New(ResourceStringDecoder.GetString(-570907717)), StyleChecksum.New(ResourceStringDecoder.GetString(-570907800)), StyleChecksum.New(ResourceStringDecoder.GetString(-570907879)), StyleChecksum.New(ResourceStringDecoder.GetString(-570908466)), StyleChecksum.New(ResourceStringDecoder.GetString(-570908417)), StyleChecksum.New(ResourceStringDecoder.GetString(-570908500))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570908579)), StyleEventBuilder.Process, StyleChecksum.New(ResourceStringDecoder.GetString(-570908559)), StyleChecksum.New(ResourceStringDecoder.GetString(-570908634))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570908201)), StyleEventBuilder.Process, StyleChecksum.New(ResourceStringDecoder.GetString(-570908179)), StyleChecksum.New(ResourceStringDecoder.GetString(-570908270))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570908349)), StyleEventBuilder.Process, StyleChecksum.New(ResourceStringDecoder.GetString(-570908327)), StyleChecksum.New(ResourceStringDecoder.GetString(-570908402)), StyleChecksum.New(ResourceStringDecoder.GetString(-570908353))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570892564)), StyleEventBuilder.Process, StyleChecksum.New(ResourceStringDecoder.GetString(-570892670)), StyleChecksum.New(ResourceStringDecoder.GetString(-570892621))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570892704)), StyleEventBuilder.Process, StyleChecksum.New(ResourceStringDecoder.GetString(-570892796)), StyleChecksum.New(ResourceStringDecoder.GetString(-570892747))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570892326)), StyleEventBuilder.Process, StyleChecksum.New(ResourceStringDecoder.GetString(-570892293)), StyleChecksum.New(ResourceStringDecoder.GetString(-570892376)), StyleChecksum.New(ResourceStringDecoder.GetString(-570892455))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570892530)), StyleEventBuilder.Process, StyleChecksum.New(ResourceStringDecoder.GetString(-570892497)), StyleChecksum.New(ResourceStringDecoder.GetString(-570893092))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570893171)), StyleEventBuilder.Process, StyleChecksum.New(ResourceStringDecoder.GetString(-570893159)), StyleChecksum.New(ResourceStringDecoder.GetString(-570893234))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570893185)), StyleEventBuilder.Process, StyleChecksum.New(ResourceStringDecoder.GetString(-570893301)), StyleChecksum.New(ResourceStringDecoder.GetString(-570893256))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570892823)), StyleEventBuilder.Process, StyleChecksum.New(ResourceStringDecoder.GetString(-570892905)), StyleChecksum.New(ResourceStringDecoder.GetString(-570892988))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570892939)), StyleEventBuilder.Process, StyleChecksum.New(ResourceStringDecoder.GetString(-570893046)), StyleChecksum.New(ResourceStringDecoder.GetString(-570892997)), StyleChecksum.New(ResourceStringDecoder.GetString(-570893592))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570893671)), StyleEventBuilder.Process, StyleChecksum.New(ResourceStringDecoder.GetString(-570893638)), StyleChecksum.New(ResourceStringDecoder.GetString(-570893717)), StyleChecksum.New(ResourceStringDecoder.GetString(-570893800)), StyleChecksum.New(ResourceStringDecoder.GetString(-570893367))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570893314)), StyleEventBuilder.Process, StyleChecksum.New(ResourceStringDecoder.GetString(-570893413))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570893496)), StyleEventBuilder.Process, StyleChecksum.New(ResourceStringDecoder.GetString(-570893451))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570893542)), StyleEventBuilder.Process, StyleChecksum.New(ResourceStringDecoder.GetString(-570893509))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570894104)), StyleEventBuilder.ProcessV2, StyleChecksum.New(ResourceStringDecoder.GetString(-570894187))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570894150)), StyleEventBuilder.ProcessV2, StyleChecksum.New(ResourceStringDecoder.GetString(-570894242))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570894321)), StyleEventBuilder.ProcessV2, StyleChecksum.New(ResourceStringDecoder.GetString(-570894291))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570893870)), StyleEventBuilder.ProcessV2, StyleChecksum.New(ResourceStringDecoder.GetString(-570893834))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570893913)), StyleEventBuilder.ProcessV2, StyleChecksum.New(ResourceStringDecoder.GetString(-570893891))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570893982)), StyleEventBuilder.ProcessV2, StyleChecksum.New(ResourceStringDecoder.GetString(-570893960))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570894039)), StyleEventBuilder.ProcessV2, StyleChecksum.New(ResourceStringDecoder.GetString(-570894642))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570894593)), StyleEventBuilder.ProcessV2, StyleChecksum.New(ResourceStringDecoder.GetString(-570894709))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570894664)), StyleEventBuilder.ProcessV2, StyleChecksum.New(ResourceStringDecoder.GetString(-570894759))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570894834)), StyleEventBuilder.ProcessV2, StyleChecksum.New(ResourceStringDecoder.GetString(-570894822))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570894389)), StyleEventBuilder.ProcessV2, StyleChecksum.New(ResourceStringDecoder.GetString(-570894351))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570894426)), StyleEventBuilder.ProcessV2, StyleChecksum.New(ResourceStringDecoder.GetString(-570894521))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570894476)), StyleEventBuilder.ProcessV2, StyleChecksum.New(ResourceStringDecoder.GetString(-570894575))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570895162)), StyleEventBuilder.ProcessV2, StyleChecksum.New(ResourceStringDecoder.GetString(-570895144))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570895223)), StyleEventBuilder.ProcessV2, StyleChecksum.New(ResourceStringDecoder.GetString(-570895186))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570895265)), StyleEventBuilder.ProcessV2, StyleChecksum.New(ResourceStringDecoder.GetString(-570895236))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570895315)), StyleEventBuilder.ProcessV2, StyleChecksum.New(ResourceStringDecoder.GetString(-570894910))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570894861)), StyleEventBuilder.ProcessV2, StyleChecksum.New(ResourceStringDecoder.GetString(-570894955))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570894918)), StyleEventBuilder.ProcessV2, StyleChecksum.New(ResourceStringDecoder.GetString(-570895001))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570895084)), StyleEventBuilder.ProcessV2, StyleChecksum.New(ResourceStringDecoder.GetString(-570895051))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570895654)), StyleEventBuilder.ProcessV2, StyleChecksum.New(ResourceStringDecoder.GetString(-570895620))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570895699)), StyleEventBuilder.ProcessV2, StyleChecksum.New(ResourceStringDecoder.GetString(-570895806))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570895757)), StyleEventBuilder.ProcessV2, StyleChecksum.New(ResourceStringDecoder.GetString(-570895857))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570895812)), StyleEventBuilder.ProcessV2, StyleChecksum.New(ResourceStringDecoder.GetString(-570895408))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570895487)), StyleEventBuilder.ProcessV2, StyleChecksum.New(ResourceStringDecoder.GetString(-570895449))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570895532)), StyleEventBuilder.ProcessV2, StyleChecksum.New(ResourceStringDecoder.GetString(-570895512))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570895591)), StyleEventBuilder.ProcessV2, StyleChecksum.New(ResourceStringDecoder.GetString(-570895561))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570896156)), StyleEventBuilder.ProcessV2, StyleChecksum.New(ResourceStringDecoder.GetString(-570896142))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570896221)), StyleEventBuilder.ProcessV2, StyleChecksum.New(ResourceStringDecoder.GetString(-570896320))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570896271)), StyleEventBuilder.ProcessV2, StyleChecksum.New(ResourceStringDecoder.GetString(-570896371))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570896334)), StyleEventBuilder.ProcessV2, StyleChecksum.New(ResourceStringDecoder.GetString(-570895917))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570896000)), StyleEventBuilder.ProcessV2, StyleChecksum.New(ResourceStringDecoder.GetString(-570895972))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570896051)), StyleEventBuilder.ProcessV2, StyleChecksum.New(ResourceStringDecoder.GetString(-570896021))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570896104)), StyleEventBuilder.ProcessV2, StyleChecksum.New(ResourceStringDecoder.GetString(-570896071))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570896658)), StyleEventBuilder.ProcessV2, StyleChecksum.New(ResourceStringDecoder.GetString(-570896757))),
+                         new StyleBuildData(StyleId.New(ResourceStringDecoder.GetString(-570896712)), StyleEventBuilder.ProcessV2, StyleChecksum.New(ResourceStringDecoder.GetString(-570896814)))
+                     )
+                     .Fold(LanguageExt.Map<StyleId, StyleBuildData>.Empty, static (x, y) =>
+                     {
+                         // There shouldn't be duplicate entries, because these checksums should always be correct...,
+                         // but in the very unlikely event the built in styles have been badly edited or otherwise corrupted
+                         // we're just going to throw an exception instead
+                         return x.Add(y.Id, y);
+                     });
+            }
+        }
 
         /// <summary>
-        /// This overload searches the built-in table, rebuilding it on each call, and returns an
-        /// empty list for a checksum that belongs to no built-in style.
+        /// True when the checksum is the entry's primary checksum or one of its alternatives.
+        /// </summary>
+        private static bool StyleIsMatch(StyleBuildData data, StyleChecksum id) => data.Checksums.Contains(id);
+
+        /// <summary>
+        /// Given the checksum for a style with the current build, return a list 0 or more checksums, that represent an equivalent list for older (or newer) builds.
         /// </summary>
         public static Lst<StyleChecksum> GetEquivalentChecksums(StyleChecksum id)
         {
-            Log.TraceEnter(nameof(GetEquivalentChecksums), null, new[] { nameof(id) }, new object[] { id });
-            // GetTimestamp returns raw Stopwatch ticks, not milliseconds, and TraceLeave receives
-            // both the start and end ticks. Converting them needs Stopwatch.Frequency. For
-            // example, with a frequency of 10,000,000 a difference of 25,000 ticks is 2.5 ms.
-            var start = Stopwatch.GetTimestamp();
-            Lst<StyleChecksum> result;
-            try
-            {
-                result = GetEquivalentChecksums(BuiltInStyles, id);
-            }
-            catch (Exception ex)
-            {
-                // The failure is logged with the same start timestamp before rethrowing, so a
-                // failed call still gets a leave entry with its duration.
-                Log.TraceLeave(nameof(GetEquivalentChecksums), null, start, Stopwatch.GetTimestamp(), new[] { "$exception" }, new object[] { ex });
-                // A bare `throw;` keeps the original stack trace; `throw ex;` would reset it to
-                // this line.
-                throw;
-            }
-            // On the normal path the value name is null, while the catch path names its value
-            // "$exception". That difference is what separates a returned result from a thrown one
-            // in the trace.
-            Log.TraceLeave(nameof(GetEquivalentChecksums), null, start, Stopwatch.GetTimestamp(), new string[] { null }, new object[] { result });
+            // This overload reads the property, so each call pays for a full rebuild of the table.
+            Lst<StyleChecksum> result = GetEquivalentChecksums(BuiltInStyles, id);
+
             return result;
         }
 
         /// <summary>
-        /// The table is passed in, so this lookup runs on any map of the same shape, not only
-        /// BuiltInStyles.
+        /// This is an extension form, so a caller can pass its own or an already-built table, for
+        /// example to avoid the rebuild or to supply a test table.
         /// </summary>
-        public static Lst<StyleChecksum> GetEquivalentChecksums(this Map<StyleId, DataTypes.StyleBuildData> builtInStyles, StyleChecksum id)
+        public static Lst<StyleChecksum> GetEquivalentChecksums(this Map<StyleId, StyleBuildData> builtInStyles, StyleChecksum id)
         {
-            Log.TraceEnter(nameof(GetEquivalentChecksums), null, new[] { nameof(builtInStyles), nameof(id) }, new object[] { builtInStyles, id });
-            var start = Stopwatch.GetTimestamp();
-            Lst<StyleChecksum> result;
-            try
-            {
-                // Find walks Values in the Map's key order, not in the order the rows are written.
-                // If one checksum were listed under two styles, the style whose key sorts first
-                // would win. When no style matches, the result is an empty list, never null, so
-                // callers can enumerate it without checking.
-                result = builtInStyles.Values.Find(x => ContainsChecksum(x, id)).Match(x => x.Equivalents, () => Lst<StyleChecksum>.Empty);
-            }
-            catch (Exception ex)
-            {
-                Log.TraceLeave(nameof(GetEquivalentChecksums), null, start, Stopwatch.GetTimestamp(), new[] { "$exception" }, new object[] { ex });
-                throw;
-            }
-            Log.TraceLeave(nameof(GetEquivalentChecksums), null, start, Stopwatch.GetTimestamp(), new string[] { null }, new object[] { result });
+            // Entries are scanned in the map's key order, and the first entry for which
+            // StyleIsMatch holds wins. If the same checksum were listed under two styles, only the
+            // style with the lower id would ever be found.
+            Option<StyleBuildData> match = builtInStyles.Values.Find(x => StyleIsMatch(x, id));
+
+            // When no entry matches, the result is an empty list rather than none, so callers
+            // cannot tell an unknown checksum from a style with no listed checksums. When an entry
+            // does match, the whole checksum list of that entry is returned as it is stored.
+            Lst<StyleChecksum> result = match.Match(x => x.Checksums, () => Lst<StyleChecksum>.Empty);
+
             return result;
         }
 
         /// <summary>
-        /// This overload searches the built-in table, rebuilding it on each call, and returns None
-        /// for a checksum that belongs to no built-in style.
+        /// Given the checksum for a style with the current build, return the id of the matching built-in style.
         /// </summary>
+        /// <returns>A style id or none.</returns>
         public static Option<StyleId> GetStyleIdFromChecksum(StyleChecksum id)
         {
-            Log.TraceEnter(nameof(GetStyleIdFromChecksum), null, new[] { nameof(id) }, new object[] { id });
-            var start = Stopwatch.GetTimestamp();
-            Option<StyleId> result;
-            try
-            {
-                result = GetStyleIdFromChecksum(BuiltInStyles, id);
-            }
-            catch (Exception ex)
-            {
-                Log.TraceLeave(nameof(GetStyleIdFromChecksum), null, start, Stopwatch.GetTimestamp(), new[] { "$exception" }, new object[] { ex });
-                throw;
-            }
-            Log.TraceLeave(nameof(GetStyleIdFromChecksum), null, start, Stopwatch.GetTimestamp(), new string[] { null }, new object[] { result });
+            // This overload also reads the property, so each call rebuilds the table.
+            Option<StyleId> result = GetStyleIdFromChecksum(BuiltInStyles, id);
+
             return result;
         }
 
         /// <summary>
-        /// The table is passed in, so this lookup runs on any map of the same shape, not only
-        /// BuiltInStyles.
+        /// This is the extension form over a supplied table, with the same first-match rule as
+        /// GetEquivalentChecksums.
         /// </summary>
-        public static Option<StyleId> GetStyleIdFromChecksum(this Map<StyleId, DataTypes.StyleBuildData> builtInStyles, StyleChecksum id)
+        public static Option<StyleId> GetStyleIdFromChecksum(this Map<StyleId, StyleBuildData> builtInStyles, StyleChecksum id)
         {
-            Log.TraceEnter(nameof(GetStyleIdFromChecksum), null, new[] { nameof(builtInStyles), nameof(id) }, new object[] { builtInStyles, id });
-            var start = Stopwatch.GetTimestamp();
-            Option<StyleId> result;
-            try
-            {
-                // Each Map entry is a key/value tuple: Item2 is the style data tested against the
-                // checksum, and Item1 is the StyleId returned. The result is None when no style
-                // holds the checksum. As in GetEquivalentChecksums, a checksum listed under
-                // several styles resolves to the first one in key order.
-                result = builtInStyles.Find(x => ContainsChecksum(x.Item2, id)).Map(x => x.Item1);
-            }
-            catch (Exception ex)
-            {
-                Log.TraceLeave(nameof(GetStyleIdFromChecksum), null, start, Stopwatch.GetTimestamp(), new[] { "$exception" }, new object[] { ex });
-                throw;
-            }
-            Log.TraceLeave(nameof(GetStyleIdFromChecksum), null, start, Stopwatch.GetTimestamp(), new string[] { null }, new object[] { result });
+            // Find on the map itself yields a key/value tuple, unlike the Values scan above. The
+            // match test only looks at the value, so the key is used purely as the result.
+            Option<(StyleId key, StyleBuildData item)> match = builtInStyles.Find(x => StyleIsMatch(x.Item2, id));
+
+            // No match stays none, and a match yields the map key, which is also the entry's Id
+            // because the fold keys each entry by its own Id.
+            Option<StyleId> result = match.Map(x => x.Item1);
+
             return result;
         }
 
         /// <summary>
-        /// This picks the processor for an event by the StyleId taken from the event, with
-        /// ProcessV2 as the fallback for ids not in the table.
+        /// The lookup here is by style id taken from the event, not by checksum, so StyleIsMatch
+        /// plays no part.
         /// </summary>
         public static StyleEventBuilder.StyleEventProcessor GetStyleProcessor(StyleEvent styleEvent)
         {
-            Log.TraceEnter(nameof(GetStyleProcessor), null, new[] { nameof(styleEvent) }, new object[] { styleEvent });
-            var start = Stopwatch.GetTimestamp();
-            StyleEventBuilder.StyleEventProcessor result;
-            try
-            {
-                // BuiltInStyles is read once into a local because each read rebuilds the whole
-                // Map.
-                var styles = BuiltInStyles;
-                // This is a keyed lookup on the StyleId and returns None when the id has no row.
-                // It does not scan checksums the way the other helpers do.
-                var styleBuildData = styles.Find(StyleEventHelpers.GetStyleId(styleEvent));
+            Map<StyleId, StyleBuildData> builtInStyles = BuiltInStyles;
 
-                // An id that is not in the table, including one from a style added after this
-                // build, still gets a processor. It falls back to ProcessV2, the processor that
-                // the later rows of the table use. This method therefore never reports an unknown
-                // style; it only chooses how to process the event.
-                result = styleBuildData.Match(x => x.Processor, () => StyleEventBuilder.ProcessV2);
-            }
-            catch (Exception ex)
-            {
-                Log.TraceLeave(nameof(GetStyleProcessor), null, start, Stopwatch.GetTimestamp(), new[] { "$exception" }, new object[] { ex });
-                throw;
-            }
-            Log.TraceLeave(nameof(GetStyleProcessor), null, start, Stopwatch.GetTimestamp(), new string[] { null }, new object[] { result });
+            // A style id that is not in the table, such as a style that is not built in, falls
+            // through to the default below.
+            Option<StyleBuildData> foundStyle = builtInStyles.Find(StyleEventHelpers.GetStyleId(styleEvent));
+
+            // Unknown styles always get ProcessV2. Only the built-in entries that name Process are
+            // handled by the older routine.
+            StyleEventBuilder.StyleEventProcessor result = foundStyle.Match(x => x.Processor, () => StyleEventBuilder.ProcessV2);
+
             return result;
         }
     }

@@ -1,37 +1,62 @@
+using System;
+using System.Diagnostics;
+using System.Text.RegularExpressions;
 using TorvoTor.DataTypes;
 using TorvoTor.Logging.NLog.Tracer.Adapters;
 using TorvoTor.PerfectIt.DataTypes.Styles;
-using TorvoTor.PerfectIt.Styles.DataTypes;
-using TorvoTor.PerfectIt.Styles.Helpers;
+using TorvoTor.PerfectIt.DataTypes.Checks;
 using LanguageExt;
 using static LanguageExt.Prelude;
-using System;
-using System.Text.RegularExpressions;
 
 namespace TorvoTor.PerfectIt.Styles.Transforms
 {
 	/// <summary>
-	/// A transform that changes the style ID '.0' suffix to be '.00' For example 4.0 becomes 4.00
+	/// Checks if any Ids that are unchanged from when the builtin styles were created, as in style_228.
+	/// If they are unchanged 2 decimal palces style_228.00 is appended.
 	/// </summary>
 	public static class StyleIdDecimalTransform
 	{
-		private static readonly LoggerAdapter logger = LogManagerAdapter.GetLogger(typeof(StyleIdDecimalTransform));
+		private static LoggerAdapter logger = LogManagerAdapter.GetLogger(typeof(StyleIdDecimalTransform));
 
-		public static Either<Failure, StyleDefinition> Transform(Func<Lst<StyleId>> getBuiltInStyles, StyleDefinition style)
+		/// <summary>
+		/// Returns a transformed style definition using a custom transformation. This converts old
+		/// styles whose Ids are the same as built in styles and ones from before built in styles
+		/// </summary>
+		/// <param name="getBuiltInStyles">A function to return an ordered item of built in StyleId's</param>
+		/// <param name="style">The incoming style definition</param>
+		/// <returns>A transformed style definition or a failure</returns>
+		public static Either<Failure, StyleDefinition> Transform (Func<Lst<StyleId>> getBuiltInStyles, StyleDefinition style)
 		{
-			// Matched by name only; a custom style that has a built-in style's name is not
-			// renamed.
-			var builtInNames = getBuiltInStyles().Select(x => x.Name);
-
-			//Don't rename built-in styles
-			if (builtInNames.Contains(style.Id.Name)) return style;
-
-			// Only a trailing ".0" changes: 4.0 becomes 4.00, while 4.00 and 4.10 are untouched.
-			var newName = Regex.Replace(style.Id.ToString(), @"\.0$", ".00");
-
-			//If we need to update our decimals
-			var updatedStyleTemp = style.With(StyleId.New(newName));
-			return updatedStyleTemp;
+			logger.TraceEnter (nameof(Transform), null, new[] { nameof(getBuiltInStyles), nameof(style) }, new object[] { getBuiltInStyles, style });
+			var __stopwatch = Stopwatch.GetTimestamp ();
+			Either<Failure, StyleDefinition> result;
+			try {
+				// Built-in names are read once per call. An empty list means every id goes through
+				// the rewrite below.
+				var names = getBuiltInStyles().Select(x => x.Name);
+				// This is an exact match on Name. An id that is already a built-in name is
+				// returned as it is.
+				if (names.Contains(style.Id.Name))
+				{
+					result = style;
+				}
+				else
+				{
+					// The greedy prefix is dropped up to the last dot that is followed by digits,
+					// and ".00" is added after those digits. For example "style.228" becomes
+					// "228.00". Text after the digits is kept, and a string with no dot followed
+					// by digits is left unchanged.
+					var newId = Regex.Replace(style.Id.ToString(), ".*\\.([0-9]+)", "$1.00");
+					result = style.With(StyleId.New(newId));
+				}
+			} catch (Exception exc) {
+				// Unlike the other transforms, an exception here is logged and rethrown rather
+				// than returned as a Failure.
+				logger.TraceLeave (nameof(Transform), null, __stopwatch, Stopwatch.GetTimestamp(), new[] { "ExceptionMessage" }, new object[] { exc });
+				throw;
+			}
+			logger.TraceLeave (nameof(Transform), null, __stopwatch, Stopwatch.GetTimestamp(), new string[] { null }, new object[] { result });
+			return result;
 		}
 	}
 }

@@ -1,120 +1,147 @@
-using Aspose.Words;
-using Aspose.Words.Fields;
-using TorvoTor.PerfectIt.Core.DataTypes;
-using System;
-using System.Collections.Generic;
-using System.Linq;
-
 namespace TorvoTor.PerfectIt.Gather.Extensions
 {
+    using Aspose.Words;
+    using Aspose.Words.Fields;
+    using LanguageExt;
+    using PerfectIt.Core.DataTypes;
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
+    using static TorvoTor.PerfectIt.Gather.Extensions.NodeCollectionExtensions;
+
     public static class NodeExtensions
     {
-        public static bool IsFieldMarker(this Node node) =>
-            node is FieldEnd || node is FieldSeparator || node is FieldStart;
+        public static bool IsFieldMarker(this Node node)
+            => node is FieldEnd || node is FieldSeparator || node is FieldStart;
 
         /// <summary>
-        /// True only when markers sit directly on both sides, as with a single run between
-        /// separator and end. With two result runs, neither counts.
+        /// True only when the node sits directly between two field markers, such as the code or
+        /// result run of a simple field.
         /// </summary>
         public static bool InField(this Node node)
-        {
-            var nextSibling = node.NextSibling;
-            if (nextSibling?.IsFieldMarker() ?? false)
-            {
-                var previousSibling = node.PreviousSibling;
-                if (previousSibling == null)
-                    return false;
-                return previousSibling.IsFieldMarker();
-            }
-            return false; ;
-        }
-
-        public static void ForEachParagraphReversed(this NodeCollection nodes, GatherData gatherData, Action<int, Paragraph> action)
-        {
-            // Paragraphs are numbered before reversing, so numbers match ForEachParagraph.
-            nodes.ParagraphEnumerable(gatherData).Select((x, y) => (y + 1, x)).Reverse().Iter(x => action(x.Item1, x.Item2));
-        }
-
-        public static void ForEachParagraph(this NodeCollection nodes, GatherData gatherData, Action<int, Paragraph> action)
-        {
-            nodes.ParagraphEnumerable(gatherData).Iter((x, y) => action(x + 1, y));
-        }
-
-        public static void ForEachParagraph(this NodeCollection nodes, GatherData gatherData, Action<Paragraph> action)
-        {
-            nodes.ParagraphEnumerable(gatherData).Iter(action);
-        }
-
-        private static IEnumerable<Paragraph> ParagraphEnumerable(this NodeCollection nodes, GatherData gatherData)
-        {
-            // Flags pair with nodes by position, and Zip stops at the shorter of the two.
-            return nodes.AsEnumerable()
-                    .Zip(gatherData.NodeIsParagraph, (x, y) => new { Node = x as Paragraph, IsParagraph = y })
-                    .Where(x => x.IsParagraph)
-                    .Select(x => x.Node);
-        }
+            => node.NextSibling is Node n
+               && n.IsFieldMarker()
+               && node.PreviousSibling is Node p
+               && p.IsFieldMarker();
 
         /// <summary>
-        /// Searches depth-first through TBranch containers, and the last match in document order
-        /// wins. A child matching TResult is taken without searching inside it. Returns None if
-        /// nothing matches.
+        /// Indexes come from position among the paragraphs selected by NodeIsParagraph and are
+        /// assigned before reversing, so each paragraph keeps its forward one-based index.
         /// </summary>
+        public static void ForEachParagraphReversed(this NodeCollection nodes, GatherData gatherData, Action<int, Paragraph> action)
+            => nodes
+                .GetParagraphs(gatherData)
+                .Select((x, y) => (y + 1, x))
+                .Reverse()
+                .Iter(x => action(x.Item1, x.Item2));
+
+        public static void ForEachParagraph(this NodeCollection nodes, GatherData gatherData, Action<int, Paragraph> action)
+            => nodes
+                .GetParagraphs(gatherData)
+                .Iter((x, y) => action(x + 1, y));
+
+        public static void ForEachParagraph(this NodeCollection nodes, GatherData gatherData, Action<Paragraph> action)
+            => nodes
+                .GetParagraphs(gatherData)
+                .Iter(action);
+
+        /// <summary>
+        /// The nodes are paired with the flags by position, so the flags must follow the same order
+        /// as the collection; extra items on either side are dropped.
+        /// </summary>
+        private static IEnumerable<Paragraph> GetParagraphs(this NodeCollection x, GatherData y)
+            => x
+                .AsEnumerable()
+                .Zip(y.NodeIsParagraph, (f, s) => new {f = f as Paragraph, s})
+                .Where(z => z.s)
+                .Select(z => z.f);
+
+        /// <summary>
+        /// Returns the option representing the results of a search for the last node of the designated type
+        /// in a composite node. The search operates depth first returning the last depth first item found.
+        /// If a full container type is passed in as a branch type the result is the None
+        /// of an option type.
+        /// </summary>
+        /// <typeparam name="TBranch">A composite type to use for searching inside of</typeparam>
+        /// <typeparam name="TResult">The type node to return</typeparam>
+        /// <param name="node">The parant composite node to search inside of</param>
+        /// <returns>The last node found of type TResult or None</returns>
         public static LanguageExt.Option<TResult> LastInComposite<TBranch, TResult>(this CompositeNode node)
             where TBranch : CompositeNode
             where TResult : Node
         {
-            LanguageExt.Option<TResult> result = LanguageExt.Option<TResult>.None;
+            var output = Option<TResult>.None;
 
-            foreach (var child in node.GetChildNodes(NodeType.Any, false))
+            var children = node.GetChildNodes(NodeType.Any, false);
+
+            foreach (Node child in children)
             {
-                if (child is TResult validNode)
+                // A match is not searched inside, so a TResult nested in another TResult is never
+                // returned.
+                if (child is TResult t)
                 {
-                    result = validNode;
+                    output = Option<TResult>.Some(t);
+                    continue;
                 }
-                else if (child is TBranch compositeNode)
-                {
-                    var found = compositeNode.LastInComposite<TBranch, TResult>();
-                    if (found.IsSome)
-                        result = found;
-                }
+
+                // Non-matching children that are not TBranch are skipped without descending into
+                // them.
+                if (!(child is TBranch b))
+                    continue;
+
+                var inner = LastInComposite<TBranch, TResult>(b);
+                // Keeps an earlier match when this branch has none, so a later empty branch cannot
+                // clear it.
+                if (inner.IsSome)
+                    output = inner;
             }
 
-            return result;
+            return output;
         }
 
         /// <summary>
-        /// Returns the first match in document order, with the same precedence as LastInComposite.
+        /// Returns the option representing the results of a search for the first node of the designated type
+        /// in a composite node. The search operates depth first returning the first depth first item found.
+        /// If a full container type is passed in as a branch type the result is the None
+        /// of an option type.
         /// </summary>
+        /// <typeparam name="TBranch">A composite type to use for searching inside of</typeparam>
+        /// <typeparam name="TResult">The type node to return</typeparam>
+        /// <param name="node">The parant composite node to search inside of</param>
+        /// <returns>The first node found of type TResult or None</returns>
         public static LanguageExt.Option<TResult> FirstInComposite<TBranch, TResult>(this CompositeNode node)
             where TBranch : CompositeNode
             where TResult : Node
         {
-            foreach (var child in node.GetChildNodes(NodeType.Any, false))
+            var output = Option<TResult>.None;
+
+            var children = node.GetChildNodes(NodeType.Any, false);
+
+            foreach (Node child in children)
             {
-                if (child is TResult validNode)
-                {
-                    return validNode;
-                }
-                else if (child is TBranch compositeNode)
-                {
-                    var found = compositeNode.FirstInComposite<TBranch, TResult>();
-                    if (found.IsSome)
-                        return found;
-                }
+                if (child is TResult t)
+                    return Option<TResult>.Some(t);
+
+                if (!(child is TBranch b))
+                    continue;
+
+                output = FirstInComposite<TBranch, TResult>(b);
+                if (output.IsSome)
+                    return output;
             }
 
-            return LanguageExt.Option<TResult>.None;
+            return output;
         }
 
+        /// <summary>
+        /// Paragraphs inside footnotes or comments are invalid, which keeps them out of the
+        /// enumerations above.
+        /// </summary>
         public static bool IsValid(this Node node)
-        {
-            // Content inside a footnote or comment is invalid.
-            return !node.HasAncestor(NodeType.Footnote) && !node.HasAncestor(NodeType.Comment);
-        }
+            => !node.HasAncestor(NodeType.Footnote) 
+               && !node.HasAncestor(NodeType.Comment);
 
         public static bool HasAncestor(this Node node, NodeType type)
-        {
-            return node.GetAncestor(type) != null;
-        }
+            => node.GetAncestor(type) != null;
     }
 }

@@ -1,48 +1,81 @@
+using System;
 using TorvoTor.DataTypes;
+using TorvoTor.Logging;
+using TorvoTor.Logging.NLog.Tracer;
+using TorvoTor.Logging.NLog.Tracer.Adapters;
 using TorvoTor.PerfectIt.Core.Checks.Configuration;
 using TorvoTor.PerfectIt.DataTypes.Checks;
 using TorvoTor.PerfectIt.DataTypes.Styles;
 using LanguageExt;
-using LanguageExt.ClassInstances;
-using static LanguageExt.Prelude;
 
 namespace TorvoTor.PerfectIt.StyleSheetEditor.Transforms
 {
-	public static class IncludeEllipsesOptionsTransform
-	{
-		/// <summary>
-		/// This is resolved once, on first use of the type, from the option whose display text is
-		/// "Omit ellipses from match".
-		/// </summary>
-		private static readonly CheckOptionTypeKey includeEllipsesCheckOptionTypeKey = CheckOptionTypes.EllipsesStyleOptions.FirstOrDefault(m => m.Value == "Omit ellipses from match").Key;
+    /// <summary>
+    /// Adds the Include Ellipses final text option to the specified style. If one exists
+    /// then nothing will happen.
+    /// </summary>
+    public static class IncludeEllipsesOptionsTransform
+    {
+        private static readonly CheckOptionTypeKey _ellipsesKey;
+        private static LoggerAdapter _logger = LogManagerAdapter.GetLogger(typeof(IncludeEllipsesOptionsTransform));
 
-		public static Either<Failure, StyleDefinition> Transform(StyleDefinition style)
-		{
+        static IncludeEllipsesOptionsTransform()
+        {
+            // Resolved once per app domain: the option whose preferences this step sets.
+            _ellipsesKey = CheckOptionTypes.EllipsesStyleOptions.FirstOrDefault(m => m.Value == "EllipsesInUse").Key;
+        }
+
+        public static Either<Failure, StyleDefinition> Transform(StyleDefinition style)
+        {
+            _logger.TraceEnter(nameof(Transform), (Tuple<string, string>[])null, new[] { "style" }, new object[] { style });
+            long start = System.Diagnostics.Stopwatch.GetTimestamp();
             Either<Failure, StyleDefinition> result;
-            CheckId checkId = TorvoTor.PerfectIt.Core.Checks.Ellipses.CheckType.Id;
-            Option<StyleRules> styleRulesOption = style.Rules.Find(checkId);
-
-            // A style with no ellipses rules counts as empty, so it gets the option added. A style
-            // that already has the option is returned unchanged.
-            if (styleRulesOption.IfNone(StyleRules.Empty).Options.OmitEllipsesFromMatch())
+            try
             {
-                result = style;
+                var checkType = TorvoTor.PerfectIt.Core.Checks.Ellipses.CheckType.Id;
+                var styleRules = style.Rules.Find(checkType);
 
+                // A style with no rules for this check is treated as having no options, so the
+                // default is still added rather than failing.
+                var found = styleRules.IfNone(StyleRules.Empty).Options.IncludesEllipses();
+
+                if (found)
+                {
+                    // Already has the option, so the style is returned unchanged; running the
+                    // transform twice adds nothing.
+                    result = style;
+                }
+                else
+                {
+                    // Any empty option is removed first so the new option does not sit beside it.
+                    style = style.RemoveOption(checkType, StyleOption.Empty);
+                    // The first listed ellipsis preference becomes the default; reordering that
+                    // list changes what upgraded styles get.
+                    var ellipsesPreference = CheckPreferenceTypes.EllipsesPreferences.First().Value;
+                    var key = ellipsesPreference.Key;
+
+                    result = style.AddOrUpdateOption(checkType,
+                        StyleOption.Empty.With(_ellipsesKey, key, null, null, null, null, null, StyleUniqueId.New()));
+                }
             }
-            else
+            catch (System.Exception ex)
             {
-                style = style.RemoveOption(checkId, StyleOption.Empty);
-                // First throws if EllipsesPreferences is empty.
-                CheckPreferenceTypeKey externalCheckType = CheckPreferenceTypes.EllipsesPreferences.First().Value.Key;
-                // Each call creates a new unique id for the added option.
-                result = style.AddOrUpdateOption(checkId, StyleOption.Empty.With(includeEllipsesCheckOptionTypeKey, externalCheckType, null, null, null, null, null, StyleUniqueId.New()));
+                // The exception is traced with the elapsed time and then rethrown unchanged, so
+                // callers see the original failure.
+                _logger.TraceLeave(nameof(Transform), (Tuple<string, string>[])null, start, System.Diagnostics.Stopwatch.GetTimestamp(), new[]
+                                              { "ex" }, new object[] { ex });
+                throw;
             }
+
+            _logger.TraceLeave(nameof(Transform), (Tuple<string, string>[])null, start, System.Diagnostics.Stopwatch.GetTimestamp(),
+                new string[] { null }, new object[] { result });
             return result;
-		}
+        }
 
-		private static bool OmitEllipsesFromMatch(this Lst<StyleOption> options)
-		{
-			return options.Any(m => m.Key == includeEllipsesCheckOptionTypeKey);
-		}
-	}
+        private static bool IncludesEllipses(this Lst<StyleOption> modelOptions)
+        {
+            // Matching is by option type key only; the chosen preference value is ignored.
+            return modelOptions.Any(s => s.Key == _ellipsesKey);
+        }
+    }
 }

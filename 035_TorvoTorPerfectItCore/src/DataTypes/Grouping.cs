@@ -1,22 +1,46 @@
-namespace TorvoTor.PerfectIt.Core.DataTypes;
-
+using System;
 using System.Collections.Generic;
 using System.Linq;
 
-/// <typeparam name="TKey"></typeparam>
-/// <typeparam name="TElement"></typeparam>
-public class Grouping<TKey, TElement> : List<TElement>, IGrouping<TKey, TElement>
-	{
-		/// <summary>
-		/// Items are enumerated once and copied, so later changes to the source sequence are not
-		/// seen.
-		/// </summary>
-		public Grouping(TKey key, IEnumerable<TElement> items)
-		{
-			Key = key;
+namespace TorvoTor.PerfectIt.Core.DataTypes
+{
+    /// <summary>
+    /// A special type that contains group things
+    /// </summary>
+    /// <typeparam name="TKey">Type of key</typeparam>
+    /// <typeparam name="TElement">Type within</typeparam>
+    public class Grouping<TKey, TElement> : List<TElement>, IGrouping<TKey, TElement>
+    {
+        /// <summary>
+        /// The key can be changed after construction through the Key setter. The elements live in
+        /// the List base class.
+        /// </summary>
+        private TKey _key;
 
-			AddRange(items);
-		}
+        /// <summary>
+        /// Initialise the group
+        /// </summary>
+        /// <param name="key">The key of the group</param>
+        /// <param name="items">Stuff in the group</param>
+        public Grouping(TKey key, IEnumerable<TElement> items)
+        {
+            // The key is set before the items are added. A null items argument makes AddRange
+            // throw.
+            Key = key;
+            // The elements keep the order of the source sequence, and duplicates are kept.
+            AddRange(items);
+        }
 
-		public TKey Key { get; set; }
-	}
+        /// <summary>
+        /// The key of this group
+        /// </summary>
+        public TKey Key
+        {
+            // Enumerating as an IGrouping yields the List contents, so anything added to the list
+            // later shows up in the group.
+            get => _key;
+
+            set => _key = value;
+        }
+    }
+}

@@ -1,127 +1,212 @@
+using System;
+using System.Linq;
+using TorvoTor.PerfectIt.Core.DataTypes;
+using LanguageExt;
+
 namespace TorvoTor.PerfectIt.Core.DataTypes
 {
-    using LanguageExt;
-    using System;
-    using System.Collections.Generic;
-    using System.Linq;
-
     /// <summary>
-    /// This class maintains all the settings for each location.
+    /// Encapsulates a location found in a document.
     /// </summary>
+    [System.Diagnostics.CodeAnalysis.SuppressMessage("ReSharper", "IdentifierTypo")]
     public sealed class Location : IEquatable<Location>, IComparable<Location>
     {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="Location"/> class.
+        /// </summary>
         public Location()
         {
+
         }
 
+        /// <summary>
+        /// The range of the match.
+        /// </summary>
         public IRange Range { get; set; }
 
         /// <summary>
-        /// Start and length, not start and end: characters 10 to 14 inclusive give (10, 5).
+        /// Position of the range.
         /// </summary>
-        public (int start, int length) LocationRangePosition { get; set; }
-        public string TextDescription { get; set; }
-        public string OriginalText { get; set; }
-        public string OriginalTextUCase { get; set; }
-        public int OriginalPunctuationCode { get; set; }
-        public string FixText { get; set; }
-        public string UndoText { get; set; }
-        public string TopOptionButtonText { get; set; }
-        public string BottomOptionButtonText { get; set; }
-        public string FixDescriptionText { get; set; }
-        public bool IsLongestFixDescription { get; set; }
-        public string AlwaysFindTop { get; set; }
-        public string AlwaysFindBottom { get; set; }
-        public string NeverFind { get; set; }
-        public string RegexResult { get; set; }
-        public int ParagraphNumber { get; set; }
-        public Sentence Sentence { get; set; }
-        public FixStatusTypes FixStatus { get; set; }
-        public int SearchOrderNumber { get; set; }
+        public (int Left, int Top) LocationRangePosition { get; set; }
 
         /// <summary>
-        /// Hash, equality and ordering cover every field through RecordType, including Range and
-        /// Sentence, so a Location must not change while stored as a hash key.
+        /// Text shown when the language server request the text to show.
         /// </summary>
-        public override int GetHashCode()
-        {
-            return RecordType<Location>.Hash(this);
-        }
+        public string TextDescription { get; set; }
 
-        public override bool Equals(object obj)
-        {
-            return RecordType<Location>.Equality(this, obj);
-        }
+        /// <summary>
+        /// Original text from the search location.
+        /// </summary>
+        public string OriginalText { get; set; }
 
-        public bool Equals(Location other)
-        {
-            return RecordType<Location>.EqualityTyped(this, other);
-        }
+        /// <summary>
+        /// Original text with uppercase from the search location.
+        /// </summary>
+        public string OriginalTextUCase { get; set; }
 
-        public int CompareTo(Location other)
-        {
-            return RecordType<Location>.Compare(this, other);
-        }
+        /// <summary>
+        /// Original punctuation code from the search location.
+        /// </summary>
+        public int OriginalPunctuationCode { get; set; }
 
-        public static bool operator ==(Location x, Location y)
-        {
-            return ReferenceEquals(x, y) || (x?.Equals(y) ?? false);
-        }
+        /// <summary>
+        /// Replacement text
+        /// </summary>
+        public string FixText { get; set; }
 
-        public static bool operator !=(Location x, Location y)
-        {
-            return !(x == y);
-        }
+        /// <summary>
+        /// Text containing the original text
+        /// </summary>
+        public string UndoText { get; set; }
 
+        /// <summary>
+        /// Text to appear on the top option button.
+        /// </summary>
+        public string TopOptionButtonText { get; set; }
+
+        /// <summary>
+        /// Text to appear on the bottom option button.
+        /// </summary>
+        public string BottomOptionButtonText { get; set; }
+
+        /// <summary>
+        /// Description of the range of fix description value found.
+        /// </summary>
+        public string FixDescriptionText { get; set; }
+
+        /// <summary>
+        /// Whether <see cref="FixDescriptionText"/> is the longest in this group of locations
+        /// </summary>
+        public bool IsLongestFixDescription { get; set; }
+
+        /// <summary>
+        /// The term that should always be found.
+        /// </summary>
+        public string AlwaysFindTop { get; set; }
+
+        /// <summary>
+        /// The term that fix should end with.
+        /// </summary>
+        public string AlwaysFindBottom { get; set; }
+
+        /// <summary>
+        /// Terms that will never match.
+        /// </summary>
+        public string NeverFind { get; set; }
+
+        /// <summary>
+        /// The result of the regex,  9 semicolon-separated fields (AbsPos,RelPos,RelParaNum,LexTest,WordTest,RegexMatch,LeftContext,MatchString,RightContext)
+        /// </summary>
+        public string RegexResult { get; set; }
+
+        /// <summary>
+        /// The paragraph number of the location
+        /// </summary>
+        public int ParagraphNumber { get; set; }
+
+        /// <summary>
+        /// The sentence range and text of the sentence containing this location
+        /// </summary>
+        public Sentence Sentence { get; set; }
+
+        /// <summary>
+        /// Status of the fix
+        /// </summary>
+        public FixStatusTypes FixStatus { get; set; }
+
+        /// <summary>
+        /// The way in which the locations in the check were matched
+        /// 1 random
+        /// 2 a delimited list (not alphabetical),
+        /// 3 a delimited list (alphabetical),
+        /// 4 a list of definitions,
+        /// 5 Out of range
+        /// 6 Predefined exceptions list
+        /// </summary>
+        public int SearchOrderNumber { get; set; }
+
+        /// <inheritdoc />
+        public override int GetHashCode() => RecordType<Location>.Hash(this);
+
+        /// <inheritdoc />
+        public override bool Equals(object obj) => RecordType<Location>.Equality(this, obj);
+
+        /// <inheritdoc />
+        public bool Equals(Location other) => RecordType<Location>.EqualityTyped(this, other);
+
+        /// <inheritdoc />
+        public int CompareTo(Location other) => RecordType<Location>.Compare(this, other);
+
+        /// <inheritdoc />
+        public static bool operator ==(Location x, Location y) => ReferenceEquals(x, y) || (x?.Equals(y) ?? false);
+
+        /// <inheritdoc />
+        public static bool operator !=(Location x, Location y) => !(x == y);
+
+        /// <inheritdoc />
         public static bool operator >(Location x, Location y)
         {
-            return !ReferenceEquals(x, y) && !ReferenceEquals(x, null) && x.CompareTo(y) > 0;
+            // Follows the same ordering rules as Issue: equal references are not greater.
+            if (ReferenceEquals(x, y)) return false;
+
+            // A null left side is never greater. Otherwise the result comes from the record
+            // comparison over the fields.
+            return !(x is null) && x.CompareTo(y) > 0;
         }
 
+        /// <inheritdoc />
         public static bool operator <(Location x, Location y)
         {
-            return !ReferenceEquals(x, y) && (ReferenceEquals(x, null) && !ReferenceEquals(y, null) || x.CompareTo(y) < 0);
+            // Equal references, including two nulls, are never less.
+            if (ReferenceEquals(x, y)) return false;
+
+            // Null sorts first. The short-circuit keeps CompareTo from being called on a null x.
+            return x is null && !(y is null) || x.CompareTo(y) < 0;
         }
 
-        public static bool operator >=(Location x, Location y)
-        {
-            return ReferenceEquals(x, y) || !ReferenceEquals(x, null) && !(x.CompareTo(y) < 0);
-        }
+        /// <inheritdoc />
+        public static bool operator >=(Location x, Location y) => ReferenceEquals(x, y) || !(x is null) && !(x.CompareTo(y) < 0);
 
-        public static bool operator <=(Location x, Location y)
-        {
-            return ReferenceEquals(x, y) || (ReferenceEquals(x, null) && !ReferenceEquals(y, null)) || !(x.CompareTo(y) > 0);
-        }
+        /// <inheritdoc />
+        public static bool operator <=(Location x, Location y) => ReferenceEquals(x, y) || x is null && !(y is null) ||
+            !(x.CompareTo(y) > 0);
     }
 
+    ///<Summary>
+    /// Extension methods for collections of type Location to be used on main or reverse locations.
+    /// </Summary>
     public static class LocationCollectionExtensions
     {
         /// <summary>
-        /// Marks one location and never clears earlier marks. A later location wins only when
-        /// strictly longer, so ties keep the earlier one: lengths 2, 3, 3 mark the second. A null
-        /// description on either side makes the comparison false and keeps the current winner.
+        /// Gets the fix description that is the longest text value in the collection
         /// </summary>
-        public static void SetLongestFixDescription(this ICollection<Location> locations)
+        public static void SetLongestFixDescription(this System.Collections.Generic.ICollection<Location> locations)
         {
+            // A null or empty collection leaves every flag unchanged.
             if (locations == null || locations.Count <= 0)
-            {
                 return;
-            }
 
-            Location locationWithLongestFixDescription = locations.Aggregate((a, b) =>
+            // Keeps the earliest location with the greatest FixDescriptionText length. On a tie
+            // the earlier one wins because it is only replaced by a strictly longer text.
+            Location longualScript = locations.Aggregate((a, b) =>
             {
-                if (a != null && b != null)
+                // A null text makes the lifted comparison false, so the current candidate is kept.
+                // Example: lengths 3, null, 5 give the third item.
+                if (a != null && b != null && a.FixDescriptionText?.Length < b.FixDescriptionText?.Length)
                 {
-                    return a.FixDescriptionText?.Length < b.FixDescriptionText?.Length ? b : a;
+                    return b;
                 }
+                // If a is null, it stays the result for the rest of the fold.
                 return a;
             });
 
-            // Reached when the first element is null, because the aggregate then stays null
-            // through every step.
-            if (locationWithLongestFixDescription == null) return;
+            // Happens when the fold ends on a null element.
+            if (longualScript == null)
+                return;
 
-            locationWithLongestFixDescription.IsLongestFixDescription = true;
+            // Only sets this one flag to true. Flags already set on other locations are not
+            // cleared here.
+            longualScript.IsLongestFixDescription = true;
         }
     }
 }

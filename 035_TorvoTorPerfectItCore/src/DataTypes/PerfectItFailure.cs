@@ -1,27 +1,50 @@
+using TorvoTor.DataTypes;
+
 namespace TorvoTor.PerfectIt.Core.DataTypes
 {
-    using TorvoTor.DataTypes;
-
     /// <summary>
-    /// Each failure is created once, when the type is first used, and the same instance is shared
-    /// by every caller.
+    /// PerfectIt engine failure cases.
     /// </summary>
     public static class PerfectItFailure
     {
-        public static readonly Failure FailedToProcessCommand = Failure.New("Failed to process the command");
+        /// <summary>
+        /// When a command failed to process successfully.
+        /// </summary>
+        public static readonly Failure FailedToProcessCommand = Failure.New("Cannot process command");
 
-        public static readonly Failure FailedToRunCheck = Failure.New("Failed to run the check");
+        /// <summary>
+        /// When a check failed to run.
+        /// </summary>
+        public static readonly Failure FailedToRunCheck = Failure.New("Cannot run check");
 
-        public static readonly Failure InvalidUseOfSearchTerm = Failure.New("Invalid Use of Search Term");
+        /// <summary>
+        /// When a search pattern contains an invalid search phrase.
+        /// </summary>
+        public static readonly Failure InvalidUseOfSearchTerm = Failure.New("Invalid use of search term");
 
-        public static readonly Failure InvalidUseOfReplaceTerm = Failure.New("Invalid Use of Replace Term");
+        /// <summary>
+        /// When a undo pattern contains an invalid search phrase.
+        /// </summary>
+        public static readonly Failure InvalidUseOfReplaceTerm = Failure.New("Invalid use of replace term");
 
-        public static readonly Failure MissingSearchTerm = Failure.New("Missing Search Term");
+        /// <summary>
+        /// When the search term is missing.
+        /// </summary>
+        public static readonly Failure MissingSearchTerm = Failure.New("Missing search term");
 
-        public static readonly Failure MissingReplaceTerm = Failure.New("Missing Replace Term");
+        /// <summary>
+        /// When the replace term is missing.
+        /// </summary>
+        public static readonly Failure MissingReplaceTerm = Failure.New("Missing replace Term");
 
-        public static readonly Failure IdenticalTerms = Failure.New("Identical Terms");
+        /// <summary>
+        /// Haves the same search and replace term.
+        /// </summary>
+        public static readonly Failure IdenticalTerms = Failure.New("Identical terms");
 
-        public static readonly Failure MismatchAbbreviationTerms = Failure.New("Mismatch Abbreviation Terms");
+        /// <summary>
+        /// Mismatch abbreviation terms
+        /// </summary>
+        public static readonly Failure MismatchAbbreviationTerms = Failure.New("Abbreviation test has unequal numbers in both");
     }
 }

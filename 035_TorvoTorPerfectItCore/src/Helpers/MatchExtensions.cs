@@ -1,22 +1,23 @@
 using System;
 using System.Text.RegularExpressions;
 
-namespace TorvoTor.PerfectIt.Core.Helpers
+namespace TorvoTor.PerfectIt.Core.Helpers;
+
+public static class MatchExtensions
 {
-    public static class MatchExtensions
-    {
-        /// <summary>
-        /// The text after "&amp;#" is parsed as decimal. Values over 65535 make Convert.ToChar
-        /// throw.
-        /// </summary>
-        public static string ConvertWordToAscii(Match m) =>
-            Convert.ToString(Convert.ToChar(Convert.ToInt32(m.Value.Replace("&#", string.Empty))));
+	public static String ConvertWordToAscii(Match m)
+	{
+		var oldValue = m.Value.Replace("\\a", string.Empty);
+		// Remaining digits parse as decimal: "\a65" gives "A"; values above 65535 throw
+		// OverflowException.
+		var val = Convert.ToChar(Convert.ToInt32(oldValue));
+		var newValue = Convert.ToString(val);
+		return newValue;
+	}
 
-        public static string ConvertWordToUnicode(Match m)
-        {
-            var plausibleUnicode = m.Value.Replace("&#", string.Empty);
-
-            return @"\u" + Convert.ToInt32(plausibleUnicode).ToString("X4");
-        }
-    }
+	public static String ConvertWordToUnicode(Match m)
+	{
+		var newValue = m.Value.Replace("\\a", string.Empty);
+		return "U+" + Convert.ToInt32(newValue).ToString("X4");
+	}
 }

@@ -1,15 +1,15 @@
 using System.Reflection;
 
-namespace TorvoTor.PerfectIt.Core.Helpers
+namespace TorvoTor.PerfectIt.Core.Helpers;
+
+public static class ObjectExtensions
 {
-    public static class ObjectExtensions
-    {
-        /// <summary>
-        /// This is a shallow copy: reference fields stay shared with the original. A null obj
-        /// throws.
-        /// </summary>
-        public static T DeepCopy<T>(this T obj) =>
-            (T)obj.GetType().GetMethod("MemberwiseClone", BindingFlags.NonPublic | BindingFlags.Instance)
-                ?.Invoke(obj, null);
-    }
+	public static T? DeepCopy<T>(this T obj)
+	{
+	    // Protected MemberwiseClone, invoked by reflection, leaves referenced objects shared with
+	    // the original.
+	    return (T?)obj.GetType()
+	        .GetMethod("MemberwiseClone", BindingFlags.Instance | BindingFlags.NonPublic)?
+	        .Invoke(obj, null);
+	}
 }

@@ -1,19 +1,27 @@
 using Aspose.Words;
+using TorvoTor.PerfectIt.Core.DataTypes;
+using TorvoTor.PerfectIt.Core.Gather;
+using TorvoTor.PerfectIt.Gather.Domain;
 
 namespace TorvoTor.PerfectIt.Gather.Components.Table
 {
-    /// <summary>
-    /// Table and border detection for one paragraph. CheckTable writes cell position and shading
-    /// into the paragraph and advances the shared table counters.
-    /// </summary>
     public interface ITableGather
     {
-        bool InTable(Paragraph para);
-        CellLocation CheckTable(TorvoTor.PerfectIt.Core.Gather.GatherParagraph previousParagraph, TorvoTor.PerfectIt.Core.Gather.GatherParagraph currentParagraph, 
-            TorvoTor.PerfectIt.Gather.Domain.GatherTables tables, Paragraph para, bool inTable, ref DocumentTextByParagraphResults results,
-            ref int backgroundTableColor, ref bool isFirstParaInFirstCellInTable);
+        /// <summary>
+        /// Tells whether the paragraph and its text should be gathered as table content.
+        /// </summary>
         bool GatherTables(Paragraph para, string paraText);
-        bool InBorder(BorderCollection para);
-        bool StartOfTable(CellLocation cell, TorvoTor.PerfectIt.Core.Gather.GatherParagraph previousParagraph);
+        /// <summary>
+        /// Locates the paragraph within a table; results, background colour and the first-cell flag
+        /// are passed by ref so the call can update them.
+        /// </summary>
+        CellLocation CheckTable(GatherParagraph previousParagraph,
+                                      GatherParagraph currentParagraph,
+                                      GatherTables tables,
+                                      Paragraph para,
+                                      bool inTable,
+                                      ref DocumentTextByParagraphResults results,
+                                      ref int backgroundTableColor,
+                                      ref bool isFirstParaInFirstCellInTable);
     }
 }

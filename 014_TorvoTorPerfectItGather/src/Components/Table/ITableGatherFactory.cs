@@ -3,11 +3,13 @@ using TorvoTor.PerfectIt.Core.Gather;
 
 namespace TorvoTor.PerfectIt.Gather.Components.Table
 {
-    /// <summary>
-    /// Creates the table helper for one paragraph.
-    /// </summary>
     public interface ITableGatherFactory
     {
-        ITableGather TableGatherFor(GatherData gatherData, int paragraphNumber, GatherParagraph currentParagraph);
+        /// <summary>
+        /// Chooses the table gatherer to use for the given paragraph of the gathered data.
+        /// </summary>
+        ITableGather TableGatherFor(GatherData gatherData,
+                            int paragraphNumber,
+                            GatherParagraph currentParagraph);
     }
 }

@@ -1,21 +1,20 @@
+using LanguageExt;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using LanguageExt;
 
 namespace TorvoTor.PerfectIt.Core.DataTypes.Wrappers
 {
-
-    /// <summary>
-    /// Value type for one paragraph: equality, hashing and ordering are field-by-field over every
-    /// property via RecordType, so changing any property changes how two instances compare.
-    /// </summary>
     [Serializable]
     public sealed class ParagraphInfo : IEquatable<ParagraphInfo>, IComparable<ParagraphInfo>
     {
+        public ParagraphInfo() { }
+
         public int Id { get; set; }
 
         public ParagraphTypes.ExpectedType ParagraphType { get; set; }
+
+        public bool Heading => ParagraphTypes.IsHeader(ParagraphType);
 
         public string FirstWord { get; set; }
 
@@ -25,8 +24,10 @@ namespace TorvoTor.PerfectIt.Core.DataTypes.Wrappers
 
         public int EndIndex { get; set; }
 
-        public bool Heading => ParagraphTypes.IsHeader(ParagraphType);
-
+        /// <summary>
+        /// Every settable property takes part in hashing and equality, so changing one after the
+        /// object is stored as a key loses it.
+        /// </summary>
         public override int GetHashCode() => RecordType<ParagraphInfo>.Hash(this);
 
         public override bool Equals(object obj) => RecordType<ParagraphInfo>.Equality(this, obj);
@@ -35,17 +36,8 @@ namespace TorvoTor.PerfectIt.Core.DataTypes.Wrappers
 
         public int CompareTo(ParagraphInfo other) => RecordType<ParagraphInfo>.Compare(this, other);
 
-        public static bool operator ==(ParagraphInfo x, ParagraphInfo y)
-        {
-            if (ReferenceEquals(x, y))
-            {
-                return true;
-            }
-
-            // A null left side is unequal to any non-null right side; two nulls were already
-            // caught as the same reference.
-            return x?.Equals(y) ?? false;
-        }
+        public static bool operator ==(ParagraphInfo x, ParagraphInfo y) =>
+            ReferenceEquals(x, y) || (x?.Equals(y) ?? false);
 
         public static bool operator !=(ParagraphInfo x, ParagraphInfo y) => !(x == y);
 
@@ -53,7 +45,7 @@ namespace TorvoTor.PerfectIt.Core.DataTypes.Wrappers
             !ReferenceEquals(x, y) && !ReferenceEquals(x, null) && x.CompareTo(y) > 0;
 
         /// <summary>
-        /// Null sorts below any non-null paragraph.
+        /// Null sorts below any non-null value.
         /// </summary>
         public static bool operator <(ParagraphInfo x, ParagraphInfo y) =>
             !ReferenceEquals(x, y) && ((ReferenceEquals(x, null) && !ReferenceEquals(y, null)) || x.CompareTo(y) < 0);
@@ -67,26 +59,18 @@ namespace TorvoTor.PerfectIt.Core.DataTypes.Wrappers
 
     public static class ParagraphInfoListExtensions
     {
-        public static ParagraphInfo GetParagraphByIndex(this List<ParagraphInfo> paragraphs, int index)
-        {
-            var idx = index;
+        /// <summary>
+        /// Ranges are half-open, so a position equal to EndIndex belongs to the next paragraph. If
+        /// several paragraphs contain the position, the one that ends first wins. For example, with
+        /// 0–20 and 5–10, position 7 gives 5–10. Returns null when none matches.
+        /// </summary>
+        public static ParagraphInfo GetParagraphByIndex(this List<ParagraphInfo> paragraphs, int index) =>
+            paragraphs.Where(a => a.StartIndex <= index && a.EndIndex > index).OrderBy(a => a.EndIndex).FirstOrDefault();
 
-            // The span is half-open: StartIndex is inside, EndIndex is not. With spans 0–10 and
-            // 10–20, position 10 falls in the second. Where spans overlap, the one ending earliest
-            // wins; returns null when none covers the position.
-            return paragraphs
-                .Where(a => a.StartIndex <= idx && a.EndIndex > idx)
-                .OrderBy(a => a.EndIndex)
-                .FirstOrDefault();
-        }
-
-
-        public static int GetParagraphIdByIndex(this List<ParagraphInfo> paragraphs, int index)
-        {
-            var paragraph = paragraphs.GetParagraphByIndex(index);
-
-            // Minus one means no paragraph covers the position.
-            return paragraph?.Id ?? -1;
-        }
+        /// <summary>
+        /// Gives -1 when no paragraph covers the position.
+        /// </summary>
+        public static int GetParagraphIdByIndex(this List<ParagraphInfo> paragraphs, int index) =>
+            paragraphs.GetParagraphByIndex(index)?.Id ?? -1;
     }
 }
