@@ -691,7 +691,7 @@ namespace PerfectIt
         {
             // selectedIndex indexes the current Items. Each item's Tag2 carries its StyleListItem,
             // and a Tag2 of any other type passes null on.
-            var item = ((ADXRibbonCustomDropDown) this.ribbonActiveStyle).Items[selectedIndex].AsRibbonItem;
+            var item = ribbonActiveStyle.Items[selectedIndex].AsRibbonItem;
             RunDependsOnPerfectIt(
                 sender,
                 TypeOfRibbonFunction.SelectDropdown,
@@ -820,11 +820,11 @@ namespace PerfectIt
         /// </summary>
         private StyleId GetSelectedStyleId(ADXRibbonDropDown activeStyle)
         {
-            foreach (ADXRibbonItem item in ((ADXRibbonCustomDropDown) activeStyle).Items)
+            foreach (ADXRibbonItem item in activeStyle.Items)
             {
-                if (item.Id == ((ADXRibbonCustomDropDown) activeStyle).SelectedItemId)
+                if (item.Id == activeStyle.SelectedItemId)
                 {
-                    StyleListItem styleListItem = ((ADXRibbonCustomControl)item).Tag2 as StyleListItem;
+                    StyleListItem styleListItem = item.Tag2 as StyleListItem;
                     return styleListItem?.StyleId ?? StyleId.Empty;
                 }
             }
@@ -1028,7 +1028,7 @@ namespace PerfectIt
 
         private Unit SetRibbonActiveStyleEnabled(bool value)
         {
-            ((ADXRibbonCustomDropDown)this.ribbonActiveStyle).Enabled = value;
+            ribbonActiveStyle.Enabled = value;
             return Unit.Default;
         }
 

@@ -523,7 +523,7 @@ public partial class AutoFix : Form
                     wildcardFR.FindMatches(applicationName, allowUserVerify: false, storySearch: checkFootnotes.Checked);
                     // The search fills its own result arrays, so they are read back from
                     // wildcardFR after the call rather than from the locals passed in.
-                    td.arrResultsCount = (int[,])wildcardFR.arrCountResults;
+                    td.arrResultsCount = wildcardFR.arrCountResults;
                     td.arrResultsString = (string[,])wildcardFR.arrStringResults;
                     strMessage += SummaryOfChangesService.PresentResults(logger, td.TestType, td, fd);
                     if (oWait != null) oWait.Hide();

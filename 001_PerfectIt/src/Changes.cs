@@ -177,7 +177,7 @@ namespace PerfectIt
                                     dialogResult = DialogHelper.ShowBox(owner, "There are a high number of changes so it is faster to run without foonotes. Do you want to run on the main text only?", "Track changes", MessageBoxButtons.YesNo);
                                 if (DialogHelper.IsYesOrOK(dialogResult))
                                 {
-                                    ((Form)oWait).Show(WinAPI.GetOwnerWindow());
+                                    oWait.Show(WinAPI.GetOwnerWindow());
                                     // Yes restricts the search to docRange, the main text only.
                                     wildcardFR.OnlyCheckChanges(docRange, ref iLocations);
                                     hitError = wildcardFR.HitError;

@@ -802,10 +802,10 @@ namespace PerfectIt
             // Queues the update on the form's message loop instead of calling the wait form
             // directly. The form's handle must exist when this runs.
             this.BeginInvoke(
-                        (Action)(() =>
+                        () =>
                         {
                             oWait.AddToProgress(count);
-                        }));
+                        });
             return;
         }
 

@@ -269,26 +269,26 @@ namespace PerfectIt
 			// alternative option is checked. It picks which extra-matches checkbox is refreshed
 			// below.
 			var extraMatchesOnDisplay = true;
-			if (((TorvoTor.Controls.CheckBox)FixContainer.PreferredRadioButton).Checked && !TaskListContainer.MainShowExtraMatchesCheckbox.Checked)
+			if (FixContainer.PreferredRadioButton.Checked && !TaskListContainer.MainShowExtraMatchesCheckbox.Checked)
 			{ 
 				await ShowMainMatches();
 			}
 			else
 			{
-				if (((TorvoTor.Controls.CheckBox)FixContainer.PreferredRadioButton).Checked && TaskListContainer.MainShowExtraMatchesCheckbox.Checked)
+				if (FixContainer.PreferredRadioButton.Checked && TaskListContainer.MainShowExtraMatchesCheckbox.Checked)
 				{
 					ShowExtraMainMatches();
 				}
 				else
 				{
-					if (((TorvoTor.Controls.CheckBox)FixContainer.AlternativeRadioButton).Checked && !TaskListContainer.ReverseShowExtraMatchesCheckbox.Checked)
+					if (FixContainer.AlternativeRadioButton.Checked && !TaskListContainer.ReverseShowExtraMatchesCheckbox.Checked)
 					{
 						extraMatchesOnDisplay = false;
 						await ShowReverseMatches();
 					}
 					else
 					{
-						if (((TorvoTor.Controls.CheckBox)FixContainer.AlternativeRadioButton).Checked && TaskListContainer.ReverseShowExtraMatchesCheckbox.Checked)
+						if (FixContainer.AlternativeRadioButton.Checked && TaskListContainer.ReverseShowExtraMatchesCheckbox.Checked)
 						{
 							extraMatchesOnDisplay = false;
 							ShowExtraReverseMatches();

@@ -41,7 +41,7 @@ namespace PerfectIt
                     {
                         // For the abbreviation checks the two columns are added, minus one, rather
                         // than written as a pair; row (3,2) gives "4".
-                        if (Model.CurrentCheck == (TorvoTor.PerfectIt.DataTypes.Checks.CheckType)TorvoTor.PerfectIt.Core.Checks.Configuration.CheckTypes.AbbrevUsedBeforeDefinition || Model.CurrentCheck == (TorvoTor.PerfectIt.DataTypes.Checks.CheckType)TorvoTor.PerfectIt.Core.Checks.Configuration.CheckTypes.AbbrevNotUsed)
+                        if (Model.CurrentCheck == TorvoTor.PerfectIt.Core.Checks.Configuration.CheckTypes.AbbrevUsedBeforeDefinition || Model.CurrentCheck == TorvoTor.PerfectIt.Core.Checks.Configuration.CheckTypes.AbbrevNotUsed)
                         {
                             
                             countString += Model.GetCurrentCheckDataModel().arrResultsCount[iCount, 0] + Model.GetCurrentCheckDataModel().arrResultsCount[iCount, 1] - 1;
@@ -81,11 +81,11 @@ namespace PerfectIt
                                 // counts them.
                                 if (Model.GetCurrentCheckDataModel().arrResultsCount[iCount, 0] > 0)
                                 {
-                                    if (Model.CurrentCheck == (TorvoTor.PerfectIt.DataTypes.Checks.CheckType)TorvoTor.PerfectIt.Core.Checks.Configuration.CheckTypes.AbbrevUsedBeforeDefinition)
+                                    if (Model.CurrentCheck == TorvoTor.PerfectIt.Core.Checks.Configuration.CheckTypes.AbbrevUsedBeforeDefinition)
                                     {
                                         countString += Model.GetCurrentCheckDataModel().arrResultsCount[iCount, 0] + Model.GetCurrentCheckDataModel().arrResultsCount[iCount, 1] - 1;
                                     }
-                                    else if (Model.CurrentCheck == (TorvoTor.PerfectIt.DataTypes.Checks.CheckType)TorvoTor.PerfectIt.Core.Checks.Configuration.CheckTypes.AbbrevNotUsed)
+                                    else if (Model.CurrentCheck == TorvoTor.PerfectIt.Core.Checks.Configuration.CheckTypes.AbbrevNotUsed)
                                     {
                                         // AbbrevNotUsed here writes column 1 plus one; row (5,2)
                                         // gives "3".

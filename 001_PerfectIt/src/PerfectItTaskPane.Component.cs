@@ -354,7 +354,7 @@ namespace PerfectIt
 			this.DispatchAndCatchWithContinue(
 			e.Node.Text switch
 			{
-				"Finalization Tasks" => (Action)ShowFinalizationTasks,
+				"Finalization Tasks" => ShowFinalizationTasks,
 				"Reports" => ShowReports,
 				_ => () => { TestSelectedEventHandler(this, e); },
 			});

@@ -257,7 +257,7 @@ namespace PerfectIt
         /// </summary>
         public void LegalStyleBalloonTip()
         {
-            if ((Boolean)PreferencesService.BalloonHelp == true)
+            if (PreferencesService.BalloonHelp == true)
             {
                 if (Model.CurrentStyle.Name.IndexOf("Legal") == -1)
                 {
@@ -297,8 +297,8 @@ namespace PerfectIt
                                         // Only documents with no protection, or protection that
                                         // allows only tracked revisions, have their text read; any
                                         // other protection skips the tip.
-                                        if ((Int32)Model.docTesting.ProtectionType != (Int32)WdProtectionType.wdAllowOnlyRevisions
-                                            && (Int32)Model.docTesting.ProtectionType != (Int32)WdProtectionType.wdNoProtection)
+                                        if ((Int32)Model.docTesting.ProtectionType != WdProtectionType.wdAllowOnlyRevisions
+                                            && (Int32)Model.docTesting.ProtectionType != WdProtectionType.wdNoProtection)
 
                                         {
                                             blnProceed = false;
@@ -343,7 +343,7 @@ namespace PerfectIt
         /// </summary>
         private void AnyStyleBalloonTip()
         {
-            if ((Boolean)PreferencesService.BalloonHelp == true)
+            if (PreferencesService.BalloonHelp == true)
             {
                 if (Model.CurrentStyle.ToString() == StyleListHelper.MyStyleName)
                 {
@@ -383,7 +383,7 @@ namespace PerfectIt
 
         private void TimeToTurnOffBalloonHelp()
         {
-            if ((Boolean)PreferencesService.BalloonHelp == true)
+            if (PreferencesService.BalloonHelp == true)
             {
                 var intRunCount = PreferencesService.TrackedItems.Get<Int32>("PerfectIt Starts");
                 // Balloon help is switched off on exactly the 15th start, so a user who turns it

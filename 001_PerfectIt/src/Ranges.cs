@@ -2874,7 +2874,7 @@ namespace PerfectIt
                     var foundMatch = false;
                     var startingMatchPos = matchPos;
 
-                    var haventFoundMatchText = DocTesting.Range((object)iNewStop, (object)(rng.Start - 1)).Text;
+                    var haventFoundMatchText = DocTesting.Range(iNewStop, rng.Start - 1).Text;
                     while (!foundMatch)
                     {
                         matchPos += 1;

@@ -525,7 +525,7 @@ namespace PerfectIt
 	            switch (NewarrExpected.ElementAtOrError(c))
 	            {
 	                case 6:
-	                    if (arrListFormat.ElementAtOrError(c) != (int)WdListType.wdListBullet)
+	                    if (arrListFormat.ElementAtOrError(c) != WdListType.wdListBullet)
 	                    {
 	                        if (arrListFormat.ElementAtOrError(c) != 6)
 	                            blnGood = false;
@@ -549,7 +549,7 @@ namespace PerfectIt
 	                case 10:
 	                    // Type 10 must be outside a table, not a bulleted list, and not blank.
 	                    if (arrInTable.ElementAtOrError(c) > 0) blnGood = false;
-	                    else if (arrListFormat.ElementAtOrError(c) == (int)WdListType.wdListBullet) blnGood = false;
+	                    else if (arrListFormat.ElementAtOrError(c) == WdListType.wdListBullet) blnGood = false;
 	                    else if (arrBlnBlank.ElementAtOrError(c)) blnGood = false;
 	                    break;
 	                case 12:
@@ -633,7 +633,7 @@ namespace PerfectIt
 	                        NewarrExpected.SetElementAtOrError(c, 17);
 	                }
 
-	                if (arrListFormat.ElementAtOrError(c) == (int)WdListType.wdListBullet)
+	                if (arrListFormat.ElementAtOrError(c) == WdListType.wdListBullet)
 	                    NewarrExpected.SetElementAtOrError(c, 6);
 	                else if (arrListFormat.ElementAtOrError(c) == 6)
 	                    NewarrExpected.SetElementAtOrError(c, 6);

@@ -23,7 +23,7 @@ namespace PerfectIt
 			Range search = scope.Duplicate;
 			search.Find.ClearFormatting();
 			while (!CancelClicked && search.Find.Execute(findText: findPattern, MatchWildcards: true, Forward: true,
-				Wrap: WdFindWrap.wdFindStop, ReplaceWith: replacePattern, Replace: (int)WdReplace.wdReplaceOne))
+				Wrap: WdFindWrap.wdFindStop, ReplaceWith: replacePattern, Replace: WdReplace.wdReplaceOne))
 			{
 				if (search.End > scope.End)
 					break;

@@ -207,7 +207,7 @@ namespace PerfectIt
 								// pass. The caller's setting is put back after each story.
 								bool keepSelectionSearch = selectionSearch;
 
-								switch ((WdStoryType)rng.StoryType)
+								switch (rng.StoryType)
 								{
 									case WdStoryType.wdMainTextStory:
 										isCorrectStoryType = true;
@@ -1035,7 +1035,7 @@ namespace PerfectIt
 					case CleanupChoice.RemoveSpaceBeforePunctuationLoop:
 					case CleanupChoice.RemoveHiddenText:
 					case CleanupChoice.RemoveTrailingSpaces:
-						switch ((WdStoryType)rng.StoryType)
+						switch (rng.StoryType)
 						{
 							case WdStoryType.wdMainTextStory:
 								isCorrectStoryType = true;

@@ -70,7 +70,7 @@ namespace TorvoTor.PerfectIt.Core.Checks
         /// <param name="logger">a logger service.</param>
         public Fix(Spelling.ISpellingService spellingService, ILoggerService logger)
         {
-            logWrap.TraceEnter("Core.Checks.Fix - .ctor", null, new[] { "spellingService", "logger" }, new[] { (object)spellingService, (object)logger });
+            logWrap.TraceEnter("Core.Checks.Fix - .ctor", null, new[] { "spellingService", "logger" }, new[] { spellingService, (object)logger });
             var sw = System.Diagnostics.Stopwatch.GetTimestamp();
 
             try
@@ -118,7 +118,7 @@ namespace TorvoTor.PerfectIt.Core.Checks
         /// <param name="strNewWord">the text to use as the fix.</param>
         public void MatchCapitalization(CheckType checkType, string strOldWord, ref string strNewWord)
         {
-            logWrap.TraceEnter("Core.Checks.Fix - MatchCapitalization", null, new[] { "checkType", "strOldWord", "strNewWord" }, new[] { (object)checkType, (object)strOldWord, (object)strNewWord });
+            logWrap.TraceEnter("Core.Checks.Fix - MatchCapitalization", null, new[] { "checkType", "strOldWord", "strNewWord" }, new[] { checkType, strOldWord, (object)strNewWord });
             var sw = System.Diagnostics.Stopwatch.GetTimestamp();
 
             try
@@ -365,7 +365,7 @@ namespace TorvoTor.PerfectIt.Core.Checks
         [System.Obsolete("BuildFixText should be used instead.")]
         public string[,] BuildFixArray(FixData data, int iMain = 0)
         {
-            logWrap.TraceEnter("Core.Checks.Fix - BuildFixArray", null, new[] { "data", "iMain" }, new[] { (object)data, (object)iMain });
+            logWrap.TraceEnter("Core.Checks.Fix - BuildFixArray", null, new[] { "data", "iMain" }, new[] { data, (object)iMain });
             var sw = System.Diagnostics.Stopwatch.GetTimestamp();
 
             string[,] arrFixResult;
@@ -1420,7 +1420,7 @@ namespace TorvoTor.PerfectIt.Core.Checks
         /// <returns>the fix text.</returns>
         public string WildcardReplaceWord(string strNewWord, string strOldPattern, string strOldWord)
         {
-            logWrap.TraceEnter("Core.Checks.Fix - WildcardReplaceWord", null, new[] { "strNewWord", "strOldPattern", "strOldWord" }, new[] { (object)strNewWord, (object)strOldPattern, (object)strOldWord });
+            logWrap.TraceEnter("Core.Checks.Fix - WildcardReplaceWord", null, new[] { "strNewWord", "strOldPattern", "strOldWord" }, new[] { strNewWord, strOldPattern, (object)strOldWord });
             var sw = System.Diagnostics.Stopwatch.GetTimestamp();
 
             try
@@ -1996,7 +1996,7 @@ namespace TorvoTor.PerfectIt.Core.Checks
         /// <param name="strComment">comment text to add.</param>
         public void AddCommentEnding(ref string strStartText, string strComment)
         {
-            logWrap.TraceEnter("Core.Checks.Fix - AddCommentEnding", null, new[] { "strStartText", "strComment" }, new[] { (object)strStartText, (object)strComment });
+            logWrap.TraceEnter("Core.Checks.Fix - AddCommentEnding", null, new[] { "strStartText", "strComment" }, new[] { strStartText, (object)strComment });
             var sw = System.Diagnostics.Stopwatch.GetTimestamp();
 
             try
@@ -2187,7 +2187,7 @@ namespace TorvoTor.PerfectIt.Core.Checks
         [System.Obsolete("BuildOptionText should be used instead.")]
         public string[,] BuildOptionButtonArray(FixData data, string[,] fixArray, int iMain = 0)
         {
-            logWrap.TraceEnter("Core.Checks.Fix - BuildOptionButtonArray", null, new[] { "data", "fixArray", "iMain" }, new[] { (object)data, (object)fixArray, (object)iMain });
+            logWrap.TraceEnter("Core.Checks.Fix - BuildOptionButtonArray", null, new[] { "data", "fixArray", "iMain" }, new[] { data, fixArray, (object)iMain });
             var sw = System.Diagnostics.Stopwatch.GetTimestamp();
 
             string[,] j;

@@ -1482,7 +1482,7 @@ namespace TorvoTor.PerfectIt.Core.Checks
                 .FindReplace
                 .GetValuesForColumn(1)
                 .Match(
-                    r => r.Contains(first) && r.Contains(second) ? second : null as string,
+                    r => r.Contains(first) && r.Contains(second) ? second : null,
                     null as string);
 
         /// <summary>

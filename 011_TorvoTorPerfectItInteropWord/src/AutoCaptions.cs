@@ -124,7 +124,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
                         null);
                     if (result != null)
                     {
-                        return (object)result;
+                        return result;
                     }
                     return null;
                 }

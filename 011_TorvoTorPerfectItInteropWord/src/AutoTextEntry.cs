@@ -56,7 +56,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
             {
                 object val = this.value.GetType().InvokeMember(
                     "Insert", BindingFlags.InvokeMethod, null, this.value, parameters);
-                return val == null ? (Range)null : new Range(val);
+                return val == null ? null : new Range(val);
             }
             catch (TargetInvocationException ex)
             {
@@ -73,7 +73,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
                 {
                     object val = this.value.GetType().InvokeMember(
                         "Application", BindingFlags.GetProperty, null, this.value, null);
-                    return val == null ? (Application)null : new Application(val);
+                    return val == null ? null : new Application(val);
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -107,7 +107,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
                     object val = this.value.GetType().InvokeMember(
                         "Parent", BindingFlags.GetProperty, null, this.value, null);
                     // Returned as the raw object, without a wrapper.
-                    return val == null ? (object)null : val;
+                    return val == null ? null : val;
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -142,7 +142,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
                         "Name", BindingFlags.GetProperty, null, this.value, null);
                     // A null stays null. A result that is not a string throws
                     // InvalidCastException.
-                    return val == null ? (string)null : (string)val;
+                    return val == null ? null : (string)val;
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -172,7 +172,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
                     object val = this.value.GetType().InvokeMember(
                         "StyleName", BindingFlags.GetProperty, null, this.value, null);
                     // StyleName has no setter here, so it can only be read.
-                    return val == null ? (string)null : (string)val;
+                    return val == null ? null : (string)val;
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -189,7 +189,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
                 {
                     object val = this.value.GetType().InvokeMember(
                         "Value", BindingFlags.GetProperty, null, this.value, null);
-                    return val == null ? (string)null : (string)val;
+                    return val == null ? null : (string)val;
                 }
                 catch (TargetInvocationException ex)
                 {

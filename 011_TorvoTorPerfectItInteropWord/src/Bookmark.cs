@@ -75,7 +75,7 @@ namespace TorvoTor.PerfectIt.Interop.Word {
                         return ((string)(result));
                     }
                     else {
-                        return ((string)(null));
+                        return null;
                     }
                 }
                 catch (System.Reflection.TargetInvocationException e) {

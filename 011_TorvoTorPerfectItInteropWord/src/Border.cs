@@ -36,7 +36,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
                 {
                     object val = this.value.GetType().InvokeMember(
                         "Application", BindingFlags.GetProperty, null, this.value, null);
-                    return val == null ? (Application)null : new Application(val);
+                    return val == null ? null : new Application(val);
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -72,7 +72,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
                     object val = this.value.GetType().InvokeMember(
                         "Parent", BindingFlags.GetProperty, null, this.value, null);
                     // The program's parent object is returned as it is, without a wrapper.
-                    return val == null ? (object)null : val;
+                    return val == null ? null : val;
                 }
                 catch (TargetInvocationException ex)
                 {

@@ -127,7 +127,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
                         null);
                     if (result != null)
                     {
-                        return (object)result;
+                        return result;
                     }
                     return null;
                 }

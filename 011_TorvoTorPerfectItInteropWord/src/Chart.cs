@@ -43,7 +43,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		public object SeriesCollection([In, Optional, MarshalAs(UnmanagedType.Struct)] object Index)
 		{
 			object[] paramList = new object[1];
-			paramList[0] = ((object)(Index));
+			paramList[0] = Index;
 			try
 			{
 				// With BindingFlags.InvokeMethod, the runtime dispatches to the COM object by
@@ -81,15 +81,15 @@ namespace TorvoTor.PerfectIt.Interop.Word
 			// Enum arguments are cast to int before the call so the COM side receives a plain
 			// integer. The same is done for AxisGroup, Gallery and the CopyPicture arguments.
 			paramList[0] = ((int)(Type));
-			paramList[1] = ((object)(LegendKey));
-			paramList[2] = ((object)(AutoText));
-			paramList[3] = ((object)(HasLeaderLines));
-			paramList[4] = ((object)(ShowSeriesName));
-			paramList[5] = ((object)(ShowCategoryName));
-			paramList[6] = ((object)(ShowValue));
-			paramList[7] = ((object)(ShowPercentage));
-			paramList[8] = ((object)(ShowBubbleSize));
-			paramList[9] = ((object)(Separator));
+			paramList[1] = LegendKey;
+			paramList[2] = AutoText;
+			paramList[3] = HasLeaderLines;
+			paramList[4] = ShowSeriesName;
+			paramList[5] = ShowCategoryName;
+			paramList[6] = ShowValue;
+			paramList[7] = ShowPercentage;
+			paramList[8] = ShowBubbleSize;
+			paramList[9] = Separator;
 			try
 			{
 				this.value.GetType().InvokeMember("ApplyDataLabels", BindingFlags.InvokeMethod, null, this.value, paramList);
@@ -105,8 +105,8 @@ namespace TorvoTor.PerfectIt.Interop.Word
 			object[] paramList = new object[2];
 			// Here the enum is boxed as object rather than cast to int, unlike the other enum
 			// arguments in this class.
-			paramList[0] = ((object)(ChartType));
-			paramList[1] = ((object)(TypeName));
+			paramList[0] = ChartType;
+			paramList[1] = TypeName;
 			try
 			{
 				this.value.GetType().InvokeMember("ApplyCustomType", BindingFlags.InvokeMethod, null, this.value, paramList);
@@ -124,11 +124,11 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		public void GetChartElement([In, MarshalAs(UnmanagedType.Struct)] int x, [In, MarshalAs(UnmanagedType.Struct)] int y, [In, MarshalAs(UnmanagedType.Struct)] int ElementID, [In, MarshalAs(UnmanagedType.Struct)] int Arg1, [In, MarshalAs(UnmanagedType.Struct)] int Arg2)
 		{
 			object[] paramList = new object[5];
-			paramList[0] = ((int)(x));
-			paramList[1] = ((int)(y));
-			paramList[2] = ((int)(ElementID));
-			paramList[3] = ((int)(Arg1));
-			paramList[4] = ((int)(Arg2));
+			paramList[0] = x;
+			paramList[1] = y;
+			paramList[2] = ElementID;
+			paramList[3] = Arg1;
+			paramList[4] = Arg2;
 			try
 			{
 				this.value.GetType().InvokeMember("GetChartElement", BindingFlags.InvokeMethod, null, this.value, paramList);
@@ -142,8 +142,8 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		public void SetSourceData([In, MarshalAs(UnmanagedType.Struct)] string Source, [In, Optional, MarshalAs(UnmanagedType.Struct)] object PlotBy)
 		{
 			object[] paramList = new object[2];
-			paramList[0] = ((object)(Source));
-			paramList[1] = ((object)(PlotBy));
+			paramList[0] = Source;
+			paramList[1] = PlotBy;
 			try
 			{
 				this.value.GetType().InvokeMember("SetSourceData", BindingFlags.InvokeMethod, null, this.value, paramList);
@@ -161,7 +161,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		public object Axes([In, Optional, MarshalAs(UnmanagedType.Struct)] object Type, [In, MarshalAs(UnmanagedType.Struct)] XlAxisGroup AxisGroup)
 		{
 			object[] paramList = new object[2];
-			paramList[0] = ((object)(Type));
+			paramList[0] = Type;
 			paramList[1] = ((int)(AxisGroup));
 			try
 			{
@@ -184,8 +184,8 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		public void AutoFormat([In, MarshalAs(UnmanagedType.Struct)] int Gallery, [In, Optional, MarshalAs(UnmanagedType.Struct)] object Format)
 		{
 			object[] paramList = new object[2];
-			paramList[0] = ((int)(Gallery));
-			paramList[1] = ((object)(Format));
+			paramList[0] = Gallery;
+			paramList[1] = Format;
 			try
 			{
 				this.value.GetType().InvokeMember("AutoFormat", BindingFlags.InvokeMethod, null, this.value, paramList);
@@ -199,7 +199,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		public void SetBackgroundPicture([In, MarshalAs(UnmanagedType.Struct)] string FileName)
 		{
 			object[] paramList = new object[1];
-			paramList[0] = ((object)(FileName));
+			paramList[0] = FileName;
 			try
 			{
 				this.value.GetType().InvokeMember("SetBackgroundPicture", BindingFlags.InvokeMethod, null, this.value, paramList);
@@ -213,17 +213,17 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		public void ChartWizard([In, Optional, MarshalAs(UnmanagedType.Struct)] object Source, [In, Optional, MarshalAs(UnmanagedType.Struct)] object Gallery, [In, Optional, MarshalAs(UnmanagedType.Struct)] object Format, [In, Optional, MarshalAs(UnmanagedType.Struct)] object PlotBy, [In, Optional, MarshalAs(UnmanagedType.Struct)] object CategoryLabels, [In, Optional, MarshalAs(UnmanagedType.Struct)] object SeriesLabels, [In, Optional, MarshalAs(UnmanagedType.Struct)] object HasLegend, [In, Optional, MarshalAs(UnmanagedType.Struct)] object Title, [In, Optional, MarshalAs(UnmanagedType.Struct)] object CategoryTitle, [In, Optional, MarshalAs(UnmanagedType.Struct)] object ValueTitle, [In, Optional, MarshalAs(UnmanagedType.Struct)] object ExtraTitle)
 		{
 			object[] paramList = new object[11];
-			paramList[0] = ((object)(Source));
-			paramList[1] = ((object)(Gallery));
-			paramList[2] = ((object)(Format));
-			paramList[3] = ((object)(PlotBy));
-			paramList[4] = ((object)(CategoryLabels));
-			paramList[5] = ((object)(SeriesLabels));
-			paramList[6] = ((object)(HasLegend));
-			paramList[7] = ((object)(Title));
-			paramList[8] = ((object)(CategoryTitle));
-			paramList[9] = ((object)(ValueTitle));
-			paramList[10] = ((object)(ExtraTitle));
+			paramList[0] = Source;
+			paramList[1] = Gallery;
+			paramList[2] = Format;
+			paramList[3] = PlotBy;
+			paramList[4] = CategoryLabels;
+			paramList[5] = SeriesLabels;
+			paramList[6] = HasLegend;
+			paramList[7] = Title;
+			paramList[8] = CategoryTitle;
+			paramList[9] = ValueTitle;
+			paramList[10] = ExtraTitle;
 			try
 			{
 				this.value.GetType().InvokeMember("ChartWizard", BindingFlags.InvokeMethod, null, this.value, paramList);
@@ -253,7 +253,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		public void Paste([In, Optional, MarshalAs(UnmanagedType.Struct)] object Type)
 		{
 			object[] paramList = new object[1];
-			paramList[0] = ((object)(Type));
+			paramList[0] = Type;
 			try
 			{
 				this.value.GetType().InvokeMember("Paste", BindingFlags.InvokeMethod, null, this.value, paramList);
@@ -267,9 +267,9 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		public bool Export([In, MarshalAs(UnmanagedType.Struct)] string FileName, [In, Optional, MarshalAs(UnmanagedType.Struct)] object FilterName, [In, Optional, MarshalAs(UnmanagedType.Struct)] object Interactive)
 		{
 			object[] paramList = new object[3];
-			paramList[0] = ((object)(FileName));
-			paramList[1] = ((object)(FilterName));
-			paramList[2] = ((object)(Interactive));
+			paramList[0] = FileName;
+			paramList[1] = FilterName;
+			paramList[2] = Interactive;
 			try
 			{
 				// The COM result is unboxed straight to bool. A null or non-bool return would
@@ -286,7 +286,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		public void SetDefaultChart([In, MarshalAs(UnmanagedType.Struct)] object Name)
 		{
 			object[] paramList = new object[1];
-			paramList[0] = ((object)(Name));
+			paramList[0] = Name;
 			try
 			{
 				this.value.GetType().InvokeMember("SetDefaultChart", BindingFlags.InvokeMethod, null, this.value, paramList);
@@ -300,7 +300,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		public void ApplyChartTemplate([In, MarshalAs(UnmanagedType.Struct)] string FileName)
 		{
 			object[] paramList = new object[1];
-			paramList[0] = ((object)(FileName));
+			paramList[0] = FileName;
 			try
 			{
 				this.value.GetType().InvokeMember("ApplyChartTemplate", BindingFlags.InvokeMethod, null, this.value, paramList);
@@ -314,7 +314,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		public void SaveChartTemplate([In, MarshalAs(UnmanagedType.Struct)] string FileName)
 		{
 			object[] paramList = new object[1];
-			paramList[0] = ((object)(FileName));
+			paramList[0] = FileName;
 			try
 			{
 				this.value.GetType().InvokeMember("SaveChartTemplate", BindingFlags.InvokeMethod, null, this.value, paramList);
@@ -341,8 +341,8 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		public void ApplyLayout([In, MarshalAs(UnmanagedType.Struct)] int Layout, [In, Optional, MarshalAs(UnmanagedType.Struct)] object ChartType)
 		{
 			object[] paramList = new object[2];
-			paramList[0] = ((int)(Layout));
-			paramList[1] = ((object)(ChartType));
+			paramList[0] = Layout;
+			paramList[1] = ChartType;
 			try
 			{
 				this.value.GetType().InvokeMember("ApplyLayout", BindingFlags.InvokeMethod, null, this.value, paramList);
@@ -369,7 +369,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		{
 			object[] paramList = new object[1];
 			// Element is boxed as its enum type, not cast to int as most enum arguments here are.
-			paramList[0] = ((object)(Element));
+			paramList[0] = Element;
 			try
 			{
 				this.value.GetType().InvokeMember("SetElement", BindingFlags.InvokeMethod, null, this.value, paramList);
@@ -383,7 +383,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		public object AreaGroups([In, Optional, MarshalAs(UnmanagedType.Struct)] object Index)
 		{
 			object[] paramList = new object[1];
-			paramList[0] = ((object)(Index));
+			paramList[0] = Index;
 			try
 			{
 				object result = this.value.GetType().InvokeMember("AreaGroups", BindingFlags.InvokeMethod, null, this.value, paramList);
@@ -405,7 +405,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		public object BarGroups([In, Optional, MarshalAs(UnmanagedType.Struct)] object Index)
 		{
 			object[] paramList = new object[1];
-			paramList[0] = ((object)(Index));
+			paramList[0] = Index;
 			try
 			{
 				object result = this.value.GetType().InvokeMember("BarGroups", BindingFlags.InvokeMethod, null, this.value, paramList);
@@ -427,7 +427,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		public object ColumnGroups([In, Optional, MarshalAs(UnmanagedType.Struct)] object Index)
 		{
 			object[] paramList = new object[1];
-			paramList[0] = ((object)(Index));
+			paramList[0] = Index;
 			try
 			{
 				object result = this.value.GetType().InvokeMember("ColumnGroups", BindingFlags.InvokeMethod, null, this.value, paramList);
@@ -449,7 +449,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		public object LineGroups([In, Optional, MarshalAs(UnmanagedType.Struct)] object Index)
 		{
 			object[] paramList = new object[1];
-			paramList[0] = ((object)(Index));
+			paramList[0] = Index;
 			try
 			{
 				object result = this.value.GetType().InvokeMember("LineGroups", BindingFlags.InvokeMethod, null, this.value, paramList);
@@ -471,7 +471,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		public object PieGroups([In, Optional, MarshalAs(UnmanagedType.Struct)] object Index)
 		{
 			object[] paramList = new object[1];
-			paramList[0] = ((object)(Index));
+			paramList[0] = Index;
 			try
 			{
 				object result = this.value.GetType().InvokeMember("PieGroups", BindingFlags.InvokeMethod, null, this.value, paramList);
@@ -493,7 +493,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		public object DoughnutGroups([In, Optional, MarshalAs(UnmanagedType.Struct)] object Index)
 		{
 			object[] paramList = new object[1];
-			paramList[0] = ((object)(Index));
+			paramList[0] = Index;
 			try
 			{
 				object result = this.value.GetType().InvokeMember("DoughnutGroups", BindingFlags.InvokeMethod, null, this.value, paramList);
@@ -515,7 +515,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		public object RadarGroups([In, Optional, MarshalAs(UnmanagedType.Struct)] object Index)
 		{
 			object[] paramList = new object[1];
-			paramList[0] = ((object)(Index));
+			paramList[0] = Index;
 			try
 			{
 				object result = this.value.GetType().InvokeMember("RadarGroups", BindingFlags.InvokeMethod, null, this.value, paramList);
@@ -537,7 +537,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		public object XYGroups([In, Optional, MarshalAs(UnmanagedType.Struct)] object Index)
 		{
 			object[] paramList = new object[1];
-			paramList[0] = ((object)(Index));
+			paramList[0] = Index;
 			try
 			{
 				object result = this.value.GetType().InvokeMember("XYGroups", BindingFlags.InvokeMethod, null, this.value, paramList);
@@ -581,8 +581,8 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		public void Copy([In, Optional, MarshalAs(UnmanagedType.Struct)] object Before, [In, Optional, MarshalAs(UnmanagedType.Struct)] object After)
 		{
 			object[] paramList = new object[2];
-			paramList[0] = ((object)(Before));
-			paramList[1] = ((object)(After));
+			paramList[0] = Before;
+			paramList[1] = After;
 			try
 			{
 				this.value.GetType().InvokeMember("Copy", BindingFlags.InvokeMethod, null, this.value, paramList);
@@ -596,7 +596,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		public object Select([In, Optional, MarshalAs(UnmanagedType.Struct)] object Replace)
 		{
 			object[] paramList = new object[1];
-			paramList[0] = ((object)(Replace));
+			paramList[0] = Replace;
 			try
 			{
 				object result = this.value.GetType().InvokeMember("Select", BindingFlags.InvokeMethod, null, this.value, paramList);
@@ -618,7 +618,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		public object FullSeriesCollection([In, Optional, MarshalAs(UnmanagedType.Struct)] object Index)
 		{
 			object[] paramList = new object[1];
-			paramList[0] = ((object)(Index));
+			paramList[0] = Index;
 			try
 			{
 				object result = this.value.GetType().InvokeMember("FullSeriesCollection", BindingFlags.InvokeMethod, null, this.value, paramList);

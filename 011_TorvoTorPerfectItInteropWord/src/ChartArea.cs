@@ -29,7 +29,7 @@ namespace TorvoTor.PerfectIt.Interop.Word {
 			try {
 				// The returned value is passed back as it is, including null.
 				var value = this.value.GetType().InvokeMember( "Select", BindingFlags.InvokeMethod, null, this.value, null );
-				return value != null ? ( object ) value : null;
+				return value != null ? value : null;
 			} catch ( TargetInvocationException e ) {
 				throw e.InnerException;
 			}
@@ -38,7 +38,7 @@ namespace TorvoTor.PerfectIt.Interop.Word {
 		public object Clear() {
 			try {
 				var value = this.value.GetType().InvokeMember( "Clear", BindingFlags.InvokeMethod, null, this.value, null );
-				return value != null ? ( object ) value : null;
+				return value != null ? value : null;
 			} catch ( TargetInvocationException e ) {
 				throw e.InnerException;
 			}
@@ -47,7 +47,7 @@ namespace TorvoTor.PerfectIt.Interop.Word {
 		public object ClearContents() {
 			try {
 				var value = this.value.GetType().InvokeMember( "ClearContents", BindingFlags.InvokeMethod, null, this.value, null );
-				return value != null ? ( object ) value : null;
+				return value != null ? value : null;
 			} catch ( TargetInvocationException e ) {
 				throw e.InnerException;
 			}
@@ -56,7 +56,7 @@ namespace TorvoTor.PerfectIt.Interop.Word {
 		public object Copy() {
 			try {
 				var value = this.value.GetType().InvokeMember( "Copy", BindingFlags.InvokeMethod, null, this.value, null );
-				return value != null ? ( object ) value : null;
+				return value != null ? value : null;
 			} catch ( TargetInvocationException e ) {
 				throw e.InnerException;
 			}
@@ -65,7 +65,7 @@ namespace TorvoTor.PerfectIt.Interop.Word {
 		public object ClearFormats() {
 			try {
 				var value = this.value.GetType().InvokeMember( "ClearFormats", BindingFlags.InvokeMethod, null, this.value, null );
-				return value != null ? ( object ) value : null;
+				return value != null ? value : null;
 			} catch ( TargetInvocationException e ) {
 				throw e.InnerException;
 			}
@@ -87,7 +87,7 @@ namespace TorvoTor.PerfectIt.Interop.Word {
 			get {
 				try {
 					var value = this.value.GetType().InvokeMember( "Parent", BindingFlags.GetProperty, null, this.value, null );
-					return value != null ? ( object ) value : null;
+					return value != null ? value : null;
 				} catch ( TargetInvocationException e ) {
 					throw e.InnerException;
 				}
@@ -239,7 +239,7 @@ namespace TorvoTor.PerfectIt.Interop.Word {
 			get {
 				try {
 					var value = this.value.GetType().InvokeMember( "AutoScaleFont", BindingFlags.GetProperty, null, this.value, null );
-					return value != null ? ( object ) value : null;
+					return value != null ? value : null;
 				} catch ( TargetInvocationException e ) {
 					throw e.InnerException;
 				}
@@ -269,7 +269,7 @@ namespace TorvoTor.PerfectIt.Interop.Word {
 			get {
 				try {
 					var value = this.value.GetType().InvokeMember( "Application", BindingFlags.GetProperty, null, this.value, null );
-					return value != null ? ( object ) value : null;
+					return value != null ? value : null;
 				} catch ( TargetInvocationException e ) {
 					throw e.InnerException;
 				}

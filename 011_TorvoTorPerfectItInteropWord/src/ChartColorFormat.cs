@@ -30,7 +30,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
                 try {
                     var res = value.GetType().InvokeMember("Parent", BindingFlags.GetProperty, null, value, null);
                     if (res != null)
-                        return (object)res;
+                        return res;
                     return null;
                 }
                 catch (TargetInvocationException e) {
@@ -106,7 +106,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
                 try {
                     var res = value.GetType().InvokeMember("Application", BindingFlags.GetProperty, null, value, null);
                     if (res != null)
-                        return (object)res;
+                        return res;
                     return null;
                 }
                 catch (TargetInvocationException e) {

@@ -43,7 +43,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
                     // A null result is passed on as null, so callers must handle null as well as a
                     // real value.
                     if (res != null)
-                        return (object)res;
+                        return res;
                     return null;
                 }
                 catch (TargetInvocationException e) {
@@ -71,7 +71,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
                 try {
                     var res = value.GetType().InvokeMember("Bold", BindingFlags.GetProperty, null, value, null);
                     if (res != null)
-                        return (object)res;
+                        return res;
                     return null;
                 }
                 catch (TargetInvocationException e) {
@@ -95,7 +95,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
                 try {
                     var res = value.GetType().InvokeMember("Color", BindingFlags.GetProperty, null, value, null);
                     if (res != null)
-                        return (object)res;
+                        return res;
                     return null;
                 }
                 catch (TargetInvocationException e) {
@@ -119,7 +119,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
                 try {
                     var res = value.GetType().InvokeMember("ColorIndex", BindingFlags.GetProperty, null, value, null);
                     if (res != null)
-                        return (object)res;
+                        return res;
                     return null;
                 }
                 catch (TargetInvocationException e) {
@@ -141,7 +141,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
                 try {
                     var res = value.GetType().InvokeMember("FontStyle", BindingFlags.GetProperty, null, value, null);
                     if (res != null)
-                        return (object)res;
+                        return res;
                     return null;
                 }
                 catch (TargetInvocationException e) {
@@ -163,7 +163,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
                 try {
                     var res = value.GetType().InvokeMember("Italic", BindingFlags.GetProperty, null, value, null);
                     if (res != null)
-                        return (object)res;
+                        return res;
                     return null;
                 }
                 catch (TargetInvocationException e) {
@@ -185,7 +185,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
                 try {
                     var res = value.GetType().InvokeMember("Name", BindingFlags.GetProperty, null, value, null);
                     if (res != null)
-                        return (object)res;
+                        return res;
                     return null;
                 }
                 catch (TargetInvocationException e) {
@@ -207,7 +207,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
                 try {
                     var res = value.GetType().InvokeMember("OutlineFont", BindingFlags.GetProperty, null, value, null);
                     if (res != null)
-                        return (object)res;
+                        return res;
                     return null;
                 }
                 catch (TargetInvocationException e) {
@@ -229,7 +229,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
                 try {
                     var res = value.GetType().InvokeMember("Shadow", BindingFlags.GetProperty, null, value, null);
                     if (res != null)
-                        return (object)res;
+                        return res;
                     return null;
                 }
                 catch (TargetInvocationException e) {
@@ -251,7 +251,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
                 try {
                     var res = value.GetType().InvokeMember("Size", BindingFlags.GetProperty, null, value, null);
                     if (res != null)
-                        return (object)res;
+                        return res;
                     return null;
                 }
                 catch (TargetInvocationException e) {
@@ -273,7 +273,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
                 try {
                     var res = value.GetType().InvokeMember("StrikeThrough", BindingFlags.GetProperty, null, value, null);
                     if (res != null)
-                        return (object)res;
+                        return res;
                     return null;
                 }
                 catch (TargetInvocationException e) {
@@ -295,7 +295,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
                 try {
                     var res = value.GetType().InvokeMember("Subscript", BindingFlags.GetProperty, null, value, null);
                     if (res != null)
-                        return (object)res;
+                        return res;
                     return null;
                 }
                 catch (TargetInvocationException e) {
@@ -317,7 +317,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
                 try {
                     var res = value.GetType().InvokeMember("Superscript", BindingFlags.GetProperty, null, value, null);
                     if (res != null)
-                        return (object)res;
+                        return res;
                     return null;
                 }
                 catch (TargetInvocationException e) {
@@ -339,7 +339,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
                 try {
                     var res = value.GetType().InvokeMember("Underline", BindingFlags.GetProperty, null, value, null);
                     if (res != null)
-                        return (object)res;
+                        return res;
                     return null;
                 }
                 catch (TargetInvocationException e) {
@@ -361,7 +361,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
                 try {
                     var res = value.GetType().InvokeMember("Application", BindingFlags.GetProperty, null, value, null);
                     if (res != null)
-                        return (object)res;
+                        return res;
                     return null;
                 }
                 catch (TargetInvocationException e) {
@@ -392,7 +392,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
                 try {
                     var res = value.GetType().InvokeMember("Parent", BindingFlags.GetProperty, null, value, null);
                     if (res != null)
-                        return (object)res;
+                        return res;
                     return null;
                 }
                 catch (TargetInvocationException e) {

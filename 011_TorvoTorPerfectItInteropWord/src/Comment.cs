@@ -84,7 +84,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
                         "Application", BindingFlags.GetProperty, null, this.value, null);
                     // A null result stays null rather than becoming a wrapper around nothing, so
                     // callers must test the returned reference itself.
-                    return val == null ? (Application)null : new Application(val);
+                    return val == null ? null : new Application(val);
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -122,7 +122,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
                         "Parent", BindingFlags.GetProperty, null, this.value, null);
                     // Returned unwrapped, so callers receive the underlying object itself and must
                     // wrap it themselves.
-                    return val == null ? (object)null : val;
+                    return val == null ? null : val;
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -141,7 +141,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
                         "Range", BindingFlags.GetProperty, null, this.value, null);
                     // Each read builds a new Range wrapper. Two reads never yield the same wrapper
                     // instance, so compare what they wrap, not the wrappers.
-                    return val == null ? (Range)null : new Range(val);
+                    return val == null ? null : new Range(val);
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -158,7 +158,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
                 {
                     object val = this.value.GetType().InvokeMember(
                         "Reference", BindingFlags.GetProperty, null, this.value, null);
-                    return val == null ? (Range)null : new Range(val);
+                    return val == null ? null : new Range(val);
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -175,7 +175,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
                 {
                     object val = this.value.GetType().InvokeMember(
                         "Scope", BindingFlags.GetProperty, null, this.value, null);
-                    return val == null ? (Range)null : new Range(val);
+                    return val == null ? null : new Range(val);
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -210,7 +210,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
                         "Author", BindingFlags.GetProperty, null, this.value, null);
                     // A null from the program stays null. Any result that is not a string throws
                     // InvalidCastException.
-                    return val == null ? (string)null : (string)val;
+                    return val == null ? null : (string)val;
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -241,7 +241,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
                 {
                     object val = this.value.GetType().InvokeMember(
                         "Initial", BindingFlags.GetProperty, null, this.value, null);
-                    return val == null ? (string)null : (string)val;
+                    return val == null ? null : (string)val;
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -362,7 +362,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
                         "Ancestor", BindingFlags.GetProperty, null, this.value, null);
                     // The ancestor gets its own Comment wrapper, so the same rules apply to it as
                     // to this instance. A null result stays null.
-                    return val == null ? (Comment)null : new Comment(val);
+                    return val == null ? null : new Comment(val);
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -379,7 +379,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
                 {
                     object val = this.value.GetType().InvokeMember(
                         "Contact", BindingFlags.GetProperty, null, this.value, null);
-                    return val == null ? (CoAuthor)null : new CoAuthor(val);
+                    return val == null ? null : new CoAuthor(val);
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -396,7 +396,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
                 {
                     object val = this.value.GetType().InvokeMember(
                         "Replies", BindingFlags.GetProperty, null, this.value, null);
-                    return val == null ? (Comments)null : new Comments(val);
+                    return val == null ? null : new Comments(val);
                 }
                 catch (TargetInvocationException ex)
                 {

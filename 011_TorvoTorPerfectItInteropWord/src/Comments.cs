@@ -81,7 +81,7 @@ namespace TorvoTor.PerfectIt.Interop.Word {
 				try {
 					object returnVal=value.GetType().InvokeMember("Parent",System.Reflection.BindingFlags.GetProperty, null, value, null);
 					if (returnVal!=null) {
-					return (object)returnVal;
+					return returnVal;
 					}
 					return null;
 				} catch (System.Reflection.TargetInvocationException tie) {

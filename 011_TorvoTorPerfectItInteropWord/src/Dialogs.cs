@@ -131,7 +131,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
                  try {
                     // Item is called as a method rather than read as a property, and the result is
                     // wrapped without a null check.
-                    return new global::TorvoTor.PerfectIt.Interop.Word.Dialog(value.GetType().InvokeMember("Item", BindingFlags.InvokeMethod, null, value, new object[] { (object)i } ));
+                    return new global::TorvoTor.PerfectIt.Interop.Word.Dialog(value.GetType().InvokeMember("Item", BindingFlags.InvokeMethod, null, value, new object[] { i } ));
                  }
                  catch (System.Reflection.TargetInvocationException targetInvocationException) {
                     throw targetInvocationException.InnerException;

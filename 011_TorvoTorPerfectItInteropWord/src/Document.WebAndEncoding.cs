@@ -318,7 +318,7 @@ public partial class Document
                 var obj = value!.GetType().InvokeMember("ClickAndTypeParagraphStyle", System.Reflection.BindingFlags.GetProperty, null, value, null);
                 // Typed as object because the value is handed back unchanged. The cast to object
                 // only restates the type.
-                return (obj is null ? null : (System.Object)obj);
+                return (obj is null ? null : obj);
 
             } catch (System.Reflection.TargetInvocationException t){
                 throw t.InnerException!;
@@ -699,7 +699,7 @@ public partial class Document
             try {
                 var obj = value!.GetType().InvokeMember("DefaultTableStyle", System.Reflection.BindingFlags.GetProperty, null, value, null);
                 // Returned as a plain object. Callers must inspect its runtime type themselves.
-                return (obj is null ? null : (System.Object)obj);
+                return (obj is null ? null : obj);
 
             } catch (System.Reflection.TargetInvocationException t){
                 throw t.InnerException!;

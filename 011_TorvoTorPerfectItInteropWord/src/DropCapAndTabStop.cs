@@ -98,7 +98,7 @@ namespace TorvoTor.PerfectIt.Interop.Word {
                     // this drop cap.
                     System.Object obj = value.GetType().InvokeMember("Parent", System.Reflection.BindingFlags.GetProperty, null, value, null);
                     if ((obj != null)) {
-                        return (System.Object)obj;
+                        return obj;
                     } else {
                         return null;
                     }
@@ -285,7 +285,7 @@ namespace TorvoTor.PerfectIt.Interop.Word {
                     // this tab stop.
                     System.Object obj = value.GetType().InvokeMember("Parent", System.Reflection.BindingFlags.GetProperty, null, value, null);
                     if ((obj != null)) {
-                        return (System.Object)obj;
+                        return obj;
                     } else {
                         return null;
                     }

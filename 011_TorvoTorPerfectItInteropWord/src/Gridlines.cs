@@ -26,7 +26,7 @@ namespace TorvoTor.PerfectIt.Interop.Word {
 			// Rethrowing InnerException passes the original error to callers.
 			try {
 				var value = this.value.GetType().InvokeMember( "Select", BindingFlags.InvokeMethod, null, this.value, null );
-				return value != null ? ( object ) value : null;
+				return value != null ? value : null;
 			} catch ( TargetInvocationException e ) {
 				throw e.InnerException;
 			}
@@ -36,7 +36,7 @@ namespace TorvoTor.PerfectIt.Interop.Word {
 			try {
 				var value = this.value.GetType().InvokeMember( "Delete", BindingFlags.InvokeMethod, null, this.value, null );
 				// The call's result is returned as it is, and null stays null.
-				return value != null ? ( object ) value : null;
+				return value != null ? value : null;
 			} catch ( TargetInvocationException e ) {
 				throw e.InnerException;
 			}
@@ -59,7 +59,7 @@ namespace TorvoTor.PerfectIt.Interop.Word {
 			get {
 				try {
 					var value = this.value.GetType().InvokeMember( "Parent", BindingFlags.GetProperty, null, this.value, null );
-					return value != null ? ( object ) value : null;
+					return value != null ? value : null;
 				} catch ( TargetInvocationException e ) {
 					throw e.InnerException;
 				}
@@ -94,7 +94,7 @@ namespace TorvoTor.PerfectIt.Interop.Word {
 			get {
 				try {
 					var value = this.value.GetType().InvokeMember( "Application", BindingFlags.GetProperty, null, this.value, null );
-					return value != null ? ( object ) value : null;
+					return value != null ? value : null;
 				} catch ( TargetInvocationException e ) {
 					throw e.InnerException;
 				}

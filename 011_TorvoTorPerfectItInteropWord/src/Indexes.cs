@@ -228,7 +228,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
                         null);
                     if (result != null)
                     {
-                        return (object)result;
+                        return result;
                     }
                     return null;
                 }

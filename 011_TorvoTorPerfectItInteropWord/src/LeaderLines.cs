@@ -70,7 +70,7 @@ namespace TorvoTor.PerfectIt.Interop.Word {
 			get {
 				try {
 					var value = this.value.GetType().InvokeMember( "Application", BindingFlags.GetProperty, null, this.value, null );
-					return value != null ? ( object ) value : null;
+					return value != null ? value : null;
 				} catch ( TargetInvocationException e ) {
 					throw e.InnerException;
 				}
@@ -92,7 +92,7 @@ namespace TorvoTor.PerfectIt.Interop.Word {
 			get {
 				try {
 					var value = this.value.GetType().InvokeMember( "Parent", BindingFlags.GetProperty, null, this.value, null );
-					return value != null ? ( object ) value : null;
+					return value != null ? value : null;
 				} catch ( TargetInvocationException e ) {
 					throw e.InnerException;
 				}

@@ -34,7 +34,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
             try {
                 var res = value.GetType().InvokeMember("Delete", BindingFlags.InvokeMethod, null, value, null);
                 if (res != null)
-                    return (object)res;
+                    return res;
                 return null; }
             catch (TargetInvocationException e) {
                 throw e.InnerException;
@@ -48,7 +48,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
             try {
                 var res = value.GetType().InvokeMember("Select", BindingFlags.InvokeMethod, null, value, null);
                 if (res != null)
-                    return (object)res;
+                    return res;
                 return null; }
             catch (TargetInvocationException e) {
                 throw e.InnerException;
@@ -60,7 +60,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
                 try {
                     var res = value.GetType().InvokeMember("Parent", BindingFlags.GetProperty, null, value, null);
                     if (res != null)
-                        return (object)res;
+                        return res;
                     return null;
                 }
                 catch (TargetInvocationException e) {
@@ -120,7 +120,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
                 try {
                     var res = value.GetType().InvokeMember("AutoScaleFont", BindingFlags.GetProperty, null, value, null);
                     if (res != null)
-                        return (object)res;
+                        return res;
                     return null;
                 }
                 catch (TargetInvocationException e) {
@@ -204,7 +204,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
                 try {
                     var res = value.GetType().InvokeMember("Application", BindingFlags.GetProperty, null, value, null);
                     if (res != null)
-                        return (object)res;
+                        return res;
                     return null;
                 }
                 catch (TargetInvocationException e) {

@@ -34,7 +34,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
             };
             try
             {
-                object obj = this.value.GetType().InvokeMember("CanContinuePreviousList", System.Reflection.BindingFlags.InvokeMethod, (System.Reflection.Binder)null, this.value, args);
+                object obj = this.value.GetType().InvokeMember("CanContinuePreviousList", System.Reflection.BindingFlags.InvokeMethod, null, this.value, args);
                 // A null result from the late-bound call maps to the enum's zero value rather than
                 // throwing. A non-null result must be a boxed int, or the unboxing cast throws
                 // InvalidCastException.
@@ -59,7 +59,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
             object[] args = new object[1] { NumberType };
             try
             {
-                this.value.GetType().InvokeMember("RemoveNumbers", System.Reflection.BindingFlags.InvokeMethod, (System.Reflection.Binder)null, this.value, args);
+                this.value.GetType().InvokeMember("RemoveNumbers", System.Reflection.BindingFlags.InvokeMethod, null, this.value, args);
             }
             catch (System.Reflection.TargetInvocationException ex)
             {
@@ -72,7 +72,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
             object[] args = new object[1] { NumberType };
             try
             {
-                this.value.GetType().InvokeMember("ConvertNumbersToText", System.Reflection.BindingFlags.InvokeMethod, (System.Reflection.Binder)null, this.value, args);
+                this.value.GetType().InvokeMember("ConvertNumbersToText", System.Reflection.BindingFlags.InvokeMethod, null, this.value, args);
             }
             catch (System.Reflection.TargetInvocationException ex)
             {
@@ -95,7 +95,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
                 // Unboxing to int requires the late-bound result to be a boxed Int32. A null
                 // result throws NullReferenceException here, because there is no null check as
                 // there is in CanContinuePreviousList.
-                return (int)this.value.GetType().InvokeMember("CountNumberedItems", System.Reflection.BindingFlags.InvokeMethod, (System.Reflection.Binder)null, this.value, args);
+                return (int)this.value.GetType().InvokeMember("CountNumberedItems", System.Reflection.BindingFlags.InvokeMethod, null, this.value, args);
             }
             catch (System.Reflection.TargetInvocationException ex)
             {
@@ -109,7 +109,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
             {
                 // A null args array is used for parameterless members. The same applies to the
                 // other no-argument calls and property getters below.
-                this.value.GetType().InvokeMember("ApplyBulletDefaultOld", System.Reflection.BindingFlags.InvokeMethod, (System.Reflection.Binder)null, this.value, (object[])null);
+                this.value.GetType().InvokeMember("ApplyBulletDefaultOld", System.Reflection.BindingFlags.InvokeMethod, null, this.value, null);
             }
             catch (System.Reflection.TargetInvocationException ex)
             {
@@ -121,7 +121,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
         {
             try
             {
-                this.value.GetType().InvokeMember("ApplyNumberDefaultOld", System.Reflection.BindingFlags.InvokeMethod, (System.Reflection.Binder)null, this.value, (object[])null);
+                this.value.GetType().InvokeMember("ApplyNumberDefaultOld", System.Reflection.BindingFlags.InvokeMethod, null, this.value, null);
             }
             catch (System.Reflection.TargetInvocationException ex)
             {
@@ -133,7 +133,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
         {
             try
             {
-                this.value.GetType().InvokeMember("ApplyOutlineNumberDefaultOld", System.Reflection.BindingFlags.InvokeMethod, (System.Reflection.Binder)null, this.value, (object[])null);
+                this.value.GetType().InvokeMember("ApplyOutlineNumberDefaultOld", System.Reflection.BindingFlags.InvokeMethod, null, this.value, null);
             }
             catch (System.Reflection.TargetInvocationException ex)
             {
@@ -153,7 +153,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
             };
             try
             {
-                this.value.GetType().InvokeMember("ApplyListTemplateOld", System.Reflection.BindingFlags.InvokeMethod, (System.Reflection.Binder)null, this.value, args);
+                this.value.GetType().InvokeMember("ApplyListTemplateOld", System.Reflection.BindingFlags.InvokeMethod, null, this.value, args);
             }
             catch (System.Reflection.TargetInvocationException ex)
             {
@@ -165,7 +165,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
         {
             try
             {
-                this.value.GetType().InvokeMember("ListOutdent", System.Reflection.BindingFlags.InvokeMethod, (System.Reflection.Binder)null, this.value, (object[])null);
+                this.value.GetType().InvokeMember("ListOutdent", System.Reflection.BindingFlags.InvokeMethod, null, this.value, null);
             }
             catch (System.Reflection.TargetInvocationException ex)
             {
@@ -177,7 +177,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
         {
             try
             {
-                this.value.GetType().InvokeMember("ListIndent", System.Reflection.BindingFlags.InvokeMethod, (System.Reflection.Binder)null, this.value, (object[])null);
+                this.value.GetType().InvokeMember("ListIndent", System.Reflection.BindingFlags.InvokeMethod, null, this.value, null);
             }
             catch (System.Reflection.TargetInvocationException ex)
             {
@@ -193,7 +193,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
             };
             try
             {
-                this.value.GetType().InvokeMember("ApplyBulletDefault", System.Reflection.BindingFlags.InvokeMethod, (System.Reflection.Binder)null, this.value, args);
+                this.value.GetType().InvokeMember("ApplyBulletDefault", System.Reflection.BindingFlags.InvokeMethod, null, this.value, args);
             }
             catch (System.Reflection.TargetInvocationException ex)
             {
@@ -209,7 +209,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
             };
             try
             {
-                this.value.GetType().InvokeMember("ApplyNumberDefault", System.Reflection.BindingFlags.InvokeMethod, (System.Reflection.Binder)null, this.value, args);
+                this.value.GetType().InvokeMember("ApplyNumberDefault", System.Reflection.BindingFlags.InvokeMethod, null, this.value, args);
             }
             catch (System.Reflection.TargetInvocationException ex)
             {
@@ -225,7 +225,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
             };
             try
             {
-                this.value.GetType().InvokeMember("ApplyOutlineNumberDefault", System.Reflection.BindingFlags.InvokeMethod, (System.Reflection.Binder)null, this.value, args);
+                this.value.GetType().InvokeMember("ApplyOutlineNumberDefault", System.Reflection.BindingFlags.InvokeMethod, null, this.value, args);
             }
             catch (System.Reflection.TargetInvocationException ex)
             {
@@ -246,7 +246,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
             };
             try
             {
-                this.value.GetType().InvokeMember("ApplyListTemplate", System.Reflection.BindingFlags.InvokeMethod, (System.Reflection.Binder)null, this.value, args);
+                this.value.GetType().InvokeMember("ApplyListTemplate", System.Reflection.BindingFlags.InvokeMethod, null, this.value, args);
             }
             catch (System.Reflection.TargetInvocationException ex)
             {
@@ -268,7 +268,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
             };
             try
             {
-                this.value.GetType().InvokeMember("ApplyListTemplateWithLevel", System.Reflection.BindingFlags.InvokeMethod, (System.Reflection.Binder)null, this.value, args);
+                this.value.GetType().InvokeMember("ApplyListTemplateWithLevel", System.Reflection.BindingFlags.InvokeMethod, null, this.value, args);
             }
             catch (System.Reflection.TargetInvocationException ex)
             {
@@ -284,7 +284,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
                 {
                     // The direct unboxing cast assumes a non-null Int32 result. The same
                     // assumption holds for ListValue, Creator and ListType below.
-                    return (int)this.value.GetType().InvokeMember("ListLevelNumber", System.Reflection.BindingFlags.GetProperty, (System.Reflection.Binder)null, this.value, (object[])null);
+                    return (int)this.value.GetType().InvokeMember("ListLevelNumber", System.Reflection.BindingFlags.GetProperty, null, this.value, null);
                 }
                 catch (System.Reflection.TargetInvocationException ex)
                 {
@@ -298,7 +298,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
                     // Inside this setter, value is the C# property value being assigned, while
                     // this.value is the wrapped COM object. The two names must not be confused
                     // when editing.
-                    this.value.GetType().InvokeMember("ListLevelNumber", System.Reflection.BindingFlags.SetProperty, (System.Reflection.Binder)null, this.value, new object[1] { value });
+                    this.value.GetType().InvokeMember("ListLevelNumber", System.Reflection.BindingFlags.SetProperty, null, this.value, new object[1] { value });
                 }
                 catch (System.Reflection.TargetInvocationException ex)
                 {
@@ -315,10 +315,10 @@ namespace TorvoTor.PerfectIt.Interop.Word
                 {
                     // Null is passed straight through, so callers must check for null rather than
                     // expect an empty wrapper. Only non-null results are wrapped.
-                    object obj = this.value.GetType().InvokeMember("List", System.Reflection.BindingFlags.GetProperty, (System.Reflection.Binder)null, this.value, (object[])null);
+                    object obj = this.value.GetType().InvokeMember("List", System.Reflection.BindingFlags.GetProperty, null, this.value, null);
                     if (obj != null)
                         return new List(obj);
-                    return (List)null;
+                    return null;
                 }
                 catch (System.Reflection.TargetInvocationException ex)
                 {
@@ -333,10 +333,10 @@ namespace TorvoTor.PerfectIt.Interop.Word
             {
                 try
                 {
-                    object obj = this.value.GetType().InvokeMember("ListTemplate", System.Reflection.BindingFlags.GetProperty, (System.Reflection.Binder)null, this.value, (object[])null);
+                    object obj = this.value.GetType().InvokeMember("ListTemplate", System.Reflection.BindingFlags.GetProperty, null, this.value, null);
                     if (obj != null)
                         return new ListTemplate(obj);
-                    return (ListTemplate)null;
+                    return null;
                 }
                 catch (System.Reflection.TargetInvocationException ex)
                 {
@@ -351,7 +351,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
             {
                 try
                 {
-                    return (int)this.value.GetType().InvokeMember("ListValue", System.Reflection.BindingFlags.GetProperty, (System.Reflection.Binder)null, this.value, (object[])null);
+                    return (int)this.value.GetType().InvokeMember("ListValue", System.Reflection.BindingFlags.GetProperty, null, this.value, null);
                 }
                 catch (System.Reflection.TargetInvocationException ex)
                 {
@@ -368,7 +368,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
                 {
                     // Unboxing to bool throws if the result is null or not a Boolean. There is no
                     // fallback for a mixed or undetermined selection.
-                    return (bool)this.value.GetType().InvokeMember("SingleList", System.Reflection.BindingFlags.GetProperty, (System.Reflection.Binder)null, this.value, (object[])null);
+                    return (bool)this.value.GetType().InvokeMember("SingleList", System.Reflection.BindingFlags.GetProperty, null, this.value, null);
                 }
                 catch (System.Reflection.TargetInvocationException ex)
                 {
@@ -383,7 +383,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
             {
                 try
                 {
-                    return (bool)this.value.GetType().InvokeMember("SingleListTemplate", System.Reflection.BindingFlags.GetProperty, (System.Reflection.Binder)null, this.value, (object[])null);
+                    return (bool)this.value.GetType().InvokeMember("SingleListTemplate", System.Reflection.BindingFlags.GetProperty, null, this.value, null);
                 }
                 catch (System.Reflection.TargetInvocationException ex)
                 {
@@ -401,7 +401,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
                     // The value is unboxed to int first and then converted to the enum. Casting
                     // the boxed object straight to WdListType would throw, because a boxed Int32
                     // can only be unboxed to exactly int.
-                    return (WdListType)(int)this.value.GetType().InvokeMember("ListType", System.Reflection.BindingFlags.GetProperty, (System.Reflection.Binder)null, this.value, (object[])null);
+                    return (WdListType)(int)this.value.GetType().InvokeMember("ListType", System.Reflection.BindingFlags.GetProperty, null, this.value, null);
                 }
                 catch (System.Reflection.TargetInvocationException ex)
                 {
@@ -418,10 +418,10 @@ namespace TorvoTor.PerfectIt.Interop.Word
                 {
                     // A null result stays null. Any non-null value that is not a string throws
                     // InvalidCastException.
-                    object obj = this.value.GetType().InvokeMember("ListString", System.Reflection.BindingFlags.GetProperty, (System.Reflection.Binder)null, this.value, (object[])null);
+                    object obj = this.value.GetType().InvokeMember("ListString", System.Reflection.BindingFlags.GetProperty, null, this.value, null);
                     if (obj != null)
                         return (string)obj;
-                    return (string)null;
+                    return null;
                 }
                 catch (System.Reflection.TargetInvocationException ex)
                 {
@@ -436,10 +436,10 @@ namespace TorvoTor.PerfectIt.Interop.Word
             {
                 try
                 {
-                    object obj = this.value.GetType().InvokeMember("Application", System.Reflection.BindingFlags.GetProperty, (System.Reflection.Binder)null, this.value, (object[])null);
+                    object obj = this.value.GetType().InvokeMember("Application", System.Reflection.BindingFlags.GetProperty, null, this.value, null);
                     if (obj != null)
                         return new Application(obj);
-                    return (Application)null;
+                    return null;
                 }
                 catch (System.Reflection.TargetInvocationException ex)
                 {
@@ -454,7 +454,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
             {
                 try
                 {
-                    return (int)this.value.GetType().InvokeMember("Creator", System.Reflection.BindingFlags.GetProperty, (System.Reflection.Binder)null, this.value, (object[])null);
+                    return (int)this.value.GetType().InvokeMember("Creator", System.Reflection.BindingFlags.GetProperty, null, this.value, null);
                 }
                 catch (System.Reflection.TargetInvocationException ex)
                 {
@@ -471,10 +471,10 @@ namespace TorvoTor.PerfectIt.Interop.Word
                 {
                     // The raw late-bound object is returned unwrapped, so callers receive the bare
                     // COM object and must wrap it themselves.
-                    object obj = this.value.GetType().InvokeMember("Parent", System.Reflection.BindingFlags.GetProperty, (System.Reflection.Binder)null, this.value, (object[])null);
+                    object obj = this.value.GetType().InvokeMember("Parent", System.Reflection.BindingFlags.GetProperty, null, this.value, null);
                     if (obj != null)
                         return obj;
-                    return (object)null;
+                    return null;
                 }
                 catch (System.Reflection.TargetInvocationException ex)
                 {
@@ -491,10 +491,10 @@ namespace TorvoTor.PerfectIt.Interop.Word
                 {
                     // A null result from Word is turned into a null wrapper instead of an
                     // InlineShape around nothing.
-                    object obj = this.value.GetType().InvokeMember("ListPictureBullet", System.Reflection.BindingFlags.GetProperty, (System.Reflection.Binder)null, this.value, (object[])null);
+                    object obj = this.value.GetType().InvokeMember("ListPictureBullet", System.Reflection.BindingFlags.GetProperty, null, this.value, null);
                     if (obj != null)
                         return new InlineShape(obj);
-                    return (InlineShape)null;
+                    return null;
                 }
                 catch (System.Reflection.TargetInvocationException ex)
                 {

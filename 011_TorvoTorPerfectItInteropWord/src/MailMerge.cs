@@ -539,7 +539,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
                 {
                     this.value.GetType().InvokeMember("ViewMailMergeFieldCodes", System.Reflection.BindingFlags.SetProperty, null, this.value, new object[1]
                     {
-                        (int)value
+                        value
                     });
                 }
                 catch (System.Reflection.TargetInvocationException e)
@@ -572,7 +572,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
                     // with the other setters.
                     this.value.GetType().InvokeMember("SuppressBlankLines", System.Reflection.BindingFlags.SetProperty, null, this.value, new object[1]
                     {
-                        (bool)value
+                        value
                     });
                 }
                 catch (System.Reflection.TargetInvocationException e)
@@ -601,7 +601,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
                 {
                     this.value.GetType().InvokeMember("MailAsAttachment", System.Reflection.BindingFlags.SetProperty, null, this.value, new object[1]
                     {
-                        (bool)value
+                        value
                     });
                 }
                 catch (System.Reflection.TargetInvocationException e)
@@ -695,7 +695,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
                 {
                     this.value.GetType().InvokeMember("HighlightMergeFields", System.Reflection.BindingFlags.SetProperty, null, this.value, new object[1]
                     {
-                        (bool)value
+                        value
                     });
                 }
                 catch (System.Reflection.TargetInvocationException e)

@@ -104,7 +104,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
                // typed wrapper must construct one themselves.
                object res = value.GetType().InvokeMember("Parent", BindingFlags.GetProperty, null, value, null);
                if(res != null)
-                  return (object)res;
+                  return res;
                else
                   return null;
             }
@@ -221,7 +221,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
             {
                object res = value.GetType().InvokeMember("Parent", BindingFlags.GetProperty, null, value, null);
                if(res != null)
-                  return (object)res;
+                  return res;
                else
                   return null;
             }
@@ -356,7 +356,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
             {
                object res = value.GetType().InvokeMember("Parent", BindingFlags.GetProperty, null, value, null);
                if(res != null)
-                  return (object)res;
+                  return res;
                else
                   return null;
             }
@@ -613,7 +613,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
             {
                object res = value.GetType().InvokeMember("Parent", BindingFlags.GetProperty, null, value, null);
                if(res != null)
-                  return (object)res;
+                  return res;
                else
                   return null;
             }
@@ -872,7 +872,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
             {
                object res = value.GetType().InvokeMember("Parent", BindingFlags.GetProperty, null, value, null);
                if(res != null)
-                  return (object)res;
+                  return res;
                else
                   return null;
             }
@@ -996,7 +996,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
             {
                object res = value.GetType().InvokeMember("Parent", BindingFlags.GetProperty, null, value, null);
                if(res != null)
-                  return (object)res;
+                  return res;
                else
                   return null;
             }
@@ -1133,7 +1133,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
             {
                object res = value.GetType().InvokeMember("Parent", BindingFlags.GetProperty, null, value, null);
                if(res != null)
-                  return (object)res;
+                  return res;
                else
                   return null;
             }
@@ -1295,7 +1295,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
             {
                object res = value.GetType().InvokeMember("Parent", BindingFlags.GetProperty, null, value, null);
                if(res != null)
-                  return (object)res;
+                  return res;
                else
                   return null;
             }
@@ -1446,7 +1446,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
             {
                object res = value.GetType().InvokeMember("Parent", BindingFlags.GetProperty, null, value, null);
                if(res != null)
-                  return (object)res;
+                  return res;
                else
                   return null;
             }

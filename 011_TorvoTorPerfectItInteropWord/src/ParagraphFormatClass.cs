@@ -463,7 +463,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
                     // The (int) cast on a value that is already an int has no effect. The value is
                     // boxed as int for the host.
                     this.value.GetType().InvokeMember("KeepTogether", BindingFlags.SetProperty, null, this.value, new Object[] {
-                        ((int)(value))});
+                        value});
                 }
                 catch (TargetInvocationException e)
                 {
@@ -492,7 +492,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
                 try
                 {
                     this.value.GetType().InvokeMember("KeepWithNext", BindingFlags.SetProperty, null, this.value, new Object[] {
-                        ((int)(value))});
+                        value});
                 }
                 catch (TargetInvocationException e)
                 {
@@ -521,7 +521,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
                 try
                 {
                     this.value.GetType().InvokeMember("PageBreakBefore", BindingFlags.SetProperty, null, this.value, new Object[] {
-                        ((int)(value))});
+                        value});
                 }
                 catch (TargetInvocationException e)
                 {
@@ -550,7 +550,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
                 try
                 {
                     this.value.GetType().InvokeMember("NoLineNumber", BindingFlags.SetProperty, null, this.value, new Object[] {
-                        ((int)(value))});
+                        value});
                 }
                 catch (TargetInvocationException e)
                 {
@@ -790,7 +790,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
                 try
                 {
                     this.value.GetType().InvokeMember("Hyphenation", BindingFlags.SetProperty, null, this.value, new Object[] {
-                        ((int)(value))});
+                        value});
                 }
                 catch (TargetInvocationException e)
                 {
@@ -819,7 +819,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
                 try
                 {
                     this.value.GetType().InvokeMember("WidowControl", BindingFlags.SetProperty, null, this.value, new Object[] {
-                        ((int)(value))});
+                        value});
                 }
                 catch (TargetInvocationException e)
                 {
@@ -848,7 +848,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
                 try
                 {
                     this.value.GetType().InvokeMember("FarEastLineBreakControl", BindingFlags.SetProperty, null, this.value, new Object[] {
-                        ((int)(value))});
+                        value});
                 }
                 catch (TargetInvocationException e)
                 {
@@ -877,7 +877,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
                 try
                 {
                     this.value.GetType().InvokeMember("WordWrap", BindingFlags.SetProperty, null, this.value, new Object[] {
-                        ((int)(value))});
+                        value});
                 }
                 catch (TargetInvocationException e)
                 {
@@ -906,7 +906,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
                 try
                 {
                     this.value.GetType().InvokeMember("HangingPunctuation", BindingFlags.SetProperty, null, this.value, new Object[] {
-                        ((int)(value))});
+                        value});
                 }
                 catch (TargetInvocationException e)
                 {
@@ -935,7 +935,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
                 try
                 {
                     this.value.GetType().InvokeMember("HalfWidthPunctuationOnTopOfLine", BindingFlags.SetProperty, null, this.value, new Object[] {
-                        ((int)(value))});
+                        value});
                 }
                 catch (TargetInvocationException e)
                 {
@@ -964,7 +964,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
                 try
                 {
                     this.value.GetType().InvokeMember("AddSpaceBetweenFarEastAndAlpha", BindingFlags.SetProperty, null, this.value, new Object[] {
-                        ((int)(value))});
+                        value});
                 }
                 catch (TargetInvocationException e)
                 {
@@ -993,7 +993,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
                 try
                 {
                     this.value.GetType().InvokeMember("AddSpaceBetweenFarEastAndDigit", BindingFlags.SetProperty, null, this.value, new Object[] {
-                        ((int)(value))});
+                        value});
                 }
                 catch (TargetInvocationException e)
                 {
@@ -1051,7 +1051,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
                 try
                 {
                     this.value.GetType().InvokeMember("AutoAdjustRightIndent", BindingFlags.SetProperty, null, this.value, new Object[] {
-                        ((int)(value))});
+                        value});
                 }
                 catch (TargetInvocationException e)
                 {
@@ -1080,7 +1080,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
                 try
                 {
                     this.value.GetType().InvokeMember("DisableLineHeightGrid", BindingFlags.SetProperty, null, this.value, new Object[] {
-                        ((int)(value))});
+                        value});
                 }
                 catch (TargetInvocationException e)
                 {
@@ -1423,7 +1423,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
                 try
                 {
                     this.value.GetType().InvokeMember("SpaceBeforeAuto", BindingFlags.SetProperty, null, this.value, new Object[] {
-                        ((int)(value))});
+                        value});
                 }
                 catch (TargetInvocationException e)
                 {
@@ -1452,7 +1452,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
                 try
                 {
                     this.value.GetType().InvokeMember("SpaceAfterAuto", BindingFlags.SetProperty, null, this.value, new Object[] {
-                        ((int)(value))});
+                        value});
                 }
                 catch (TargetInvocationException e)
                 {
@@ -1481,7 +1481,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
                 try
                 {
                     this.value.GetType().InvokeMember("MirrorIndents", BindingFlags.SetProperty, null, this.value, new Object[] {
-                        ((int)(value))});
+                        value});
                 }
                 catch (TargetInvocationException e)
                 {
@@ -1539,7 +1539,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
                 try
                 {
                     this.value.GetType().InvokeMember("CollapsedByDefault", BindingFlags.SetProperty, null, this.value, new Object[] {
-                        ((int)(value))});
+                        value});
                 }
                 catch (TargetInvocationException e)
                 {

@@ -579,7 +579,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
                         value,
                         null);
                     if (res != null)
-                        return (Object)res;
+                        return res;
                     return null;
                 }
                 catch (TargetInvocationException tie)

@@ -128,7 +128,7 @@ namespace TorvoTor.PerfectIt.Interop.Word {
                 // The null branch returns the same value the cast would give. Both paths return
                 // the reference unchanged.
                 if ((returnItem != null)) {
-                    return ((object)(returnItem));
+                    return returnItem;
                 }
                 else {
                     return null;
@@ -143,7 +143,7 @@ namespace TorvoTor.PerfectIt.Interop.Word {
             try {
                 object returnItem = this.value.GetType().InvokeMember("InitializeLifetimeService", System.Reflection.BindingFlags.InvokeMethod, null, this.value, null);
                 if ((returnItem != null)) {
-                    return ((object)(returnItem));
+                    return returnItem;
                 }
                 else {
                     return null;
@@ -287,7 +287,7 @@ namespace TorvoTor.PerfectIt.Interop.Word {
                 try {
                     object returnItem = this.value.GetType().InvokeMember("Automation", System.Reflection.BindingFlags.GetProperty, null, this.value, null);
                     if ((returnItem != null)) {
-                        return ((object)(returnItem));
+                        return returnItem;
                     }
                     else {
                         return null;
@@ -425,7 +425,7 @@ namespace TorvoTor.PerfectIt.Interop.Word {
             try {
                 object returnItem = this.value.GetType().InvokeMember("DynamicInvoke", System.Reflection.BindingFlags.InvokeMethod, null, this.value, Parameters);
                 if ((returnItem != null)) {
-                    return ((object)(returnItem));
+                    return returnItem;
                 }
                 else {
                     return null;
@@ -440,7 +440,7 @@ namespace TorvoTor.PerfectIt.Interop.Word {
             try {
                 object returnItem = this.value.GetType().InvokeMember("Clone", System.Reflection.BindingFlags.InvokeMethod, null, this.value, null);
                 if ((returnItem != null)) {
-                    return ((object)(returnItem));
+                    return returnItem;
                 }
                 else {
                     return null;
@@ -476,7 +476,7 @@ namespace TorvoTor.PerfectIt.Interop.Word {
                 try {
                     object returnItem = this.value.GetType().InvokeMember("Target", System.Reflection.BindingFlags.GetProperty, null, this.value, null);
                     if ((returnItem != null)) {
-                        return ((object)(returnItem));
+                        return returnItem;
                     }
                     else {
                         return null;
@@ -558,7 +558,7 @@ namespace TorvoTor.PerfectIt.Interop.Word {
             try {
                 object returnItem = this.value.GetType().InvokeMember("DynamicInvoke", System.Reflection.BindingFlags.InvokeMethod, null, this.value, Parameters);
                 if ((returnItem != null)) {
-                    return ((object)(returnItem));
+                    return returnItem;
                 }
                 else {
                     return null;
@@ -573,7 +573,7 @@ namespace TorvoTor.PerfectIt.Interop.Word {
             try {
                 object returnItem = this.value.GetType().InvokeMember("Clone", System.Reflection.BindingFlags.InvokeMethod, null, this.value, null);
                 if ((returnItem != null)) {
-                    return ((object)(returnItem));
+                    return returnItem;
                 }
                 else {
                     return null;
@@ -606,7 +606,7 @@ namespace TorvoTor.PerfectIt.Interop.Word {
                 try {
                     object returnItem = this.value.GetType().InvokeMember("Target", System.Reflection.BindingFlags.GetProperty, null, this.value, null);
                     if ((returnItem != null)) {
-                        return ((object)(returnItem));
+                        return returnItem;
                     }
                     else {
                         return null;

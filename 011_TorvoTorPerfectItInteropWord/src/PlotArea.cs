@@ -33,7 +33,7 @@ namespace TorvoTor.PerfectIt.Interop.Word {
 				// The local value hides the field, so the wrapped object has to be written as
 				// this.value.
 				var value = this.value.GetType().InvokeMember( "Select", BindingFlags.InvokeMethod, null, this.value, null );
-				return value != null ? ( object ) value : null;
+				return value != null ? value : null;
 			} catch ( TargetInvocationException e ) {
 				throw e.InnerException;
 			}
@@ -42,7 +42,7 @@ namespace TorvoTor.PerfectIt.Interop.Word {
 		public object ClearFormats() {
 			try {
 				var value = this.value.GetType().InvokeMember( "ClearFormats", BindingFlags.InvokeMethod, null, this.value, null );
-				return value != null ? ( object ) value : null;
+				return value != null ? value : null;
 			} catch ( TargetInvocationException e ) {
 				throw e.InnerException;
 			}
@@ -66,7 +66,7 @@ namespace TorvoTor.PerfectIt.Interop.Word {
 			get {
 				try {
 					var value = this.value.GetType().InvokeMember( "Parent", BindingFlags.GetProperty, null, this.value, null );
-					return value != null ? ( object ) value : null;
+					return value != null ? value : null;
 				} catch ( TargetInvocationException e ) {
 					throw e.InnerException;
 				}
@@ -284,7 +284,7 @@ namespace TorvoTor.PerfectIt.Interop.Word {
 			get {
 				try {
 					var value = this.value.GetType().InvokeMember( "Application", BindingFlags.GetProperty, null, this.value, null );
-					return value != null ? ( object ) value : null;
+					return value != null ? value : null;
 				} catch ( TargetInvocationException e ) {
 					throw e.InnerException;
 				}

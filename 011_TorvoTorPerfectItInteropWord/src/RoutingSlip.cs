@@ -109,7 +109,7 @@ namespace TorvoTor.PerfectIt.Interop.Word {
                         return ((string)(result));
                     }
                     else {
-                        return ((string)(null));
+                        return null;
                     }
                 }
                 catch (System.Reflection.TargetInvocationException e) {
@@ -135,7 +135,7 @@ namespace TorvoTor.PerfectIt.Interop.Word {
                         return ((string)(result));
                     }
                     else {
-                        return ((string)(null));
+                        return null;
                     }
                 }
                 catch (System.Reflection.TargetInvocationException e) {

@@ -26,7 +26,7 @@ namespace TorvoTor.PerfectIt.Interop.Word {
 			// Rethrowing the inner exception hands callers the original error.
 			try {
 				var value = this.value.GetType().InvokeMember( "Select", BindingFlags.InvokeMethod, null, this.value, null );
-				return value != null ? ( object ) value : null;
+				return value != null ? value : null;
 			} catch ( TargetInvocationException e ) {
 				throw e.InnerException;
 			}
@@ -36,7 +36,7 @@ namespace TorvoTor.PerfectIt.Interop.Word {
 			try {
 				var value = this.value.GetType().InvokeMember( "Delete", BindingFlags.InvokeMethod, null, this.value, null );
 				// Whatever the call returns, including null, is passed back as object.
-				return value != null ? ( object ) value : null;
+				return value != null ? value : null;
 			} catch ( TargetInvocationException e ) {
 				throw e.InnerException;
 			}
@@ -57,7 +57,7 @@ namespace TorvoTor.PerfectIt.Interop.Word {
 			get {
 				try {
 					var value = this.value.GetType().InvokeMember( "Parent", BindingFlags.GetProperty, null, this.value, null );
-					return value != null ? ( object ) value : null;
+					return value != null ? value : null;
 				} catch ( TargetInvocationException e ) {
 					throw e.InnerException;
 				}
@@ -91,7 +91,7 @@ namespace TorvoTor.PerfectIt.Interop.Word {
 			get {
 				try {
 					var value = this.value.GetType().InvokeMember( "Application", BindingFlags.GetProperty, null, this.value, null );
-					return value != null ? ( object ) value : null;
+					return value != null ? value : null;
 				} catch ( TargetInvocationException e ) {
 					throw e.InnerException;
 				}

@@ -254,7 +254,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
                  try {
                     // The index goes to Item unchanged, and the result is wrapped even if it is
                     // null.
-                    return new global::TorvoTor.PerfectIt.Interop.Word.TableOfAuthorities(value.GetType().InvokeMember("Item", BindingFlags.InvokeMethod, null, value, new object[] { (object)i } ));
+                    return new global::TorvoTor.PerfectIt.Interop.Word.TableOfAuthorities(value.GetType().InvokeMember("Item", BindingFlags.InvokeMethod, null, value, new object[] { i } ));
                  }
                  catch (System.Reflection.TargetInvocationException targetInvocationException) {
                     throw targetInvocationException.InnerException;

@@ -301,7 +301,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
                  try {
                     // The result is wrapped without a null check, unlike the Add methods. A null
                     // from Item would give a wrapper around null.
-                    return new global::TorvoTor.PerfectIt.Interop.Word.TableOfContents(value.GetType().InvokeMember("Item", BindingFlags.InvokeMethod, null, value, new object[] { (object)i } ));
+                    return new global::TorvoTor.PerfectIt.Interop.Word.TableOfContents(value.GetType().InvokeMember("Item", BindingFlags.InvokeMethod, null, value, new object[] { i } ));
                  }
                  catch (System.Reflection.TargetInvocationException targetInvocationException) {
                     throw targetInvocationException.InnerException;

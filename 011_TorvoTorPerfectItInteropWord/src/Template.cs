@@ -71,7 +71,7 @@ namespace TorvoTor.PerfectIt.Interop.Word {
                         return ((string)(result));
                     }
                     else {
-                        return ((string)(null));
+                        return null;
                     }
                 }
                 catch (System.Reflection.TargetInvocationException e) {
@@ -140,7 +140,7 @@ namespace TorvoTor.PerfectIt.Interop.Word {
                         return ((string)(result));
                     }
                     else {
-                        return ((string)(null));
+                        return null;
                     }
                 }
                 catch (System.Reflection.TargetInvocationException e) {
@@ -233,7 +233,7 @@ namespace TorvoTor.PerfectIt.Interop.Word {
                         return ((string)(result));
                     }
                     else {
-                        return ((string)(null));
+                        return null;
                     }
                 }
                 catch (System.Reflection.TargetInvocationException e) {
@@ -327,7 +327,7 @@ namespace TorvoTor.PerfectIt.Interop.Word {
                         return ((Microsoft.Vbe.Interop.VBProject)(result));
                     }
                     else {
-                        return ((Microsoft.Vbe.Interop.VBProject)(null));
+                        return null;
                     }
                 }
                 catch (System.Reflection.TargetInvocationException e) {
@@ -404,7 +404,7 @@ namespace TorvoTor.PerfectIt.Interop.Word {
                         return ((string)(result));
                     }
                     else {
-                        return ((string)(null));
+                        return null;
                     }
                 }
                 catch (System.Reflection.TargetInvocationException e) {
@@ -432,7 +432,7 @@ namespace TorvoTor.PerfectIt.Interop.Word {
                         return ((string)(result));
                     }
                     else {
-                        return ((string)(null));
+                        return null;
                     }
                 }
                 catch (System.Reflection.TargetInvocationException e) {

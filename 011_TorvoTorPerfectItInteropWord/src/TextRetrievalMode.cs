@@ -33,7 +33,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
                 {
                     object val = this.value.GetType().InvokeMember(
                         "Application", BindingFlags.GetProperty, null, this.value, null);
-                    return val == null ? (Application)null : new Application(val);
+                    return val == null ? null : new Application(val);
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -68,7 +68,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
                 {
                     object val = this.value.GetType().InvokeMember(
                         "Parent", BindingFlags.GetProperty, null, this.value, null);
-                    return val == null ? (object)null : val;
+                    return val == null ? null : val;
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -118,7 +118,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
                     // The result gets its own wrapper, separate from this instance.
                     object val = this.value.GetType().InvokeMember(
                         "Duplicate", BindingFlags.GetProperty, null, this.value, null);
-                    return val == null ? (TextRetrievalMode)null : new TextRetrievalMode(val);
+                    return val == null ? null : new TextRetrievalMode(val);
                 }
                 catch (TargetInvocationException ex)
                 {

@@ -89,7 +89,7 @@ namespace TorvoTor.PerfectIt.Interop.Word {
                         return ((string)(result));
                     }
                     else {
-                        return ((string)(null));
+                        return null;
                     }
                 }
                 catch (System.Reflection.TargetInvocationException e) {
@@ -108,7 +108,7 @@ namespace TorvoTor.PerfectIt.Interop.Word {
                         return ((string)(result));
                     }
                     else {
-                        return ((string)(null));
+                        return null;
                     }
                 }
                 catch (System.Reflection.TargetInvocationException e) {

@@ -62,7 +62,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
         {
             // Two nulls, or the same object, are equal. This check also stops Equals from
             // recursing when it tests for null.
-            if ((object)x == (object)y)
+            if (x == (object)y)
             {
                 return true;
             }

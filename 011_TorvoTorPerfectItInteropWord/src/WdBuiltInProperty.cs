@@ -150,7 +150,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		public static bool operator ==(WdBuiltInProperty x, WdBuiltInProperty y)
 		{
 			// Handles both-null and same-instance.
-			if ((object)x == (object)y)
+			if (x == (object)y)
 			{
 				return true;
 			}

@@ -159,7 +159,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		public static bool operator ==(WdCaptionNumberStyle x, WdCaptionNumberStyle y)
 		{
 			// Catches both-null and same-instance first.
-			if ((object)x == (object)y)
+			if (x == (object)y)
 			{
 				return true;
 			}

@@ -34,7 +34,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		public static bool operator ==(WdCaptionNumberStyleHID x, WdCaptionNumberStyleHID y)
 		{
 			// Both null or the same object gives true immediately.
-			if ((object)x == (object)y)
+			if (x == (object)y)
 			{
 				return true;
 			}

@@ -22,7 +22,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		/// Always creates a new object, even for the same int, so compare by value.
 		/// </summary>
 		public static implicit operator WdCharacterWidth(int v) { return new WdCharacterWidth(v); }
-		public static bool operator ==(WdCharacterWidth x, WdCharacterWidth y){ return (x as object) == (y as object) ? true : (x as object) == null ? false : x.Equals(y); }
+		public static bool operator ==(WdCharacterWidth x, WdCharacterWidth y){ return x == (y as object) ? true : (x as object) == null ? false : x.Equals(y); }
 		public static bool operator !=(WdCharacterWidth x, WdCharacterWidth y){ return !(x == y); }
 		public virtual bool Equals(WdCharacterWidth other) => other != null && value.Equals(other.value);
 		public override bool Equals(object obj) => !(obj is null) && obj is WdCharacterWidth v && Equals(v);

@@ -67,7 +67,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
         public static bool operator ==(WdColumnWidth x, WdColumnWidth y)
         {
             // Reference equality first: two nulls match, and Equals uses this to test null.
-            if ((object)x == (object)y)
+            if (x == (object)y)
             {
                 return true;
             }

@@ -26,7 +26,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		/// </summary>
 		public static Boolean operator ==(WdCompatibility x, WdCompatibility y)
 		{
-			if ((object)x != (object)y)
+			if (x != (object)y)
 			{
 				if(x is null)
 				{

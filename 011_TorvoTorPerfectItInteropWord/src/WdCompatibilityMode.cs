@@ -78,7 +78,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
         {
             // Two nulls, or the same object, are equal. This is what lets Equals test for null
             // safely.
-            if ((object)x == (object)y)
+            if (x == (object)y)
             {
                 return true;
             }

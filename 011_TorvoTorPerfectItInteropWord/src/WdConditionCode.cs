@@ -66,7 +66,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		/// Same reference or both null gives true. Null on the left only gives false, and otherwise
 		/// the values are compared through Equals.
 		/// </summary>
-		public static bool operator ==(WdConditionCode x, WdConditionCode y){ return (x as object) == (y as object) ? true : (x as object) == null ? false : x.Equals(y); }
+		public static bool operator ==(WdConditionCode x, WdConditionCode y){ return x == (y as object) ? true : (x as object) == null ? false : x.Equals(y); }
 		public static bool operator !=(WdConditionCode x, WdConditionCode y){ return !(x == y); }
 		public virtual bool Equals(WdConditionCode other) => other != null && value.Equals(other.value);
 		/// <summary>

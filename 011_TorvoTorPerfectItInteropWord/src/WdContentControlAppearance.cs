@@ -67,7 +67,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
         {
             // Two nulls, or the same object, are equal. Equals relies on this to test null without
             // looping.
-            if ((object)x == (object)y)
+            if (x == (object)y)
             {
                 return true;
             }

@@ -72,7 +72,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
         {
             // Reference check first: two nulls are equal, and Equals uses this to end its null
             // test.
-            if ((object)x == (object)y)
+            if (x == (object)y)
             {
                 return true;
             }

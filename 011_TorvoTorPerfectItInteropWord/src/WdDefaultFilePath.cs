@@ -20,7 +20,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 
 		public static Boolean operator ==(WdDefaultFilePath x, WdDefaultFilePath y)
 		{
-			if ((object)x != (object)y)
+			if (x != (object)y)
 			{
 				if(x is null)
 				{

@@ -19,7 +19,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 
 		public static Boolean operator ==(WdDeletedTextMark x, WdDeletedTextMark y)
 		{
-			if ((object)x != (object)y)
+			if (x != (object)y)
 			{
 				if(x is null)
 				{

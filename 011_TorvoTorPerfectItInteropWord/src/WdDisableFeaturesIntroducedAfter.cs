@@ -27,7 +27,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		/// NullReferenceException.
 		/// </summary>
 		public static implicit operator WdDisableFeaturesIntroducedAfter(int v) { return new WdDisableFeaturesIntroducedAfter(v); }
-		public static bool operator ==(WdDisableFeaturesIntroducedAfter x, WdDisableFeaturesIntroducedAfter y){ return (x as object) == (y as object) ? true : (x as object) == null ? false : x.Equals(y); }
+		public static bool operator ==(WdDisableFeaturesIntroducedAfter x, WdDisableFeaturesIntroducedAfter y){ return x == (y as object) ? true : (x as object) == null ? false : x.Equals(y); }
 		public static bool operator !=(WdDisableFeaturesIntroducedAfter x, WdDisableFeaturesIntroducedAfter y){ return !(x == y); }
 		public virtual bool Equals(WdDisableFeaturesIntroducedAfter other) => other != null && value.Equals(other.value);
 		public override bool Equals(object obj) => !(obj is null) && obj is WdDisableFeaturesIntroducedAfter v && Equals(v);

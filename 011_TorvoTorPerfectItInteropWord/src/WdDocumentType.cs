@@ -18,7 +18,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		/// </summary>
 		public static Boolean operator ==(WdDocumentType x, WdDocumentType y)
 		{
-			if ((object)x != (object)y)
+			if (x != (object)y)
 			{
 				if(x is null)
 				{

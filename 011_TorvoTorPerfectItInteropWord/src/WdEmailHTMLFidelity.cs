@@ -18,7 +18,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		/// Accepts any int, including 0 and values above 3.
 		/// </summary>
 		public static implicit operator WdEmailHTMLFidelity(int v) { return new WdEmailHTMLFidelity(v); }
-		public static bool operator ==(WdEmailHTMLFidelity x, WdEmailHTMLFidelity y){ return (x as object) == (y as object) ? true : (x as object) == null ? false : x.Equals(y); }
+		public static bool operator ==(WdEmailHTMLFidelity x, WdEmailHTMLFidelity y){ return x == (y as object) ? true : (x as object) == null ? false : x.Equals(y); }
 		public static bool operator !=(WdEmailHTMLFidelity x, WdEmailHTMLFidelity y){ return !(x == y); }
 		public virtual bool Equals(WdEmailHTMLFidelity other) => other != null && value.Equals(other.value);
 		public override bool Equals(object obj) => !(obj is null) && obj is WdEmailHTMLFidelity v && Equals(v);

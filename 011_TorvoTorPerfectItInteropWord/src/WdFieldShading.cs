@@ -21,7 +21,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		/// </summary>
 		public static Boolean operator ==(WdFieldShading x, WdFieldShading y)
 		{
-			if ((object)x != (object)y)
+			if (x != (object)y)
 			{
 				if(x is null)
 				{

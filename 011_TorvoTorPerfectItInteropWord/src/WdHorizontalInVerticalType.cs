@@ -27,7 +27,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		/// </summary>
 		public static implicit operator int(WdHorizontalInVerticalType v) { return v.value; }
 		public static implicit operator WdHorizontalInVerticalType(int v) { return new WdHorizontalInVerticalType(v); }
-		public static bool operator ==(WdHorizontalInVerticalType x, WdHorizontalInVerticalType y){ return (x as object) == (y as object) ? true : (x as object) == null ? false : x.Equals(y); }
+		public static bool operator ==(WdHorizontalInVerticalType x, WdHorizontalInVerticalType y){ return x == (y as object) ? true : (x as object) == null ? false : x.Equals(y); }
 		public static bool operator !=(WdHorizontalInVerticalType x, WdHorizontalInVerticalType y){ return !(x == y); }
 		public virtual bool Equals(WdHorizontalInVerticalType other) => other != null && value.Equals(other.value);
 		public override bool Equals(object obj) => !(obj is null) && obj is WdHorizontalInVerticalType v && Equals(v);

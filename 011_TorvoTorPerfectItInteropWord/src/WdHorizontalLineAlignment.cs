@@ -27,7 +27,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		/// Compares held values, not references. Wrappers from two separate conversions of 1 are
 		/// equal.
 		/// </summary>
-		public static bool operator ==(WdHorizontalLineAlignment x, WdHorizontalLineAlignment y){ return (x as object) == (y as object) ? true : (x as object) == null ? false : x.Equals(y); }
+		public static bool operator ==(WdHorizontalLineAlignment x, WdHorizontalLineAlignment y){ return x == (y as object) ? true : (x as object) == null ? false : x.Equals(y); }
 		public static bool operator !=(WdHorizontalLineAlignment x, WdHorizontalLineAlignment y){ return !(x == y); }
 		public virtual bool Equals(WdHorizontalLineAlignment other) => other != null && value.Equals(other.value);
 		/// <summary>

@@ -23,7 +23,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		/// Never returns null. Every int, including -1, yields a new instance.
 		/// </summary>
 		public static implicit operator WdHorizontalLineWidthType(int v) { return new WdHorizontalLineWidthType(v); }
-		public static bool operator ==(WdHorizontalLineWidthType x, WdHorizontalLineWidthType y){ return (x as object) == (y as object) ? true : (x as object) == null ? false : x.Equals(y); }
+		public static bool operator ==(WdHorizontalLineWidthType x, WdHorizontalLineWidthType y){ return x == (y as object) ? true : (x as object) == null ? false : x.Equals(y); }
 		public static bool operator !=(WdHorizontalLineWidthType x, WdHorizontalLineWidthType y){ return !(x == y); }
 		public virtual bool Equals(WdHorizontalLineWidthType other) => other != null && value.Equals(other.value);
 		public override bool Equals(object obj) => !(obj is null) && obj is WdHorizontalLineWidthType v && Equals(v);

@@ -19,7 +19,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 
 		public static Boolean operator ==(WdInsertedTextMark x, WdInsertedTextMark y)
 		{
-			if ((object)x != (object)y)
+			if (x != (object)y)
 			{
 				if(x is null)
 				{

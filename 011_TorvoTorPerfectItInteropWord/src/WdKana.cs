@@ -23,7 +23,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		/// No range check. 8 and 9 are not enforced.
 		/// </summary>
 		public static implicit operator WdKana(int v) { return new WdKana(v); }
-		public static bool operator ==(WdKana x, WdKana y){ return (x as object) == (y as object) ? true : (x as object) == null ? false : x.Equals(y); }
+		public static bool operator ==(WdKana x, WdKana y){ return x == (y as object) ? true : (x as object) == null ? false : x.Equals(y); }
 		public static bool operator !=(WdKana x, WdKana y){ return !(x == y); }
 		public virtual bool Equals(WdKana other) => other != null && value.Equals(other.value);
 		public override bool Equals(object obj) => !(obj is null) && obj is WdKana v && Equals(v);

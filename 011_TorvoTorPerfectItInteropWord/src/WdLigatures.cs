@@ -135,7 +135,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
         {
             // Reference check first, so two nulls are equal and Equals can test null without
             // recursing.
-            if ((object)x == (object)y)
+            if (x == (object)y)
             {
                 return true;
             }

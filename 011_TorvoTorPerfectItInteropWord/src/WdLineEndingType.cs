@@ -20,7 +20,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		/// Never yields null. An out-of-range number such as 9 is held as is.
 		/// </summary>
 		public static implicit operator WdLineEndingType(int v) { return new WdLineEndingType(v); }
-		public static bool operator ==(WdLineEndingType x, WdLineEndingType y){ return (x as object) == (y as object) ? true : (x as object) == null ? false : x.Equals(y); }
+		public static bool operator ==(WdLineEndingType x, WdLineEndingType y){ return x == (y as object) ? true : (x as object) == null ? false : x.Equals(y); }
 		public static bool operator !=(WdLineEndingType x, WdLineEndingType y){ return !(x == y); }
 		public virtual bool Equals(WdLineEndingType other) => other != null && value.Equals(other.value);
 		public override bool Equals(object obj) => !(obj is null) && obj is WdLineEndingType v && Equals(v);

@@ -54,7 +54,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		public static bool operator ==(WdLineSpacing x, WdLineSpacing y)
 		{
 			// Both null or the same instance gives true.
-			if ((object)x == (object)y)
+			if (x == (object)y)
 			{
 				return true;
 			}

@@ -307,7 +307,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		{
 			// Reference equality covers two nulls, and the same instance, before any value is
 			// read.
-			if ((object)x == (object)y)
+			if (x == (object)y)
 			{
 				return true;
 			}

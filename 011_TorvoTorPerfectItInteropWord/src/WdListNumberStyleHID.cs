@@ -34,7 +34,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		public static bool operator ==(WdListNumberStyleHID x, WdListNumberStyleHID y)
 		{
 			// Catches both-null and same-instance before any member access.
-			if ((object)x == (object)y)
+			if (x == (object)y)
 			{
 				return true;
 			}

@@ -58,7 +58,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		public static bool operator ==(WdListType x, WdListType y)
 		{
 			// Both null or the same instance gives true.
-			if ((object)x == (object)y)
+			if (x == (object)y)
 			{
 				return true;
 			}

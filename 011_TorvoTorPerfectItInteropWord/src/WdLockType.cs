@@ -71,7 +71,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
         public static bool operator ==(WdLockType x, WdLockType y)
         {
             // Same object or both null is equal. This also ends the null test inside Equals.
-            if ((object)x == (object)y)
+            if (x == (object)y)
             {
                 return true;
             }

@@ -26,7 +26,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		/// The first check covers same reference and both null. The second returns false for a null
 		/// left side.
 		/// </summary>
-		public static bool operator ==(WdMailMergeMailFormat x, WdMailMergeMailFormat y){ return (x as object) == (y as object) ? true : (x as object) == null ? false : x.Equals(y); }
+		public static bool operator ==(WdMailMergeMailFormat x, WdMailMergeMailFormat y){ return x == (y as object) ? true : (x as object) == null ? false : x.Equals(y); }
 		public static bool operator !=(WdMailMergeMailFormat x, WdMailMergeMailFormat y){ return !(x == y); }
 		public virtual bool Equals(WdMailMergeMailFormat other) => other != null && value.Equals(other.value);
 		public override bool Equals(object obj) => !(obj is null) && obj is WdMailMergeMailFormat v && Equals(v);

@@ -145,7 +145,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		/// Returns true for the same reference or both null. A null left side against a wrapper
 		/// returns false. Otherwise the call goes to Equals, which compares the held ints.
 		/// </summary>
-		public static bool operator ==(WdMappedDataFields x, WdMappedDataFields y){ return (x as object) == (y as object) ? true : (x as object) == null ? false : x.Equals(y); }
+		public static bool operator ==(WdMappedDataFields x, WdMappedDataFields y){ return x == (y as object) ? true : (x as object) == null ? false : x.Equals(y); }
 		public static bool operator !=(WdMappedDataFields x, WdMappedDataFields y){ return !(x == y); }
 		/// <summary>
 		/// The null check uses the overloaded != and therefore reduces to a reference check. For a

@@ -20,7 +20,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		/// </summary>
 		public static implicit operator int(WdNewDocumentType v) { return v.value; }
 		public static implicit operator WdNewDocumentType(int v) { return new WdNewDocumentType(v); }
-		public static bool operator ==(WdNewDocumentType x, WdNewDocumentType y){ return (x as object) == (y as object) ? true : (x as object) == null ? false : x.Equals(y); }
+		public static bool operator ==(WdNewDocumentType x, WdNewDocumentType y){ return x == (y as object) ? true : (x as object) == null ? false : x.Equals(y); }
 		public static bool operator !=(WdNewDocumentType x, WdNewDocumentType y){ return !(x == y); }
 		public virtual bool Equals(WdNewDocumentType other) => other != null && value.Equals(other.value);
 		public override bool Equals(object obj) => !(obj is null) && obj is WdNewDocumentType v && Equals(v);

@@ -147,7 +147,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		public static bool operator ==(WdNoteNumberStyle x, WdNoteNumberStyle y)
 		{
 			// Handles both-null and same-instance at once.
-			if ((object)x == (object)y)
+			if (x == (object)y)
 			{
 				return true;
 			}

@@ -34,7 +34,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		public static bool operator ==(WdNoteNumberStyleHID x, WdNoteNumberStyleHID y)
 		{
 			// Covers both-null and same-instance before any dereference.
-			if ((object)x == (object)y)
+			if (x == (object)y)
 			{
 				return true;
 			}

@@ -67,7 +67,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
         {
             // Same object or both null is equal. Equals depends on this when it tests other
             // against null.
-            if ((object)x == (object)y)
+            if (x == (object)y)
             {
                 return true;
             }

@@ -66,7 +66,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
         public static bool operator ==(WdNumberSpacing x, WdNumberSpacing y)
         {
             // Reference equality first: two nulls match, and null tests inside Equals end here.
-            if ((object)x == (object)y)
+            if (x == (object)y)
             {
                 return true;
             }

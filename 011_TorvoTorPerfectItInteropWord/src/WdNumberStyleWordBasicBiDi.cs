@@ -33,7 +33,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		private readonly int value;
 		public static implicit operator int(WdNumberStyleWordBasicBiDi v) { return v.value; }
 		public static implicit operator WdNumberStyleWordBasicBiDi(int v) { return new WdNumberStyleWordBasicBiDi(v); }
-		public static bool operator ==(WdNumberStyleWordBasicBiDi x, WdNumberStyleWordBasicBiDi y){ return (x as object) == (y as object) ? true : (x as object) == null ? false : x.Equals(y); }
+		public static bool operator ==(WdNumberStyleWordBasicBiDi x, WdNumberStyleWordBasicBiDi y){ return x == (y as object) ? true : (x as object) == null ? false : x.Equals(y); }
 		public static bool operator !=(WdNumberStyleWordBasicBiDi x, WdNumberStyleWordBasicBiDi y){ return !(x == y); }
 		public virtual bool Equals(WdNumberStyleWordBasicBiDi other) => other != null && value.Equals(other.value);
 		public override bool Equals(object obj) => !(obj is null) && obj is WdNumberStyleWordBasicBiDi v && Equals(v);

@@ -42,7 +42,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		public static bool operator ==(WdNumberType x, WdNumberType y)
 		{
 			// Handles both-null and same-instance.
-			if ((object)x == (object)y)
+			if (x == (object)y)
 			{
 				return true;
 			}

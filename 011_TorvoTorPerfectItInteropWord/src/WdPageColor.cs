@@ -66,7 +66,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
         public static bool operator ==(WdPageColor x, WdPageColor y)
         {
             // Same object or both null is equal. Equals depends on this for its null test.
-            if ((object)x == (object)y)
+            if (x == (object)y)
             {
                 return true;
             }

@@ -146,7 +146,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		public static bool operator ==(WdPageNumberStyle x, WdPageNumberStyle y)
 		{
 			// Handles both-null and same-instance cases.
-			if ((object)x == (object)y)
+			if (x == (object)y)
 			{
 				return true;
 			}

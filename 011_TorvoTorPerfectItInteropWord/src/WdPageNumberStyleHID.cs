@@ -34,7 +34,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		public static bool operator ==(WdPageNumberStyleHID x, WdPageNumberStyleHID y)
 		{
 			// Both null or the same instance gives true.
-			if ((object)x == (object)y)
+			if (x == (object)y)
 			{
 				return true;
 			}

@@ -23,7 +23,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		/// </summary>
 		public static Boolean operator ==(WdPaperSize x, WdPaperSize y)
 		{
-			if ((object)x != (object)y)
+			if (x != (object)y)
 			{
 				if(x is null)
 				{

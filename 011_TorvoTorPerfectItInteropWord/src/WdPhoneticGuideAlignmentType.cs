@@ -40,7 +40,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		/// fail between two conversions of the same number.
 		/// </summary>
 		public static implicit operator WdPhoneticGuideAlignmentType(int v) { return new WdPhoneticGuideAlignmentType(v); }
-		public static bool operator ==(WdPhoneticGuideAlignmentType x, WdPhoneticGuideAlignmentType y){ return (x as object) == (y as object) ? true : (x as object) == null ? false : x.Equals(y); }
+		public static bool operator ==(WdPhoneticGuideAlignmentType x, WdPhoneticGuideAlignmentType y){ return x == (y as object) ? true : (x as object) == null ? false : x.Equals(y); }
 		public static bool operator !=(WdPhoneticGuideAlignmentType x, WdPhoneticGuideAlignmentType y){ return !(x == y); }
 		public virtual bool Equals(WdPhoneticGuideAlignmentType other) => other != null && value.Equals(other.value);
 		/// <summary>

@@ -66,7 +66,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
         public static bool operator ==(WdPortugueseReform x, WdPortugueseReform y)
         {
             // Same object or both null is equal. This also ends the null test inside Equals.
-            if ((object)x == (object)y)
+            if (x == (object)y)
             {
                 return true;
             }

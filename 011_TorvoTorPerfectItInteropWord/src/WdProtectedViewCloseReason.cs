@@ -67,7 +67,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
         {
             // Reference equality first, so two nulls match. Equals depends on this for its null
             // test.
-            if ((object)x == (object)y)
+            if (x == (object)y)
             {
                 return true;
             }

@@ -94,7 +94,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		/// Same reference or both null gives true. Null on the left only gives false, and otherwise
 		/// the values are compared.
 		/// </summary>
-		public static bool operator ==(WdRecoveryType x, WdRecoveryType y){ return (x as object) == (y as object) ? true : (x as object) == null ? false : x.Equals(y); }
+		public static bool operator ==(WdRecoveryType x, WdRecoveryType y){ return x == (y as object) ? true : (x as object) == null ? false : x.Equals(y); }
 		public static bool operator !=(WdRecoveryType x, WdRecoveryType y){ return !(x == y); }
 		public virtual bool Equals(WdRecoveryType other) => other != null && value.Equals(other.value);
 		/// <summary>

@@ -18,7 +18,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 
 		public static Boolean operator ==(WdRevisedLinesMark x, WdRevisedLinesMark y)
 		{
-			if ((object)x != (object)y)
+			if (x != (object)y)
 			{
 				// A null left side against a non-null right is unequal.
 				if(x is null)

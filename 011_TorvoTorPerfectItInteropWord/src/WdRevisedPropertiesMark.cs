@@ -22,7 +22,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		/// </summary>
 		public static Boolean operator ==(WdRevisedPropertiesMark x, WdRevisedPropertiesMark y)
 		{
-			if ((object)x != (object)y)
+			if (x != (object)y)
 			{
 				if(x is null)
 				{

@@ -66,7 +66,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
         public static bool operator ==(WdRevisionsMarkup x, WdRevisionsMarkup y)
         {
             // Two nulls, or the same object, are equal. This keeps Equals from recursing on null.
-            if ((object)x == (object)y)
+            if (x == (object)y)
             {
                 return true;
             }

@@ -28,7 +28,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		/// True when both sides are the same reference or both are null. A null left side against a
 		/// non-null right side gives false without calling Equals.
 		/// </summary>
-		public static bool operator ==(WdScrollbarType x, WdScrollbarType y){ return (x as object) == (y as object) ? true : (x as object) == null ? false : x.Equals(y); }
+		public static bool operator ==(WdScrollbarType x, WdScrollbarType y){ return x == (y as object) ? true : (x as object) == null ? false : x.Equals(y); }
 		public static bool operator !=(WdScrollbarType x, WdScrollbarType y){ return !(x == y); }
 		public virtual bool Equals(WdScrollbarType other) => other != null && value.Equals(other.value);
 		public override bool Equals(object obj) => !(obj is null) && obj is WdScrollbarType v && Equals(v);

@@ -19,7 +19,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		{
 			// Same reference, or both null, is equal; a null left side against a non-null right is
 			// unequal.
-			if ((object)x != (object)y)
+			if (x != (object)y)
 			{
 				if(x is null)
 				{

@@ -67,7 +67,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
         {
             // Reference check first, so two nulls match. Equals needs this to test null without
             // looping.
-            if ((object)x == (object)y)
+            if (x == (object)y)
             {
                 return true;
             }

@@ -58,7 +58,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		public static bool operator ==(WdStatistic x, WdStatistic y)
 		{
 			// Catches both-null and the same instance.
-			if ((object)x == (object)y)
+			if (x == (object)y)
 			{
 				return true;
 			}

@@ -34,7 +34,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		public static bool operator ==(WdStatisticHID x, WdStatisticHID y)
 		{
 			// Both null or the same object is equal.
-			if ((object)x == (object)y)
+			if (x == (object)y)
 			{
 				return true;
 			}

@@ -98,7 +98,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		public static bool operator ==(WdStoryType x, WdStoryType y)
 		{
 			// Handles both-null and the same instance first.
-			if ((object)x == (object)y)
+			if (x == (object)y)
 			{
 				return true;
 			}

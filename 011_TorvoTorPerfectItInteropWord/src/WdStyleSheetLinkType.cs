@@ -22,7 +22,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		/// Creates a new instance per call. Compare by value.
 		/// </summary>
 		public static implicit operator WdStyleSheetLinkType(int v) { return new WdStyleSheetLinkType(v); }
-		public static bool operator ==(WdStyleSheetLinkType x, WdStyleSheetLinkType y){ return (x as object) == (y as object) ? true : (x as object) == null ? false : x.Equals(y); }
+		public static bool operator ==(WdStyleSheetLinkType x, WdStyleSheetLinkType y){ return x == (y as object) ? true : (x as object) == null ? false : x.Equals(y); }
 		public static bool operator !=(WdStyleSheetLinkType x, WdStyleSheetLinkType y){ return !(x == y); }
 		public virtual bool Equals(WdStyleSheetLinkType other) => other != null && value.Equals(other.value);
 		/// <summary>

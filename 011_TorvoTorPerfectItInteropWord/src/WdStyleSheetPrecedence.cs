@@ -34,7 +34,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		/// <summary>
 		/// Compares held values. A null on either side alone gives false.
 		/// </summary>
-		public static bool operator ==(WdStyleSheetPrecedence x, WdStyleSheetPrecedence y){ return (x as object) == (y as object) ? true : (x as object) == null ? false : x.Equals(y); }
+		public static bool operator ==(WdStyleSheetPrecedence x, WdStyleSheetPrecedence y){ return x == (y as object) ? true : (x as object) == null ? false : x.Equals(y); }
 		public static bool operator !=(WdStyleSheetPrecedence x, WdStyleSheetPrecedence y){ return !(x == y); }
 		public virtual bool Equals(WdStyleSheetPrecedence other) => other != null && value.Equals(other.value);
 		public override bool Equals(object obj) => !(obj is null) && obj is WdStyleSheetPrecedence v && Equals(v);

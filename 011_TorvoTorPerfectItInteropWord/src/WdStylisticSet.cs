@@ -159,7 +159,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
         {
             // Two nulls, or the same object, are equal. This also stops Equals from recursing on
             // null.
-            if ((object)x == (object)y)
+            if (x == (object)y)
             {
                 return true;
             }

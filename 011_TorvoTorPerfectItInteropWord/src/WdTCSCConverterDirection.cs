@@ -29,7 +29,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		/// <summary>
 		/// Left null with right null gives true, through the reference check.
 		/// </summary>
-		public static bool operator ==(WdTCSCConverterDirection x, WdTCSCConverterDirection y){ return (x as object) == (y as object) ? true : (x as object) == null ? false : x.Equals(y); }
+		public static bool operator ==(WdTCSCConverterDirection x, WdTCSCConverterDirection y){ return x == (y as object) ? true : (x as object) == null ? false : x.Equals(y); }
 		public static bool operator !=(WdTCSCConverterDirection x, WdTCSCConverterDirection y){ return !(x == y); }
 		/// <summary>
 		/// other != null here uses the overloaded operator, which reduces to a reference check

@@ -43,7 +43,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		/// A null right side with a non-null left side reaches Equals, which returns false for
 		/// null.
 		/// </summary>
-		public static bool operator ==(WdTwoLinesInOneType x, WdTwoLinesInOneType y){ return (x as object) == (y as object) ? true : (x as object) == null ? false : x.Equals(y); }
+		public static bool operator ==(WdTwoLinesInOneType x, WdTwoLinesInOneType y){ return x == (y as object) ? true : (x as object) == null ? false : x.Equals(y); }
 		public static bool operator !=(WdTwoLinesInOneType x, WdTwoLinesInOneType y){ return !(x == y); }
 		public virtual bool Equals(WdTwoLinesInOneType other) => other != null && value.Equals(other.value);
 		public override bool Equals(object obj) => !(obj is null) && obj is WdTwoLinesInOneType v && Equals(v);

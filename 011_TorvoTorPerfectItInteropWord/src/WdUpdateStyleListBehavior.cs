@@ -64,7 +64,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
         {
             // Covers the case where both sides are null or the same object. Equals relies on this
             // to handle null without recursing.
-            if ((object)x == (object)y)
+            if (x == (object)y)
             {
                 return true;
             }

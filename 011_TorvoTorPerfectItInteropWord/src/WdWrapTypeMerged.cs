@@ -43,7 +43,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		/// A new instance is made per call. Equal numbers give equal but not identical objects.
 		/// </summary>
 		public static implicit operator WdWrapTypeMerged(int v) { return new WdWrapTypeMerged(v); }
-		public static bool operator ==(WdWrapTypeMerged x, WdWrapTypeMerged y){ return (x as object) == (y as object) ? true : (x as object) == null ? false : x.Equals(y); }
+		public static bool operator ==(WdWrapTypeMerged x, WdWrapTypeMerged y){ return x == (y as object) ? true : (x as object) == null ? false : x.Equals(y); }
 		/// <summary>
 		/// Negation of ==, so a null and a non-null wrapper are never equal.
 		/// </summary>

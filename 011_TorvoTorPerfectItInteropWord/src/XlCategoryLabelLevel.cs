@@ -68,7 +68,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
         {
             // Two nulls, or the same object, are equal. This keeps Equals from recursing when it
             // tests null.
-            if ((object)x == (object)y)
+            if (x == (object)y)
             {
                 return true;
             }

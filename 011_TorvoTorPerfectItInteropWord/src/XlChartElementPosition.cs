@@ -64,7 +64,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
         {
             // Reference equality first covers two nulls and the same object, and it keeps Equals
             // from calling back into this operator without end.
-            if ((object)x == (object)y)
+            if (x == (object)y)
             {
                 return true;
             }

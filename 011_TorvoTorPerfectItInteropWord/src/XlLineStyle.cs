@@ -96,7 +96,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
         {
             // Same reference, or both null, counts as equal. This also ends the recursion when
             // Equals tests a null argument with ==.
-            if ((object)x == (object)y)
+            if (x == (object)y)
             {
                 return true;
             }

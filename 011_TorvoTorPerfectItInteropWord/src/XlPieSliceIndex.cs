@@ -97,7 +97,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
         {
             // Reference check handles both-null and same-object, and stops Equals from recursing
             // on null.
-            if ((object)x == (object)y)
+            if (x == (object)y)
             {
                 return true;
             }

@@ -62,7 +62,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
         {
             // Two nulls, or the same reference, are equal. Equals relies on this when testing
             // null.
-            if ((object)x == (object)y)
+            if (x == (object)y)
             {
                 return true;
             }

@@ -66,7 +66,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
         public static bool operator ==(XlSeriesNameLevel x, XlSeriesNameLevel y)
         {
             // Reference check first, so two nulls match and Equals can test null without looping.
-            if ((object)x == (object)y)
+            if (x == (object)y)
             {
                 return true;
             }

@@ -27,7 +27,7 @@ public class WdRemoveDocInfoType: IEquatable<WdRemoveDocInfoType> {
   /// The reference test comes first so that two nulls compare equal without calling Equals on null;
   /// a null left side against a non-null right side falls through to false.
   /// </summary>
-  public static bool operator ==(WdRemoveDocInfoType x, WdRemoveDocInfoType y) { return (object)x == (object)y || ( (object)x != null && x.Equals(y)); }
+  public static bool operator ==(WdRemoveDocInfoType x, WdRemoveDocInfoType y) { return x == (object)y || ( (object)x != null && x.Equals(y)); }
   public static bool operator !=(WdRemoveDocInfoType x, WdRemoveDocInfoType y) { return ! (x == y); }
   /// <summary>
   /// Equality rests only on the stored number, so a wrapper built from 99 equals any other built
@@ -104,7 +104,7 @@ public class WdCheckInVersionType: IEquatable<WdCheckInVersionType> {
   private readonly int value;
   public static implicit operator int(WdCheckInVersionType v) { return v.value; }
   public static implicit operator WdCheckInVersionType(int v) { return new WdCheckInVersionType(v); }
-  public static bool operator ==(WdCheckInVersionType x, WdCheckInVersionType y) { return (object)x == (object)y || ( (object)x != null && x.Equals(y)); }
+  public static bool operator ==(WdCheckInVersionType x, WdCheckInVersionType y) { return x == (object)y || ( (object)x != null && x.Equals(y)); }
   public static bool operator !=(WdCheckInVersionType x, WdCheckInVersionType y) { return ! (x == y); }
   public virtual bool Equals(WdCheckInVersionType other) { return (object)other != null && value.Equals(other.value); }
   public override bool Equals(object obj) { return obj != null && obj is WdCheckInVersionType a && Equals(a); }
@@ -134,7 +134,7 @@ public class WdMoveToTextMark: IEquatable<WdMoveToTextMark> {
   private readonly int value;
   public static implicit operator int(WdMoveToTextMark v) { return v.value; }
   public static implicit operator WdMoveToTextMark(int v) { return new WdMoveToTextMark(v); }
-  public static bool operator ==(WdMoveToTextMark x, WdMoveToTextMark y) { return (object)x == (object)y || ( (object)x != null && x.Equals(y)); }
+  public static bool operator ==(WdMoveToTextMark x, WdMoveToTextMark y) { return x == (object)y || ( (object)x != null && x.Equals(y)); }
   public static bool operator !=(WdMoveToTextMark x, WdMoveToTextMark y) { return ! (x == y); }
   public virtual bool Equals(WdMoveToTextMark other) { return (object)other != null && value.Equals(other.value); }
   public override bool Equals(object obj) { return obj != null && obj is WdMoveToTextMark a && Equals(a); }
@@ -173,7 +173,7 @@ public class WdMoveFromTextMark: IEquatable<WdMoveFromTextMark> {
   private readonly int value;
   public static implicit operator int(WdMoveFromTextMark v) { return v.value; }
   public static implicit operator WdMoveFromTextMark(int v) { return new WdMoveFromTextMark(v); }
-  public static bool operator ==(WdMoveFromTextMark x, WdMoveFromTextMark y) { return (object)x == (object)y || ( (object)x != null && x.Equals(y)); }
+  public static bool operator ==(WdMoveFromTextMark x, WdMoveFromTextMark y) { return x == (object)y || ( (object)x != null && x.Equals(y)); }
   public static bool operator !=(WdMoveFromTextMark x, WdMoveFromTextMark y) { return ! (x == y); }
   public virtual bool Equals(WdMoveFromTextMark other) { return (object)other != null && value.Equals(other.value); }
   public override bool Equals(object obj) { return obj != null && obj is WdMoveFromTextMark a && Equals(a); }
@@ -223,7 +223,7 @@ public class WdOMathFunctionType: IEquatable<WdOMathFunctionType> {
   private readonly int value;
   public static implicit operator int(WdOMathFunctionType v) { return v.value; }
   public static implicit operator WdOMathFunctionType(int v) { return new WdOMathFunctionType(v); }
-  public static bool operator ==(WdOMathFunctionType x, WdOMathFunctionType y) { return (object)x == (object)y || ( (object)x != null && x.Equals(y)); }
+  public static bool operator ==(WdOMathFunctionType x, WdOMathFunctionType y) { return x == (object)y || ( (object)x != null && x.Equals(y)); }
   public static bool operator !=(WdOMathFunctionType x, WdOMathFunctionType y) { return ! (x == y); }
   public virtual bool Equals(WdOMathFunctionType other) { return (object)other != null && value.Equals(other.value); }
   public override bool Equals(object obj) { return obj != null && obj is WdOMathFunctionType a && Equals(a); }
@@ -287,7 +287,7 @@ public class WdOMathHorizAlignType: IEquatable<WdOMathHorizAlignType> {
   private readonly int value;
   public static implicit operator int(WdOMathHorizAlignType v) { return v.value; }
   public static implicit operator WdOMathHorizAlignType(int v) { return new WdOMathHorizAlignType(v); }
-  public static bool operator ==(WdOMathHorizAlignType x, WdOMathHorizAlignType y) { return (object)x == (object)y || ( (object)x != null && x.Equals(y)); }
+  public static bool operator ==(WdOMathHorizAlignType x, WdOMathHorizAlignType y) { return x == (object)y || ( (object)x != null && x.Equals(y)); }
   public static bool operator !=(WdOMathHorizAlignType x, WdOMathHorizAlignType y) { return ! (x == y); }
   public virtual bool Equals(WdOMathHorizAlignType other) { return (object)other != null && value.Equals(other.value); }
   public override bool Equals(object obj) { return obj != null && obj is WdOMathHorizAlignType a && Equals(a); }
@@ -313,7 +313,7 @@ public class WdOMathVertAlignType: IEquatable<WdOMathVertAlignType> {
   private readonly int value;
   public static implicit operator int(WdOMathVertAlignType v) { return v.value; }
   public static implicit operator WdOMathVertAlignType(int v) { return new WdOMathVertAlignType(v); }
-  public static bool operator ==(WdOMathVertAlignType x, WdOMathVertAlignType y) { return (object)x == (object)y || ( (object)x != null && x.Equals(y)); }
+  public static bool operator ==(WdOMathVertAlignType x, WdOMathVertAlignType y) { return x == (object)y || ( (object)x != null && x.Equals(y)); }
   public static bool operator !=(WdOMathVertAlignType x, WdOMathVertAlignType y) { return ! (x == y); }
   public virtual bool Equals(WdOMathVertAlignType other) { return (object)other != null && value.Equals(other.value); }
   public override bool Equals(object obj) { return obj != null && obj is WdOMathVertAlignType a && Equals(a); }
@@ -339,7 +339,7 @@ public class WdOMathFracType: IEquatable<WdOMathFracType> {
   private readonly int value;
   public static implicit operator int(WdOMathFracType v) { return v.value; }
   public static implicit operator WdOMathFracType(int v) { return new WdOMathFracType(v); }
-  public static bool operator ==(WdOMathFracType x, WdOMathFracType y) { return (object)x == (object)y || ( (object)x != null && x.Equals(y)); }
+  public static bool operator ==(WdOMathFracType x, WdOMathFracType y) { return x == (object)y || ( (object)x != null && x.Equals(y)); }
   public static bool operator !=(WdOMathFracType x, WdOMathFracType y) { return ! (x == y); }
   public virtual bool Equals(WdOMathFracType other) { return (object)other != null && value.Equals(other.value); }
   public override bool Equals(object obj) { return obj != null && obj is WdOMathFracType a && Equals(a); }
@@ -367,7 +367,7 @@ public class WdOMathSpacingRule: IEquatable<WdOMathSpacingRule> {
   private readonly int value;
   public static implicit operator int(WdOMathSpacingRule v) { return v.value; }
   public static implicit operator WdOMathSpacingRule(int v) { return new WdOMathSpacingRule(v); }
-  public static bool operator ==(WdOMathSpacingRule x, WdOMathSpacingRule y) { return (object)x == (object)y || ( (object)x != null && x.Equals(y)); }
+  public static bool operator ==(WdOMathSpacingRule x, WdOMathSpacingRule y) { return x == (object)y || ( (object)x != null && x.Equals(y)); }
   public static bool operator !=(WdOMathSpacingRule x, WdOMathSpacingRule y) { return ! (x == y); }
   public virtual bool Equals(WdOMathSpacingRule other) { return (object)other != null && value.Equals(other.value); }
   public override bool Equals(object obj) { return obj != null && obj is WdOMathSpacingRule a && Equals(a); }
@@ -397,7 +397,7 @@ public class WdOMathType: IEquatable<WdOMathType> {
   private readonly int value;
   public static implicit operator int(WdOMathType v) { return v.value; }
   public static implicit operator WdOMathType(int v) { return new WdOMathType(v); }
-  public static bool operator ==(WdOMathType x, WdOMathType y) { return (object)x == (object)y || ( (object)x != null && x.Equals(y)); }
+  public static bool operator ==(WdOMathType x, WdOMathType y) { return x == (object)y || ( (object)x != null && x.Equals(y)); }
   public static bool operator !=(WdOMathType x, WdOMathType y) { return ! (x == y); }
   public virtual bool Equals(WdOMathType other) { return (object)other != null && value.Equals(other.value); }
   public override bool Equals(object obj) { return obj != null && obj is WdOMathType a && Equals(a); }
@@ -421,7 +421,7 @@ public class WdOMathShapeType: IEquatable<WdOMathShapeType> {
   private readonly int value;
   public static implicit operator int(WdOMathShapeType v) { return v.value; }
   public static implicit operator WdOMathShapeType(int v) { return new WdOMathShapeType(v); }
-  public static bool operator ==(WdOMathShapeType x, WdOMathShapeType y) { return (object)x == (object)y || ( (object)x != null && x.Equals(y)); }
+  public static bool operator ==(WdOMathShapeType x, WdOMathShapeType y) { return x == (object)y || ( (object)x != null && x.Equals(y)); }
   public static bool operator !=(WdOMathShapeType x, WdOMathShapeType y) { return ! (x == y); }
   public virtual bool Equals(WdOMathShapeType other) { return (object)other != null && value.Equals(other.value); }
   public override bool Equals(object obj) { return obj != null && obj is WdOMathShapeType a && Equals(a); }
@@ -448,7 +448,7 @@ public class WdOMathJc: IEquatable<WdOMathJc> {
   private readonly int value;
   public static implicit operator int(WdOMathJc v) { return v.value; }
   public static implicit operator WdOMathJc(int v) { return new WdOMathJc(v); }
-  public static bool operator ==(WdOMathJc x, WdOMathJc y) { return (object)x == (object)y || ( (object)x != null && x.Equals(y)); }
+  public static bool operator ==(WdOMathJc x, WdOMathJc y) { return x == (object)y || ( (object)x != null && x.Equals(y)); }
   public static bool operator !=(WdOMathJc x, WdOMathJc y) { return ! (x == y); }
   public virtual bool Equals(WdOMathJc other) { return (object)other != null && value.Equals(other.value); }
   public override bool Equals(object obj) { return obj != null && obj is WdOMathJc a && Equals(a); }
@@ -478,7 +478,7 @@ public class WdOMathBreakBin: IEquatable<WdOMathBreakBin> {
   private readonly int value;
   public static implicit operator int(WdOMathBreakBin v) { return v.value; }
   public static implicit operator WdOMathBreakBin(int v) { return new WdOMathBreakBin(v); }
-  public static bool operator ==(WdOMathBreakBin x, WdOMathBreakBin y) { return (object)x == (object)y || ( (object)x != null && x.Equals(y)); }
+  public static bool operator ==(WdOMathBreakBin x, WdOMathBreakBin y) { return x == (object)y || ( (object)x != null && x.Equals(y)); }
   public static bool operator !=(WdOMathBreakBin x, WdOMathBreakBin y) { return ! (x == y); }
   public virtual bool Equals(WdOMathBreakBin other) { return (object)other != null && value.Equals(other.value); }
   public override bool Equals(object obj) { return obj != null && obj is WdOMathBreakBin a && Equals(a); }
@@ -504,7 +504,7 @@ public class WdOMathBreakSub: IEquatable<WdOMathBreakSub> {
   private readonly int value;
   public static implicit operator int(WdOMathBreakSub v) { return v.value; }
   public static implicit operator WdOMathBreakSub(int v) { return new WdOMathBreakSub(v); }
-  public static bool operator ==(WdOMathBreakSub x, WdOMathBreakSub y) { return (object)x == (object)y || ( (object)x != null && x.Equals(y)); }
+  public static bool operator ==(WdOMathBreakSub x, WdOMathBreakSub y) { return x == (object)y || ( (object)x != null && x.Equals(y)); }
   public static bool operator !=(WdOMathBreakSub x, WdOMathBreakSub y) { return ! (x == y); }
   public virtual bool Equals(WdOMathBreakSub other) { return (object)other != null && value.Equals(other.value); }
   public override bool Equals(object obj) { return obj != null && obj is WdOMathBreakSub a && Equals(a); }
@@ -530,7 +530,7 @@ public class WdReadingLayoutMargin: IEquatable<WdReadingLayoutMargin> {
   private readonly int value;
   public static implicit operator int(WdReadingLayoutMargin v) { return v.value; }
   public static implicit operator WdReadingLayoutMargin(int v) { return new WdReadingLayoutMargin(v); }
-  public static bool operator ==(WdReadingLayoutMargin x, WdReadingLayoutMargin y) { return (object)x == (object)y || ( (object)x != null && x.Equals(y)); }
+  public static bool operator ==(WdReadingLayoutMargin x, WdReadingLayoutMargin y) { return x == (object)y || ( (object)x != null && x.Equals(y)); }
   public static bool operator !=(WdReadingLayoutMargin x, WdReadingLayoutMargin y) { return ! (x == y); }
   public virtual bool Equals(WdReadingLayoutMargin other) { return (object)other != null && value.Equals(other.value); }
   public override bool Equals(object obj) { return obj != null && obj is WdReadingLayoutMargin a && Equals(a); }
@@ -556,7 +556,7 @@ public class WdContentControlType: IEquatable<WdContentControlType> {
   private readonly int value;
   public static implicit operator int(WdContentControlType v) { return v.value; }
   public static implicit operator WdContentControlType(int v) { return new WdContentControlType(v); }
-  public static bool operator ==(WdContentControlType x, WdContentControlType y) { return (object)x == (object)y || ( (object)x != null && x.Equals(y)); }
+  public static bool operator ==(WdContentControlType x, WdContentControlType y) { return x == (object)y || ( (object)x != null && x.Equals(y)); }
   public static bool operator !=(WdContentControlType x, WdContentControlType y) { return ! (x == y); }
   public virtual bool Equals(WdContentControlType other) { return (object)other != null && value.Equals(other.value); }
   public override bool Equals(object obj) { return obj != null && obj is WdContentControlType a && Equals(a); }
@@ -596,7 +596,7 @@ public class WdCompareDestination: IEquatable<WdCompareDestination> {
   private readonly int value;
   public static implicit operator int(WdCompareDestination v) { return v.value; }
   public static implicit operator WdCompareDestination(int v) { return new WdCompareDestination(v); }
-  public static bool operator ==(WdCompareDestination x, WdCompareDestination y) { return (object)x == (object)y || ( (object)x != null && x.Equals(y)); }
+  public static bool operator ==(WdCompareDestination x, WdCompareDestination y) { return x == (object)y || ( (object)x != null && x.Equals(y)); }
   public static bool operator !=(WdCompareDestination x, WdCompareDestination y) { return ! (x == y); }
   public virtual bool Equals(WdCompareDestination other) { return (object)other != null && value.Equals(other.value); }
   public override bool Equals(object obj) { return obj != null && obj is WdCompareDestination a && Equals(a); }
@@ -622,7 +622,7 @@ public class WdGranularity: IEquatable<WdGranularity> {
   private readonly int value;
   public static implicit operator int(WdGranularity v) { return v.value; }
   public static implicit operator WdGranularity(int v) { return new WdGranularity(v); }
-  public static bool operator ==(WdGranularity x, WdGranularity y) { return (object)x == (object)y || ( (object)x != null && x.Equals(y)); }
+  public static bool operator ==(WdGranularity x, WdGranularity y) { return x == (object)y || ( (object)x != null && x.Equals(y)); }
   public static bool operator !=(WdGranularity x, WdGranularity y) { return ! (x == y); }
   public virtual bool Equals(WdGranularity other) { return (object)other != null && value.Equals(other.value); }
   public override bool Equals(object obj) { return obj != null && obj is WdGranularity a && Equals(a); }
@@ -646,7 +646,7 @@ public class WdMergeFormatFrom: IEquatable<WdMergeFormatFrom> {
   private readonly int value;
   public static implicit operator int(WdMergeFormatFrom v) { return v.value; }
   public static implicit operator WdMergeFormatFrom(int v) { return new WdMergeFormatFrom(v); }
-  public static bool operator ==(WdMergeFormatFrom x, WdMergeFormatFrom y) { return (object)x == (object)y || ( (object)x != null && x.Equals(y)); }
+  public static bool operator ==(WdMergeFormatFrom x, WdMergeFormatFrom y) { return x == (object)y || ( (object)x != null && x.Equals(y)); }
   public static bool operator !=(WdMergeFormatFrom x, WdMergeFormatFrom y) { return ! (x == y); }
   public virtual bool Equals(WdMergeFormatFrom other) { return (object)other != null && value.Equals(other.value); }
   public override bool Equals(object obj) { return obj != null && obj is WdMergeFormatFrom a && Equals(a); }
@@ -672,7 +672,7 @@ public class WdShowSourceDocuments: IEquatable<WdShowSourceDocuments> {
   private readonly int value;
   public static implicit operator int(WdShowSourceDocuments v) { return v.value; }
   public static implicit operator WdShowSourceDocuments(int v) { return new WdShowSourceDocuments(v); }
-  public static bool operator ==(WdShowSourceDocuments x, WdShowSourceDocuments y) { return (object)x == (object)y || ( (object)x != null && x.Equals(y)); }
+  public static bool operator ==(WdShowSourceDocuments x, WdShowSourceDocuments y) { return x == (object)y || ( (object)x != null && x.Equals(y)); }
   public static bool operator !=(WdShowSourceDocuments x, WdShowSourceDocuments y) { return ! (x == y); }
   public virtual bool Equals(WdShowSourceDocuments other) { return (object)other != null && value.Equals(other.value); }
   public override bool Equals(object obj) { return obj != null && obj is WdShowSourceDocuments a && Equals(a); }
@@ -704,7 +704,7 @@ public class WdPasteOptions: IEquatable<WdPasteOptions> {
   private readonly int value;
   public static implicit operator int(WdPasteOptions v) { return v.value; }
   public static implicit operator WdPasteOptions(int v) { return new WdPasteOptions(v); }
-  public static bool operator ==(WdPasteOptions x, WdPasteOptions y) { return (object)x == (object)y || ( (object)x != null && x.Equals(y)); }
+  public static bool operator ==(WdPasteOptions x, WdPasteOptions y) { return x == (object)y || ( (object)x != null && x.Equals(y)); }
   public static bool operator !=(WdPasteOptions x, WdPasteOptions y) { return ! (x == y); }
   public virtual bool Equals(WdPasteOptions other) { return (object)other != null && value.Equals(other.value); }
   public override bool Equals(object obj) { return obj != null && obj is WdPasteOptions a && Equals(a); }

@@ -28,7 +28,7 @@ namespace TorvoTor.PerfectIt.Styles
         /// <returns>A right holding the upgrade status of the input style id.</returns>
         public static Either<Failure, BuiltInStyleUpgraderStatus> CanUpgradeStyle(this IStyleReaderService styleService, StyleId styleId)
         {
-            LOGGER.TraceEnter(nameof(CanUpgradeStyle), (System.Tuple<string, string>[])null, new string[] { nameof(styleService), nameof(styleId) }, new object[] { styleService, styleId });
+            LOGGER.TraceEnter(nameof(CanUpgradeStyle), null, new string[] { nameof(styleService), nameof(styleId) }, new object[] { styleService, styleId });
             long loggingStartTime = System.Diagnostics.Stopwatch.GetTimestamp();
 
             Either<Failure, BuiltInStyleUpgraderStatus> result;
@@ -42,11 +42,11 @@ namespace TorvoTor.PerfectIt.Styles
             }
             catch (Exception ex)
             {
-                LOGGER.TraceLeave(nameof(CanUpgradeStyle), (System.Tuple<string, string>[])null, loggingStartTime, System.Diagnostics.Stopwatch.GetTimestamp(), new string[] { "{exception}" }, new object[] { ex });
+                LOGGER.TraceLeave(nameof(CanUpgradeStyle), null, loggingStartTime, System.Diagnostics.Stopwatch.GetTimestamp(), new string[] { "{exception}" }, new object[] { ex });
                 throw;
             }
 
-            LOGGER.TraceLeave(nameof(CanUpgradeStyle), (System.Tuple<string, string>[])null, loggingStartTime, System.Diagnostics.Stopwatch.GetTimestamp(), new string[] { null }, new object[] { result });
+            LOGGER.TraceLeave(nameof(CanUpgradeStyle), null, loggingStartTime, System.Diagnostics.Stopwatch.GetTimestamp(), new string[] { null }, new object[] { result });
             return result;
         }
 
@@ -144,7 +144,7 @@ namespace TorvoTor.PerfectIt.Styles
 
         public static StyleId GetLatestVersionOfStyle(this IStyleReaderService styleService, StyleId parent)
         {
-            LOGGER.TraceEnter(nameof(GetLatestVersionOfStyle), (System.Tuple<string, string>[])null, new string[] { nameof(styleService), nameof(parent) }, new object[] { styleService, parent });
+            LOGGER.TraceEnter(nameof(GetLatestVersionOfStyle), null, new string[] { nameof(styleService), nameof(parent) }, new object[] { styleService, parent });
             long loggingStartTime = System.Diagnostics.Stopwatch.GetTimestamp();
 
             StyleId result;
@@ -159,11 +159,11 @@ namespace TorvoTor.PerfectIt.Styles
             }
             catch (Exception ex)
             {
-                LOGGER.TraceLeave(nameof(GetLatestVersionOfStyle), (System.Tuple<string, string>[])null, loggingStartTime, System.Diagnostics.Stopwatch.GetTimestamp(), new string[] { "{exception}" }, new object[] { ex });
+                LOGGER.TraceLeave(nameof(GetLatestVersionOfStyle), null, loggingStartTime, System.Diagnostics.Stopwatch.GetTimestamp(), new string[] { "{exception}" }, new object[] { ex });
                 throw;
             }
 
-            LOGGER.TraceLeave(nameof(GetLatestVersionOfStyle), (System.Tuple<string, string>[])null, loggingStartTime, System.Diagnostics.Stopwatch.GetTimestamp(), new string[] { null }, new object[] { result });
+            LOGGER.TraceLeave(nameof(GetLatestVersionOfStyle), null, loggingStartTime, System.Diagnostics.Stopwatch.GetTimestamp(), new string[] { null }, new object[] { result });
             return result;
         }
     }

@@ -98,7 +98,7 @@ namespace TorvoTor.Controls
             // Does nothing before a handle exists; OnHandleCreated calls this again once one does.
             if (HComboID != IntPtr.Zero)
             {
-                while (Height < (int)confBoxHeight)
+                while (Height < confBoxHeight)
                 {
                     // win api calls
                     WinAPI.SendMessage(HComboID, WinAPI.CB_SETITEMHEIGHT, (IntPtr)(-1), (IntPtr)itemHeight);

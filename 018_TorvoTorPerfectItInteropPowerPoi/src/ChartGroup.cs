@@ -52,7 +52,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint {
                 // lets callers catch the wrapped object's own exception type.
                 throw (targetInvocationEx.InnerException);
             }
-            return ((object)result);
+            return result;
         }
 
         /// <summary>
@@ -68,7 +68,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint {
             catch (TargetInvocationException targetInvocationEx) {
                 throw (targetInvocationEx.InnerException);
             }
-            return ((object)result);
+            return result;
         }
 
         /// <summary>
@@ -84,7 +84,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint {
             catch (TargetInvocationException targetInvocationEx) {
                 throw (targetInvocationEx.InnerException);
             }
-            return ((object)result);
+            return result;
         }
 
         public DownBars DownBars {
@@ -385,7 +385,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint {
                 catch (TargetInvocationException targetInvocationEx) {
                     throw (targetInvocationEx.InnerException);
                 }
-                return ((object)result);
+                return result;
             }
             set {
                 object[] args = new object[] { value };

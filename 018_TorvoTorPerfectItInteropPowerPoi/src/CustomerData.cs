@@ -37,7 +37,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
         System.Object result = value.GetType().InvokeMember("_Index", System.Reflection.BindingFlags.InvokeMethod, null, value, paramsArray);
         if(result != null)
         {
-          return (System.Object)(result);
+          return result;
         }
         return null;
       }
@@ -129,7 +129,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
           System.Object result = value.GetType().InvokeMember("Parent", System.Reflection.BindingFlags.GetProperty, null, value, null);
           if(result != null)
           {
-            return (System.Object)(result);
+            return result;
           }
           return null;
         }

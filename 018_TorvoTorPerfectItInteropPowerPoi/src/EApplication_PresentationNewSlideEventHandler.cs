@@ -94,7 +94,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
 
 				if (objResult != null)
 				{
-					return (Object)objResult;
+					return objResult;
 				}
 				return null;
 			}
@@ -112,7 +112,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
 
 				if (objResult != null)
 				{
-					return (Object)objResult;
+					return objResult;
 				}
 				return null;
 			}
@@ -153,7 +153,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
 
 					if (objResult != null)
 					{
-						return (Object)objResult;
+						return objResult;
 					}
 					return null;
 				}

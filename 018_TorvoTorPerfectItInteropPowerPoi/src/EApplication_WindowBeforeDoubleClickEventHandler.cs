@@ -96,7 +96,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
 
 				if (objResult != null)
 				{
-					return (Object)objResult;
+					return objResult;
 				}
 				return null;
 			}
@@ -114,7 +114,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
 
 				if (objResult != null)
 				{
-					return (Object)objResult;
+					return objResult;
 				}
 				return null;
 			}
@@ -155,7 +155,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
 
 					if (objResult != null)
 					{
-						return (Object)objResult;
+						return objResult;
 					}
 					return null;
 				}

@@ -95,7 +95,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
 
 				if (objResult != null)
 				{
-					return (Object)objResult;
+					return objResult;
 				}
 				return null;
 			}
@@ -113,7 +113,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
 
 				if (objResult != null)
 				{
-					return (Object)objResult;
+					return objResult;
 				}
 				return null;
 			}
@@ -154,7 +154,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
 
 					if (objResult != null)
 					{
-						return (Object)objResult;
+						return objResult;
 					}
 					return null;
 				}

@@ -37,7 +37,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
 			try
 			{
 				var obj = value.GetType().InvokeMember("Select", BindingFlags.InvokeMethod, null, value, null);
-				return obj == null ? default(object) : (object)obj;
+				return obj == null ? default(object) : obj;
 			}
 			catch (TargetInvocationException e)
 			{
@@ -53,7 +53,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
 			try
 			{
 				var obj = value.GetType().InvokeMember("Delete", BindingFlags.InvokeMethod, null, value, null);
-				return obj == null ? default(object) : (object)obj;
+				return obj == null ? default(object) : obj;
 			}
 			catch (TargetInvocationException e)
 			{
@@ -78,7 +78,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
 			try
 			{
 				var obj = value.GetType().InvokeMember("LegendEntries", BindingFlags.InvokeMethod, null, value, array);
-				return obj == null ? default(object) : (object)obj;
+				return obj == null ? default(object) : obj;
 			}
 			catch (TargetInvocationException e)
 			{
@@ -91,7 +91,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
 			try
 			{
 				var obj = value.GetType().InvokeMember("Clear", BindingFlags.InvokeMethod, null, value, null);
-				return obj == null ? default(object) : (object)obj;
+				return obj == null ? default(object) : obj;
 			}
 			catch (TargetInvocationException e)
 			{
@@ -109,7 +109,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
 				try
 				{
 					var obj = value.GetType().InvokeMember("Parent", BindingFlags.GetProperty, null, value, null);
-					return obj == null ? default(object) : (object)obj;
+					return obj == null ? default(object) : obj;
 				}
 				catch (TargetInvocationException e)
 				{
@@ -408,7 +408,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
 				try
 				{
 					var obj = value.GetType().InvokeMember("AutoScaleFont", BindingFlags.GetProperty, null, value, null);
-					return obj == null ? default(object) : (object)obj;
+					return obj == null ? default(object) : obj;
 				}
 				catch (TargetInvocationException e)
 				{

@@ -79,7 +79,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
 				try
 				{
 					var obj = value.GetType().InvokeMember("Parent", BindingFlags.GetProperty, null, value, null);
-					return obj == null ? default(object) : (object)obj;
+					return obj == null ? default(object) : obj;
 				}
 				catch (TargetInvocationException e)
 				{

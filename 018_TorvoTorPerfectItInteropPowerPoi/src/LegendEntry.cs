@@ -31,7 +31,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
 			try
 			{
 				var obj = value.GetType().InvokeMember("Delete", BindingFlags.InvokeMethod, null, value, null);
-				return obj == null ? default(object) : (object)obj;
+				return obj == null ? default(object) : obj;
 			}
 			catch (TargetInvocationException e)
 			{
@@ -44,7 +44,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
 			try
 			{
 				var obj = value.GetType().InvokeMember("Select", BindingFlags.InvokeMethod, null, value, null);
-				return obj == null ? default(object) : (object)obj;
+				return obj == null ? default(object) : obj;
 			}
 			catch (TargetInvocationException e)
 			{
@@ -59,7 +59,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
 				try
 				{
 					var obj = value.GetType().InvokeMember("Parent", BindingFlags.GetProperty, null, value, null);
-					return obj == null ? default(object) : (object)obj;
+					return obj == null ? default(object) : obj;
 				}
 				catch (TargetInvocationException e)
 				{
@@ -136,7 +136,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
 				try
 				{
 					var obj = value.GetType().InvokeMember("AutoScaleFont", BindingFlags.GetProperty, null, value, null);
-					return obj == null ? default(object) : (object)obj;
+					return obj == null ? default(object) : obj;
 				}
 				catch (TargetInvocationException e)
 				{

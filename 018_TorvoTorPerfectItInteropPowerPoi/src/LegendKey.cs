@@ -30,7 +30,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
 			try
 			{
 				var obj = value.GetType().InvokeMember("ClearFormats", BindingFlags.InvokeMethod, null, value, null);
-				return obj == null ? default(object) : (object)obj;
+				return obj == null ? default(object) : obj;
 			}
 			catch (TargetInvocationException e)
 			{
@@ -43,7 +43,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
 			try
 			{
 				var obj = value.GetType().InvokeMember("Delete", BindingFlags.InvokeMethod, null, value, null);
-				return obj == null ? default(object) : (object)obj;
+				return obj == null ? default(object) : obj;
 			}
 			catch (TargetInvocationException e)
 			{
@@ -56,7 +56,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
 			try
 			{
 				var obj = value.GetType().InvokeMember("Select", BindingFlags.InvokeMethod, null, value, null);
-				return obj == null ? default(object) : (object)obj;
+				return obj == null ? default(object) : obj;
 			}
 			catch (TargetInvocationException e)
 			{
@@ -71,7 +71,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
 				try
 				{
 					var obj = value.GetType().InvokeMember("Parent", BindingFlags.GetProperty, null, value, null);
-					return obj == null ? default(object) : (object)obj;
+					return obj == null ? default(object) : obj;
 				}
 				catch (TargetInvocationException e)
 				{

@@ -37,12 +37,12 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
 		/// </summary>
 		public object GetLifetimeService()
 		{
-			try { object result =  this.value.GetType().InvokeMember("GetLifetimeService", System.Reflection.BindingFlags.InvokeMethod, null, this.value, null); return result != null ? ((object) result) : null; }
+			try { object result =  this.value.GetType().InvokeMember("GetLifetimeService", System.Reflection.BindingFlags.InvokeMethod, null, this.value, null); return result != null ? result : null; }
 			catch (System.Reflection.TargetInvocationException ex) { throw ex.InnerException; }
 		}
 		public object InitializeLifetimeService()
 		{
-			try { object result =  this.value.GetType().InvokeMember("InitializeLifetimeService", System.Reflection.BindingFlags.InvokeMethod, null, this.value, null); return result != null ? ((object) result) : null; }
+			try { object result =  this.value.GetType().InvokeMember("InitializeLifetimeService", System.Reflection.BindingFlags.InvokeMethod, null, this.value, null); return result != null ? result : null; }
 			catch (System.Reflection.TargetInvocationException ex) { throw ex.InnerException; }
 		}
 		public TorvoTor.PerfectIt.Interop.PowerPoint.Application Application
@@ -57,7 +57,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
 		{
 			get
 			{
-				try { object result =  this.value.GetType().InvokeMember("Parent", System.Reflection.BindingFlags.GetProperty, null, this.value, null); return result != null ? ((object) result) : null; }
+				try { object result =  this.value.GetType().InvokeMember("Parent", System.Reflection.BindingFlags.GetProperty, null, this.value, null); return result != null ? result : null; }
 				catch (System.Reflection.TargetInvocationException ex) { throw ex.InnerException; }
 			}
 		}

@@ -57,7 +57,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
         {
             // This branch is taken only when the references differ. When both sides are null, it
             // is skipped and the operator returns true.
-            if ((object)x != (object)y)
+            if (x != (object)y)
             {
                 // Only x needs this check. A null y reaches Equals(other), which returns false.
                 if (x is null)
@@ -254,7 +254,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
 
         public static bool operator ==(MsoAnimType x, MsoAnimType y)
         {
-            if ((object)x != (object)y)
+            if (x != (object)y)
             {
                 if (x is null)
                     return false;
@@ -351,7 +351,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
 
         public static bool operator ==(MsoAnimAdditive x, MsoAnimAdditive y)
         {
-            if ((object)x != (object)y)
+            if (x != (object)y)
             {
                 if (x is null)
                     return false;
@@ -429,7 +429,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
 
         public static bool operator ==(MsoAnimAccumulate x, MsoAnimAccumulate y)
         {
-            if ((object)x != (object)y)
+            if (x != (object)y)
             {
                 if (x is null)
                     return false;
@@ -506,7 +506,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
 
         public static bool operator ==(MsoAnimProperty x, MsoAnimProperty y)
         {
-            if ((object)x != (object)y)
+            if (x != (object)y)
             {
                 if (x is null)
                     return false;
@@ -672,7 +672,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
 
         public static bool operator ==(PpAlertLevel x, PpAlertLevel y)
         {
-            if ((object)x != (object)y)
+            if (x != (object)y)
             {
                 if (x is null)
                     return false;
@@ -749,7 +749,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
 
         public static bool operator ==(PpRevisionInfo x, PpRevisionInfo y)
         {
-            if ((object)x != (object)y)
+            if (x != (object)y)
             {
                 if (x is null)
                     return false;
@@ -825,7 +825,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
 
         public static bool operator ==(MsoAnimCommandType x, MsoAnimCommandType y)
         {
-            if ((object)x != (object)y)
+            if (x != (object)y)
             {
                 if (x is null)
                     return false;
@@ -901,7 +901,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
 
         public static bool operator ==(MsoAnimFilterEffectType x, MsoAnimFilterEffectType y)
         {
-            if ((object)x != (object)y)
+            if (x != (object)y)
             {
                 if (x is null)
                     return false;
@@ -1009,7 +1009,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
 
         public static bool operator ==(MsoAnimFilterEffectSubtype x, MsoAnimFilterEffectSubtype y)
         {
-            if ((object)x != (object)y)
+            if (x != (object)y)
             {
                 if (x is null)
                     return false;
@@ -1133,7 +1133,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
 
         public static bool operator ==(PpRemoveDocInfoType x, PpRemoveDocInfoType y)
         {
-            if ((object)x != (object)y)
+            if (x != (object)y)
             {
                 if (x is null)
                     return false;
@@ -1234,7 +1234,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
 
         public static bool operator ==(PpCheckInVersionType x, PpCheckInVersionType y)
         {
-            if ((object)x != (object)y)
+            if (x != (object)y)
             {
                 if (x is null)
                     return false;
@@ -1313,7 +1313,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
 
         public static bool operator ==(MsoClickState x, MsoClickState y)
         {
-            if ((object)x != (object)y)
+            if (x != (object)y)
             {
                 if (x is null)
                     return false;
@@ -1390,7 +1390,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
 
         public static bool operator ==(PpFixedFormatType x, PpFixedFormatType y)
         {
-            if ((object)x != (object)y)
+            if (x != (object)y)
             {
                 if (x is null)
                     return false;
@@ -1467,7 +1467,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
 
         public static bool operator ==(PpFixedFormatIntent x, PpFixedFormatIntent y)
         {
-            if ((object)x != (object)y)
+            if (x != (object)y)
             {
                 if (x is null)
                     return false;
@@ -1544,7 +1544,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
 
         public static bool operator ==(XlBackground x, XlBackground y)
         {
-            if ((object)x != (object)y)
+            if (x != (object)y)
             {
                 if (x is null)
                     return false;
@@ -1624,7 +1624,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
 
         public static bool operator ==(XlChartGallery x, XlChartGallery y)
         {
-            if ((object)x != (object)y)
+            if (x != (object)y)
             {
                 if (x is null)
                     return false;
@@ -1704,7 +1704,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
 
         public static bool operator ==(XlChartPicturePlacement x, XlChartPicturePlacement y)
         {
-            if ((object)x != (object)y)
+            if (x != (object)y)
             {
                 if (x is null)
                     return false;

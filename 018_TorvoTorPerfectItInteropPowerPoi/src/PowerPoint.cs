@@ -45,7 +45,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint {
     /// the right.
     /// </summary>
     public static bool operator ==(XlTrendlineType x, XlTrendlineType y) {
-      if ((object)x == (object)y) {
+      if (x == (object)y) {
         return true;
       }
 
@@ -132,7 +132,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint {
     public static readonly int xlUnderlineStyleSingleAccounting = 4;
 
     public static bool operator ==(XlUnderlineStyle x, XlUnderlineStyle y) {
-      if ((object)x == (object)y) {
+      if (x == (object)y) {
         return true;
       }
 
@@ -201,7 +201,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint {
     public static readonly int xlVAlignTop = -4160;
 
     public static bool operator ==(XlVAlign x, XlVAlign y) {
-      if ((object)x == (object)y) {
+      if (x == (object)y) {
         return true;
       }
 
@@ -269,7 +269,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint {
     public static readonly int ppResampleMediaProfileSmallest = 4;
 
     public static bool operator ==(PpResampleMediaProfile x, PpResampleMediaProfile y) {
-      if ((object)x == (object)y) {
+      if (x == (object)y) {
         return true;
       }
 
@@ -338,7 +338,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint {
     public static readonly int ppMediaTaskStatusFailed = 4;
 
     public static bool operator ==(PpMediaTaskStatus x, PpMediaTaskStatus y) {
-      if ((object)x == (object)y) {
+      if (x == (object)y) {
         return true;
       }
 
@@ -406,7 +406,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint {
     public static readonly int ppNotReady = 3;
 
     public static bool operator ==(PpPlayerState x, PpPlayerState y) {
-      if ((object)x == (object)y) {
+      if (x == (object)y) {
         return true;
       }
 
@@ -472,7 +472,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint {
     public static readonly int xlVerticalCoordinate = 2;
 
     public static bool operator ==(XlPieSliceLocation x, XlPieSliceLocation y) {
-      if ((object)x == (object)y) {
+      if (x == (object)y) {
         return true;
       }
 
@@ -545,7 +545,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint {
     public static readonly int xlInnerCounterClockwisePoint = 9;
 
     public static bool operator ==(XlPieSliceIndex x, XlPieSliceIndex y) {
-      if ((object)x == (object)y) {
+      if (x == (object)y) {
         return true;
       }
 
@@ -611,7 +611,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint {
 
 
     public static bool operator ==(PpProtectedViewCloseReason x, PpProtectedViewCloseReason y) {
-      if ((object)x == (object)y) {
+      if (x == (object)y) {
         return true;
       }
 
@@ -676,7 +676,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint {
 
 
     public static bool operator ==(XlCategoryLabelLevel x, XlCategoryLabelLevel y) {
-      if ((object)x == (object)y) {
+      if (x == (object)y) {
         return true;
       }
 
@@ -740,7 +740,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint {
 
 
     public static bool operator ==(XlSeriesNameLevel x, XlSeriesNameLevel y) {
-      if ((object)x == (object)y) {
+      if (x == (object)y) {
         return true;
       }
 
@@ -803,7 +803,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint {
 
 
     public static bool operator ==(PpGuideOrientation x, PpGuideOrientation y) {
-      if ((object)x == (object)y) {
+      if (x == (object)y) {
         return true;
       }
 

@@ -25,12 +25,12 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
 		{
 			// Calls the wrapped object's member of this name through reflection, not this
 			// wrapper's own lifetime handling.
-			try { object result =  this.value.GetType().InvokeMember("GetLifetimeService", System.Reflection.BindingFlags.InvokeMethod, null, this.value, null); return result != null ? ((object) result) : null; }
+			try { object result =  this.value.GetType().InvokeMember("GetLifetimeService", System.Reflection.BindingFlags.InvokeMethod, null, this.value, null); return result != null ? result : null; }
 			catch (System.Reflection.TargetInvocationException ex) { throw ex.InnerException; }
 		}
 		public object InitializeLifetimeService()
 		{
-			try { object result =  this.value.GetType().InvokeMember("InitializeLifetimeService", System.Reflection.BindingFlags.InvokeMethod, null, this.value, null); return result != null ? ((object) result) : null; }
+			try { object result =  this.value.GetType().InvokeMember("InitializeLifetimeService", System.Reflection.BindingFlags.InvokeMethod, null, this.value, null); return result != null ? result : null; }
 			catch (System.Reflection.TargetInvocationException ex) { throw ex.InnerException; }
 		}
 	}

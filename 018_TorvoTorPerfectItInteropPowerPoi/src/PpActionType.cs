@@ -30,7 +30,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
 		/// </summary>
 		public static bool operator ==(PpActionType x, PpActionType y)
 		{
-			if ((object)x != (object)y)
+			if (x != (object)y)
 			{
 				if ((object)x == null)
 				{

@@ -28,7 +28,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
 		/// </summary>
 		public static bool operator ==(PpBorderType x, PpBorderType y)
 		{
-			if ((object)x != (object)y)
+			if (x != (object)y)
 			{
 				if ((object)x == null)
 				{

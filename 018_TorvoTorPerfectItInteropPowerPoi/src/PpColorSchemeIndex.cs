@@ -29,7 +29,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint {
         /// </summary>
         public static bool operator ==(PpColorSchemeIndex x, PpColorSchemeIndex y)
         {
-            if (((object)x) == ((object)y))
+            if (x == ((object)y))
                 return true;
             if ((object)x == null)
                 return false;

@@ -24,7 +24,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
 		{
 			// Reference equality short-circuits both the null-null case and the same-instance
 			// case.
-			if ((object)x != (object)y)
+			if (x != (object)y)
 			{
 				if ((object)x == null)
 				{

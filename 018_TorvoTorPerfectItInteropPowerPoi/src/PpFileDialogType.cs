@@ -25,7 +25,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
 		{
 			// Reference check first, so two nulls compare equal and a null left side never calls
 			// Equals.
-			if ((object)x != (object)y)
+			if (x != (object)y)
 			{
 				if ((object)x == null)
 				{

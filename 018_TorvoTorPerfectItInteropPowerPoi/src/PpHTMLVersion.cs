@@ -28,7 +28,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
 		/// </summary>
 		public static bool operator ==(PpHTMLVersion x, PpHTMLVersion y)
 		{
-			if ((object)x != (object)y)
+			if (x != (object)y)
 			{
 				if ((object)x == null)
 				{

@@ -29,7 +29,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
 		/// </summary>
 		public static bool operator ==(PpPlaceholderType x, PpPlaceholderType y)
 		{
-			if ((object)x != (object)y)
+			if (x != (object)y)
 			{
 				if ((object)x == null)
 				{

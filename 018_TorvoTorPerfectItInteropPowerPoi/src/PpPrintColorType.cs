@@ -26,7 +26,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
 
 		public static bool operator ==(PpPrintColorType x, PpPrintColorType y)
 		{
-			if ((object)x != (object)y)
+			if (x != (object)y)
 			{
 				if ((object)x == null)
 				{

@@ -25,7 +25,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
 		{
 			// When only x is null this returns false. When only y is null, Equals(y) returns
 			// false.
-			if ((object)x != (object)y)
+			if (x != (object)y)
 			{
 				if ((object)x == null)
 				{

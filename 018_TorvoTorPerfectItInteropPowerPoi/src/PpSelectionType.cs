@@ -25,7 +25,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
 
 		public static bool operator ==(PpSelectionType x, PpSelectionType y)
 		{
-			if ((object)x != (object)y)
+			if (x != (object)y)
 			{
 				if ((object)x == null)
 				{

@@ -30,7 +30,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint {
         /// </summary>
         public static bool operator ==(PpSlideLayout x, PpSlideLayout y)
         {
-            if (((object)x) == ((object)y))
+            if (x == ((object)y))
                 return true;
             if ((object)x == null)
                 return false;

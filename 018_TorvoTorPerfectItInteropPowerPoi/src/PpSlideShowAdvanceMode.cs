@@ -30,7 +30,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
 		{
 			// The reference test handles two nulls, or one shared instance, before Equals is
 			// reached.
-			if ((object)x != (object)y)
+			if (x != (object)y)
 			{
 				if ((object)x == null)
 				{

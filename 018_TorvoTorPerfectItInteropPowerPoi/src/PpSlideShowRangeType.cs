@@ -28,7 +28,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
 		/// </summary>
 		public static bool operator ==(PpSlideShowRangeType x, PpSlideShowRangeType y)
 		{
-			if ((object)x != (object)y)
+			if (x != (object)y)
 			{
 				if ((object)x == null)
 				{

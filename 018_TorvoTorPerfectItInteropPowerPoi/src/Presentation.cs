@@ -29,7 +29,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint {
         /// </summary>
         public static bool operator ==(PpSlideSizeType x, PpSlideSizeType y)
         {
-            if (((object)x) == ((object)y))
+            if (x == ((object)y))
                 return true;
             if ((object)x == null)
                 return false;
@@ -118,7 +118,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint {
         /// </summary>
         public static bool operator ==(PpSaveAsFileType x, PpSaveAsFileType y)
         {
-            if (((object)x) == ((object)y))
+            if (x == ((object)y))
                 return true;
             if ((object)x == null)
                 return false;

@@ -473,7 +473,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
             }
         }
 
-        public void FollowHyperlink([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] string Address, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] string SubAddress = "", [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] bool NewWindow = false, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] bool AddHistory = true, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] string ExtraInfo = "", [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] Microsoft.Office.Core.MsoExtraInfoMethod Method = ((Microsoft.Office.Core.MsoExtraInfoMethod)(0)), [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] string HeaderInfo = "")
+        public void FollowHyperlink([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] string Address, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] string SubAddress = "", [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] bool NewWindow = false, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] bool AddHistory = true, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] string ExtraInfo = "", [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] Microsoft.Office.Core.MsoExtraInfoMethod Method = 0, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] string HeaderInfo = "")
         {
             // All seven arguments are always sent. `Method` defaults to the enum's zero value and
             // the strings default to empty, and these are passed as real values, not omitted.
@@ -930,7 +930,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
                 try
                 {
                     object returnVal = this.value.GetType().InvokeMember("BuiltInDocumentProperties", System.Reflection.BindingFlags.GetProperty, null, this.value, null);
-                    return returnVal == null ? null : (object)returnVal;
+                    return returnVal == null ? null : returnVal;
                 }
                 catch (System.Reflection.TargetInvocationException ex)
                 {
@@ -946,7 +946,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
                 try
                 {
                     object returnVal = this.value.GetType().InvokeMember("CustomDocumentProperties", System.Reflection.BindingFlags.GetProperty, null, this.value, null);
-                    return returnVal == null ? null : (object)returnVal;
+                    return returnVal == null ? null : returnVal;
                 }
                 catch (System.Reflection.TargetInvocationException ex)
                 {
@@ -1115,7 +1115,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
                 try
                 {
                     object returnVal = this.value.GetType().InvokeMember("Container", System.Reflection.BindingFlags.GetProperty, null, this.value, null);
-                    return returnVal == null ? null : (object)returnVal;
+                    return returnVal == null ? null : returnVal;
                 }
                 catch (System.Reflection.TargetInvocationException ex)
                 {

@@ -35,7 +35,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
 			get
 			{
 				// Returned unwrapped, because the parent's type is not fixed to one wrapper class.
-				try { object result =  this.value.GetType().InvokeMember("Parent", System.Reflection.BindingFlags.GetProperty, null, this.value, null); return result != null ? ((object) result) : null; }
+				try { object result =  this.value.GetType().InvokeMember("Parent", System.Reflection.BindingFlags.GetProperty, null, this.value, null); return result != null ? result : null; }
 				catch (System.Reflection.TargetInvocationException ex) { throw ex.InnerException; }
 			}
 		}

@@ -90,7 +90,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
           System.Object result = value.GetType().InvokeMember("Parent", System.Reflection.BindingFlags.GetProperty, null, value, null);
           if(result != null)
           {
-            return (System.Object)(result);
+            return result;
           }
           return null;
         }

@@ -45,7 +45,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
 				// Every wrapper member follows this pattern. InvokeMember reaches the member by
 				// name at run time, so a misspelled name shows up only when the call runs, as a
 				// MissingMethodException from reflection rather than an error from the host.
-				object returnItem = this.value.GetType().InvokeMember("ClearFormats", BindingFlags.InvokeMethod, (Binder)null, this.value, (object[])null);
+				object returnItem = this.value.GetType().InvokeMember("ClearFormats", BindingFlags.InvokeMethod, null, this.value, null);
                 // The conditional returns the host's result unchanged, and a null result stays
                 // null. Callers get the raw late-bound object, not a wrapper.
                 return returnItem != null ? returnItem : default(object);
@@ -63,7 +63,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
 		{
 			try
 			{
-				object returnItem = this.value.GetType().InvokeMember("Copy", BindingFlags.InvokeMethod, (Binder)null, this.value, (object[])null);
+				object returnItem = this.value.GetType().InvokeMember("Copy", BindingFlags.InvokeMethod, null, this.value, null);
                 return returnItem != null ? returnItem : default(object);
             }
 			catch (TargetInvocationException ex)
@@ -83,7 +83,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
             object[] Parameters = new Object[1] { Index};
             try
             {
-                object returnItem = this.value.GetType().InvokeMember("DataLabels", BindingFlags.InvokeMethod, (Binder)null, this.value, Parameters);
+                object returnItem = this.value.GetType().InvokeMember("DataLabels", BindingFlags.InvokeMethod, null, this.value, Parameters);
                 return returnItem != null ? returnItem : default(object);
             }
             catch (TargetInvocationException ex)
@@ -98,7 +98,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
 			{
 				// Forwards the delete to the host. The wrapper keeps its reference afterwards, and
 				// later calls on it are at the host's mercy.
-				object returnItem = this.value.GetType().InvokeMember("Delete", BindingFlags.InvokeMethod, (Binder)null, this.value, (object[])null);
+				object returnItem = this.value.GetType().InvokeMember("Delete", BindingFlags.InvokeMethod, null, this.value, null);
                 return returnItem != null ? returnItem : default(object);
             }
 			catch (TargetInvocationException ex)
@@ -115,7 +115,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
             object[] Parameters = new Object[5] { (int)Direction, (int)Include, (int)Type, Amount, MinusValues};
             try
             {
-                object returnItem = this.value.GetType().InvokeMember("ErrorBar", BindingFlags.InvokeMethod, (Binder)null, this.value, Parameters);
+                object returnItem = this.value.GetType().InvokeMember("ErrorBar", BindingFlags.InvokeMethod, null, this.value, Parameters);
                 return returnItem != null ? returnItem : default(object);
             }
             catch (TargetInvocationException ex)
@@ -130,7 +130,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
 			{
 				// Forwards with no arguments. What gets pasted depends on the host's clipboard
 				// state, not on this wrapper.
-				object returnItem = this.value.GetType().InvokeMember("Paste", BindingFlags.InvokeMethod, (Binder)null, this.value, (object[])null);
+				object returnItem = this.value.GetType().InvokeMember("Paste", BindingFlags.InvokeMethod, null, this.value, null);
                 return returnItem != null ? returnItem : default(object);
             }
 			catch (TargetInvocationException ex)
@@ -148,7 +148,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
             object[] Parameters = new Object[1] { Index};
             try
             {
-                object returnItem = this.value.GetType().InvokeMember("Points", BindingFlags.InvokeMethod, (Binder)null, this.value, Parameters);
+                object returnItem = this.value.GetType().InvokeMember("Points", BindingFlags.InvokeMethod, null, this.value, Parameters);
                 return returnItem != null ? returnItem : default(object);
             }
             catch (TargetInvocationException ex)
@@ -161,7 +161,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
 		{
 			try
 			{
-				object returnItem = this.value.GetType().InvokeMember("Select", BindingFlags.InvokeMethod, (Binder)null, this.value, (object[])null);
+				object returnItem = this.value.GetType().InvokeMember("Select", BindingFlags.InvokeMethod, null, this.value, null);
                 return returnItem != null ? returnItem : default(object);
             }
 			catch (TargetInvocationException ex)
@@ -179,7 +179,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
             object[] Parameters = new Object[1] { Index};
             try
             {
-                object returnItem = this.value.GetType().InvokeMember("Trendlines", BindingFlags.InvokeMethod, (Binder)null, this.value, Parameters);
+                object returnItem = this.value.GetType().InvokeMember("Trendlines", BindingFlags.InvokeMethod, null, this.value, Parameters);
                 return returnItem != null ? returnItem : default(object);
             }
             catch (TargetInvocationException ex)
@@ -195,7 +195,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
             object[] Parameters = new Object[1] { ChartType  };
             try
             {
-                this.value.GetType().InvokeMember("ApplyCustomType", BindingFlags.InvokeMethod, (Binder)null, this.value, Parameters);
+                this.value.GetType().InvokeMember("ApplyCustomType", BindingFlags.InvokeMethod, null, this.value, Parameters);
             }
             catch (TargetInvocationException ex)
             {
@@ -214,7 +214,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
             object[] Parameters = new Object[4] { (int)Type, LegendKey, AutoText, HasLeaderLines};
             try
             {
-                object returnItem = this.value.GetType().InvokeMember("_ApplyDataLabels", BindingFlags.InvokeMethod, (Binder)null, this.value, Parameters);
+                object returnItem = this.value.GetType().InvokeMember("_ApplyDataLabels", BindingFlags.InvokeMethod, null, this.value, Parameters);
                 return returnItem != null ? returnItem : default(object);
             }
             catch (TargetInvocationException ex)
@@ -235,7 +235,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
             object[] Parameters = new Object[10] { (int)Type, LegendKey, AutoText, HasLeaderLines, ShowSeriesName, ShowCategoryName, ShowValue, ShowPercentage, ShowBubbleSize, Separator};
             try
             {
-                object returnItem = this.value.GetType().InvokeMember("ApplyDataLabels", BindingFlags.InvokeMethod, (Binder)null, this.value, Parameters);
+                object returnItem = this.value.GetType().InvokeMember("ApplyDataLabels", BindingFlags.InvokeMethod, null, this.value, Parameters);
                 return returnItem != null ? returnItem : default(object);
             }
             catch (TargetInvocationException ex)
@@ -251,7 +251,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
 				try
 				{
 					// Returns the raw parent object unwrapped, and a null parent stays null.
-					object returnItem = this.value.GetType().InvokeMember("Parent", BindingFlags.GetProperty, (Binder)null, this.value, (object[])null);
+					object returnItem = this.value.GetType().InvokeMember("Parent", BindingFlags.GetProperty, null, this.value, null);
                     return returnItem != null ? returnItem : default(object);
                 }
 				catch (TargetInvocationException ex)
@@ -271,7 +271,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
                     // host must return a boxed Int32. Any other boxed numeric type, or null, makes
                     // the unboxing throw here, outside the host call, and the catch does not
                     // handle that exception.
-                    return (XlAxisGroup)(int)value.GetType().InvokeMember("AxisGroup", BindingFlags.GetProperty, (Binder)null, value, (object[])null);
+                    return (XlAxisGroup)(int)value.GetType().InvokeMember("AxisGroup", BindingFlags.GetProperty, null, value, null);
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -284,7 +284,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
                 {
                     // The enum is passed as its int value, so the late-bound call gets a plain
                     // number and no managed enum type crosses the boundary.
-                    this.value.GetType().InvokeMember("AxisGroup", BindingFlags.SetProperty, (Binder)null, this.value, new Object[1] { (int)value});
+                    this.value.GetType().InvokeMember("AxisGroup", BindingFlags.SetProperty, null, this.value, new Object[1] { (int)value});
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -299,7 +299,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
 			{
 				try
 				{
-					object returnItem = this.value.GetType().InvokeMember("Border", BindingFlags.GetProperty, (Binder)null, this.value, (object[])null);
+					object returnItem = this.value.GetType().InvokeMember("Border", BindingFlags.GetProperty, null, this.value, null);
                     // Builds a new ChartBorder on every read, so two reads never give the same
                     // wrapper instance. A null host result gives null, not an empty wrapper.
                     return returnItem != null ? new ChartBorder(returnItem) : default(ChartBorder);
@@ -317,7 +317,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
 			{
 				try
 				{
-					object returnItem = this.value.GetType().InvokeMember("ErrorBars", BindingFlags.GetProperty, (Binder)null, this.value, (object[])null);
+					object returnItem = this.value.GetType().InvokeMember("ErrorBars", BindingFlags.GetProperty, null, this.value, null);
                     // A new ErrorBars wrapper on each read. Null from the host stays null, so
                     // callers must check before use.
                     return returnItem != null ? new ErrorBars(returnItem) : default(ErrorBars);
@@ -338,7 +338,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
                     // Unboxes the result directly as int. A null result, or a boxed type other
                     // than Int32 such as double, throws outside the host call, and the catch does
                     // not handle it.
-                    return (int)value.GetType().InvokeMember("Explosion", BindingFlags.GetProperty, (Binder)null, value, (object[])null);
+                    return (int)value.GetType().InvokeMember("Explosion", BindingFlags.GetProperty, null, value, null);
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -352,7 +352,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
                     // The int is boxed as given. The wrapper applies no range check, so an
                     // out-of-range value fails only if the host rejects it, and then surfaces as
                     // the host's exception.
-                    this.value.GetType().InvokeMember("Explosion", BindingFlags.SetProperty, (Binder)null, this.value, new Object[1] { value});
+                    this.value.GetType().InvokeMember("Explosion", BindingFlags.SetProperty, null, this.value, new Object[1] { value});
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -367,7 +367,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
             {
                 try
                 {
-                    object returnItem = this.value.GetType().InvokeMember("Formula", BindingFlags.GetProperty, (Binder)null, this.value, (object[])null);
+                    object returnItem = this.value.GetType().InvokeMember("Formula", BindingFlags.GetProperty, null, this.value, null);
                     // A null result becomes a null string. A non-string result makes the cast
                     // throw an InvalidCastException, which the catch does not handle.
                     return returnItem != null ? (string)returnItem : default(string);
@@ -383,7 +383,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
                 {
                     // The string goes through as given, null included. Whether the host accepts
                     // null or empty text is up to the host.
-                    this.value.GetType().InvokeMember("Formula", BindingFlags.SetProperty, (Binder)null, this.value, new Object[1] { value});
+                    this.value.GetType().InvokeMember("Formula", BindingFlags.SetProperty, null, this.value, new Object[1] { value});
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -398,7 +398,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
             {
                 try
                 {
-                    object returnItem = this.value.GetType().InvokeMember("FormulaLocal", BindingFlags.GetProperty, (Binder)null, this.value, (object[])null);
+                    object returnItem = this.value.GetType().InvokeMember("FormulaLocal", BindingFlags.GetProperty, null, this.value, null);
                     // Same rules as Formula: null stays null, and a non-string result throws at
                     // the cast.
                     return returnItem != null ? (string)returnItem : default(string);
@@ -412,7 +412,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
             {
                 try
                 {
-                    this.value.GetType().InvokeMember("FormulaLocal", BindingFlags.SetProperty, (Binder)null, this.value, new Object[1] { value});
+                    this.value.GetType().InvokeMember("FormulaLocal", BindingFlags.SetProperty, null, this.value, new Object[1] { value});
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -427,7 +427,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
             {
                 try
                 {
-                    object returnItem = this.value.GetType().InvokeMember("FormulaR1C1", BindingFlags.GetProperty, (Binder)null, this.value, (object[])null);
+                    object returnItem = this.value.GetType().InvokeMember("FormulaR1C1", BindingFlags.GetProperty, null, this.value, null);
                     // Same rules as Formula: null stays null, and a non-string result throws at
                     // the cast.
                     return returnItem != null ? (string)returnItem : default(string);
@@ -441,7 +441,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
             {
                 try
                 {
-                    this.value.GetType().InvokeMember("FormulaR1C1", BindingFlags.SetProperty, (Binder)null, this.value, new Object[1] { value});
+                    this.value.GetType().InvokeMember("FormulaR1C1", BindingFlags.SetProperty, null, this.value, new Object[1] { value});
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -456,7 +456,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
             {
                 try
                 {
-                    object returnItem = this.value.GetType().InvokeMember("FormulaR1C1Local", BindingFlags.GetProperty, (Binder)null, this.value, (object[])null);
+                    object returnItem = this.value.GetType().InvokeMember("FormulaR1C1Local", BindingFlags.GetProperty, null, this.value, null);
                     // Same rules as Formula: null stays null, and a non-string result throws at
                     // the cast.
                     return returnItem != null ? (string)returnItem : default(string);
@@ -470,7 +470,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
             {
                 try
                 {
-                    this.value.GetType().InvokeMember("FormulaR1C1Local", BindingFlags.SetProperty, (Binder)null, this.value, new Object[1] { value});
+                    this.value.GetType().InvokeMember("FormulaR1C1Local", BindingFlags.SetProperty, null, this.value, new Object[1] { value});
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -487,7 +487,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
                 {
                     // Unboxes straight to bool. A null result or any non-bool value throws, for
                     // example an int 0 or -1 if the host returned one.
-                    return (bool)value.GetType().InvokeMember("HasDataLabels", BindingFlags.GetProperty, (Binder)null, value, (object[])null);
+                    return (bool)value.GetType().InvokeMember("HasDataLabels", BindingFlags.GetProperty, null, value, null);
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -500,7 +500,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
                 {
                     // Passes the managed bool boxed. Any conversion the host needs is left to late
                     // binding.
-                    this.value.GetType().InvokeMember("HasDataLabels", BindingFlags.SetProperty, (Binder)null, this.value, new Object[1] { value});
+                    this.value.GetType().InvokeMember("HasDataLabels", BindingFlags.SetProperty, null, this.value, new Object[1] { value});
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -515,7 +515,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
             {
                 try
                 {
-                    return (bool)value.GetType().InvokeMember("HasErrorBars", BindingFlags.GetProperty, (Binder)null, value, (object[])null);
+                    return (bool)value.GetType().InvokeMember("HasErrorBars", BindingFlags.GetProperty, null, value, null);
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -526,7 +526,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
             {
                 try
                 {
-                    this.value.GetType().InvokeMember("HasErrorBars", BindingFlags.SetProperty, (Binder)null, this.value, new Object[1] { value});
+                    this.value.GetType().InvokeMember("HasErrorBars", BindingFlags.SetProperty, null, this.value, new Object[1] { value});
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -541,7 +541,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
 			{
 				try
 				{
-					object returnItem = this.value.GetType().InvokeMember("Interior", BindingFlags.GetProperty, (Binder)null, this.value, (object[])null);
+					object returnItem = this.value.GetType().InvokeMember("Interior", BindingFlags.GetProperty, null, this.value, null);
                     // A new Interior wrapper on each read. Null from the host is returned as null.
                     return returnItem != null ? new Interior(returnItem) : default(Interior);
                 }
@@ -558,7 +558,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
 			{
 				try
 				{
-					object returnItem = this.value.GetType().InvokeMember("Fill", BindingFlags.GetProperty, (Binder)null, this.value, (object[])null);
+					object returnItem = this.value.GetType().InvokeMember("Fill", BindingFlags.GetProperty, null, this.value, null);
                     // A new ChartFillFormat wrapper on each read. Null from the host is returned
                     // as null.
                     return returnItem != null ? new ChartFillFormat(returnItem) : default(ChartFillFormat);
@@ -576,7 +576,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
             {
                 try
                 {
-                    return (bool)value.GetType().InvokeMember("InvertIfNegative", BindingFlags.GetProperty, (Binder)null, value, (object[])null);
+                    return (bool)value.GetType().InvokeMember("InvertIfNegative", BindingFlags.GetProperty, null, value, null);
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -587,7 +587,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
             {
                 try
                 {
-                    this.value.GetType().InvokeMember("InvertIfNegative", BindingFlags.SetProperty, (Binder)null, this.value, new Object[1] { value});
+                    this.value.GetType().InvokeMember("InvertIfNegative", BindingFlags.SetProperty, null, this.value, new Object[1] { value});
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -604,7 +604,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
                 {
                     // Colour values are unboxed as Int32. A result of any other numeric type
                     // throws an InvalidCastException here.
-                    return (int)value.GetType().InvokeMember("MarkerBackgroundColor", BindingFlags.GetProperty, (Binder)null, value, (object[])null);
+                    return (int)value.GetType().InvokeMember("MarkerBackgroundColor", BindingFlags.GetProperty, null, value, null);
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -615,7 +615,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
             {
                 try
                 {
-                    this.value.GetType().InvokeMember("MarkerBackgroundColor", BindingFlags.SetProperty, (Binder)null, this.value, new Object[1] { value});
+                    this.value.GetType().InvokeMember("MarkerBackgroundColor", BindingFlags.SetProperty, null, this.value, new Object[1] { value});
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -632,7 +632,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
                 {
                     // Unboxed as int and then converted to the enum. The conversion does not check
                     // that the number is a defined member of XlColorIndex.
-                    return (XlColorIndex)(int)value.GetType().InvokeMember("MarkerBackgroundColorIndex", BindingFlags.GetProperty, (Binder)null, value, (object[])null);
+                    return (XlColorIndex)(int)value.GetType().InvokeMember("MarkerBackgroundColorIndex", BindingFlags.GetProperty, null, value, null);
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -645,7 +645,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
                 {
                     // The enum goes out as its int value, so any int stored in the enum, named or
                     // not, reaches the host.
-                    this.value.GetType().InvokeMember("MarkerBackgroundColorIndex", BindingFlags.SetProperty, (Binder)null, this.value, new Object[1] { (int)value });
+                    this.value.GetType().InvokeMember("MarkerBackgroundColorIndex", BindingFlags.SetProperty, null, this.value, new Object[1] { (int)value });
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -660,7 +660,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
             {
                 try
                 {
-                    return (int)value.GetType().InvokeMember("MarkerForegroundColor", BindingFlags.GetProperty, (Binder)null, value, (object[])null);
+                    return (int)value.GetType().InvokeMember("MarkerForegroundColor", BindingFlags.GetProperty, null, value, null);
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -671,7 +671,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
             {
                 try
                 {
-                    this.value.GetType().InvokeMember("MarkerForegroundColor", BindingFlags.SetProperty, (Binder)null, this.value, new Object[1] { value});
+                    this.value.GetType().InvokeMember("MarkerForegroundColor", BindingFlags.SetProperty, null, this.value, new Object[1] { value});
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -688,7 +688,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
                 {
                     // Same rules as the background index: the int result is converted to
                     // XlColorIndex without a membership check.
-                    return (XlColorIndex)(int)value.GetType().InvokeMember("MarkerForegroundColorIndex", BindingFlags.GetProperty, (Binder)null, value, (object[])null);
+                    return (XlColorIndex)(int)value.GetType().InvokeMember("MarkerForegroundColorIndex", BindingFlags.GetProperty, null, value, null);
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -699,7 +699,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
             {
                 try
                 {
-                    this.value.GetType().InvokeMember("MarkerForegroundColorIndex", BindingFlags.SetProperty, (Binder)null, this.value, new Object[1] { (int)value});
+                    this.value.GetType().InvokeMember("MarkerForegroundColorIndex", BindingFlags.SetProperty, null, this.value, new Object[1] { (int)value});
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -716,7 +716,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
                 {
                     // Unboxed as int. The wrapper accepts any size, and only the host enforces
                     // limits.
-                    return (int)value.GetType().InvokeMember("MarkerSize", BindingFlags.GetProperty, (Binder)null, value, (object[])null);
+                    return (int)value.GetType().InvokeMember("MarkerSize", BindingFlags.GetProperty, null, value, null);
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -727,7 +727,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
             {
                 try
                 {
-                    this.value.GetType().InvokeMember("MarkerSize", BindingFlags.SetProperty, (Binder)null, this.value, new Object[1] { value});
+                    this.value.GetType().InvokeMember("MarkerSize", BindingFlags.SetProperty, null, this.value, new Object[1] { value});
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -744,7 +744,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
                 {
                     // Converts the int result to XlMarkerStyle without checking that the value is
                     // a named style.
-                    return (XlMarkerStyle)(int)value.GetType().InvokeMember("MarkerStyle", BindingFlags.GetProperty, (Binder)null, value, (object[])null);
+                    return (XlMarkerStyle)(int)value.GetType().InvokeMember("MarkerStyle", BindingFlags.GetProperty, null, value, null);
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -756,7 +756,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
                 try
                 {
                     // The style goes out as its int value.
-                    this.value.GetType().InvokeMember("MarkerStyle", BindingFlags.SetProperty, (Binder)null, this.value, new Object[1] { (int)value });
+                    this.value.GetType().InvokeMember("MarkerStyle", BindingFlags.SetProperty, null, this.value, new Object[1] { (int)value });
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -771,7 +771,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
             {
                 try
                 {
-                    object returnItem = this.value.GetType().InvokeMember("Name", BindingFlags.GetProperty, (Binder)null, this.value, (object[])null);
+                    object returnItem = this.value.GetType().InvokeMember("Name", BindingFlags.GetProperty, null, this.value, null);
                     // A null name stays null. A non-string result throws at the cast.
                     return returnItem != null ? (string)returnItem : default(string);
                 }
@@ -784,7 +784,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
             {
                 try
                 {
-                    this.value.GetType().InvokeMember("Name", BindingFlags.SetProperty, (Binder)null, this.value, new Object[1] { value});
+                    this.value.GetType().InvokeMember("Name", BindingFlags.SetProperty, null, this.value, new Object[1] { value});
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -800,7 +800,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
                 try
                 {
                     // Converts the int result to XlChartPictureType without a membership check.
-                    return (XlChartPictureType)(int)value.GetType().InvokeMember("PictureType", BindingFlags.GetProperty, (Binder)null, value, (object[])null);
+                    return (XlChartPictureType)(int)value.GetType().InvokeMember("PictureType", BindingFlags.GetProperty, null, value, null);
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -812,7 +812,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
                 try
                 {
                     // The picture type goes out as its int value.
-                    this.value.GetType().InvokeMember("PictureType", BindingFlags.SetProperty, (Binder)null, this.value, new Object[1] { (int)value });
+                    this.value.GetType().InvokeMember("PictureType", BindingFlags.SetProperty, null, this.value, new Object[1] { (int)value });
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -829,7 +829,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
                 {
                     // Unboxed as int. The setter passes any int through, and ordering limits are
                     // left to the host.
-                    return (int)value.GetType().InvokeMember("PlotOrder", BindingFlags.GetProperty, (Binder)null, value, (object[])null);
+                    return (int)value.GetType().InvokeMember("PlotOrder", BindingFlags.GetProperty, null, value, null);
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -840,7 +840,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
             {
                 try
                 {
-                    this.value.GetType().InvokeMember("PlotOrder", BindingFlags.SetProperty, (Binder)null, this.value, new Object[1] { value});
+                    this.value.GetType().InvokeMember("PlotOrder", BindingFlags.SetProperty, null, this.value, new Object[1] { value});
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -855,7 +855,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
             {
                 try
                 {
-                    return (bool)value.GetType().InvokeMember("Smooth", BindingFlags.GetProperty, (Binder)null, value, (object[])null);
+                    return (bool)value.GetType().InvokeMember("Smooth", BindingFlags.GetProperty, null, value, null);
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -866,7 +866,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
             {
                 try
                 {
-                    this.value.GetType().InvokeMember("Smooth", BindingFlags.SetProperty, (Binder)null, this.value, new Object[1] { value});
+                    this.value.GetType().InvokeMember("Smooth", BindingFlags.SetProperty, null, this.value, new Object[1] { value});
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -883,7 +883,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
                 {
                     // Exposed as a raw int rather than an enum, so callers work with the host's
                     // numbers directly.
-                    return (int)value.GetType().InvokeMember("Type", BindingFlags.GetProperty, (Binder)null, value, (object[])null);
+                    return (int)value.GetType().InvokeMember("Type", BindingFlags.GetProperty, null, value, null);
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -895,7 +895,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
                 try
                 {
                     // The int goes through boxed, with no mapping to any enum.
-                    this.value.GetType().InvokeMember("Type", BindingFlags.SetProperty, (Binder)null, this.value, new object[1] { value});
+                    this.value.GetType().InvokeMember("Type", BindingFlags.SetProperty, null, this.value, new object[1] { value});
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -914,7 +914,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
                     // works only if the host returns a boxed Int32 or this enum type; null throws
                     // a NullReferenceException.
                     return (Microsoft.Office.Core.XlChartType)this.value.GetType().InvokeMember(
-                        "ChartType", BindingFlags.GetProperty, (Binder)null, this.value, (object[])null);
+                        "ChartType", BindingFlags.GetProperty, null, this.value, null);
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -928,7 +928,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
                     // The enum is passed boxed as itself, not as int as the other enum setters do.
                     // Late binding has to convert it to the number the host expects.
                     this.value.GetType().InvokeMember(
-                        "ChartType", BindingFlags.SetProperty, (Binder)null, this.value, new object[1] { value });
+                        "ChartType", BindingFlags.SetProperty, null, this.value, new object[1] { value });
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -945,7 +945,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
                 {
                     // Returns whatever the host gives, usually an array or a reference, without
                     // copying or converting it.
-                    object returnItem = this.value.GetType().InvokeMember("Values", BindingFlags.GetProperty, (Binder)null, this.value, (object[])null);
+                    object returnItem = this.value.GetType().InvokeMember("Values", BindingFlags.GetProperty, null, this.value, null);
                     return returnItem != null ? returnItem : default(object);
                 }
                 catch (TargetInvocationException ex)
@@ -959,7 +959,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
                 {
                     // The object is forwarded as is, so its shape, whether an array or a reference
                     // string, must suit the host.
-                    this.value.GetType().InvokeMember("Values", BindingFlags.SetProperty, (Binder)null, this.value, new Object[1] { value});
+                    this.value.GetType().InvokeMember("Values", BindingFlags.SetProperty, null, this.value, new Object[1] { value});
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -975,7 +975,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
                 try
                 {
                     // Same rules as Values: raw in, raw out, null stays null.
-                    object returnItem = this.value.GetType().InvokeMember("XValues", BindingFlags.GetProperty, (Binder)null, this.value, (object[])null);
+                    object returnItem = this.value.GetType().InvokeMember("XValues", BindingFlags.GetProperty, null, this.value, null);
                     return returnItem != null ? returnItem : default(object);
                 }
                 catch (TargetInvocationException ex)
@@ -987,7 +987,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
             {
                 try
                 {
-                    this.value.GetType().InvokeMember("XValues", BindingFlags.SetProperty, (Binder)null, this.value, new Object[1] { value});
+                    this.value.GetType().InvokeMember("XValues", BindingFlags.SetProperty, null, this.value, new Object[1] { value});
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -1003,7 +1003,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
                 try
                 {
                     // Same rules as Values: raw in, raw out, null stays null.
-                    object returnItem = this.value.GetType().InvokeMember("BubbleSizes", BindingFlags.GetProperty, (Binder)null, this.value, (object[])null);
+                    object returnItem = this.value.GetType().InvokeMember("BubbleSizes", BindingFlags.GetProperty, null, this.value, null);
                     return returnItem != null ? returnItem : default(object);
                 }
                 catch (TargetInvocationException ex)
@@ -1015,7 +1015,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
             {
                 try
                 {
-                    this.value.GetType().InvokeMember("BubbleSizes", BindingFlags.SetProperty, (Binder)null, this.value, new Object[1] { value });
+                    this.value.GetType().InvokeMember("BubbleSizes", BindingFlags.SetProperty, null, this.value, new Object[1] { value });
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -1031,7 +1031,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
                 try
                 {
                     // Converts the int result to XlBarShape without a membership check.
-                    return (XlBarShape)(int)value.GetType().InvokeMember("BarShape", BindingFlags.GetProperty, (Binder)null, value, (object[])null);
+                    return (XlBarShape)(int)value.GetType().InvokeMember("BarShape", BindingFlags.GetProperty, null, value, null);
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -1043,7 +1043,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
                 try
                 {
                     // The bar shape goes out as its int value.
-                    this.value.GetType().InvokeMember("BarShape", BindingFlags.SetProperty, (Binder)null, this.value, new Object[1] { (int)value });
+                    this.value.GetType().InvokeMember("BarShape", BindingFlags.SetProperty, null, this.value, new Object[1] { (int)value });
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -1058,7 +1058,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
             {
                 try
                 {
-                    return (bool)value.GetType().InvokeMember("ApplyPictToSides", BindingFlags.GetProperty, (Binder)null, value, (object[])null);
+                    return (bool)value.GetType().InvokeMember("ApplyPictToSides", BindingFlags.GetProperty, null, value, null);
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -1069,7 +1069,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
             {
                 try
                 {
-                    this.value.GetType().InvokeMember("ApplyPictToSides", BindingFlags.SetProperty, (Binder)null, this.value, new Object[1] { value});
+                    this.value.GetType().InvokeMember("ApplyPictToSides", BindingFlags.SetProperty, null, this.value, new Object[1] { value});
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -1084,7 +1084,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
             {
                 try
                 {
-                    return (bool)value.GetType().InvokeMember("ApplyPictToFront", BindingFlags.GetProperty, (Binder)null, value, (object[])null);
+                    return (bool)value.GetType().InvokeMember("ApplyPictToFront", BindingFlags.GetProperty, null, value, null);
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -1095,7 +1095,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
             {
                 try
                 {
-                    this.value.GetType().InvokeMember("ApplyPictToFront", BindingFlags.SetProperty, (Binder)null, this.value, new Object[1] { value});
+                    this.value.GetType().InvokeMember("ApplyPictToFront", BindingFlags.SetProperty, null, this.value, new Object[1] { value});
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -1110,7 +1110,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
             {
                 try
                 {
-                    return (bool)value.GetType().InvokeMember("ApplyPictToEnd", BindingFlags.GetProperty, (Binder)null, value, (object[])null);
+                    return (bool)value.GetType().InvokeMember("ApplyPictToEnd", BindingFlags.GetProperty, null, value, null);
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -1121,7 +1121,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
             {
                 try
                 {
-                    this.value.GetType().InvokeMember("ApplyPictToEnd", BindingFlags.SetProperty, (Binder)null, this.value, new Object[1] { value});
+                    this.value.GetType().InvokeMember("ApplyPictToEnd", BindingFlags.SetProperty, null, this.value, new Object[1] { value});
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -1136,7 +1136,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
             {
                 try
                 {
-                    return (bool)value.GetType().InvokeMember("Has3DEffect", BindingFlags.GetProperty, (Binder)null, value, (object[])null);
+                    return (bool)value.GetType().InvokeMember("Has3DEffect", BindingFlags.GetProperty, null, value, null);
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -1147,7 +1147,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
             {
                 try
                 {
-                    this.value.GetType().InvokeMember("Has3DEffect", BindingFlags.SetProperty, (Binder)null, this.value, new Object[1] { value});
+                    this.value.GetType().InvokeMember("Has3DEffect", BindingFlags.SetProperty, null, this.value, new Object[1] { value});
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -1162,7 +1162,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
             {
                 try
                 {
-                    return (bool)value.GetType().InvokeMember("Shadow", BindingFlags.GetProperty, (Binder)null, value, (object[])null);
+                    return (bool)value.GetType().InvokeMember("Shadow", BindingFlags.GetProperty, null, value, null);
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -1173,7 +1173,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
             {
                 try
                 {
-                    this.value.GetType().InvokeMember("Shadow", BindingFlags.SetProperty, (Binder)null, this.value, new Object[1] { value});
+                    this.value.GetType().InvokeMember("Shadow", BindingFlags.SetProperty, null, this.value, new Object[1] { value});
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -1188,7 +1188,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
             {
                 try
                 {
-                    return (bool)value.GetType().InvokeMember("HasLeaderLines", BindingFlags.GetProperty, (Binder)null, value, (object[])null);
+                    return (bool)value.GetType().InvokeMember("HasLeaderLines", BindingFlags.GetProperty, null, value, null);
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -1199,7 +1199,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
             {
                 try
                 {
-                    this.value.GetType().InvokeMember("HasLeaderLines", BindingFlags.SetProperty, (Binder)null, this.value, new Object[1] { value});
+                    this.value.GetType().InvokeMember("HasLeaderLines", BindingFlags.SetProperty, null, this.value, new Object[1] { value});
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -1214,7 +1214,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
 			{
 				try
 				{
-					object returnItem = this.value.GetType().InvokeMember("LeaderLines", BindingFlags.GetProperty, (Binder)null, this.value, (object[])null);
+					object returnItem = this.value.GetType().InvokeMember("LeaderLines", BindingFlags.GetProperty, null, this.value, null);
                     // A new LeaderLines wrapper on each read. Null from the host is returned as
                     // null.
                     return returnItem != null ? new LeaderLines(returnItem) : default(LeaderLines);
@@ -1232,7 +1232,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
 			{
 				try
 				{
-					object returnItem = this.value.GetType().InvokeMember("Format", BindingFlags.GetProperty, (Binder)null, this.value, (object[])null);
+					object returnItem = this.value.GetType().InvokeMember("Format", BindingFlags.GetProperty, null, this.value, null);
                     // A new ChartFormat wrapper on each read. Null from the host is returned as
                     // null.
                     return returnItem != null ? new ChartFormat(returnItem) : default(ChartFormat);
@@ -1251,7 +1251,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
                 try
                 {
                     // A read-only int. A null result throws at the unboxing.
-                    return (int)value.GetType().InvokeMember("Creator", BindingFlags.GetProperty, (Binder)null, value, (object[])null);
+                    return (int)value.GetType().InvokeMember("Creator", BindingFlags.GetProperty, null, value, null);
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -1268,7 +1268,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
                 {
                     // Unboxed as double. A result boxed as int or float throws an
                     // InvalidCastException rather than widening.
-                    return (double)value.GetType().InvokeMember("PictureUnit2", BindingFlags.GetProperty, (Binder)null, value, (object[])null);
+                    return (double)value.GetType().InvokeMember("PictureUnit2", BindingFlags.GetProperty, null, value, null);
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -1280,7 +1280,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
                 try
                 {
                     // The double is boxed as given, with no range check before the host sees it.
-                    this.value.GetType().InvokeMember("PictureUnit2", BindingFlags.SetProperty, (Binder)null, this.value, new Object[1] { value});
+                    this.value.GetType().InvokeMember("PictureUnit2", BindingFlags.SetProperty, null, this.value, new Object[1] { value});
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -1295,7 +1295,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
 			{
 				try
 				{
-					object returnItem = this.value.GetType().InvokeMember("Application", BindingFlags.GetProperty, (Binder)null, this.value, (object[])null);
+					object returnItem = this.value.GetType().InvokeMember("Application", BindingFlags.GetProperty, null, this.value, null);
                     // A new Application wrapper on each read. Null from the host is returned as
                     // null.
                     return returnItem != null ? new Application(returnItem) : default(Application);
@@ -1313,7 +1313,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
             {
                 try
                 {
-                    return (int)value.GetType().InvokeMember("PictureUnit", BindingFlags.GetProperty, (Binder)null, value, (object[])null);
+                    return (int)value.GetType().InvokeMember("PictureUnit", BindingFlags.GetProperty, null, value, null);
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -1324,7 +1324,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
             {
                 try
                 {
-                    this.value.GetType().InvokeMember("PictureUnit", BindingFlags.SetProperty, (Binder)null, this.value, new Object[1] { value});
+                    this.value.GetType().InvokeMember("PictureUnit", BindingFlags.SetProperty, null, this.value, new Object[1] { value});
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -1340,7 +1340,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
                 try
                 {
                     // A read-only int, unboxed directly. A null result throws.
-                    return (int)value.GetType().InvokeMember("PlotColorIndex", BindingFlags.GetProperty, (Binder)null, value, (object[])null);
+                    return (int)value.GetType().InvokeMember("PlotColorIndex", BindingFlags.GetProperty, null, value, null);
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -1355,7 +1355,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
             {
                 try
                 {
-                    return (int)value.GetType().InvokeMember("InvertColor", BindingFlags.GetProperty, (Binder)null, value, (object[])null);
+                    return (int)value.GetType().InvokeMember("InvertColor", BindingFlags.GetProperty, null, value, null);
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -1366,7 +1366,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
             {
                 try
                 {
-                    this.value.GetType().InvokeMember("InvertColor", BindingFlags.SetProperty, (Binder)null, this.value, new Object[1] { value});
+                    this.value.GetType().InvokeMember("InvertColor", BindingFlags.SetProperty, null, this.value, new Object[1] { value});
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -1382,7 +1382,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
                 try
                 {
                     // Converts the int result to XlColorIndex without a membership check.
-                    return (XlColorIndex)(int)value.GetType().InvokeMember("InvertColorIndex", BindingFlags.GetProperty, (Binder)null, value, (object[])null);
+                    return (XlColorIndex)(int)value.GetType().InvokeMember("InvertColorIndex", BindingFlags.GetProperty, null, value, null);
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -1394,7 +1394,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
                 try
                 {
                     // The enum goes out as its int value.
-                    this.value.GetType().InvokeMember("InvertColorIndex", BindingFlags.SetProperty, (Binder)null, this.value, new Object[1] { (int)value});
+                    this.value.GetType().InvokeMember("InvertColorIndex", BindingFlags.SetProperty, null, this.value, new Object[1] { (int)value});
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -1410,7 +1410,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
                 try
                 {
                     // Unboxed straight to bool. A null result throws outside the host call.
-                    return (bool)value.GetType().InvokeMember("IsFiltered", BindingFlags.GetProperty, (Binder)null, value, (object[])null);
+                    return (bool)value.GetType().InvokeMember("IsFiltered", BindingFlags.GetProperty, null, value, null);
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -1421,7 +1421,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
             {
                 try
                 {
-                    this.value.GetType().InvokeMember("IsFiltered", BindingFlags.SetProperty, (Binder)null, this.value, new Object[1] { value});
+                    this.value.GetType().InvokeMember("IsFiltered", BindingFlags.SetProperty, null, this.value, new Object[1] { value});
                 }
                 catch (TargetInvocationException ex)
                 {

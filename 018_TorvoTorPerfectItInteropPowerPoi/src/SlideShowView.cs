@@ -307,7 +307,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
             {
                 try
                 {
-                    object returnItem = (object)this.value.GetType().InvokeMember("Parent", System.Reflection.BindingFlags.GetProperty, null, this.value, null);
+                    object returnItem = this.value.GetType().InvokeMember("Parent", System.Reflection.BindingFlags.GetProperty, null, this.value, null);
                     if (returnItem != null)
                         return returnItem;
                     else

@@ -307,7 +307,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
         public TextRange InsertDateTime(
             [In, MarshalAsAttribute(UnmanagedType.Struct)] PpDateTimeFormat DateTimeFormat, 
             
-            [In, MarshalAsAttribute(UnmanagedType.Struct)] Microsoft.Office.Core.MsoTriState InsertAsField = (Microsoft.Office.Core.MsoTriState)(0))
+            [In, MarshalAsAttribute(UnmanagedType.Struct)] Microsoft.Office.Core.MsoTriState InsertAsField = 0)
         {
             // The enum is cast to int so the dispatch call receives a plain integer and not a
             // managed enum type from the interop assembly. InsertAsField is passed uncast.
@@ -355,7 +355,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
             
             [In, MarshalAsAttribute(UnmanagedType.Struct)] int CharNumber, 
             
-            [In, MarshalAsAttribute(UnmanagedType.Struct)] Microsoft.Office.Core.MsoTriState Unicode = (Microsoft.Office.Core.MsoTriState)(0))
+            [In, MarshalAsAttribute(UnmanagedType.Struct)] Microsoft.Office.Core.MsoTriState Unicode = 0)
         {
             // CharNumber is passed as given, and the program reads it according to Unicode.
             // Out-of-range values come back as the program's error through the catch below.
@@ -493,9 +493,9 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
             
             [In, MarshalAsAttribute(UnmanagedType.Struct)] int After = 0, 
             
-            [In, MarshalAsAttribute(UnmanagedType.Struct)] Microsoft.Office.Core.MsoTriState MatchCase = (Microsoft.Office.Core.MsoTriState)(0), 
+            [In, MarshalAsAttribute(UnmanagedType.Struct)] Microsoft.Office.Core.MsoTriState MatchCase = 0, 
             
-            [In, MarshalAsAttribute(UnmanagedType.Struct)] Microsoft.Office.Core.MsoTriState WholeWords = (Microsoft.Office.Core.MsoTriState)(0))
+            [In, MarshalAsAttribute(UnmanagedType.Struct)] Microsoft.Office.Core.MsoTriState WholeWords = 0)
         {
             // The argument order must match the program's Find signature, because the call binds
             // by position.
@@ -530,9 +530,9 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
             
             [In, MarshalAsAttribute(UnmanagedType.Struct)] int After = 0, 
             
-            [In, MarshalAsAttribute(UnmanagedType.Struct)] Microsoft.Office.Core.MsoTriState MatchCase = (Microsoft.Office.Core.MsoTriState)(0), 
+            [In, MarshalAsAttribute(UnmanagedType.Struct)] Microsoft.Office.Core.MsoTriState MatchCase = 0, 
             
-            [In, MarshalAsAttribute(UnmanagedType.Struct)] Microsoft.Office.Core.MsoTriState WholeWords = (Microsoft.Office.Core.MsoTriState)(0))
+            [In, MarshalAsAttribute(UnmanagedType.Struct)] Microsoft.Office.Core.MsoTriState WholeWords = 0)
         {
             object[] paramArray1 = new object[5] { FindWhat, ReplaceWhat, After, MatchCase, WholeWords,  };
             try

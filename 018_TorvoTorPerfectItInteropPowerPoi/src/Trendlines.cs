@@ -98,7 +98,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint {
 			get {
 				try {
                     object returnItem = this.value.GetType().InvokeMember("Parent", System.Reflection.BindingFlags.GetProperty, null, this.value, null);
-                    if (returnItem != null) { return (object)returnItem; } else { return null; }
+                    if (returnItem != null) { return returnItem; } else { return null; }
                 } catch (System.Reflection.TargetInvocationException ex) {
                     throw ex.InnerException;
                 }

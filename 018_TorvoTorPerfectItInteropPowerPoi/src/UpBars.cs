@@ -37,7 +37,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint {
         public object Select() {
             try {
                 object returnItem = this.value.GetType().InvokeMember("Select", System.Reflection.BindingFlags.InvokeMethod, null, this.value, null);
-                if (returnItem != null) { return (object)returnItem; } else { return null; }
+                if (returnItem != null) { return returnItem; } else { return null; }
             } catch (System.Reflection.TargetInvocationException ex) {
                 throw ex.InnerException;
             }
@@ -50,7 +50,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint {
         public object Delete() {
             try {
                 object returnItem = this.value.GetType().InvokeMember("Delete", System.Reflection.BindingFlags.InvokeMethod, null, this.value, null);
-                if (returnItem != null) { return (object)returnItem; } else { return null; }
+                if (returnItem != null) { return returnItem; } else { return null; }
             } catch (System.Reflection.TargetInvocationException ex) {
                 throw ex.InnerException;
             }
@@ -76,7 +76,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint {
             {
                 try {
                     object returnItem = this.value.GetType().InvokeMember("Parent", System.Reflection.BindingFlags.GetProperty, null, this.value, null);
-                    if (returnItem != null) { return (object)returnItem; } else { return null; }
+                    if (returnItem != null) { return returnItem; } else { return null; }
                 } catch (System.Reflection.TargetInvocationException ex) {
                     throw ex.InnerException;
                 }

@@ -32,7 +32,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint {
 		public object Select() {
 			try {
                 object returnItem = this.value.GetType().InvokeMember("Select", System.Reflection.BindingFlags.InvokeMethod, null, this.value, null);
-                if (returnItem != null) { return (object)returnItem; } else { return null; }
+                if (returnItem != null) { return returnItem; } else { return null; }
             } catch (System.Reflection.TargetInvocationException ex) {
                 throw ex.InnerException;
             }
@@ -45,7 +45,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint {
 		public object ClearFormats() {
 			try {
                 object returnItem = this.value.GetType().InvokeMember("ClearFormats", System.Reflection.BindingFlags.InvokeMethod, null, this.value, null);
-                if (returnItem != null) { return (object)returnItem; } else { return null; }
+                if (returnItem != null) { return returnItem; } else { return null; }
             } catch (System.Reflection.TargetInvocationException ex) {
                 throw ex.InnerException;
             }
@@ -78,7 +78,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint {
 			get {
 				try {
                     object returnItem = this.value.GetType().InvokeMember("Parent", System.Reflection.BindingFlags.GetProperty, null, this.value, null);
-                    if (returnItem != null) { return (object)returnItem; } else { return null; }
+                    if (returnItem != null) { return returnItem; } else { return null; }
                 } catch (System.Reflection.TargetInvocationException ex) {
                     throw ex.InnerException;
                 }
@@ -126,7 +126,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint {
 			get {
 				try {
                     object returnItem = this.value.GetType().InvokeMember("PictureType", System.Reflection.BindingFlags.GetProperty, null, this.value, null);
-                    if (returnItem != null) { return (object)returnItem; } else { return null; }
+                    if (returnItem != null) { return returnItem; } else { return null; }
                 } catch (System.Reflection.TargetInvocationException ex) {
                     throw ex.InnerException;
                 }
@@ -151,7 +151,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint {
 			get {
 				try {
                     object returnItem = this.value.GetType().InvokeMember("PictureUnit", System.Reflection.BindingFlags.GetProperty, null, this.value, null);
-                    if (returnItem != null) { return (object)returnItem; } else { return null; }
+                    if (returnItem != null) { return returnItem; } else { return null; }
                 } catch (System.Reflection.TargetInvocationException ex) {
                     throw ex.InnerException;
                 }

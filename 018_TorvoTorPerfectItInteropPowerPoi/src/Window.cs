@@ -33,7 +33,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint {
         /// </summary>
         public static bool operator ==(PpWindowState x, PpWindowState y)
         {
-            if (((object)x) == ((object)y))
+            if (x == ((object)y))
                 return true;
             if ((object)x == null)
                 return false;
@@ -114,7 +114,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint {
         /// </summary>
         public static bool operator ==(PpArrangeStyle x, PpArrangeStyle y)
         {
-            if (((object)x) == ((object)y))
+            if (x == ((object)y))
                 return true;
             if ((object)x == null)
                 return false;
@@ -188,7 +188,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint {
         /// </summary>
         public static bool operator ==(PpViewType x, PpViewType y)
         {
-            if (((object)x) == ((object)y))
+            if (x == ((object)y))
                 return true;
             if ((object)x == null)
                 return false;

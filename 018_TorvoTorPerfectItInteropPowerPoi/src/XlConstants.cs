@@ -46,7 +46,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
         {
             // The casts to object force a reference comparison. Without them this line would call
             // this operator again and recurse without end.
-            if ((object)x == (object)y)
+            if (x == (object)y)
             {
                 return true;
             }

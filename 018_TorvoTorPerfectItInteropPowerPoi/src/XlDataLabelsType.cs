@@ -40,7 +40,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
         public static bool operator ==(XlDataLabelsType x, XlDataLabelsType y)
         {
             // The casts to object force a reference check, so this operator does not call itself.
-            if ((object)x == (object)y)
+            if (x == (object)y)
             {
                 return true;
             }

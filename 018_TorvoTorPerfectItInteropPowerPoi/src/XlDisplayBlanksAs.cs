@@ -42,7 +42,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
         {
             // The casts to object make this a reference test, preventing recursion into this
             // operator.
-            if ((object)x == (object)y)
+            if (x == (object)y)
             {
                 return true;
             }

@@ -40,7 +40,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
         public static bool operator ==(XlDisplayUnit x, XlDisplayUnit y)
         {
             // The casts to object give a reference check, so this operator is not re-entered.
-            if ((object)x == (object)y)
+            if (x == (object)y)
             {
                 return true;
             }

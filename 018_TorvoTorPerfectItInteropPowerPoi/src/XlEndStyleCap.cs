@@ -41,7 +41,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
         public static bool operator ==(XlEndStyleCap x, XlEndStyleCap y)
         {
             // The casts to object avoid recursive calls to this operator.
-            if ((object)x == (object)y)
+            if (x == (object)y)
             {
                 return true;
             }

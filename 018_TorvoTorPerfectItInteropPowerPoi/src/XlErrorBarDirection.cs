@@ -40,7 +40,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
         public static bool operator ==(XlErrorBarDirection x, XlErrorBarDirection y)
         {
             // The casts to object make this a reference comparison and prevent recursion.
-            if ((object)x == (object)y)
+            if (x == (object)y)
             {
                 return true;
             }

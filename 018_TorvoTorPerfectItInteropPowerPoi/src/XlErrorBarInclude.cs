@@ -42,7 +42,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
         public static bool operator ==(XlErrorBarInclude x, XlErrorBarInclude y)
         {
             // The casts to object keep this a reference check rather than a recursive call.
-            if ((object)x == (object)y)
+            if (x == (object)y)
             {
                 return true;
             }

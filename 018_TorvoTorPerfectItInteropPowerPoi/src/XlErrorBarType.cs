@@ -40,7 +40,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
         public static bool operator ==(XlErrorBarType x, XlErrorBarType y)
         {
             // The casts to object give a reference test, which avoids recursion.
-            if ((object)x == (object)y)
+            if (x == (object)y)
             {
                 return true;
             }

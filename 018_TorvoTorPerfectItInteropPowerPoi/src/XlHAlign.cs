@@ -40,7 +40,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
         public static bool operator ==(XlHAlign x, XlHAlign y)
         {
             // The casts to object stop this operator from calling itself.
-            if ((object)x == (object)y)
+            if (x == (object)y)
             {
                 return true;
             }

@@ -41,7 +41,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
         public static bool operator ==(XlLegendPosition x, XlLegendPosition y)
         {
             // The casts to object make this a reference check that avoids recursion.
-            if ((object)x == (object)y)
+            if (x == (object)y)
             {
                 return true;
             }

@@ -40,7 +40,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
         public static bool operator ==(XlMarkerStyle x, XlMarkerStyle y)
         {
             // The casts to object force a reference check, preventing infinite recursion.
-            if ((object)x == (object)y)
+            if (x == (object)y)
             {
                 return true;
             }

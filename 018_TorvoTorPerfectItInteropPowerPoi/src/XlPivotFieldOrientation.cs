@@ -40,7 +40,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
         public static bool operator ==(XlPivotFieldOrientation x, XlPivotFieldOrientation y)
         {
             // The casts to object keep this a reference comparison and avoid recursion.
-            if ((object)x == (object)y)
+            if (x == (object)y)
             {
                 return true;
             }

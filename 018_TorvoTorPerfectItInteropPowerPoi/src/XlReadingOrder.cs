@@ -40,7 +40,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
         public static bool operator ==(XlReadingOrder x, XlReadingOrder y)
         {
             // The casts to object prevent this operator from recursing into itself.
-            if ((object)x == (object)y)
+            if (x == (object)y)
             {
                 return true;
             }

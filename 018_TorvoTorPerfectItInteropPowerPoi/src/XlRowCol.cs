@@ -40,7 +40,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
         public static bool operator ==(XlRowCol x, XlRowCol y)
         {
             // The casts to object make this a reference check and avoid recursion.
-            if ((object)x == (object)y)
+            if (x == (object)y)
             {
                 return true;
             }

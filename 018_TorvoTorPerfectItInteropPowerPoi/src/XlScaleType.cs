@@ -41,7 +41,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
         public static bool operator ==(XlScaleType x, XlScaleType y)
         {
             // The casts to object give a reference test, not a recursive call.
-            if ((object)x == (object)y)
+            if (x == (object)y)
             {
                 return true;
             }

@@ -40,7 +40,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
         public static bool operator ==(XlSizeRepresents x, XlSizeRepresents y)
         {
             // The casts to object avoid recursion into this operator.
-            if ((object)x == (object)y)
+            if (x == (object)y)
             {
                 return true;
             }

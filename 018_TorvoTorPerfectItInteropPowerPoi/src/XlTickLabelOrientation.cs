@@ -41,7 +41,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
         public static bool operator ==(XlTickLabelOrientation x, XlTickLabelOrientation y)
         {
             // The casts to object force a reference check, preventing recursion.
-            if ((object)x == (object)y)
+            if (x == (object)y)
             {
                 return true;
             }

@@ -40,7 +40,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
         public static bool operator ==(XlTickMark x, XlTickMark y)
         {
             // The casts to object give a reference check that avoids recursion.
-            if ((object)x == (object)y)
+            if (x == (object)y)
             {
                 return true;
             }

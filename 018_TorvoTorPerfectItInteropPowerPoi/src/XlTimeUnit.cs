@@ -40,7 +40,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
         public static bool operator ==(XlTimeUnit x, XlTimeUnit y)
         {
             // The casts to object make this a reference test, preventing recursion.
-            if ((object)x == (object)y)
+            if (x == (object)y)
             {
                 return true;
             }

@@ -160,7 +160,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
                     x => GraphicHelpers.IsEqual(x, bitmap),
                     () => false) == false) {
                     // A null bitmap produces no byte sequence, so no update is sent for it.
-                    Seq<byte>? result = bitmap == null ? (Seq<byte>?)null : GraphicHelpers.ToSeq(bitmap);
+                    Seq<byte>? result = bitmap == null ? null : GraphicHelpers.ToSeq(bitmap);
                     if (result.HasValue) {
                         styleDetailsService
                             .Update(CurrentStyle, null, null, BrandingImage.New(result.Value))

@@ -12,7 +12,7 @@ namespace TorvoTor.PerfectIt.Core.Gather
 
         public static T[,] To2DArray<T>(this IEnumerable<T[]> enumerable)
         {
-            la.TraceEnter(nameof(To2DArray), (Tuple<string, string>[])null, new string[] { nameof(enumerable) }, new object[] { enumerable });
+            la.TraceEnter(nameof(To2DArray), null, new string[] { nameof(enumerable) }, new object[] { enumerable });
             long ts = Stopwatch.GetTimestamp();
             T[,] result;
             try
@@ -39,11 +39,11 @@ namespace TorvoTor.PerfectIt.Core.Gather
             catch (Exception e)
             {
                 // Failures are logged with their duration and then rethrown unchanged.
-                la.TraceLeave(nameof(To2DArray), (Tuple<string, string>[])null, ts, Stopwatch.GetTimestamp(), new string[] { nameof(e) }, new object[] { e });
+                la.TraceLeave(nameof(To2DArray), null, ts, Stopwatch.GetTimestamp(), new string[] { nameof(e) }, new object[] { e });
                 throw;
             }
 
-            la.TraceLeave(nameof(To2DArray), (Tuple<string, string>[])null, ts, Stopwatch.GetTimestamp(), new string[] { null }, new object[] { result });
+            la.TraceLeave(nameof(To2DArray), null, ts, Stopwatch.GetTimestamp(), new string[] { null }, new object[] { result });
             return result;
         }
     }

@@ -101,7 +101,7 @@ namespace TorvoTor.PerfectIt.DataTypes.Dto.PerfectIt4.Styles
         ParentStyle = value.ParentStyle.Map(item => item.Value).IfNone(string.Empty),
         ParentStyleId = value.ParentStyleId.Map(StyleIdDto.FromDomain).IfNone(new StyleIdDto()),
         Description = value.Description.Value,
-        Rules = ((IEnumerable<(CheckId Key, StyleRules Value)>)value.Rules).Map(
+        Rules = value.Rules.Map(
           item => (CheckIdDto.FromDomain(item.Key), StyleRulesDto.FromDomain(item.Value))).ToDictionary(
             item => item.Item1,
             item => item.Item2),

@@ -28,7 +28,7 @@ internal sealed class Fnv1aHash
             {
                 // XOR before multiply is the 1a order; the multiply wraps modulo 2^32 in the
                 // default unchecked context.
-                result = (((uint)r[i]) ^ result) * 16777619;
+                result = (r[i] ^ result) * 16777619;
             }
         }
         return result;

@@ -264,7 +264,7 @@ namespace TorvoTor.PerfectIt.UI.Winforms.ViewModels
             // field to null. The Option, Seq and DateTime parameters are nullable wrappers, so
             // None, an empty Seq or DateTime.MinValue can still be passed on purpose and will
             // replace the current value.
-            return new AboutFormViewModel(ProductName ?? (AppName) this.ProductName, ProductImage ?? (Option<Image>) this.ProductImage, Title ?? (string) this.Title, Version ?? (string) this.Version, LicensedTo ?? (string) this.LicensedTo, LicenseType ?? (string) this.LicenseType, LicenseExpires ?? (DateTime) this.LicenseExpires, LicenseUnlocks ?? (Seq<string>) this.LicenseUnlocks, ThankYouMessage ?? (Option<string>) this.ThankYouMessage, ShowCheckLatestVersionUrl ?? (Action) this.ShowCheckLatestVersionUrl);
+            return new AboutFormViewModel(ProductName ?? this.ProductName, ProductImage ?? this.ProductImage, Title ?? this.Title, Version ?? this.Version, LicensedTo ?? this.LicensedTo, LicenseType ?? this.LicenseType, LicenseExpires ?? this.LicenseExpires, LicenseUnlocks ?? this.LicenseUnlocks, ThankYouMessage ?? this.ThankYouMessage, ShowCheckLatestVersionUrl ?? this.ShowCheckLatestVersionUrl);
         }
         /// <summary>
         /// Each lens instance is created once and shared, and the public static properties below

@@ -31,7 +31,7 @@ namespace TorvoTor.PerfectIt.Styles.Serialization.Csv.Extensions
             {
                 // Each Option is enumerated as zero or one item, so rows with an unknown option
                 // drop out, while a row with a bad unique id throws and aborts the whole list.
-                result = styleItems.Filter(IsStyleGlobalSetting).Bind(x => (IEnumerable<StyleGlobalSetting>)ToStyleGlobalSetting(x)).Freeze();
+                result = styleItems.Filter(IsStyleGlobalSetting).Bind(x => ToStyleGlobalSetting(x)).Freeze();
             }
             catch (Exception ex)
             {

@@ -61,7 +61,7 @@ namespace TorvoTor.PerfectIt.Core.Checks.BulletsAndLists
                     }
                     else
                     {
-                        arrLngListSize[intParaMapIndex] = (GlobalVars.ListSize)0;
+                        arrLngListSize[intParaMapIndex] = 0;
                     }
 
                     // Function codes 46 and 47 are the capitalisation checks for the first word.
@@ -956,7 +956,7 @@ namespace TorvoTor.PerfectIt.Core.Checks.BulletsAndLists
                                                 blnDiffOnGivenTest = false;
                                                 break;
                                             }
-                                            else if ((int)arrLngNumberCap[every] != arrBulletInfo[groupers, intCapFormat] && (int)arrLngNumberCap[every] != 0 && arrLngNumberCap[every] != GlobalVars.WordCapitalization.Multiple && (int)arrLngNumberCap[every] > 2)
+                                            else if ((int)arrLngNumberCap[every] != arrBulletInfo[groupers, intCapFormat] && arrLngNumberCap[every] != 0 && arrLngNumberCap[every] != GlobalVars.WordCapitalization.Multiple && (int)arrLngNumberCap[every] > 2)
                                             {
                                                 blnDiffOnGivenTest = false;
                                                 break;
@@ -1008,7 +1008,7 @@ namespace TorvoTor.PerfectIt.Core.Checks.BulletsAndLists
                                             {
                                                 if (ParagraphTypes.IsNotBlank(ArrExpected[intEvery]))
                                                 {
-                                                    if ((int)arrLngNumberCap[intEvery] != arrBulletInfo[groupers, intCapFormat] && (int)arrLngNumberCap[intEvery] != 0 && arrLngNumberCap[intEvery] != GlobalVars.WordCapitalization.Multiple && (int)arrLngNumberCap[intEvery] > 2)
+                                                    if ((int)arrLngNumberCap[intEvery] != arrBulletInfo[groupers, intCapFormat] && arrLngNumberCap[intEvery] != 0 && arrLngNumberCap[intEvery] != GlobalVars.WordCapitalization.Multiple && (int)arrLngNumberCap[intEvery] > 2)
                                                     {
                                                         blnDiffOnGivenTest = false;
                                                         break;

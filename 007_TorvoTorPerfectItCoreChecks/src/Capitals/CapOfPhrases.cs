@@ -69,7 +69,7 @@ namespace TorvoTor.PerfectIt.Core.Checks.Capitals
                 {
                     // One word that starts with anything other than an uppercase character means
                     // the range is not all-initial-capitals.
-                    if (!string.IsNullOrEmpty(strArray[index]) && !TorvoTor.Utilities.CharExtensions.IsUppercase(System.Linq.Enumerable.First<char>((System.Collections.Generic.IEnumerable<char>) strArray[index])))
+                    if (!string.IsNullOrEmpty(strArray[index]) && !TorvoTor.Utilities.CharExtensions.IsUppercase(System.Linq.Enumerable.First<char>(strArray[index])))
                     {
                         oneLine = false;
                         break;

@@ -184,7 +184,7 @@ namespace TorvoTor.PerfectIt.Core.Checks.Capitals
                     }
 
                     // control characters
-                    if ((int)chrChar < 0x20)
+                    if (chrChar < 0x20)
                     {
                         return false;
                     }

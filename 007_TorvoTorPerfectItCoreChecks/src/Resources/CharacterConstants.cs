@@ -36,7 +36,7 @@ namespace TorvoTor.PerfectIt.Core.Checks
     /// </summary>
     public enum ParaTypes
     {
-        parMain = (int)ParagraphTypes.ExpectedType.Paragraph,
-        parForcedMain = (int)ParagraphTypes.ExpectedType.ConfirmedParagraph
+        parMain = ParagraphTypes.ExpectedType.Paragraph,
+        parForcedMain = ParagraphTypes.ExpectedType.ConfirmedParagraph
     }
 }

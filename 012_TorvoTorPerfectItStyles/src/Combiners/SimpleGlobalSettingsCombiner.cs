@@ -24,7 +24,7 @@ namespace TorvoTor.PerfectIt.Styles.Combiners
 
         private static CheckOptionTypeKey PartnerStyleCheckOptionTypeKey()
         {
-            return CheckOptionTypes.GlobalSettingsStyleOptions[((CheckOptionTypeKey)GlobalSettingsKeys.PartnerStyle).Value].Key;
+            return CheckOptionTypes.GlobalSettingsStyleOptions[GlobalSettingsKeys.PartnerStyle.Value].Key;
         }
 
         public static Either<Failure, StyleDefinition> Combine(StyleDefinition rootStyle, StyleDefinition additionalStyle, StyleDefinition combinedStyle)

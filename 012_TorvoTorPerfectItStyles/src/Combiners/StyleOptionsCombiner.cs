@@ -20,7 +20,7 @@ namespace TorvoTor.PerfectIt.Styles.Combiners
 
     public static LanguageExt.Either<Failure, StyleDefinition> Combine(StyleDefinition rootStyle, StyleDefinition additionalStyle, StyleDefinition combinedStyle)
     {
-      Log.TraceEnter("Combine", (Tuple<string, string>[]) null, new[] { "rootStyle", "additionalStyle", "combinedStyle" }, new object[] { rootStyle, additionalStyle, combinedStyle });
+      Log.TraceEnter("Combine", null, new[] { "rootStyle", "additionalStyle", "combinedStyle" }, new object[] { rootStyle, additionalStyle, combinedStyle });
       long startTimestamp = Stopwatch.GetTimestamp();
       LanguageExt.Either<Failure, StyleDefinition> result;
       try
@@ -35,10 +35,10 @@ namespace TorvoTor.PerfectIt.Styles.Combiners
       catch (Exception exception)
       {
         // Logs the exception on the way out, then rethrows so callers still see it.
-        Log.TraceLeave("Combine", (Tuple<string, string>[]) null, startTimestamp, Stopwatch.GetTimestamp(), new[] { "Failure" }, new object[] { exception });
+        Log.TraceLeave("Combine", null, startTimestamp, Stopwatch.GetTimestamp(), new[] { "Failure" }, new object[] { exception });
         throw;
       }
-      Log.TraceLeave("Combine", (Tuple<string, string>[]) null, startTimestamp, Stopwatch.GetTimestamp(), new string[] { null }, new object[] { result });
+      Log.TraceLeave("Combine", null, startTimestamp, Stopwatch.GetTimestamp(), new string[] { null }, new object[] { result });
       return result;
     }
 

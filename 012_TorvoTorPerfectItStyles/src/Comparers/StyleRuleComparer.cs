@@ -22,7 +22,7 @@ namespace TorvoTor.PerfectIt.Styles.Comparers
 		/// order or length means no match.
 		/// </summary>
 		static Boolean MatchTermLists(Lst<string> x, Lst<string> y) =>
-			System.Linq.Enumerable.SequenceEqual<string>(x, (System.Collections.Generic.IEnumerable<string>) y, StringComparer.OrdinalIgnoreCase);
+			System.Linq.Enumerable.SequenceEqual<string>(x, y, StringComparer.OrdinalIgnoreCase);
 
 		public static Boolean MatchStyleOptionKeys(StyleOption root, StyleOption additional) =>
 			root.Key == additional.Key;

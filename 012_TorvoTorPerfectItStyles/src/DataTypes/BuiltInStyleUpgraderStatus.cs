@@ -43,7 +43,7 @@ namespace TorvoTor.PerfectIt.Styles.DataTypes
 		{
 			// The reference check comes first so that two nulls are equal and a status is equal to
 			// itself without calling Equals.
-			if ((Object) x == (Object) y)
+			if (x == (Object) y)
 				return true;
 
 			// If this is still null, then y is definitely not.  Therefore these two would
@@ -62,24 +62,24 @@ namespace TorvoTor.PerfectIt.Styles.DataTypes
 		public static bool operator >(BuiltInStyleUpgraderStatus x, BuiltInStyleUpgraderStatus y)
 		{
 			// A null is never greater than anything.
-			return (Object) x != (Object) y && (Object) x != null && x.CompareTo(y) > 0;
+			return x != (Object) y && (Object) x != null && x.CompareTo(y) > 0;
 		}
 
 		public static bool operator <(BuiltInStyleUpgraderStatus x, BuiltInStyleUpgraderStatus y)
 		{
 			// A null sorts before any non-null status, and two nulls are not less than each other.
-			return (Object) x != (Object) y && ((Object) x == null && (Object) y != null || x.CompareTo(y) < 0);
+			return x != (Object) y && ((Object) x == null && (Object) y != null || x.CompareTo(y) < 0);
 		}
 
 		public static bool operator >=(BuiltInStyleUpgraderStatus x, BuiltInStyleUpgraderStatus y)
 		{
-			return (Object) x == (Object) y || (Object) x != null && x.CompareTo(y) >= 0;
+			return x == (Object) y || (Object) x != null && x.CompareTo(y) >= 0;
 		}
 
 		public static bool operator <=(BuiltInStyleUpgraderStatus x, BuiltInStyleUpgraderStatus y)
 		{
 			// A null is less than or equal to everything, including another null.
-			return (Object) x == (Object) y || (Object) x == null && (Object) y != null || (Object) x != null && x.CompareTo(y) <= 0;
+			return x == (Object) y || (Object) x == null && (Object) y != null || (Object) x != null && x.CompareTo(y) <= 0;
 		}
 	}
 

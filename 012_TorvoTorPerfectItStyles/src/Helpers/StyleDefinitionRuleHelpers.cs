@@ -60,7 +60,7 @@ namespace TorvoTor.PerfectIt.Styles.Helpers
                             null,
                             null,
                             null,
-                            styleDefinition.Rules.AddOrUpdate(checkId, (StyleRules x) => x.With(x.Choices.AddRange((IEnumerable<(StyleChoiceGroup, Lst<StyleChoice>)>)choices), null, null, null), () => StyleRules.New(choices, Lst<StyleOption>.Empty, Lst<StyleCustomOption>.Empty, Lst<StyleFineTuning>.Empty)),
+                            styleDefinition.Rules.AddOrUpdate(checkId, (StyleRules x) => x.With(x.Choices.AddRange(choices), null, null, null), () => StyleRules.New(choices, Lst<StyleOption>.Empty, Lst<StyleCustomOption>.Empty, Lst<StyleFineTuning>.Empty)),
                             null,
                             null,
                             null,

@@ -185,7 +185,7 @@ namespace TorvoTor.PerfectIt.Styles.Helpers
             // as is, and the style is not read.
             return styleService
                 .ProcessCommands(cmds)
-                .Bind(x => ((IStyleReaderService)styleService).GetStyleAsEither(styleId));
+                .Bind(x => styleService.GetStyleAsEither(styleId));
         }
 
         /// <summary>

@@ -84,15 +84,15 @@ namespace TorvoTor.PerfectIt.Styles.Subtractor
             // checksum and parent id are also cleared.
             if (childStyle.Description == parentStyle.Description)
             {
-                childStyle = childStyle.With(Id: (StyleId)null, ParentStyle: null, ParentStyleId: null, Description: StyleDescription.Empty);
+                childStyle = childStyle.With(Id: null, ParentStyle: null, ParentStyleId: null, Description: StyleDescription.Empty);
             }
             if (childStyle.BrandingImage == parentStyle.BrandingImage)
             {
-                childStyle = childStyle.With(Id: (StyleId)null, ParentStyle: null, ParentStyleId: null, Description: (StyleDescription)null, BrandingImage: BrandingImage.Empty);
+                childStyle = childStyle.With(Id: null, ParentStyle: null, ParentStyleId: null, Description: null, BrandingImage: BrandingImage.Empty);
             }
             if (childStyle.PoweredByImage == parentStyle.PoweredByImage)
             {
-                childStyle = childStyle.With(Id: (StyleId)null, ParentStyle: null, ParentStyleId: null, Description: (StyleDescription)null, BrandingImage: (BrandingImage)null, PoweredByImage: PoweredByImage.Empty);
+                childStyle = childStyle.With(Id: null, ParentStyle: null, ParentStyleId: null, Description: null, BrandingImage: null, PoweredByImage: PoweredByImage.Empty);
             }
 
             return childStyle;

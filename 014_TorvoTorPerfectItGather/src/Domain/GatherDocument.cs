@@ -19,7 +19,7 @@ namespace TorvoTor.PerfectIt.Gather.Domain
         private readonly List<Paragraph> paragraphs;
 
         public GatherDocument(Document document) => paragraphs
-            = ((CompositeNode) document).GetChildNodes(NodeType.Paragraph, true)
+            = document.GetChildNodes(NodeType.Paragraph, true)
                 .Cast<Paragraph>()
                 .ToList();
 

@@ -380,8 +380,8 @@ public sealed class AutosavedTitle: _StyleSheetEditorTitleBase, IEquatable<Autos
                 int hash = (int)2166136261;
                 // Each field's hash is mixed in with XOR and then a multiply. The field order
                 // changes the result, so swapping these two lines changes every stored hash.
-                hash = (EqualityComparer<string>.Default.GetHashCode(this.ApplicationTitle) ^ hash) * (int)16777619;
-                hash = (EqualityComparer<StyleId>.Default.GetHashCode(this.StyleId) ^ hash) * (int)16777619;
+                hash = (EqualityComparer<string>.Default.GetHashCode(this.ApplicationTitle) ^ hash) * 16777619;
+                hash = (EqualityComparer<StyleId>.Default.GetHashCode(this.StyleId) ^ hash) * 16777619;
                 result = hash;
             }
         }

@@ -30,18 +30,18 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.DataTypes
         /// Reference equality is checked first, so two nulls compare equal and a null left operand
         /// never reaches Equals.
         /// </summary>
-        public static Boolean operator ==(CustomStyleReturnState x, CustomStyleReturnState y) => ((object)x == (object)y) || ((object)x != null && x.Equals(y));
+        public static Boolean operator ==(CustomStyleReturnState x, CustomStyleReturnState y) => (x == (object)y) || ((object)x != null && x.Equals(y));
         public static Boolean operator !=(CustomStyleReturnState x, CustomStyleReturnState y) => !(x == y);
         public abstract Int32 CompareTo(Object obj);
         public abstract Int32 CompareTo(CustomStyleReturnState other);
-        public static Boolean operator >(CustomStyleReturnState x, CustomStyleReturnState y) => ((object)x != (object)y) && ((object)x != null) && (x.CompareTo(y) > 0);
+        public static Boolean operator >(CustomStyleReturnState x, CustomStyleReturnState y) => (x != (object)y) && ((object)x != null) && (x.CompareTo(y) > 0);
         /// <summary>
         /// A null left operand counts as less than any non-null value, so null sorts first;
         /// identical references are never less.
         /// </summary>
-        public static Boolean operator <(CustomStyleReturnState x, CustomStyleReturnState y) => ((object)x != (object)y) && (((object)x == null) || (x.CompareTo(y) < 0));
-        public static Boolean operator >=(CustomStyleReturnState x, CustomStyleReturnState y) => ((object)x == (object)y) || ((object)x != null) && (x.CompareTo(y) >= 0);
-        public static Boolean operator <=(CustomStyleReturnState x, CustomStyleReturnState y) => ((object)x == (object)y) || ((object)x == null) || (x.CompareTo(y) <= 0);
+        public static Boolean operator <(CustomStyleReturnState x, CustomStyleReturnState y) => (x != (object)y) && (((object)x == null) || (x.CompareTo(y) < 0));
+        public static Boolean operator >=(CustomStyleReturnState x, CustomStyleReturnState y) => (x == (object)y) || ((object)x != null) && (x.CompareTo(y) >= 0);
+        public static Boolean operator <=(CustomStyleReturnState x, CustomStyleReturnState y) => (x == (object)y) || ((object)x == null) || (x.CompareTo(y) <= 0);
         public abstract Boolean Equals(CustomStyleReturnState other);
         public abstract RETURN Match<RETURN>(Func<NoStyleChange, RETURN> NoStyleChange, Func<ExistingCustomStyle, RETURN> ExistingCustomStyle, Func<NewCustomStyle, RETURN> NewCustomStyle);
     }
@@ -69,9 +69,9 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.DataTypes
         /// NewCustomStyle.
         /// </summary>
         public static CustomStyleReturnState RefreshStyle(this CustomStyleReturnState union, StyleDefinition styleUpdate) =>
-            union is NewCustomStyle ? CustomStyleReturnStateCon.NewCustomStyle(styleUpdate as StyleDefinition) :
-            union is ExistingCustomStyle ? CustomStyleReturnStateCon.ExistingCustomStyle(styleUpdate as StyleDefinition) :
-            union is NoStyleChange ? CustomStyleReturnStateCon.NoStyleChange(styleUpdate as StyleDefinition) :
+            union is NewCustomStyle ? CustomStyleReturnStateCon.NewCustomStyle(styleUpdate) :
+            union is ExistingCustomStyle ? CustomStyleReturnStateCon.ExistingCustomStyle(styleUpdate) :
+            union is NoStyleChange ? CustomStyleReturnStateCon.NoStyleChange(styleUpdate) :
             throw new ArgumentException("union", "Union not recognized for type '" + union.GetType().Name);
         /// <summary>
         /// The case actions and the default are all optional; a missing action for the matched case

@@ -33,7 +33,7 @@ public sealed class ExistingCustomStyle: _CustomStyleReturnStateBase, IEquatable
         object[] paramValues = new object[1];
         paramNames[0] = StringTable.Get(-1935526586);
         paramValues[0] = Style;
-        Log.TraceEnter(StringTable.Get(-1935526582), (System.Tuple<string, string>[]) null, paramNames, paramValues);
+        Log.TraceEnter(StringTable.Get(-1935526582), null, paramNames, paramValues);
         // The timestamp is taken after TraceEnter, so the time spent writing the entry trace is
         // not counted in the call's duration.
         long startTimestamp = System.Diagnostics.Stopwatch.GetTimestamp();
@@ -55,12 +55,12 @@ public sealed class ExistingCustomStyle: _CustomStyleReturnStateBase, IEquatable
             paramValues = new object[1];
             paramNames[0] = StringTable.Get(-1935525226);
             paramValues[0] = error;
-            Log.TraceLeave(StringTable.Get(-1935526582), (System.Tuple<string, string>[]) null, startTimestamp, System.Diagnostics.Stopwatch.GetTimestamp(), paramNames, paramValues);
+            Log.TraceLeave(StringTable.Get(-1935526582), null, startTimestamp, System.Diagnostics.Stopwatch.GetTimestamp(), paramNames, paramValues);
             throw;
         }
         // On success the constructor logs a leave with no values, because it has no result to
         // report.
-        Log.TraceLeave(StringTable.Get(-1935526582), (System.Tuple<string, string>[]) null, startTimestamp, System.Diagnostics.Stopwatch.GetTimestamp(), (string[]) null, (object[]) null);
+        Log.TraceLeave(StringTable.Get(-1935526582), null, startTimestamp, System.Diagnostics.Stopwatch.GetTimestamp(), null, null);
     }
 
     /// <summary>
@@ -108,7 +108,7 @@ public sealed class ExistingCustomStyle: _CustomStyleReturnStateBase, IEquatable
         paramValues[1] = ExistingCustomStyle;
         paramNames[2] = StringTable.Get(-1935527046);
         paramValues[2] = NewCustomStyle;
-        Log.TraceEnter(StringTable.Get(-1935526551), (System.Tuple<string, string>[]) null, paramNames, paramValues);
+        Log.TraceEnter(StringTable.Get(-1935526551), null, paramNames, paramValues);
         long startTimestamp = System.Diagnostics.Stopwatch.GetTimestamp();
         RETURN result;
         try
@@ -126,7 +126,7 @@ public sealed class ExistingCustomStyle: _CustomStyleReturnStateBase, IEquatable
             paramValues = new object[1];
             paramNames[0] = StringTable.Get(-1935525226);
             paramValues[0] = error;
-            Log.TraceLeave(StringTable.Get(-1935526551), (System.Tuple<string, string>[]) null, startTimestamp, System.Diagnostics.Stopwatch.GetTimestamp(), paramNames, paramValues);
+            Log.TraceLeave(StringTable.Get(-1935526551), null, startTimestamp, System.Diagnostics.Stopwatch.GetTimestamp(), paramNames, paramValues);
             throw;
         }
         paramNames = new string[1];
@@ -135,7 +135,7 @@ public sealed class ExistingCustomStyle: _CustomStyleReturnStateBase, IEquatable
         // parameter.
         paramNames[0] = null;
         paramValues[0] = result;
-        Log.TraceLeave(StringTable.Get(-1935526551), (System.Tuple<string, string>[]) null, startTimestamp, System.Diagnostics.Stopwatch.GetTimestamp(), paramNames, paramValues);
+        Log.TraceLeave(StringTable.Get(-1935526551), null, startTimestamp, System.Diagnostics.Stopwatch.GetTimestamp(), paramNames, paramValues);
         return result;
     }
     /// <summary>
@@ -148,7 +148,7 @@ public sealed class ExistingCustomStyle: _CustomStyleReturnStateBase, IEquatable
         object[] paramValues = new object[1];
         paramNames[0] = StringTable.Get(-1935526586);
         paramValues[0] = Style;
-        Log.TraceEnter(StringTable.Get(-1935526603), (System.Tuple<string, string>[]) null, paramNames, paramValues);
+        Log.TraceEnter(StringTable.Get(-1935526603), null, paramNames, paramValues);
         long startTimestamp = System.Diagnostics.Stopwatch.GetTimestamp();
         ExistingCustomStyle result;
         try
@@ -165,14 +165,14 @@ public sealed class ExistingCustomStyle: _CustomStyleReturnStateBase, IEquatable
             paramValues = new object[1];
             paramNames[0] = StringTable.Get(-1935525226);
             paramValues[0] = error;
-            Log.TraceLeave(StringTable.Get(-1935526603), (System.Tuple<string, string>[]) null, startTimestamp, System.Diagnostics.Stopwatch.GetTimestamp(), paramNames, paramValues);
+            Log.TraceLeave(StringTable.Get(-1935526603), null, startTimestamp, System.Diagnostics.Stopwatch.GetTimestamp(), paramNames, paramValues);
             throw;
         }
         paramNames = new string[1];
         paramValues = new object[1];
         paramNames[0] = null;
         paramValues[0] = result;
-        Log.TraceLeave(StringTable.Get(-1935526603), (System.Tuple<string, string>[]) null, startTimestamp, System.Diagnostics.Stopwatch.GetTimestamp(), paramNames, paramValues);
+        Log.TraceLeave(StringTable.Get(-1935526603), null, startTimestamp, System.Diagnostics.Stopwatch.GetTimestamp(), paramNames, paramValues);
         return result;
     }
     
@@ -181,7 +181,7 @@ public sealed class ExistingCustomStyle: _CustomStyleReturnStateBase, IEquatable
     /// </summary>
     public void Deconstruct(out StyleDefinition Style)
     {
-        Log.TraceEnter(StringTable.Get(-1935526610), (System.Tuple<string, string>[]) null, (string[]) null, (object[]) null);
+        Log.TraceEnter(StringTable.Get(-1935526610), null, null, null);
         long startTimestamp = System.Diagnostics.Stopwatch.GetTimestamp();
         object error;
         string[] paramNames;
@@ -199,14 +199,14 @@ public sealed class ExistingCustomStyle: _CustomStyleReturnStateBase, IEquatable
             paramValues = new object[1];
             paramNames[0] = StringTable.Get(-1935525226);
             paramValues[0] = error;
-            Log.TraceLeave(StringTable.Get(-1935526610), (System.Tuple<string, string>[]) null, startTimestamp, System.Diagnostics.Stopwatch.GetTimestamp(), paramNames, paramValues);
+            Log.TraceLeave(StringTable.Get(-1935526610), null, startTimestamp, System.Diagnostics.Stopwatch.GetTimestamp(), paramNames, paramValues);
             throw;
         }
         paramNames = new string[1];
         paramValues = new object[1];
         paramNames[0] = StringTable.Get(-1935526586);
         paramValues[0] = Style;
-        Log.TraceLeave(StringTable.Get(-1935526610), (System.Tuple<string, string>[]) null, startTimestamp, System.Diagnostics.Stopwatch.GetTimestamp(), paramNames, paramValues);
+        Log.TraceLeave(StringTable.Get(-1935526610), null, startTimestamp, System.Diagnostics.Stopwatch.GetTimestamp(), paramNames, paramValues);
     }
 
     /// <summary>
@@ -222,7 +222,7 @@ public sealed class ExistingCustomStyle: _CustomStyleReturnStateBase, IEquatable
         paramValues[0] = info;
         paramNames[1] = StringTable.Get(-1935524473);
         paramValues[1] = context;
-        Log.TraceEnter(StringTable.Get(-1935524427), (System.Tuple<string, string>[]) null, paramNames, paramValues);
+        Log.TraceEnter(StringTable.Get(-1935524427), null, paramNames, paramValues);
         long startTimestamp = System.Diagnostics.Stopwatch.GetTimestamp();
         try
         {
@@ -237,10 +237,10 @@ public sealed class ExistingCustomStyle: _CustomStyleReturnStateBase, IEquatable
             paramValues = new object[1];
             paramNames[0] = StringTable.Get(-1935525226);
             paramValues[0] = error;
-            Log.TraceLeave(StringTable.Get(-1935524427), (System.Tuple<string, string>[]) null, startTimestamp, System.Diagnostics.Stopwatch.GetTimestamp(), paramNames, paramValues);
+            Log.TraceLeave(StringTable.Get(-1935524427), null, startTimestamp, System.Diagnostics.Stopwatch.GetTimestamp(), paramNames, paramValues);
             throw;
         }
-        Log.TraceLeave(StringTable.Get(-1935524427), (System.Tuple<string, string>[]) null, startTimestamp, System.Diagnostics.Stopwatch.GetTimestamp(), (string[]) null, (object[]) null);
+        Log.TraceLeave(StringTable.Get(-1935524427), null, startTimestamp, System.Diagnostics.Stopwatch.GetTimestamp(), null, null);
     }
     #pragma warning restore 1591
 
@@ -253,7 +253,7 @@ public sealed class ExistingCustomStyle: _CustomStyleReturnStateBase, IEquatable
         paramValues[0] = x;
         paramNames[1] = StringTable.Get(-1935524492);
         paramValues[1] = y;
-        Log.TraceEnter(StringTable.Get(-1935526666), (System.Tuple<string, string>[]) null, paramNames, paramValues);
+        Log.TraceEnter(StringTable.Get(-1935526666), null, paramNames, paramValues);
         long startTimestamp = System.Diagnostics.Stopwatch.GetTimestamp();
         bool result;
         try
@@ -281,14 +281,14 @@ public sealed class ExistingCustomStyle: _CustomStyleReturnStateBase, IEquatable
             paramValues = new object[1];
             paramNames[0] = StringTable.Get(-1935525226);
             paramValues[0] = error;
-            Log.TraceLeave(StringTable.Get(-1935526666), (System.Tuple<string, string>[]) null, startTimestamp, System.Diagnostics.Stopwatch.GetTimestamp(), paramNames, paramValues);
+            Log.TraceLeave(StringTable.Get(-1935526666), null, startTimestamp, System.Diagnostics.Stopwatch.GetTimestamp(), paramNames, paramValues);
             throw;
         }
         paramNames = new string[1];
         paramValues = new object[1];
         paramNames[0] = null;
         paramValues[0] = result;
-        Log.TraceLeave(StringTable.Get(-1935526666), (System.Tuple<string, string>[]) null, startTimestamp, System.Diagnostics.Stopwatch.GetTimestamp(), paramNames, paramValues);
+        Log.TraceLeave(StringTable.Get(-1935526666), null, startTimestamp, System.Diagnostics.Stopwatch.GetTimestamp(), paramNames, paramValues);
         return result;
     }
 
@@ -300,7 +300,7 @@ public sealed class ExistingCustomStyle: _CustomStyleReturnStateBase, IEquatable
         paramValues[0] = x;
         paramNames[1] = StringTable.Get(-1935524492);
         paramValues[1] = y;
-        Log.TraceEnter(StringTable.Get(-1935526774), (System.Tuple<string, string>[]) null, paramNames, paramValues);
+        Log.TraceEnter(StringTable.Get(-1935526774), null, paramNames, paramValues);
         long startTimestamp = System.Diagnostics.Stopwatch.GetTimestamp();
         bool result;
         try
@@ -316,14 +316,14 @@ public sealed class ExistingCustomStyle: _CustomStyleReturnStateBase, IEquatable
             paramValues = new object[1];
             paramNames[0] = StringTable.Get(-1935525226);
             paramValues[0] = error;
-            Log.TraceLeave(StringTable.Get(-1935526774), (System.Tuple<string, string>[]) null, startTimestamp, System.Diagnostics.Stopwatch.GetTimestamp(), paramNames, paramValues);
+            Log.TraceLeave(StringTable.Get(-1935526774), null, startTimestamp, System.Diagnostics.Stopwatch.GetTimestamp(), paramNames, paramValues);
             throw;
         }
         paramNames = new string[1];
         paramValues = new object[1];
         paramNames[0] = null;
         paramValues[0] = result;
-        Log.TraceLeave(StringTable.Get(-1935526774), (System.Tuple<string, string>[]) null, startTimestamp, System.Diagnostics.Stopwatch.GetTimestamp(), paramNames, paramValues);
+        Log.TraceLeave(StringTable.Get(-1935526774), null, startTimestamp, System.Diagnostics.Stopwatch.GetTimestamp(), paramNames, paramValues);
         return result;
     }
 
@@ -335,7 +335,7 @@ public sealed class ExistingCustomStyle: _CustomStyleReturnStateBase, IEquatable
         paramValues[0] = x;
         paramNames[1] = StringTable.Get(-1935524492);
         paramValues[1] = y;
-        Log.TraceEnter(StringTable.Get(-1935526840), (System.Tuple<string, string>[]) null, paramNames, paramValues);
+        Log.TraceEnter(StringTable.Get(-1935526840), null, paramNames, paramValues);
         long startTimestamp = System.Diagnostics.Stopwatch.GetTimestamp();
         bool result;
         try
@@ -364,14 +364,14 @@ public sealed class ExistingCustomStyle: _CustomStyleReturnStateBase, IEquatable
             paramValues = new object[1];
             paramNames[0] = StringTable.Get(-1935525226);
             paramValues[0] = error;
-            Log.TraceLeave(StringTable.Get(-1935526840), (System.Tuple<string, string>[]) null, startTimestamp, System.Diagnostics.Stopwatch.GetTimestamp(), paramNames, paramValues);
+            Log.TraceLeave(StringTable.Get(-1935526840), null, startTimestamp, System.Diagnostics.Stopwatch.GetTimestamp(), paramNames, paramValues);
             throw;
         }
         paramNames = new string[1];
         paramValues = new object[1];
         paramNames[0] = null;
         paramValues[0] = result;
-        Log.TraceLeave(StringTable.Get(-1935526840), (System.Tuple<string, string>[]) null, startTimestamp, System.Diagnostics.Stopwatch.GetTimestamp(), paramNames, paramValues);
+        Log.TraceLeave(StringTable.Get(-1935526840), null, startTimestamp, System.Diagnostics.Stopwatch.GetTimestamp(), paramNames, paramValues);
         return result;
     }
 
@@ -383,7 +383,7 @@ public sealed class ExistingCustomStyle: _CustomStyleReturnStateBase, IEquatable
         paramValues[0] = x;
         paramNames[1] = StringTable.Get(-1935524492);
         paramValues[1] = y;
-        Log.TraceEnter(StringTable.Get(-1935526903), (System.Tuple<string, string>[]) null, paramNames, paramValues);
+        Log.TraceEnter(StringTable.Get(-1935526903), null, paramNames, paramValues);
         long startTimestamp = System.Diagnostics.Stopwatch.GetTimestamp();
         bool result;
         try
@@ -409,14 +409,14 @@ public sealed class ExistingCustomStyle: _CustomStyleReturnStateBase, IEquatable
             paramValues = new object[1];
             paramNames[0] = StringTable.Get(-1935525226);
             paramValues[0] = error;
-            Log.TraceLeave(StringTable.Get(-1935526903), (System.Tuple<string, string>[]) null, startTimestamp, System.Diagnostics.Stopwatch.GetTimestamp(), paramNames, paramValues);
+            Log.TraceLeave(StringTable.Get(-1935526903), null, startTimestamp, System.Diagnostics.Stopwatch.GetTimestamp(), paramNames, paramValues);
             throw;
         }
         paramNames = new string[1];
         paramValues = new object[1];
         paramNames[0] = null;
         paramValues[0] = result;
-        Log.TraceLeave(StringTable.Get(-1935526903), (System.Tuple<string, string>[]) null, startTimestamp, System.Diagnostics.Stopwatch.GetTimestamp(), paramNames, paramValues);
+        Log.TraceLeave(StringTable.Get(-1935526903), null, startTimestamp, System.Diagnostics.Stopwatch.GetTimestamp(), paramNames, paramValues);
         return result;
     }
 
@@ -428,7 +428,7 @@ public sealed class ExistingCustomStyle: _CustomStyleReturnStateBase, IEquatable
         paramValues[0] = x;
         paramNames[1] = StringTable.Get(-1935524492);
         paramValues[1] = y;
-        Log.TraceEnter(StringTable.Get(-1935525939), (System.Tuple<string, string>[]) null, paramNames, paramValues);
+        Log.TraceEnter(StringTable.Get(-1935525939), null, paramNames, paramValues);
         long startTimestamp = System.Diagnostics.Stopwatch.GetTimestamp();
         bool result;
         try
@@ -456,14 +456,14 @@ public sealed class ExistingCustomStyle: _CustomStyleReturnStateBase, IEquatable
             paramValues = new object[1];
             paramNames[0] = StringTable.Get(-1935525226);
             paramValues[0] = error;
-            Log.TraceLeave(StringTable.Get(-1935525939), (System.Tuple<string, string>[]) null, startTimestamp, System.Diagnostics.Stopwatch.GetTimestamp(), paramNames, paramValues);
+            Log.TraceLeave(StringTable.Get(-1935525939), null, startTimestamp, System.Diagnostics.Stopwatch.GetTimestamp(), paramNames, paramValues);
             throw;
         }
         paramNames = new string[1];
         paramValues = new object[1];
         paramNames[0] = null;
         paramValues[0] = result;
-        Log.TraceLeave(StringTable.Get(-1935525939), (System.Tuple<string, string>[]) null, startTimestamp, System.Diagnostics.Stopwatch.GetTimestamp(), paramNames, paramValues);
+        Log.TraceLeave(StringTable.Get(-1935525939), null, startTimestamp, System.Diagnostics.Stopwatch.GetTimestamp(), paramNames, paramValues);
         return result;
     }
 
@@ -475,7 +475,7 @@ public sealed class ExistingCustomStyle: _CustomStyleReturnStateBase, IEquatable
         paramValues[0] = x;
         paramNames[1] = StringTable.Get(-1935524492);
         paramValues[1] = y;
-        Log.TraceEnter(StringTable.Get(-1935526005), (System.Tuple<string, string>[]) null, paramNames, paramValues);
+        Log.TraceEnter(StringTable.Get(-1935526005), null, paramNames, paramValues);
         long startTimestamp = System.Diagnostics.Stopwatch.GetTimestamp();
         bool result;
         try
@@ -501,14 +501,14 @@ public sealed class ExistingCustomStyle: _CustomStyleReturnStateBase, IEquatable
             paramValues = new object[1];
             paramNames[0] = StringTable.Get(-1935525226);
             paramValues[0] = error;
-            Log.TraceLeave(StringTable.Get(-1935526005), (System.Tuple<string, string>[]) null, startTimestamp, System.Diagnostics.Stopwatch.GetTimestamp(), paramNames, paramValues);
+            Log.TraceLeave(StringTable.Get(-1935526005), null, startTimestamp, System.Diagnostics.Stopwatch.GetTimestamp(), paramNames, paramValues);
             throw;
         }
         paramNames = new string[1];
         paramValues = new object[1];
         paramNames[0] = null;
         paramValues[0] = result;
-        Log.TraceLeave(StringTable.Get(-1935526005), (System.Tuple<string, string>[]) null, startTimestamp, System.Diagnostics.Stopwatch.GetTimestamp(), paramNames, paramValues);
+        Log.TraceLeave(StringTable.Get(-1935526005), null, startTimestamp, System.Diagnostics.Stopwatch.GetTimestamp(), paramNames, paramValues);
         return result;
     }
 
@@ -518,7 +518,7 @@ public sealed class ExistingCustomStyle: _CustomStyleReturnStateBase, IEquatable
         object[] paramValues = new object[1];
         paramNames[0] = StringTable.Get(-1935524802);
         paramValues[0] = other;
-        Log.TraceEnter(StringTable.Get(-1935526028), (System.Tuple<string, string>[]) null, paramNames, paramValues);
+        Log.TraceEnter(StringTable.Get(-1935526028), null, paramNames, paramValues);
         long startTimestamp = System.Diagnostics.Stopwatch.GetTimestamp();
         bool result;
         try
@@ -546,14 +546,14 @@ public sealed class ExistingCustomStyle: _CustomStyleReturnStateBase, IEquatable
             paramValues = new object[1];
             paramNames[0] = StringTable.Get(-1935525226);
             paramValues[0] = error;
-            Log.TraceLeave(StringTable.Get(-1935526028), (System.Tuple<string, string>[]) null, startTimestamp, System.Diagnostics.Stopwatch.GetTimestamp(), paramNames, paramValues);
+            Log.TraceLeave(StringTable.Get(-1935526028), null, startTimestamp, System.Diagnostics.Stopwatch.GetTimestamp(), paramNames, paramValues);
             throw;
         }
         paramNames = new string[1];
         paramValues = new object[1];
         paramNames[0] = null;
         paramValues[0] = result;
-        Log.TraceLeave(StringTable.Get(-1935526028), (System.Tuple<string, string>[]) null, startTimestamp, System.Diagnostics.Stopwatch.GetTimestamp(), paramNames, paramValues);
+        Log.TraceLeave(StringTable.Get(-1935526028), null, startTimestamp, System.Diagnostics.Stopwatch.GetTimestamp(), paramNames, paramValues);
         return result;
     }
 
@@ -563,7 +563,7 @@ public sealed class ExistingCustomStyle: _CustomStyleReturnStateBase, IEquatable
         object[] paramValues = new object[1];
         paramNames[0] = StringTable.Get(-1935523903);
         paramValues[0] = obj;
-        Log.TraceEnter(StringTable.Get(-1935523893), (System.Tuple<string, string>[]) null, paramNames, paramValues);
+        Log.TraceEnter(StringTable.Get(-1935523893), null, paramNames, paramValues);
         long startTimestamp = System.Diagnostics.Stopwatch.GetTimestamp();
         bool result;
         try
@@ -590,14 +590,14 @@ public sealed class ExistingCustomStyle: _CustomStyleReturnStateBase, IEquatable
             paramValues = new object[1];
             paramNames[0] = StringTable.Get(-1935525226);
             paramValues[0] = error;
-            Log.TraceLeave(StringTable.Get(-1935523893), (System.Tuple<string, string>[]) null, startTimestamp, System.Diagnostics.Stopwatch.GetTimestamp(), paramNames, paramValues);
+            Log.TraceLeave(StringTable.Get(-1935523893), null, startTimestamp, System.Diagnostics.Stopwatch.GetTimestamp(), paramNames, paramValues);
             throw;
         }
         paramNames = new string[1];
         paramValues = new object[1];
         paramNames[0] = null;
         paramValues[0] = result;
-        Log.TraceLeave(StringTable.Get(-1935523893), (System.Tuple<string, string>[]) null, startTimestamp, System.Diagnostics.Stopwatch.GetTimestamp(), paramNames, paramValues);
+        Log.TraceLeave(StringTable.Get(-1935523893), null, startTimestamp, System.Diagnostics.Stopwatch.GetTimestamp(), paramNames, paramValues);
         return result;
     }
 
@@ -607,7 +607,7 @@ public sealed class ExistingCustomStyle: _CustomStyleReturnStateBase, IEquatable
         object[] paramValues = new object[1];
         paramNames[0] = StringTable.Get(-1935523903);
         paramValues[0] = obj;
-        Log.TraceEnter(StringTable.Get(-1935526122), (System.Tuple<string, string>[]) null, paramNames, paramValues);
+        Log.TraceEnter(StringTable.Get(-1935526122), null, paramNames, paramValues);
         long startTimestamp = System.Diagnostics.Stopwatch.GetTimestamp();
         bool result;
         try
@@ -633,14 +633,14 @@ public sealed class ExistingCustomStyle: _CustomStyleReturnStateBase, IEquatable
             paramValues = new object[1];
             paramNames[0] = StringTable.Get(-1935525226);
             paramValues[0] = error;
-            Log.TraceLeave(StringTable.Get(-1935526122), (System.Tuple<string, string>[]) null, startTimestamp, System.Diagnostics.Stopwatch.GetTimestamp(), paramNames, paramValues);
+            Log.TraceLeave(StringTable.Get(-1935526122), null, startTimestamp, System.Diagnostics.Stopwatch.GetTimestamp(), paramNames, paramValues);
             throw;
         }
         paramNames = new string[1];
         paramValues = new object[1];
         paramNames[0] = null;
         paramValues[0] = result;
-        Log.TraceLeave(StringTable.Get(-1935526122), (System.Tuple<string, string>[]) null, startTimestamp, System.Diagnostics.Stopwatch.GetTimestamp(), paramNames, paramValues);
+        Log.TraceLeave(StringTable.Get(-1935526122), null, startTimestamp, System.Diagnostics.Stopwatch.GetTimestamp(), paramNames, paramValues);
         return result;
     }
 
@@ -650,7 +650,7 @@ public sealed class ExistingCustomStyle: _CustomStyleReturnStateBase, IEquatable
         object[] paramValues = new object[1];
         paramNames[0] = StringTable.Get(-1935523903);
         paramValues[0] = obj;
-        Log.TraceEnter(StringTable.Get(-1935523966), (System.Tuple<string, string>[]) null, paramNames, paramValues);
+        Log.TraceEnter(StringTable.Get(-1935523966), null, paramNames, paramValues);
         long startTimestamp = System.Diagnostics.Stopwatch.GetTimestamp();
         int result;
         try
@@ -678,14 +678,14 @@ public sealed class ExistingCustomStyle: _CustomStyleReturnStateBase, IEquatable
             paramValues = new object[1];
             paramNames[0] = StringTable.Get(-1935525226);
             paramValues[0] = error;
-            Log.TraceLeave(StringTable.Get(-1935523966), (System.Tuple<string, string>[]) null, startTimestamp, System.Diagnostics.Stopwatch.GetTimestamp(), paramNames, paramValues);
+            Log.TraceLeave(StringTable.Get(-1935523966), null, startTimestamp, System.Diagnostics.Stopwatch.GetTimestamp(), paramNames, paramValues);
             throw;
         }
         paramNames = new string[1];
         paramValues = new object[1];
         paramNames[0] = null;
         paramValues[0] = result;
-        Log.TraceLeave(StringTable.Get(-1935523966), (System.Tuple<string, string>[]) null, startTimestamp, System.Diagnostics.Stopwatch.GetTimestamp(), paramNames, paramValues);
+        Log.TraceLeave(StringTable.Get(-1935523966), null, startTimestamp, System.Diagnostics.Stopwatch.GetTimestamp(), paramNames, paramValues);
         return result;
     }
 
@@ -695,7 +695,7 @@ public sealed class ExistingCustomStyle: _CustomStyleReturnStateBase, IEquatable
         object[] paramValues = new object[1];
         paramNames[0] = StringTable.Get(-1935523903);
         paramValues[0] = obj;
-        Log.TraceEnter(StringTable.Get(-1935526083), (System.Tuple<string, string>[]) null, paramNames, paramValues);
+        Log.TraceEnter(StringTable.Get(-1935526083), null, paramNames, paramValues);
         long startTimestamp = System.Diagnostics.Stopwatch.GetTimestamp();
         int result;
         try
@@ -733,14 +733,14 @@ public sealed class ExistingCustomStyle: _CustomStyleReturnStateBase, IEquatable
             paramValues = new object[1];
             paramNames[0] = StringTable.Get(-1935525226);
             paramValues[0] = error;
-            Log.TraceLeave(StringTable.Get(-1935526083), (System.Tuple<string, string>[]) null, startTimestamp, System.Diagnostics.Stopwatch.GetTimestamp(), paramNames, paramValues);
+            Log.TraceLeave(StringTable.Get(-1935526083), null, startTimestamp, System.Diagnostics.Stopwatch.GetTimestamp(), paramNames, paramValues);
             throw;
         }
         paramNames = new string[1];
         paramValues = new object[1];
         paramNames[0] = null;
         paramValues[0] = result;
-        Log.TraceLeave(StringTable.Get(-1935526083), (System.Tuple<string, string>[]) null, startTimestamp, System.Diagnostics.Stopwatch.GetTimestamp(), paramNames, paramValues);
+        Log.TraceLeave(StringTable.Get(-1935526083), null, startTimestamp, System.Diagnostics.Stopwatch.GetTimestamp(), paramNames, paramValues);
         return result;
     }
 
@@ -750,7 +750,7 @@ public sealed class ExistingCustomStyle: _CustomStyleReturnStateBase, IEquatable
         object[] paramValues = new object[1];
         paramNames[0] = StringTable.Get(-1935524802);
         paramValues[0] = other;
-        Log.TraceEnter(StringTable.Get(-1935526203), (System.Tuple<string, string>[]) null, paramNames, paramValues);
+        Log.TraceEnter(StringTable.Get(-1935526203), null, paramNames, paramValues);
         long startTimestamp = System.Diagnostics.Stopwatch.GetTimestamp();
         int result;
         try
@@ -785,20 +785,20 @@ public sealed class ExistingCustomStyle: _CustomStyleReturnStateBase, IEquatable
             paramValues = new object[1];
             paramNames[0] = StringTable.Get(-1935525226);
             paramValues[0] = error;
-            Log.TraceLeave(StringTable.Get(-1935526203), (System.Tuple<string, string>[]) null, startTimestamp, System.Diagnostics.Stopwatch.GetTimestamp(), paramNames, paramValues);
+            Log.TraceLeave(StringTable.Get(-1935526203), null, startTimestamp, System.Diagnostics.Stopwatch.GetTimestamp(), paramNames, paramValues);
             throw;
         }
         paramNames = new string[1];
         paramValues = new object[1];
         paramNames[0] = null;
         paramValues[0] = result;
-        Log.TraceLeave(StringTable.Get(-1935526203), (System.Tuple<string, string>[]) null, startTimestamp, System.Diagnostics.Stopwatch.GetTimestamp(), paramNames, paramValues);
+        Log.TraceLeave(StringTable.Get(-1935526203), null, startTimestamp, System.Diagnostics.Stopwatch.GetTimestamp(), paramNames, paramValues);
         return result;
     }
 
     public override int GetHashCode()
     {
-        Log.TraceEnter(StringTable.Get(-1935523997), (System.Tuple<string, string>[]) null, (string[]) null, (object[]) null);
+        Log.TraceEnter(StringTable.Get(-1935523997), null, null, null);
         long startTimestamp = System.Diagnostics.Stopwatch.GetTimestamp();
         int result;
         object error;
@@ -828,20 +828,20 @@ public sealed class ExistingCustomStyle: _CustomStyleReturnStateBase, IEquatable
             paramValues = new object[1];
             paramNames[0] = StringTable.Get(-1935525226);
             paramValues[0] = error;
-            Log.TraceLeave(StringTable.Get(-1935523997), (System.Tuple<string, string>[]) null, startTimestamp, System.Diagnostics.Stopwatch.GetTimestamp(), paramNames, paramValues);
+            Log.TraceLeave(StringTable.Get(-1935523997), null, startTimestamp, System.Diagnostics.Stopwatch.GetTimestamp(), paramNames, paramValues);
             throw;
         }
         paramNames = new string[1];
         paramValues = new object[1];
         paramNames[0] = null;
         paramValues[0] = result;
-        Log.TraceLeave(StringTable.Get(-1935523997), (System.Tuple<string, string>[]) null, startTimestamp, System.Diagnostics.Stopwatch.GetTimestamp(), paramNames, paramValues);
+        Log.TraceLeave(StringTable.Get(-1935523997), null, startTimestamp, System.Diagnostics.Stopwatch.GetTimestamp(), paramNames, paramValues);
         return result;
     }
 
     public override string ToString()
     {
-        Log.TraceEnter(StringTable.Get(-1935524065), (System.Tuple<string, string>[]) null, (string[]) null, (object[]) null);
+        Log.TraceEnter(StringTable.Get(-1935524065), null, null, null);
         long startTimestamp = System.Diagnostics.Stopwatch.GetTimestamp();
         string result;
         object error;
@@ -864,14 +864,14 @@ public sealed class ExistingCustomStyle: _CustomStyleReturnStateBase, IEquatable
             paramValues = new object[1];
             paramNames[0] = StringTable.Get(-1935525226);
             paramValues[0] = error;
-            Log.TraceLeave(StringTable.Get(-1935524065), (System.Tuple<string, string>[]) null, startTimestamp, System.Diagnostics.Stopwatch.GetTimestamp(), paramNames, paramValues);
+            Log.TraceLeave(StringTable.Get(-1935524065), null, startTimestamp, System.Diagnostics.Stopwatch.GetTimestamp(), paramNames, paramValues);
             throw;
         }
         paramNames = new string[1];
         paramValues = new object[1];
         paramNames[0] = null;
         paramValues[0] = result;
-        Log.TraceLeave(StringTable.Get(-1935524065), (System.Tuple<string, string>[]) null, startTimestamp, System.Diagnostics.Stopwatch.GetTimestamp(), paramNames, paramValues);
+        Log.TraceLeave(StringTable.Get(-1935524065), null, startTimestamp, System.Diagnostics.Stopwatch.GetTimestamp(), paramNames, paramValues);
         return result;
     }
 
@@ -885,7 +885,7 @@ public sealed class ExistingCustomStyle: _CustomStyleReturnStateBase, IEquatable
         object[] paramValues = new object[1];
         paramNames[0] = StringTable.Get(-1935526586);
         paramValues[0] = Style;
-        Log.TraceEnter(StringTable.Get(-1935526240), (System.Tuple<string, string>[]) null, paramNames, paramValues);
+        Log.TraceEnter(StringTable.Get(-1935526240), null, paramNames, paramValues);
         long startTimestamp = System.Diagnostics.Stopwatch.GetTimestamp();
         ExistingCustomStyle result;
         try
@@ -900,14 +900,14 @@ public sealed class ExistingCustomStyle: _CustomStyleReturnStateBase, IEquatable
             paramValues = new object[1];
             paramNames[0] = StringTable.Get(-1935525226);
             paramValues[0] = error;
-            Log.TraceLeave(StringTable.Get(-1935526240), (System.Tuple<string, string>[]) null, startTimestamp, System.Diagnostics.Stopwatch.GetTimestamp(), paramNames, paramValues);
+            Log.TraceLeave(StringTable.Get(-1935526240), null, startTimestamp, System.Diagnostics.Stopwatch.GetTimestamp(), paramNames, paramValues);
             throw;
         }
         paramNames = new string[1];
         paramValues = new object[1];
         paramNames[0] = null;
         paramValues[0] = result;
-        Log.TraceLeave(StringTable.Get(-1935526240), (System.Tuple<string, string>[]) null, startTimestamp, System.Diagnostics.Stopwatch.GetTimestamp(), paramNames, paramValues);
+        Log.TraceLeave(StringTable.Get(-1935526240), null, startTimestamp, System.Diagnostics.Stopwatch.GetTimestamp(), paramNames, paramValues);
         return result;
     }
 

@@ -27,7 +27,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Helpers
             StyleUniqueId uniqueId) =>
             Try(() => Some(dataTable.AsEnumerable()
                 .SingleOrDefault(m =>
-                    (StyleUniqueId) UniqueId(m) == uniqueId &&
+                     m.UniqueId() == uniqueId &&
                     CheckType(checkId, m))))
                 .IfFail(None);
 

@@ -83,7 +83,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Helpers
                 // int result against CheckId values, and 0 means "All checks".
                 var checkId = whatCheckIsThis(checkName);
 
-                if (checkId == (int)AbsentCheckIds.Abbreviation)
+                if (checkId == AbsentCheckIds.Abbreviation)
                 {
                     // For abbreviations "<<" counts as part of the entry, not as a wildcard. It is
                     // removed before the wildcard test so that an entry such as "<<ABC" is not
@@ -92,16 +92,16 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Helpers
                 }
 
                 //Check does not contain wildcard characters if we are in style sheet editor.
-                if (editorMode != EditorMode.styleSettings && checkId != (int)CheckBuiltInId.Wildcards && checkId != (int)AbsentCheckIds.ReadabilityTent)
+                if (editorMode != EditorMode.styleSettings && checkId != CheckBuiltInId.Wildcards && checkId != AbsentCheckIds.ReadabilityTent)
                 {
                     // The wildcard test is skipped in the settings editor and for the Wildcard and
                     // ReadabilityTent checks, because those entries are patterns by design.
                     switch (checkId)
                     {
-                        case (int)AbsentCheckIds.AvoidWhere:
-                        case (int)AbsentCheckIds.AvoidSubject:
-                        case (int)CheckBuiltInId.Italics:
-                        case (int)CheckBuiltInId.Superscript:
+                        case AbsentCheckIds.AvoidWhere:
+                        case AbsentCheckIds.AvoidSubject:
+                        case CheckBuiltInId.Italics:
+                        case CheckBuiltInId.Superscript:
                             // These four checks reject only the "&&" and "<<" markers. Every other
                             // wildcard character is allowed in their Find words.
                             if (mFindWord.IndexOf("&&") > -1 || mFindWord.IndexOf("<<") > -1)
@@ -147,8 +147,8 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Helpers
                 if 
                 (
                     editorMode != EditorMode.styleExcludeWords 
-                    && checkId != (int)AbsentCheckIds.PreferredTerms
-                    && checkId != (int)AbsentCheckIds.ReadabilitySimplification 
+                    && checkId != AbsentCheckIds.PreferredTerms
+                    && checkId != AbsentCheckIds.ReadabilitySimplification
                     && string.IsNullOrEmpty(findWord))
                 {
                     return StyleSheetEditorFailure.MissingFindWord;
@@ -157,10 +157,10 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Helpers
                 // These checks only flag a term and suggest nothing, so an empty Replace word is
                 // allowed for them.
                 if (editorMode != EditorMode.styleExcludeWords 
-                    && checkId != (int)AbsentCheckIds.QuestionableWords 
-                    && checkId != (int)AbsentCheckIds.AvoidSubject 
-                    && checkId != (int)CheckBuiltInId.Wildcards 
-                    && checkId != (int)AbsentCheckIds.ReadabilityTent 
+                    && checkId != AbsentCheckIds.QuestionableWords
+                    && checkId != AbsentCheckIds.AvoidSubject
+                    && checkId != CheckBuiltInId.Wildcards
+                    && checkId != AbsentCheckIds.ReadabilityTent
                     && string.IsNullOrEmpty(replaceWord))
                 {
                     return StyleSheetEditorFailure.MissingReplaceWord;
@@ -180,8 +180,8 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Helpers
                         switch (checkId)
                         {
                             // Wildcard and tent checks are not required to start with a letter.
-                            case (int)CheckBuiltInId.Wildcards:
-                            case (int)AbsentCheckIds.ReadabilityTent:
+                            case CheckBuiltInId.Wildcards:
+                            case AbsentCheckIds.ReadabilityTent:
                                 // Pass.
                                 break;
                             default:
@@ -211,7 +211,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Helpers
                                 {
                                     // For checks that take only one word.
                                     // Such as "replace", "use instead", "try", "instead of" and "ask for", "preferred" and "keep as"
-                                    if (checkId == (int)AbsentCheckIds.PreferredTerms || checkId == (int)AbsentCheckIds.ReadabilitySimplification)
+                                    if (checkId == AbsentCheckIds.PreferredTerms || checkId == AbsentCheckIds.ReadabilitySimplification)
                                     {
                                         // An empty Find word is allowed only when one of the
                                         // checks in the next condition accepts it, so replaceWord
@@ -240,8 +240,8 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Helpers
                             // We make sure that the replace words are appropriate (misuse of hyphen or en dash, etc), but we never change the find word.
                             switch (checkId)
                             {
-                                case (int)AbsentCheckIds.PreferredTerms:
-                                case (int)AbsentCheckIds.ReadabilitySimplification:
+                                case AbsentCheckIds.PreferredTerms:
+                                case AbsentCheckIds.ReadabilitySimplification:
                                 // PreferredTerms and ReadabilitySimplification share the default
                                 // case. Any Find and Replace words that differ are accepted for
                                 // them.
@@ -251,15 +251,15 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Helpers
 
                                 // These checks would be better if they were all one check.
                                 // For now, we just do a validation step, a failure is returned when one of a few different things happens
-                                case (int)CheckBuiltInId.HyphenationSpaces:
-                                case (int)CheckBuiltInId.HyphenationWords:
-                                case (int)CheckBuiltInId.EnDashHyphens:
-                                case (int)CheckBuiltInId.EnDashSpaces:
+                                case CheckBuiltInId.HyphenationSpaces:
+                                case CheckBuiltInId.HyphenationWords:
+                                case CheckBuiltInId.EnDashHyphens:
+                                case CheckBuiltInId.EnDashSpaces:
 
                                     // EnDashOrSpace requires an en dash and a space somewhere
                                     // across the pair, and neither word may end in an en dash.
                                     // Example: "1990–95" and "1990 to 95" pass.
-                                    if (checkId == (int)CheckBuiltInId.EnDashSpaces)
+                                    if (checkId == CheckBuiltInId.EnDashSpaces)
                                     {
                                         // The literal is an en dash (U+2013), not a hyphen.
                                         // Replacing it with an ASCII hyphen would change which
@@ -285,11 +285,11 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Helpers
                                             return StyleSheetEditorFailure.FindOrReplaceWordEndsWithEnDash;
                                         }
                                     }
-                                    else if (checkId == (int)CheckBuiltInId.EnDashHyphens)
+                                    else if (checkId == CheckBuiltInId.EnDashHyphens)
                                     {
                                         // The repeated checkId comparison is always true inside
                                         // this branch.
-                                        if ((findWord + replaceWord).IndexOf("–") == -1 && checkId == (int)CheckBuiltInId.EnDashHyphens)
+                                        if ((findWord + replaceWord).IndexOf("–") == -1 && checkId == CheckBuiltInId.EnDashHyphens)
                                         {
                                             return StyleSheetEditorFailure.FindOrReplaceWordDoesNotHaveEnDash;
                                         }
@@ -301,7 +301,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Helpers
                                     
                                     // A word that ends in a hyphen, such as "pre-", is rejected
                                     // for every check in this group except EnDashOrSpace.
-                                    if (checkId != (int)CheckBuiltInId.EnDashSpaces
+                                    if (checkId != CheckBuiltInId.EnDashSpaces
                                         && (findWord.LastIndexOf("-") == findWord.Length - 1 || replaceWord.LastIndexOf("-") == replaceWord.Length - 1))
                                     {
                                         return StyleSheetEditorFailure.FindOrReplaceWordEndsWithHyphen;
@@ -323,7 +323,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Helpers
                                     {
                                         // The message depends on the check: hyphen checks name
                                         // hyphenation, and the en dash checks name en dashes.
-                                        if (checkId == (int)CheckBuiltInId.HyphenationSpaces || checkId == (int)CheckBuiltInId.HyphenationWords)
+                                        if (checkId == CheckBuiltInId.HyphenationSpaces || checkId == CheckBuiltInId.HyphenationWords)
                                         {
                                             return StyleSheetEditorFailure.FindAndReplaceShouldBeIdenticalExceptForHyphenation;
                                         }
@@ -336,12 +336,12 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Helpers
                                     // By this point we have confirmed that there are no differences remaining in our word pair if both the hyphen AND the en dash are replaced with spaces.
 
                                     // For these two checks, a space is required.
-                                    if (checkId == (int)CheckBuiltInId.HyphenationSpaces || checkId == (int)CheckBuiltInId.EnDashSpaces)
+                                    if (checkId == CheckBuiltInId.HyphenationSpaces || checkId == CheckBuiltInId.EnDashSpaces)
                                     {
                                         if ((findWord + replaceWord).IndexOf(" ") == -1)
                                         {
                                             // Edit some of the other validation results to be more useful to / less confusing to a human user:
-                                            return checkId == (int)CheckBuiltInId.HyphenationSpaces
+                                            return checkId == CheckBuiltInId.HyphenationSpaces
                                                 ? StyleSheetEditorFailure.HyphenatedPhrasesFindOrReplaceDoesNotHaveSpace
                                                 : StyleSheetEditorFailure.EnDashOrSpaceFindOrReplaceDoesNotHaveSpace;
                                         }
@@ -353,7 +353,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Helpers
                                         if ((findWord + replaceWord).IndexOf(" ") > -1)
                                         {
                                             // Edit some of the other validation results to be more useful to / less confusing to a human user:
-                                            return checkId == (int)CheckBuiltInId.HyphenationWords
+                                            return checkId == CheckBuiltInId.HyphenationWords
                                                 ? StyleSheetEditorFailure.HyphenatedWordsFindOrReplaceHasASpace
                                                 : StyleSheetEditorFailure.EnDashOrHyphensFindOrReplaceHasASpace;
                                         }
@@ -362,7 +362,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Helpers
                                 // The Accent rule holds when exactly one side carries accents and
                                 // the other side equals it with the accents removed. Example:
                                 // "café" with "cafe" passes, and "café" with "caffe" fails.
-                                case (int)CheckBuiltInId.Accents:
+                                case CheckBuiltInId.Accents:
                                     // To check for accented characters, we intentionally remove wildcard characters.
                                     simpleFindWord = findWord.Replace("<<", string.Empty);
                                     simpleReplaceWord = replaceWord.Replace("<<", string.Empty);
@@ -399,7 +399,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Helpers
                                 // An abbreviation pair may differ only in case and in the "<<"
                                 // markers. Example: "<<NASA" and "Nasa" both reduce to "NASA" and
                                 // pass.
-                                case (int)AbsentCheckIds.Abbreviation:
+                                case AbsentCheckIds.Abbreviation:
                                     simpleFindWord = findWord.Replace("<<", string.Empty);
                                     simpleReplaceWord = replaceWord.Replace("<<", string.Empty);
                                     if (simpleFindWord.ToUpper() != simpleReplaceWord.ToUpper())

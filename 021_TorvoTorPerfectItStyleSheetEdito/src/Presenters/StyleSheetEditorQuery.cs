@@ -193,7 +193,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Presenters
 
             foreach (T item in list)
             {
-                Lst<object> values = array.Map((Func<PropertyInfo, object>) ((PropertyInfo m) => m.GetValue(item))).Freeze();
+                Lst<object> values = array.Map((PropertyInfo m) => m.GetValue(item)).Freeze();
                 dataTable.Rows.Add(System.Linq.Enumerable.ToArray(values));
             }
 

@@ -190,7 +190,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Services
 				var result = style.FindStyleChoices(checkId, group);
 				return
 						result.Bind(list => list.Find(f => f.UniqueId == uniqueId).ToEither(CannotFindStyleChoices))
-							.Map(choice => (StyleCommand) StyleCommandCon.DeleteStyleChoiceCommand(style.Id, checkId, group, choice))
+							.Map(choice => StyleCommandCon.DeleteStyleChoiceCommand(style.Id, checkId, group, choice))
 							.Bind(command => this.styleService.ProcessCommand(command))
 							.Map(f => (returnState.RefreshStyle(f), uniqueId));
 			}

@@ -262,7 +262,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Services
                                                                                             Some: n => n.UniqueId,
                                                                                             None: () => StyleUniqueId.New()))))
                                 .Bind(n => readerWriter.ProcessCommand(
-                                    (StyleCommand)StyleServiceCommandsExtension.NewUpdateStyleCommand(readerWriter, m,
+                                    readerWriter.NewUpdateStyleCommand(m,
                                         (Option<string>)string.Format("{1}:{0}", Guid.NewGuid(), m.Id)))));
 
                 logger.TraceLeave(result: result);
@@ -284,8 +284,8 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Services
                 var result =
                     ValidStyleIdHelper.CheckValidStyleId(this.readerWriter, newStyleId)
                         .Map(x => StyleServiceCommandsExtension.NewCreateStyleCommand(readerWriter, newStyleId, parentStyleId, defaultMyStyle))
-                        .Bind(m => readerWriter.ProcessCommand((StyleCommand) m))
-                        .Bind(m => readerWriter.ProcessCommand((StyleCommand)new UpdateStyleGlobalSettingCommand(m.Id, GetGlobalSettingDataToUpdate(m, false))));
+                        .Bind(m => readerWriter.ProcessCommand(m))
+                        .Bind(m => readerWriter.ProcessCommand(new UpdateStyleGlobalSettingCommand(m.Id, GetGlobalSettingDataToUpdate(m, false))));
 
                 logger.TraceLeave(result: result);
                 return result;

@@ -28,7 +28,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Transforms
 
         public static Either<Failure, StyleDefinition> Transform(StyleDefinition style)
         {
-            _logger.TraceEnter(nameof(Transform), (Tuple<string, string>[])null, new[] { "style" }, new object[] { style });
+            _logger.TraceEnter(nameof(Transform), null, new[] { "style" }, new object[] { style });
             long start = System.Diagnostics.Stopwatch.GetTimestamp();
             Either<Failure, StyleDefinition> result;
             try
@@ -66,12 +66,12 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Transforms
             {
                 // Tracing the leave with the exception keeps enter and leave entries paired before
                 // rethrowing.
-                _logger.TraceLeave(nameof(Transform), (Tuple<string, string>[])null, start, System.Diagnostics.Stopwatch.GetTimestamp(), new[]
+                _logger.TraceLeave(nameof(Transform), null, start, System.Diagnostics.Stopwatch.GetTimestamp(), new[]
                                               { "ex" }, new object[] { ex });
                 throw;
             }
 
-            _logger.TraceLeave(nameof(Transform), (Tuple<string, string>[])null, start, System.Diagnostics.Stopwatch.GetTimestamp(),
+            _logger.TraceLeave(nameof(Transform), null, start, System.Diagnostics.Stopwatch.GetTimestamp(),
                 new string[] { null }, new object[] { result });
             return result;
         }

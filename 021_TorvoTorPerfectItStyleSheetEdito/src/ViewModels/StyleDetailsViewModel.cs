@@ -57,7 +57,7 @@ public sealed class StyleDetailsViewModel : IEquatable<StyleDetailsViewModel>, I
     public (bool BalloonVisible, StyleId ParentStyleName) ShowParentBrandingBalloon =>
         Parent.Match(
             m => (BalloonVisible: true, ParentStyleName: m),
-            () => (BalloonVisible: false, ParentStyleName: (StyleId)null));
+            () => (BalloonVisible: false, ParentStyleName: null));
     /// <summary>Gets a value indicating whether to show the style update balloon.</summary>
     public bool ShowStyleUpgradeNotice => StyleUpgradeText != string.Empty;
     /// <summary>Gets custom plain-text to be displayed above the style name if applicable, or the empty string.</summary>

@@ -24,7 +24,7 @@ namespace TorvoTor.PerfectIt.Styles.Serialization.Xml.PerfectIt4.Transforms
         
         public static Either<Failure, StyleDefinition> BackupStyle(StyleDefinition style, string path)
         {
-            log.TraceEnter("BackupStyle", (Tuple<string, string>[])null, new[] { "style", "path" }, new object[] { style, path });
+            log.TraceEnter("BackupStyle", null, new[] { "style", "path" }, new object[] { style, path });
             var ts = Stopwatch.GetTimestamp();
             
             Either<Failure, StyleDefinition> result;
@@ -39,12 +39,12 @@ namespace TorvoTor.PerfectIt.Styles.Serialization.Xml.PerfectIt4.Transforms
             catch (Exception ex)
             {
                 // An exception is logged as the exit, then rethrown with its stack intact.
-                log.TraceLeave("BackupStyle", (Tuple<string, string>[])null, ts, Stopwatch.GetTimestamp(), new[] { "Exception" }, new object[] { ex });
+                log.TraceLeave("BackupStyle", null, ts, Stopwatch.GetTimestamp(), new[] { "Exception" }, new object[] { ex });
                 throw;
             }
 
             // The result is logged whether it is Left or Right.
-            log.TraceLeave("BackupStyle", (Tuple<string, string>[])null, ts, Stopwatch.GetTimestamp(), new string[] { null }, new object[] { result });
+            log.TraceLeave("BackupStyle", null, ts, Stopwatch.GetTimestamp(), new string[] { null }, new object[] { result });
 
             return result;
         }

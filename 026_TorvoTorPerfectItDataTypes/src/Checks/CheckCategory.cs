@@ -69,7 +69,7 @@ namespace TorvoTor.PerfectIt.DataTypes.Checks
 		/// Record equality means any category with Id -1 matches Empty and checksums to 0. Every
 		/// other category checksums only its Id, seeded with the FNV offset basis.
 		/// </summary>
-		public static int GetChecksumHash(CheckCategory value) => (value as Record<CheckCategory>) == Empty
+		public static int GetChecksumHash(CheckCategory value) => value == Empty
 			? 0
 			: ChecksumHashHelper.Calculate(
 				FnvHashAlgorithm.FnvOffsetBasis,

@@ -50,16 +50,16 @@ namespace TorvoTor.PerfectIt.DataTypes.Documents
         /// <summary>
         /// Two nulls compare equal; a null and a non-null never do.
         /// </summary>
-        public static bool operator == (Header x, Header y) => (object)x != (object)y ? x?.Equals(y) ?? false : true;
+        public static bool operator == (Header x, Header y) => x != (object)y ? x?.Equals(y) ?? false : true;
         public static bool operator != (Header x, Header y) => !(x == y);
         /// <summary>
         /// A null operand sorts below any instance, so null &gt; x is always false and null &lt; x
         /// is true for non-null x.
         /// </summary>
-        public static bool operator >  (Header x, Header y) => (object)x != (object)y && (object)x != null && x.CompareTo(y) >  0;
-        public static bool operator <  (Header x, Header y) => (object)x != (object)y && ((object)x == null || x.CompareTo(y) <  0);
-        public static bool operator >= (Header x, Header y) => (object)x == (object)y || ((object)x != null && x.CompareTo(y) >= 0);
-        public static bool operator <= (Header x, Header y) => (object)x == (object)y || ((object)x == null || x.CompareTo(y) <= 0);
+        public static bool operator >  (Header x, Header y) => x != (object)y && (object)x != null && x.CompareTo(y) >  0;
+        public static bool operator <  (Header x, Header y) => x != (object)y && ((object)x == null || x.CompareTo(y) <  0);
+        public static bool operator >= (Header x, Header y) => x == (object)y || ((object)x != null && x.CompareTo(y) >= 0);
+        public static bool operator <= (Header x, Header y) => x == (object)y || ((object)x == null || x.CompareTo(y) <= 0);
         public bool Equals(Header other)
         {
             if (isnull(other)) return false;

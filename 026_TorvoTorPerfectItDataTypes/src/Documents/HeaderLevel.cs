@@ -36,12 +36,12 @@ using TorvoTor.DataTypes.Json;
         /// Null-aware operators shared by all cases; comparisons between different cases go through
         /// the abstract CompareTo.
         /// </summary>
-        public static bool operator == (HeaderLevel x, HeaderLevel y) => (object)x != (object)y ? x?.Equals(y) ?? false : true;
+        public static bool operator == (HeaderLevel x, HeaderLevel y) => x != (object)y ? x?.Equals(y) ?? false : true;
         public static bool operator != (HeaderLevel x, HeaderLevel y) => !(x == y);
-        public static bool operator >  (HeaderLevel x, HeaderLevel y) => (object)x != (object)y && (object)x != null && x.CompareTo(y) >  0;
-        public static bool operator <  (HeaderLevel x, HeaderLevel y) => (object)x != (object)y && ((object)x == null || x.CompareTo(y) <  0);
-        public static bool operator >= (HeaderLevel x, HeaderLevel y) => (object)x == (object)y || ((object)x != null && x.CompareTo(y) >= 0);
-        public static bool operator <= (HeaderLevel x, HeaderLevel y) => (object)x == (object)y || ((object)x == null || x.CompareTo(y) <= 0);
+        public static bool operator >  (HeaderLevel x, HeaderLevel y) => x != (object)y && (object)x != null && x.CompareTo(y) >  0;
+        public static bool operator <  (HeaderLevel x, HeaderLevel y) => x != (object)y && ((object)x == null || x.CompareTo(y) <  0);
+        public static bool operator >= (HeaderLevel x, HeaderLevel y) => x == (object)y || ((object)x != null && x.CompareTo(y) >= 0);
+        public static bool operator <= (HeaderLevel x, HeaderLevel y) => x == (object)y || ((object)x == null || x.CompareTo(y) <= 0);
 
     }
 

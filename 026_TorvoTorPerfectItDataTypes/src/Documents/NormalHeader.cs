@@ -48,15 +48,15 @@ namespace TorvoTor.PerfectIt.DataTypes.Documents
         /// <summary>
         /// Identity or two nulls count as equal; otherwise equality is delegated to Equals.
         /// </summary>
-        public static bool operator == (NormalHeader x, NormalHeader y) => (object)x != (object)y ? x?.Equals(y) ?? false : true;
+        public static bool operator == (NormalHeader x, NormalHeader y) => x != (object)y ? x?.Equals(y) ?? false : true;
         public static bool operator != (NormalHeader x, NormalHeader y) => !(x == y);
         /// <summary>
         /// A null operand always sorts lowest under these operators.
         /// </summary>
-        public static bool operator >  (NormalHeader x, NormalHeader y) => (object)x != (object)y && (object)x != null && x.CompareTo(y) >  0;
-        public static bool operator <  (NormalHeader x, NormalHeader y) => (object)x != (object)y && ((object)x == null || x.CompareTo(y) <  0);
-        public static bool operator >= (NormalHeader x, NormalHeader y) => (object)x == (object)y || ((object)x != null && x.CompareTo(y) >= 0);
-        public static bool operator <= (NormalHeader x, NormalHeader y) => (object)x == (object)y || ((object)x == null || x.CompareTo(y) <= 0);
+        public static bool operator >  (NormalHeader x, NormalHeader y) => x != (object)y && (object)x != null && x.CompareTo(y) >  0;
+        public static bool operator <  (NormalHeader x, NormalHeader y) => x != (object)y && ((object)x == null || x.CompareTo(y) <  0);
+        public static bool operator >= (NormalHeader x, NormalHeader y) => x == (object)y || ((object)x != null && x.CompareTo(y) >= 0);
+        public static bool operator <= (NormalHeader x, NormalHeader y) => x == (object)y || ((object)x == null || x.CompareTo(y) <= 0);
         public bool Equals(NormalHeader other)
         {
             if (isnull(other)) return false;

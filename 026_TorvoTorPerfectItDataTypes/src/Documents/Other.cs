@@ -48,15 +48,15 @@ namespace TorvoTor.PerfectIt.DataTypes.Documents
         /// <summary>
         /// Reference equality short-circuits; a single null operand gives false.
         /// </summary>
-        public static bool operator == (Other x, Other y) => (object)x != (object)y ? x?.Equals(y) ?? false : true;
+        public static bool operator == (Other x, Other y) => x != (object)y ? x?.Equals(y) ?? false : true;
         public static bool operator != (Other x, Other y) => !(x == y);
         /// <summary>
         /// Null sorts below every instance; equal references are never greater or less.
         /// </summary>
-        public static bool operator >  (Other x, Other y) => (object)x != (object)y && (object)x != null && x.CompareTo(y) >  0;
-        public static bool operator <  (Other x, Other y) => (object)x != (object)y && ((object)x == null || x.CompareTo(y) <  0);
-        public static bool operator >= (Other x, Other y) => (object)x == (object)y || ((object)x != null && x.CompareTo(y) >= 0);
-        public static bool operator <= (Other x, Other y) => (object)x == (object)y || ((object)x == null || x.CompareTo(y) <= 0);
+        public static bool operator >  (Other x, Other y) => x != (object)y && (object)x != null && x.CompareTo(y) >  0;
+        public static bool operator <  (Other x, Other y) => x != (object)y && ((object)x == null || x.CompareTo(y) <  0);
+        public static bool operator >= (Other x, Other y) => x == (object)y || ((object)x != null && x.CompareTo(y) >= 0);
+        public static bool operator <= (Other x, Other y) => x == (object)y || ((object)x == null || x.CompareTo(y) <= 0);
         public bool Equals(Other other)
         {
             if (isnull(other)) return false;

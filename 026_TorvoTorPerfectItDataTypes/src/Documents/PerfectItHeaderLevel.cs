@@ -37,7 +37,7 @@ namespace TorvoTor.PerfectIt.DataTypes.Documents
         /// </summary>
         public static int GetChecksumHash(PerfectItHeaderLevel value) =>
             Calculate(
-                new (Func<object, int, int>, object)[] { (HashCalculator<int>.Hash, (object)value.Value) }
+                new (Func<object, int, int>, object)[] { (HashCalculator<int>.Hash, value.Value) }
             );
     }
 }

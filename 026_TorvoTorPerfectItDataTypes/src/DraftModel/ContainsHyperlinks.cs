@@ -21,7 +21,7 @@ namespace TorvoTor.PerfectIt.DataTypes.DraftModel
         /// hash alike.
         /// </summary>
         public static int GetChecksumHash(ContainsHyperlinks value) => ChecksumHashHelper.Calculate(
-            (ChecksumHashHelper.HashCalculator<bool>.Hash, (object)value.Value)
+            (ChecksumHashHelper.HashCalculator<bool>.Hash, value.Value)
             );
     }
 }

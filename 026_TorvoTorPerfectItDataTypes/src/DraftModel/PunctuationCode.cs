@@ -28,7 +28,7 @@ namespace TorvoTor.PerfectIt.DataTypes.DraftModel
         public static int GetChecksumHash(PunctuationCode value) =>
             ChecksumHashHelper.Calculate(new (Func<object, int, int>, object)[]
             {
-                (ChecksumHashHelper.HashCalculator<int>.Hash, (object)value.Value)
+                (ChecksumHashHelper.HashCalculator<int>.Hash, value.Value)
             });
     }
 }

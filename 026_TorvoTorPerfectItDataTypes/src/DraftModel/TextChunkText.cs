@@ -44,7 +44,7 @@ namespace TorvoTor.PerfectIt.DataTypes.DraftModel
         public static Optional<Seq<TextChunk>, T> metadata<T>() =>
             Optional<Seq<TextChunk>, T>.New(
                 a => singleOrDefault(a.Map(b => b.Metadata.Get<T>()).Distinct()),
-                b => a => a.Map(c => ((Optional<TextChunk, TextChunk, T, T>)TextChunkOptics.metadataItem<T>()).Set(c, b))
+                b => a => a.Map(c => TextChunkOptics.metadataItem<T>().Set(c, b))
             );
 
         private static U singleOrDefault<U>(Seq<U> values) =>

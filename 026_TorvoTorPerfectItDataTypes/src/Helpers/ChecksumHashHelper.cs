@@ -190,7 +190,7 @@ namespace TorvoTor.PerfectIt.DataTypes.Helpers
           // This cast assumes the map's value type is exactly Lst<StyleChoice>. Any other map with
           // StyleChoiceGroup keys throws here.
           var values = ((Map<StyleChoiceGroup, Lst<StyleChoice>>)a).Values;
-          IEnumerable result = ListExtensions.Bind(values, x => (IEnumerable<StyleChoice>)x);
+          IEnumerable result = ListExtensions.Bind(values, x => x);
           return ChecksumHashHelper.CalculateForSequence(valueDelegate, result, b);
         }
 

@@ -29,10 +29,10 @@ namespace TorvoTor.PerfectIt.DataTypes.Helpers
           break;
         case byte castValue:
           // Bytes are widened to short, so byte 1 and short 1 produce the same bytes.
-          bytes = castValue == 0 ? new byte[0] : BitConverter.GetBytes((short)castValue);
+          bytes = castValue == 0 ? new byte[0] : BitConverter.GetBytes(castValue);
           break;
         case sbyte castValue:
-          bytes = castValue == 0 ? new byte[0] : BitConverter.GetBytes((short)castValue);
+          bytes = castValue == 0 ? new byte[0] : BitConverter.GetBytes(castValue);
           break;
         case char castValue:
           bytes = castValue == 0 ? new byte[0] : BitConverter.GetBytes(castValue);
@@ -98,7 +98,7 @@ namespace TorvoTor.PerfectIt.DataTypes.Helpers
     /// </summary>
     private static int Calculate(byte[] bytes, int state)
     {
-      var hash = (int)state;
+      var hash = state;
       for (var i = 0; i < bytes.Length; i++)
       {
         hash += FnvHashAlgorithm.Calculate(bytes[i], state);

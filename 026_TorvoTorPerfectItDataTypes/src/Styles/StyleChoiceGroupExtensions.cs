@@ -38,7 +38,7 @@ namespace TorvoTor.PerfectIt.DataTypes.Styles
         public static bool IsStyleChoiceGroup(this Type type) => type == typeof(StyleChoiceGroup);
 
         public static IEnumerable<T> FlattenValues<T>(this IEnumerable<Lst<T>> wrapped) =>
-            wrapped.Bind(a => (IEnumerable<T>)a);
+            wrapped.Bind(a => a);
 
         public static IEnumerable<StyleChoice> FlattenValues(this Map<StyleChoiceGroup, Lst<StyleChoice>> wrapped) =>
             wrapped.Values.FlattenValues();

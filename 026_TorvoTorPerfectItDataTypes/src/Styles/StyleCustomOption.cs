@@ -69,11 +69,11 @@ namespace TorvoTor.PerfectIt.DataTypes.Styles
             // Json.NET omits the member when this returns false. On reading, the missing member
             // comes in as null and the constructor restores Empty, so the round trip keeps the
             // value.
-            return DetailedExplanation != Styles.DetailedExplanation.Empty && (DetailedExplanation) null != DetailedExplanation;
+            return DetailedExplanation != Styles.DetailedExplanation.Empty && null != DetailedExplanation;
         }
         public bool ShouldSerializeExceptTerms()
         {
-            return ExceptTerms != Styles.ExceptTerms.Empty && (ExceptTerms) null != ExceptTerms;
+            return ExceptTerms != Styles.ExceptTerms.Empty && null != ExceptTerms;
         }
         public StyleCustomOption
             With(StyleCustomOptionKey Key = null, CheckPreferenceTypeKey Value = null, ExceptTerms ExceptTerms = null, StyleInstructions Instructions = null,

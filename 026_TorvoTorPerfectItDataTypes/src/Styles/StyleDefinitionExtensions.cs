@@ -48,7 +48,7 @@ namespace TorvoTor.PerfectIt.DataTypes.Styles
                 }
                 // Find gives an Option; treating it as a sequence makes the Bind body run only
                 // when the group is present, and the body's result becomes the new map.
-                return ((IEnumerable<Lst<StyleChoice>>)result.Find(choiceGroup)).Bind(g =>
+                return result.Find(choiceGroup).Bind(g =>
                 {
                     // Remove matches by the choice's own equality, not by UniqueIdComparer, so an
                     // edited copy with the same UniqueId may not match.

@@ -88,8 +88,8 @@ namespace TorvoTor.PerfectIt.DataTypes.Styles
                 ? 0
                 : ChecksumHashHelper.Calculate(
                     FnvHashAlgorithm.FnvOffsetBasis,
-                    (ChecksumHashHelper.HashCalculator<string>.Hash, (object)value.Name),
-                    (ChecksumHashHelper.HashCalculator<string>.Hash, (object)value.Edition.ToString("#.0", CultureInfo.InvariantCulture))
+                    (ChecksumHashHelper.HashCalculator<string>.Hash, value.Name),
+                    (ChecksumHashHelper.HashCalculator<string>.Hash, value.Edition.ToString("#.0", CultureInfo.InvariantCulture))
                 );
         }
 

@@ -98,7 +98,7 @@ namespace TorvoTor.PerfectIt.DataTypes.Styles
 
         public static int GetChecksumHash(StyleInstructions value) =>
             Calculate(
-                (HashCalculator<string>.Hash, (object)value.Value)
+                (HashCalculator<string>.Hash, value.Value)
             );
     }    
     

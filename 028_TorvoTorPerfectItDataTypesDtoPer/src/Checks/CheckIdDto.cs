@@ -29,7 +29,7 @@ namespace TorvoTor.PerfectIt.DataTypes.Dto.PerfectIt4.Checks
         {
             return new CheckIdDto
             {
-                Value = ((NewType<DataType.CheckId, string>)value).Value
+                Value = value.Value
             };
         }
     }

@@ -140,7 +140,7 @@ namespace TorvoTor.PerfectIt.Core.DataTypes
             // Id count as equal.
             var objB = obj as FixStatusTypes;
 
-            if (objB == (FixStatusTypes)null)
+            if (objB == null)
             {
                 return false;
             }

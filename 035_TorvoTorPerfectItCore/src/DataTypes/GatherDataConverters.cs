@@ -67,7 +67,7 @@ namespace TorvoTor.PerfectIt.Core.DataTypes
                     gatherData.arrStrFirstWordsSplit?.ElementAtOrDefault(k),
                     null,
                     gatherData.arrStrUcaseFirstWordsSplit?.ElementAtOrDefault(k),
-                    tableNumsAndHeadings?.ElementAtOrDefault(k) is { } row ? row.ToSeq() : (Seq<int>?)null);
+                    tableNumsAndHeadings?.ElementAtOrDefault(k) is { } row ? row.ToSeq() : null);
                 
                 // The type and marker are set before the metadata, matching what
                 // SlicesToGatherData reads back: type, indent level, punctuation code and the

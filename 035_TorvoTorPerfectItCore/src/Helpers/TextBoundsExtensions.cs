@@ -14,9 +14,9 @@ namespace TorvoTor.PerfectIt.Core.Helpers
         {
             // A missing Start counts as 0. The cast exposes the non-negative int inside the
             // position.
-            int start = textBounds.Start.Map(a => ((NumType<TextPosition, TInt, int, GreaterOrEq<TInt, int, Const.I0>>) a).Value).IfNone(0);
+            int start = textBounds.Start.Map(a => a.Value).IfNone(0);
             // A missing End gives None. With Start 5 and End 12 the length is 7.
-            return textBounds.End.Map(a => ((NumType<TextPosition, TInt, int, GreaterOrEq<TInt, int, Const.I0>>) a).Value - start);
+            return textBounds.End.Map(a => a.Value - start);
         }
 
         /// <summary>

@@ -52,6 +52,6 @@ namespace TorvoTor.PerfectIt.DataTypes.Dto.PerfectIt5.Checks {
         public bool IsCustomCheck() => Prelude.parseGuid(this.Value).IsSome;
 
         public DataType.CheckId ToDomain() => DataType.CheckId.New(Value);
-        public static CheckIdDto FromDomain(DataType.CheckId value) => new CheckIdDto(((NewType<DataType.CheckId, string>)value).Value);
+        public static CheckIdDto FromDomain(DataType.CheckId value) => new CheckIdDto(value.Value);
     }
 }

@@ -74,7 +74,7 @@ namespace TorvoTor.PerfectIt.DataTypes.Dto.PerfectIt5.Styles {
         CheckId = value.CheckId,
         Name = value.Name.Value,
         Description = value.Description.Value,
-        ParentCheck = value.ParentCheck.MatchUnsafe(CheckIdDto.FromDomain, () => (CheckIdDto)null),
+        ParentCheck = value.ParentCheck.MatchUnsafe(CheckIdDto.FromDomain, () => null),
         Hidden = value.Hidden,
         Annotations = value.Annotations.Value,
         UniqueId = value.UniqueId.Value

@@ -182,11 +182,11 @@ namespace TorvoTor.Controls.Utilities
 			{
 				var control = Control.FromHandle(hWnd);
 				if (control == null) return false;
-				control.BeginInvoke((Action)(() =>
-				{
-					var message = Message.Create(hWnd, (int)msg, wParam, lParam);
-					control.WindowTarget.OnMessage(ref message);
-				}));
+				control.BeginInvoke(() =>
+                {
+                    var message = Message.Create(hWnd, (int)msg, wParam, lParam);
+                    control.WindowTarget.OnMessage(ref message);
+                });
 				return true;
 			}
 		}

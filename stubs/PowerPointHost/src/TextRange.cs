@@ -320,7 +320,7 @@ namespace PowerPointHost
 
         private object Get(string key, object missing) => frame.GetFormat(range.start, range.end, key, missing) ?? Mixed(missing);
 
-        private static object Mixed(object missing) => missing is float ? (object)0f : missing is string ? "" : -2;
+        private static object Mixed(object missing) => missing is float ? 0f : missing is string ? "" : -2;
 
         private void Set(string key, object value) => frame.SetFormat(range.start, range.end, key, value);
 

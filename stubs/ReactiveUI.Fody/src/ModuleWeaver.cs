@@ -40,7 +40,7 @@ public class ModuleWeaver : BaseModuleWeaver
                 var call = new GenericInstanceMethod(raiseAndSetIfChanged);
                 call.GenericArguments.Add(type.HasGenericParameters
                     ? type.MakeGenericInstanceType(type.GenericParameters.ToArray())
-                    : (TypeReference)type);
+                    : type);
                 call.GenericArguments.Add(property.PropertyType);
 
                 var body = property.SetMethod.Body;

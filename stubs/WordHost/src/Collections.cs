@@ -152,7 +152,7 @@ namespace WordHost
         private Paragraph Neighbour(int offset)
         {
             var all = Range.doc.Paragraphs;
-            int index = ((IList)all.items).Cast<Paragraph>().ToList().FindIndex(p => p.Range.start == Range.start) + offset;
+            int index = all.items.Cast<Paragraph>().ToList().FindIndex(p => p.Range.start == Range.start) + offset;
             return index >= 0 && index < all.Count ? (Paragraph)all.items[index] : null;
         }
     }

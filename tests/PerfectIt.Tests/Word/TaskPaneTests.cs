@@ -13,7 +13,7 @@ namespace PerfectIt.Tests.Word
         {
             var c = new ThemeColor(10, 20, 30, 40).ToColor();
 
-            Assert.Equal((10, 20, 30, 40), ((int)c.A, (int)c.R, (int)c.G, (int)c.B));
+            Assert.Equal((10, 20, 30, 40), (c.A, c.R, c.G, c.B));
         }
     }
 }

@@ -75,7 +75,7 @@ namespace PerfectIt.PowerPoint.DataTypes
     {
       // The reference check covers two nulls, and the null check keeps Equals from being called on
       // a null left side.
-      return (object) x == (object) y || (object) x != null && x.Equals(y);
+      return x == (object) y || (object) x != null && x.Equals(y);
     }
 
     public static bool operator !=(PresentationViewType x, PresentationViewType y)
@@ -86,24 +86,24 @@ namespace PerfectIt.PowerPoint.DataTypes
     public static bool operator >(PresentationViewType x, PresentationViewType y)
     {
       // Null sorts below every value, so a null left side is never greater.
-      return (object) x != (object) y && (object) x != null && x.CompareTo(y) > 0;
+      return x != (object) y && (object) x != null && x.CompareTo(y) > 0;
     }
 
     public static bool operator <(PresentationViewType x, PresentationViewType y)
     {
       // Null is less than any non-null value, and two nulls are never less than each other.
-      return (object) x != (object) y && ((object) x == null && (object) y != null || x.CompareTo(y) < 0);
+      return x != (object) y && ((object) x == null && (object) y != null || x.CompareTo(y) < 0);
     }
 
     public static bool operator >=(PresentationViewType x, PresentationViewType y)
     {
-      return (object) x == (object) y || (object) x != null && x.CompareTo(y) >= 0;
+      return x == (object) y || (object) x != null && x.CompareTo(y) >= 0;
     }
 
     public static bool operator <=(PresentationViewType x, PresentationViewType y)
     {
       // A null left side is less than or equal to anything, and two nulls are equal.
-      return (object) x == (object) y || (object) x == null && (object) y != null || x.CompareTo(y) <= 0;
+      return x == (object) y || (object) x == null && (object) y != null || x.CompareTo(y) <= 0;
     }
 
     public abstract int Tag { get; }

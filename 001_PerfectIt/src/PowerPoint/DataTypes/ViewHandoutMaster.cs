@@ -35,20 +35,20 @@ namespace PerfectIt.PowerPoint.DataTypes
         {
         }
 
-        public static bool operator ==(ViewHandoutMaster x, ViewHandoutMaster y) => (object)x == (object)y || (x?.Equals(y) ?? false);
+        public static bool operator ==(ViewHandoutMaster x, ViewHandoutMaster y) => x == (object)y || (x?.Equals(y) ?? false);
 
         public static bool operator !=(ViewHandoutMaster x, ViewHandoutMaster y) => !(x == y);
 
-        public static bool operator >(ViewHandoutMaster x, ViewHandoutMaster y) => (object)x != (object)y && (object)x != null && x.CompareTo(y) > 0;
+        public static bool operator >(ViewHandoutMaster x, ViewHandoutMaster y) => x != (object)y && (object)x != null && x.CompareTo(y) > 0;
 
         /// <summary>
         /// A null left side is less than any non-null right side. Two nulls are equal, not less.
         /// </summary>
-        public static bool operator <(ViewHandoutMaster x, ViewHandoutMaster y) => (object)x != (object)y && ((object)x == null && (object)y != null || x.CompareTo(y) < 0);
+        public static bool operator <(ViewHandoutMaster x, ViewHandoutMaster y) => x != (object)y && ((object)x == null && (object)y != null || x.CompareTo(y) < 0);
 
-        public static bool operator >=(ViewHandoutMaster x, ViewHandoutMaster y) => (object)x == (object)y || ((object)x != null && x.CompareTo(y) >= 0);
+        public static bool operator >=(ViewHandoutMaster x, ViewHandoutMaster y) => x == (object)y || ((object)x != null && x.CompareTo(y) >= 0);
 
-        public static bool operator <=(ViewHandoutMaster x, ViewHandoutMaster y) => (object)x == (object)y || ((object)x == null && (object)y != null) || x.CompareTo(y) <= 0;
+        public static bool operator <=(ViewHandoutMaster x, ViewHandoutMaster y) => x == (object)y || ((object)x == null && (object)y != null) || x.CompareTo(y) <= 0;
 
         public Boolean Equals(ViewHandoutMaster other) => !isnull(other);
 

@@ -26,7 +26,7 @@ namespace PerfectIt.PowerPoint.Extensions
         /// </summary>
         private static T Trace<T>(string methodName, string[] parameterNames, object[] parameterValues, Func<T> body)
         {
-            Log.TraceEnter(methodName, (Tuple<string, string>[])null, parameterNames, parameterValues);
+            Log.TraceEnter(methodName, null, parameterNames, parameterValues);
             var startTimestamp = Stopwatch.GetTimestamp();
             T result;
             try
@@ -35,11 +35,11 @@ namespace PerfectIt.PowerPoint.Extensions
             }
             catch (Exception exception)
             {
-                Log.TraceLeave(methodName, (Tuple<string, string>[])null, startTimestamp, Stopwatch.GetTimestamp(), new[] { "$exception" }, new object[] { exception });
+                Log.TraceLeave(methodName, null, startTimestamp, Stopwatch.GetTimestamp(), new[] { "$exception" }, new object[] { exception });
                 throw;
             }
 
-            Log.TraceLeave(methodName, (Tuple<string, string>[])null, startTimestamp, Stopwatch.GetTimestamp(), new string[] { null }, new object[] { result });
+            Log.TraceLeave(methodName, null, startTimestamp, Stopwatch.GetTimestamp(), new string[] { null }, new object[] { result });
             return result;
         }
 
@@ -203,7 +203,7 @@ namespace PerfectIt.PowerPoint.Extensions
         private static int TotalNumberOfCharacters(this IEnumerable<TextRange> sentences) => sentences.Skip(1).Select(p => p.Text).Sum(x => x.Length);
 
         internal static IEnumerable<TextRange> GetFrameSentences(this TextRange range) =>
-            ((IEnumerable<TextFrame>)range.Ancestor<TextFrame, Microsoft.Office.Interop.PowerPoint.TextFrame>()).Bind(frame =>
+            range.Ancestor<TextFrame, Microsoft.Office.Interop.PowerPoint.TextFrame>().Bind(frame =>
             {
                 var filteredSentences =
                     frame.TextRange.Sentences().ToSeq().Map(sentence => sentence).GroupBy(i => i.Start).Select(rng => rng.Last()).ToList();
@@ -240,7 +240,7 @@ namespace PerfectIt.PowerPoint.Extensions
         {
             return Trace("ExpandToSentence(TextRange)", new[] { "range" }, new object[] { range }, () =>
             {
-                return ((IEnumerable<TextFrame>)range.Ancestor<TextFrame, Microsoft.Office.Interop.PowerPoint.TextFrame>()).Bind(frame =>
+                return range.Ancestor<TextFrame, Microsoft.Office.Interop.PowerPoint.TextFrame>().Bind(frame =>
                 {
                     var frameSentences = range.GetFrameSentences().ToList();
                     var sentencesCount = frameSentences.Count();

@@ -46,7 +46,7 @@ namespace PerfectIt.PowerPoint.Helpers
         {
             // Only the first main location of each issue is used; issues without one, or with a
             // null range, are skipped by Somes.
-            return issues.Map(x => NewLocationModel(check, LocationTypes.Main, (Location)x.MainLocations.FirstOrDefault(), x))
+            return issues.Map(x => NewLocationModel(check, LocationTypes.Main, x.MainLocations.FirstOrDefault(), x))
                 .Somes()
                 .Distinct()
                 .ToList();

@@ -118,7 +118,7 @@ namespace PerfectIt.PowerPoint.Hosts
                 // The reference test covers both-null and same-instance cases. The
                 // null-conditional call makes a null x against a non-null y return false instead
                 // of throwing.
-                var returnValue = (object)x == (object)y || x?.Equals(y) == true;
+                var returnValue = x == (object)y || x?.Equals(y) == true;
                 ddx.TraceLeave("op_Equality(PowerPointApp, PowerPointApp)", null, perf, System.Diagnostics.Stopwatch.GetTimestamp(), new string[] { null }, new object[] { returnValue });
                 return returnValue;
             } catch (Exception exception) {
@@ -143,7 +143,7 @@ namespace PerfectIt.PowerPoint.Hosts
             try {
                 // A null x is never greater. A null y reaches CompareTo(PowerPointApp), which
                 // returns 1, so any instance is greater than null.
-                var returnValue = (object)x != (object)y && (object)x != null && x.CompareTo(y) > 0;
+                var returnValue = x != (object)y && (object)x != null && x.CompareTo(y) > 0;
                 ddx.TraceLeave("op_GreaterThan(PowerPointApp, PowerPointApp)", null, perf, System.Diagnostics.Stopwatch.GetTimestamp(), new string[] { null }, new object[] { returnValue });
                 return returnValue;
             } catch (Exception exception) {
@@ -157,7 +157,7 @@ namespace PerfectIt.PowerPoint.Hosts
                 // Null sorts before any non-null instance. The x == null test comes before
                 // x.CompareTo, so CompareTo is never called on a null receiver. When both operands
                 // are null, the reference check makes the result false.
-                var returnValue = (object)x != (object)y && (((object)x == null && (object)y != null) || x.CompareTo(y) < 0);
+                var returnValue = x != (object)y && (((object)x == null && (object)y != null) || x.CompareTo(y) < 0);
                 ddx.TraceLeave("op_LessThan(PowerPointApp, PowerPointApp)", null, perf, System.Diagnostics.Stopwatch.GetTimestamp(), new string[] { null }, new object[] { returnValue });
                 return returnValue;
             } catch (Exception exception) {
@@ -170,7 +170,7 @@ namespace PerfectIt.PowerPoint.Hosts
             try {
                 // Same instance, or both null, counts as equal. A null x against a non-null y
                 // yields false without calling CompareTo.
-                var returnValue = (object)x == (object)y || (object)x != null && x.CompareTo(y) >= 0;
+                var returnValue = x == (object)y || (object)x != null && x.CompareTo(y) >= 0;
                 ddx.TraceLeave("op_GreaterThanOrEqual(PowerPointApp, PowerPointApp)", null, perf, System.Diagnostics.Stopwatch.GetTimestamp(), new string[] { null }, new object[] { returnValue });
                 return returnValue;
             } catch (Exception exception) {
@@ -183,7 +183,7 @@ namespace PerfectIt.PowerPoint.Hosts
             try {
                 // A null x is less than or equal to everything, since two nulls are caught by the
                 // reference test. The CompareTo branch is reached only when x is non-null.
-                var returnValue = (object)x == (object)y || ((object)x == null && (object)y != null) || x.CompareTo(y) <= 0;
+                var returnValue = x == (object)y || ((object)x == null && (object)y != null) || x.CompareTo(y) <= 0;
                 ddx.TraceLeave("op_LessThanOrEqual(PowerPointApp, PowerPointApp)", null, perf, System.Diagnostics.Stopwatch.GetTimestamp(), new string[] { null }, new object[] { returnValue });
                 return returnValue;
             } catch (Exception exception) {

@@ -228,7 +228,7 @@ namespace PerfectIt.PowerPoint.Hosts
             catch (Exception e)
             {
                 // Show error
-                ExceptionHelpers.ShowErrorForm(SingletonServices.Logger, (MultiDocWriterCollection)null, ppApp, ppApp.GetActiveDocumentName(), SingletonServices.UserPreferencesService.CurrentStyle, CheckType.Empty, null, e, sender, false);
+                ExceptionHelpers.ShowErrorForm(SingletonServices.Logger, null, ppApp, ppApp.GetActiveDocumentName(), SingletonServices.UserPreferencesService.CurrentStyle, CheckType.Empty, null, e, sender, false);
             }
 
             return LanguageExt.Unit.Default;

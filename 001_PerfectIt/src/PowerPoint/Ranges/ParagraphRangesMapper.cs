@@ -78,7 +78,7 @@ namespace PerfectIt.PowerPoint.Ranges
             var l = r.Map(e => e.ToSeq()).Map(list =>
                 {
                     var relevant = GetRelevantParagraphRange(list, location.ParagraphNumber, searchText, paras);
-                    return ((IEnumerable<SentenceWithMatch>)relevant.Bind(range => GetSentenceFromParagraphRange(range, location)))
+                    return relevant.Bind(range => GetSentenceFromParagraphRange(range, location))
                         .Bind(sentence => sentences = sentences.Add(sentence))
                         .Freeze();
                 });

@@ -264,7 +264,7 @@ public static class PowerPointGather {
     /// </summary>
     private static TextChunk? DetectHyperlink(TextChunk chunk, TextRange run) =>
         run.ActionSettings
-           .ToArray()[(int)PpMouseActivation.ppMouseClick]
+           .ToArray()[PpMouseActivation.ppMouseClick]
            .Hyperlink?.Apply(hyperlink => hyperlink.Address?.Length > 0
                                               ? TextChunkOptics.metadataItem<HyperlinkUrl>()
                                                                .Set(chunk, HyperlinkUrl.New(hyperlink.Address))

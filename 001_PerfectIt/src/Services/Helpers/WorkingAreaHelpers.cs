@@ -30,7 +30,7 @@ public static class WorkingAreaHelpers
 	/// Returns the name of the issue.
 	/// </summary>
 	public static string GetCheckNameOrOverride(IssueModel issue) =>
-		issue.CheckNameOverride.HasValue() ? issue.CheckNameOverride : ((object) issue.CheckType.DisplayName).ToString();
+		issue.CheckNameOverride.HasValue() ? issue.CheckNameOverride : issue.CheckType.DisplayName.ToString();
 
 	/// <summary>
 	/// Returns a description based on the specified issue.

@@ -36,7 +36,7 @@ namespace PerfectIt.Shared.Hosts
 
 		public override bool Equals(object obj)
 		{
-			log.TraceEnter("Equals(Object)", (Tuple<string, string>[])null, new[] { "obj" }, new[] { obj });
+			log.TraceEnter("Equals(Object)", null, new[] { "obj" }, new[] { obj });
 			var t = System.Diagnostics.Stopwatch.GetTimestamp();
 			bool result;
 			try
@@ -50,16 +50,16 @@ namespace PerfectIt.Shared.Hosts
 			{
 				// Logs the exception with the elapsed timestamps and then rethrows unchanged. The
 				// trace never swallows a failure.
-				log.TraceLeave("Equals(Object)", (Tuple<string, string>[])null, t, System.Diagnostics.Stopwatch.GetTimestamp(), new[] { "$exception" }, new object[] { ex });
+				log.TraceLeave("Equals(Object)", null, t, System.Diagnostics.Stopwatch.GetTimestamp(), new[] { "$exception" }, new object[] { ex });
 				throw;
 			}
-			log.TraceLeave("Equals(Object)", (Tuple<string, string>[])null, t, System.Diagnostics.Stopwatch.GetTimestamp(), new string[] { null }, new object[] { result });
+			log.TraceLeave("Equals(Object)", null, t, System.Diagnostics.Stopwatch.GetTimestamp(), new string[] { null }, new object[] { result });
 			return result;
 		}
 
 		public override int GetHashCode()
 		{
-			log.TraceEnter("GetHashCode()", (Tuple<string, string>[])null, (string[])null, (object[])null);
+			log.TraceEnter("GetHashCode()", null, null, null);
 			var t = System.Diagnostics.Stopwatch.GetTimestamp();
 			try
 			{
@@ -69,14 +69,14 @@ namespace PerfectIt.Shared.Hosts
 			}
 			catch (Exception ex)
 			{
-				log.TraceLeave("GetHashCode()", (Tuple<string, string>[])null, t, System.Diagnostics.Stopwatch.GetTimestamp(), new[] { "$exception" }, new object[] { ex });
+				log.TraceLeave("GetHashCode()", null, t, System.Diagnostics.Stopwatch.GetTimestamp(), new[] { "$exception" }, new object[] { ex });
 				throw;
 			}
 		}
 
 		public static bool operator ==(HostApp x, HostApp y)
 		{
-			log.TraceEnter("op_Equality(HostApp, HostApp)", (Tuple<string, string>[])null, new[] { "x", "y" }, new object[] { x, y });
+			log.TraceEnter("op_Equality(HostApp, HostApp)", null, new[] { "x", "y" }, new object[] { x, y });
 			var t = System.Diagnostics.Stopwatch.GetTimestamp();
 			bool result;
 			try
@@ -88,16 +88,16 @@ namespace PerfectIt.Shared.Hosts
 			}
 			catch (Exception ex)
 			{
-				log.TraceLeave("op_Equality(HostApp, HostApp)", (Tuple<string, string>[])null, t, System.Diagnostics.Stopwatch.GetTimestamp(), new[] { "$exception" }, new object[] { ex });
+				log.TraceLeave("op_Equality(HostApp, HostApp)", null, t, System.Diagnostics.Stopwatch.GetTimestamp(), new[] { "$exception" }, new object[] { ex });
 				throw;
 			}
-			log.TraceLeave("op_Equality(HostApp, HostApp)", (Tuple<string, string>[])null, t, System.Diagnostics.Stopwatch.GetTimestamp(), new string[] { null }, new object[] { result });
+			log.TraceLeave("op_Equality(HostApp, HostApp)", null, t, System.Diagnostics.Stopwatch.GetTimestamp(), new string[] { null }, new object[] { result });
 			return result;
 		}
 
 		public static bool operator !=(HostApp x, HostApp y)
 		{
-			log.TraceEnter("op_Inequality(HostApp, HostApp)", (Tuple<string, string>[])null, new[] { "x", "y" }, new object[] { x, y });
+			log.TraceEnter("op_Inequality(HostApp, HostApp)", null, new[] { "x", "y" }, new object[] { x, y });
 			var t = System.Diagnostics.Stopwatch.GetTimestamp();
 			bool result;
 			try
@@ -106,16 +106,16 @@ namespace PerfectIt.Shared.Hosts
 			}
 			catch (Exception ex)
 			{
-				log.TraceLeave("op_Inequality(HostApp, HostApp)", (Tuple<string, string>[])null, t, System.Diagnostics.Stopwatch.GetTimestamp(), new[] { "$exception" }, new object[] { ex });
+				log.TraceLeave("op_Inequality(HostApp, HostApp)", null, t, System.Diagnostics.Stopwatch.GetTimestamp(), new[] { "$exception" }, new object[] { ex });
 				throw;
 			}
-			log.TraceLeave("op_Inequality(HostApp, HostApp)", (Tuple<string, string>[])null, t, System.Diagnostics.Stopwatch.GetTimestamp(), new string[] { null }, new object[] { result });
+			log.TraceLeave("op_Inequality(HostApp, HostApp)", null, t, System.Diagnostics.Stopwatch.GetTimestamp(), new string[] { null }, new object[] { result });
 			return result;
 		}
 
 		public static bool operator >(HostApp x, HostApp y)
 		{
-			log.TraceEnter("op_GreaterThan(HostApp, HostApp)", (Tuple<string, string>[])null, new[] { "x", "y" }, new object[] { x, y });
+			log.TraceEnter("op_GreaterThan(HostApp, HostApp)", null, new[] { "x", "y" }, new object[] { x, y });
 			var t = System.Diagnostics.Stopwatch.GetTimestamp();
 			bool result;
 			try
@@ -126,16 +126,16 @@ namespace PerfectIt.Shared.Hosts
 			}
 			catch (Exception ex)
 			{
-				log.TraceLeave("op_GreaterThan(HostApp, HostApp)", (Tuple<string, string>[])null, t, System.Diagnostics.Stopwatch.GetTimestamp(), new[] { "$exception" }, new object[] { ex });
+				log.TraceLeave("op_GreaterThan(HostApp, HostApp)", null, t, System.Diagnostics.Stopwatch.GetTimestamp(), new[] { "$exception" }, new object[] { ex });
 				throw;
 			}
-			log.TraceLeave("op_GreaterThan(HostApp, HostApp)", (Tuple<string, string>[])null, t, System.Diagnostics.Stopwatch.GetTimestamp(), new string[] { null }, new object[] { result });
+			log.TraceLeave("op_GreaterThan(HostApp, HostApp)", null, t, System.Diagnostics.Stopwatch.GetTimestamp(), new string[] { null }, new object[] { result });
 			return result;
 		}
 
 		public static bool operator <(HostApp x, HostApp y)
 		{
-			log.TraceEnter("op_LessThan(HostApp, HostApp)", (Tuple<string, string>[])null, new[] { "x", "y" }, new object[] { x, y });
+			log.TraceEnter("op_LessThan(HostApp, HostApp)", null, new[] { "x", "y" }, new object[] { x, y });
 			var t = System.Diagnostics.Stopwatch.GetTimestamp();
 			bool result;
 			try
@@ -146,16 +146,16 @@ namespace PerfectIt.Shared.Hosts
 			}
 			catch (Exception ex)
 			{
-				log.TraceLeave("op_LessThan(HostApp, HostApp)", (Tuple<string, string>[])null, t, System.Diagnostics.Stopwatch.GetTimestamp(), new[] { "$exception" }, new object[] { ex });
+				log.TraceLeave("op_LessThan(HostApp, HostApp)", null, t, System.Diagnostics.Stopwatch.GetTimestamp(), new[] { "$exception" }, new object[] { ex });
 				throw;
 			}
-			log.TraceLeave("op_LessThan(HostApp, HostApp)", (Tuple<string, string>[])null, t, System.Diagnostics.Stopwatch.GetTimestamp(), new string[] { null }, new object[] { result });
+			log.TraceLeave("op_LessThan(HostApp, HostApp)", null, t, System.Diagnostics.Stopwatch.GetTimestamp(), new string[] { null }, new object[] { result });
 			return result;
 		}
 
 		public static bool operator >=(HostApp x, HostApp y)
 		{
-			log.TraceEnter("op_GreaterThanOrEqual(HostApp, HostApp)", (Tuple<string, string>[])null, new[] { "x", "y" }, new object[] { x, y });
+			log.TraceEnter("op_GreaterThanOrEqual(HostApp, HostApp)", null, new[] { "x", "y" }, new object[] { x, y });
 			var t = System.Diagnostics.Stopwatch.GetTimestamp();
 			bool result;
 			try
@@ -166,16 +166,16 @@ namespace PerfectIt.Shared.Hosts
 			}
 			catch (Exception ex)
 			{
-				log.TraceLeave("op_GreaterThanOrEqual(HostApp, HostApp)", (Tuple<string, string>[])null, t, System.Diagnostics.Stopwatch.GetTimestamp(), new[] { "$exception" }, new object[] { ex });
+				log.TraceLeave("op_GreaterThanOrEqual(HostApp, HostApp)", null, t, System.Diagnostics.Stopwatch.GetTimestamp(), new[] { "$exception" }, new object[] { ex });
 				throw;
 			}
-			log.TraceLeave("op_GreaterThanOrEqual(HostApp, HostApp)", (Tuple<string, string>[])null, t, System.Diagnostics.Stopwatch.GetTimestamp(), new string[] { null }, new object[] { result });
+			log.TraceLeave("op_GreaterThanOrEqual(HostApp, HostApp)", null, t, System.Diagnostics.Stopwatch.GetTimestamp(), new string[] { null }, new object[] { result });
 			return result;
 		}
 
 		public static bool operator <=(HostApp x, HostApp y)
 		{
-			log.TraceEnter("op_LessThanOrEqual(HostApp, HostApp)", (Tuple<string, string>[])null, new[] { "x", "y" }, new object[] { x, y });
+			log.TraceEnter("op_LessThanOrEqual(HostApp, HostApp)", null, new[] { "x", "y" }, new object[] { x, y });
 			var t = System.Diagnostics.Stopwatch.GetTimestamp();
 			bool result;
 			try
@@ -186,10 +186,10 @@ namespace PerfectIt.Shared.Hosts
 			}
 			catch (Exception ex)
 			{
-				log.TraceLeave("op_LessThanOrEqual(HostApp, HostApp)", (Tuple<string, string>[])null, t, System.Diagnostics.Stopwatch.GetTimestamp(), new[] { "$exception" }, new object[] { ex });
+				log.TraceLeave("op_LessThanOrEqual(HostApp, HostApp)", null, t, System.Diagnostics.Stopwatch.GetTimestamp(), new[] { "$exception" }, new object[] { ex });
 				throw;
 			}
-			log.TraceLeave("op_LessThanOrEqual(HostApp, HostApp)", (Tuple<string, string>[])null, t, System.Diagnostics.Stopwatch.GetTimestamp(), new string[] { null }, new object[] { result });
+			log.TraceLeave("op_LessThanOrEqual(HostApp, HostApp)", null, t, System.Diagnostics.Stopwatch.GetTimestamp(), new string[] { null }, new object[] { result });
 			return result;
 		}
 	}

@@ -19,7 +19,7 @@ namespace PerfectIt.Shared.Hosts
 			ADXWordTaskPanesManager TaskPanesManager,
 			ADXWordTaskPanesCollectionItem TaskPanesCollection)
 		{
-			log.TraceEnter("Word(Application, ADXWordTaskPanesManager, ADXWordTaskPanesCollectionItem)", (System.Tuple<string, string>[])null, new[] { "Application", "TaskPanesManager", "TaskPanesCollection" }, new object[] { Application, TaskPanesManager, TaskPanesCollection });
+			log.TraceEnter("Word(Application, ADXWordTaskPanesManager, ADXWordTaskPanesCollectionItem)", null, new[] { "Application", "TaskPanesManager", "TaskPanesCollection" }, new object[] { Application, TaskPanesManager, TaskPanesCollection });
 			var t = System.Diagnostics.Stopwatch.GetTimestamp();
 			HostApp
 				result;
@@ -33,10 +33,10 @@ namespace PerfectIt.Shared.Hosts
 			{
 				// The failing constructor call is traced with its exception and then rethrown, so
 				// callers still see the original error.
-				log.TraceLeave("Word(Application, ADXWordTaskPanesManager, ADXWordTaskPanesCollectionItem)", (System.Tuple<string, string>[])null, t, System.Diagnostics.Stopwatch.GetTimestamp(), new[] { "$exception" }, new object[] { ex });
+				log.TraceLeave("Word(Application, ADXWordTaskPanesManager, ADXWordTaskPanesCollectionItem)", null, t, System.Diagnostics.Stopwatch.GetTimestamp(), new[] { "$exception" }, new object[] { ex });
 				throw;
 			}
-			log.TraceLeave("Word(Application, ADXWordTaskPanesManager, ADXWordTaskPanesCollectionItem)", (System.Tuple<string, string>[])null, t, System.Diagnostics.Stopwatch.GetTimestamp(), new string[] { null }, new object[] { result });
+			log.TraceLeave("Word(Application, ADXWordTaskPanesManager, ADXWordTaskPanesCollectionItem)", null, t, System.Diagnostics.Stopwatch.GetTimestamp(), new string[] { null }, new object[] { result });
 			return result;
 		}
 
@@ -45,7 +45,7 @@ namespace PerfectIt.Shared.Hosts
 			ADXPowerPointTaskPanesManager TaskPanesManager,
 			ADXPowerPointTaskPanesCollectionItem TaskPanesCollection)
 		{
-			log.TraceEnter("PowerPoint(Application, ADXPowerPointTaskPanesManager, ADXPowerPointTaskPanesCollectionItem)", (System.Tuple<string, string>[])null, new[] { "Application", "TaskPanesManager", "TaskPanesCollection" }, new object[] { Application, TaskPanesManager, TaskPanesCollection });
+			log.TraceEnter("PowerPoint(Application, ADXPowerPointTaskPanesManager, ADXPowerPointTaskPanesCollectionItem)", null, new[] { "Application", "TaskPanesManager", "TaskPanesCollection" }, new object[] { Application, TaskPanesManager, TaskPanesCollection });
 			var t = System.Diagnostics.Stopwatch.GetTimestamp();
 			HostApp
 				result;
@@ -57,10 +57,10 @@ namespace PerfectIt.Shared.Hosts
 			}
 			catch (System.Exception ex)
 			{
-				log.TraceLeave("PowerPoint(Application, ADXPowerPointTaskPanesManager, ADXPowerPointTaskPanesCollectionItem)", (System.Tuple<string, string>[])null, t, System.Diagnostics.Stopwatch.GetTimestamp(), new[] { "$exception" }, new object[] { ex });
+				log.TraceLeave("PowerPoint(Application, ADXPowerPointTaskPanesManager, ADXPowerPointTaskPanesCollectionItem)", null, t, System.Diagnostics.Stopwatch.GetTimestamp(), new[] { "$exception" }, new object[] { ex });
 				throw;
 			}
-			log.TraceLeave("PowerPoint(Application, ADXPowerPointTaskPanesManager, ADXPowerPointTaskPanesCollectionItem)", (System.Tuple<string, string>[])null, t, System.Diagnostics.Stopwatch.GetTimestamp(), new string[] { null }, new object[] { result });
+			log.TraceLeave("PowerPoint(Application, ADXPowerPointTaskPanesManager, ADXPowerPointTaskPanesCollectionItem)", null, t, System.Diagnostics.Stopwatch.GetTimestamp(), new string[] { null }, new object[] { result });
 			return result;
 		}
 

@@ -54,33 +54,33 @@ namespace PerfectIt.Shared.Preferences
         {
             // The check list is kept in the tracker as one pipe-separated string of check ids.
             get => TrackedItems.Get<string>("Checks");
-            set => TrackedItems.Set("Checks", (object)value);
+            set => TrackedItems.Set("Checks", value);
         }
 
         [JetBrains.Annotations.CanBeNull]
         private string StoredCheckPreferencesForPP
         {
             get => TrackedItems.Get<string>("ChecksForPP");
-            set => TrackedItems.Set("ChecksForPP", (object)value);
+            set => TrackedItems.Set("ChecksForPP", value);
         }
 
         public bool BalloonHelp
         {
             get => TrackedItems.Get<bool>("Balloon Help");
-            set => TrackedItems.Set("Balloon Help", (object)value);
+            set => TrackedItems.Set("Balloon Help", value);
         }
 
         /// <summary>Whether the keyboard tips can be shown (written new: the Word task pane reads it).</summary>
         public bool ShowTips
         {
             get => TrackedItems.Get<bool>("Show Tips");
-            set => TrackedItems.Set("Show Tips", (object)value);
+            set => TrackedItems.Set("Show Tips", value);
         }
 
         public bool RevisionsModeWarning
         {
             get => TrackedItems.Get<bool>("Revision Mode Warning");
-            set => TrackedItems.Set("Revision Mode Warning", (object)value);
+            set => TrackedItems.Set("Revision Mode Warning", value);
         }
 
         public RevisionsMode RevMode
@@ -88,7 +88,7 @@ namespace PerfectIt.Shared.Preferences
             // Stored as an int so the file holds a number that ConvertItemValue turns back into an
             // int on read.
             get => (RevisionsMode)TrackedItems.Get<int>("Revision Mode");
-            set => TrackedItems.Set("Revision Mode", (object)(int)value);
+            set => TrackedItems.Set("Revision Mode", (int)value);
         }
 
         public StyleId DefaultStyle
@@ -105,7 +105,7 @@ namespace PerfectIt.Shared.Preferences
                             : StyleId.New(StyleListHelper.MyStyleName);
                 }
             }
-            set => TrackedItems.Set("Default Style", (object)value.ToString());
+            set => TrackedItems.Set("Default Style", value.ToString());
         }
 
         public StyleId CurrentStyle
@@ -119,37 +119,37 @@ namespace PerfectIt.Shared.Preferences
                     return !string.IsNullOrWhiteSpace(storedStyle) ? StyleId.New(storedStyle.Trim()) : DefaultStyle;
                 }
             }
-            set => TrackedItems.Set("Current Style", (object)value.ToString());
+            set => TrackedItems.Set("Current Style", value.ToString());
         }
 
         public bool JumpLocation
         {
             get => TrackedItems.Get<bool>("Jump Location");
-            set => TrackedItems.Set("Jump Location", (object)value);
+            set => TrackedItems.Set("Jump Location", value);
         }
 
         public bool JumpError
         {
             get => TrackedItems.Get<bool>("Jump Error");
-            set => TrackedItems.Set("Jump Error", (object)value);
+            set => TrackedItems.Set("Jump Error", value);
         }
 
         public bool FastMode
         {
             get => TrackedItems.Get<bool>("Fast Mode");
-            set => TrackedItems.Set("Fast Mode", (object)value);
+            set => TrackedItems.Set("Fast Mode", value);
         }
 
         public bool ShowAutosaveNotification
         {
             get => TrackedItems.Get<bool>("Autosave Notification");
-            set => TrackedItems.Set("Autosave Notification", (object)value);
+            set => TrackedItems.Set("Autosave Notification", value);
         }
 
         public int Version
         {
             get => TrackedItems.Get<int>("Version");
-            set => TrackedItems.Set("Version", (object)value);
+            set => TrackedItems.Set("Version", value);
         }
 
         public bool StartedWithRulers { get; set; }
@@ -163,13 +163,13 @@ namespace PerfectIt.Shared.Preferences
         public int WordChecksVersion
         {
             get => TrackedItems.Get<int>("WordChecksVersion");
-            set => TrackedItems.Set("WordChecksVersion", (object)value);
+            set => TrackedItems.Set("WordChecksVersion", value);
         }
 
         public int PowerPointChecksVersion
         {
             get => TrackedItems.Get<int>("PowerPointChecksVersion");
-            set => TrackedItems.Set("PowerPointChecksVersion", (object)value);
+            set => TrackedItems.Set("PowerPointChecksVersion", value);
         }
 
         /// <summary>

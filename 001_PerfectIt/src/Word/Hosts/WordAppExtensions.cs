@@ -83,9 +83,9 @@ namespace PerfectIt.Word.Hosts
 
 
                     logger?.LogDebug(
-                        $"RunDependsOnPerfectIt {ribbonCommand}, activeDocName: {activeDocNameWithoutExtension.EscapeFilename()}, taskPaneDocName: {taskPaneDocName.EscapeFilename()}, taskPaneVisible: {((ADXForm)taskpane).Visible}");
+                        $"RunDependsOnPerfectIt {ribbonCommand}, activeDocName: {activeDocNameWithoutExtension.EscapeFilename()}, taskPaneDocName: {taskPaneDocName.EscapeFilename()}, taskPaneVisible: {taskpane.Visible}");
 
-                    if (((ADXForm)taskpane).Visible)
+                    if (taskpane.Visible)
                     {
                         myPaneInstance = taskpane;
                         doNext = false;

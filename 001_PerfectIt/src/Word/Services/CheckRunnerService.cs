@@ -176,7 +176,7 @@ namespace PerfectIt.Word.Services
             {
                 Exception e = ex;
                 string errorMsg = buildError("oTest.StartTest");
-                logger.LogCritical(errorMsg, (object)(e.Message + e.StackTrace));
+                logger.LogCritical(errorMsg, e.Message + e.StackTrace);
                 return new Failure(e);
             }
             finally
@@ -190,7 +190,7 @@ namespace PerfectIt.Word.Services
             if (testData.HitError)
             {
                 string errorMsg2 = buildError("oTest.StartTest - Additional Info");
-                logger.LogDebug((object)errorMsg2);
+                logger.LogDebug(errorMsg2);
                 return new Failure(logger.ToText());
             }
             // On success the result has the merged gather data, the prepared sections, the

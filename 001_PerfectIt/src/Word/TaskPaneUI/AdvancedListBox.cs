@@ -239,9 +239,9 @@ namespace PerfectIt.Word.TaskPaneUI
 				if (measSize.Width > lineWidth)
 				{
 					var measuredWidth = (double)measSize.Width;
-					var factor = measuredWidth / (double)lineWidth;
+					var factor = measuredWidth / lineWidth;
 					var length = showText.Length;
-					var realLength = (double)length / factor;
+					var realLength = length / factor;
 					int displayLength = (int)realLength;
 					showText = showText.Substring(0, Math.Max(0, displayLength - 3));
 					var lastSpaceIndex = showText.LastIndexOf(' ');
@@ -258,7 +258,7 @@ namespace PerfectIt.Word.TaskPaneUI
 				if (showTextSize.Width + boldTextSize.Width > lineWidth)
 				{
 					var measuredWidth = (double)(showTextSize.Width + boldTextSize.Width);
-					var factor = measuredWidth / (double)lineWidth;
+					var factor = measuredWidth / lineWidth;
 					var length = showText.Length + boldText.Length + endText.Length;
 					var realLength = length / factor;
 					var displayLength = (int)realLength;

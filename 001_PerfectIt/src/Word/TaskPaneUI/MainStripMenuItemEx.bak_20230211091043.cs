@@ -22,7 +22,7 @@ namespace PerfectIt.Word.TaskPaneUI
 
         public MainStripMenuItemEx()
         {
-            logger.TraceEnter(".ctor()", (System.Tuple<string, string>[])null, (string[])null, (object[])null);
+            logger.TraceEnter(".ctor()", null, null, null);
             long start = System.Diagnostics.Stopwatch.GetTimestamp();
 
             try
@@ -40,11 +40,11 @@ namespace PerfectIt.Word.TaskPaneUI
             object[] values = new object[1];
             names[0] = "$exception";
             values[0] = error;
-            logger.TraceLeave(".ctor()", (System.Tuple<string, string>[])null, start, System.Diagnostics.Stopwatch.GetTimestamp(), names, values);
+            logger.TraceLeave(".ctor()", null, start, System.Diagnostics.Stopwatch.GetTimestamp(), names, values);
 
                 throw;
             }
-            logger.TraceLeave(".ctor()", (System.Tuple<string, string>[])null, start, System.Diagnostics.Stopwatch.GetTimestamp(), (string[])null, (object[])null);
+            logger.TraceLeave(".ctor()", null, start, System.Diagnostics.Stopwatch.GetTimestamp(), null, null);
 
         }
         #endregion

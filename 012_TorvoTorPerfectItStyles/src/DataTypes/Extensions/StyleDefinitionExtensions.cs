@@ -111,7 +111,7 @@ namespace TorvoTor.PerfectIt.Styles.DataTypes.Extensions
 				.With(
 					PoweredByImage: style.PoweredByImage)
 				.With(
-					IsProprietaryBranding: (bool?) style.IsProprietaryBranding);
+					IsProprietaryBranding: style.IsProprietaryBranding);
 		}
 
 		/// <summary>

@@ -291,7 +291,7 @@ namespace TorvoTor.PerfectIt.Gather.Components.Font
                         x.Bold = localFont.Bold;
                         x.Italics = localFont.Italic;
                         // Any underline style becomes 1, and none becomes 0.
-                        x.Underline = ((int)localFont.Underline != 0) ? 1 : 0;
+                        x.Underline = (localFont.Underline != 0) ? 1 : 0;
                         x.AllCaps = localFont.AllCaps;
                         x.SmallCaps = localFont.SmallCaps;
                     });

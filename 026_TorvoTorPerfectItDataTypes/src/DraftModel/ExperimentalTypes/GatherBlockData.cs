@@ -189,7 +189,7 @@ namespace TorvoTor.PerfectIt.DataTypes.DraftModel.ExperimentalTypes
             /// </summary>
             public static readonly LanguageExt.Lens<GatherBlockData<T>, T> ParentLens = LanguageExt.Lens<GatherBlockData<T>, T>.New(
                 data => data.Parent,
-                parent => data => data.With(parent, (Metadata)null));
+                parent => data => data.With(parent, null));
 
             /// <summary>
             /// A single argument binds to the metadata-only With, which never touches Parent.

@@ -44,7 +44,7 @@ namespace TorvoTor.PerfectIt.DataTypes.DraftModel.Tables
 
         public void GetObjectData(SerializationInfo info, StreamingContext context)
         {
-            info.AddValue(nameof(Style), (object)Style);
+            info.AddValue(nameof(Style), Style);
         }
 
         public static Boolean operator ==(Title x, Title y) => ReferenceEquals(x, y) || (x?.Equals(y) ?? false);

@@ -97,20 +97,20 @@ namespace TorvoTor.PerfectIt.DataTypes.Styles.Events
         /// which avoids calling Equals on a null left side.
         /// </summary>
         public static bool operator ==(CreatedStyleCustomCheckEvent x, CreatedStyleCustomCheckEvent y) =>
-            (object)x == (object)y ? true : ((x?.Equals(y)) ?? false);
+            x == (object)y ? true : ((x?.Equals(y)) ?? false);
         public static bool operator !=(CreatedStyleCustomCheckEvent x, CreatedStyleCustomCheckEvent y) => !(x == y);
-        public static bool operator >(CreatedStyleCustomCheckEvent x, CreatedStyleCustomCheckEvent y) => !((object)x == (object)y) && ((object)x != null) && x.CompareTo(y) > 0;
+        public static bool operator >(CreatedStyleCustomCheckEvent x, CreatedStyleCustomCheckEvent y) => !(x == (object)y) && ((object)x != null) && x.CompareTo(y) > 0;
         /// <summary>
         /// Null is less than any instance, matching CompareTo returning 1 when its argument is
         /// null.
         /// </summary>
-        public static bool operator <(CreatedStyleCustomCheckEvent x, CreatedStyleCustomCheckEvent y) => !((object)x == (object)y) && ((((object)x == null) && ((object)y != null)) || x.CompareTo(y) < 0);
-        public static bool operator >=(CreatedStyleCustomCheckEvent x, CreatedStyleCustomCheckEvent y) => (object)x == (object)y ? true : ((x != null) && !(x.CompareTo(y) < 0));
+        public static bool operator <(CreatedStyleCustomCheckEvent x, CreatedStyleCustomCheckEvent y) => !(x == (object)y) && ((((object)x == null) && ((object)y != null)) || x.CompareTo(y) < 0);
+        public static bool operator >=(CreatedStyleCustomCheckEvent x, CreatedStyleCustomCheckEvent y) => x == (object)y ? true : ((x != null) && !(x.CompareTo(y) < 0));
         /// <summary>
         /// Null &lt;= anything holds, while an instance &lt;= null is false, because
         /// CompareTo(null) is 1.
         /// </summary>
-        public static bool operator <=(CreatedStyleCustomCheckEvent x, CreatedStyleCustomCheckEvent y) => (object)x == (object)y ? true : (((x == null) && (y != null)) || !(x.CompareTo(y) > 0));
+        public static bool operator <=(CreatedStyleCustomCheckEvent x, CreatedStyleCustomCheckEvent y) => x == (object)y ? true : (((x == null) && (y != null)) || !(x.CompareTo(y) > 0));
         /// <summary>
         /// Every field must match, TimeStamp included, so two events that differ only in time are
         /// not equal.

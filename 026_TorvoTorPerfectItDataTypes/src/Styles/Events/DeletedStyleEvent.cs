@@ -112,7 +112,7 @@ namespace TorvoTor.PerfectIt.DataTypes.Styles.Events
         /// instead of throwing.
         /// </summary>
         public static bool operator ==(DeletedStyleEvent x, DeletedStyleEvent y) =>
-            (object)x == (object)y || (x?.Equals(y) ?? false);
+            x == (object)y || (x?.Equals(y) ?? false);
 
         public static bool operator !=(DeletedStyleEvent x, DeletedStyleEvent y) =>
             !(x == y);
@@ -122,23 +122,23 @@ namespace TorvoTor.PerfectIt.DataTypes.Styles.Events
         /// for null.
         /// </summary>
         public static bool operator >(DeletedStyleEvent x, DeletedStyleEvent y) =>
-            (object)x != (object)y && (object)x != null && x.CompareTo(y) > 0;
+            x != (object)y && (object)x != null && x.CompareTo(y) > 0;
 
         /// <summary>
         /// Null sorts below every non-null instance.
         /// </summary>
         public static bool operator <(DeletedStyleEvent x, DeletedStyleEvent y) =>
-            (object)x != (object)y && (((object)x == null && (object)y != null) || x.CompareTo(y) < 0);
+            x != (object)y && (((object)x == null && (object)y != null) || x.CompareTo(y) < 0);
 
         public static bool operator >=(DeletedStyleEvent x, DeletedStyleEvent y) =>
-            (object)x == (object)y || ((object)x != null && !(x.CompareTo(y) < 0));
+            x == (object)y || ((object)x != null && !(x.CompareTo(y) < 0));
 
         /// <summary>
         /// Null is less than or equal to anything, matching the ordering used by the other
         /// operators.
         /// </summary>
         public static bool operator <=(DeletedStyleEvent x, DeletedStyleEvent y) =>
-            (object)x == (object)y || (((object)x == null && (object)y != null) || !(x.CompareTo(y) > 0));
+            x == (object)y || (((object)x == null && (object)y != null) || !(x.CompareTo(y) > 0));
 
         /// <inheritdoc />
         public bool Equals(DeletedStyleEvent other)

@@ -15,8 +15,8 @@ namespace App.ToggleButtons2
         /// Defaults to false and binds two-way unless told otherwise. Null is the indeterminate
         /// state.
         /// </summary>
-        public static readonly DependencyProperty IsCheckedProperty = DependencyProperty.RegisterAttached("IsChecked", typeof(bool?), typeof(ToggleButtonBehavior), new FrameworkPropertyMetadata((object)false, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault | FrameworkPropertyMetadataOptions.Journal, new PropertyChangedCallback(ToggleButtonBehavior.OnIsCheckedChanged)));
-        public static readonly DependencyProperty IsVirtualToggleButtonProperty = DependencyProperty.RegisterAttached("IsVirtualToggleButton", typeof(bool), typeof(ToggleButtonBehavior), new FrameworkPropertyMetadata((object)false, new PropertyChangedCallback(ToggleButtonBehavior.OnIsVirtualToggleButtonChanged)));
+        public static readonly DependencyProperty IsCheckedProperty = DependencyProperty.RegisterAttached("IsChecked", typeof(bool?), typeof(ToggleButtonBehavior), new FrameworkPropertyMetadata(false, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault | FrameworkPropertyMetadataOptions.Journal, new PropertyChangedCallback(ToggleButtonBehavior.OnIsCheckedChanged)));
+        public static readonly DependencyProperty IsVirtualToggleButtonProperty = DependencyProperty.RegisterAttached("IsVirtualToggleButton", typeof(bool), typeof(ToggleButtonBehavior), new FrameworkPropertyMetadata(false, new PropertyChangedCallback(ToggleButtonBehavior.OnIsVirtualToggleButtonChanged)));
 
         public static bool? GetIsChecked(DependencyObject o)
         {
@@ -25,7 +25,7 @@ namespace App.ToggleButtons2
 
         public static void SetIsChecked(DependencyObject o, bool? value)
         {
-            o.SetValue(ToggleButtonBehavior.IsCheckedProperty, (object)value);
+            o.SetValue(ToggleButtonBehavior.IsCheckedProperty, value);
         }
 
         private static void OnIsCheckedChanged(DependencyObject o, DependencyPropertyChangedEventArgs e)
@@ -53,7 +53,7 @@ namespace App.ToggleButtons2
 
         public static void SetIsVirtualToggleButton(DependencyObject o, bool value)
         {
-            o.SetValue(ToggleButtonBehavior.IsVirtualToggleButtonProperty, (object)value);
+            o.SetValue(ToggleButtonBehavior.IsVirtualToggleButtonProperty, value);
         }
 
         private static void OnIsVirtualToggleButtonChanged(DependencyObject o, DependencyPropertyChangedEventArgs e)
@@ -77,36 +77,36 @@ namespace App.ToggleButtons2
         internal static RoutedEventArgs RaiseChecked(this UIElement source)
         {
             if (source == null)
-                return (RoutedEventArgs)null;
+                return null;
             RoutedEventArgs e = new RoutedEventArgs()
             {
                 RoutedEvent = ToggleButton.CheckedEvent
             };
-            RaiseEvent((DependencyObject)source, e);
+            RaiseEvent(source, e);
             return e;
         }
 
         internal static RoutedEventArgs RaiseUnchecked(this UIElement source)
         {
             if (source == null)
-                return (RoutedEventArgs)null;
+                return null;
             RoutedEventArgs e = new RoutedEventArgs()
             {
                 RoutedEvent = ToggleButton.UncheckedEvent
             };
-            RaiseEvent((DependencyObject)source, e);
+            RaiseEvent(source, e);
             return e;
         }
 
         internal static RoutedEventArgs RaiseIndeterminate(this UIElement source)
         {
             if (source == null)
-                return (RoutedEventArgs)null;
+                return null;
             RoutedEventArgs e = new RoutedEventArgs()
             {
                 RoutedEvent = ToggleButton.IndeterminateEvent
             };
-            RaiseEvent((DependencyObject)source, e);
+            RaiseEvent(source, e);
             return e;
         }
 

@@ -286,7 +286,7 @@ namespace TorvoTor.PerfectIt.Core.DataTypes.Configuration
             OpenAndClosedSymbols p = obj as OpenAndClosedSymbols;
             // The cast to the class type makes this call the overloaded ==, which handles null
             // without recursing into Equals.
-            if (p == (OpenAndClosedSymbols)null)
+            if (p == null)
             {
                 return false;
             }
@@ -454,14 +454,14 @@ namespace TorvoTor.PerfectIt.Core.DataTypes.Configuration
         public OxfordCommaPreferenceTypes(SerializationInfo info, StreamingContext context)
         {
             OxfordCommaPreferenceTypes p = GetById(info.GetInt32("Id"));
-            SetId((int)p.Id);
+            SetId(p.Id);
             SetName(p.Name);
             SetDescription(p.Description);
         }
 
         public void GetObjectData(SerializationInfo info, StreamingContext context)
         {
-            info.AddValue("Id", (int)Id);
+            info.AddValue("Id", Id);
         }
 
         #endregion
@@ -569,7 +569,7 @@ namespace TorvoTor.PerfectIt.Core.DataTypes.Configuration
             }
 
             OxfordCommaPreferenceTypes p = obj as OxfordCommaPreferenceTypes;
-            if (p == (OxfordCommaPreferenceTypes)null)
+            if (p == null)
             {
                 return false;
             }
@@ -989,7 +989,7 @@ namespace TorvoTor.PerfectIt.Core.DataTypes.Configuration
             }
 
             StyleTypes p = obj as StyleTypes;
-            if (p == (StyleTypes)null)
+            if (p == null)
             {
                 return false;
             }
@@ -1326,7 +1326,7 @@ namespace TorvoTor.PerfectIt.Core.DataTypes.Configuration
             }
 
             SuperscriptPreferenceTypes p = obj as SuperscriptPreferenceTypes;
-            if (p == (SuperscriptPreferenceTypes)null)
+            if (p == null)
             {
                 return false;
             }

@@ -53,7 +53,7 @@ public static class DraftExtensions
     /// Falls back to DocumentMetadata.Empty when the draft holds no metadata item.
     /// </summary>
     public static DocumentMetadata DocumentMetadata(this Draft draft) =>
-        ((TorvoTor.Optics.Optional<Draft, Draft, DocumentMetadata, DocumentMetadata>)DraftOptics.metadataItem<DocumentMetadata>())
+        DraftOptics.metadataItem<DocumentMetadata>()
             .Get(draft).IfNone(Gather.DocumentMetadata.Empty);
     public static string DocumentText(this Draft draft) =>
         draft.DocumentMetadata().DocumentText;
@@ -61,7 +61,7 @@ public static class DraftExtensions
     /// Other fields keep their stored values. If none are stored, they take the values from Empty.
     /// </summary>
     public static Draft WithDocumentText(this Draft draft, string value) =>
-        ((TorvoTor.Optics.Optional<Draft, Draft, DocumentMetadata, DocumentMetadata>)DraftOptics.metadataItem<DocumentMetadata>())
+        DraftOptics.metadataItem<DocumentMetadata>()
             .Set(draft,
             draft.DocumentMetadata().With(
                 DocumentText: value));

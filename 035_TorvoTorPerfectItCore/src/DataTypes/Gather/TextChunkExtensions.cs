@@ -26,7 +26,7 @@ public static class TextChunkExtensions
     /// A NullTextMarker in the metadata makes this return null even when the chunk holds text;
     /// callers must handle null.
     /// </summary>
-    public static string Text(this TextChunk textChunk) => textChunk.Metadata.Get<NullTextMarker>().MatchUnsafe(_ => (string)null, () => textChunk.Text.Value);
+    public static string Text(this TextChunk textChunk) => textChunk.Metadata.Get<NullTextMarker>().MatchUnsafe(_ => null, () => textChunk.Text.Value);
 
     public static TextChunk WithIsAbstract(this TextChunk textChunk, bool value) => TextChunkOptics.isAbstract.Set(textChunk, value);
 

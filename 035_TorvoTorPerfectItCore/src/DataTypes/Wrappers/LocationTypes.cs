@@ -95,7 +95,7 @@ namespace TorvoTor.PerfectIt.Core.DataTypes.Wrappers
 
             // The casts to object force reference comparison and avoid calling this operator
             // recursively.
-            if ((object)a == (object)b) return true;
+            if (a == (object)b) return true;
             if ((object)a == null || (object)b == null) return false;
 
             return a.Id==b.Id;

@@ -206,7 +206,7 @@ namespace PerfectIt.PowerPoint.TaskPaneUI.Views
                         v => v.PoweredByLogo.PoweredByText.Text)
                     .DisposeWith(disposables);
 
-                ((FrameworkElement)this).Events().SizeChanged
+                this.Events().SizeChanged
                     .Select(x => x.NewSize)
                     .Subscribe(SizeChange);
             });

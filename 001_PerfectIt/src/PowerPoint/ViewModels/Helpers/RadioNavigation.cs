@@ -97,10 +97,10 @@ public class RadioNavigation : ReactiveObject, IDisposable
             });
         });
 
-        NextCommand = ReactiveCommand.Create((Func<int>)IncrementSelectedIndex);
+        NextCommand = ReactiveCommand.Create(IncrementSelectedIndex);
         NextCommand.Do(ConfirmIfLastIndex).Subscribe(SetPreviousIndex);
 
-        BackCommand = ReactiveCommand.Create((Func<int>)DecrementSelectedIndexOrGoBack);
+        BackCommand = ReactiveCommand.Create(DecrementSelectedIndexOrGoBack);
         BackCommand.Subscribe(SetPreviousIndex);
 
         hostScreen.Router.CurrentViewModel.WhereNotNull()

@@ -76,7 +76,7 @@ namespace PerfectIt.Word.TaskPaneUI.Components
             this.labelPoweredBy.Visible = true;
 
             // Scaled to the picture box size, 150x40 at design DPI.
-            this.picturePoweredBy.Image = (System.Drawing.Image)image.Value.ToBitmap().Resize(this.picturePoweredBy.Size);
+            this.picturePoweredBy.Image = image.Value.ToBitmap().Resize(this.picturePoweredBy.Size);
             this.picturePoweredBy.Visible = true;
 
             return image;

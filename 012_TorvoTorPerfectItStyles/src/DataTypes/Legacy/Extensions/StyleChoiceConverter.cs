@@ -39,11 +39,11 @@ namespace TorvoTor.PerfectIt.Styles.DataTypes.Legacy.Extensions
                     StyleInstructions.New(styleItem.WordComment),
                     styleItem.CaseSensitive,
                     styleItem.CaseSensitive,
-                    (ExceptTerms)null,
+                    null,
                     styleItem.IgnoreWord,
                     StyleAnnotations.New(styleItem.ReportDescription),
                     styleItem.Hidden,
-                    (DetailedExplanation)null,
+                    null,
                     StyleUniqueId.New(GuidHelper.Parse(styleItem.UniqueId))
                     );
             }

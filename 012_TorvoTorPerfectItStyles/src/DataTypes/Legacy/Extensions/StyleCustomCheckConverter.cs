@@ -15,7 +15,7 @@ namespace TorvoTor.PerfectIt.Styles.DataTypes.Legacy.Extensions
         /// Qualifying items whose TestNumber matches no check type are dropped, not failed.
         /// </summary>
         public static Lst<StyleCustomCheck> ToStyleCustomChecks(this IEnumerable<StyleItem> styleItems) =>
-            new Lst<StyleCustomCheck>(styleItems.Filter(IsStyleCustomCheck).Bind(x => (IEnumerable<StyleCustomCheck>)ToStyleCustomCheck(x)));
+            new Lst<StyleCustomCheck>(styleItems.Filter(IsStyleCustomCheck).Bind(x => ToStyleCustomCheck(x)));
 
         /// <summary>
         /// The section name is matched without regard to case, and a null item or null section

@@ -54,11 +54,11 @@ namespace TorvoTor.PerfectIt.Styles.DataTypes.Legacy.Extensions
                                 .With(
                                     preference.optionType.Key,
                                     preference.preferenceType.Value.Key,
-                                    (ExceptTerms) null,
+                                     null,
                                     StyleInstructions.New(styleItem.WordComment),
                                     StyleAnnotations.New(styleItem.ReportDescription),
                                     styleItem.Hidden,
-                                    (DetailedExplanation) null,
+                                     null,
                                     StyleUniqueId.New(GuidHelper.Parse(styleItem.UniqueId))));
             }
 

@@ -21,7 +21,7 @@ namespace TorvoTor.PerfectIt.Core.DataTypes.Styles
         /// <returns></returns>
         public static StyleRuleType GetStyleRuleType(this StyleItem item)
         {
-            LOGGER.TraceEnter(nameof(GetStyleRuleType), (Tuple<string, string>[])null, new string[] { nameof(item) }, new object[] { item });
+            LOGGER.TraceEnter(nameof(GetStyleRuleType), null, new string[] { nameof(item) }, new object[] { item });
             // The start stamp is taken after the entry trace, so the logged duration leaves that
             // call out; both stamps are raw Stopwatch ticks.
             long loggingStartTime = System.Diagnostics.Stopwatch.GetTimestamp();
@@ -65,11 +65,11 @@ namespace TorvoTor.PerfectIt.Core.DataTypes.Styles
             {
                 // The exception is logged as the leave result, then rethrown with its original
                 // stack trace.
-                LOGGER.TraceLeave(nameof(GetStyleRuleType), (Tuple<string, string>[])null, loggingStartTime, System.Diagnostics.Stopwatch.GetTimestamp(), new string[] { "{exception}" }, new object[] { ex });
+                LOGGER.TraceLeave(nameof(GetStyleRuleType), null, loggingStartTime, System.Diagnostics.Stopwatch.GetTimestamp(), new string[] { "{exception}" }, new object[] { ex });
                 throw;
             }
 
-            LOGGER.TraceLeave(nameof(GetStyleRuleType), (Tuple<string, string>[])null, loggingStartTime, System.Diagnostics.Stopwatch.GetTimestamp(), new string[] { null }, new object[] { result });
+            LOGGER.TraceLeave(nameof(GetStyleRuleType), null, loggingStartTime, System.Diagnostics.Stopwatch.GetTimestamp(), new string[] { null }, new object[] { result });
             return result;
         }
 
@@ -80,7 +80,7 @@ namespace TorvoTor.PerfectIt.Core.DataTypes.Styles
         /// <returns></returns>
         public static String GetSectionToDisplay(this StyleRuleType value, CheckType checkType)
         {
-            LOGGER.TraceEnter(nameof(GetSectionToDisplay), (Tuple<string, string>[])null, new string[] { nameof(value), nameof(checkType) }, new object[] { value, checkType });
+            LOGGER.TraceEnter(nameof(GetSectionToDisplay), null, new string[] { nameof(value), nameof(checkType) }, new object[] { value, checkType });
 
             long loggingStartTime = System.Diagnostics.Stopwatch.GetTimestamp();
 
@@ -136,11 +136,11 @@ namespace TorvoTor.PerfectIt.Core.DataTypes.Styles
             }
             catch (Exception ex)
             {
-                LOGGER.TraceLeave(nameof(GetSectionToDisplay), (Tuple<string, string>[])null, loggingStartTime, System.Diagnostics.Stopwatch.GetTimestamp(), new string[] { "{exception}" }, new object[] { ex });
+                LOGGER.TraceLeave(nameof(GetSectionToDisplay), null, loggingStartTime, System.Diagnostics.Stopwatch.GetTimestamp(), new string[] { "{exception}" }, new object[] { ex });
                 throw;
             }
 
-            LOGGER.TraceLeave(nameof(GetSectionToDisplay), (Tuple<string, string>[])null, loggingStartTime, System.Diagnostics.Stopwatch.GetTimestamp(), new string[] { null }, new object[] { result });
+            LOGGER.TraceLeave(nameof(GetSectionToDisplay), null, loggingStartTime, System.Diagnostics.Stopwatch.GetTimestamp(), new string[] { null }, new object[] { result });
             return result;
         }
 
