@@ -85,7 +85,7 @@ namespace PerfectIt
     /// </summary>
     public DefinitionFixResultItem FindFixUndoResult(CheckId checkId, LocationModel location)
     {
-      var result = Definition.FixResults.Find(checkId).Bind(
+      return Definition.FixResults.Find(checkId).Bind(
                     z => z.Find(c => compareDefinitionFixResultItemFunc(c, location))).Match(s => s, () => new DefinitionFixResultItem()
                     {
                       Context = location.TextDescription,
@@ -93,8 +93,6 @@ namespace PerfectIt
                       LocationType = location.LocationType.ToString(),
                       LocationHashCode = location.LocationHashCode
                     });
-
-      return result;
     }
 
     public void Save(string document, string style, Seq<CheckType> selectedChecks, string product, string path)

@@ -537,7 +537,7 @@ namespace PerfectIt
         {
             Logger.LogCritical(FileHelper.EscapeExceptionStackTraceDivider(ex));
 
-            var result = ExceptionHelpers.ShowErrorForm(
+            return ExceptionHelpers.ShowErrorForm(
                 logger: Logger,
                 multiDocWriter: null,
                 hostApp: PowerPointApp,
@@ -549,8 +549,6 @@ namespace PerfectIt
                 sender: sender,
                 showContinue: false
             );
-
-            return result;
         }
 
         public void ActivatePerfectItLicense()

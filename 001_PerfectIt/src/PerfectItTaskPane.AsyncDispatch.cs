@@ -113,14 +113,12 @@ public partial class PerfectItTaskPane : IDocNamedTaskPane
 
     public async Task<Either<TorvoTor.DataTypes.Failure, LanguageExt.Unit>> DispatchAndCatch(Func<Task> process)
     {
-        var result = await ExceptionHelpers.TryDispatcherInvoke(this.SetLabelFromException, this.dispatcher, process);
-        return result;
+        return await ExceptionHelpers.TryDispatcherInvoke(this.SetLabelFromException, this.dispatcher, process);
     }
 
     public async Task<Either<TorvoTor.DataTypes.Failure, T>> DispatchAndCatch<T>(Func<Task<T>> process)
     {
-        var result = await ExceptionHelpers.TryDispatcherInvoke(this.SetLabelFromException<T>, this.dispatcher, process);
-        return result;
+        return await ExceptionHelpers.TryDispatcherInvoke(this.SetLabelFromException<T>, this.dispatcher, process);
     }
 
     // Repeat of DispatchAndCatchWithContinue: the fuller copy in PerfectItTaskPane.SyncHandlers.cs is built; this one stays out.
@@ -131,8 +129,7 @@ public partial class PerfectItTaskPane : IDocNamedTaskPane
     /// </summary>
     public async Task<Either<TorvoTor.DataTypes.Failure, LanguageExt.Unit>> DispatchAndCatchWithContinue(Func<Task> process)
     {
-        var result = await this.DispatchAndCatchWithContinue(process, async () => await this.UpdateRadioText());
-        return result;
+        return await this.DispatchAndCatchWithContinue(process, async () => await this.UpdateRadioText());
     }
 #endif
 
@@ -140,8 +137,7 @@ public partial class PerfectItTaskPane : IDocNamedTaskPane
 #if PIT_REPEAT
     public async Task<Either<TorvoTor.DataTypes.Failure, T>> DispatchAndCatchWithContinue<T>(Func<Task<T>> process)
     {
-        var result = await this.DispatchAndCatchWithContinue(process, async () => await this.UpdateRadioText());
-        return result;
+        return await this.DispatchAndCatchWithContinue(process, async () => await this.UpdateRadioText());
     }
 #endif
 }

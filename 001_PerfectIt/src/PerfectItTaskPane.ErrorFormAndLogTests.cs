@@ -145,7 +145,7 @@ namespace PerfectIt
         /// </summary>
         public string ErrorInfo(string senderString)
         {
-            var ret = ExceptionHelpers.BuildErrorInfo(
+            return ExceptionHelpers.BuildErrorInfo(
                 Logger,
                 WordApp, 
                 LanguageExt.Prelude.Try(Model.docTesting?.Name).IfFail("Failed to get document name"),
@@ -154,8 +154,6 @@ namespace PerfectIt
                 Model.blnSelectionSearch,
                 senderString,
                 string.Empty);
-
-            return ret;
         }
 
         #region logging attempt and logging tests

@@ -75,9 +75,7 @@ public partial class PerfectItTaskPane : ADXWordTaskPane, IDocNamedTaskPane
             attempts++;
         }
 
-        var returnResult = style;
-
-        return returnResult;
+        return style;
     }
 
     #endregion
@@ -294,9 +292,7 @@ public partial class PerfectItTaskPane : ADXWordTaskPane, IDocNamedTaskPane
         // for the redraw.
         BeginInvoke(() => Model.InvalidateView());
         oWait.Hide();
-        var returnResult = acronymTableReport;
-
-        return returnResult;
+        return acronymTableReport;
     }
 
     /// <summary>
@@ -397,9 +393,7 @@ public partial class PerfectItTaskPane : ADXWordTaskPane, IDocNamedTaskPane
     {
         // Looks up the WinForms control that owns the Win32 focus handle. This is null when focus
         // is in a window that is not a WinForms control, such as the document itself.
-        var returnResult = Control.FromChildHandle(WinAPI.GetFocus());
-
-        return returnResult;
+        return Control.FromChildHandle(WinAPI.GetFocus());
     }
     #endregion
 

@@ -286,8 +286,7 @@ namespace PerfectIt
 
             // Falls back to a new LicenseData so the mapped result is never null even when no
             // licence is stored.
-            var result = LicenseModel.CurrentLicense ?? new LicenseData();
-            return result;
+            return LicenseModel.CurrentLicense ?? new LicenseData();
         }
 
         public Models.AppModel<Document, Range> Model => model.Value;

@@ -3833,17 +3833,13 @@ namespace PerfectIt
         public static string GetTextToCheckBefore(Range range, CheckType checkType, string exclusion)
         {
             var truncatedText = range.Text.Substring(0, exclusion.Length);
-            var returnString = (int)checkType.Id == 35 ? truncatedText : truncatedText.ToUpper();
-
-            return returnString;
+            return (int)checkType.Id == 35 ? truncatedText : truncatedText.ToUpper();
         }
 
         public static string GetTextToCheckAfter(Range range, CheckType checkType, string exclusion)
         {
             var truncatedText = range.Text.Substring(range.Text.Length - exclusion.Length, exclusion.Length);
-            var returnString = (int)checkType.Id == 35 ? truncatedText : truncatedText.ToUpper();
-
-            return returnString;
+            return (int)checkType.Id == 35 ? truncatedText : truncatedText.ToUpper();
         }
 
         /// <summary>

@@ -11,8 +11,7 @@ namespace TorvoTor.PerfectIt.Core.Checks
         /// </summary>
         public override string GetResultSummaryString(Issue textResult)
         {
-            var returnString = textResult.MainTextFound + " is Okay";
-            return returnString;
+            return textResult.MainTextFound + " is Okay";
         }
     }
 }

@@ -1775,9 +1775,7 @@ namespace TorvoTor.PerfectIt.Core.Checks
         /// <param name="locationIndex">Index of the location.</param>
         public override string GetOptionInstructionString(LocationTypes locationType, int locationIndex, IDraftData draftData, Issue textResult, string oldWord, string fixWord)
         {
-            var result = string.Empty;
-           
-            return result;
+            return string.Empty;
         }
 
 

@@ -54,8 +54,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
                 {
                     // The cast unboxes directly to int, so a result boxed as any other type throws
                     // InvalidCastException.
-                    var returnValue = (int)value.GetType().InvokeMember("Creator", BindingFlags.GetProperty, null, value, null);
-                    return returnValue;
+                    return (int)value.GetType().InvokeMember("Creator", BindingFlags.GetProperty, null, value, null);
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -89,8 +88,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
                 {
                     // The result is unboxed to int and then converted to the enum, so values with
                     // no named member still pass through unchanged.
-                    var returnValue = (WdEndnoteLocation)(int)value.GetType().InvokeMember("Location", BindingFlags.GetProperty, null, value, null);
-                    return returnValue;
+                    return (WdEndnoteLocation)(int)value.GetType().InvokeMember("Location", BindingFlags.GetProperty, null, value, null);
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -118,8 +116,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
             {
                 try
                 {
-                    var returnValue = (WdNoteNumberStyle)(int)value.GetType().InvokeMember("NumberStyle", BindingFlags.GetProperty, null, value, null);
-                    return returnValue;
+                    return (WdNoteNumberStyle)(int)value.GetType().InvokeMember("NumberStyle", BindingFlags.GetProperty, null, value, null);
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -145,8 +142,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
             {
                 try
                 {
-                    var returnValue = (int)value.GetType().InvokeMember("StartingNumber", BindingFlags.GetProperty, null, value, null);
-                    return returnValue;
+                    return (int)value.GetType().InvokeMember("StartingNumber", BindingFlags.GetProperty, null, value, null);
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -174,8 +170,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
             {
                 try
                 {
-                    var returnValue = (WdNumberingRule)(int)value.GetType().InvokeMember("NumberingRule", BindingFlags.GetProperty, null, value, null);
-                    return returnValue;
+                    return (WdNumberingRule)(int)value.GetType().InvokeMember("NumberingRule", BindingFlags.GetProperty, null, value, null);
                 }
                 catch (TargetInvocationException ex)
                 {

@@ -48,8 +48,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
             {
                 try
                 {
-                    var returnValue = (int)value.GetType().InvokeMember("Creator", BindingFlags.GetProperty, null, value, null);
-                    return returnValue;
+                    return (int)value.GetType().InvokeMember("Creator", BindingFlags.GetProperty, null, value, null);
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -95,8 +94,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
                 {
                     // The cast unboxes directly to bool, so a result of any other type throws
                     // InvalidCastException.
-                    var returnValue = (bool)value.GetType().InvokeMember("Visible", BindingFlags.GetProperty, null, value, null);
-                    return returnValue;
+                    return (bool)value.GetType().InvokeMember("Visible", BindingFlags.GetProperty, null, value, null);
                 }
                 catch (TargetInvocationException ex)
                 {

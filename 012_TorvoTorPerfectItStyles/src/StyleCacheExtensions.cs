@@ -18,14 +18,12 @@ namespace TorvoTor.PerfectIt.Styles
     {
         public static Failure StyleAlreadyExists(StyleEvent evt, StyleId styleId)
         {
-            var result = Failure.New($"{StyleEventHelpers.GetEventId(evt)} tried to add {styleId} but a style with that Id already exists in the cache.");
-            return result;
+            return Failure.New($"{StyleEventHelpers.GetEventId(evt)} tried to add {styleId} but a style with that Id already exists in the cache.");
         }
 
         public static Failure StyleDoesNotExist(StyleEvent evt, StyleId styleId)
         {
-            var result = Failure.New($"{StyleEventHelpers.GetEventId(evt)} tried to remove {styleId} but a style with that Id doesn't exist in the cache.");
-            return result;
+            return Failure.New($"{StyleEventHelpers.GetEventId(evt)} tried to remove {styleId} but a style with that Id doesn't exist in the cache.");
         }
 
         /// <summary>
@@ -37,8 +35,7 @@ namespace TorvoTor.PerfectIt.Styles
         {
             // Stops at the first Left. Later events are not applied, and that Failure is returned
             // instead of a partial cache. An empty sequence returns the cache unchanged as Right.
-            var result = styleEvents.Fold(Right<Failure, StyleCache>(cache), (x, y) => x.Bind(z => z.Process(y)));
-            return result;
+            return styleEvents.Fold(Right<Failure, StyleCache>(cache), (x, y) => x.Bind(z => z.Process(y)));
         }
 
         /// <summary>
@@ -50,9 +47,8 @@ namespace TorvoTor.PerfectIt.Styles
         {
             // GetStyleProcessor picks the handler for this kind of event; Apply then runs it
             // against this cache.
-            var result = StyleChecksumHelpers.GetStyleProcessor(styleEvent)
+            return StyleChecksumHelpers.GetStyleProcessor(styleEvent)
                 .Apply(x => cache.Process(styleEvent, x));
-            return result;
         }
 
         /// <summary>
@@ -63,34 +59,30 @@ namespace TorvoTor.PerfectIt.Styles
         public static Either<Failure, StyleCache> Process([NoTrace] this StyleCache cache, StyleEvent styleEvent, StyleEventBuilder.StyleEventProcessor processor)
         {
             var styleId = StyleEventHelpers.GetStyleId(styleEvent);
-            var result = styleEvent is DeletedStyleEvent
+            return styleEvent is DeletedStyleEvent
                 ? cache.GetStyle(styleId).Match(x => cache.RemoveStyle(styleEvent, styleId), () => Left<Failure, StyleCache>(StyleDoesNotExist(styleEvent, styleId)))
                 : processor(styleEvent, cache.GetStyle(styleId)).Bind(x => styleEvent is CreatedStyleEvent ? cache.AddStyle(styleEvent, x) : cache.ReplaceStyle(styleEvent, x));
-            return result;
         }
 
         [NoReturnTrace]
         public static Option<StyleDefinition> GetStyle([NoTrace] this StyleCache cache, StyleId id)
         {
-            var result = cache.Styles.Find(id);
-            return result;
+            return cache.Styles.Find(id);
         }
 
         [NoReturnTrace]
         public static Option<StyleDefinition> GetStyle([NoTrace] this StyleCache cache, StyleChecksum id)
         {
             // Resolves equivalent checksums against the default built-in style table.
-            var result = cache.GetStyle(id, StyleChecksumHelpers.BuiltInStyles);
-            return result;
+            return cache.GetStyle(id, StyleChecksumHelpers.BuiltInStyles);
         }
 
         [NoReturnTrace]
         public static Option<StyleDefinition> GetStyle([NoTrace] this StyleCache cache, StyleChecksum id, [NoTrace] Map<StyleId, StyleBuildData> builtInStyles)
         {
-            var result = cache.Styles
+            return cache.Styles
                   .Values
                   .Find(x => StyleChecksumHelpers.GetEquivalentChecksums(builtInStyles, id).Contains(x.Checksum) || x.Checksum == id);
-            return result;
         }
 
         /// <summary>
@@ -99,13 +91,12 @@ namespace TorvoTor.PerfectIt.Styles
         /// </summary>
         public static Lst<StyleId> GetAvailableStyles([NoTrace] this StyleCache cache, StyleLocks styleLock, bool showHiddenStyles = false)
         {
-            var result = cache
+            return cache
                 .GetStyleIterator(showHiddenStyles)
                 .Where(x => x.IsUnlockedByPerfectIt(styleLock))
                 .OrderBy(x => x)
                 .Select(x => x.Id)
                 .Freeze();
-            return result;
         }
 
         /// <summary>
@@ -113,13 +104,12 @@ namespace TorvoTor.PerfectIt.Styles
         /// </summary>
         public static Lst<StyleId> GetUnavailableStyles([NoTrace] this StyleCache cache, StyleLocks styleLock, bool showHiddenStyles = false)
         {
-            var result = cache
+            return cache
                 .GetStyleIterator(showHiddenStyles)
                 .Where(x => !x.IsUnlockedByPerfectIt(styleLock))
                 .OrderBy(x => x)
                 .Select(x => x.Id)
                 .Freeze();
-            return result;
         }
 
         [NoReturnTrace]
@@ -145,24 +135,22 @@ namespace TorvoTor.PerfectIt.Styles
                 var builtInStyles = cache
                     .Styles
                     .Where(x => x.IsBuiltInStyle);
-                var result = new Lst<StyleId>(builtInStyles
+                return new Lst<StyleId>(builtInStyles
                     .Keys
                     .OrderBy(x => x));
-                return result;
             }
             else
             {
                 // Keeps only the highest edition of each built-in style name; for example,
                 // editions 1, 2 and 3 of one name yield just edition 3. The result is sorted by
                 // StyleId.
-                var result = new Lst<StyleId>(cache
+                return new Lst<StyleId>(cache
                     .Styles
                     .Where(x => x.IsBuiltInStyle)
                     .GroupBy(x => x.Key.Name)
                     .Select(x => x.OrderByDescending(y => y.Key.Edition).First())
                     .Select(x => x.Key)
                     .OrderBy(x => x));
-                return result;
             }
         }
 
@@ -171,11 +159,10 @@ namespace TorvoTor.PerfectIt.Styles
         {
             // A duplicate id is rejected rather than overwritten, and neither the styles nor the
             // event log change.
-            var result = cache.Styles.ContainsKey(style.Id)
+            return cache.Styles.ContainsKey(style.Id)
                             ? (Either<Failure, StyleCache>)Left(StyleAlreadyExists(evt, style.Id))
                             : cache
                                 .With(Styles: cache.Styles.Add(style.Id, style), EventLog: cache.EventLog.Add(evt));
-            return result;
         }
 
         [NoReturnTrace]
@@ -183,9 +170,8 @@ namespace TorvoTor.PerfectIt.Styles
         {
             // Never fails, even when the id is absent. The event is logged either way, and no
             // StyleDoesNotExist failure is produced here.
-            var result = (Either<Failure, StyleCache>)cache
+            return (Either<Failure, StyleCache>)cache
                                                         .With(Styles: cache.Styles.Remove(styleId), EventLog: cache.EventLog.Add(evt));
-            return result;
         }
 
         [NoReturnTrace]
@@ -194,9 +180,8 @@ namespace TorvoTor.PerfectIt.Styles
             // The old entry is found by the event's style id and the new one is stored under the
             // definition's own id, so a replace can move a style to a different id.
             var styles = cache.Styles.Remove(StyleEventHelpers.GetStyleId(evt));
-            var result = (Either<Failure, StyleCache>)cache
+            return (Either<Failure, StyleCache>)cache
                                                         .With(Styles: styles.Add(style.Id, style), EventLog: cache.EventLog.Add(evt));
-            return result;
         }
 
         [NoReturnTrace]
@@ -205,12 +190,11 @@ namespace TorvoTor.PerfectIt.Styles
             // Updating needs an existing entry under the same id; otherwise a Failure is returned
             // and the event is not logged.
             var styleToRemove = cache.Styles.Find(style.Id);
-            var result = styleToRemove
+            return styleToRemove
                 .Match(
                     x => (Either<Failure, StyleCache>)cache
                             .With(Styles: cache.Styles.SetItem(style.Id, style), EventLog: cache.EventLog.Add(evt)),
                     () => Left<Failure, StyleCache>(StyleDoesNotExist(evt, style.Id)));
-            return result;
         }
     }
 }

@@ -75,24 +75,21 @@ namespace TorvoTor.PerfectIt.Styles
         /// <inheritdoc />
         public Lst<StyleId> GetBuiltInStyles(bool showHiddenStyles = false)
         {
-            var result = this.currentCache.GetBuiltInStyles(showHiddenStyles);
-            return result;
+            return this.currentCache.GetBuiltInStyles(showHiddenStyles);
         }
 
         /// <inheritdoc />
         [NoReturnTrace]
         public Option<StyleDefinition> GetStyle(StyleId styleId)
         {
-            var result = this.currentCache.GetStyle(styleId);
-            return result;
+            return this.currentCache.GetStyle(styleId);
         }
 
         /// <inheritdoc />
         [NoReturnTrace]
         public Option<StyleDefinition> GetStyle(StyleChecksum checksum)
         {
-            var result = this.currentCache.GetStyle(checksum);
-            return result;
+            return this.currentCache.GetStyle(checksum);
         }
 
         /// <inheritdoc />
@@ -156,16 +153,13 @@ namespace TorvoTor.PerfectIt.Styles
         [NoReturnTrace]
         public Either<Failure, StyleDefinition> ProcessCommand(StyleCommand cmd)
         {
-            var result = this.ProcessCommand(x => StyleCommandBuilder.ProcessCommand(x, cmd), this.GetIdForRetrieving(cmd));
-            return result;
+            return this.ProcessCommand(x => StyleCommandBuilder.ProcessCommand(x, cmd), this.GetIdForRetrieving(cmd));
         }
 
         public Either<Failure, Unit> ProcessCommands(IEnumerable<StyleCommand> cmds)
         {
-            var result = from commandResult in ProcessCommands(this.currentCache, cmds, this.PersistStyle)
+            return from commandResult in ProcessCommands(this.currentCache, cmds, this.PersistStyle)
                 select Unit.Default;
-
-            return result;
         }
 
         /// <summary>
@@ -181,12 +175,11 @@ namespace TorvoTor.PerfectIt.Styles
         {
             // Starts from an empty event list and the given cache. Each step passes on the cache
             // produced by the step before it.
-            var result = from commandResult in cmds.FoldUntil(
+            return from commandResult in cmds.FoldUntil(
                     Right<Failure, (Seq<StyleEvent> StyleEvents, StyleCache Cache)>((default(Seq<StyleEvent>), cache)),
                     (state, cmd) => state.Bind(x => ProcessCache(x, cmd)),
                     state => state.IsLeft)
                 select (commandResult.StyleEvents, Cache: persistence(commandResult));
-            return result;
         }
 
         /// <summary>
@@ -198,10 +191,8 @@ namespace TorvoTor.PerfectIt.Styles
             [NoTrace] (Seq<StyleEvent> StyleEvents, StyleCache Cache) cache,
             StyleCommand cmd)
         {
-            var result = from commandResult in StyleCommandBuilder.ProcessCommand(cache.Cache, cmd)
+            return from commandResult in StyleCommandBuilder.ProcessCommand(cache.Cache, cmd)
                 select (cache.StyleEvents.Add(commandResult.Item1), commandResult.Item2);
-
-            return result;
         }
 
         /// <summary>
@@ -228,10 +219,8 @@ namespace TorvoTor.PerfectIt.Styles
         public Either<Failure, Lst<StyleId>> RebuildCache()
         {
             // The rebuild starts from an empty cache rather than the current one.
-            var result = this.repository.RebuildCache(StyleCache.Empty)
+            return this.repository.RebuildCache(StyleCache.Empty)
                 .Bind(cache => this.UpdateCache(cache));
-
-            return result;
         }
 
         private Either<Failure, Lst<StyleId>> UpdateCache(StyleCache cache)
@@ -285,7 +274,7 @@ namespace TorvoTor.PerfectIt.Styles
         {
             // A style whose checksum is already cached is not imported again. The service is
             // returned unchanged.
-            var result = this.currentCache.GetStyle(style.Checksum)
+            return this.currentCache.GetStyle(style.Checksum)
                 .Match(
                     existing => Right<Failure, IStyleReaderWriterService>(this),
                     () => ReSubmitStyleCommands(styleLocks, this.currentCache, style)
@@ -293,8 +282,6 @@ namespace TorvoTor.PerfectIt.Styles
                             .Match(
                                 cached => Right<Failure, IStyleReaderWriterService>(this),
                                 failure => this.PersistAndReturn((commandResult.StyleEvents, commandResult.Cache)))));
-
-            return result;
         }
 
         private static Either<Failure, StyleDefinition> GetStyleDefinition(StyleCache x, StyleDefinition y)

@@ -183,13 +183,12 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
             {
                 try
                 {
-                    var retVal = value.GetType().InvokeMember(
+                    return value.GetType().InvokeMember(
                         "Parent",
                         System.Reflection.BindingFlags.GetProperty,
                         null,
                         value,
                         null);
-                    return retVal;
                 }
                 catch (System.Reflection.TargetInvocationException exception)
                 {

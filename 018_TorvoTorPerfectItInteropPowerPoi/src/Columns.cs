@@ -70,8 +70,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
             try
             {
                 // The raw COM item is returned, not a Column wrapper.
-                var result = value.GetType().InvokeMember("_Index", System.Reflection.BindingFlags.InvokeMethod, null, value, paramsArray);
-                return result;
+                return value.GetType().InvokeMember("_Index", System.Reflection.BindingFlags.InvokeMethod, null, value, paramsArray);
             }
             catch (System.Reflection.TargetInvocationException e)
             {
@@ -159,8 +158,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
                 try
                 {
                     // Parent is returned raw and untyped.
-                    var result = value.GetType().InvokeMember("Parent", System.Reflection.BindingFlags.GetProperty, null, value, null);
-                    return result;
+                    return value.GetType().InvokeMember("Parent", System.Reflection.BindingFlags.GetProperty, null, value, null);
                 }
                 catch (System.Reflection.TargetInvocationException e)
                 {

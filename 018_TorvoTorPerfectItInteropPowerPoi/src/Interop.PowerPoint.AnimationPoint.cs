@@ -73,8 +73,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint {
                 try {
                     // The unboxing cast throws InvalidCastException if the host returns anything
                     // other than a boxed int.
-                    var result = (int)value.GetType().InvokeMember("Count", System.Reflection.BindingFlags.GetProperty, null, value, null);
-                    return result;
+                    return (int)value.GetType().InvokeMember("Count", System.Reflection.BindingFlags.GetProperty, null, value, null);
                 } catch(System.Reflection.TargetInvocationException e) {
                     throw e.InnerException;
                 }
@@ -112,8 +111,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint {
         public Microsoft.Office.Core.MsoTriState Smooth {
             get {
                 try {
-                    var result = (Microsoft.Office.Core.MsoTriState)value.GetType().InvokeMember("Smooth", System.Reflection.BindingFlags.GetProperty, null, value, null);
-                    return result;
+                    return (Microsoft.Office.Core.MsoTriState)value.GetType().InvokeMember("Smooth", System.Reflection.BindingFlags.GetProperty, null, value, null);
                 } catch(System.Reflection.TargetInvocationException e) {
                     throw e.InnerException;
                 }

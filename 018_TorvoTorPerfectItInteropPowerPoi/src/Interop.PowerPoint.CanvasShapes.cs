@@ -236,8 +236,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint {
                 try {
                     // The unboxing cast requires a boxed int. Any other type throws
                     // InvalidCastException, and a null result throws NullReferenceException.
-                    var result = (int)value.GetType().InvokeMember("Creator", System.Reflection.BindingFlags.GetProperty, null, value, null);
-                    return result;
+                    return (int)value.GetType().InvokeMember("Creator", System.Reflection.BindingFlags.GetProperty, null, value, null);
                 } catch(System.Reflection.TargetInvocationException e) {
                     throw e.InnerException;
                 }
@@ -263,8 +262,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint {
                 try {
                     // The count comes from the host on every read and is never cached, so it
                     // reflects shapes added since the last read.
-                    var result = (int)value.GetType().InvokeMember("Count", System.Reflection.BindingFlags.GetProperty, null, value, null);
-                    return result;
+                    return (int)value.GetType().InvokeMember("Count", System.Reflection.BindingFlags.GetProperty, null, value, null);
                 } catch(System.Reflection.TargetInvocationException e) {
                     throw e.InnerException;
                 }

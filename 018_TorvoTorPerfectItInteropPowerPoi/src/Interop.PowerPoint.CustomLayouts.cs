@@ -81,8 +81,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint {
                 try {
                     // Throws InvalidCastException if the host does not return a boxed int. The
                     // count is re-read on every access.
-                    var result = (int)value.GetType().InvokeMember("Count", System.Reflection.BindingFlags.GetProperty, null, value, null);
-                    return result;
+                    return (int)value.GetType().InvokeMember("Count", System.Reflection.BindingFlags.GetProperty, null, value, null);
                 } catch(System.Reflection.TargetInvocationException e) {
                     throw e.InnerException;
                 }

@@ -49,8 +49,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint {
             get {
                 try {
                     // The unboxing cast requires a boxed int from the host.
-                    var result = (int)value.GetType().InvokeMember("Count", System.Reflection.BindingFlags.GetProperty, null, value, null);
-                    return result;
+                    return (int)value.GetType().InvokeMember("Count", System.Reflection.BindingFlags.GetProperty, null, value, null);
                 } catch(System.Reflection.TargetInvocationException e) {
                     throw e.InnerException;
                 }

@@ -74,8 +74,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint {
         public int Count {
             get {
                 try {
-                    var result = (int)value.GetType().InvokeMember("Count", System.Reflection.BindingFlags.GetProperty, null, value, null);
-                    return result;
+                    return (int)value.GetType().InvokeMember("Count", System.Reflection.BindingFlags.GetProperty, null, value, null);
                 } catch(System.Reflection.TargetInvocationException e) {
                     throw e.InnerException;
                 }
@@ -87,8 +86,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint {
                 try {
                     // The value is read from the host on every access and cast as a boxed int. Its
                     // range is whatever the host reports.
-                    var result = (int)value.GetType().InvokeMember("PercentComplete", System.Reflection.BindingFlags.GetProperty, null, value, null);
-                    return result;
+                    return (int)value.GetType().InvokeMember("PercentComplete", System.Reflection.BindingFlags.GetProperty, null, value, null);
                 } catch(System.Reflection.TargetInvocationException e) {
                     throw e.InnerException;
                 }

@@ -71,8 +71,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
 
          try
          {
-            var result = value.GetType().InvokeMember("DynamicInvoke", System.Reflection.BindingFlags.InvokeMethod, null, value, parameters);
-            return result;
+            return value.GetType().InvokeMember("DynamicInvoke", System.Reflection.BindingFlags.InvokeMethod, null, value, parameters);
          }
          catch (System.Reflection.TargetInvocationException ex)
          {
@@ -84,8 +83,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
       {
          try
          {
-            var result = value.GetType().InvokeMember("Clone", System.Reflection.BindingFlags.InvokeMethod, null, value, null);
-            return result;
+            return value.GetType().InvokeMember("Clone", System.Reflection.BindingFlags.InvokeMethod, null, value, null);
          }
          catch (System.Reflection.TargetInvocationException ex)
          {
@@ -117,8 +115,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
             try
             {
                // Returned uncast; null is passed through.
-               var result = value.GetType().InvokeMember("Target", System.Reflection.BindingFlags.GetProperty, null, value, null);
-               return result;
+               return value.GetType().InvokeMember("Target", System.Reflection.BindingFlags.GetProperty, null, value, null);
             }
             catch (System.Reflection.TargetInvocationException ex)
             {

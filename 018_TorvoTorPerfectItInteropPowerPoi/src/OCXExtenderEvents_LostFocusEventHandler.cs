@@ -73,8 +73,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
 
          try
          {
-            var result = value.GetType().InvokeMember("DynamicInvoke", System.Reflection.BindingFlags.InvokeMethod, null, value, parameters);
-            return result;
+            return value.GetType().InvokeMember("DynamicInvoke", System.Reflection.BindingFlags.InvokeMethod, null, value, parameters);
          }
          catch (System.Reflection.TargetInvocationException ex)
          {
@@ -86,8 +85,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
       {
          try
          {
-            var result = value.GetType().InvokeMember("Clone", System.Reflection.BindingFlags.InvokeMethod, null, value, null);
-            return result;
+            return value.GetType().InvokeMember("Clone", System.Reflection.BindingFlags.InvokeMethod, null, value, null);
          }
          catch (System.Reflection.TargetInvocationException ex)
          {
@@ -119,8 +117,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
             try
             {
                // Returned uncast; null is passed through.
-               var result = value.GetType().InvokeMember("Target", System.Reflection.BindingFlags.GetProperty, null, value, null);
-               return result;
+               return value.GetType().InvokeMember("Target", System.Reflection.BindingFlags.GetProperty, null, value, null);
             }
             catch (System.Reflection.TargetInvocationException ex)
             {

@@ -24,8 +24,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
          {
             // The result is returned without a cast, so any type, including null, reaches the
             // caller.
-            var result = value.GetType().InvokeMember("GetLifetimeService", System.Reflection.BindingFlags.InvokeMethod, null, value, null);
-            return result;
+            return value.GetType().InvokeMember("GetLifetimeService", System.Reflection.BindingFlags.InvokeMethod, null, value, null);
          }
          catch (System.Reflection.TargetInvocationException ex)
          {
@@ -39,8 +38,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
          {
             // Invoked by name on each call; nothing here keeps the returned object alive or stores
             // it.
-            var result = value.GetType().InvokeMember("InitializeLifetimeService", System.Reflection.BindingFlags.InvokeMethod, null, value, null);
-            return result;
+            return value.GetType().InvokeMember("InitializeLifetimeService", System.Reflection.BindingFlags.InvokeMethod, null, value, null);
          }
          catch (System.Reflection.TargetInvocationException ex)
          {

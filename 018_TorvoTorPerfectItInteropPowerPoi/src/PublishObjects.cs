@@ -70,8 +70,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
             try
             {
                 // The raw COM item is returned without a PublishObject wrapper.
-                var result = value.GetType().InvokeMember("_Index", System.Reflection.BindingFlags.InvokeMethod, null, value, paramsArray);
-                return result;
+                return value.GetType().InvokeMember("_Index", System.Reflection.BindingFlags.InvokeMethod, null, value, paramsArray);
             }
             catch (System.Reflection.TargetInvocationException e)
             {
@@ -135,8 +134,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
                 try
                 {
                     // Parent is returned as an untyped object.
-                    var result = value.GetType().InvokeMember("Parent", System.Reflection.BindingFlags.GetProperty, null, value, null);
-                    return result;
+                    return value.GetType().InvokeMember("Parent", System.Reflection.BindingFlags.GetProperty, null, value, null);
                 }
                 catch (System.Reflection.TargetInvocationException e)
                 {

@@ -70,8 +70,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
             try
             {
                 // The raw COM result is returned without conversion to string.
-                var result = value.GetType().InvokeMember("_Index", System.Reflection.BindingFlags.InvokeMethod, null, value, paramsArray);
-                return result;
+                return value.GetType().InvokeMember("_Index", System.Reflection.BindingFlags.InvokeMethod, null, value, paramsArray);
             }
             catch (System.Reflection.TargetInvocationException e)
             {
@@ -269,8 +268,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
                 {
                     // Parent is returned as a raw object, since the tag collection can belong to
                     // different owners.
-                    var result = value.GetType().InvokeMember("Parent", System.Reflection.BindingFlags.GetProperty, null, value, null);
-                    return result;
+                    return value.GetType().InvokeMember("Parent", System.Reflection.BindingFlags.GetProperty, null, value, null);
                 }
                 catch (System.Reflection.TargetInvocationException e)
                 {

@@ -73,8 +73,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
             try
             {
                 // The raw COM result is returned as an object, without a TextStyleLevel wrapper.
-                var result = value.GetType().InvokeMember("_Index", System.Reflection.BindingFlags.InvokeMethod, null, value, paramsArray);
-                return result;
+                return value.GetType().InvokeMember("_Index", System.Reflection.BindingFlags.InvokeMethod, null, value, paramsArray);
             }
             catch (System.Reflection.TargetInvocationException e)
             {
@@ -138,8 +137,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
                 try
                 {
                     // Parent is returned raw because its type depends on the owning object.
-                    var result = value.GetType().InvokeMember("Parent", System.Reflection.BindingFlags.GetProperty, null, value, null);
-                    return result;
+                    return value.GetType().InvokeMember("Parent", System.Reflection.BindingFlags.GetProperty, null, value, null);
                 }
                 catch (System.Reflection.TargetInvocationException e)
                 {

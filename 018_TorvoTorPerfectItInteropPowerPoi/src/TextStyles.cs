@@ -73,8 +73,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
             try
             {
                 // The raw COM result is returned unwrapped, unlike the typed indexer below.
-                var result = value.GetType().InvokeMember("_Index", System.Reflection.BindingFlags.InvokeMethod, null, value, paramsArray);
-                return result;
+                return value.GetType().InvokeMember("_Index", System.Reflection.BindingFlags.InvokeMethod, null, value, paramsArray);
             }
             catch (System.Reflection.TargetInvocationException e)
             {
@@ -138,8 +137,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
                 try
                 {
                     // Parent's type differs by owner, so it is returned as a raw object.
-                    var result = value.GetType().InvokeMember("Parent", System.Reflection.BindingFlags.GetProperty, null, value, null);
-                    return result;
+                    return value.GetType().InvokeMember("Parent", System.Reflection.BindingFlags.GetProperty, null, value, null);
                 }
                 catch (System.Reflection.TargetInvocationException e)
                 {

@@ -223,12 +223,10 @@ public static class SectionsDataExtensions
     {
         // Tables are skipped if either the global setting or the per-check "Ignore abbreviations"
         // row asks for it. Otherwise the table ranges are emptied so that tables get checked.
-        var result =
+        return
             !style.GlobalSettings.GetIgnoreTables() && !CheckIgnoreAbbreviations(checkType, style)
           ? sections.With(TableRanges: LanguageExt.Map<TableKey, TextBounds>.Empty)
           : sections.FillTableRanges(arrExpected);
-
-        return result;
     }
     private static bool CheckIgnoreAbbreviations(CheckType checkType, StyleDefinition style)
     {
@@ -253,12 +251,10 @@ public static class SectionsDataExtensions
     {
         // Works the same way as PrepareTables, but uses the table/box/figure title setting and
         // row.
-        var result =
+        return
             !style.GlobalSettings.GetIgnoreTableBoxFigureTitles() && !CheckIgnoreFigureTitles(checkType, style)
           ? sections.With(FigureTitleRanges: LanguageExt.Map<FigureTitleKey, TextBounds>.Empty)
           : sections.FillFigureTitleRanges(arrExpected);
-
-        return result;
     }
     private static bool CheckIgnoreFigureTitles(CheckType checkType, StyleDefinition style)
     {
@@ -280,11 +276,9 @@ public static class SectionsDataExtensions
     public static SectionsData PrepareAbstracts(this SectionsData sections, CheckType checkType, StyleDefinition style, bool[] arrIsAbstract)
     {
         // Only the global setting applies here; there is no per-check override.
-        var result =
+        return
             !style.GlobalSettings.GetIgnoreAbstracts()
           ? sections.With(AbstractRanges: LanguageExt.Map<AbstractKey, TextBounds>.Empty)
           : sections.FillAbstractRanges(arrIsAbstract);
-
-        return result;
     }
 }

@@ -37,16 +37,14 @@ namespace TorvoTor.PerfectIt.Styles.Serialization.Csv.Dto
             var converted = this.ToStyleDefinition(); 
             // A conversion that yields nothing gives StyleDefinition.Empty instead of a missing
             // value.
-            var result = converted.IfNone(StyleDefinition.Empty);
-            return result;
+            return converted.IfNone(StyleDefinition.Empty);
         }
 
         public static CsvStyleDto FromDomain(StyleDefinition style)
         {
             var converted = style.FromStyleDefinition(); 
             // A style that cannot be converted gives a blank DTO, not a missing value.
-            var result = converted.IfNone(new CsvStyleDto());
-            return result;
+            return converted.IfNone(new CsvStyleDto());
         }
 
         /// <summary>
@@ -54,8 +52,7 @@ namespace TorvoTor.PerfectIt.Styles.Serialization.Csv.Dto
         /// </summary>
         public bool ShouldSerializeDescription()
         {
-            var result = !string.IsNullOrEmpty(Description);
-            return result;
+            return !string.IsNullOrEmpty(Description);
         }
 
         /// <summary>
@@ -63,14 +60,12 @@ namespace TorvoTor.PerfectIt.Styles.Serialization.Csv.Dto
         /// </summary>
         public bool ShouldSerializeBrandingImage()
         {
-            var result = this.BrandingImage != null;
-            return result;
+            return this.BrandingImage != null;
         }
 
         public bool ShouldSerializePoweredByImage()
         {
-            var result = this.PoweredByImage != null;
-            return result;
+            return this.PoweredByImage != null;
         }
     }
 }

@@ -69,13 +69,11 @@ namespace TorvoTor.PerfectIt.Styles.Subtractor
             StyleDefinition parentStyle,
             StyleDefinition newParentStyle)
         {
-            var result = StyleDefinitionWhereChildDiffersFromParent(childStyle, parentStyle)
+            return StyleDefinitionWhereChildDiffersFromParent(childStyle, parentStyle)
                             .Bind(x => SubtractRulesFromChildToParent(x, parentStyle))
                             .Bind(x => GetOnlyDifferencesToRemoveManuallyDefinedCustomChecksFromChildToParent(x, parentStyle))
                             .Bind(x => GetOnlyDifferencesToRemoveManuallyDefinedGlobalSettingsFromChildToParent(x, parentStyle))
                             .Bind(x => SubtractChildStyleFromParentStyle(combiner, findBuiltInStyle, x, newParentStyle));
-
-            return result;
         }
 
         private static Either<Failure, StyleDefinition> StyleDefinitionWhereChildDiffersFromParent(StyleDefinition childStyle, StyleDefinition parentStyle)

@@ -151,9 +151,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Presenters {
 
             // Applies the setting to an in-memory copy of the style. Export writes this copy, and
             // the stored style is not changed through this method.
-            var result = StyleEventBuilder.Process(StyleEventCon.UpdatedStyleGlobalSettingEvent(style.Id, menuItemStyleGlobalSetting), style);
-
-            return result;
+            return StyleEventBuilder.Process(StyleEventCon.UpdatedStyleGlobalSettingEvent(style.Id, menuItemStyleGlobalSetting), style);
         }
 
         private static StyleGlobalSetting CreateStyleGlobalSetting(StyleDefinition style, bool isReadOnly) {

@@ -25,8 +25,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Services
         {
             // Never-find entries carry no replacement, so None is passed with false; a fresh
             // unique id is made when none is given.
-            var result = AddOrUpdate(styleId, checkId, textToFind, (Option<ReplaceTerm>)None, false, uniqueId ?? StyleUniqueId.New(), group, null, null, true);
-            return result;
+            return AddOrUpdate(styleId, checkId, textToFind, (Option<ReplaceTerm>)None, false, uniqueId ?? StyleUniqueId.New(), group, null, null, true);
         }
 
         /// <summary>

@@ -41,10 +41,8 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Services
             // Validation runs first, so the base add-or-update is reached only for an accepted
             // check type. Missing optional values are filled in here: a fresh unique identifier,
             // and empty instructions and annotations.
-            var result = ValidateCheckType(checkType)
+            return ValidateCheckType(checkType)
                 .Bind(lcheckType => AddOrUpdate(styleId, lcheckType.Id, textToFind, textToReplace, false, uniqueId ?? StyleUniqueId.New(), group, instructions ?? StyleInstructions.Empty, annotations ?? StyleAnnotations.Empty, false));
-
-            return result;
         }
 
         private Either<TorvoTor.DataTypes.Failure, CheckType> ValidateCheckType(CheckType checkType)

@@ -39,14 +39,13 @@ namespace TorvoTor.PerfectIt.Core.Gather.Alignment
         public static ParagraphAlignment Blank()
         {
             {
-                var returnTrace= new ParagraphAlignment(
+                return new ParagraphAlignment(
                                         17,
                                         0,
                                         string.Empty,
                                         string.Empty,
                                         0,
                                         -1);
-                return returnTrace;
             }
         }
     }

@@ -12,14 +12,13 @@ namespace TorvoTor.PerfectIt.Core.Styles.DataTypes
         /// </summary>
         public static implicit operator StyleSetting(StyleItem value)
         {
-            var result = new StyleSetting
+            return new StyleSetting
             {
                 Id = value.StyleRulePreferenceId,
                 Name = value.StyleRulePreferenceName?.Trim(),
                 Description = value.StyleRuleDescription?.Trim(),
                 Comment = value.WordComment?.Trim()
             };
-            return result;
         }
 
         public int Id { get; set; }

@@ -29,9 +29,8 @@ namespace TorvoTor.PerfectIt.Core.Styles.Helpers
         /// </summary>
         public static StyleId CreateNewStyleIdFromParent(Lst<StyleId> availableStyles, StyleId parentStyleId, StyleId defaultMyStyle)
         {
-            var returnValue = CreateStyleIdFromParent(parentStyleId, defaultMyStyle)
+            return CreateStyleIdFromParent(parentStyleId, defaultMyStyle)
                 .Apply(stylename => IncrementStyleIdWithNewUntilUnique(availableStyles, stylename));
-            return returnValue;
         }
 
         public static StyleId CreateStyleIdFromParent(StyleId parentStyleId, StyleId defaultMyStyle)
@@ -68,13 +67,11 @@ namespace TorvoTor.PerfectIt.Core.Styles.Helpers
             if (builtInStyles.Any(s => s == styleId))
             {
                 // Despite the comment above, the prefix added is "Normal", not "My".
-                var returnValue = StyleId.New("Normal" + " " + styleId.Name, styleId.Edition);
-                return returnValue;
+                return StyleId.New("Normal" + " " + styleId.Name, styleId.Edition);
             }
             else
             {
-                var returnValue = styleId;
-                return returnValue;
+                return styleId;
             }
         }
 
@@ -111,10 +108,9 @@ namespace TorvoTor.PerfectIt.Core.Styles.Helpers
             var words = styleId.ToString().Split(' ').Freeze();
             // "New" goes after a leading "Normal", otherwise in front: "Normal House" becomes
             // "Normal New House", "House" becomes "New House".
-            var returnValue = words.Insert(words.FirstOrDefault() == "Normal" ? 1 : 0, "New")
+            return words.Insert(words.FirstOrDefault() == "Normal" ? 1 : 0, "New")
                 .Apply(i => string.Join(" ", i))
                 .Apply(stylename => new StyleId(stylename));
-            return returnValue;
         }
 
         /// <summary>

@@ -14,18 +14,16 @@ namespace TorvoTor.PerfectIt.Core.Styles.Helpers
         {
             // Stops at the first failing file; files after it are left in the folder, and the Left
             // is returned.
-            var returnValue = Directory.GetFiles(folderPath, "*.algx").FoldUntil(Right<Failure, IStyleService>(styleService), (r, filename) => ImportAndAddStyle(importExportService, styleService, filename), r => r.IsLeft);
-            return returnValue;
+            return Directory.GetFiles(folderPath, "*.algx").FoldUntil(Right<Failure, IStyleService>(styleService), (r, filename) => ImportAndAddStyle(importExportService, styleService, filename), r => r.IsLeft);
         }
 
         public static Either<Failure, IStyleService> ImportAndAddStyle(this IStyleImportExportService importExportService, IStyleService styleService, string filename)
         {
             // The imported style takes its name from the file name before it is added, so the
             // file's own name is ignored.
-            var returnValue = importExportService.ImportStyle(filename)
+            return importExportService.ImportStyle(filename)
             .Map(i => i.RenameStyle(styleIdFromFile(filename)))
             .Bind(styleService.AddStyle).Map(r => deleteFileAndReturn(filename, r).IfLeft(r));
-            return returnValue;
         }
 
         static StyleId styleIdFromFile(string filename) =>

@@ -49,8 +49,7 @@ namespace PerfectIt.PowerPoint.DataTypes
       // The text range is fetched only when text is present, so shapes without text get None
       // rather than a range.
       var textRange = hasText ? Some(shape.TextFrame.TextRange) : None;
-      var result = new PerfectItPowerPointShape(shape, hasText, hasTable, textRange, isTableCell, rowNumber);
-      return result;
+      return new PerfectItPowerPointShape(shape, hasText, hasTable, textRange, isTableCell, rowNumber);
     }
   }
 }

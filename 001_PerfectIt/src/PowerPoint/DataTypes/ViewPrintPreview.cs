@@ -20,9 +20,7 @@ public sealed class ViewPrintPreview : _PresentationViewTypeBase, IEquatable<Vie
     public override RETURN Match<RETURN>(Func<ViewSlide, RETURN> ViewSlide, Func<ViewSlideMaster, RETURN> ViewSlideMaster, Func<ViewNotesPage, RETURN> ViewNotesPage, Func<ViewHandoutMaster, RETURN> ViewHandoutMaster, Func<ViewNotesMaster, RETURN> ViewNotesMaster, Func<ViewOutline, RETURN> ViewOutline, Func<ViewSlideSorter, RETURN> ViewSlideSorter, Func<ViewTitleMaster, RETURN> ViewTitleMaster, Func<ViewNormal, RETURN> ViewNormal, Func<ViewPrintPreview, RETURN> ViewPrintPreview, Func<ViewThumbnails, RETURN> ViewThumbnails, Func<ViewMasterThumbnails, RETURN> ViewMasterThumbnails)
     {
         // Only the print-preview handler is invoked; the other eleven are ignored.
-        var Result = ViewPrintPreview(this);
-        
-        return Result;
+        return ViewPrintPreview(this);
     }
     
 	public ViewPrintPreview() : base()
@@ -49,83 +47,61 @@ public sealed class ViewPrintPreview : _PresentationViewTypeBase, IEquatable<Vie
 	
     public static bool operator == (ViewPrintPreview x, ViewPrintPreview y)
     {
-        var Result = ReferenceEquals(x, y) || (x?.Equals(y) ?? false);
-        
-        return Result;
+        return ReferenceEquals(x, y) || (x?.Equals(y) ?? false);
     }
     
     public static bool operator != (ViewPrintPreview x, ViewPrintPreview y)
     {
-        var Result = ! (x == y);
-        
-        return Result;
+        return ! (x == y);
     }
     
     public static bool operator > (ViewPrintPreview x, ViewPrintPreview y)
     {
         // A null left side is never greater; a non-null left side is greater than null since
         // CompareTo returns 1.
-        var Result = !ReferenceEquals(x, y) && x is not null && x.CompareTo(y) > 0;
-        
-        return Result;
+        return !ReferenceEquals(x, y) && x is not null && x.CompareTo(y) > 0;
     }
         
     public static bool operator < (ViewPrintPreview x, ViewPrintPreview y)
     {
         // Null sorts before any instance; two nulls are neither less nor greater.
-        var Result = !ReferenceEquals(x, y) && ((x is null && y is not null) || x.CompareTo(y) < 0);
-        
-        return Result;
+        return !ReferenceEquals(x, y) && ((x is null && y is not null) || x.CompareTo(y) < 0);
     }
     
     public static bool operator >= (ViewPrintPreview x, ViewPrintPreview y)
     {
-        var Result = ReferenceEquals(x, y) || (x is not null && !(x.CompareTo(y) < 0));
-        
-        return Result;
+        return ReferenceEquals(x, y) || (x is not null && !(x.CompareTo(y) < 0));
     }
     
     public static bool operator <= (ViewPrintPreview x, ViewPrintPreview y)
     {
-        var Result = ReferenceEquals(x, y) || ((x is null && y is not null) || !(x.CompareTo(y) > 0));
-        
-        return Result;
+        return ReferenceEquals(x, y) || ((x is null && y is not null) || !(x.CompareTo(y) > 0));
     }
 	
     public bool Equals(ViewPrintPreview other)
     {
         // With no fields, any non-null instance equals this one.
-        var Result = !isnull(other);
-        
-        return Result;
+        return !isnull(other);
     }
     public override bool Equals(object obj)
     {
-        var Result = obj is ViewPrintPreview other && Equals(other);
-        
-        return Result;
+        return obj is ViewPrintPreview other && Equals(other);
     }
     public override bool Equals(PresentationViewType obj)
     {
-        var Result = obj is ViewPrintPreview other && Equals(other);
-        
-        return Result;
+        return obj is ViewPrintPreview other && Equals(other);
     }
 
     public override int CompareTo(object obj)
     {
         // An object of any other type sorts after this one, with 1 returned.
-        var Result = obj is ViewPrintPreview other ? CompareTo(other) : 1;
-        
-        return Result;
+        return obj is ViewPrintPreview other ? CompareTo(other) : 1;
     }
     public override int CompareTo(PresentationViewType obj)
     {
         // Against a different view kind the tags decide, so print preview (10) sorts after a kind
         // tagged 9; null yields 1.
-        var Result = obj is ViewPrintPreview other ? CompareTo(other) : (obj is not null ? Tag.CompareTo(obj.Tag) : 1);
-        
-        return Result;
+        return obj is ViewPrintPreview other ? CompareTo(other) : (obj is not null ? Tag.CompareTo(obj.Tag) : 1);
     }
     public int CompareTo(ViewPrintPreview other)
     {
@@ -136,21 +112,15 @@ public sealed class ViewPrintPreview : _PresentationViewTypeBase, IEquatable<Vie
     public override int GetHashCode()
     {
         // A constant hash matches equality, where all instances are equal.
-        var Result = 0;
-		
-        return Result;
+        return 0;
     }
     public override string ToString()
     {
-        var Result = nameof(ViewPrintPreview);
-        
-        return Result;
+        return nameof(ViewPrintPreview);
     }
 
     public ViewPrintPreview With()
     {
-        var Result = new ViewPrintPreview();
-        
-        return Result;
+        return new ViewPrintPreview();
     }
 }

@@ -43,8 +43,7 @@ namespace PerfectIt.PowerPoint.Services
 
         public static Either<Failure, Draft> RunOnlyGather(Presentation presentation, bool canRunGather = true)
         {
-            var result = RunOnlyGatherImpl(PowerPointGather.RunGather, presentation, canRunGather);
-            return result;
+            return RunOnlyGatherImpl(PowerPointGather.RunGather, presentation, canRunGather);
         }
 
         public static Either<Failure, Draft> RunOnlyGatherWithMultiDocLogging(Presentation presentation, bool canRunGather, MultiPresentationWriter writer)
@@ -61,8 +60,7 @@ namespace PerfectIt.PowerPoint.Services
         /// </summary>
         public static Either<Failure, Draft> RunOnlyGatherImpl(PowerPointGather.Gather runGather, Presentation presentation, bool canRunGather)
         {
-            var result = ExecuteGather(runGather, presentation, canRunGather);
-            return result;
+            return ExecuteGather(runGather, presentation, canRunGather);
         }
 
         /// <summary>
@@ -93,7 +91,7 @@ namespace PerfectIt.PowerPoint.Services
         {
             // MapRangesToLocationsImpl runs here, before RunImpl, so the cache on appModel is
             // rebuilt even when the style turns out to be empty and nothing is checked.
-            var result= RunImpl(   PowerPointGather.RunGather,
+            return RunImpl(   PowerPointGather.RunGather,
                             PowerPointCheckRunner.RunCheck,
                             MapRangesToLocationsImpl(appModel),
                             currentStyle, 
@@ -101,7 +99,6 @@ namespace PerfectIt.PowerPoint.Services
                             appModel.PresentationTesting,
                             appModel, 
                             canRunGather);
-            return result;
         }
 
         public static Either<Failure, Lst<IssueModel>> RunWithMultiDocLogging(
@@ -234,8 +231,7 @@ namespace PerfectIt.PowerPoint.Services
                 });
             // Only an issue with no main location left is dropped; one whose reverse locations all
             // go keeps its place.
-            var result = issues.Filter(x => x.MainLocations.Count > 0).Freeze();
-            return result;
+            return issues.Filter(x => x.MainLocations.Count > 0).Freeze();
         }
     }
 }

@@ -52,7 +52,7 @@ namespace PerfectIt.PowerPoint.Services
 
         public static Either<Failure, Lst<Issue>> RunCheck(StyleDefinition style, CheckType checkType, Draft draft, AppModel appModel)
         {
-            var result = RunCheckImpl(
+            return RunCheckImpl(
                 SingletonServices.Logger,
                 SingletonServices.SpellingService, 
                 SingletonServices.FeaturesService, 
@@ -60,8 +60,6 @@ namespace PerfectIt.PowerPoint.Services
                 checkType, 
                 draft, 
                 appModel);
-
-            return result;
         }
 
         /// <summary>

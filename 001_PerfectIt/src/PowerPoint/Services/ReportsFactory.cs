@@ -37,15 +37,13 @@ namespace PerfectIt.PowerPoint.Services
 
             // Only the changes report and the table of abbreviations produce output here; every
             // other report type falls through to an empty string.
-            var result = report switch
+            return report switch
             {
                 { } changesReport when changesReport.IsChangesReport() => ChangesReportService.GenerateReport(appModel.MainReportData, appModel.ReverseReportData, appModel.ChecksRun, currentStyle),
                 { } acronymsReport when acronymsReport.IsTableOfAcronymsReport() => TableOfAcronymsGenerator.GenerateTableOfAcronymsReport(ReportTypes.TableOfAbbreviations,
                                                                                                          TableOfAcronymsGenerator.GetAcronymList(appModel, styleResults)),
                 _ => string.Empty,
             };
-
-            return result;
         }
 
         private static bool IsChangesReport(this ReportType reportType) => reportType == ReportTypes.ChangesReport;

@@ -87,15 +87,13 @@ namespace TorvoTor.PerfectIt.Core.DataTypes.Gather
             // When a NullTextMarker is attached the text is null, despite the non-nullable return
             // type; otherwise the chunk texts are joined with no separator, so no chunks gives an
             // empty string.
-            var result = ConstrainedSlice<TMarker>
+            return ConstrainedSlice<TMarker>
                 .metadataItem<NullTextMarker>()
                 .Get(slice)
                 .MatchUnsafe<string?>(
                     _ => null, 
                     () => slice.Chunks.Map(x => x.Text.Value)
                     .Apply(x => string.Join(string.Empty, x)));
-
-            return result;
         }
 
         public static ConstrainedSlice<TMarker> WithIsAbstract<TMarker>(

@@ -283,9 +283,7 @@ namespace PerfectIt.PowerPoint.ViewModels.UserControls
 
         public override string ToString()
         {
-            var result = "Item: " + PrependText + " " + IssueText + " " + AppendText;
-
-            return result;
+            return "Item: " + PrependText + " " + IssueText + " " + AppendText;
         }
     }
 }

@@ -73,11 +73,9 @@ namespace PerfectIt.Shared.Helpers.Styles
         {
             // An empty or null file name skips reading and treats every style in the folder as
             // new.
-            var returnData = filename.IsNotEmpty() ?
+            return filename.IsNotEmpty() ?
                 RetryReadFileStrings(filename, stylesToImportFolder, readAllLinesIO, fileCreateIO).Map(right => right.Map(PftChecksum.New).ToSeq())
                 : LanguageExt.Seq<PftChecksum>.Empty;
-
-            return returnData;
         }
 
 

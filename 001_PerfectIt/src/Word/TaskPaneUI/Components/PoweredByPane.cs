@@ -53,11 +53,9 @@ namespace PerfectIt.Word.TaskPaneUI.Components
         /// </summary>
         public Option<PoweredByImage> RefreshStartScreenImages(StyleDefinition currentStyle)
         {
-            var result = StyleService.GetChildAndParentStylesAndLock(currentStyle.Id)
+            return StyleService.GetChildAndParentStylesAndLock(currentStyle.Id)
                  .ToOption()
                  .Bind(GetPoweredByImageAndText);
-
-            return result;
         }
 
         private Option<PoweredByImage> GetPoweredByImageAndText((StyleDefinition style, StyleLocks locks, Option<StyleDefinition> parent) tuple)

@@ -57,10 +57,9 @@ namespace TorvoTor.PerfectIt.Core.Checks.Legacy.PerfectItTests.Abbreviations
         {
             // A trailing apostrophe is restored only when the value already holds one, the full
             // match shows it followed by an apostrophe, and it has no "'s".
-            var result = baseString.Contains("'") && oBaseMatch.Value.Contains(baseString + "'") && !baseString.Contains("'s")
+            return baseString.Contains("'") && oBaseMatch.Value.Contains(baseString + "'") && !baseString.Contains("'s")
                 ? baseString + "'"
                 : baseString;
-            return result;
         }
 
         private static string RemovingLastCharacterIfNecessary(this string ampersandTerminated)

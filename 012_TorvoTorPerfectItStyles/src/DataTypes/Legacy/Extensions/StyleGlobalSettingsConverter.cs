@@ -110,7 +110,7 @@ namespace TorvoTor.PerfectIt.Styles.DataTypes.Legacy.Extensions
             // If the value matches no known preference, the preference id becomes 0 and the stored
             // value is written as the name. The unique id becomes 0 when it cannot be converted to
             // a legacy value.
-            var result = Option<StyleItem>.Some(new StyleItem()
+            return Option<StyleItem>.Some(new StyleItem()
             {
                 UniqueId = GuidHelper.ToLegacyValue(option.UniqueId.Value).IfNone(0),
                 TestName = "GlobalSettingsStyle",
@@ -123,8 +123,6 @@ namespace TorvoTor.PerfectIt.Styles.DataTypes.Legacy.Extensions
                 SectionToDisplay = "Settings",
                 Hidden = option.Hidden
             });
-
-            return result;
         }
     }
 }
