@@ -8,7 +8,7 @@ using Xunit;
 
 namespace PerfectIt.Tests.Checks
 {
-    public class WrittenChecksTests
+    public class CheckFindAndFixTests
     {
         private string[,] strings = new string[1, 1];
         private int[,] counts = new int[2, 2];
