@@ -30,7 +30,7 @@ namespace PerfectIt
 			bool flag = true;
 			// The reminder is shown at most once per pane instance, because blnDoneNag is set only
 			// after the user confirms it; an Abort from the reminder cancels the run.
-			if (!blnDoneNag && LicenseModel.NagType != 0)
+			if (!blnDoneNag && (int)LicenseModel.NagType != 0)
 			{
 				using (new DpiContextBlock(DpiHelper.DPI_AWARENESS_CONTEXT_PER_MONITOR_AWARE))
 				{
@@ -146,14 +146,14 @@ namespace PerfectIt
 
 		internal void buttonMultiSettings_Click(object sender, EventArgs e)
 		{
-			DispatchAndCatchWithContinue(delegate
-            {
-                using (MultiDocSettingsView multiDocSettingsView = new MultiDocSettingsView(MultiDocSettings, MultiDocController))
-                {
-                    multiDocSettingsView.StartPosition = FormStartPosition.CenterParent;
-                    multiDocSettingsView.ShowDialog();
-                }
-            }, () => { });
+			DispatchAndCatchWithContinue((Action) delegate
+			{
+				using (MultiDocSettingsView multiDocSettingsView = new MultiDocSettingsView(MultiDocSettings, MultiDocController))
+				{
+					multiDocSettingsView.StartPosition = FormStartPosition.CenterParent;
+					multiDocSettingsView.ShowDialog();
+				}
+			}, () => { });
 		}
 
 		private void ExitMenuItemClick(object sender, EventArgs e)
@@ -249,10 +249,10 @@ namespace PerfectIt
 					Model.CurrentCheck, Model.CurrentStyle, SingletonServices.DefaultMyStyle,
 					getShowAutosaveNotification, setShowAutosaveNotification,
 					SingletonServices.PftImportExportService, SingletonServices.CsvImportExportService, SingletonServices.StyleCombiners,
-                    () => System.Threading.Tasks.Task.Run(() => PerfectIt.Shared.Helpers.Styles.StyleUpgradeHelper.AutoUpgradeStyles(StyleService, LicenseModel, PreferencesService, SingletonServices.PftImportExportService)),
-                    waitForm => PerfectIt.Shared.Helpers.Styles.StyleUpgradeHelper.CheckStyleUpgradeProgress(dispatcher, applicationName, waitForm),
+					(Func<System.Threading.Tasks.Task>)(() => System.Threading.Tasks.Task.Run(() => PerfectIt.Shared.Helpers.Styles.StyleUpgradeHelper.AutoUpgradeStyles(StyleService, LicenseModel, PreferencesService, SingletonServices.PftImportExportService))),
+					(Action<TorvoTor.Controls.Forms.WaitForm>)(waitForm => PerfectIt.Shared.Helpers.Styles.StyleUpgradeHelper.CheckStyleUpgradeProgress(dispatcher, applicationName, waitForm)),
 					() => RefreshStartScreenImages(Model.CurrentStyle),
-                    (style, onUnlocked) => Shared.Helpers.Licensing.LicenseDataHelpers.StyleLockedGuard(LicenseModel, style, onUnlocked, ShowLockedStyleMessageBox),
+					(Action<TorvoTor.PerfectIt.DataTypes.Styles.StyleDefinition, Action>)((style, onUnlocked) => Shared.Helpers.Licensing.LicenseDataHelpers.StyleLockedGuard(LicenseModel, style, onUnlocked, ShowLockedStyleMessageBox)),
 					showStyleCleaner), act);
 				// When the style store changed, the log is shown after the dialog closes, whether
 				// or not the rest of this handler threw.

@@ -286,7 +286,8 @@ namespace PerfectIt
 
             // Falls back to a new LicenseData so the mapped result is never null even when no
             // licence is stored.
-            return LicenseModel.CurrentLicense ?? new LicenseData();
+            var result = LicenseModel.CurrentLicense ?? new LicenseData();
+            return result;
         }
 
         public Models.AppModel<Document, Range> Model => model.Value;

@@ -18,12 +18,14 @@ namespace TorvoTor.PerfectIt.Styles
     {
         public static Failure StyleAlreadyExists(StyleEvent evt, StyleId styleId)
         {
-            return Failure.New($"{StyleEventHelpers.GetEventId(evt)} tried to add {styleId} but a style with that Id already exists in the cache.");
+            var result = Failure.New($"{StyleEventHelpers.GetEventId(evt)} tried to add {styleId} but a style with that Id already exists in the cache.");
+            return result;
         }
 
         public static Failure StyleDoesNotExist(StyleEvent evt, StyleId styleId)
         {
-            return Failure.New($"{StyleEventHelpers.GetEventId(evt)} tried to remove {styleId} but a style with that Id doesn't exist in the cache.");
+            var result = Failure.New($"{StyleEventHelpers.GetEventId(evt)} tried to remove {styleId} but a style with that Id doesn't exist in the cache.");
+            return result;
         }
 
         /// <summary>
@@ -35,7 +37,8 @@ namespace TorvoTor.PerfectIt.Styles
         {
             // Stops at the first Left. Later events are not applied, and that Failure is returned
             // instead of a partial cache. An empty sequence returns the cache unchanged as Right.
-            return styleEvents.Fold(Right<Failure, StyleCache>(cache), (x, y) => x.Bind(z => z.Process(y)));
+            var result = styleEvents.Fold(Right<Failure, StyleCache>(cache), (x, y) => x.Bind(z => z.Process(y)));
+            return result;
         }
 
         /// <summary>
@@ -47,8 +50,9 @@ namespace TorvoTor.PerfectIt.Styles
         {
             // GetStyleProcessor picks the handler for this kind of event; Apply then runs it
             // against this cache.
-            return StyleChecksumHelpers.GetStyleProcessor(styleEvent)
+            var result = StyleChecksumHelpers.GetStyleProcessor(styleEvent)
                 .Apply(x => cache.Process(styleEvent, x));
+            return result;
         }
 
         /// <summary>
@@ -59,30 +63,34 @@ namespace TorvoTor.PerfectIt.Styles
         public static Either<Failure, StyleCache> Process([NoTrace] this StyleCache cache, StyleEvent styleEvent, StyleEventBuilder.StyleEventProcessor processor)
         {
             var styleId = StyleEventHelpers.GetStyleId(styleEvent);
-            return styleEvent is DeletedStyleEvent
+            var result = styleEvent is DeletedStyleEvent
                 ? cache.GetStyle(styleId).Match(x => cache.RemoveStyle(styleEvent, styleId), () => Left<Failure, StyleCache>(StyleDoesNotExist(styleEvent, styleId)))
                 : processor(styleEvent, cache.GetStyle(styleId)).Bind(x => styleEvent is CreatedStyleEvent ? cache.AddStyle(styleEvent, x) : cache.ReplaceStyle(styleEvent, x));
+            return result;
         }
 
         [NoReturnTrace]
         public static Option<StyleDefinition> GetStyle([NoTrace] this StyleCache cache, StyleId id)
         {
-            return cache.Styles.Find(id);
+            var result = cache.Styles.Find(id);
+            return result;
         }
 
         [NoReturnTrace]
         public static Option<StyleDefinition> GetStyle([NoTrace] this StyleCache cache, StyleChecksum id)
         {
             // Resolves equivalent checksums against the default built-in style table.
-            return cache.GetStyle(id, StyleChecksumHelpers.BuiltInStyles);
+            var result = cache.GetStyle(id, StyleChecksumHelpers.BuiltInStyles);
+            return result;
         }
 
         [NoReturnTrace]
         public static Option<StyleDefinition> GetStyle([NoTrace] this StyleCache cache, StyleChecksum id, [NoTrace] Map<StyleId, StyleBuildData> builtInStyles)
         {
-            return cache.Styles
+            var result = cache.Styles
                   .Values
                   .Find(x => StyleChecksumHelpers.GetEquivalentChecksums(builtInStyles, id).Contains(x.Checksum) || x.Checksum == id);
+            return result;
         }
 
         /// <summary>
@@ -91,12 +99,13 @@ namespace TorvoTor.PerfectIt.Styles
         /// </summary>
         public static Lst<StyleId> GetAvailableStyles([NoTrace] this StyleCache cache, StyleLocks styleLock, bool showHiddenStyles = false)
         {
-            return cache
+            var result = cache
                 .GetStyleIterator(showHiddenStyles)
                 .Where(x => x.IsUnlockedByPerfectIt(styleLock))
                 .OrderBy(x => x)
                 .Select(x => x.Id)
                 .Freeze();
+            return result;
         }
 
         /// <summary>
@@ -104,12 +113,13 @@ namespace TorvoTor.PerfectIt.Styles
         /// </summary>
         public static Lst<StyleId> GetUnavailableStyles([NoTrace] this StyleCache cache, StyleLocks styleLock, bool showHiddenStyles = false)
         {
-            return cache
+            var result = cache
                 .GetStyleIterator(showHiddenStyles)
                 .Where(x => !x.IsUnlockedByPerfectIt(styleLock))
                 .OrderBy(x => x)
                 .Select(x => x.Id)
                 .Freeze();
+            return result;
         }
 
         [NoReturnTrace]
@@ -135,22 +145,24 @@ namespace TorvoTor.PerfectIt.Styles
                 var builtInStyles = cache
                     .Styles
                     .Where(x => x.IsBuiltInStyle);
-                return new Lst<StyleId>(builtInStyles
+                var result = new Lst<StyleId>(builtInStyles
                     .Keys
                     .OrderBy(x => x));
+                return result;
             }
             else
             {
                 // Keeps only the highest edition of each built-in style name; for example,
                 // editions 1, 2 and 3 of one name yield just edition 3. The result is sorted by
                 // StyleId.
-                return new Lst<StyleId>(cache
+                var result = new Lst<StyleId>(cache
                     .Styles
                     .Where(x => x.IsBuiltInStyle)
                     .GroupBy(x => x.Key.Name)
                     .Select(x => x.OrderByDescending(y => y.Key.Edition).First())
                     .Select(x => x.Key)
                     .OrderBy(x => x));
+                return result;
             }
         }
 
@@ -159,10 +171,11 @@ namespace TorvoTor.PerfectIt.Styles
         {
             // A duplicate id is rejected rather than overwritten, and neither the styles nor the
             // event log change.
-            return cache.Styles.ContainsKey(style.Id)
+            var result = cache.Styles.ContainsKey(style.Id)
                             ? (Either<Failure, StyleCache>)Left(StyleAlreadyExists(evt, style.Id))
                             : cache
                                 .With(Styles: cache.Styles.Add(style.Id, style), EventLog: cache.EventLog.Add(evt));
+            return result;
         }
 
         [NoReturnTrace]
@@ -170,8 +183,9 @@ namespace TorvoTor.PerfectIt.Styles
         {
             // Never fails, even when the id is absent. The event is logged either way, and no
             // StyleDoesNotExist failure is produced here.
-            return (Either<Failure, StyleCache>)cache
+            var result = (Either<Failure, StyleCache>)cache
                                                         .With(Styles: cache.Styles.Remove(styleId), EventLog: cache.EventLog.Add(evt));
+            return result;
         }
 
         [NoReturnTrace]
@@ -180,8 +194,9 @@ namespace TorvoTor.PerfectIt.Styles
             // The old entry is found by the event's style id and the new one is stored under the
             // definition's own id, so a replace can move a style to a different id.
             var styles = cache.Styles.Remove(StyleEventHelpers.GetStyleId(evt));
-            return (Either<Failure, StyleCache>)cache
+            var result = (Either<Failure, StyleCache>)cache
                                                         .With(Styles: styles.Add(style.Id, style), EventLog: cache.EventLog.Add(evt));
+            return result;
         }
 
         [NoReturnTrace]
@@ -190,11 +205,12 @@ namespace TorvoTor.PerfectIt.Styles
             // Updating needs an existing entry under the same id; otherwise a Failure is returned
             // and the event is not logged.
             var styleToRemove = cache.Styles.Find(style.Id);
-            return styleToRemove
+            var result = styleToRemove
                 .Match(
                     x => (Either<Failure, StyleCache>)cache
                             .With(Styles: cache.Styles.SetItem(style.Id, style), EventLog: cache.EventLog.Add(evt)),
                     () => Left<Failure, StyleCache>(StyleDoesNotExist(evt, style.Id)));
+            return result;
         }
     }
 }

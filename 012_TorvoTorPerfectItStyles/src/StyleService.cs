@@ -75,21 +75,24 @@ namespace TorvoTor.PerfectIt.Styles
         /// <inheritdoc />
         public Lst<StyleId> GetBuiltInStyles(bool showHiddenStyles = false)
         {
-            return this.currentCache.GetBuiltInStyles(showHiddenStyles);
+            var result = this.currentCache.GetBuiltInStyles(showHiddenStyles);
+            return result;
         }
 
         /// <inheritdoc />
         [NoReturnTrace]
         public Option<StyleDefinition> GetStyle(StyleId styleId)
         {
-            return this.currentCache.GetStyle(styleId);
+            var result = this.currentCache.GetStyle(styleId);
+            return result;
         }
 
         /// <inheritdoc />
         [NoReturnTrace]
         public Option<StyleDefinition> GetStyle(StyleChecksum checksum)
         {
-            return this.currentCache.GetStyle(checksum);
+            var result = this.currentCache.GetStyle(checksum);
+            return result;
         }
 
         /// <inheritdoc />
@@ -153,13 +156,16 @@ namespace TorvoTor.PerfectIt.Styles
         [NoReturnTrace]
         public Either<Failure, StyleDefinition> ProcessCommand(StyleCommand cmd)
         {
-            return this.ProcessCommand(x => StyleCommandBuilder.ProcessCommand(x, cmd), this.GetIdForRetrieving(cmd));
+            var result = this.ProcessCommand(x => StyleCommandBuilder.ProcessCommand(x, cmd), this.GetIdForRetrieving(cmd));
+            return result;
         }
 
         public Either<Failure, Unit> ProcessCommands(IEnumerable<StyleCommand> cmds)
         {
-            return from commandResult in ProcessCommands(this.currentCache, cmds, this.PersistStyle)
+            var result = from commandResult in ProcessCommands(this.currentCache, cmds, this.PersistStyle)
                 select Unit.Default;
+
+            return result;
         }
 
         /// <summary>
@@ -175,11 +181,12 @@ namespace TorvoTor.PerfectIt.Styles
         {
             // Starts from an empty event list and the given cache. Each step passes on the cache
             // produced by the step before it.
-            return from commandResult in cmds.FoldUntil(
+            var result = from commandResult in cmds.FoldUntil(
                     Right<Failure, (Seq<StyleEvent> StyleEvents, StyleCache Cache)>((default(Seq<StyleEvent>), cache)),
                     (state, cmd) => state.Bind(x => ProcessCache(x, cmd)),
                     state => state.IsLeft)
                 select (commandResult.StyleEvents, Cache: persistence(commandResult));
+            return result;
         }
 
         /// <summary>
@@ -191,8 +198,10 @@ namespace TorvoTor.PerfectIt.Styles
             [NoTrace] (Seq<StyleEvent> StyleEvents, StyleCache Cache) cache,
             StyleCommand cmd)
         {
-            return from commandResult in StyleCommandBuilder.ProcessCommand(cache.Cache, cmd)
+            var result = from commandResult in StyleCommandBuilder.ProcessCommand(cache.Cache, cmd)
                 select (cache.StyleEvents.Add(commandResult.Item1), commandResult.Item2);
+
+            return result;
         }
 
         /// <summary>
@@ -219,8 +228,10 @@ namespace TorvoTor.PerfectIt.Styles
         public Either<Failure, Lst<StyleId>> RebuildCache()
         {
             // The rebuild starts from an empty cache rather than the current one.
-            return this.repository.RebuildCache(StyleCache.Empty)
+            var result = this.repository.RebuildCache(StyleCache.Empty)
                 .Bind(cache => this.UpdateCache(cache));
+
+            return result;
         }
 
         private Either<Failure, Lst<StyleId>> UpdateCache(StyleCache cache)
@@ -274,7 +285,7 @@ namespace TorvoTor.PerfectIt.Styles
         {
             // A style whose checksum is already cached is not imported again. The service is
             // returned unchanged.
-            return this.currentCache.GetStyle(style.Checksum)
+            var result = this.currentCache.GetStyle(style.Checksum)
                 .Match(
                     existing => Right<Failure, IStyleReaderWriterService>(this),
                     () => ReSubmitStyleCommands(styleLocks, this.currentCache, style)
@@ -282,6 +293,8 @@ namespace TorvoTor.PerfectIt.Styles
                             .Match(
                                 cached => Right<Failure, IStyleReaderWriterService>(this),
                                 failure => this.PersistAndReturn((commandResult.StyleEvents, commandResult.Cache)))));
+
+            return result;
         }
 
         private static Either<Failure, StyleDefinition> GetStyleDefinition(StyleCache x, StyleDefinition y)

@@ -107,7 +107,7 @@ namespace PerfectIt.Shared
                             // The double cast assumes V6 licence properties are timed expiry
                             // properties; any other shape throws here and is logged and rethrown
                             // below.
-                            trialExpiryDate = ((TimedLicenseProperties)storedLicense.LicenseProperties).Expiry;
+                            trialExpiryDate = ((ExpiryProperties)(TimedLicenseProperties)storedLicense.LicenseProperties).Expiry;
                             unlockedItems = Seq1(VersionHelper.NameWithShortVersion)
                                 .Append(storedLicense.GetProductLocks().ToUnlocksList())
                                 .Append(storedLicense.GetStyleLocks().ToUnlocksList());

@@ -38,10 +38,10 @@ namespace TorvoTor.PerfectIt.UI.Winforms.DataTypes
         public static RegistrationResult<B> Select<A, B>(this RegistrationResult<A> ma, Func<A, B> f) =>
             ma switch
             {
-                Success<A> s => new Success<B>(),
-                ValidationPassed<A> vp => new ValidationPassed<B>(f(vp.Value)),
-                Failure<A> _ => new Failure<B>(),
-                Exception<A> e => new Exception<B>(e.Value),
+                Success<A> s => new Success<B>() as RegistrationResult<B>,
+                ValidationPassed<A> vp => new ValidationPassed<B>(f(vp.Value)) as RegistrationResult<B>,
+                Failure<A> _ => new Failure<B>() as RegistrationResult<B>,
+                Exception<A> e => new Exception<B>(e.Value) as RegistrationResult<B>,
                 _ => throw new NotSupportedException()
             };
     }

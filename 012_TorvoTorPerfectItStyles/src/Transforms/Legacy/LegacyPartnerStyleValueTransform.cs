@@ -32,7 +32,7 @@ namespace TorvoTor.PerfectIt.Styles.Transforms.Legacy
 		{
 			// The legacy lock name is mapped to a StyleLocks value and stored as that value's
 			// integer text, so the setting changes from a name to a number.
-			var value = y.Value.Value.UpdateFromLegacyStyleLockName();
+			var value = (StyleLocks)y.Value.Value.UpdateFromLegacyStyleLockName();
 
 			x = x.AddOrUpdateGlobalSetting(
 				y.With(Key: null, Value: StyleGlobalSettingValue.New(((int)value).ToString()),

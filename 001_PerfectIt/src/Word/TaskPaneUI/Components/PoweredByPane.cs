@@ -53,9 +53,11 @@ namespace PerfectIt.Word.TaskPaneUI.Components
         /// </summary>
         public Option<PoweredByImage> RefreshStartScreenImages(StyleDefinition currentStyle)
         {
-            return StyleService.GetChildAndParentStylesAndLock(currentStyle.Id)
+            var result = StyleService.GetChildAndParentStylesAndLock(currentStyle.Id)
                  .ToOption()
                  .Bind(GetPoweredByImageAndText);
+
+            return result;
         }
 
         private Option<PoweredByImage> GetPoweredByImageAndText((StyleDefinition style, StyleLocks locks, Option<StyleDefinition> parent) tuple)
@@ -74,7 +76,7 @@ namespace PerfectIt.Word.TaskPaneUI.Components
             this.labelPoweredBy.Visible = true;
 
             // Scaled to the picture box size, 150x40 at design DPI.
-            this.picturePoweredBy.Image = image.Value.ToBitmap().Resize(this.picturePoweredBy.Size);
+            this.picturePoweredBy.Image = (System.Drawing.Image)image.Value.ToBitmap().Resize(this.picturePoweredBy.Size);
             this.picturePoweredBy.Visible = true;
 
             return image;
