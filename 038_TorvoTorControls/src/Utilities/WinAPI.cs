@@ -183,10 +183,10 @@ namespace TorvoTor.Controls.Utilities
 				var control = Control.FromHandle(hWnd);
 				if (control == null) return false;
 				control.BeginInvoke(() =>
-                {
-                    var message = Message.Create(hWnd, (int)msg, wParam, lParam);
-                    control.WindowTarget.OnMessage(ref message);
-                });
+				{
+					var message = Message.Create(hWnd, (int)msg, wParam, lParam);
+					control.WindowTarget.OnMessage(ref message);
+				});
 				return true;
 			}
 		}

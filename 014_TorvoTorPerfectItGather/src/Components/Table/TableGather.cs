@@ -198,7 +198,7 @@ namespace TorvoTor.PerfectIt.Gather.Components.Table
                 {
                     Row testRow = testCell.ParentRow;
                     // Indexes are converted to 1-based positions.
-                    retVal = new CellLocation(testRow.ParentTable.IndexOf(testRow) + 1,
+                    retVal = new CellLocation(testRow.ParentTable.IndexOf(testRow) + 1, 
                         testCell.ParentNode.IndexOf(testCell) + 1);
                 }
             }
