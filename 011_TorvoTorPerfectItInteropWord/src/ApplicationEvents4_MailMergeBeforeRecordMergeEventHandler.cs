@@ -126,8 +126,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 			object[] paramsArray = new object[] { args};
 			try
 			{
-				object returnItem = this.value.GetType().InvokeMember("DynamicInvoke", System.Reflection.BindingFlags.InvokeMethod, null, this.value, paramsArray);
-				return returnItem;
+				return this.value.GetType().InvokeMember("DynamicInvoke", System.Reflection.BindingFlags.InvokeMethod, null, this.value, paramsArray);
 			}
 			catch (System.Reflection.TargetInvocationException tie)
 			{
@@ -143,8 +142,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
         {
 			try
 			{
-				object returnItem = this.value.GetType().InvokeMember("Clone", System.Reflection.BindingFlags.InvokeMethod, null, this.value, null);
-				return returnItem;
+				return this.value.GetType().InvokeMember("Clone", System.Reflection.BindingFlags.InvokeMethod, null, this.value, null);
 			}
 			catch (System.Reflection.TargetInvocationException tie)
 			{
@@ -184,8 +182,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 				try
 				{
 					// Returned as object without a cast, so a null value passes through.
-					object returnItem = this.value.GetType().InvokeMember("Target", System.Reflection.BindingFlags.GetProperty, null, this.value, null);
-					return returnItem;
+					return this.value.GetType().InvokeMember("Target", System.Reflection.BindingFlags.GetProperty, null, this.value, null);
 				}
 				catch (System.Reflection.TargetInvocationException tie)
 				{

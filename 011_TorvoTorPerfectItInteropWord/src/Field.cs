@@ -251,11 +251,9 @@ namespace TorvoTor.PerfectIt.Interop.Word
         {
           // Handed back unwrapped, because the parent can be of more than one kind and no single
           // wrapper type fits.
-          object result = value.GetType()
+          return value.GetType()
           .InvokeMember("Parent", BindingFlags.GetProperty,
           null, value, null);
-
-          return result;
         }
 
         catch(TargetInvocationException ex)

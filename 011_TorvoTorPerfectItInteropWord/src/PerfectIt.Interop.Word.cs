@@ -95,8 +95,7 @@ namespace TorvoTor.PerfectIt.Interop.Word {
                     // The boxed result is unboxed straight to int, so it must come back as a
                     // 32-bit integer. Any other boxed numeric type throws InvalidCastException
                     // here.
-                    int rtrnobj = ((int)(this.value.GetType().InvokeMember("Creator", global::System.Reflection.BindingFlags.GetProperty, null, this.value, null)));
-                    return rtrnobj;
+                    return ((int)(this.value.GetType().InvokeMember("Creator", global::System.Reflection.BindingFlags.GetProperty, null, this.value, null)));
                 }
                 catch (global::System.Reflection.TargetInvocationException e) {
                     throw e.InnerException;
@@ -129,8 +128,7 @@ namespace TorvoTor.PerfectIt.Interop.Word {
         public int Count {
             get {
                 try {
-                    int rtrnobj = ((int)(this.value.GetType().InvokeMember("Count", global::System.Reflection.BindingFlags.GetProperty, null, this.value, null)));
-                    return rtrnobj;
+                    return ((int)(this.value.GetType().InvokeMember("Count", global::System.Reflection.BindingFlags.GetProperty, null, this.value, null)));
                 }
                 catch (global::System.Reflection.TargetInvocationException e) {
                     throw e.InnerException;
@@ -148,8 +146,7 @@ namespace TorvoTor.PerfectIt.Interop.Word {
                     // The value is read as an int and then converted to the enum. An int outside
                     // the defined members still converts without error and appears as an unnamed
                     // enum value.
-                    WdAutoVersions rtrnobj = ((WdAutoVersions)((int)(this.value.GetType().InvokeMember("AutoVersion", global::System.Reflection.BindingFlags.GetProperty, null, this.value, null))));
-                    return rtrnobj;
+                    return ((WdAutoVersions)((int)(this.value.GetType().InvokeMember("AutoVersion", global::System.Reflection.BindingFlags.GetProperty, null, this.value, null))));
                 }
                 catch (global::System.Reflection.TargetInvocationException e) {
                     throw e.InnerException;
@@ -240,8 +237,7 @@ namespace TorvoTor.PerfectIt.Interop.Word {
         public int Creator {
             get {
                 try {
-                    int rtrnobj = ((int)(this.value.GetType().InvokeMember("Creator", global::System.Reflection.BindingFlags.GetProperty, null, this.value, null)));
-                    return rtrnobj;
+                    return ((int)(this.value.GetType().InvokeMember("Creator", global::System.Reflection.BindingFlags.GetProperty, null, this.value, null)));
                 }
                 catch (global::System.Reflection.TargetInvocationException e) {
                     throw e.InnerException;
@@ -272,8 +268,7 @@ namespace TorvoTor.PerfectIt.Interop.Word {
         public int Count {
             get {
                 try {
-                    int rtrnobj = ((int)(this.value.GetType().InvokeMember("Count", global::System.Reflection.BindingFlags.GetProperty, null, this.value, null)));
-                    return rtrnobj;
+                    return ((int)(this.value.GetType().InvokeMember("Count", global::System.Reflection.BindingFlags.GetProperty, null, this.value, null)));
                 }
                 catch (global::System.Reflection.TargetInvocationException e) {
                     throw e.InnerException;
@@ -288,8 +283,7 @@ namespace TorvoTor.PerfectIt.Interop.Word {
             get {
                 try {
                     // The Type is read from the collection itself, not from one of its items.
-                    WdProofreadingErrorType rtrnobj = ((TorvoTor.PerfectIt.Interop.Word.WdProofreadingErrorType)((int)(this.value.GetType().InvokeMember("Type", global::System.Reflection.BindingFlags.GetProperty, null, this.value, null))));
-                    return rtrnobj;
+                    return ((TorvoTor.PerfectIt.Interop.Word.WdProofreadingErrorType)((int)(this.value.GetType().InvokeMember("Type", global::System.Reflection.BindingFlags.GetProperty, null, this.value, null))));
                 }
                 catch (global::System.Reflection.TargetInvocationException e) {
                     throw e.InnerException;
@@ -389,8 +383,7 @@ namespace TorvoTor.PerfectIt.Interop.Word {
         public int Creator {
             get {
                 try {
-                    int rtrnobj = ((int)(this.value.GetType().InvokeMember("Creator", global::System.Reflection.BindingFlags.GetProperty, null, this.value, null)));
-                    return rtrnobj;
+                    return ((int)(this.value.GetType().InvokeMember("Creator", global::System.Reflection.BindingFlags.GetProperty, null, this.value, null)));
                 }
                 catch (global::System.Reflection.TargetInvocationException e) {
                     throw e.InnerException;
@@ -421,8 +414,7 @@ namespace TorvoTor.PerfectIt.Interop.Word {
         public int Count {
             get {
                 try {
-                    int rtrnobj = ((int)(this.value.GetType().InvokeMember("Count", global::System.Reflection.BindingFlags.GetProperty, null, this.value, null)));
-                    return rtrnobj;
+                    return ((int)(this.value.GetType().InvokeMember("Count", global::System.Reflection.BindingFlags.GetProperty, null, this.value, null)));
                 }
                 catch (global::System.Reflection.TargetInvocationException e) {
                     throw e.InnerException;
@@ -590,8 +582,7 @@ namespace TorvoTor.PerfectIt.Interop.Word {
         public int Creator {
             get {
                 try {
-                    int rtrnobj = ((int)(this.value.GetType().InvokeMember("Creator", global::System.Reflection.BindingFlags.GetProperty, null, this.value, null)));
-                    return rtrnobj;
+                    return ((int)(this.value.GetType().InvokeMember("Creator", global::System.Reflection.BindingFlags.GetProperty, null, this.value, null)));
                 }
                 catch (global::System.Reflection.TargetInvocationException e) {
                     throw e.InnerException;
@@ -622,8 +613,7 @@ namespace TorvoTor.PerfectIt.Interop.Word {
         public int Count {
             get {
                 try {
-                    int rtrnobj = ((int)(this.value.GetType().InvokeMember("Count", global::System.Reflection.BindingFlags.GetProperty, null, this.value, null)));
-                    return rtrnobj;
+                    return ((int)(this.value.GetType().InvokeMember("Count", global::System.Reflection.BindingFlags.GetProperty, null, this.value, null)));
                 }
                 catch (global::System.Reflection.TargetInvocationException e) {
                     throw e.InnerException;
@@ -734,8 +724,7 @@ namespace TorvoTor.PerfectIt.Interop.Word {
         public int Creator {
             get {
                 try {
-                    int rtrnobj = ((int)(this.value.GetType().InvokeMember("Creator", global::System.Reflection.BindingFlags.GetProperty, null, this.value, null)));
-                    return rtrnobj;
+                    return ((int)(this.value.GetType().InvokeMember("Creator", global::System.Reflection.BindingFlags.GetProperty, null, this.value, null)));
                 }
                 catch (global::System.Reflection.TargetInvocationException e) {
                     throw e.InnerException;
@@ -788,8 +777,7 @@ namespace TorvoTor.PerfectIt.Interop.Word {
         public WdFramesetType Type {
             get {
                 try {
-                    WdFramesetType rtrnobj = ((TorvoTor.PerfectIt.Interop.Word.WdFramesetType)((int)(this.value.GetType().InvokeMember("Type", global::System.Reflection.BindingFlags.GetProperty, null, this.value, null))));
-                    return rtrnobj;
+                    return ((TorvoTor.PerfectIt.Interop.Word.WdFramesetType)((int)(this.value.GetType().InvokeMember("Type", global::System.Reflection.BindingFlags.GetProperty, null, this.value, null))));
                 }
                 catch (global::System.Reflection.TargetInvocationException e) {
                     throw e.InnerException;
@@ -804,8 +792,7 @@ namespace TorvoTor.PerfectIt.Interop.Word {
         public WdFramesetSizeType WidthType {
             get {
                 try {
-                    WdFramesetSizeType rtrnobj = ((TorvoTor.PerfectIt.Interop.Word.WdFramesetSizeType)((int)(this.value.GetType().InvokeMember("WidthType", global::System.Reflection.BindingFlags.GetProperty, null, this.value, null))));
-                    return rtrnobj;
+                    return ((TorvoTor.PerfectIt.Interop.Word.WdFramesetSizeType)((int)(this.value.GetType().InvokeMember("WidthType", global::System.Reflection.BindingFlags.GetProperty, null, this.value, null))));
                 }
                 catch (global::System.Reflection.TargetInvocationException e) {
                     throw e.InnerException;
@@ -829,8 +816,7 @@ namespace TorvoTor.PerfectIt.Interop.Word {
         public WdFramesetSizeType HeightType {
             get {
                 try {
-                    WdFramesetSizeType rtrnobj = ((TorvoTor.PerfectIt.Interop.Word.WdFramesetSizeType)((int)(this.value.GetType().InvokeMember("HeightType", global::System.Reflection.BindingFlags.GetProperty, null, this.value, null))));
-                    return rtrnobj;
+                    return ((TorvoTor.PerfectIt.Interop.Word.WdFramesetSizeType)((int)(this.value.GetType().InvokeMember("HeightType", global::System.Reflection.BindingFlags.GetProperty, null, this.value, null))));
                 }
                 catch (global::System.Reflection.TargetInvocationException e) {
                     throw e.InnerException;
@@ -856,8 +842,7 @@ namespace TorvoTor.PerfectIt.Interop.Word {
                     // Width and Height are read as int, unlike FramesetBorderWidth, which is read
                     // as float. Each unboxing needs that exact type, or it throws
                     // InvalidCastException.
-                    int rtrnobj = ((int)(this.value.GetType().InvokeMember("Width", global::System.Reflection.BindingFlags.GetProperty, null, this.value, null)));
-                    return rtrnobj;
+                    return ((int)(this.value.GetType().InvokeMember("Width", global::System.Reflection.BindingFlags.GetProperty, null, this.value, null)));
                 }
                 catch (global::System.Reflection.TargetInvocationException e) {
                     throw e.InnerException;
@@ -882,8 +867,7 @@ namespace TorvoTor.PerfectIt.Interop.Word {
         public int Height {
             get {
                 try {
-                    int rtrnobj = ((int)(this.value.GetType().InvokeMember("Height", global::System.Reflection.BindingFlags.GetProperty, null, this.value, null)));
-                    return rtrnobj;
+                    return ((int)(this.value.GetType().InvokeMember("Height", global::System.Reflection.BindingFlags.GetProperty, null, this.value, null)));
                 }
                 catch (global::System.Reflection.TargetInvocationException e) {
                     throw e.InnerException;
@@ -907,8 +891,7 @@ namespace TorvoTor.PerfectIt.Interop.Word {
         public int ChildFramesetCount {
             get {
                 try {
-                    int rtrnobj = ((int)(this.value.GetType().InvokeMember("ChildFramesetCount", global::System.Reflection.BindingFlags.GetProperty, null, this.value, null)));
-                    return rtrnobj;
+                    return ((int)(this.value.GetType().InvokeMember("ChildFramesetCount", global::System.Reflection.BindingFlags.GetProperty, null, this.value, null)));
                 }
                 catch (global::System.Reflection.TargetInvocationException e) {
                     throw e.InnerException;
@@ -924,8 +907,7 @@ namespace TorvoTor.PerfectIt.Interop.Word {
                 try {
                     // The border width is unboxed as float, so the late-bound property must return
                     // a single-precision value.
-                    float rtrnobj = ((float)(this.value.GetType().InvokeMember("FramesetBorderWidth", global::System.Reflection.BindingFlags.GetProperty, null, this.value, null)));
-                    return rtrnobj;
+                    return ((float)(this.value.GetType().InvokeMember("FramesetBorderWidth", global::System.Reflection.BindingFlags.GetProperty, null, this.value, null)));
                 }
                 catch (global::System.Reflection.TargetInvocationException e) {
                     throw e.InnerException;
@@ -950,8 +932,7 @@ namespace TorvoTor.PerfectIt.Interop.Word {
                 try {
                     // The color is read as an int and converted to WdColor. A color value with no
                     // named member still converts.
-                    WdColor rtrnobj = ((TorvoTor.PerfectIt.Interop.Word.WdColor)((int)(this.value.GetType().InvokeMember("FramesetBorderColor", global::System.Reflection.BindingFlags.GetProperty, null, this.value, null))));
-                    return rtrnobj;
+                    return ((TorvoTor.PerfectIt.Interop.Word.WdColor)((int)(this.value.GetType().InvokeMember("FramesetBorderColor", global::System.Reflection.BindingFlags.GetProperty, null, this.value, null))));
                 }
                 catch (global::System.Reflection.TargetInvocationException e) {
                     throw e.InnerException;
@@ -974,8 +955,7 @@ namespace TorvoTor.PerfectIt.Interop.Word {
         public WdScrollbarType FrameScrollbarType {
             get {
                 try {
-                    WdScrollbarType rtrnobj = ((TorvoTor.PerfectIt.Interop.Word.WdScrollbarType)((int)(this.value.GetType().InvokeMember("FrameScrollbarType", global::System.Reflection.BindingFlags.GetProperty, null, this.value, null))));
-                    return rtrnobj;
+                    return ((TorvoTor.PerfectIt.Interop.Word.WdScrollbarType)((int)(this.value.GetType().InvokeMember("FrameScrollbarType", global::System.Reflection.BindingFlags.GetProperty, null, this.value, null))));
                 }
                 catch (global::System.Reflection.TargetInvocationException e) {
                     throw e.InnerException;
@@ -998,8 +978,7 @@ namespace TorvoTor.PerfectIt.Interop.Word {
         public bool FrameResizable {
             get {
                 try {
-                    bool rtrnobj = ((bool)(this.value.GetType().InvokeMember("FrameResizable", global::System.Reflection.BindingFlags.GetProperty, null, this.value, null)));
-                    return rtrnobj;
+                    return ((bool)(this.value.GetType().InvokeMember("FrameResizable", global::System.Reflection.BindingFlags.GetProperty, null, this.value, null)));
                 }
                 catch (global::System.Reflection.TargetInvocationException e) {
                     throw e.InnerException;
@@ -1051,8 +1030,7 @@ namespace TorvoTor.PerfectIt.Interop.Word {
         public bool FrameDisplayBorders {
             get {
                 try {
-                    bool rtrnobj = ((bool)(this.value.GetType().InvokeMember("FrameDisplayBorders", global::System.Reflection.BindingFlags.GetProperty, null, this.value, null)));
-                    return rtrnobj;
+                    return ((bool)(this.value.GetType().InvokeMember("FrameDisplayBorders", global::System.Reflection.BindingFlags.GetProperty, null, this.value, null)));
                 }
                 catch (global::System.Reflection.TargetInvocationException e) {
                     throw e.InnerException;
@@ -1106,8 +1084,7 @@ namespace TorvoTor.PerfectIt.Interop.Word {
         public bool FrameLinkToFile {
             get {
                 try {
-                    bool rtrnobj = ((bool)(this.value.GetType().InvokeMember("FrameLinkToFile", global::System.Reflection.BindingFlags.GetProperty, null, this.value, null)));
-                    return rtrnobj;
+                    return ((bool)(this.value.GetType().InvokeMember("FrameLinkToFile", global::System.Reflection.BindingFlags.GetProperty, null, this.value, null)));
                 }
                 catch (global::System.Reflection.TargetInvocationException e) {
                     throw e.InnerException;

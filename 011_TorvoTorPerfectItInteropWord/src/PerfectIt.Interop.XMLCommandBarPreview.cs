@@ -165,8 +165,7 @@ namespace TorvoTor.PerfectIt.Interop.Word {
                     // float exactly. A double or int result throws InvalidCastException here, and
                     // a null result throws NullReferenceException. Neither is caught, because only
                     // TargetInvocationException is handled.
-                    float returnItem = ((float)(this.value.GetType().InvokeMember("Left", System.Reflection.BindingFlags.GetProperty, null, this.value, null)));
-                    return returnItem;
+                    return ((float)(this.value.GetType().InvokeMember("Left", System.Reflection.BindingFlags.GetProperty, null, this.value, null)));
                 }
                 catch (System.Reflection.TargetInvocationException e) {
                     throw e.InnerException;
@@ -190,8 +189,7 @@ namespace TorvoTor.PerfectIt.Interop.Word {
         public float Top {
             get {
                 try {
-                    float returnItem = ((float)(this.value.GetType().InvokeMember("Top", System.Reflection.BindingFlags.GetProperty, null, this.value, null)));
-                    return returnItem;
+                    return ((float)(this.value.GetType().InvokeMember("Top", System.Reflection.BindingFlags.GetProperty, null, this.value, null)));
                 }
                 catch (System.Reflection.TargetInvocationException e) {
                     throw e.InnerException;
@@ -211,8 +209,7 @@ namespace TorvoTor.PerfectIt.Interop.Word {
         public float Height {
             get {
                 try {
-                    float returnItem = ((float)(this.value.GetType().InvokeMember("Height", System.Reflection.BindingFlags.GetProperty, null, this.value, null)));
-                    return returnItem;
+                    return ((float)(this.value.GetType().InvokeMember("Height", System.Reflection.BindingFlags.GetProperty, null, this.value, null)));
                 }
                 catch (System.Reflection.TargetInvocationException e) {
                     throw e.InnerException;
@@ -232,8 +229,7 @@ namespace TorvoTor.PerfectIt.Interop.Word {
         public float Width {
             get {
                 try {
-                    float returnItem = ((float)(this.value.GetType().InvokeMember("Width", System.Reflection.BindingFlags.GetProperty, null, this.value, null)));
-                    return returnItem;
+                    return ((float)(this.value.GetType().InvokeMember("Width", System.Reflection.BindingFlags.GetProperty, null, this.value, null)));
                 }
                 catch (System.Reflection.TargetInvocationException e) {
                     throw e.InnerException;

@@ -114,8 +114,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
             object[] args = new object[] { (int)Type };
             try
             {
-                object result = this.value.GetType().InvokeMember("PPFileDialog", BindingFlags.InvokeMethod, null, this.value, args);
-                return result;
+                return this.value.GetType().InvokeMember("PPFileDialog", BindingFlags.InvokeMethod, null, this.value, args);
             }
             catch (System.Reflection.TargetInvocationException e)
             {

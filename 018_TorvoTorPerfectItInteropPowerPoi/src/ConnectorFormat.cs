@@ -117,8 +117,7 @@ int ConnectionSite)
               try
               {
                   // Unboxing to int throws if the boxed value is any other type.
-                  int retVal = (int)value.GetType().InvokeMember("Creator", BindingFlags.GetProperty, null, value,  null);
-                  return retVal;
+                  return (int)value.GetType().InvokeMember("Creator", BindingFlags.GetProperty, null, value,  null);
               }
               catch (TargetInvocationException ex)
               {
@@ -155,8 +154,7 @@ int ConnectionSite)
         {
             try
             {
-                Microsoft.Office.Core.MsoTriState retVal = (Microsoft.Office.Core.MsoTriState)value.GetType().InvokeMember("BeginConnected", BindingFlags.GetProperty, null, value,  null);
-                return retVal;
+                return (Microsoft.Office.Core.MsoTriState)value.GetType().InvokeMember("BeginConnected", BindingFlags.GetProperty, null, value,  null);
             }
             catch (TargetInvocationException ex)
             {
@@ -193,8 +191,7 @@ int ConnectionSite)
             {
                 // Reading this when the begin end is not connected is left to the host, and any
                 // error it raises surfaces unwrapped.
-                int retVal = (int)value.GetType().InvokeMember("BeginConnectionSite", BindingFlags.GetProperty, null, value,  null);
-                return retVal;
+                return (int)value.GetType().InvokeMember("BeginConnectionSite", BindingFlags.GetProperty, null, value,  null);
             }
             catch (TargetInvocationException ex)
             {
@@ -209,8 +206,7 @@ int ConnectionSite)
         {
             try
             {
-                Microsoft.Office.Core.MsoTriState retVal = (Microsoft.Office.Core.MsoTriState)value.GetType().InvokeMember("EndConnected", BindingFlags.GetProperty, null, value,  null);
-                return retVal;
+                return (Microsoft.Office.Core.MsoTriState)value.GetType().InvokeMember("EndConnected", BindingFlags.GetProperty, null, value,  null);
             }
             catch (TargetInvocationException ex)
             {
@@ -245,8 +241,7 @@ int ConnectionSite)
         {
             try
             {
-                int retVal = (int)value.GetType().InvokeMember("EndConnectionSite", BindingFlags.GetProperty, null, value,  null);
-                return retVal;
+                return (int)value.GetType().InvokeMember("EndConnectionSite", BindingFlags.GetProperty, null, value,  null);
             }
             catch (TargetInvocationException ex)
             {
@@ -263,8 +258,7 @@ int ConnectionSite)
             {
                 // The connector Type uses its own enum, which is separate from the shadow Type
                 // enum.
-                Microsoft.Office.Core.MsoConnectorType retVal = (Microsoft.Office.Core.MsoConnectorType)value.GetType().InvokeMember("Type", BindingFlags.GetProperty, null, value,  null);
-                return retVal;
+                return (Microsoft.Office.Core.MsoConnectorType)value.GetType().InvokeMember("Type", BindingFlags.GetProperty, null, value,  null);
             }
             catch (TargetInvocationException ex)
             {

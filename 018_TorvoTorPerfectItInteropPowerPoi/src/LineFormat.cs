@@ -70,8 +70,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
                   // The unboxing cast needs the boxed value to be exactly an int. A boxed value of
                   // any other numeric type throws InvalidCastException, and that exception is not
                   // caught here.
-                  int retVal = (int)value.GetType().InvokeMember("Creator", BindingFlags.GetProperty, null, value,  null);
-                  return retVal;
+                  return (int)value.GetType().InvokeMember("Creator", BindingFlags.GetProperty, null, value,  null);
               }
               catch (TargetInvocationException ex)
               {
@@ -141,8 +140,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
                 // The enum is cast straight from the boxed result, so the host has to return the
                 // enum or its underlying int. A number outside the named members still casts
                 // without error.
-                Microsoft.Office.Core.MsoArrowheadLength retVal = (Microsoft.Office.Core.MsoArrowheadLength)value.GetType().InvokeMember("BeginArrowheadLength", BindingFlags.GetProperty, null, value,  null);
-                return retVal;
+                return (Microsoft.Office.Core.MsoArrowheadLength)value.GetType().InvokeMember("BeginArrowheadLength", BindingFlags.GetProperty, null, value,  null);
             }
             catch (TargetInvocationException ex)
             {
@@ -170,8 +168,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
         {
             try
             {
-                Microsoft.Office.Core.MsoArrowheadStyle retVal = (Microsoft.Office.Core.MsoArrowheadStyle)value.GetType().InvokeMember("BeginArrowheadStyle", BindingFlags.GetProperty, null, value,  null);
-                return retVal;
+                return (Microsoft.Office.Core.MsoArrowheadStyle)value.GetType().InvokeMember("BeginArrowheadStyle", BindingFlags.GetProperty, null, value,  null);
             }
             catch (TargetInvocationException ex)
             {
@@ -197,8 +194,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
         {
             try
             {
-                Microsoft.Office.Core.MsoArrowheadWidth retVal = (Microsoft.Office.Core.MsoArrowheadWidth)value.GetType().InvokeMember("BeginArrowheadWidth", BindingFlags.GetProperty, null, value,  null);
-                return retVal;
+                return (Microsoft.Office.Core.MsoArrowheadWidth)value.GetType().InvokeMember("BeginArrowheadWidth", BindingFlags.GetProperty, null, value,  null);
             }
             catch (TargetInvocationException ex)
             {
@@ -224,8 +220,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
         {
             try
             {
-                Microsoft.Office.Core.MsoLineDashStyle retVal = (Microsoft.Office.Core.MsoLineDashStyle)value.GetType().InvokeMember("DashStyle", BindingFlags.GetProperty, null, value,  null);
-                return retVal;
+                return (Microsoft.Office.Core.MsoLineDashStyle)value.GetType().InvokeMember("DashStyle", BindingFlags.GetProperty, null, value,  null);
             }
             catch (TargetInvocationException ex)
             {
@@ -251,8 +246,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
         {
             try
             {
-                Microsoft.Office.Core.MsoArrowheadLength retVal = (Microsoft.Office.Core.MsoArrowheadLength)value.GetType().InvokeMember("EndArrowheadLength", BindingFlags.GetProperty, null, value,  null);
-                return retVal;
+                return (Microsoft.Office.Core.MsoArrowheadLength)value.GetType().InvokeMember("EndArrowheadLength", BindingFlags.GetProperty, null, value,  null);
             }
             catch (TargetInvocationException ex)
             {
@@ -278,8 +272,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
         {
             try
             {
-                Microsoft.Office.Core.MsoArrowheadStyle retVal = (Microsoft.Office.Core.MsoArrowheadStyle)value.GetType().InvokeMember("EndArrowheadStyle", BindingFlags.GetProperty, null, value,  null);
-                return retVal;
+                return (Microsoft.Office.Core.MsoArrowheadStyle)value.GetType().InvokeMember("EndArrowheadStyle", BindingFlags.GetProperty, null, value,  null);
             }
             catch (TargetInvocationException ex)
             {
@@ -305,8 +298,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
         {
             try
             {
-                Microsoft.Office.Core.MsoArrowheadWidth retVal = (Microsoft.Office.Core.MsoArrowheadWidth)value.GetType().InvokeMember("EndArrowheadWidth", BindingFlags.GetProperty, null, value,  null);
-                return retVal;
+                return (Microsoft.Office.Core.MsoArrowheadWidth)value.GetType().InvokeMember("EndArrowheadWidth", BindingFlags.GetProperty, null, value,  null);
             }
             catch (TargetInvocationException ex)
             {
@@ -365,8 +357,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
         {
             try
             {
-                Microsoft.Office.Core.MsoPatternType retVal = (Microsoft.Office.Core.MsoPatternType)value.GetType().InvokeMember("Pattern", BindingFlags.GetProperty, null, value,  null);
-                return retVal;
+                return (Microsoft.Office.Core.MsoPatternType)value.GetType().InvokeMember("Pattern", BindingFlags.GetProperty, null, value,  null);
             }
             catch (TargetInvocationException ex)
             {
@@ -392,8 +383,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
         {
             try
             {
-                Microsoft.Office.Core.MsoLineStyle retVal = (Microsoft.Office.Core.MsoLineStyle)value.GetType().InvokeMember("Style", BindingFlags.GetProperty, null, value,  null);
-                return retVal;
+                return (Microsoft.Office.Core.MsoLineStyle)value.GetType().InvokeMember("Style", BindingFlags.GetProperty, null, value,  null);
             }
             catch (TargetInvocationException ex)
             {
@@ -421,8 +411,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
             {
                 // A boxed double or int would fail this float unboxing cast, so the host has to
                 // return a single-precision value.
-                float retVal = (float)value.GetType().InvokeMember("Transparency", BindingFlags.GetProperty, null, value,  null);
-                return retVal;
+                return (float)value.GetType().InvokeMember("Transparency", BindingFlags.GetProperty, null, value,  null);
             }
             catch (TargetInvocationException ex)
             {
@@ -451,8 +440,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
             try
             {
                 // MsoTriState has more than two values, so this is not a plain boolean.
-                Microsoft.Office.Core.MsoTriState retVal = (Microsoft.Office.Core.MsoTriState)value.GetType().InvokeMember("Visible", BindingFlags.GetProperty, null, value,  null);
-                return retVal;
+                return (Microsoft.Office.Core.MsoTriState)value.GetType().InvokeMember("Visible", BindingFlags.GetProperty, null, value,  null);
             }
             catch (TargetInvocationException ex)
             {
@@ -479,8 +467,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
             try
             {
                 // Same unboxing rule as Transparency: the boxed result has to be exactly a float.
-                float retVal = (float)value.GetType().InvokeMember("Weight", BindingFlags.GetProperty, null, value,  null);
-                return retVal;
+                return (float)value.GetType().InvokeMember("Weight", BindingFlags.GetProperty, null, value,  null);
             }
             catch (TargetInvocationException ex)
             {
@@ -506,8 +493,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
         {
             try
             {
-                Microsoft.Office.Core.MsoTriState retVal = (Microsoft.Office.Core.MsoTriState)value.GetType().InvokeMember("InsetPen", BindingFlags.GetProperty, null, value,  null);
-                return retVal;
+                return (Microsoft.Office.Core.MsoTriState)value.GetType().InvokeMember("InsetPen", BindingFlags.GetProperty, null, value,  null);
             }
             catch (TargetInvocationException ex)
             {

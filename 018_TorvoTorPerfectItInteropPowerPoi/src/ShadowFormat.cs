@@ -95,8 +95,7 @@ float Increment)
               try
               {
                   // Unboxing to int fails if the host returns a boxed value of any other type.
-                  int retVal = (int)value.GetType().InvokeMember("Creator", BindingFlags.GetProperty, null, value,  null);
-                  return retVal;
+                  return (int)value.GetType().InvokeMember("Creator", BindingFlags.GetProperty, null, value,  null);
               }
               catch (TargetInvocationException ex)
               {
@@ -163,8 +162,7 @@ float Increment)
             try
             {
                 // MsoTriState is cast from the boxed result without any range check.
-                Microsoft.Office.Core.MsoTriState retVal = (Microsoft.Office.Core.MsoTriState)value.GetType().InvokeMember("Obscured", BindingFlags.GetProperty, null, value,  null);
-                return retVal;
+                return (Microsoft.Office.Core.MsoTriState)value.GetType().InvokeMember("Obscured", BindingFlags.GetProperty, null, value,  null);
             }
             catch (TargetInvocationException ex)
             {
@@ -191,8 +189,7 @@ float Increment)
             try
             {
                 // The boxed result has to be a float, or the cast throws InvalidCastException.
-                float retVal = (float)value.GetType().InvokeMember("OffsetX", BindingFlags.GetProperty, null, value,  null);
-                return retVal;
+                return (float)value.GetType().InvokeMember("OffsetX", BindingFlags.GetProperty, null, value,  null);
             }
             catch (TargetInvocationException ex)
             {
@@ -219,8 +216,7 @@ float Increment)
         {
             try
             {
-                float retVal = (float)value.GetType().InvokeMember("OffsetY", BindingFlags.GetProperty, null, value,  null);
-                return retVal;
+                return (float)value.GetType().InvokeMember("OffsetY", BindingFlags.GetProperty, null, value,  null);
             }
             catch (TargetInvocationException ex)
             {
@@ -246,8 +242,7 @@ float Increment)
         {
             try
             {
-                float retVal = (float)value.GetType().InvokeMember("Transparency", BindingFlags.GetProperty, null, value,  null);
-                return retVal;
+                return (float)value.GetType().InvokeMember("Transparency", BindingFlags.GetProperty, null, value,  null);
             }
             catch (TargetInvocationException ex)
             {
@@ -274,8 +269,7 @@ float Increment)
             try
             {
                 // Shadow Type and Style are separate properties, each cast to its own enum.
-                Microsoft.Office.Core.MsoShadowType retVal = (Microsoft.Office.Core.MsoShadowType)value.GetType().InvokeMember("Type", BindingFlags.GetProperty, null, value,  null);
-                return retVal;
+                return (Microsoft.Office.Core.MsoShadowType)value.GetType().InvokeMember("Type", BindingFlags.GetProperty, null, value,  null);
             }
             catch (TargetInvocationException ex)
             {
@@ -301,8 +295,7 @@ float Increment)
         {
             try
             {
-                Microsoft.Office.Core.MsoTriState retVal = (Microsoft.Office.Core.MsoTriState)value.GetType().InvokeMember("Visible", BindingFlags.GetProperty, null, value,  null);
-                return retVal;
+                return (Microsoft.Office.Core.MsoTriState)value.GetType().InvokeMember("Visible", BindingFlags.GetProperty, null, value,  null);
             }
             catch (TargetInvocationException ex)
             {
@@ -328,8 +321,7 @@ float Increment)
         {
             try
             {
-                Microsoft.Office.Core.MsoShadowStyle retVal = (Microsoft.Office.Core.MsoShadowStyle)value.GetType().InvokeMember("Style", BindingFlags.GetProperty, null, value,  null);
-                return retVal;
+                return (Microsoft.Office.Core.MsoShadowStyle)value.GetType().InvokeMember("Style", BindingFlags.GetProperty, null, value,  null);
             }
             catch (TargetInvocationException ex)
             {
@@ -356,8 +348,7 @@ float Increment)
             try
             {
                 // This uses the same float unboxing rule as the other numeric properties.
-                float retVal = (float)value.GetType().InvokeMember("Blur", BindingFlags.GetProperty, null, value,  null);
-                return retVal;
+                return (float)value.GetType().InvokeMember("Blur", BindingFlags.GetProperty, null, value,  null);
             }
             catch (TargetInvocationException ex)
             {
@@ -383,8 +374,7 @@ float Increment)
         {
             try
             {
-                float retVal = (float)value.GetType().InvokeMember("Size", BindingFlags.GetProperty, null, value,  null);
-                return retVal;
+                return (float)value.GetType().InvokeMember("Size", BindingFlags.GetProperty, null, value,  null);
             }
             catch (TargetInvocationException ex)
             {
@@ -410,8 +400,7 @@ float Increment)
         {
             try
             {
-                Microsoft.Office.Core.MsoTriState retVal = (Microsoft.Office.Core.MsoTriState)value.GetType().InvokeMember("RotateWithShape", BindingFlags.GetProperty, null, value,  null);
-                return retVal;
+                return (Microsoft.Office.Core.MsoTriState)value.GetType().InvokeMember("RotateWithShape", BindingFlags.GetProperty, null, value,  null);
             }
             catch (TargetInvocationException ex)
             {

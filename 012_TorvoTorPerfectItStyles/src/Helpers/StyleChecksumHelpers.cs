@@ -139,9 +139,7 @@ namespace TorvoTor.PerfectIt.Styles.Helpers
         public static Lst<StyleChecksum> GetEquivalentChecksums(StyleChecksum id)
         {
             // This overload reads the property, so each call pays for a full rebuild of the table.
-            Lst<StyleChecksum> result = GetEquivalentChecksums(BuiltInStyles, id);
-
-            return result;
+            return GetEquivalentChecksums(BuiltInStyles, id);
         }
 
         /// <summary>
@@ -158,9 +156,7 @@ namespace TorvoTor.PerfectIt.Styles.Helpers
             // When no entry matches, the result is an empty list rather than none, so callers
             // cannot tell an unknown checksum from a style with no listed checksums. When an entry
             // does match, the whole checksum list of that entry is returned as it is stored.
-            Lst<StyleChecksum> result = match.Match(x => x.Checksums, () => Lst<StyleChecksum>.Empty);
-
-            return result;
+            return match.Match(x => x.Checksums, () => Lst<StyleChecksum>.Empty);
         }
 
         /// <summary>
@@ -170,9 +166,7 @@ namespace TorvoTor.PerfectIt.Styles.Helpers
         public static Option<StyleId> GetStyleIdFromChecksum(StyleChecksum id)
         {
             // This overload also reads the property, so each call rebuilds the table.
-            Option<StyleId> result = GetStyleIdFromChecksum(BuiltInStyles, id);
-
-            return result;
+            return GetStyleIdFromChecksum(BuiltInStyles, id);
         }
 
         /// <summary>
@@ -187,9 +181,7 @@ namespace TorvoTor.PerfectIt.Styles.Helpers
 
             // No match stays none, and a match yields the map key, which is also the entry's Id
             // because the fold keys each entry by its own Id.
-            Option<StyleId> result = match.Map(x => x.Item1);
-
-            return result;
+            return match.Map(x => x.Item1);
         }
 
         /// <summary>
@@ -206,9 +198,7 @@ namespace TorvoTor.PerfectIt.Styles.Helpers
 
             // Unknown styles always get ProcessV2. Only the built-in entries that name Process are
             // handled by the older routine.
-            StyleEventBuilder.StyleEventProcessor result = foundStyle.Match(x => x.Processor, () => StyleEventBuilder.ProcessV2);
-
-            return result;
+            return foundStyle.Match(x => x.Processor, () => StyleEventBuilder.ProcessV2);
         }
     }
 }

@@ -105,9 +105,7 @@ public sealed class ViewPrintPreview : _PresentationViewTypeBase, IEquatable<Vie
     }
     public int CompareTo(ViewPrintPreview other)
     {
-        int Result = isnull(other) ? 1 : 0;
-
-        return Result;
+        return isnull(other) ? 1 : 0;
     }
     public override int GetHashCode()
     {

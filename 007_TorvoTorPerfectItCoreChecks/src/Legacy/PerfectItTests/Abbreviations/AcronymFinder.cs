@@ -278,15 +278,13 @@ namespace TorvoTor.PerfectIt.Core.Checks.Legacy.PerfectItTests.Abbreviations
             // slots are passed as null so they are left as they are.
             string append = styleData.FindReplace.ElementAtOrDefault (resultsRow, 1);
             bool isBespoke = true;
-            AcronymMatch result = am.With (
+            return am.With (
                 null,
                 null,
                 append,
                 styleData.FindReplace.ElementAtOrDefault (resultsRow, 2),
                 styleData.FindReplace.ElementAtOrDefault (resultsRow, 7),
                 isBespoke);
-
-            return result;
         }
 
         private static AcronymMatch ReverseMatch (this AcronymMatch am, bool secondIsInStyle)
