@@ -1043,9 +1043,9 @@ namespace PerfectIt
 				}
 
 				// The fallback starts the pane and re-enters this method once for the same
-				// function. startAttempted is false for every ribbon button that clears it first,
-				// so the recursive call cannot start again if the pane still is not visible; it is
-				// then set to true, which stops further retries until a button resets it.
+				// function. startAttempted is set to true before re-entering, so the recursive call
+				// cannot start again if the pane still is not visible; it stops further retries
+				// until a button resets it.
 				if (handled != true)
 				{
 					switch (ribbonFunctions)
@@ -1054,24 +1054,24 @@ namespace PerfectIt
 							if (!this.startAttempted)
 							{
 								await this.StartPerfectIt();
-								await this.RibbonStyleDropDownGrouping_PerfectItOnThisDocument_Clicked(sender, RibbonFunctions.TypeOfRibbonFunction.SummaryOfErrors, string.Empty);
 								this.startAttempted = true;
+								await this.RibbonStyleDropDownGrouping_PerfectItOnThisDocument_Clicked(sender, RibbonFunctions.TypeOfRibbonFunction.SummaryOfErrors, string.Empty);
 							}
 							break;
 						case RibbonFunctions.TypeOfRibbonFunction.CompileComments:
 							if (!this.startAttempted)
 							{
 								await this.StartPerfectIt();
-								await this.RibbonStyleDropDownGrouping_PerfectItOnThisDocument_Clicked(sender, RibbonFunctions.TypeOfRibbonFunction.CompileComments, string.Empty);
 								this.startAttempted = true;
+								await this.RibbonStyleDropDownGrouping_PerfectItOnThisDocument_Clicked(sender, RibbonFunctions.TypeOfRibbonFunction.CompileComments, string.Empty);
 							}
 							break;
 						case RibbonFunctions.TypeOfRibbonFunction.TableOfAbbrevs:
 							if (!this.startAttempted)
 							{
 								await this.StartPerfectIt();
-								await this.RibbonStyleDropDownGrouping_PerfectItOnThisDocument_Clicked(sender, RibbonFunctions.TypeOfRibbonFunction.TableOfAbbrevs, string.Empty);
 								this.startAttempted = true;
+								await this.RibbonStyleDropDownGrouping_PerfectItOnThisDocument_Clicked(sender, RibbonFunctions.TypeOfRibbonFunction.TableOfAbbrevs, string.Empty);
 							}
 							break;
 						case RibbonFunctions.TypeOfRibbonFunction.ChooseChecks:
@@ -1081,8 +1081,8 @@ namespace PerfectIt
 							if (!this.startAttempted)
 							{
 								await this.StartPerfectIt();
-								await this.RibbonStyleDropDownGrouping_PerfectItOnThisDocument_Clicked(sender, RibbonFunctions.TypeOfRibbonFunction.OpenStyleSheetManager, string.Empty);
 								this.startAttempted = true;
+								await this.RibbonStyleDropDownGrouping_PerfectItOnThisDocument_Clicked(sender, RibbonFunctions.TypeOfRibbonFunction.OpenStyleSheetManager, string.Empty);
 							}
 							break;
 						default:
