@@ -271,18 +271,18 @@ namespace PerfectIt.CustomControls
         if (borderColor.IsEmpty)
         {
           borderColor = ColorSchemes.DropDownListScheme.BorderColor.Get (this.State);
-          int borderThickness = Utils.GetDPISize (1, this.dpi);
-          var borderPen = new Pen (borderColor);
-          // Draws one 1-pixel ring per DPI-scaled pixel of thickness, stepping inward each pass.
-          // Width and Height are reduced by 1 because DrawRectangle also covers the right and
-          // bottom edges.
-          for (int q = 0; q < borderThickness; q++)
-          {
-            e.Graphics.DrawRectangle (borderPen, new Rectangle (borderRect.Left, borderRect.Top, borderRect.Width - 1, borderRect.Height - 1));
-            borderRect.Inflate (-1, -1);
-          }
-          borderPen.Dispose ();
         }
+        int borderThickness = Utils.GetDPISize (1, this.dpi);
+        var borderPen = new Pen (borderColor);
+        // Draws one 1-pixel ring per DPI-scaled pixel of thickness, stepping inward each pass.
+        // Width and Height are reduced by 1 because DrawRectangle also covers the right and
+        // bottom edges.
+        for (int q = 0; q < borderThickness; q++)
+        {
+          e.Graphics.DrawRectangle (borderPen, new Rectangle (borderRect.Left, borderRect.Top, borderRect.Width - 1, borderRect.Height - 1));
+          borderRect.Inflate (-1, -1);
+        }
+        borderPen.Dispose ();
       }
     }
 
