@@ -738,14 +738,14 @@ namespace PerfectIt
 					return;
 				}
 
+				// In keyboard mode every key is marked handled, before the pane's call can return
+				// later, so that Word does not also act on it.
+				e.Handled = true;
 				if (!await this.AddinModule_KeyDown(sender, e))
 				{
 					this.keyboardModeOn = false;
 					this.ResponseToEditWindow();
 				}
-				// In keyboard mode every key is marked handled so that Word does not also act on
-				// it.
-				e.Handled = true;
 			}
 		}
 
