@@ -898,12 +898,11 @@ namespace TorvoTor.PerfectIt.AsposeSupport
             var sw = Stopwatch.GetTimestamp();
             try
             {
-                var node = nodesBeforeAnswer[nodesBeforeAnswer.Count - 1];
-                // Only the nearest node before the answer is used. It is split so that its last
-                // iLength characters move into a new run, but the node added at the start of the
-                // answer is the first half that kept the leading characters.
-                SplitNode((Run)node, node.Range.Text.Length - iLength);
-                nodesInAnswer.Insert(0, node);
+                var node = nodesBeforeAnswer[0];
+                // Only the nearest node before the answer (gathered first) is used. It is split so
+                // that its last iLength characters move into a new run, and that run is added at
+                // the start of the answer.
+                nodesInAnswer.Insert(0, SplitNode((Run)node, node.Range.Text.Length - iLength));
                 GetAnswerText();
             }
             catch (Exception ex)

@@ -1,4 +1,6 @@
+using System.Collections.Generic;
 using System.Runtime.Serialization;
+using Aspose.Words;
 using TorvoTor.PerfectIt.AsposeSupport;
 using TorvoTor.PerfectIt.Core.Checks.Configuration;
 using Xunit;
@@ -19,6 +21,20 @@ namespace PerfectIt.Tests.AsposeSupport
             s.SlideResults(ref counts, ref strings, ref nodes);
             Assert.Equal(new int[,] { { 3 }, { 2 } }, counts);
             Assert.Equal(new string[,] { { "b" }, { "d" } }, strings);
+        }
+
+        [Fact]
+        public void AddPreviousNodeToAnswer_TakesTheTrailingCharactersOfTheNearestNode()
+        {
+            var doc = new Document();
+            var para = new Paragraph(doc);
+            para.AppendChild(new Run(doc, "ab"));
+            para.AppendChild(new Run(doc, "cd"));
+            var answer = para.AppendChild(new Run(doc, "ef"));
+            var range = new NodeRange { nodesInAnswer = new List<Node> { answer } };
+            range.GetPreviousNodes(3);
+            range.AddPreviousNodeToAnswer(1);
+            Assert.Equal("def", range.answerText);
         }
     }
 }
