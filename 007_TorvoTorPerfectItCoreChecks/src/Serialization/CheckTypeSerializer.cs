@@ -25,9 +25,9 @@ namespace TorvoTor.PerfectIt.Core.Checks.Serialization
 				field = objectType.GetField("value__");
 			}
 			catch { }
-			// A type exposing a "value__" field is judged by that field's type, so an enum whose
-			// underlying type is CheckId is accepted. Any other type is judged by itself.
-			return typeof(CheckId).IsAssignableFrom((field?.FieldType) ?? objectType);
+			// A type exposing a "value__" field is judged by that field's type, so an enum (integer
+			// storage) is refused. Any other type is judged by itself: ReadJson yields a CheckType.
+			return typeof(CheckType).IsAssignableFrom((field?.FieldType) ?? objectType);
 		}
 
 		public override void WriteJson(JsonWriter writer, object value, JsonSerializer serializer)

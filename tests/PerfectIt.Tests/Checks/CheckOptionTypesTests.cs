@@ -13,5 +13,13 @@ namespace PerfectIt.Tests.Checks
             var option = CheckOptionTypes.StylePointsStyleOptions.Single(o => (int)o.Key == (int)StyleTypes.Currency);
             Assert.Equal("Currency", option.Value);
         }
+
+        // Registered in the settings, the check-type converter reads a stored id into the check type.
+        [Fact]
+        public void CheckTypeSerializerReadsAnIdIntoItsCheckType()
+        {
+            var settings = new Newtonsoft.Json.JsonSerializerSettings { Converters = { new TorvoTor.PerfectIt.Core.Checks.Serialization.CheckTypeSerializer() } };
+            Assert.Equal(CheckTypes.Wildcards, Newtonsoft.Json.JsonConvert.DeserializeObject<TorvoTor.PerfectIt.DataTypes.Checks.CheckType>(CheckTypes.Wildcards.Id.Value, settings));
+        }
     }
 }
