@@ -71,9 +71,8 @@ namespace TorvoTor.PerfectIt.Core.Checks.Wildcards
                 // Remove listed wildcards from new word (should be an issue for extend word)
                 for (var j = strOldArray.GetUpperBound(0); j > 0; j--)
                 {
-                    // Only "<n" is replaced and the closing ">" stays. Counting down stops "<1"
-                    // from eating the front of "<10".
-                    var strTextToRemove = "<" + Convert.ToString(j);
+                    // The whole placeholder "<n>" is replaced, closing ">" included.
+                    var strTextToRemove = "<" + Convert.ToString(j) + ">";
                     strNewWord = strNewWord.Replace(strTextToRemove, strOldArray[j]);
                 }
 
@@ -81,8 +80,7 @@ namespace TorvoTor.PerfectIt.Core.Checks.Wildcards
                 if (comparisonText != strOldWord)
                 {
 
-                    // Finds ***word runs in the old word. The ">" left by the placeholder loop
-                    // keeps the later code check active.
+                    // Finds ***word runs in the old word.
                     var tmpExtendMatches = Regex.Matches(strOldWord, @"\*\*\*[a-zA-Z0-9_][a-zA-Z0-9_']*", RegexOptions.IgnoreCase);
                     var start = false;
                     var end = false;
