@@ -85,7 +85,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Presenters
             return 
                 FindExistingCustomOption(entityStyleDef.CustomOptions, uniqueId)
                     .Match(style => ToUpdateStyleCustomOptionCommand(checkId, style, preferenceKey, comments, notes), 
-                        failure => ToCreateStyleCustomOptionCommand(checkId, entityStyleDef.CustomOptions, preferenceKey, textToFind))
+                        failure => ToCreateStyleCustomOptionCommand(checkId, entityStyleDef.CustomOptions, preferenceKey, textToFind, comments, notes))
                     .Bind(command => styleService.ProcessCommand(command)
                         .Bind(_ => styleService.GetStyleRulesForCheckAsEither(styleId, checkId))
                         .Bind(rules => rules.CustomOptions.Find(o => o.UniqueId == uniqueId || o.Key.Value == textToFind)
@@ -115,16 +115,16 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Presenters
         /// Command to add new custom option to style
         /// </summary>
         /// <returns>Either a failure or a style command</returns>
-        private Either<Failure, StyleCommand> ToCreateStyleCustomOptionCommand(CheckId checkId, Lst<StyleCustomOption> options, CheckPreferenceTypeKey preferenceKey, string textToFind)
+        private Either<Failure, StyleCommand> ToCreateStyleCustomOptionCommand(CheckId checkId, Lst<StyleCustomOption> options, CheckPreferenceTypeKey preferenceKey, string textToFind,
+            StyleInstructions comments, StyleAnnotations notes)
         {
             // Duplicate keys are refused only on the create path; the comparison is an exact,
             // case-sensitive string match against the rules read before the command runs.
             if (ExistingOptionExistsWithKey(options, textToFind))
                 return new Failure($"There is already an existing option with the key of {textToFind}", FailureType.Validation);
             
-            // New options always start with empty comments and notes, even when the caller
-            // supplied some; they are only kept on the update path.
-            return Right<Failure, StyleCommand>(styleService.NewCreateStyleCustomOptionCommand(styleId, checkId, textToFind, preferenceKey, StyleInstructions.Empty, StyleAnnotations.Empty));
+            // Comments and notes the caller left out start empty.
+            return Right<Failure, StyleCommand>(styleService.NewCreateStyleCustomOptionCommand(styleId, checkId, textToFind, preferenceKey, comments ?? StyleInstructions.Empty, notes ?? StyleAnnotations.Empty));
         }
 
         /// <summary>

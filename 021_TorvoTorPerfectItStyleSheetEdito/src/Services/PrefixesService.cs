@@ -122,7 +122,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Services
 			// duplicates refused.
 			return GetCustomOptionByUniqueId(styleRules.CustomOptions, uniqueId)
 				.Match(a => AddOrUpdateExistingItem(styleId, checkId, a, checkPreferenceTypeKey, instructions ?? StyleInstructions.Empty, annotations ?? StyleAnnotations.Empty),
-					b => AddOrUpdateNewCustomOptionRule(styleId, checkId, styleRules.CustomOptions, checkPreferenceTypeKey, textToFind)).Bind(
+					b => AddOrUpdateNewCustomOptionRule(styleId, checkId, styleRules.CustomOptions, checkPreferenceTypeKey, textToFind, instructions, annotations)).Bind(
 					m =>
 					{
 						// The commands are saved before the option is returned; if saving fails,
@@ -168,14 +168,15 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Services
 		}
 
 		private Either<Failure, (Lst<StyleCommand>, StyleCustomOption)>
-			AddOrUpdateNewCustomOptionRule(StyleId styleId, CheckId checkId, Lst<StyleCustomOption> customOptions, CheckPreferenceTypeKey checkPreferenceTypeKey, string textToFind)
+			AddOrUpdateNewCustomOptionRule(StyleId styleId, CheckId checkId, Lst<StyleCustomOption> customOptions, CheckPreferenceTypeKey checkPreferenceTypeKey, string textToFind,
+				StyleInstructions instructions, StyleAnnotations? annotations)
 		{
 			if (IsExistingCustomOption(customOptions, textToFind))
 				return Left(Failure.New("Cannot add, as it already exists: " + textToFind, FailureType.Logical));
 
 			var styleCustomOption = StyleCustomOption.Empty;
 			StyleCustomOption customOption =
-				styleCustomOption.With(Key: StyleCustomOptionKey.New(textToFind), Value: checkPreferenceTypeKey, UniqueId: StyleUniqueId.New());
+				styleCustomOption.With(Key: StyleCustomOptionKey.New(textToFind), Value: checkPreferenceTypeKey, Instructions: instructions, Annotations: annotations, UniqueId: StyleUniqueId.New());
 			return Right<Failure, (Lst<StyleCommand>, StyleCustomOption)>(( List(StyleCommandCon.CreateStyleCustomOptionCommand(styleId, checkId, customOption)), customOption));
 		}
 		private bool IsExistingCustomOption(Lst<StyleCustomOption> customOptions, string textToFind)

@@ -35,5 +35,21 @@ namespace PerfectIt.Tests.StyleSheetEditor
             Assert.True(presenter.AddOrUpdate(check, CheckPreferenceTypeKey.New(1), "anti").IsLeft);
             Assert.Single(service.GetStyle(house).Bind(s => s.Rules.Find(check)).Map(r => r.CustomOptions).IfNone(Lst<StyleCustomOption>.Empty));
         }
+
+        [Fact]
+        public void NewPrefixKeepsTheCommentsAndNotesGiven()
+        {
+            var house = StyleId.New("House", 1m);
+            var check = CheckTypes.CompoundWords.Id;
+            var service = new StyleService(new StyleEventSqlLiteRepository(Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db")), StyleCache.Empty);
+            Assert.True(service.ProcessCommand(CreateStyleCommand.New(house, StyleDefinition.Empty.With(Id: house, Rules: Map((check, StyleRules.Empty))))).IsRight);
+
+            new PrefixStyleSheetEditorPresenter(service, house)
+                .AddOrUpdate(check, CheckPreferenceTypeKey.New(1), "anti", null, StyleInstructions.New("Hyphenate"), StyleAnnotations.New("House rule"));
+
+            var saved = service.GetStyle(house).Bind(s => s.Rules.Find(check)).Bind(r => r.CustomOptions.HeadOrNone());
+            Assert.Equal(StyleInstructions.New("Hyphenate"), saved.Map(o => o.Instructions).IfNone(StyleInstructions.Empty));
+            Assert.Equal(StyleAnnotations.New("House rule"), saved.Map(o => o.Annotations).IfNone(StyleAnnotations.Empty));
+        }
     }
 }

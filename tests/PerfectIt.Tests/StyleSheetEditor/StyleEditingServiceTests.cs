@@ -132,6 +132,21 @@ namespace PerfectIt.Tests.StyleSheetEditor
         }
 
         [Fact]
+        public void NewPrefixOptionKeepsItsInstructionsAndAnnotations()
+        {
+            var check = CheckTypes.CompoundWords.Id;
+            var service = Store(StyleDefinition.Empty.With(Id: House, Rules: Map((check, StyleRules.Empty))));
+
+            var added = new PrefixesService(service).AddOrUpdate(House, check, TorvoTor.PerfectIt.DataTypes.Checks.CheckPreferenceTypeKey.New(1), "anti", null,
+                StyleInstructions.New("Hyphenate"), StyleAnnotations.New("House rule"));
+
+            var saved = service.GetStyle(House).Bind(s => s.Rules.Find(check)).Bind(r => r.CustomOptions.HeadOrNone());
+            Assert.True(added.IsRight);
+            Assert.Equal(StyleInstructions.New("Hyphenate"), saved.Map(o => o.Instructions).IfNone(StyleInstructions.Empty));
+            Assert.Equal(StyleAnnotations.New("House rule"), saved.Map(o => o.Annotations).IfNone(StyleAnnotations.Empty));
+        }
+
+        [Fact]
         public void RuleWithAPercentSignIsFoundForUpdate()
         {
             var table = new System.Data.DataTable();
