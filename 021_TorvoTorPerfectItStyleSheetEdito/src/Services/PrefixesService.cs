@@ -156,7 +156,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Services
 				return Right<Failure, (Lst<StyleCommand>, StyleCustomOption)>(
 					(
 						List(
-							StyleCommandCon.UpdateStyleCustomOptionCommand(styleId, checkId, styleOption.With(UniqueId: StyleUniqueId.New())),
+							StyleCommandCon.UpdateStyleCustomOptionCommand(styleId, checkId, styleOption),
 							StyleCommandCon.DeleteStyleCustomOptionCommand(styleId, checkId, styleCustomOption)
 						)
 					, styleOption));

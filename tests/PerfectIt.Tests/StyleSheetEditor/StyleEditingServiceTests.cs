@@ -147,6 +147,21 @@ namespace PerfectIt.Tests.StyleSheetEditor
         }
 
         [Fact]
+        public void PrefixOptionWithTheZeroIdIsReturnedUnderTheIdItIsSavedWith()
+        {
+            var check = CheckTypes.CompoundWords.Id;
+            var zero = StyleUniqueId.New(0);
+            var option = StyleCustomOption.Empty.With(Key: StyleCustomOptionKey.New("[anti"), Value: TorvoTor.PerfectIt.DataTypes.Checks.CheckPreferenceTypeKey.New(1), UniqueId: zero);
+            var service = Store(StyleDefinition.Empty.With(Id: House, Rules: Map((check, StyleRules.Empty.With(CustomOptions: List(option))))));
+
+            var updated = new PrefixesService(service).AddOrUpdate(House, check, TorvoTor.PerfectIt.DataTypes.Checks.CheckPreferenceTypeKey.New(2), "anti", zero);
+
+            var saved = service.GetStyle(House).Bind(s => s.Rules.Find(check)).Map(r => r.CustomOptions).IfNone(Lst<StyleCustomOption>.Empty);
+            Assert.Equal(Assert.Single(saved).UniqueId, updated.Map(r => r.Item2.UniqueId).IfLeft(StyleUniqueId.Empty));
+            Assert.NotEqual(zero, saved.Head().UniqueId);
+        }
+
+        [Fact]
         public void RuleWithAPercentSignIsFoundForUpdate()
         {
             var table = new System.Data.DataTable();
