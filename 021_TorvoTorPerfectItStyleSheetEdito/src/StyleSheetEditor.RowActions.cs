@@ -139,7 +139,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor
         {
             // After the delete, the grid is disabled once the table is empty, so an empty grid
             // cannot be selected or edited.
-            DeleteAction(alwaysFindService.Delete, neverFindDataTable, DataTable_ColumnChanged);
+            DeleteAction(neverFindService.Delete, neverFindDataTable, DataTable_ColumnChanged);
             neverFindDataGridView.Enabled = neverFindDataTable.Rows.Count > 0;
         }
 
