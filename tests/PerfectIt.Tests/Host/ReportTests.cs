@@ -64,5 +64,22 @@ namespace PerfectIt.Tests.Host
                 new[,] { { null, "RHS", "Royal Horticultural Society" } }, "the RHS", "Document");
             Assert.Contains("RHS\tRoyal Horticultural Society", PerfectIt.Shared.Reports.TableOfAcronymsGenerator.GeneratePlainTableOfAbbreviationsText(fromDocument));
         }
+
+        // A name found three times (once in the text, twice in an existing table) keeps every definition, and the next
+        // name is neither lost nor merged into it.
+        [Fact]
+        public void ANameListedThreeTimesKeepsEachEntryAndTheNextName()
+        {
+            Func<string, string, string, TorvoTor.PerfectIt.Core.Checks.Acronyms.Acronym> entry = (name, definition, source) =>
+                new TorvoTor.PerfectIt.Core.Checks.Acronyms.Acronym { AcronymName = name, MainDefinition = definition, Source = source, Count = 1 };
+            Func<string, string, string, string> combine = (first, second, third) => string.Join("; ",
+                PerfectIt.Shared.Reports.TableOfAcronymsGenerator.CombineAcronymsFromDocAndTable(
+                        LanguageExt.Prelude.Seq(entry("ABC", first, "Document"), entry("XYZ", "Ex", "Document")),
+                        LanguageExt.Prelude.Seq(entry("ABC", second, "Existing Table of Acronyms"), entry("ABC", third, "Existing Table of Acronyms"),
+                            entry("XYZ", "Ex", "Existing Table of Acronyms")))
+                    .Select(a => a.AcronymName + "=" + a.MainDefinition));
+            Assert.Equal("ABC=Alpha; ABC=Beta; ABC=Gamma; XYZ=Ex", combine("Alpha", "Beta", "Gamma"));
+            Assert.Equal("ABC=Alpha; XYZ=Ex", combine("Alpha", "Alpha", "Alpha"));
+        }
     }
 }

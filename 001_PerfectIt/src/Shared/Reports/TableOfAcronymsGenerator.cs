@@ -207,7 +207,7 @@ public static class TableOfAcronymsGenerator
     {
         // Every entry whose name appears more than once is pulled out here and put back below only
         // in merged or paired form. Sorting by name keeps entries with the same name next to each
-        // other for the pairwise loop.
+        // other for the loop below.
         var acronymsWithMatchingNames = acronyms
             .GroupBy(x => x.AcronymName)
             .Where(g => g.Count() > 1)
@@ -216,24 +216,30 @@ public static class TableOfAcronymsGenerator
             .ToSeq();
         acronyms = acronyms
             .Filter(x => !acronymsWithMatchingNames.Contains(x));
-        // Walks the name-matched entries two at a time, so each name is assumed to occur exactly
-        // twice. A third entry with the same name pairs with the next name's first entry, and an
-        // odd final entry is dropped from the result entirely.
-        for (int i = 0; i < acronymsWithMatchingNames.Count - 1; i += 2)
+        // Walks the name-matched entries in order, carrying the entry held so far for the current
+        // name and pairing it with each further entry of that name, so a name may occur any number
+        // of times. The held entry is added when the name changes and after the last entry.
+        Acronym firstAcronymWithMatchingName = null;
+        foreach (var secondAcronymWithMatchingName in acronymsWithMatchingNames)
         {
-            Acronym firstAcronymWithMatchingName = acronymsWithMatchingNames[i];
-            Acronym secondAcronymWithMatchingName = acronymsWithMatchingNames[i + 1];
+            if (firstAcronymWithMatchingName?.AcronymName != secondAcronymWithMatchingName.AcronymName)
+            {
+                if (firstAcronymWithMatchingName != null)
+                    acronyms = acronyms.Add(firstAcronymWithMatchingName);
+                firstAcronymWithMatchingName = secondAcronymWithMatchingName;
+                continue;
+            }
             var definitionToUse = string.Empty;
 
             // When both entries have a definition, both are kept unchanged, so the same name can
-            // appear twice in the output with different definitions.
+            // appear more than once in the output with different definitions. The second is held
+            // for the next entry of the name; the checks below then see two definitions and skip.
             if (firstAcronymWithMatchingName.MainDefinition.IsNotEmpty()
                 && secondAcronymWithMatchingName.MainDefinition.IsNotEmpty())
             {
                 acronyms = acronyms
                     .Add(firstAcronymWithMatchingName);
-                acronyms = acronyms
-                    .Add(secondAcronymWithMatchingName);
+                firstAcronymWithMatchingName = secondAcronymWithMatchingName;
             }
 
             if (firstAcronymWithMatchingName.MainDefinition.IsEmpty()
@@ -262,17 +268,18 @@ public static class TableOfAcronymsGenerator
                     Source = firstAcronymWithMatchingName.Source + "," + secondAcronymWithMatchingName.Source,
                     Count = Math.Min(firstAcronymWithMatchingName.Count, secondAcronymWithMatchingName.Count)
                 };
-                acronyms = acronyms
-                    .Add(combinedAcronym);
+                firstAcronymWithMatchingName = combinedAcronym;
             }
         }
+        if (firstAcronymWithMatchingName != null)
+            acronyms = acronyms.Add(firstAcronymWithMatchingName);
 
         return acronyms;
     }
     private static Seq<Acronym> CombineAcronymsWithSameNameAndDefinitions(Seq<Acronym> combinedAcronyms)
     {
         // Same-name entries with the same definition are merged first. This way the name-only pass
-        // below sees one entry per agreeing pair, rather than a pair it would keep as two
+        // below sees one entry per agreeing group, rather than a pair it would keep as two
         // duplicates.
         var acronymsWithMatchingNameAndDefinition = combinedAcronyms
             .GroupBy(p => new { p.AcronymName, p.MainDefinition })
@@ -282,15 +289,22 @@ public static class TableOfAcronymsGenerator
             .ToSeq();
         var combinedAcronymsFiltered = combinedAcronyms
             .Filter(x => !acronymsWithMatchingNameAndDefinition.Contains(x));
-        // Pairs entries two at a time, so this relies on each (name, definition) group having
-        // exactly two members. With three identical entries, the third is paired with the next
-        // group or is lost.
-        for (int i = 0; i < acronymsWithMatchingNameAndDefinition.Count - 1; i += 2)
+        // Merges each entry into the one held so far while name and definition stay the same, so
+        // a (name, definition) group of any size becomes one entry. The held entry is added when
+        // the group changes and after the last entry.
+        Acronym firstAcronymWithMatchingNameAndDefinition = null;
+        foreach (var secondAcronymWithMatchingNameAndDefinition in acronymsWithMatchingNameAndDefinition)
         {
-            Acronym firstAcronymWithMatchingNameAndDefinition = acronymsWithMatchingNameAndDefinition[i];
-            Acronym secondAcronymWithMatchingNameAndDefinition = acronymsWithMatchingNameAndDefinition[i + 1];
+            if (firstAcronymWithMatchingNameAndDefinition?.AcronymName != secondAcronymWithMatchingNameAndDefinition.AcronymName
+                || firstAcronymWithMatchingNameAndDefinition.MainDefinition != secondAcronymWithMatchingNameAndDefinition.MainDefinition)
+            {
+                if (firstAcronymWithMatchingNameAndDefinition != null)
+                    combinedAcronymsFiltered = combinedAcronymsFiltered.Add(firstAcronymWithMatchingNameAndDefinition);
+                firstAcronymWithMatchingNameAndDefinition = secondAcronymWithMatchingNameAndDefinition;
+                continue;
+            }
 
-            var combinedAcronym = new Acronym
+            firstAcronymWithMatchingNameAndDefinition = new Acronym
             {
                 AcronymName = firstAcronymWithMatchingNameAndDefinition.AcronymName,
                 MainDefinition = firstAcronymWithMatchingNameAndDefinition.MainDefinition,
@@ -299,9 +313,9 @@ public static class TableOfAcronymsGenerator
                 Count = Math.Min(firstAcronymWithMatchingNameAndDefinition.Count,
                     secondAcronymWithMatchingNameAndDefinition.Count)
             };
-            combinedAcronymsFiltered = combinedAcronymsFiltered
-                .Add(combinedAcronym);
         }
+        if (firstAcronymWithMatchingNameAndDefinition != null)
+            combinedAcronymsFiltered = combinedAcronymsFiltered.Add(firstAcronymWithMatchingNameAndDefinition);
 
         return combinedAcronymsFiltered;
     }
