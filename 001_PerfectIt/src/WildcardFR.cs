@@ -1557,6 +1557,8 @@ namespace PerfectIt
 
 							rng.SetRange(rng.End, rng.End);
 						}
+						else
+							rng.SetRange(rng.End, rng.End);
 					}
 					else
 						findFlag = false;
