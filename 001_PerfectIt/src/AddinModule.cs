@@ -470,6 +470,9 @@ namespace PerfectIt
                 this.HostApp.SetKeyboardMode(this.KeyboardControlActive);
                 return;
             }
+            //we have handled this message, stop processing event. Set before the await: the host
+            // reads Handled as soon as this handler returns, which is at an await that has not completed.
+            e.Handled = true;
             var success = await this.HostApp.SendKeyDownToTaskpane(sender, e);
             // A key the pane cannot take drops out of keyboard mode quietly instead of raising an
             // error.
@@ -479,8 +482,6 @@ namespace PerfectIt
                 this.KeyboardControlActive = false;
                 this.HostApp.SetKeyboardMode(this.KeyboardControlActive);
             }
-            //we have handled this message, stop processing event
-            e.Handled = true;
         }
 
         #region AddinExpress Event Handlers
