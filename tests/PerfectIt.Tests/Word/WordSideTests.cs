@@ -95,5 +95,21 @@ namespace PerfectIt.Tests.Word
             var starts = PerfectIt.MultiDoc.GatherInfoExtensions.TransformToDraftData(data).ParagraphInfo.ConvertAll(p => p.StartIndex);
             Assert.Equal(new[] { 0, 2, -1, 4 }, starts);
         }
+
+        // A ribbon command that needs the pane starts the checker once; when no pane shows after it, the command
+        // re-enters once and stops instead of starting the checker again and again.
+        [Fact]
+        public void ACommandStartsTheCheckerOnceWhenNoPaneShows()
+        {
+            var runOnce = false;
+            var starts = 0;
+            Func<bool, LanguageExt.Unit> none = _ => LanguageExt.Unit.Default;
+            PerfectIt.Word.Hosts.WordAppExtensions.RunDependsOnPerfectIt(
+                PerfectIt.Word.Hosts.WordApp.New(null, null, new AddinExpress.WD.ADXWordTaskPanesCollectionItem()),
+                action => { action(); return LanguageExt.Unit.Default; }, () => runOnce, value => { runOnce = value; return LanguageExt.Unit.Default; },
+                none, none, () => { starts++; return LanguageExt.Unit.Default; },
+                null, PerfectIt.Shared.RibbonFunctions.TypeOfRibbonFunction.SummaryOfErrors);
+            Assert.Equal(1, starts);
+        }
     }
 }
