@@ -895,14 +895,15 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		/// StartRecord and EndRecord pass straight through with no range check here. Any bounds
 		/// rules belong to the handler.
 		/// </summary>
-		public void Invoke([In, MarshalAs(UnmanagedType.Struct)] Document Doc, [In, MarshalAs(UnmanagedType.Struct)] int StartRecord, [In, MarshalAs(UnmanagedType.Struct)] int EndRecord, [In, MarshalAs(UnmanagedType.Struct)] bool Cancel)
+		public void Invoke([In, MarshalAs(UnmanagedType.Struct)] Document Doc, [In, MarshalAs(UnmanagedType.Struct)] int StartRecord, [In, MarshalAs(UnmanagedType.Struct)] int EndRecord, [In, Out, MarshalAs(UnmanagedType.Struct)] ref bool Cancel)
 		{
 			// The four values must keep this order to bind by position. The ints and the bool are
-			// boxed, so the handler receives copies.
+			// boxed, so the handler receives copies; the Cancel it sets is read back from the array.
 			object[] array = new object[4] { Doc.value, StartRecord, EndRecord, Cancel };
 			try
 			{
 				value.GetType().InvokeMember("Invoke", System.Reflection.BindingFlags.InvokeMethod, null, value, array);
+				Cancel = (bool)array[3];
 			}
 			catch (System.Reflection.TargetInvocationException ex)
 			{

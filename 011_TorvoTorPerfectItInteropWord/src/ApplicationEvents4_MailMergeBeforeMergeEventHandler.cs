@@ -43,9 +43,9 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		/// The number of the last record in the range to be merged.
 		/// </param>
 		/// <param name="Cancel">
-		/// The cancel flag passed to the delegate.
+		/// The cancel flag passed to the delegate; on return, the value the delegate set.
 		/// </param>
-		public void Invoke([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] Document Doc, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] int StartRecord, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] int EndRecord, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] bool Cancel)
+		public void Invoke([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] Document Doc, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] int StartRecord, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] int EndRecord, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.Out, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] ref bool Cancel)
 		{
 			// Positions must match the handler's parameters: document, first record, last record,
 			// Cancel. StartRecord and EndRecord go in boxed as int. A null Doc throws here before
@@ -62,6 +62,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 				// InvokeMember picks Invoke by name and these four arguments, so changing the
 				// handler's signature means changing args to match.
 				value.GetType ( ).InvokeMember ( "Invoke", System.Reflection.BindingFlags.InvokeMethod, null, value, args );
+				Cancel = ( bool ) args[3];
 			}
 			catch ( global::System.Reflection.TargetInvocationException ex )
 			{

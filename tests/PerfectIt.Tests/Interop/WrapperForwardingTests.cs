@@ -64,8 +64,31 @@ namespace PerfectIt.Tests.Interop
         public int Alignment { get; set; } = 2;
     }
 
+    public delegate void HostCancelHandler(object Sel, ref bool Cancel);
+    public delegate void HostMergeHandler(object Doc, int StartRecord, int EndRecord, ref bool Cancel);
+
+    public class HostChart
+    {
+        public void GetChartElement(int x, int y, ref int ElementID, ref int Arg1, ref int Arg2)
+        {
+            ElementID = 4; Arg1 = 2; Arg2 = 3;
+        }
+    }
+
+    public class HostFileConverter
+    {
+        public int Creator => 1347571539;
+    }
+
     public class WrapperForwardingTests
     {
+        // Calls the wrapper's Invoke-style method through reflection, which copies ref arguments back into args.
+        static object[] CallAndReadBack(object wrapper, string name, params object[] args)
+        {
+            wrapper.GetType().GetMethod(name).Invoke(wrapper, args);
+            return args;
+        }
+
         [Fact]
         public void RangeText_IsReadAndSetOnTheHostByName()
         {
@@ -142,6 +165,15 @@ namespace PerfectIt.Tests.Interop
             var handler = new WordWrappers.ApplicationEvents3_DocumentBeforeSaveEventHandler(first + second);
             handler.GetInvocationList().DynamicInvoke();
             Assert.Equal(new[] { "first", "second" }, calls);
+        }
+
+        [Fact]
+        public void MailMergeBeforeMerge_HandlersCancelReachesTheCaller()
+        {
+            HostMergeHandler handler = (object doc, int start, int end, ref bool cancel) => cancel = true;
+            var args = CallAndReadBack(new WordWrappers.ApplicationEvents4_MailMergeBeforeMergeEventHandler(handler), "Invoke",
+                new WordWrappers.Document(new object()), 1, 2, false);
+            Assert.Equal(true, args[3]);
         }
     }
 }
