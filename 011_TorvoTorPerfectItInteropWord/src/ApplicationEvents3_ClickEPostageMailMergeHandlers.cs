@@ -33,17 +33,19 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		/// The MarshalAs attributes have no effect on the reflective call below. The arguments are
 		/// forwarded as plain boxed objects.
 		/// </summary>
-		public void Invoke([In, MarshalAs(UnmanagedType.Struct)] Selection Sel, [In, MarshalAs(UnmanagedType.Struct)] bool Cancel)
+		public void Invoke([In, MarshalAs(UnmanagedType.Struct)] Selection Sel, [In, Out, MarshalAs(UnmanagedType.Struct)] ref bool Cancel)
 		{
 			// The order must match the wrapped Invoke's parameter list, because InvokeMember binds
 			// by position. Sel is unwrapped to its underlying object, and a null Sel throws here
-			// before any call. Cancel is boxed, so the handler sees a copy of the value.
+			// before any call. Cancel is boxed, so the handler sees a copy of the value; the value it
+			// sets is read back from the array.
 			object[] array = new object[2] { Sel.value, Cancel };
 			try
 			{
 				// A null binder selects the default binder. That binder picks the overload whose
 				// parameters accept the runtime types in the array.
 				value.GetType().InvokeMember("Invoke", System.Reflection.BindingFlags.InvokeMethod, null, value, array);
+				Cancel = (bool)array[1];
 			}
 			catch (System.Reflection.TargetInvocationException ex)
 			{

@@ -35,9 +35,9 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		/// The selection in the window.
 		/// </param>
 		/// <param name="Cancel">
-		/// The cancel flag passed to the delegate.
+		/// The cancel flag passed to the delegate; on return, the value the delegate set.
 		/// </param>
-		public void Invoke([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] Selection Sel, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] bool Cancel)
+		public void Invoke([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] Selection Sel, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.Out, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] ref bool Cancel)
 		{
 			// Order must match the handler's parameters: the selection's inner object first, then
 			// Cancel. A null Sel throws here, before the handler is called.
@@ -51,6 +51,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 				// InvokeMember binds by name and by these arguments, so adding or reordering
 				// parameters means changing args too.
 				value.GetType ( ).InvokeMember ( "Invoke", System.Reflection.BindingFlags.InvokeMethod, null, value, args );
+				Cancel = ( bool ) args[1];
 			}
 			catch ( global::System.Reflection.TargetInvocationException ex )
 			{

@@ -308,12 +308,12 @@ public class ApplicationEvents2_WindowBeforeRightClickEventHandler
     [Obsolete("Unstable API - this may be removed when the API layer is sufficiently complete")]
     public object VSTOObject => value;
 
-    public void Invoke([global::System.Runtime.InteropServices.In, global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Struct)] Selection Sel, [global::System.Runtime.InteropServices.In, global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Struct)] bool Cancel)
+    public void Invoke([global::System.Runtime.InteropServices.In, global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Struct)] Selection Sel, [global::System.Runtime.InteropServices.In, global::System.Runtime.InteropServices.Out, global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Struct)] ref bool Cancel)
     {
-        // Only Sel is unwrapped. Cancel is a plain bool and is boxed into d_ as it stands. A null
-        // Sel throws NullReferenceException before the handler runs.
+        // Only Sel is unwrapped. Cancel is a plain bool, boxed into d_ and read back from it after
+        // the handler. A null Sel throws NullReferenceException before the handler runs.
         object[] d_ = new object[] { Sel.value, Cancel };
-        try { value.GetType().InvokeMember("Invoke", global::System.Reflection.BindingFlags.InvokeMethod, null, value, d_); }
+        try { value.GetType().InvokeMember("Invoke", global::System.Reflection.BindingFlags.InvokeMethod, null, value, d_); Cancel = (bool)d_[1]; }
         catch (global::System.Reflection.TargetInvocationException ex) { throw ex.InnerException; }
     }
     public void GetObjectData([global::System.Runtime.InteropServices.In, global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Struct)] global::System.Runtime.Serialization.SerializationInfo info, [global::System.Runtime.InteropServices.In, global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Struct)] global::System.Runtime.Serialization.StreamingContext context)

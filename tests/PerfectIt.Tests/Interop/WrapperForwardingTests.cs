@@ -175,5 +175,14 @@ namespace PerfectIt.Tests.Interop
                 new WordWrappers.Document(new object()), 1, 2, false);
             Assert.Equal(true, args[3]);
         }
+
+        [Fact]
+        public void WindowBeforeRightClick_HandlersCancelReachesTheCaller()
+        {
+            HostCancelHandler handler = (object sel, ref bool cancel) => cancel = true;
+            var args = CallAndReadBack(new WordWrappers.ApplicationEvents4_WindowBeforeRightClickEventHandler(handler), "Invoke",
+                new WordWrappers.Selection(new object()), false);
+            Assert.Equal(true, args[1]);
+        }
     }
 }
