@@ -197,14 +197,15 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		[Obsolete("Unstable API - this may be removed when the API layer is sufficiently complete", false)]
 		public object VSTOObject => value;
 
-		public void Invoke([In, MarshalAs(UnmanagedType.Struct)] Selection Sel, [In, MarshalAs(UnmanagedType.Struct)] bool Cancel)
+		public void Invoke([In, MarshalAs(UnmanagedType.Struct)] Selection Sel, [In, Out, MarshalAs(UnmanagedType.Struct)] ref bool Cancel)
 		{
 			// Sel is unwrapped, and Cancel is boxed by value, in the same order as the wrapped
-			// Invoke's parameters.
+			// Invoke's parameters. The Cancel the handler sets is read back from the array.
 			object[] array = new object[2] { Sel.value, Cancel };
 			try
 			{
 				value.GetType().InvokeMember("Invoke", System.Reflection.BindingFlags.InvokeMethod, null, value, array);
+				Cancel = (bool)array[1];
 			}
 			catch (System.Reflection.TargetInvocationException ex)
 			{

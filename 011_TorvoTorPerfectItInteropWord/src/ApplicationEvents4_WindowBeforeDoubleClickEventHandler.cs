@@ -36,9 +36,9 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		/// The selection in the window.
 		/// </param>
 		/// <param name="Cancel">
-		/// The cancel flag passed to the delegate.
+		/// The cancel flag passed to the delegate; on return, the value the delegate set.
 		/// </param>
-		public void Invoke([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] Selection Sel, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] bool Cancel)
+		public void Invoke([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] Selection Sel, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.Out, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] ref bool Cancel)
 		{
 			// Sel is unwrapped to its inner object, then Cancel follows; the order must match the
 			// handler's signature. A null Sel throws NullReferenceException here.
@@ -50,6 +50,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 			try
 			{
 				value.GetType ( ).InvokeMember ( "Invoke", System.Reflection.BindingFlags.InvokeMethod, null, value, args );
+				Cancel = ( bool ) args[1];
 			}
 			catch ( global::System.Reflection.TargetInvocationException ex )
 			{

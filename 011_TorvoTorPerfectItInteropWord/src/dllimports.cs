@@ -391,12 +391,12 @@ public class ApplicationEvents2_WindowBeforeDoubleClickEventHandler
     [Obsolete("Unstable API - this may be removed when the API layer is sufficiently complete")]
     public object VSTOObject => value;
 
-    public void Invoke([global::System.Runtime.InteropServices.In, global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Struct)] Selection Sel, [global::System.Runtime.InteropServices.In, global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Struct)] bool Cancel)
+    public void Invoke([global::System.Runtime.InteropServices.In, global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Struct)] Selection Sel, [global::System.Runtime.InteropServices.In, global::System.Runtime.InteropServices.Out, global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Struct)] ref bool Cancel)
     {
-        // Only Sel is unwrapped, as in the right-click wrapper. Cancel is boxed as a plain bool,
-        // and a null Sel throws before the handler runs.
+        // Only Sel is unwrapped, as in the right-click wrapper. Cancel is boxed as a plain bool and
+        // read back after the handler, and a null Sel throws before the handler runs.
         object[] d_ = new object[] { Sel.value, Cancel };
-        try { value.GetType().InvokeMember("Invoke", global::System.Reflection.BindingFlags.InvokeMethod, null, value, d_); }
+        try { value.GetType().InvokeMember("Invoke", global::System.Reflection.BindingFlags.InvokeMethod, null, value, d_); Cancel = (bool)d_[1]; }
         catch (global::System.Reflection.TargetInvocationException ex) { throw ex.InnerException; }
     }
     public void GetObjectData([global::System.Runtime.InteropServices.In, global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Struct)] global::System.Runtime.Serialization.SerializationInfo info, [global::System.Runtime.InteropServices.In, global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Struct)] global::System.Runtime.Serialization.StreamingContext context)

@@ -33,7 +33,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
 		/// <summary>
 		/// Sel must not be null, because its underlying object is read before the call.
 		/// </summary>
-		public void Invoke([In] [MarshalAs(UnmanagedType.Struct)] TorvoTor.PerfectIt.Interop.PowerPoint.Selection Sel, [In] [MarshalAs(UnmanagedType.Struct)] bool Cancel)
+		public void Invoke([In] [MarshalAs(UnmanagedType.Struct)] TorvoTor.PerfectIt.Interop.PowerPoint.Selection Sel, [In] [Out] [MarshalAs(UnmanagedType.Struct)] ref bool Cancel)
 		{
 			// Arguments follow the handler's Invoke order: the raw selection object first, then
 			// the cancel flag.
@@ -44,6 +44,7 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
 				// A missing or mismatched member raises MissingMethodException, which is not
 				// caught below.
 				this.value.GetType().InvokeMember("Invoke", System.Reflection.BindingFlags.InvokeMethod, null, this.value, args);
+				Cancel = (bool)args[1];
 			}
 			catch (TargetInvocationException e)
 			{

@@ -184,5 +184,14 @@ namespace PerfectIt.Tests.Interop
                 new WordWrappers.Selection(new object()), false);
             Assert.Equal(true, args[1]);
         }
+
+        [Fact]
+        public void PowerPointWindowBeforeDoubleClick_HandlersCancelReachesTheCaller()
+        {
+            HostCancelHandler handler = (object sel, ref bool cancel) => cancel = true;
+            var args = CallAndReadBack(new PptWrappers.EApplication_WindowBeforeDoubleClickEventHandler(handler), "Invoke",
+                new PptWrappers.Selection(new object()), false);
+            Assert.Equal(true, args[1]);
+        }
     }
 }
