@@ -118,10 +118,10 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		}
 		
 		/// <summary>
-		/// All five integers are passed by value in a fresh array. Any values the COM method writes
-		/// back land in paramList, which is discarded, so callers see only their own inputs.
+		/// All five integers are passed in a fresh array. The values the COM method writes back
+		/// land in paramList and are copied to ElementID, Arg1 and Arg2.
 		/// </summary>
-		public void GetChartElement([In, MarshalAs(UnmanagedType.Struct)] int x, [In, MarshalAs(UnmanagedType.Struct)] int y, [In, MarshalAs(UnmanagedType.Struct)] int ElementID, [In, MarshalAs(UnmanagedType.Struct)] int Arg1, [In, MarshalAs(UnmanagedType.Struct)] int Arg2)
+		public void GetChartElement([In, MarshalAs(UnmanagedType.Struct)] int x, [In, MarshalAs(UnmanagedType.Struct)] int y, [In, Out, MarshalAs(UnmanagedType.Struct)] ref int ElementID, [In, Out, MarshalAs(UnmanagedType.Struct)] ref int Arg1, [In, Out, MarshalAs(UnmanagedType.Struct)] ref int Arg2)
 		{
 			object[] paramList = new object[5];
 			paramList[0] = x;
@@ -132,6 +132,9 @@ namespace TorvoTor.PerfectIt.Interop.Word
 			try
 			{
 				this.value.GetType().InvokeMember("GetChartElement", BindingFlags.InvokeMethod, null, this.value, paramList);
+				ElementID = (int)paramList[2];
+				Arg1 = (int)paramList[3];
+				Arg2 = (int)paramList[4];
 			}
 			catch (TargetInvocationException targetInvocationException)
 			{

@@ -2034,10 +2034,10 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
 		/// <param name="ElementID">The value that identifies the chart element.</param>
 		/// <param name="Arg1">The first argument. Read-only Long.</param>
 		/// <param name="Arg2">The second argument. Read-only Long.</param>
-		public void GetChartElement([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] int X, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] int Y, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] int ElementID, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] int Arg1, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] int Arg2)
+		public void GetChartElement([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] int X, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] int Y, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.OutAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] ref int ElementID, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.OutAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] ref int Arg1, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.OutAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] ref int Arg2)
 		{
-			// The array is built from copies of the arguments, so any value the host writes back
-			// into it is not visible to the caller.
+			// The array is built from copies of the arguments; the values the host writes back
+			// into it are copied to ElementID, Arg1 and Arg2 after the call.
 			object[] parameters = new object[] {
 					X,
 					Y,
@@ -2053,6 +2053,9 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
 						null,
 						this.value,
 						parameters);
+				ElementID = (int)parameters[2];
+				Arg1 = (int)parameters[3];
+				Arg2 = (int)parameters[4];
 			}
 			catch (System.Reflection.TargetInvocationException t)
 			{

@@ -193,5 +193,12 @@ namespace PerfectIt.Tests.Interop
                 new PptWrappers.Selection(new object()), false);
             Assert.Equal(true, args[1]);
         }
+
+        [Fact]
+        public void PowerPointGetChartElement_GivesTheElementTheHostFound()
+        {
+            var args = CallAndReadBack(new PptWrappers.Chart(new HostChart()), "GetChartElement", 10, 20, 0, 0, 0);
+            Assert.Equal(new object[] { 10, 20, 4, 2, 3 }, args);
+        }
     }
 }
