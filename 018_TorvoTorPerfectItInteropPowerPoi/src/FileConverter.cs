@@ -79,17 +79,14 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
 				}
 			}
 		}
-		public TorvoTor.PerfectIt.Interop.PowerPoint.FileConverters Creator
+		public int Creator
 		{
 			get
 			{
 				try
 				{
-					object retVal = value.GetType().InvokeMember("Creator", BindingFlags.GetProperty, null, value, null);
-					// Creator is wrapped here as a FileConverters collection, not returned as the
-					// int that TextFrame2 and Axes expose.
-					if (retVal != null)  return new TorvoTor.PerfectIt.Interop.PowerPoint.FileConverters(retVal);
-					else return null;
+					// Creator is the host's int code, as TextFrame2 and Axes expose it.
+					return (int)value.GetType().InvokeMember("Creator", BindingFlags.GetProperty, null, value, null);
 				}
 				catch (System.Reflection.TargetInvocationException ex)
 				{

@@ -200,5 +200,12 @@ namespace PerfectIt.Tests.Interop
             var args = CallAndReadBack(new PptWrappers.Chart(new HostChart()), "GetChartElement", 10, 20, 0, 0, 0);
             Assert.Equal(new object[] { 10, 20, 4, 2, 3 }, args);
         }
+
+        [Fact]
+        public void PowerPointFileConverterCreator_IsTheHostsCode()
+        {
+            object creator = new PptWrappers.FileConverter(new HostFileConverter()).Creator;
+            Assert.Equal(1347571539, creator);
+        }
     }
 }
