@@ -202,9 +202,9 @@ namespace TorvoTor.PerfectIt.Interop.Word
             }
         }
         /// <summary>
-        /// Cancel is passed by value after the unwrapped Sel; changes to it by the callee are lost.
+        /// Cancel is passed after the unwrapped Sel; the value the callee sets is read back.
         /// </summary>
-        public void WindowBeforeRightClick([In, MarshalAs(UnmanagedType.Struct)] Selection Sel, [In, MarshalAs(UnmanagedType.Struct)] bool Cancel)
+        public void WindowBeforeRightClick([In, MarshalAs(UnmanagedType.Struct)] Selection Sel, [In, Out, MarshalAs(UnmanagedType.Struct)] ref bool Cancel)
         {
             object[] args = new object[2];
             args[0] = Sel.value;
@@ -213,6 +213,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
             { 
                 value.GetType().InvokeMember("WindowBeforeRightClick", BindingFlags.InvokeMethod, null, 
                         value, args);
+                Cancel = (bool)args[1];
             }
             catch (TargetInvocationException tie)
             {

@@ -203,10 +203,10 @@ namespace TorvoTor.PerfectIt.Interop.Word
             }
         }
         /// <summary>
-        /// Sel is unwrapped before forwarding, and Cancel goes in by value, so nothing set on it
-        /// comes back.
+        /// Sel is unwrapped before forwarding, and the Cancel the callee sets is read back from
+        /// the argument array.
         /// </summary>
-        public void WindowBeforeRightClick([In, MarshalAs(UnmanagedType.Struct)] Selection Sel, [In, MarshalAs(UnmanagedType.Struct)] bool Cancel)
+        public void WindowBeforeRightClick([In, MarshalAs(UnmanagedType.Struct)] Selection Sel, [In, Out, MarshalAs(UnmanagedType.Struct)] ref bool Cancel)
         {
             object[] args = new object[2];
             args[0] = Sel.value;
@@ -215,6 +215,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
             { 
                 value.GetType().InvokeMember("WindowBeforeRightClick", BindingFlags.InvokeMethod, null, 
                         value, args);
+                Cancel = (bool)args[1];
             }
             catch (TargetInvocationException tie)
             {
