@@ -220,7 +220,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
                 throw tie.InnerException;
             }
         }
-        public void WindowBeforeDoubleClick([In, MarshalAs(UnmanagedType.Struct)] Selection Sel, [In, MarshalAs(UnmanagedType.Struct)] bool Cancel)
+        public void WindowBeforeDoubleClick([In, MarshalAs(UnmanagedType.Struct)] Selection Sel, [In, Out, MarshalAs(UnmanagedType.Struct)] ref bool Cancel)
         {
             object[] args = new object[2];
             args[0] = Sel.value;
@@ -229,6 +229,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
             { 
                 value.GetType().InvokeMember("WindowBeforeDoubleClick", BindingFlags.InvokeMethod, null, 
                         value, args);
+                Cancel = (bool)args[1];
             }
             catch (TargetInvocationException tie)
             {

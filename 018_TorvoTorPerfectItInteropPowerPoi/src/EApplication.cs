@@ -74,11 +74,12 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
               throw e.InnerException; 
            }
 		}
-		public void WindowBeforeDoubleClick( [In, MarshalAs(UnmanagedType.Struct)]  Selection Sel, [In, MarshalAs(UnmanagedType.Struct)]  bool Cancel) 
+		public void WindowBeforeDoubleClick( [In, MarshalAs(UnmanagedType.Struct)]  Selection Sel, [In, Out, MarshalAs(UnmanagedType.Struct)]  ref bool Cancel) 
 		{
 					   object[] paramArray = new object[] { Sel.value,Cancel }; 
            try { 
               value.GetType().InvokeMember("WindowBeforeDoubleClick", BindingFlags.InvokeMethod, null, value, paramArray);
+              Cancel = (bool)paramArray[1];
            } catch (System.Reflection.TargetInvocationException e) { 
               throw e.InnerException; 
            }
