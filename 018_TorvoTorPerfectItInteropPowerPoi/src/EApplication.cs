@@ -60,16 +60,17 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
            }
 		}
 		/// <summary>
-		/// Cancel is passed by value inside the array, and the array is never read after the call,
-		/// so a change the target makes to it never reaches the caller.
+		/// Cancel is passed inside the array, and the value the target sets there is read back
+		/// after the call.
 		/// </summary>
-		public void WindowBeforeRightClick( [In, MarshalAs(UnmanagedType.Struct)]  Selection Sel, [In, MarshalAs(UnmanagedType.Struct)]  bool Cancel) 
+		public void WindowBeforeRightClick( [In, MarshalAs(UnmanagedType.Struct)]  Selection Sel, [In, Out, MarshalAs(UnmanagedType.Struct)]  ref bool Cancel) 
 		{
 					   // Boxes Cancel beside the unwrapped selection. Argument order must match
 					   // the target member's parameter order, because dispatch is positional.
 					   object[] paramArray = new object[] { Sel.value,Cancel }; 
            try { 
               value.GetType().InvokeMember("WindowBeforeRightClick", BindingFlags.InvokeMethod, null, value, paramArray);
+              Cancel = (bool)paramArray[1];
            } catch (System.Reflection.TargetInvocationException e) { 
               throw e.InnerException; 
            }
