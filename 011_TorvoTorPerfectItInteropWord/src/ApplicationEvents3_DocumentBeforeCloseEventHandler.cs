@@ -104,9 +104,9 @@ namespace TorvoTor.PerfectIt.Interop.Word
         /// Implements Invoke
         /// </summary>
         /// <param Name="Doc">Document</param>
-        /// <param Name="Cancel">bool</param>
+        /// <param Name="Cancel">bool; on return, the value the handler set</param>
         /// <returns>void</returns>
-        public void Invoke([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)]Document Doc, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)]bool Cancel)
+        public void Invoke([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)]Document Doc, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.Out, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)]ref bool Cancel)
         {
             // The order is the document first, then Cancel, matching the handler's parameters. The
             // object inside the Doc wrapper is passed, and a null Doc throws
@@ -123,6 +123,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
                     null,
                     value,
                     args);
+                Cancel = (bool)args[1];
             }
             catch (System.Reflection.TargetInvocationException e)
             {

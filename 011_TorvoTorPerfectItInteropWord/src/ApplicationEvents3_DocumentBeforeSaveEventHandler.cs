@@ -102,10 +102,10 @@ namespace TorvoTor.PerfectIt.Interop.Word
         /// Implements Invoke
         /// </summary>
         /// <param Name="Doc">Document</param>
-        /// <param Name="SaveAsUI">bool</param>
-        /// <param Name="Cancel">bool</param>
+        /// <param Name="SaveAsUI">bool; on return, the value the handler set</param>
+        /// <param Name="Cancel">bool; on return, the value the handler set</param>
         /// <returns>void</returns>
-        public void Invoke([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)]Document Doc, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)]bool SaveAsUI, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)]bool Cancel)
+        public void Invoke([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)]Document Doc, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.Out, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)]ref bool SaveAsUI, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.Out, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)]ref bool Cancel)
         {
             // The order is document, SaveAsUI, Cancel. Both flags are bool, so swapping them would
             // still bind without error while passing each value to the wrong parameter. A null Doc
@@ -122,6 +122,8 @@ namespace TorvoTor.PerfectIt.Interop.Word
                     null,
                     value,
                     args);
+                SaveAsUI = (bool)args[1];
+                Cancel = (bool)args[2];
             }
             catch (System.Reflection.TargetInvocationException e)
             {

@@ -36,17 +36,18 @@ namespace TorvoTor.PerfectIt.Interop.Word
         
         public void Invoke(
                     [In, MarshalAs(UnmanagedType.Struct)] Document Doc, 
-                    [In, MarshalAs(UnmanagedType.Struct)] bool Cancel)
+                    [In, Out, MarshalAs(UnmanagedType.Struct)] ref bool Cancel)
         {
             // The delegate expects the raw document, so Doc is unwrapped here, and a null Doc
             // throws before the delegate runs. The arguments must follow the delegate's signature:
-            // the document first, then Cancel.
+            // the document first, then Cancel. The Cancel the delegate sets is read back after it.
             object[] args = new object[] {
                     Doc.value,
                     Cancel};
             try
             {
                 value.GetType().InvokeMember("Invoke", System.Reflection.BindingFlags.InvokeMethod, null, value, args);
+                Cancel = (bool)args[1];
             }
             catch (System.Reflection.TargetInvocationException e)
             {

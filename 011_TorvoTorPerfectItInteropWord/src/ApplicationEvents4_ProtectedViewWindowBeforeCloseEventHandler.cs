@@ -16,7 +16,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		public void Invoke(
 			[global::System.Runtime.InteropServices.In()][global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Struct)] global::TorvoTor.PerfectIt.Interop.Word.ProtectedViewWindow PvWindow,
 			[global::System.Runtime.InteropServices.In()][global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Struct)] int CloseReason,
-			[global::System.Runtime.InteropServices.In()][global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Struct)] bool Cancel) {
+			[global::System.Runtime.InteropServices.In()][global::System.Runtime.InteropServices.Out()][global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Struct)] ref bool Cancel) {
 			// Argument order is window, reason, cancel, and it must match the target's Invoke
 			// signature because binding is by position.
 			object[] args = new object[3];
@@ -24,8 +24,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 			// CloseReason is passed as a plain int, not an enum, so the target must accept an int
 			// or a type the default binder converts it to.
 			args[1] = CloseReason;
-			// Cancel is boxed by value and never read back, so a handler that sets it does not
-			// change what the caller sees.
+			// Cancel is boxed, and the value the handler sets is read back after the call.
 			args[2] = Cancel;
 			try {
 				this.value.GetType().InvokeMember(
@@ -34,6 +33,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 					null,
 					this.value,
 					args);
+				Cancel = (bool)args[2];
 			}
 			catch (System.Reflection.TargetInvocationException ex) {
 				// Rethrows the handler's own exception rather than the reflection wrapper; its

@@ -14,12 +14,11 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		#region Delegate Invoke Method
 		public void Invoke(
 			[global::System.Runtime.InteropServices.In()][global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Struct)] global::TorvoTor.PerfectIt.Interop.Word.ProtectedViewWindow PvWindow,
-			[global::System.Runtime.InteropServices.In()][global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Struct)] bool Cancel) {
+			[global::System.Runtime.InteropServices.In()][global::System.Runtime.InteropServices.Out()][global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Struct)] ref bool Cancel) {
 			object[] args = new object[2];
 			// PvWindow must not be null, because its inner object is read before the call.
 			args[0] = PvWindow.value;
-			// Cancel is boxed by value and never read back, so setting it inside the handler has
-			// no effect on the caller.
+			// Cancel is boxed, and the value the handler sets is read back after the call.
 			args[1] = Cancel;
 			try {
 				this.value.GetType().InvokeMember(
@@ -28,6 +27,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 					null,
 					this.value,
 					args);
+				Cancel = (bool)args[1];
 			}
 			catch (System.Reflection.TargetInvocationException ex) {
 				// Rethrows the handler's own exception in place of the reflection wrapper, with

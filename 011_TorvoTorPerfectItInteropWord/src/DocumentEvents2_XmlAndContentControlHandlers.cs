@@ -409,17 +409,18 @@ namespace TorvoTor.PerfectIt.Interop.Word {
             }
         }
         /// <param name="ContentControl">In instance of <see href="datatype_ContentControl.htm">ContentControl</see></param>
-        /// <param name="Cancel">In Object instance of type &lt;see cref="bool"/&gt;</param>
-        public void Invoke([In, MarshalAs(UnmanagedType.Struct)] global::TorvoTor.PerfectIt.Interop.Word.ContentControl ContentControl, [In, MarshalAs(UnmanagedType.Struct)] bool Cancel) {
+        /// <param name="Cancel">In/Out Object instance of type &lt;see cref="bool"/&gt;; on return, the value the handler set</param>
+        public void Invoke([In, MarshalAs(UnmanagedType.Struct)] global::TorvoTor.PerfectIt.Interop.Word.ContentControl ContentControl, [In, Out, MarshalAs(UnmanagedType.Struct)] ref bool Cancel) {
             object[] paramsArray = new object[2];
             // The control goes first and the Cancel flag second, matching the handler's parameter
             // order.
             paramsArray[0] = ContentControl.value;
-            // Cancel is boxed into the array. After the call, any value the handler writes back
-            // into that array slot is not copied back to the caller.
+            // Cancel is boxed into the array. After the call, the value the handler writes back
+            // into that array slot is copied back to the caller.
             paramsArray[1] = Cancel;
             try {
                 this.value.GetType().InvokeMember("Invoke", BindingFlags.InvokeMethod, null, this.value, paramsArray);
+                Cancel = (bool)paramsArray[1];
             } catch (TargetInvocationException e) {
                 throw e.InnerException;
             }

@@ -753,8 +753,9 @@ namespace TorvoTor.PerfectIt.Interop.Word {
 
 		/// <summary>
 		/// Wrapper method for Microsoft.Office.Interop.Word.ApplicationEvents2_DocumentBeforeCloseEventHandler.Invoke.
+		/// Cancel comes back with the value the handler set.
 		/// </summary>
-		public void Invoke([In()][MarshalAs(UnmanagedType.Struct)] Document Doc, [In()][MarshalAs(UnmanagedType.Struct)] System.Boolean Cancel) {
+		public void Invoke([In()][MarshalAs(UnmanagedType.Struct)] Document Doc, [In()][Out()][MarshalAs(UnmanagedType.Struct)] ref System.Boolean Cancel) {
 			object[] paramArray = new object[2];
 			// Position 0 holds the document and position 1 holds Cancel, matching the target's
 			// parameter order, because the reflection binder pairs them by index only.
@@ -764,6 +765,7 @@ namespace TorvoTor.PerfectIt.Interop.Word {
 				// Exceptions from the close handler reach the caller as their own type through the
 				// catch below.
 				value.GetType().InvokeMember("Invoke", BindingFlags.InvokeMethod, null, value, paramArray);
+				Cancel = (bool)paramArray[1];
 			} catch(System.Reflection.TargetInvocationException ex) {
 				throw ex.InnerException;
 			}
@@ -908,8 +910,9 @@ namespace TorvoTor.PerfectIt.Interop.Word {
 
 		/// <summary>
 		/// Wrapper method for Microsoft.Office.Interop.Word.ApplicationEvents2_DocumentBeforePrintEventHandler.Invoke.
+		/// Cancel comes back with the value the handler set.
 		/// </summary>
-		public void Invoke([In()][MarshalAs(UnmanagedType.Struct)] Document Doc, [In()][MarshalAs(UnmanagedType.Struct)] System.Boolean Cancel) {
+		public void Invoke([In()][MarshalAs(UnmanagedType.Struct)] Document Doc, [In()][Out()][MarshalAs(UnmanagedType.Struct)] ref System.Boolean Cancel) {
 			object[] paramArray = new object[2];
 			// Same positional rule as the close handler: the document must stay at index 0 and
 			// Cancel at index 1.
@@ -917,6 +920,7 @@ namespace TorvoTor.PerfectIt.Interop.Word {
 			paramArray[1] = Cancel;
 			try {
 				value.GetType().InvokeMember("Invoke", BindingFlags.InvokeMethod, null, value, paramArray);
+				Cancel = (bool)paramArray[1];
 			} catch(System.Reflection.TargetInvocationException ex) {
 				throw ex.InnerException;
 			}
@@ -1061,8 +1065,9 @@ namespace TorvoTor.PerfectIt.Interop.Word {
 
 		/// <summary>
 		/// Wrapper method for Microsoft.Office.Interop.Word.ApplicationEvents2_DocumentBeforeSaveEventHandler.Invoke.
+		/// SaveAsUI and Cancel come back with the values the handler set.
 		/// </summary>
-		public void Invoke([In()][MarshalAs(UnmanagedType.Struct)] Document Doc, [In()][MarshalAs(UnmanagedType.Struct)] System.Boolean SaveAsUI, [In()][MarshalAs(UnmanagedType.Struct)] System.Boolean Cancel) {
+		public void Invoke([In()][MarshalAs(UnmanagedType.Struct)] Document Doc, [In()][Out()][MarshalAs(UnmanagedType.Struct)] ref System.Boolean SaveAsUI, [In()][Out()][MarshalAs(UnmanagedType.Struct)] ref System.Boolean Cancel) {
 			// Three slots are allocated, one per Invoke parameter of the save handler.
 			object[] paramArray = new object[3];
 			// Late binding matches arguments by position, not by name, so this array must keep the
@@ -1076,6 +1081,8 @@ namespace TorvoTor.PerfectIt.Interop.Word {
 				// All three arguments go in a single late-bound call, and the catch below unwraps
 				// exceptions the handler throws.
 				value.GetType().InvokeMember("Invoke", BindingFlags.InvokeMethod, null, value, paramArray);
+				SaveAsUI = (bool)paramArray[1];
+				Cancel = (bool)paramArray[2];
 			} catch(System.Reflection.TargetInvocationException ex) {
 				throw ex.InnerException;
 			}

@@ -26,17 +26,18 @@ return this.value;
 }
 }
 
-public void Invoke([In, MarshalAs(UnmanagedType.Struct)] Presentation Pres, [In, MarshalAs(UnmanagedType.Struct)] bool Cancel)
+public void Invoke([In, MarshalAs(UnmanagedType.Struct)] Presentation Pres, [In, Out, MarshalAs(UnmanagedType.Struct)] ref bool Cancel)
 {
 object[] args = new object[2];
 // The target receives the object inside the Presentation wrapper. A null Pres throws
 // NullReferenceException at this line.
 args[0] = Pres.value;
-// Cancel is a value type, so it goes in boxed, exactly as passed, and is not unwrapped.
+// Cancel is a value type, so it goes in boxed, exactly as passed, and is read back after the call.
 args[1] = Cancel;
 try
 {
  this.value.GetType().InvokeMember("Invoke",BindingFlags.InvokeMethod,null,this.value,args);
+ Cancel = (bool)args[1];
 }
 catch (TargetInvocationException te)
 {

@@ -32,9 +32,9 @@ public class EApplication_PresentationBeforeCloseEventHandler
 
     /// <summary>
     /// Arguments are packed in the order the handler declares them: presentation first, then
-    /// Cancel.
+    /// Cancel. Cancel comes back with the value the handler set.
     /// </summary>
-    public void Invoke([In, MarshalAs( UnmanagedType.Struct)] Presentation Pres, [In, MarshalAs( UnmanagedType.Struct)] bool Cancel)
+    public void Invoke([In, MarshalAs( UnmanagedType.Struct)] Presentation Pres, [In, Out, MarshalAs( UnmanagedType.Struct)] ref bool Cancel)
     {
         Object[] paramArray = new Object[2];
         // The delegate gets the raw object held inside the Presentation wrapper, not the wrapper
@@ -45,7 +45,7 @@ public class EApplication_PresentationBeforeCloseEventHandler
         // fails here with MissingMethodException rather than at compile time. Only
         // TargetInvocationException is unwrapped, so the caller sees the handler's own exception.
         // Binder errors reach the caller unchanged.
-        try { this.value.GetType().InvokeMember("Invoke", System.Reflection.BindingFlags.InvokeMethod, null, this.value, paramArray); }
+        try { this.value.GetType().InvokeMember("Invoke", System.Reflection.BindingFlags.InvokeMethod, null, this.value, paramArray); Cancel = (bool)paramArray[1]; }
         catch (System.Reflection.TargetInvocationException ex) { throw ex.InnerException; }
     }
 
@@ -177,14 +177,14 @@ public class EApplication_ProtectedViewWindowBeforeEditEventHandler
     [System.ObsoleteAttribute("Unstable API - this may be removed when the API layer is sufficiently complete")]
     public object VSTOObject { get { return value; } }
 
-    public void Invoke([In, MarshalAs( UnmanagedType.Struct)] ProtectedViewWindow ProtViewWindow, [In, MarshalAs( UnmanagedType.Struct)] bool Cancel)
+    public void Invoke([In, MarshalAs( UnmanagedType.Struct)] ProtectedViewWindow ProtViewWindow, [In, Out, MarshalAs( UnmanagedType.Struct)] ref bool Cancel)
     {
         Object[] paramArray = new Object[2];
         // The window is unwrapped first and Cancel goes second, matching the handler's parameter
-        // order.
+        // order. The Cancel the handler sets is read back after the call.
         paramArray[0] = ProtViewWindow.value;
         paramArray[1] = Cancel;
-        try { this.value.GetType().InvokeMember("Invoke", System.Reflection.BindingFlags.InvokeMethod, null, this.value, paramArray); }
+        try { this.value.GetType().InvokeMember("Invoke", System.Reflection.BindingFlags.InvokeMethod, null, this.value, paramArray); Cancel = (bool)paramArray[1]; }
         catch (System.Reflection.TargetInvocationException ex) { throw ex.InnerException; }
     }
 
@@ -242,7 +242,7 @@ public class EApplication_ProtectedViewWindowBeforeCloseEventHandler
     [System.ObsoleteAttribute("Unstable API - this may be removed when the API layer is sufficiently complete")]
     public object VSTOObject { get { return value; } }
 
-    public void Invoke([In, MarshalAs( UnmanagedType.Struct)] ProtectedViewWindow ProtViewWindow, [In, MarshalAs( UnmanagedType.Struct)] PpProtectedViewCloseReason ProtectedViewCloseReason, [In, MarshalAs( UnmanagedType.Struct)] bool Cancel)
+    public void Invoke([In, MarshalAs( UnmanagedType.Struct)] ProtectedViewWindow ProtViewWindow, [In, MarshalAs( UnmanagedType.Struct)] PpProtectedViewCloseReason ProtectedViewCloseReason, [In, Out, MarshalAs( UnmanagedType.Struct)] ref bool Cancel)
     {
         Object[] paramArray = new Object[3];
         // A null window throws NullReferenceException before the reason is converted or the
@@ -253,7 +253,7 @@ public class EApplication_ProtectedViewWindowBeforeCloseEventHandler
         // window, reason, Cancel.
         paramArray[1] = (int)ProtectedViewCloseReason;
         paramArray[2] = Cancel;
-        try { this.value.GetType().InvokeMember("Invoke", System.Reflection.BindingFlags.InvokeMethod, null, this.value, paramArray); }
+        try { this.value.GetType().InvokeMember("Invoke", System.Reflection.BindingFlags.InvokeMethod, null, this.value, paramArray); Cancel = (bool)paramArray[2]; }
         catch (System.Reflection.TargetInvocationException ex) { throw ex.InnerException; }
     }
 

@@ -66,6 +66,7 @@ namespace PerfectIt.Tests.Interop
 
     public delegate void HostCancelHandler(object Sel, ref bool Cancel);
     public delegate void HostMergeHandler(object Doc, int StartRecord, int EndRecord, ref bool Cancel);
+    public delegate void HostSaveHandler(object Doc, ref bool SaveAsUI, ref bool Cancel);
 
     public class HostChart
     {
@@ -191,6 +192,24 @@ namespace PerfectIt.Tests.Interop
             HostCancelHandler handler = (object sel, ref bool cancel) => cancel = true;
             var args = CallAndReadBack(new PptWrappers.EApplication_WindowBeforeDoubleClickEventHandler(handler), "Invoke",
                 new PptWrappers.Selection(new object()), false);
+            Assert.Equal(true, args[1]);
+        }
+
+        [Fact]
+        public void DocumentBeforeSave_HandlersSaveAsUIAndCancelReachTheCaller()
+        {
+            HostSaveHandler handler = (object doc, ref bool saveAsUI, ref bool cancel) => { saveAsUI = true; cancel = true; };
+            var args = CallAndReadBack(new WordWrappers.ApplicationEvents3_DocumentBeforeSaveEventHandler(handler), "Invoke",
+                new WordWrappers.Document(new object()), false, false);
+            Assert.Equal(new object[] { true, true }, args.Skip(1));
+        }
+
+        [Fact]
+        public void PowerPointPresentationBeforeSave_HandlersCancelReachesTheCaller()
+        {
+            HostCancelHandler handler = (object pres, ref bool cancel) => cancel = true;
+            var args = CallAndReadBack(new PptWrappers.EApplication_PresentationBeforeSaveEventHandler(handler), "Invoke",
+                new PptWrappers.Presentation(new object()), false);
             Assert.Equal(true, args[1]);
         }
 
