@@ -81,10 +81,10 @@ namespace TorvoTor.PerfectIt.Interop.Word
             }
         }
         /// <summary>
-        /// Cancel is copied into the argument array, so a value the callee sets is not seen by the
-        /// caller.
+        /// Cancel is copied into the argument array, and the value the callee sets there is read
+        /// back after the call.
         /// </summary>
-        public void DocumentBeforeClose([In, MarshalAs(UnmanagedType.Struct)] Document Doc, [In, MarshalAs(UnmanagedType.Struct)] bool Cancel)
+        public void DocumentBeforeClose([In, MarshalAs(UnmanagedType.Struct)] Document Doc, [In, Out, MarshalAs(UnmanagedType.Struct)] ref bool Cancel)
         {
             object[] args = new object[2];
             args[0] = Doc.value;
@@ -95,13 +95,14 @@ namespace TorvoTor.PerfectIt.Interop.Word
             { 
                 value.GetType().InvokeMember("DocumentBeforeClose", BindingFlags.InvokeMethod, null, 
                         value, args);
+                Cancel = (bool)args[1];
             }
             catch (TargetInvocationException tie)
             {
                 throw tie.InnerException;
             }
         }
-        public void DocumentBeforePrint([In, MarshalAs(UnmanagedType.Struct)] Document Doc, [In, MarshalAs(UnmanagedType.Struct)] bool Cancel)
+        public void DocumentBeforePrint([In, MarshalAs(UnmanagedType.Struct)] Document Doc, [In, Out, MarshalAs(UnmanagedType.Struct)] ref bool Cancel)
         {
             object[] args = new object[2];
             args[0] = Doc.value;
@@ -110,6 +111,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
             { 
                 value.GetType().InvokeMember("DocumentBeforePrint", BindingFlags.InvokeMethod, null, 
                         value, args);
+                Cancel = (bool)args[1];
             }
             catch (TargetInvocationException tie)
             {
@@ -117,10 +119,10 @@ namespace TorvoTor.PerfectIt.Interop.Word
             }
         }
         /// <summary>
-        /// Arguments go in the order Doc, SaveAsUI, Cancel; the flags are passed by value and no
-        /// result is read back.
+        /// Arguments go in the order Doc, SaveAsUI, Cancel; the values the callee sets on the flags
+        /// are read back after the call.
         /// </summary>
-        public void DocumentBeforeSave([In, MarshalAs(UnmanagedType.Struct)] Document Doc, [In, MarshalAs(UnmanagedType.Struct)] bool SaveAsUI, [In, MarshalAs(UnmanagedType.Struct)] bool Cancel)
+        public void DocumentBeforeSave([In, MarshalAs(UnmanagedType.Struct)] Document Doc, [In, Out, MarshalAs(UnmanagedType.Struct)] ref bool SaveAsUI, [In, Out, MarshalAs(UnmanagedType.Struct)] ref bool Cancel)
         {
             object[] args = new object[3];
             args[0] = Doc.value;
@@ -130,6 +132,8 @@ namespace TorvoTor.PerfectIt.Interop.Word
             { 
                 value.GetType().InvokeMember("DocumentBeforeSave", BindingFlags.InvokeMethod, null, 
                         value, args);
+                SaveAsUI = (bool)args[1];
+                Cancel = (bool)args[2];
             }
             catch (TargetInvocationException tie)
             {

@@ -82,10 +82,10 @@ namespace TorvoTor.PerfectIt.Interop.Word
             }
         }
         /// <summary>
-        /// Cancel is boxed into the argument array by value, so a change the callee makes to it is
-        /// never seen by the caller.
+        /// Cancel is boxed into the argument array, and a change the callee makes to it is read back
+        /// after the call.
         /// </summary>
-        public void DocumentBeforeClose([In, MarshalAs(UnmanagedType.Struct)] Document Doc, [In, MarshalAs(UnmanagedType.Struct)] bool Cancel)
+        public void DocumentBeforeClose([In, MarshalAs(UnmanagedType.Struct)] Document Doc, [In, Out, MarshalAs(UnmanagedType.Struct)] ref bool Cancel)
         {
             object[] args = new object[2];
             args[0] = Doc.value;
@@ -96,13 +96,14 @@ namespace TorvoTor.PerfectIt.Interop.Word
             { 
                 value.GetType().InvokeMember("DocumentBeforeClose", BindingFlags.InvokeMethod, null, 
                         value, args);
+                Cancel = (bool)args[1];
             }
             catch (TargetInvocationException tie)
             {
                 throw tie.InnerException;
             }
         }
-        public void DocumentBeforePrint([In, MarshalAs(UnmanagedType.Struct)] Document Doc, [In, MarshalAs(UnmanagedType.Struct)] bool Cancel)
+        public void DocumentBeforePrint([In, MarshalAs(UnmanagedType.Struct)] Document Doc, [In, Out, MarshalAs(UnmanagedType.Struct)] ref bool Cancel)
         {
             object[] args = new object[2];
             args[0] = Doc.value;
@@ -111,6 +112,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
             { 
                 value.GetType().InvokeMember("DocumentBeforePrint", BindingFlags.InvokeMethod, null, 
                         value, args);
+                Cancel = (bool)args[1];
             }
             catch (TargetInvocationException tie)
             {
@@ -118,10 +120,10 @@ namespace TorvoTor.PerfectIt.Interop.Word
             }
         }
         /// <summary>
-        /// Three arguments in the order Doc, SaveAsUI, Cancel; both flags are copies, so the callee
-        /// cannot pass a cancel back through them.
+        /// Three arguments in the order Doc, SaveAsUI, Cancel; the values the callee sets on both
+        /// flags are read back after the call.
         /// </summary>
-        public void DocumentBeforeSave([In, MarshalAs(UnmanagedType.Struct)] Document Doc, [In, MarshalAs(UnmanagedType.Struct)] bool SaveAsUI, [In, MarshalAs(UnmanagedType.Struct)] bool Cancel)
+        public void DocumentBeforeSave([In, MarshalAs(UnmanagedType.Struct)] Document Doc, [In, Out, MarshalAs(UnmanagedType.Struct)] ref bool SaveAsUI, [In, Out, MarshalAs(UnmanagedType.Struct)] ref bool Cancel)
         {
             object[] args = new object[3];
             args[0] = Doc.value;
@@ -131,6 +133,8 @@ namespace TorvoTor.PerfectIt.Interop.Word
             { 
                 value.GetType().InvokeMember("DocumentBeforeSave", BindingFlags.InvokeMethod, null, 
                         value, args);
+                SaveAsUI = (bool)args[1];
+                Cancel = (bool)args[2];
             }
             catch (TargetInvocationException tie)
             {

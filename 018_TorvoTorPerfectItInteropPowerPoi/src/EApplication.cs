@@ -215,13 +215,14 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
            }
 		}
 		/// <summary>
-		/// As with the other Cancel parameters, any value the target writes back is discarded.
+		/// As with the other Cancel parameters, the value the target sets is read back after the call.
 		/// </summary>
-		public void PresentationBeforeSave( [In, MarshalAs(UnmanagedType.Struct)]  Presentation Pres, [In, MarshalAs(UnmanagedType.Struct)]  bool Cancel) 
+		public void PresentationBeforeSave( [In, MarshalAs(UnmanagedType.Struct)]  Presentation Pres, [In, Out, MarshalAs(UnmanagedType.Struct)]  ref bool Cancel) 
 		{
 					   object[] paramArray = new object[] { Pres.value,Cancel }; 
            try { 
               value.GetType().InvokeMember("PresentationBeforeSave", BindingFlags.InvokeMethod, null, value, paramArray);
+              Cancel = (bool)paramArray[1];
            } catch (System.Reflection.TargetInvocationException e) { 
               throw e.InnerException; 
            }
@@ -284,11 +285,12 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
               throw e.InnerException; 
            }
 		}
-		public void PresentationBeforeClose( [In, MarshalAs(UnmanagedType.Struct)]  Presentation Pres, [In, MarshalAs(UnmanagedType.Struct)]  bool Cancel) 
+		public void PresentationBeforeClose( [In, MarshalAs(UnmanagedType.Struct)]  Presentation Pres, [In, Out, MarshalAs(UnmanagedType.Struct)]  ref bool Cancel) 
 		{
 					   object[] paramArray = new object[] { Pres.value,Cancel }; 
            try { 
               value.GetType().InvokeMember("PresentationBeforeClose", BindingFlags.InvokeMethod, null, value, paramArray);
+              Cancel = (bool)paramArray[1];
            } catch (System.Reflection.TargetInvocationException e) { 
               throw e.InnerException; 
            }
@@ -302,22 +304,24 @@ namespace TorvoTor.PerfectIt.Interop.PowerPoint
               throw e.InnerException; 
            }
 		}
-		public void ProtectedViewWindowBeforeEdit( [In, MarshalAs(UnmanagedType.Struct)]  ProtectedViewWindow ProtViewWindow, [In, MarshalAs(UnmanagedType.Struct)]  bool Cancel) 
+		public void ProtectedViewWindowBeforeEdit( [In, MarshalAs(UnmanagedType.Struct)]  ProtectedViewWindow ProtViewWindow, [In, Out, MarshalAs(UnmanagedType.Struct)]  ref bool Cancel) 
 		{
 					   object[] paramArray = new object[] { ProtViewWindow.value,Cancel }; 
            try { 
               value.GetType().InvokeMember("ProtectedViewWindowBeforeEdit", BindingFlags.InvokeMethod, null, value, paramArray);
+              Cancel = (bool)paramArray[1];
            } catch (System.Reflection.TargetInvocationException e) { 
               throw e.InnerException; 
            }
 		}
-		public void ProtectedViewWindowBeforeClose( [In, MarshalAs(UnmanagedType.Struct)]  ProtectedViewWindow ProtViewWindow, [In, MarshalAs(UnmanagedType.Struct)]  PpProtectedViewCloseReason ProtectedViewCloseReason, [In, MarshalAs(UnmanagedType.Struct)]  bool Cancel) 
+		public void ProtectedViewWindowBeforeClose( [In, MarshalAs(UnmanagedType.Struct)]  ProtectedViewWindow ProtViewWindow, [In, MarshalAs(UnmanagedType.Struct)]  PpProtectedViewCloseReason ProtectedViewCloseReason, [In, Out, MarshalAs(UnmanagedType.Struct)]  ref bool Cancel) 
 		{
 					   // The close reason is cast to int before boxing, so the target receives a
 					   // plain integer instead of the interop enum type.
 					   object[] paramArray = new object[] { ProtViewWindow.value,(int)ProtectedViewCloseReason,Cancel }; 
            try { 
               value.GetType().InvokeMember("ProtectedViewWindowBeforeClose", BindingFlags.InvokeMethod, null, value, paramArray);
+              Cancel = (bool)paramArray[2];
            } catch (System.Reflection.TargetInvocationException e) { 
               throw e.InnerException; 
            }
