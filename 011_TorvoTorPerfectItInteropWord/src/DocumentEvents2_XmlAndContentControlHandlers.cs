@@ -590,14 +590,15 @@ namespace TorvoTor.PerfectIt.Interop.Word {
             }
         }
         /// <param name="ContentControl">In instance of <see href="datatype_ContentControl.htm">ContentControl</see></param>
-        /// <param name="Content">In String</param>
-        public void Invoke([In, MarshalAs(UnmanagedType.Struct)] global::TorvoTor.PerfectIt.Interop.Word.ContentControl ContentControl, [In, MarshalAs(UnmanagedType.Struct)] string Content) {
+        /// <param name="Content">In String; on return, the value the handler set</param>
+        public void Invoke([In, MarshalAs(UnmanagedType.Struct)] global::TorvoTor.PerfectIt.Interop.Word.ContentControl ContentControl, [In, Out, MarshalAs(UnmanagedType.Struct)] ref string Content) {
             object[] paramsArray = new object[2];
             paramsArray[0] = ContentControl.value;
             // Content is passed as it is, so a null or empty string reaches the handler unchanged.
             paramsArray[1] = Content;
             try {
                 this.value.GetType().InvokeMember("Invoke", BindingFlags.InvokeMethod, null, this.value, paramsArray);
+                Content = (string)paramsArray[1];
             } catch (TargetInvocationException e) {
                 throw e.InnerException;
             }

@@ -34,7 +34,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		public void Invoke
 		(
 			[In, MarshalAs(UnmanagedType.Struct)] ContentControl ContentControl,
-			[In, MarshalAs(UnmanagedType.Struct)] string Content 		)
+			[In, Out, MarshalAs(UnmanagedType.Struct)] ref string Content 		)
 		{
 			// The argument order must match the wrapped Invoke signature: control, then content.
 			// The interop wrapper is unwrapped to its underlying object, so a null ContentControl
@@ -52,6 +52,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 					null,
 					null,
 					null);
+				Content = (string)paramsArray[1];
 			}
 			catch (TargetInvocationException e)
 			{
