@@ -24,8 +24,8 @@ namespace TorvoTor.PerfectIt.Pack.FormattingChecks.Checks
         #region Public Properties
 
         /// <summary>
-        /// Shares its Guid with HeadingsWithoutStyle, so anything keyed only on the check id cannot
-        /// tell the two apart; the order values differ (58 here, 57 there).
+        /// Its Guid differs from HeadingsWithoutStyle's, so anything keyed on the check id tells the
+        /// two apart; the order values differ too (58 here, 57 there).
         /// </summary>
         public static CheckType CheckType { get; } = new CheckType(
             CheckId.New(new Guid("7f88a1c8-a78b-42af-8c9f-75440280555a")),

@@ -24,11 +24,11 @@ namespace TorvoTor.PerfectIt.Pack.FormattingChecks.Checks
         #region Public Properties
 
         /// <summary>
-        /// Uses the same Guid as HeadingsWithModifiedFormat but order 57 and its own option
+        /// Has its own Guid, apart from HeadingsWithModifiedFormat, order 57 and its own option
         /// instruction.
         /// </summary>
         public static CheckType CheckType { get; } = new CheckType(
-            CheckId.New(new Guid("7f88a1c8-a78b-42af-8c9f-75440280555a")),
+            CheckId.New(new Guid("3984f2ee-b4b8-4bf0-8688-4ad4839d3371")),
             None,
             57,
             HeadingsWithoutStyleName,

@@ -18,5 +18,11 @@ namespace PerfectIt.Tests.FormattingChecks
             new BulletFormatting().GetInitialList(ref strings, ref counts, types, texts);
             Assert.Equal(new[] { null, null, "Bullet" }, new[] { strings[0, 0], strings[1, 0], strings[2, 0] });
         }
+
+        [Fact]
+        public void TheTwoHeadingChecksHaveTheirOwnIdsSoTheRunnerStartsTheOneAskedFor()
+        {
+            Assert.NotEqual(HeadingsWithoutStyle.CheckType, HeadingsWithModifiedFormat.CheckType);
+        }
     }
 }
