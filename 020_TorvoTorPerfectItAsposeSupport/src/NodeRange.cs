@@ -861,9 +861,8 @@ namespace TorvoTor.PerfectIt.AsposeSupport
             {
                 int intCount = 0;
                 // Whole nodes after the answer are appended until their running length reaches
-                // iLength, and that last node is split first. Its split offset is iLength itself,
-                // not the remainder inside that node, so this only lines up when the boundary
-                // falls in the first non-empty node.
+                // iLength, and that last node is split first, at the remainder of iLength inside
+                // that node.
                 foreach ( Node node in nodesAfterAnswer )
                 {
                     if ( !string.IsNullOrEmpty( node.Range.Text ) )
@@ -871,7 +870,7 @@ namespace TorvoTor.PerfectIt.AsposeSupport
                         intCount += node.Range.Text.Length;
                         if ( intCount >= iLength )
                         {
-                            SplitNode( (Run)node, iLength );
+                            SplitNode( (Run)node, node.Range.Text.Length - ( intCount - iLength ) );
                             nodesInAnswer.Add( node );
                             break;
                         }

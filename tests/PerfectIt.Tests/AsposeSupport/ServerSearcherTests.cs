@@ -36,5 +36,19 @@ namespace PerfectIt.Tests.AsposeSupport
             range.AddPreviousNodeToAnswer(1);
             Assert.Equal("def", range.answerText);
         }
+
+        [Fact]
+        public void AddNextNodeToAnswer_TakesTheRemainderFromTheNodeWhereTheLengthRunsOut()
+        {
+            var doc = new Document();
+            var para = new Paragraph(doc);
+            var answer = para.AppendChild(new Run(doc, "ab"));
+            para.AppendChild(new Run(doc, "cd"));
+            para.AppendChild(new Run(doc, "ef"));
+            var range = new NodeRange { nodesInAnswer = new List<Node> { answer } };
+            range.GetNextNodes(3);
+            range.AddNextNodeToAnswer(3);
+            Assert.Equal("abcde", range.answerText);
+        }
     }
 }
