@@ -63,7 +63,7 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Presenters
             return StyleSheetEditorPresenterUtilities.CheckInvalidSearchTerm(checkId, textToFind)
                 // retrieve the style rules for the prefix check
                 .Bind(_ => styleService.GetStyleRulesForCheckAsEither(styleId, checkId))
-                .Bind(m => AddOrUpdateOption(m, checkId, preferenceKey, textToFind, uniqueId, comments, notes));
+                .Bind(m => AddOrUpdateOption(m, checkId, preferenceKey, searchTermTransform(textToFind), uniqueId, comments, notes));
         }
         
         /// <summary>
@@ -133,8 +133,8 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Presenters
         /// <returns>True if an existing option exists with the specified key, False otherwise</returns>
         private bool ExistingOptionExistsWithKey(Lst<StyleCustomOption> options, string textToFind)
         {
-            // Compares against the raw textToFind; searchTermTransform is not applied here, so a
-            // transformed and an untransformed term can differ in this check.
+            // textToFind has already been through searchTermTransform in AddOrUpdate, so the
+            // check compares the key the option would be saved under.
             return options.Any(o => o.Key.Value == textToFind);
         }
 

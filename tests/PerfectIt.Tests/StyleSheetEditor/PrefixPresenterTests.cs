@@ -51,5 +51,19 @@ namespace PerfectIt.Tests.StyleSheetEditor
             Assert.Equal(StyleInstructions.New("Hyphenate"), saved.Map(o => o.Instructions).IfNone(StyleInstructions.Empty));
             Assert.Equal(StyleAnnotations.New("House rule"), saved.Map(o => o.Annotations).IfNone(StyleAnnotations.Empty));
         }
+
+        [Fact]
+        public void PrefixIsSavedUnderTheTransformedSearchTerm()
+        {
+            var house = StyleId.New("House", 1m);
+            var check = CheckTypes.CompoundWords.Id;
+            var service = new StyleService(new StyleEventSqlLiteRepository(Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db")), StyleCache.Empty);
+            Assert.True(service.ProcessCommand(CreateStyleCommand.New(house, StyleDefinition.Empty.With(Id: house, Rules: Map((check, StyleRules.Empty))))).IsRight);
+            var presenter = new PrefixStyleSheetEditorPresenter(service, house, s => s.ToLowerInvariant());
+
+            var added = presenter.AddOrUpdate(check, CheckPreferenceTypeKey.New(1), "Anti");
+            Assert.Equal("anti", added.Map(o => o.Key.Value).IfLeft(_ => null));
+            Assert.True(presenter.AddOrUpdate(check, CheckPreferenceTypeKey.New(1), "ANTI").IsLeft);
+        }
     }
 }
