@@ -148,7 +148,7 @@ namespace TorvoTor.PerfectIt.Core.Gather.Dynamic
                     // The textual changes are measured against the previously cached text, which
                     // is why the cache is only replaced after this.
                     var changes = ChangeAssessor.TextualChangesFor(data.VSTODocumentText, documentText);
-                    ChangeAssessor.UpdatedText(data.arrParagraphStrings, changes, documentText)
+                    (data, sections) = ChangeAssessor.UpdatedText(data.arrParagraphStrings, changes, documentText)
                         .Match(x =>
                         {
                             data.arrParagraphStrings = x;
@@ -156,11 +156,12 @@ namespace TorvoTor.PerfectIt.Core.Gather.Dynamic
                             // spaces, minus one; "one two three" splits into three pieces and
                             // gives 2. A null paragraph counts as 0.
                             data.WordCountInEachParaFromSplit = data.arrParagraphStrings.Select(x => x == null ? 0 : x.Trim().Split(' ').Count() - 1).ToArray();
+                            // The cached text is replaced only once the change is absorbed, so the
+                            // same change is not assessed again.
+                            data.VSTODocumentText = documentText;
+                            return (data, sections);
                         },
-                        _ => { });
-                    // The cached text is replaced even when the update yields nothing, so the same
-                    // change is not assessed again.
-                    data.VSTODocumentText = documentText;
+                        _ => AdjustInterParagraphChanges(data, sections));
                     break;
             }
 

@@ -63,6 +63,26 @@ namespace PerfectIt.Tests.Core
             Assert.Equal(Added.New(Seq(ParagraphKey.New(3))), DiffAssessor.AssessChanges("Cell\r\u0007End", "Cell\r\u0007End\rNew"));
         }
 
+        [Fact]
+        public void ATextOnlyChangeThatCannotBeAppliedFallsBackToTheInterParagraphAdjuster()
+        {
+            var data = Gather(new[] { 10, 10 }, "One", "Too");
+            data.VSTODocumentText = "One\rTwo";
+            var (adjusted, _) = new ParagraphAdjuster(new RereadingAdjuster("One", "Three"))
+                .AdjustExpected(TextOnly.New(Seq(ParagraphKey.New(2))), data, SectionsData.Empty, "One\rThree");
+            Assert.Equal(new[] { "One", "Three" }, adjusted.arrParagraphStrings);
+            Assert.Equal("One\rTwo", adjusted.VSTODocumentText);
+        }
+
+        // Stands in for the adjuster that reads the paragraphs again from the document.
+        private class RereadingAdjuster : IInterParagraphChangeAdjuster
+        {
+            private readonly string[] paragraphs;
+            public RereadingAdjuster(params string[] paragraphs) => this.paragraphs = paragraphs;
+            public (ParagraphAdjustmentData data, SectionsData sections) AdjustFor(ParagraphAdjustmentData data, SectionsData sections) =>
+                (new ParagraphAdjustmentData(data.ExpectedTypes, data.IsAbstract, data.WordCountPerParagraph, data.FigurePoints, data.SimpleHeadingCase, data.UpperCaseFirstWords, paragraphs.ToSeq()), sections);
+        }
+
         private static (int, int) Bounds(SectionsData s, int key) =>
             s.ParagraphRanges.Find(ParagraphKey.New(key)).Map(b => (b.Start.Map(a => a.Value).IfNone(-1), b.End.Map(a => a.Value).IfNone(-1))).IfNone((-1, -1));
 
