@@ -47,16 +47,16 @@ namespace TorvoTor.PerfectIt.Core.Styles.Combiners
 		/// Choices are grouped by SearchTerms. The other rule collections are grouped by Key.
 		/// </summary>
 		private static StyleDefinition ReplaceDuplicateRuleChoices(this StyleDefinition a, CheckId checkId, StyleRules rule)
-			=> rule.Choices.GroupBy(x => x.SearchTerms).RemoveDuplicates().ReplaceDuplicate(checkId, a, (c, s) => c.WithUID(s), (s, i, c) => s.SetChoice(i, c), (s, i, c) => s.SetChoices(i, c));
+			=> rule.Choices.GroupBy(x => x.SearchTerms).RemoveDuplicates().ReplaceDuplicate(checkId, a, (c, s) => c.WithUID(s), (s, i, c) => s.RemoveChoice(i, c), (s, i, c) => s.AddChoices(i, c));
 
 		private static StyleDefinition ReplaceDuplicateRuleOptions(this StyleDefinition a, CheckId checkId, StyleRules rule)
-			=> rule.Options.GroupBy(x => x.Key).RemoveDuplicates().ReplaceDuplicate(checkId, a, (c, s) => c.WithUID(s), (s, i, c) => s.SetOption(i, c), (s, i, c) => s.SetOptions(i, c));
+			=> rule.Options.GroupBy(x => x.Key).RemoveDuplicates().ReplaceDuplicate(checkId, a, (c, s) => c.WithUID(s), (s, i, c) => s.RemoveOption(i, c), (s, i, c) => s.AddOptions(i, c));
 
 		private static StyleDefinition ReplaceDuplicateRuleCustomOptions(this StyleDefinition a, CheckId checkId, StyleRules rule)
-			=> rule.CustomOptions.GroupBy(x => x.Key).RemoveDuplicates().ReplaceDuplicate(checkId, a, (c, s) => c.WithUID(s), (s, i, c) => s.SetCustomOption(i, c), (s, i, c) => s.SetCustomOptions(i, c));
+			=> rule.CustomOptions.GroupBy(x => x.Key).RemoveDuplicates().ReplaceDuplicate(checkId, a, (c, s) => c.WithUID(s), (s, i, c) => s.RemoveCustomOption(i, c), (s, i, c) => s.AddCustomOptions(i, c));
 
 		private static StyleDefinition ReplaceDuplicateRuleFineTuning(this StyleDefinition a, CheckId checkId, StyleRules rule)
-			=> rule.FineTuning.GroupBy(x => x.Key).RemoveDuplicates().ReplaceDuplicate(checkId, a, (c, s) => c.WithUID(s), (s, i, c) => s.SetFineTuning(i, c), (s, i, c) => s.SetFineTunings(i, c));
+			=> rule.FineTuning.GroupBy(x => x.Key).RemoveDuplicates().ReplaceDuplicate(checkId, a, (c, s) => c.WithUID(s), (s, i, c) => s.RemoveFineTuning(i, c), (s, i, c) => s.AddFineTunings(i, c));
 
 		private static StyleDefinition ReplaceDuplicate(this IEnumerable<StyleGlobalSetting> a, StyleDefinition z)
 		{
@@ -91,10 +91,10 @@ namespace TorvoTor.PerfectIt.Core.Styles.Combiners
 		}
 
 		/// <summary>
-		/// The makeUnique, set and setAll delegates let one loop serve choices, options, custom
+		/// The makeUnique, remove and add delegates let one loop serve choices, options, custom
 		/// options and fine-tuning, which share no common type.
 		/// </summary>
-		private static StyleDefinition ReplaceDuplicate<T>(this IEnumerable<T> a, CheckId checkId, StyleDefinition z, Func<T, StyleDefinition, T> makeUnique, Func<StyleDefinition, CheckId, T, StyleDefinition> set, Func<StyleDefinition, CheckId, Lst<T>, StyleDefinition> setAll)
+		private static StyleDefinition ReplaceDuplicate<T>(this IEnumerable<T> a, CheckId checkId, StyleDefinition z, Func<T, StyleDefinition, T> makeUnique, Func<StyleDefinition, CheckId, T, StyleDefinition> remove, Func<StyleDefinition, CheckId, Lst<T>, StyleDefinition> add)
 		{
 			foreach (var i in a)
 			{
@@ -102,9 +102,9 @@ namespace TorvoTor.PerfectIt.Core.Styles.Combiners
 				// updated by the earlier iterations.
 				var item = makeUnique(i, z);
 
-				z = setAll(z, checkId, List(item));
+				z = add(z, checkId, List(item));
 
-				z = set(z, checkId, i);
+				z = remove(z, checkId, i);
 			}
 
 			return z;

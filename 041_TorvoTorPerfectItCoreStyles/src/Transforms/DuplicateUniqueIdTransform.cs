@@ -62,26 +62,26 @@ namespace TorvoTor.PerfectIt.Core.Styles.Transforms
         private static StyleDefinition TransformChoices(this StyleDefinition style,
             (CheckId Id, StyleRules Rule) entry) =>
             GetDuplicates(entry.Rule.Choices.GroupBy(c => c.UniqueId.ToString())).Transform(entry.Id, style, (c, d) => c.Transform(d),
-                (d, ci, c) => d.SetChoice(ci, c),
-                (d, ci, cs) => d.SetChoices(ci, cs));
+                (d, ci, c) => d.RemoveChoice(ci, c),
+                (d, ci, cs) => d.AddChoices(ci, cs));
 
         private static StyleDefinition TransformOptions(this StyleDefinition style,
             (CheckId Id, StyleRules Rule) entry) =>
             GetDuplicates(entry.Rule.Options.GroupBy(o => o.UniqueId.ToString())).Transform(entry.Id, style, (o, d) => o.Transform(d),
-                (d, oi, o) => d.SetOption(oi, o),
-                (d, oi, os) => d.SetOptions(oi, os));
+                (d, oi, o) => d.RemoveOption(oi, o),
+                (d, oi, os) => d.AddOptions(oi, os));
 
         private static StyleDefinition TransformCustomOptions(this StyleDefinition style,
             (CheckId Id, StyleRules Rule) entry) =>
             GetDuplicates(entry.Rule.CustomOptions.GroupBy(o => o.UniqueId.ToString())).Transform(entry.Id, style, (o, d) => o.Transform(d),
-                (d, co, o) => d.SetCustomOption(co, o),
-                (d, co, os) => d.SetCustomOptions(co, os));
+                (d, co, o) => d.RemoveCustomOption(co, o),
+                (d, co, os) => d.AddCustomOptions(co, os));
 
         private static StyleDefinition TransformFineTuning(this StyleDefinition style,
             (CheckId Id, StyleRules Rule) entry) =>
             GetDuplicates(entry.Rule.FineTuning.GroupBy(f => f.UniqueId.ToString())).Transform(entry.Id, style, (f, d) => f.Transform(d),
-                (d, fi, f) => d.SetFineTuning(fi, f),
-                (d, fi, fs) => d.SetFineTuning(fi, fs));
+                (d, fi, f) => d.RemoveFineTuning(fi, f),
+                (d, fi, fs) => d.AddFineTunings(fi, fs));
 
         private static StyleDefinition Transform(
             this IEnumerable<StyleGlobalSetting> items, StyleDefinition style)
