@@ -45,11 +45,12 @@ namespace TorvoTor.PerfectIt.Core.Styles.DataTypes.Legacy.Extensions
     
         public static Option<StyleItem> ToStyleItem(StyleChoice choice, CheckId checkId)
         {
-            // Gives None when checkId is not a known check type; the looked-up type itself is not
-            // used in the item.
+            // Gives None when checkId is not a known check type; the looked-up type's id is the
+            // item's test number, by which the reading side files it under its check.
             return CheckTypes.GetById(checkId)
                 .Map(legacyCheckType => new StyleItem
                     {
+                        TestNumber = (int) legacyCheckType.CheckId,
                         SearchFor = choice.FindString,
                         ReplaceWith = choice.ReplaceString,
                         WordComment = choice.Comment,
