@@ -552,7 +552,7 @@ namespace TorvoTor.PerfectIt.Styles.DataTypes.Legacy.Extensions
                 // Each qualifying setting appends it again.
                 if (setting.Description == "CompoundUseCorrectHyphenationSpacing" && setting.Id != 0)
                 {
-                    exclude += "@ADVIC*\r\n";
+                    exclude += "¬@ADVIC*";
                 }
             }
 
