@@ -5,6 +5,7 @@ using System.Linq;
 using System.Threading;
 using TorvoTor.DataTypes;
 using TorvoTor.Licensing.DataTypes;
+using TorvoTor.Logging.NLog.Tracer.Adapters;
 using TorvoTor.PerfectIt.DataTypes.Dto.PerfectIt4.Styles;
 using TorvoTor.PerfectIt.DataTypes.Dto.PerfectIt4.Styles.Events;
 using TorvoTor.PerfectIt.DataTypes.Styles;
@@ -199,6 +200,7 @@ namespace TorvoTor.PerfectIt.Styles.Database.PerfectIt4
 
         private static readonly Dictionary<string, CancellationTokenSource> serialiseCancellationTokens = new Dictionary<string, CancellationTokenSource>();
         private static readonly object serialiseLock = new object();
+        private static readonly LoggerAdapter logger = LogManagerAdapter.GetLogger(typeof(StyleEventFileRepository));
 
         /// <summary>
         /// Debounces style saves: each call cancels the pending write for the same file and schedules
@@ -233,9 +235,8 @@ namespace TorvoTor.PerfectIt.Styles.Database.PerfectIt4
                     return;
                 }
 
-                // The result of the delayed write is discarded, so a failure here is never
-                // reported to the caller.
-                _serialiseStyles(filepathCopy, stylesCopy);
+                // The caller already has its result, so a failure of the delayed write is logged.
+                _serialiseStyles(filepathCopy, stylesCopy).IfLeft(failure => logger.Error(failure.Message));
             });
 
             // Returns the styles before anything is written; success here only means the write was

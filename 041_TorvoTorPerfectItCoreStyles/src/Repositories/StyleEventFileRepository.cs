@@ -92,7 +92,7 @@ namespace TorvoTor.PerfectIt.Core.Styles.Repositories
                 var token = tokenSource.Token;
 
                 // This runs on a pool thread after the method has returned, so a write error here
-                // never reaches the returned Either.
+                // never reaches the returned Either; the continuation below logs it.
                 Action<object> action = obj =>
                                 {
                                     token.WaitHandle.WaitOne(delay);
@@ -102,10 +102,11 @@ namespace TorvoTor.PerfectIt.Core.Styles.Repositories
                                     File.WriteAllText(Path.Combine(filepath, TriviaExt.q("PIStyles.json")), entries);
                                 };
 
-                // The continuation runs only on cancellation, so a superseded write ends quietly.
+                // The continuation runs only on cancellation or failure, so a superseded write ends
+                // quietly and a failed one is logged.
                 System.Threading.Tasks.Task.Factory.StartNew(action, styles, token)
-                      .ContinueWith(x => { }
-                                   , System.Threading.Tasks.TaskContinuationOptions.OnlyOnCanceled);
+                      .ContinueWith(x => { if (x.IsFaulted) logger.Error(x.Exception); }
+                                   , System.Threading.Tasks.TaskContinuationOptions.NotOnRanToCompletion);
 
                 // This returns the styles before the file is written.
                 return styles;

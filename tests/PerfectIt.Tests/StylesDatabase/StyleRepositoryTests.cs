@@ -2,9 +2,13 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Threading;
 using Dapper;
 using Microsoft.Data.Sqlite;
 using Newtonsoft.Json;
+using NLog;
+using NLog.Config;
+using NLog.Targets;
 using LanguageExt;
 using TorvoTor.DataTypes;
 using TorvoTor.PerfectIt.DataTypes.Dto.PerfectIt5.Styles.Events;
@@ -92,6 +96,33 @@ namespace PerfectIt.Tests.StylesDatabase
             var style = Style("House", "Ours");
             new StyleEventFileRepository(path, 0, StyleCache.New(Map((style.Id, style)), Seq<StyleEvent>()));
             Assert.Equal("Ours", new StyleEventFileRepository(path).GetStyles(StyleCache.Empty).Map(c => c.Styles[style.Id].Description.Value).IfLeft(f => f.Message));
+        }
+
+        // The file store writes styles after a delay, once SaveStyles has returned; a write that fails (here the
+        // styles folder beside the events file is missing) is logged instead of being dropped.
+        [Fact]
+        public void FileRepositoryLogsADelayedStyleWriteThatFails()
+        {
+            var target = new MemoryTarget { Layout = "${level}|${message}" };
+            var config = new LoggingConfiguration();
+            config.AddRuleForAllLevels(target, typeof(StyleEventFileRepository).FullName);
+            var previous = LogManager.Configuration;
+            LogManager.Configuration = config;
+            try
+            {
+                var dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+                Directory.CreateDirectory(dir);
+                var style = Style("House", "Ours");
+                var saved = new StyleEventFileRepository(Path.Combine(dir, "styleset.xml"), 0)
+                    .SaveStyles(Seq<StyleEvent>(), StyleCache.New(Map((style.Id, style)), Seq<StyleEvent>()));
+                Assert.True(saved.IsRight);
+                for (var i = 0; i < 100 && !target.Logs.Any(l => l.StartsWith("Error|")); i++) Thread.Sleep(50);
+                Assert.Contains(target.Logs, l => l.StartsWith("Error|"));
+            }
+            finally
+            {
+                LogManager.Configuration = previous;
+            }
         }
     }
 }
