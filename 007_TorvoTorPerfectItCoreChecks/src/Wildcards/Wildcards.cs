@@ -185,7 +185,7 @@ namespace TorvoTor.PerfectIt.Core.Checks.Wildcards
                 strNewWord = Regex.Replace(strNewWord, @"\\t", Convert.ToString(Convert.ToChar(9)));
 
                 // paragraph mark
-                strNewWord = Regex.Replace(strNewWord, @"\\.", Convert.ToString(Convert.ToChar(13)));
+                strNewWord = Regex.Replace(strNewWord, @"\\r", Convert.ToString(Convert.ToChar(13)));
 
                 // non-breaking space
                 strNewWord = Regex.Replace(strNewWord, @"\\s", Convert.ToString(Convert.ToChar(160)));

@@ -104,5 +104,13 @@ namespace PerfectIt.Tests.Checks
             var issue = new Issue { FixCode = 7 };
             Assert.Equal("plums" + new PunctuationSigns().PunctuationSymbols(true)[7], new TorvoTor.PerfectIt.Core.Checks.BulletsAndLists.Punc(CheckTypes.BulletPuncWithinAList).GetFixString(null, LocationTypes.Main, null, issue, "plums.", 0));
         }
+
+        // Backslash codes in a wildcard replacement become their characters: \s a non-breaking space, \r a paragraph mark.
+        [Fact]
+        public void WildcardFixTurnsTheNonBreakingSpaceAndParagraphCodesIntoTheirCharacters()
+        {
+            var issue = new Issue { MainTextFound = "10 kg", ReverseTextFound = @"10\skg\r" };
+            Assert.Equal("10\u00A0kg\r", new TorvoTor.PerfectIt.Core.Checks.Wildcards.Wildcards().GetFixString(null, LocationTypes.Main, null, issue, "10 kg", 0));
+        }
     }
 }
