@@ -51,9 +51,9 @@ namespace TorvoTor.PerfectIt.Core.Checks
                         if (!StyleData.FindReplace[i, 0].IsEmpty())
                         {
                             // Each non-empty find term is appended with a trailing "|" so the
-                            // terms become alternatives inside the comment pattern. A term holding
-                            // regex metacharacters will change the pattern's meaning.
-                            sb1.Append(StyleData.FindReplace[i, 0]).Append("|");
+                            // terms become alternatives inside the comment pattern. The term is
+                            // escaped, so it is matched as the text written.
+                            sb1.Append(Regex.Escape(StyleData.FindReplace[i, 0])).Append("|");
                             // The expand string holds find and replace pairs, each followed by
                             // "|". A missing replace term leaves an empty slot, as in "x||", so
                             // the pairs stay aligned.

@@ -112,5 +112,16 @@ namespace PerfectIt.Tests.Checks
             var issue = new Issue { MainTextFound = "10 kg", ReverseTextFound = @"10\skg\r" };
             Assert.Equal("10\u00A0kg\r", new TorvoTor.PerfectIt.Core.Checks.Wildcards.Wildcards().GetFixString(null, LocationTypes.Main, null, issue, "10 kg", 0));
         }
+
+        // House-style comment markers are literal text: "C++" and "[??]" are found as written, not read as a pattern.
+        [Fact]
+        public void CommentCheckFindsHouseStyleMarkersHoldingPatternCharactersAsWritten()
+        {
+            var style = new TorvoTor.PerfectIt.Styles.Legacy.DataTypes.StyleResults { BespokeExists = true, FindReplace = new[,] { { "C++", "", "", "", "", "", "", "" }, { "[??]", "", "", "", "", "", "", "" } } };
+            var check = new CommentCheck { InputText = "Why? Ask [??] now.\r", StyleData = style };
+            string[,] found = null;
+            check.GetInitialList(ref found, ref counts, new[] { "", "Why?" }, new[] { "", "Why? Ask [??] now." });
+            Assert.Equal("[??] ", found[0, 0]);
+        }
     }
 }
