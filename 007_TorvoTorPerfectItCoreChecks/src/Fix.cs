@@ -750,7 +750,7 @@ namespace TorvoTor.PerfectIt.Core.Checks
                                                 }
                                                 else if (strFix.Substring(strFix.Length - 3, 3).ToUpper() == "ISE")
                                                 {
-                                                    strFix = strFix.Substring(0, strFix.Length - 4) + "E";
+                                                    strFix = strFix.Substring(0, strFix.Length - 1) + "E";
                                                 }
 
                                                 if (strFix.IndexOf("Isee") > -1)

@@ -123,5 +123,24 @@ namespace PerfectIt.Tests.Checks
             check.GetInitialList(ref found, ref counts, new[] { "", "Why?" }, new[] { "", "Why? Ask [??] now." });
             Assert.Equal("[??] ", found[0, 0]);
         }
+
+        private class Speller : TorvoTor.Spelling.ISpellingService
+        {
+            public bool TestWord(string word) => true;
+        }
+
+        // A British/American pair of variant type 11 is swapped on the upper-cased text; a fix ending in ISE keeps all its letters.
+        [Fact]
+        public void BritishAmericanFixOfTypeElevenKeepsTheWholeWord()
+        {
+            var data = new FixData
+            {
+                TestType = CheckTypes.IntlSpelling,
+                arrTextFromRanges = new[,] { { "realize" } },
+                arrStringResults = new[,] { { "realize", "realise", "realize", "realise" } },
+                arrCountResults = new[,] { { 1, 1, 11, 0 } },
+            };
+            Assert.Equal("realise", new Fix(new Speller(), new TorvoTor.Logging.NLog.MemoryLoggerService()).BuildFixArray(data, 0)[0, 0]);
+        }
     }
 }
