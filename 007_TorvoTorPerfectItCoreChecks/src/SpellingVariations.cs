@@ -484,7 +484,7 @@ namespace TorvoTor.PerfectIt.Core.Checks
                             case 6:
                             case 7:
                             case 10:
-                                strReverse = strTextFound.Replace(strGenArray[intFoundType, 1], strGenArray[intFoundType, 2]);
+                                strReverse = strTextFound.Replace(strGenArray[intFoundType, 1].ToLower(), strGenArray[intFoundType, 2].ToLower());
                                 break;
                             case 8:
                                 // Appending strExtra and then removing it also removes any earlier
