@@ -558,8 +558,8 @@ namespace TorvoTor.PerfectIt.Core.Checks
                             // Cuts each form to two characters past the start of its ending. When
                             // the ending is absent, IndexOf gives -1 and only the first character
                             // is kept.
-                            strReverse = strReverse.Substring(0, strReverse.IndexOf(strReverseEnding) + 2);
-                            strTextFound = strTextFound.Substring(0, strTextFound.IndexOf(strFoundEnding) + 2);
+                            strReverse = strReverse.Substring(0, strReverse.IndexOf(strReverseEnding.ToLower()) + 2);
+                            strTextFound = strTextFound.Substring(0, strTextFound.IndexOf(strFoundEnding.ToLower()) + 2);
                         }
 
                         UC = strReverse.ToUpper();
