@@ -164,6 +164,33 @@ namespace PerfectIt.Tests.PowerPoint
             Assert.Single(messages);
         }
 
+        // A run whose click action has no hyperlink, on a slide marked as holding hyperlinks, still gives its chunk (it gave null).
+        [Fact]
+        public void BuildChunk_ARunWithoutAHyperlinkOnASlideWithHyperlinksKeepsItsChunk()
+        {
+            var (host, _) = Open("We like colour.");
+            var run = ((PowerPointHost.Shape)((PowerPointHost.Slide)host.Slides.Item(1)).Shapes.Item(1)).TextFrame.TextRange;
+            var chunk = PowerPointGather.BuildChunk(new TorvoTor.PerfectIt.Interop.PowerPoint.TextRange(new RunWithoutHyperlink(run)),
+                Metadata.Empty.Put(ContainsHyperlinks.New(true)));
+            Assert.Equal("We like colour.", chunk?.Text.Value);
+        }
+
+        private class RunWithoutHyperlink
+        {
+            private readonly PowerPointHost.TextRange run;
+            public RunWithoutHyperlink(PowerPointHost.TextRange run) { this.run = run; }
+            public string Text => run.Text;
+            public object Font => run.Font;
+            public float BoundLeft => run.BoundLeft;
+            public float BoundTop => run.BoundTop;
+            public object ActionSettings => new object[] { new NoHyperlink(), new NoHyperlink() };
+        }
+
+        private class NoHyperlink
+        {
+            public object Hyperlink => null;
+        }
+
         // A location edited by hand marks only its own report entry as changed.
         [Fact]
         public void ReportFixStatus_ForAChangedLocation_MarksOnlyItsOwnEntry()

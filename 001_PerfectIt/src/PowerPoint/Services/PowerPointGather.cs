@@ -260,7 +260,7 @@ public static class PowerPointGather {
 
     /// <summary>
     /// Reads index ppMouseClick of the action-settings array as the click action; a null Hyperlink
-    /// yields null through the conditional access, so no metadata is set for that run.
+    /// gives the chunk back as it is, so no metadata is set for that run.
     /// </summary>
     private static TextChunk? DetectHyperlink(TextChunk chunk, TextRange run) =>
         run.ActionSettings
@@ -269,7 +269,8 @@ public static class PowerPointGather {
                                               ? TextChunkOptics.metadataItem<HyperlinkUrl>()
                                                                .Set(chunk, HyperlinkUrl.New(hyperlink.Address))
                                               : TextChunkOptics.metadataItem<ContainsHyperlinks>()
-                                                               .Set(chunk, ContainsHyperlinks.New(false)));
+                                                               .Set(chunk, ContainsHyperlinks.New(false)))
+        ?? chunk;
 
     /// <summary>
     ///     Build chunks from the given range with the given metadata
