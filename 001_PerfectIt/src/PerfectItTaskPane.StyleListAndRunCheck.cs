@@ -611,10 +611,9 @@ namespace PerfectIt
                 return;
             }
 
-            // Each byte is written as its decimal text with no separator, so bytes 1,23 and bytes
-            // 12,3 both become "123". Whatever reads the clipboard cannot split the value back
-            // into bytes.
-            var classDataByteString = string.Concat(classDataByteArray.Select(b => b.ToString()));
+            // Each byte is written as its decimal text, separated by commas, so bytes 1,23 become
+            // "1,23" and bytes 12,3 "12,3", and the value splits back into the same bytes.
+            var classDataByteString = string.Join(",", classDataByteArray.Select(b => b.ToString()));
             var dataobj = IDataObjectHelper.Create(clipBoardDataWindow, classDataByteString);
             // The clipboard is cleared before the new data object is set, so any earlier formats
             // do not stay next to the new one.

@@ -63,5 +63,32 @@ namespace PerfectIt.Tests.Host
                 session.Shutdown();
             }
         }
+
+        // Copying the current check's configuration puts its bytes on the clipboard as decimal text that reads back into
+        // the same bytes (they were joined with no separator, so "[1,23]" could not be split back).
+        [Fact]
+        public void CopyingTheCheckConfigurationPutsBytesOnTheClipboardThatReadBack()
+        {
+            var sample = Path.Combine(Path.GetDirectoryName(typeof(TaskPaneReviewTests).Assembly.Location), "../../../../samples/sample.txt");
+            var session = HostSession.Start(sample, powerPoint: false);
+            try
+            {
+                Assert.True(session.WaitForLoading(TimeSpan.FromMinutes(2)));
+                ((ADXRibbonButton)session.FindControl("Launch PerfectIt")).PerformClick();
+                HostSession.PumpDispatcher();
+                var pane = (PerfectItTaskPane)session.TaskPane;
+                pane.Model.CurrentCheckTypeConfiguration = new PerfectIt.Models.CheckTypeConfiguration();
+                pane.Model.CurrentCheckTypeConfiguration.ViewModel.Configuration = new[] { 1, 23 };
+
+                pane.CopyCurrentClassByteData();
+                var bytes = Clipboard.GetText().Split(',').Select(byte.Parse).ToArray();
+                Assert.Equal("[1,23]", System.Text.Encoding.UTF8.GetString(bytes));
+            }
+            finally
+            {
+                session.TaskPane?.Dispose();
+                session.Shutdown();
+            }
+        }
     }
 }
