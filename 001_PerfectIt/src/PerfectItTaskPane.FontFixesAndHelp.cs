@@ -87,12 +87,13 @@ namespace PerfectIt
                                 }
                                 else
                                 {
-                                    // Both branches of this case test do the same thing, so undo
-                                    // sets subscript on whatever the case of the range text.
+                                    // Undo puts superscript back on lowercase text (such as
+                                    // "m2" or a number alone) and subscript on other text (such
+                                    // as "CO2").
                                     if (rng.Text.ToLower() == rng.Text)
                                     {
-                                        if (rng.Characters[I].Font.Subscript != -1)
-                                            rng.Characters[I].Font.Subscript = -1;
+                                        if (rng.Characters[I].Font.Superscript != -1)
+                                            rng.Characters[I].Font.Superscript = -1;
                                     }
                                     else
                                     {

@@ -450,12 +450,12 @@ private void ApplySubscriptPreference(ref Range myRange, bool info)
                     }
                     else
                     {
-                        // Lowercase and mixed-case text get the same treatment here. The branch
-                        // only affects which continue is reached.
+                        // Lowercase text (such as "m2" or a number alone) gets superscript
+                        // back; other text (such as "CO2") gets subscript.
                         if (myRange.Text.ToLower() == myRange.Text)
                         {
-                            if (myRange.Characters[whereWeAt].Font.Subscript != -1)
-                                myRange.Characters[whereWeAt].Font.Subscript = -1;
+                            if (myRange.Characters[whereWeAt].Font.Superscript != -1)
+                                myRange.Characters[whereWeAt].Font.Superscript = -1;
 
                             continue;
                         }

@@ -64,6 +64,44 @@ namespace PerfectIt.Tests.Host
             }
         }
 
+        // Under "not super- or subscript", fixing "m2" takes the superscript off its "2", and undoing the fix puts the
+        // superscript back (undo set subscript instead).
+        [Fact]
+        public void UndoingTheNoSuperscriptFixOfASuperscriptNumberMakesItSuperscriptAgain()
+        {
+            var sample = Path.Combine(Path.GetDirectoryName(typeof(TaskPaneReviewTests).Assembly.Location), "../../../../samples/sample.txt");
+            var path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".txt");
+            File.WriteAllText(path, "The room is 20 m2 in size.");
+            var session = HostSession.Start(sample, powerPoint: false);
+            try
+            {
+                Assert.True(session.WaitForLoading(TimeSpan.FromMinutes(2)));
+                ((ADXRibbonButton)session.FindControl("Launch PerfectIt")).PerformClick();
+                HostSession.PumpDispatcher();
+                var pane = (PerfectItTaskPane)session.TaskPane;
+                pane.Model.CurrentCheck = TorvoTor.PerfectIt.Core.Checks.Configuration.CheckTypes.Superscript;
+                pane.Model.PointInFunctionOnScreen = 0;
+                var counts = PerfectIt.Models.AppModelExtensions.GetCurrentCheckDataModel(pane.Model).arrResultsCount = new int[1, 4];
+                counts[0, 3] = TorvoTor.PerfectIt.Core.DataTypes.Configuration.SuperscriptPreferenceTypes.NoSuperOrSubscript.Id;
+
+                var doc = new TorvoTor.PerfectIt.Interop.Word.Application(new WordHost.Application()).Documents.Open(path);
+                var rng = doc.Range(15, 17);
+                Assert.Equal("m2", rng.Text);
+                rng.Characters[2].Font.Superscript = -1;
+                var fonts = typeof(PerfectItTaskPane).GetMethod("MakeFontsRightForSuperAndSubscripts", Members);
+                fonts.Invoke(pane, new object[] { rng, false });
+                Assert.Equal((0, 0), (rng.Characters[2].Font.Superscript, rng.Characters[2].Font.Subscript));
+                fonts.Invoke(pane, new object[] { rng, true });
+                Assert.Equal((-1, 0), (rng.Characters[2].Font.Superscript, rng.Characters[2].Font.Subscript));
+            }
+            finally
+            {
+                session.TaskPane?.Dispose();
+                session.Shutdown();
+                File.Delete(path);
+            }
+        }
+
         // Copying the current check's configuration puts its bytes on the clipboard as decimal text that reads back into
         // the same bytes (they were joined with no separator, so "[1,23]" could not be split back).
         [Fact]
