@@ -107,9 +107,9 @@ namespace PerfectIt
                             {
                                 if (!undo)
                                 {
-                                    // As with undo above, both branches of this case test set
-                                    // subscript, so the result does not depend on whether the
-                                    // range text is lowercase.
+                                    // Both branches of this case test set subscript, so the
+                                    // result does not depend on whether the range text is
+                                    // lowercase.
                                     if (rng.Text.ToLower() == rng.Text)
                                     {
                                         if (rng.Characters[I].Font.Subscript != -1)
