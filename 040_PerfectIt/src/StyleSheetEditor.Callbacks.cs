@@ -12,7 +12,7 @@ namespace PerfectIt
     public partial class StyleSheetEditor : Form
     {
         private void buttonCompoundAddWord_Click() => AddStyleChoice();
-        private void buttonCompoundDeleteWord_Click() => AddStyleChoice();
+        private void buttonCompoundDeleteWord_Click() => DeleteSelectedEntry();
         private void buttonCompoundReplaceWord_Click() => ModifyStyleChoice();
         private void checkBoxChangeAllCompound_Click() => CompoundAllChanged();
 
