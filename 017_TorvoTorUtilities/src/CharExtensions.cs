@@ -74,10 +74,10 @@ namespace TorvoTor.Utilities
       // order only changes which test returns first.
       if (value >= 0x0289 && value <= 0x02AF) return true; // Latin Extended-B - Part 1 - For Phonetic Systems
       if (value >= 0x01C4 && value <= 0x0276) return true; // Latin Extended-B - Part 2 - For European Languages and Transliteration of Other Systems
-      if (value >= 0x00F9 && value <= 0x01BF) return true; // Latin Extended-A - For European Languages and Transliteration of Other Systems
+      if (value >= 0x00F8 && value <= 0x01BF) return true; // Latin Extended-A - For European Languages and Transliteration of Other Systems
       if (value >= 0x00E0 && value <= 0x00F6) return true; // Latin-1 - part 2 - Upper half (Part 1)
-      if (value >= 0x00D9 && value <= 0x00DD) return true; // Latin-1 - Part 2 - Upper half (Part 2)
-      // Gaps such as 0x00D7, 0x00F7 and 0x00F8 fall outside every range and return false.
+      if (value >= 0x00D8 && value <= 0x00DF) return true; // Latin-1 - Part 2 - Upper half (Part 2)
+      // Gaps such as 0x00D7 and 0x00F7 fall outside every range and return false.
       if (value >= 0x00C0 && value <= 0x00D6) return true; // Latin-1 - Part 1 - Upper half
       return false;
     }

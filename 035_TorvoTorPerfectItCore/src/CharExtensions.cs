@@ -181,8 +181,8 @@ namespace TorvoTor.PerfectIt.Core
                 return true;
             }
 
-            if (iAsciiValue >= 249 && iAsciiValue <= 447)
-            // LATIN SMALL LETTER U WITH GRAVE (ù 249)                              through
+            if (iAsciiValue >= 248 && iAsciiValue <= 447)
+            // LATIN SMALL LETTER O WITH STROKE (ø 248)                             through
             // LATIN LETTER WYNN (ƿ 447)
             {
                 return true;
@@ -195,9 +195,9 @@ namespace TorvoTor.PerfectIt.Core
                 return true;
             }
 
-            if (iAsciiValue >= 217 && iAsciiValue <= 221)
-            // capital U with grave                                                 through
-            // capital letter Y with acute
+            if (iAsciiValue >= 216 && iAsciiValue <= 223)
+            // capital O with stroke                                                through
+            // small letter sharp s
             {
                 return true;
             }

@@ -46,5 +46,14 @@ namespace PerfectIt.Tests.BaseParts
             Assert.True('\u00E9'.IsLowercase());
             Assert.False('\u00E9'.IsUppercase());
         }
+
+        [Fact]
+        public void SlashedOSharpSAndThornAreLettersButTimesAndDivideAreNot()
+        {
+            foreach (var c in "\u00D8\u00DE\u00DF\u00F8\u00FE")
+                Assert.True(c.IsLetter(), ((int)c).ToString());
+            Assert.False('\u00D7'.IsLetter());
+            Assert.False('\u00F7'.IsLetter());
+        }
     }
 }

@@ -52,5 +52,14 @@ namespace PerfectIt.Tests.Core
             Assert.False(TorvoTor.PerfectIt.Core.CharExtensions.IsUppercase('ü'));
             Assert.True(TorvoTor.PerfectIt.Core.CharExtensions.IsLowercase('ü'));
         }
+
+        [Fact]
+        public void SlashedOSharpSAndThornAreLettersButTimesAndDivideAreNot()
+        {
+            foreach (var c in "ØÞßøþ")
+                Assert.True(TorvoTor.PerfectIt.Core.CharExtensions.IsLetter(c), ((int)c).ToString());
+            Assert.False(TorvoTor.PerfectIt.Core.CharExtensions.IsLetter('×'));
+            Assert.False(TorvoTor.PerfectIt.Core.CharExtensions.IsLetter('÷'));
+        }
     }
 }
