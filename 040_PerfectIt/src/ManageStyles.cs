@@ -415,7 +415,9 @@ namespace PerfectIt
 
               this.CursorWait(() => {
 
-                this.managePresenter.NewImportStyleCommand(this.styleService, sStyleName)
+                this.styleImportExportService.ImportStyle(filename)
+                  .Bind(imported => this.styleService.NewImportStyleCommand(imported, sStyleName))
+                  .Bind(command => this.styleService.CreateStyle(command))
                   .Match(style =>
                 {
                   this.PopulateChecklist(style.Id.Name);
