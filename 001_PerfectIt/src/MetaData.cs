@@ -74,8 +74,8 @@ namespace PerfectIt
             long _methodTimestamp = Stopwatch.GetTimestamp();
             try
             {
-                // Nothing is deleted when the document holds at most one saved version.
-                if (docTesting.Versions.Count > 1)
+                // Nothing is deleted when the document holds no saved version.
+                if (docTesting.Versions.Count > 0)
                 {
                     do
                     {

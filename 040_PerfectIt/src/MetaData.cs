@@ -96,9 +96,8 @@ namespace PerfectIt
 
       try
       {
-        // Nothing is deleted unless there are at least two versions; a single saved version is
-        // left alone.
-        if (docTesting.Versions.Count > 1)
+        // Nothing is deleted unless there is at least one saved version.
+        if (docTesting.Versions.Count > 0)
         {
           do
           {

@@ -87,6 +87,29 @@ namespace PerfectIt.Tests.Word
             Assert.Equal(0, left);
         }
 
+        // Removing the saved versions also removes a document's only saved version.
+        [Fact]
+        public void DeleteOldVersionsRemovesASingleSavedVersion()
+        {
+            var versions = new SavedVersions { Count = 1 };
+            new MetaData(new Wd.Document(new VersionedDocument { Versions = versions })).DeleteOldVersions();
+            Assert.Equal(0, versions.Count);
+        }
+
+        public class VersionedDocument { public object Versions { get; set; } }
+
+        public class SavedVersions
+        {
+            public int Count { get; set; }
+            public object Item(int index) => new SavedVersion { Owner = this };
+        }
+
+        public class SavedVersion
+        {
+            public SavedVersions Owner;
+            public void Delete() => Owner.Count--;
+        }
+
         // A paragraph not found in the text covers nothing and the search goes on after the last one found.
         [Fact]
         public void AParagraphNotFoundDoesNotMoveTheSearchBack()
