@@ -249,6 +249,12 @@ namespace PerfectIt.Services
                                                 // quote.
                                                 if (!isCharBetweenQuotes(paragraph, true))
                                                     startquote = paragraph.Start;
+                                                else if (paragraph.Start < sections.ParagraphRanges[paragraphKey].End.ValueUnsafe().Value)
+                                                {
+                                                    // The search goes on after the apostrophe.
+                                                    paragraph.SetRange(paragraph.Start + 1, sections.ParagraphRanges[paragraphKey].End.ValueUnsafe().Value);
+                                                    continue;
+                                                }
                                             }
                                             else
                                                 startquote = paragraph.Start;
@@ -283,6 +289,13 @@ namespace PerfectIt.Services
                                         {
                                             if (!isCharBetweenQuotes(paragraph, true))
                                                 startquote = paragraph.Start;
+                                            else if (paragraph.Start < sections.ParagraphRanges[paragraphKey].End.ValueUnsafe().Value)
+                                            {
+                                                // An apostrophe inside a word opens no quote; the
+                                                // search goes on after it.
+                                                paragraph.SetRange(paragraph.Start + 1, sections.ParagraphRanges[paragraphKey].End.ValueUnsafe().Value);
+                                                continue;
+                                            }
                                         }
                                         else
                                             startquote = paragraph.Start;

@@ -75,6 +75,16 @@ namespace PerfectIt.Tests.Host
             Assert.Equal("HyphenationWords:re-use|reuse", unticked);
         }
 
+        // "re-use" only inside straight single quotes that follow a contraction's apostrophe in the same paragraph: the
+        // apostrophe is passed over and the quoted passage after it is still skipped.
+        [Fact]
+        public void ATermInStraightSingleQuotesAfterAContractionIsListedOnlyWhileTheyAreNotSkipped()
+        {
+            var (ticked, unticked) = Rows("The club will reuse the pots.\nHe didn't say 'we re-use the pots every year' at the show.\n", "_straightSingleQuotes");
+            Assert.Equal("AdditionalTasks:", ticked);
+            Assert.Equal("HyphenationWords:re-use|reuse", unticked);
+        }
+
         // "re-use" only in a reference after the references header (a header of the first commit's key words, CheckKeyWords):
         // not listed while references are skipped.
         [Fact]

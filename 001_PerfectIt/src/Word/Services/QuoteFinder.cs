@@ -196,6 +196,12 @@ public class QuoteFinder
               {
                 intOpen = paragraph.Start;
               }
+              else if (paragraph.Start < sections.ParagraphRanges[paragraphKey].End.ValueUnsafe().Value)
+              {
+                // An apostrophe inside a word opens no quote; the search goes on after it.
+                paragraph.SetRange(paragraph.Start + 1, sections.ParagraphRanges[paragraphKey].End.ValueUnsafe().Value);
+                continue;
+              }
             }
             else
             {
@@ -223,6 +229,12 @@ public class QuoteFinder
               if (!IsRangeReallyOpenOrClosed(paragraph, true))
               {
                 intOpen = paragraph.Start;
+              }
+              else if (paragraph.Start < sections.ParagraphRanges[paragraphKey].End.ValueUnsafe().Value)
+              {
+                // An apostrophe inside a word opens no quote; the search goes on after it.
+                paragraph.SetRange(paragraph.Start + 1, sections.ParagraphRanges[paragraphKey].End.ValueUnsafe().Value);
+                continue;
               }
             }
             else
