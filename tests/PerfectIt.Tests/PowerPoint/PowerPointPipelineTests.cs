@@ -191,6 +191,31 @@ namespace PerfectIt.Tests.PowerPoint
             public object Hyperlink => null;
         }
 
+        // A run whose click action links to an address gives its chunk that address (the mouse-over setting was read instead).
+        [Fact]
+        public void BuildChunk_ARunWhoseClickActionLinksToAnAddressGetsItsHyperlinkUrl()
+        {
+            var (host, _) = Open("We like colour.");
+            var run = ((PowerPointHost.Shape)((PowerPointHost.Slide)host.Slides.Item(1)).Shapes.Item(1)).TextFrame.TextRange;
+            var click = new PowerPointHost.ActionSetting();
+            click.Hyperlink.Address = "https://example.com/";
+            var chunk = PowerPointGather.BuildChunk(new TorvoTor.PerfectIt.Interop.PowerPoint.TextRange(new RunWithClickHyperlink(run, click)),
+                Metadata.Empty.Put(ContainsHyperlinks.New(true)));
+            Assert.Equal(Prelude.Some("https://example.com/"), chunk?.Metadata.Get<HyperlinkUrl>().Map(url => url.Value));
+        }
+
+        private class RunWithClickHyperlink
+        {
+            private readonly PowerPointHost.TextRange run;
+            private readonly object click;
+            public RunWithClickHyperlink(PowerPointHost.TextRange run, object click) { this.run = run; this.click = click; }
+            public string Text => run.Text;
+            public object Font => run.Font;
+            public float BoundLeft => run.BoundLeft;
+            public float BoundTop => run.BoundTop;
+            public object ActionSettings => new[] { click, new NoHyperlink() };
+        }
+
         // A location edited by hand marks only its own report entry as changed.
         [Fact]
         public void ReportFixStatus_ForAChangedLocation_MarksOnlyItsOwnEntry()

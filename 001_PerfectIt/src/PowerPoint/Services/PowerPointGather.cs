@@ -259,12 +259,12 @@ public static class PowerPointGather {
                                                       .Set(chunk, ContainsHyperlinks.New(false)));
 
     /// <summary>
-    /// Reads index ppMouseClick of the action-settings array as the click action; a null Hyperlink
+    /// Reads the click action (ppMouseClick, 1-based) from the 0-based action-settings array; a null Hyperlink
     /// gives the chunk back as it is, so no metadata is set for that run.
     /// </summary>
     private static TextChunk? DetectHyperlink(TextChunk chunk, TextRange run) =>
         run.ActionSettings
-           .ToArray()[PpMouseActivation.ppMouseClick]
+           .ToArray()[PpMouseActivation.ppMouseClick - 1]
            .Hyperlink?.Apply(hyperlink => hyperlink.Address?.Length > 0
                                               ? TextChunkOptics.metadataItem<HyperlinkUrl>()
                                                                .Set(chunk, HyperlinkUrl.New(hyperlink.Address))
