@@ -933,7 +933,7 @@ namespace TorvoTor.PerfectIt.Core.Checks
                                             // "> 1" requires the ending to start after the first
                                             // two characters, so very short stems are not
                                             // rewritten.
-                                            if (strMatch.IndexOf(strGenArray[i, column]) > 1)
+                                            if (strMatch.IndexOf(strGenArray[i, column].ToLower()) > 1)
                                             {
                                                 var boolNotKnown = false;
                                                 var text = match.Value;
@@ -947,7 +947,7 @@ namespace TorvoTor.PerfectIt.Core.Checks
                                                     // names.
                                                     if (letter.IsUppercase() && !spellingService.TestWord(text))
                                                     {
-                                                        var testText = text.Replace(strGenArray[i, column], strGenArray[i, defaultPref[i]]);
+                                                        var testText = text.Replace(strGenArray[i, column].ToLower(), strGenArray[i, defaultPref[i]].ToLower());
                                                         if (!spellingService.TestWord(testText))
                                                         {
                                                             boolNotKnown = true;
@@ -981,7 +981,7 @@ namespace TorvoTor.PerfectIt.Core.Checks
 
                                                     // The partner spelling swaps the unwanted ending for
                                                     // the preferred one.
-                                                    var reverseText = text.Replace(strGenArray[i, column], strGenArray[i, defaultPref[i]]);
+                                                    var reverseText = text.Replace(strGenArray[i, column].ToLower(), strGenArray[i, defaultPref[i]].ToLower());
                                                     arrTextFound[intFoundCount + valUpPos, 1] = reverseText;
                                                 }
                                             }
