@@ -36,17 +36,18 @@ namespace TorvoTor.PerfectIt.Interop.Word
         
         public void Invoke(
                     [In, MarshalAs(UnmanagedType.Struct)] Document Doc, 
-                    [In, MarshalAs(UnmanagedType.Struct)] bool Handled)
+                    [In, Out, MarshalAs(UnmanagedType.Struct)] ref bool Handled)
         {
             // The delegate works on the raw document, so Doc is unwrapped here and must not be
             // null. Handled is passed in second place, after the document, matching the delegate's
-            // signature.
+            // signature. The Handled the delegate sets is read back after it.
             object[] args = new object[] {
                     Doc.value,
                     Handled};
             try
             {
                 value.GetType().InvokeMember("Invoke", System.Reflection.BindingFlags.InvokeMethod, null, value, args);
+                Handled = (bool)args[1];
             }
             catch (System.Reflection.TargetInvocationException e)
             {

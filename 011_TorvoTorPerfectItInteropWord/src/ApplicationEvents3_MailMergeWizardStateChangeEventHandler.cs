@@ -37,12 +37,13 @@ namespace TorvoTor.PerfectIt.Interop.Word
                     [In, MarshalAs(UnmanagedType.Struct)] Document Doc, 
                     [In, MarshalAs(UnmanagedType.Struct)] int FromState, 
                     [In, MarshalAs(UnmanagedType.Struct)] int ToState, 
-                    [In, MarshalAs(UnmanagedType.Struct)] bool Handled)
+                    [In, Out, MarshalAs(UnmanagedType.Struct)] ref bool Handled)
         {
             // The document is unwrapped and must not be null, and the two ints are boxed into the
             // array. The order must match the delegate exactly: the document, FromState, ToState,
             // then Handled. Swapping the two states would still bind, because both are int, but
-            // the handler would receive them reversed.
+            // the handler would receive them reversed. The Handled the delegate sets is read back
+            // after it.
             object[] args = new object[] {
                     Doc.value,
                     FromState,
@@ -51,6 +52,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
             try
             {
                 value.GetType().InvokeMember("Invoke", System.Reflection.BindingFlags.InvokeMethod, null, value, args);
+                Handled = (bool)args[3];
             }
             catch (System.Reflection.TargetInvocationException e)
             {

@@ -14,12 +14,12 @@ namespace TorvoTor.PerfectIt.Interop.Word
 		#region Delegate Invoke Method
 		public void Invoke(
 			[global::System.Runtime.InteropServices.In()][global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Struct)] global::TorvoTor.PerfectIt.Interop.Word.Document Doc,
-			[global::System.Runtime.InteropServices.In()][global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Struct)] bool Handled) {
+			[global::System.Runtime.InteropServices.In()][global::System.Runtime.InteropServices.Out()][global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Struct)] ref bool Handled) {
 			object[] args = new object[2];
 			// Doc must not be null; its inner object is read before the call.
 			args[0] = Doc.value;
-			// Handled is boxed into the array by value, so any change the handler makes to it is
-			// never copied back to the caller.
+			// Handled is boxed into the array, and the value the handler sets is read back after
+			// the call.
 			args[1] = Handled;
 			try {
 				this.value.GetType().InvokeMember(
@@ -28,6 +28,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 					null,
 					this.value,
 					args);
+				Handled = (bool)args[1];
 			}
 			catch (System.Reflection.TargetInvocationException ex) {
 				// Rethrows the handler's own exception in place of the reflection wrapper, with a

@@ -38,14 +38,15 @@ namespace TorvoTor.PerfectIt.Interop.Word
         /// Represents the method that will handle the MailMergeDataSourceValidate event of the Word Application class.
         /// </summary>
         /// <param name="Doc"> The Doc parameter.</param>
-        /// <param name="Handled"> The Handled parameter.</param>
+        /// <param name="Handled"> The Handled parameter; on return, the value the handler set.</param>
         public void Invoke(
                         [System.Runtime.InteropServices.InAttribute()]
                         [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Struct)]
                         Document Doc,
                         [System.Runtime.InteropServices.InAttribute()]
+                        [System.Runtime.InteropServices.OutAttribute()]
                         [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Struct)]
-                        bool Handled)
+                        ref bool Handled)
         {
 			// Arguments bind by position, so their order has to match the wrapped Invoke. Doc is
 			// unwrapped to its inner object, and a null Doc throws NullReferenceException here
@@ -57,6 +58,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 				// InvokeMember throws MissingMethodException, which is not caught and reaches the
 				// caller unchanged.
 				this.value.GetType().InvokeMember("Invoke", System.Reflection.BindingFlags.InvokeMethod, null, this.value, paramsArray);
+				Handled = (bool)paramsArray[1];
 			}
 			catch (System.Reflection.TargetInvocationException tie)
 			{

@@ -40,7 +40,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
         /// <param name="Doc"> The Doc parameter.</param>
         /// <param name="FromState"> The FromState parameter.</param>
         /// <param name="ToState"> The ToState parameter.</param>
-        /// <param name="Handled"> The Handled parameter.</param>
+        /// <param name="Handled"> The Handled parameter; on return, the value the handler set.</param>
         public void Invoke(
                         [System.Runtime.InteropServices.InAttribute()]
                         [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Struct)]
@@ -52,8 +52,9 @@ namespace TorvoTor.PerfectIt.Interop.Word
                         [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Struct)]
                         int ToState,
                         [System.Runtime.InteropServices.InAttribute()]
+                        [System.Runtime.InteropServices.OutAttribute()]
                         [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Struct)]
-                        bool Handled)
+                        ref bool Handled)
         {
 			// Four arguments bind by position, so this order has to match the wrapped Invoke. Doc
 			// is unwrapped to its inner object, and a null Doc throws NullReferenceException here
@@ -66,6 +67,7 @@ namespace TorvoTor.PerfectIt.Interop.Word
 				// InvokeMember throws MissingMethodException, which is not caught and reaches the
 				// caller unchanged.
 				this.value.GetType().InvokeMember("Invoke", System.Reflection.BindingFlags.InvokeMethod, null, this.value, paramsArray);
+				Handled = (bool)paramsArray[3];
 			}
 			catch (System.Reflection.TargetInvocationException tie)
 			{

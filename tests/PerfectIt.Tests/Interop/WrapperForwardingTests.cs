@@ -205,6 +205,15 @@ namespace PerfectIt.Tests.Interop
         }
 
         [Fact]
+        public void MailMergeDataSourceValidate_HandlersHandledReachesTheCaller()
+        {
+            HostCancelHandler handler = (object doc, ref bool handled) => handled = true;
+            var args = CallAndReadBack(new WordWrappers.ApplicationEvents3_MailMergeDataSourceValidateEventHandler(handler), "Invoke",
+                new WordWrappers.Document(new object()), false);
+            Assert.Equal(true, args[1]);
+        }
+
+        [Fact]
         public void PowerPointPresentationBeforeSave_HandlersCancelReachesTheCaller()
         {
             HostCancelHandler handler = (object pres, ref bool cancel) => cancel = true;
