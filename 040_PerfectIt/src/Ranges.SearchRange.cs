@@ -2387,7 +2387,11 @@ namespace PerfectIt
                                                         "FE29|" +
                                                         "FE28|";
 
-                                        string strFullMatchTC = limit + @"^[A-Za-z][A-Za-z0-9\/\-]*(?<![0-9]-)(?![0-9])[!@#$%^&*()?;:,.><\w| |’|‘]*" + strVeryLimitTC + "";
+                                        // The codes name bracket and quote characters (most carry a
+                                        // FEFF/FEFE prefix); they become \u escapes for a character class.
+                                        limit = Regex.Replace(limit, @"(?:FEF[EF])?([0-9A-F]{4})[0-9A-F]*\|", @"\u$1");
+
+                                        string strFullMatchTC = "[" + limit + "]?" + @"[A-Za-z][A-Za-z0-9\/\-]*(?<![0-9]-)(?![0-9])[!@#$%^&*()?;:,.><\w| |’|‘]*" + strVeryLimitTC + "";
 
                                         // A complete quoted or bracketed phrase in the rest of the
                                         // paragraph is counted by its symbol type.
