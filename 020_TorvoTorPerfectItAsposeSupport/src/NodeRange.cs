@@ -1031,13 +1031,13 @@ namespace TorvoTor.PerfectIt.AsposeSupport
                     }
                 }
                 nodesInAnswer = answerNodesTmp;
-                // When the kept nodes overrun iLength, the last one is split and then dropped from
-                // the answer. This branch expects iCurLength to be less than iLength when it runs,
-                // so the split offset falls inside that last node.
+                // When the kept nodes overrun iLength, the last one is split at the remainder of
+                // iLength inside it; it keeps its leading half in the answer, and the trailing half
+                // goes into a new run outside the answer.
                 if ( iCurLength != iLength )
                 {
-                    SplitNode( (Run)nodesInAnswer[nodesInAnswer.Count - 1], iLength );
-                    nodesInAnswer.RemoveAt( nodesInAnswer.Count - 1 );
+                    var lastNode = nodesInAnswer[nodesInAnswer.Count - 1];
+                    SplitNode( (Run)lastNode, lastNode.Range.Text.Length - ( iCurLength - iLength ) );
                 }
                 GetAnswerText();
             }

@@ -50,5 +50,16 @@ namespace PerfectIt.Tests.AsposeSupport
             range.AddNextNodeToAnswer(3);
             Assert.Equal("abcde", range.answerText);
         }
+
+        [Fact]
+        public void RemoveEndNodeFromAnswer_KeepsTheLeadingCharactersOfTheNodeWhereTheLengthRunsOut()
+        {
+            var doc = new Document();
+            var para = new Paragraph(doc);
+            var nodes = new List<Node> { para.AppendChild(new Run(doc, "ab")), para.AppendChild(new Run(doc, "cd")), para.AppendChild(new Run(doc, "ef")) };
+            var range = new NodeRange { nodesInAnswer = nodes };
+            range.RemoveEndNodeFromAnswer(3);
+            Assert.Equal("abc", range.answerText);
+        }
     }
 }
