@@ -781,11 +781,11 @@ namespace TorvoTor.PerfectIt.AsposeSupport
                                     break;
                                 // For a closing bracket, one or two characters before it are
                                 // checked. A digit, or two letters that form Roman numerals,
-                                // suggest a numbered reference, which clears the flag. These
-                                // lookups always read two and three characters back, whatever y
-                                // is.
+                                // suggest a numbered reference, which clears the flag. The
+                                // bracket is y+1 characters back, so these lookups read y+2 and
+                                // y+3 characters back.
                                 case 41:
-                                    rangeToTest = BeforeAnswerRight(2);
+                                    rangeToTest = BeforeAnswerRight(y + 2);
                                     rightChar = rangeToTest.ToUpper().First();
                                     if (!string.IsNullOrEmpty(Convert.ToString(rightChar)))
                                     {
@@ -797,7 +797,7 @@ namespace TorvoTor.PerfectIt.AsposeSupport
                                         if (rightChar.IsLowercase() || rightChar.IsUppercase())
                                         {
                                             var strCurChar = Convert.ToString(rightChar);
-                                            rangeToTest = BeforeAnswerRight(3);
+                                            rangeToTest = BeforeAnswerRight(y + 3);
                                             rightChar = rangeToTest.ToUpper().First();
                                             if (string.IsNullOrEmpty(Convert.ToString(rightChar)))
                                             {

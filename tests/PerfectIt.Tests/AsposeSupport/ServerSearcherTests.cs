@@ -61,5 +61,16 @@ namespace PerfectIt.Tests.AsposeSupport
             range.RemoveEndNodeFromAnswer(3);
             Assert.Equal("abc", range.answerText);
         }
+
+        [Fact]
+        public void TestNoFullStop_ANumberedBracketBeforeASpaceCountsAsAReference()
+        {
+            var doc = new Document();
+            var para = new Paragraph(doc);
+            para.AppendChild(new Run(doc, "see 3) "));
+            var answer = para.AppendChild(new Run(doc, "Next"));
+            var range = new NodeRange { nodesInAnswer = new List<Node> { answer } };
+            Assert.False(range.TestNoFullStop());
+        }
     }
 }
