@@ -541,10 +541,10 @@ namespace TorvoTor.PerfectIt.AsposeSupport
                 // not cut at them. The dots inside some entries are unescaped and match any
                 // character.
                 var matches = new Regex(@"(l[.]e. |etc[.]|c[.]f[.] |i[.]e. |e[.]g. |et al[.] |Nos[.] |No[.] |Cf[.] |Nr[.] |Ie[.] |Eg[.] |true[.]e. |et seq[.] |em seq[.] |p[.]p. |pro[.]p. )");
-                // The value starts at 0 and can only increase, so the else branch below never
-                // runs. With no match the right text is kept whole. Otherwise it is cut at the
-                // match index plus 3, keeping the first three characters of the abbreviation.
-                var iFoundFullStop = 0;
+                // The value starts at -1, so with no match the else branch below cuts the right
+                // text at its first space. Otherwise it is cut at the match index plus 3, keeping
+                // the first three characters of the abbreviation.
+                var iFoundFullStop = -1;
                 foreach (Match match in matches.Matches(rightText))
                 {
                     iFoundFullStop = match.Index + 1 + 2;

@@ -72,5 +72,16 @@ namespace PerfectIt.Tests.AsposeSupport
             var range = new NodeRange { nodesInAnswer = new List<Node> { answer } };
             Assert.False(range.TestNoFullStop());
         }
+
+        [Fact]
+        public void GetSentence_WithNoAbbreviationAfterTheAnswerRunsToTheEndOfTheWord()
+        {
+            var doc = new Document();
+            var para = new Paragraph(doc);
+            var answer = para.AppendChild(new Run(doc, "ans"));
+            para.AppendChild(new Run(doc, "wer here"));
+            var range = new NodeRange { nodesInAnswer = new List<Node> { answer }, answerText = "ans" };
+            Assert.EndsWith("answer", range.GetSentence());
+        }
     }
 }
