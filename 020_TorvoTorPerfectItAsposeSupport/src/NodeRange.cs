@@ -566,7 +566,7 @@ namespace TorvoTor.PerfectIt.AsposeSupport
                     }
                 }
 
-                int iPositionStart = 0;
+                int iPositionStart = -1;
                 // The last match in the left text wins. The text kept starts two characters into
                 // that match, because the value of a match from this pattern is never a single
                 // space.
@@ -582,8 +582,8 @@ namespace TorvoTor.PerfectIt.AsposeSupport
                     }
                 }
 
-                // iPositionStart is never -1 here, so this fallback is not reached, and with no
-                // match the whole left text is kept from position 0.
+                // With no match, the left text is kept from the last " i.e." or, failing that,
+                // from its last space.
                 if (iPositionStart == -1)
                 {
                     iPositionStart = leftText.LastIndexOf(" i.e.");

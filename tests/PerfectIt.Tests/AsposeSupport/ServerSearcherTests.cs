@@ -83,5 +83,16 @@ namespace PerfectIt.Tests.AsposeSupport
             var range = new NodeRange { nodesInAnswer = new List<Node> { answer }, answerText = "ans" };
             Assert.EndsWith("answer", range.GetSentence());
         }
+
+        [Fact]
+        public void GetSentence_WithNoAbbreviationBeforeTheAnswerStartsAtTheLastSpace()
+        {
+            var doc = new Document();
+            var para = new Paragraph(doc);
+            para.AppendChild(new Run(doc, "Big bro"));
+            var answer = para.AppendChild(new Run(doc, "ther"));
+            var range = new NodeRange { nodesInAnswer = new List<Node> { answer }, answerText = "ther" };
+            Assert.Equal(" brother", range.GetSentence());
+        }
     }
 }
