@@ -178,8 +178,8 @@ namespace TorvoTor.PerfectIt.Core.Checks.Wildcards
                 // // page break
                 strNewWord = Regex.Replace(strNewWord, @"\\p", Convert.ToString(Convert.ToChar(12)));
 
-                // // section break
-                strNewWord = Regex.Replace(strNewWord, @"\\n", Convert.ToString(Convert.ToChar(14)));
+                // // section break (not the \ndae marker, which is removed below)
+                strNewWord = Regex.Replace(strNewWord, @"\\n(?!dae)", Convert.ToString(Convert.ToChar(14)));
 
                 // // tab
                 strNewWord = Regex.Replace(strNewWord, @"\\t", Convert.ToString(Convert.ToChar(9)));

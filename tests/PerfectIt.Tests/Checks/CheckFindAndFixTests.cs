@@ -113,6 +113,14 @@ namespace PerfectIt.Tests.Checks
             Assert.Equal("10\u00A0kg\r", new TorvoTor.PerfectIt.Core.Checks.Wildcards.Wildcards().GetFixString(null, LocationTypes.Main, null, issue, "10 kg", 0));
         }
 
+        // The \ndae marker (no replacement found) is removed from a wildcard fix, not read as a section break.
+        [Fact]
+        public void WildcardFixRemovesTheNoReplacementMarker()
+        {
+            var issue = new Issue { MainTextFound = "10 kg", ReverseTextFound = @"10 kg\ndae" };
+            Assert.Equal("10 kg", new TorvoTor.PerfectIt.Core.Checks.Wildcards.Wildcards().GetFixString(null, LocationTypes.Main, null, issue, "10 kg", 0));
+        }
+
         // House-style comment markers are literal text: "C++" and "[??]" are found as written, not read as a pattern.
         [Fact]
         public void CommentCheckFindsHouseStyleMarkersHoldingPatternCharactersAsWritten()
