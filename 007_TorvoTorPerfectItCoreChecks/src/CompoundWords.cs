@@ -661,12 +661,12 @@ namespace TorvoTor.PerfectIt.Core.Checks
 
                         var thisWordLower = currWord.ToLower();
                         // Toggles a plural form: "cats" gives "cat" and "cat" gives "cats". The
-                        // word is only excluded when both the singular and plural forms are
+                        // word is excluded when either the singular or the plural form is
                         // listed.
                         var thisWordLower2 = thisWordLower.Substring(thisWordLower.Length - 1, 1) != "s" ? thisWordLower + "s" : thisWordLower.Substring(0, thisWordLower.Length - 1);
 
                         // first check whether singular or plural
-                        if (!(error.Contains("|" + currWord.ToLower() + "|") && error.Contains("|" + thisWordLower2 + "|")))
+                        if (!(error.Contains("|" + currWord.ToLower() + "|") || error.Contains("|" + thisWordLower2 + "|")))
                         {
                             break;
                         }
