@@ -2317,8 +2317,8 @@ namespace TorvoTor.PerfectIt.Core.Checks
 
                                             // The label follows the same fix-type rules as case 19
                                             // in BuildFixArray, so the wording matches the change
-                                            // made: type 3 deletes, type 1 spaces, type 2
-                                            // hyphenates.
+                                            // made: type 3 deletes, type 1 hyphenates, type 2
+                                            // spaces.
                                             if (data.arrCountResults[iMainText, 2] != 4 || data.arrCountResults[iMainText, 3] == 0)
                                             {
                                                 if (data.arrCountResults[iMainText, 3] == 3)
@@ -2328,11 +2328,11 @@ namespace TorvoTor.PerfectIt.Core.Checks
                                                 }
                                                 else if (fixArray[iMainText, iCapturedGroup].IndexOf("-") == -1)
                                                 {
-                                                    numbersResult = "use an en-dash";
+                                                    numbersResult = "use a space";
                                                 }
                                                 else if (fixArray[iMainText, iCapturedGroup].IndexOf(" ") == -1)
                                                 {
-                                                    numbersResult = "use a space";
+                                                    numbersResult = "use a hyphen";
                                                 }
                                                 else
                                                 {
@@ -2344,12 +2344,12 @@ namespace TorvoTor.PerfectIt.Core.Checks
                                             {
                                                 if (data.arrCountResults[iMainText, 3] == 2)
                                                 {
-                                                    numbersResult = "use a hyphen";
+                                                    numbersResult = "use a space";
                                                 }
 
                                                 if (data.arrCountResults[iMainText, 3] == 1)
                                                 {
-                                                    numbersResult = "use a space";
+                                                    numbersResult = "use a hyphen";
                                                 }
                                                 else if (data.arrCountResults[iMainText, 3] == 3)
                                                 {

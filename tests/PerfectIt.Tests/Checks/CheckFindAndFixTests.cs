@@ -150,5 +150,22 @@ namespace PerfectIt.Tests.Checks
             };
             Assert.Equal("realise", new Fix(new Speller(), new TorvoTor.Logging.NLog.MemoryLoggerService()).BuildFixArray(data, 0)[0, 0]);
         }
+
+        // A compound-words fix that turns a hyphen into a space is labelled as using a space.
+        [Fact]
+        public void CompoundWordsLabelForAHyphenTurnedIntoASpaceSaysSpace()
+        {
+            var data = new FixData
+            {
+                TestType = CheckTypes.CompoundWords,
+                arrTextFromRanges = new[,] { { "well-known" } },
+                arrStringResults = new[,] { { "", "", "well-known", "well known", "", "", "", "" } },
+                arrCountResults = new[,] { { 1, 1, 1, 0 } },
+            };
+#pragma warning disable 618
+            var label = new Fix(new Speller(), new TorvoTor.Logging.NLog.MemoryLoggerService()).BuildOptionButtonArray(data, new[,] { { "well known" } })[0, 0];
+#pragma warning restore 618
+            Assert.EndsWith("use a space", label);
+        }
     }
 }
