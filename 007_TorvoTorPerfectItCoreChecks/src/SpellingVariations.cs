@@ -135,7 +135,7 @@ namespace TorvoTor.PerfectIt.Core.Checks
 
 
             var strWordsWeCantCheck = StringListConverters.ToLegacyList(IgnoreLists.ErReWordsToIgnore, ';');
-            strWordsWeCantCheck = AddExcludedTerms(strWordsWeCantCheck, StyleData.Exclude);
+            strWordsWeCantCheck = AddExcludedTerms(strWordsWeCantCheck, StyleData?.Exclude);
             var strNotRevReverse = string.Empty;
             var strNotRev = string.Empty;
             var strCantBeRev = string.Empty;

@@ -167,5 +167,13 @@ namespace PerfectIt.Tests.Checks
 #pragma warning restore 618
             Assert.EndsWith("use a space", label);
         }
+
+        // Spelling variations run with no style data, as the check allows.
+        [Fact]
+        public void SpellingVariationsRunsWithNoStyleData()
+        {
+            var check = new SpellingVariations { InputText = "We realise it." };
+            Assert.Equal(string.Empty, check.GetInitialList(new Speller(), ref strings, ref counts));
+        }
     }
 }
