@@ -132,7 +132,7 @@ namespace TorvoTor.Utilities.Numbers
         /// <summary>
         /// Writes each base group as the recursive words for n / base, a hyphen and the base word.
         /// It then goes on with n % base and finishes with the words for anything under one
-        /// hundred.
+        /// hundred, each group after the first set off by a space.
         /// </summary>
         static StringBuilder ZInt(this StringBuilder sb, int n)
         {
@@ -147,14 +147,14 @@ namespace TorvoTor.Utilities.Numbers
                     // Bases larger than the remaining n are skipped, so for 1005 only the thousand
                     // group is written before "five".
                     if (a.n / b.Key <= 0) return (sb: a.sb, n: a.n);
-                    return (sb: a.sb.Append(ZInt(new StringBuilder(), a.n / b.Key))
+                    return (sb: a.sb.AppendIf(x => x.Length > 0, () => NamedChars.Space).Append(ZInt(new StringBuilder(), a.n / b.Key))
                             .Append(NamedChars.Hyphen)
                             .Append(b.Value), n: a.n % b.Key);
                 });
 
             if (n > 0)
             {
-                sb = sb.AppendIf(x => x.Length > 0, () => string.Empty)
+                sb = sb.AppendIf(x => x.Length > 0, () => NamedChars.Space)
                     .Append("")
                     .AppendIf(y => n < 20, () => NumberMaps.NumberUnitsMap[n], () => NumberMaps.NumberTensMap[n / 10])
                     .AppendIf(z => n >= 20 && n % 10 > 0, () => NamedChars.Hyphen + NumberMaps.NumberUnitsMap[n % 10]);

@@ -31,5 +31,12 @@ namespace PerfectIt.Tests.BaseParts
         {
             Assert.Equal(number, number.ToNumberWords().ToInt());
         }
+
+        [Fact]
+        public void WordsAfterABaseWordAreSetOffByASpace()
+        {
+            Assert.Equal("one-thousand five", 1005.ToNumberWords().Value);
+            Assert.Equal("one-thousand two-hundred", 1200.ToNumberWords().Value);
+        }
     }
 }
