@@ -541,7 +541,7 @@ namespace TorvoTor.PerfectIt.Core.Gather
 					case "ABBREVIATION":
 						// The keyword lists are checked as ",WORD," substrings, so the first word
 						// must match a whole list entry and not just part of one.
-						if ("ACRONYMS".IndexOf("," + strUpperCaseFirstWord + ",") > -1 && lngParaSize < 70)
+						if (",ACRONYMS,".IndexOf("," + strUpperCaseFirstWord + ",") > -1 && lngParaSize < 70)
 						{
 							// 25 marks an abbreviations or glossary header, 26 a references header
 							// and 27 another back-matter header. The lngParaSize limits keep long
@@ -552,7 +552,7 @@ namespace TorvoTor.PerfectIt.Core.Gather
 
 					case "GLOSSARY":
 					case "THESAURUSES":
-						if ("GLOSSARY".IndexOf("," + strUpperCaseFirstWord + ",") > -1)
+						if (",GLOSSARY,".IndexOf("," + strUpperCaseFirstWord + ",") > -1)
 						{
 							if (lngParaSize < 70)
 							{
@@ -576,7 +576,7 @@ namespace TorvoTor.PerfectIt.Core.Gather
 					case "PAIRED ACRMS":
 					case "APPENDICES":
 					case "ACRONYMS":
-						if ("DEFINITIONS".IndexOf("," + strUpperCaseFirstWord + ",") > -1)
+						if (",DEFINITIONS,".IndexOf("," + strUpperCaseFirstWord + ",") > -1)
 						{
 							if (lngParaSize < 70)
 							{
@@ -598,7 +598,7 @@ namespace TorvoTor.PerfectIt.Core.Gather
 
 					case "BIBLIOGRA":
 						// Requires no page-break marker in the text and lngTopExpected below 3.
-						if (lngParaSize < 30 && "REFERENCES".IndexOf("," + strUpperCaseFirstWord + ",") > -1 && lngTopExpected < 3 && strTheParaText.IndexOf(TestPhrases.PageBreakTestA) == -1)
+						if (lngParaSize < 30 && ",REFERENCES,".IndexOf("," + strUpperCaseFirstWord + ",") > -1 && lngTopExpected < 3 && strTheParaText.IndexOf(TestPhrases.PageBreakTestA) == -1)
 						{
 							lngReturnValue = 26;
 						}

@@ -31,6 +31,14 @@ namespace PerfectIt.Tests.Core
         }
 
         [Fact]
+        public void AGlossaryHeaderWhoseFirstWordIsInItsListIsATableOfAcronymsHeader()
+        {
+            int abbrev = 0, glossary = 0, firstRef = 0, secondRef = 0;
+            Assert.Equal((int)ParagraphTypes.ExpectedType.TableOfAcronymsHeader,
+                GatherMethods.CheckKeyWords("GLOSSARY", "GLOSSARY", 8, "GLOSSARY", ref abbrev, ref glossary, ref firstRef, 4, 0, ref secondRef));
+        }
+
+        [Fact]
         public void ListMarkersAreClassedByTheirFirstCharacter()
         {
             Assert.Equal(97, GatherMethods.fnClassifyListType("iv."));
