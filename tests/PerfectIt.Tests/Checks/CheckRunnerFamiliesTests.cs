@@ -116,7 +116,7 @@ namespace PerfectIt.Tests.Checks
             Assert.Empty(none.arrResultsCount);
             Assert.Empty(none.CheckNameOverride);
 
-            var failed = CheckRunner.StartTest(new MemoryLoggerService(), new Speller(), null, data, new TestData { TestType = CheckTypes.IntlSpelling });
+            var failed = CheckRunner.StartTest(new MemoryLoggerService(), new Speller(), null, data, new TestData { TestType = CheckTypes.CompoundWords });
             Assert.True(failed.HitError);
             Assert.Contains("during Start Test", failed.ErrorLog);
         }
