@@ -42,11 +42,9 @@ namespace TorvoTor.PerfectIt.Styles.Transforms
 				}
 				else
 				{
-					// The greedy prefix is dropped up to the last dot that is followed by digits,
-					// and ".00" is added after those digits. For example "style.228" becomes
-					// "228.00". Text after the digits is kept, and a string with no dot followed
-					// by digits is left unchanged.
-					var newId = Regex.Replace(style.Id.ToString(), ".*\\.([0-9]+)", "$1.00");
+					// A trailing ".0" becomes ".00", so "style_228.0" becomes "style_228.00". Any
+					// other id is left unchanged.
+					var newId = Regex.Replace(style.Id.ToString(), "\\.0$", ".00");
 					result = style.With(StyleId.New(newId));
 				}
 			} catch (Exception exc) {
