@@ -34,11 +34,10 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Presenters
         {
             if (checkId == CheckTypes.WarningWords.Id || checkId == CheckTypes.EditorialComments.Id)
             {
-                // For warning words and editorial comments the rule inverts: a blank replacement
-                // passes and any non-blank text fails, despite the message wording.
+                // Warning words and editorial comments also need non-blank replacement text.
                 return string.IsNullOrWhiteSpace(textToReplace)
-                    ? (Either<Failure, CheckId>)checkId
-                    : Failure.New("Replacement text is required!", FailureType.ValidationFailure);
+                    ? (Either<Failure, CheckId>)Failure.New("Replacement text is required!", FailureType.ValidationFailure)
+                    : checkId;
             }
 
             // Wildcard rules accept any replacement, blank or not.
@@ -56,11 +55,10 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Presenters
         {
             if (checkId == CheckTypes.CapOfPhrases.Id || checkId == CheckTypes.ConfusedWords.Id)
             {
-                // Capitalisation of phrases and confused words invert the search rule: only blank
-                // or whitespace search text passes.
+                // Capitalisation of phrases and confused words also need non-blank search text.
                 return string.IsNullOrWhiteSpace(textToFind)
-                    ? (Either<Failure, Unit>)Unit.Default
-                    : Failure.New("Search text is required!", FailureType.ValidationFailure);
+                    ? (Either<Failure, Unit>)Failure.New("Search text is required!", FailureType.ValidationFailure)
+                    : Unit.Default;
             }
 
             // All other checks fail on null, empty or whitespace-only search text.

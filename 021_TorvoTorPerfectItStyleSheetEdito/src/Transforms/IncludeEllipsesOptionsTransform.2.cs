@@ -11,10 +11,9 @@ namespace TorvoTor.PerfectIt.StyleSheetEditor.Transforms
 	public static class IncludeEllipsesOptionsTransform
 	{
 		/// <summary>
-		/// This is resolved once, on first use of the type, from the option whose display text is
-		/// "Omit ellipses from match".
+		/// This is resolved once, on first use of the type, from the option named "EllipsesInUse".
 		/// </summary>
-		private static readonly CheckOptionTypeKey includeEllipsesCheckOptionTypeKey = CheckOptionTypes.EllipsesStyleOptions.FirstOrDefault(m => m.Value == "Omit ellipses from match").Key;
+		private static readonly CheckOptionTypeKey includeEllipsesCheckOptionTypeKey = CheckOptionTypes.EllipsesStyleOptions.FirstOrDefault(m => m.Value == "EllipsesInUse").Key;
 
 		public static Either<Failure, StyleDefinition> Transform(StyleDefinition style)
 		{
